@@ -1,0 +1,7 @@
+namespace Maps.Mineralogy.Plugin.Common.Interfaces
+{
+    public interface IDirectoryCopier
+    {
+        void Copy();
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+
+namespace Rendario.XT.Instrument.gen
+{
+
+    /// <summary>
+    /// Handler with no arguments, raised when an action is aborted.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void IActionEvents_OnAbortedEventHandler();
+}

@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace Rendario.XT.Instrument.gen
+{
+	/// <summary>
+	/// Signature must match OnAbortableChanged.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void IGISNeedleStateControlEvents_OnAbortableChangedEventHandler([In] bool Value);
+}

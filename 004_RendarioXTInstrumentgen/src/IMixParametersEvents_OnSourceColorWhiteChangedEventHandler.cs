@@ -1,0 +1,8 @@
+using System.Runtime.InteropServices;
+
+namespace Rendario.XT.Instrument.gen;
+/// <summary>
+/// Must keep the same parameter types as OnSourceColorWhiteChanged, or the events cannot be bound.
+/// </summary>
+[ComVisible(false)]
+public delegate void IMixParametersEvents_OnSourceColorWhiteChangedEventHandler([In] int Source, [In] int ColorWhite);

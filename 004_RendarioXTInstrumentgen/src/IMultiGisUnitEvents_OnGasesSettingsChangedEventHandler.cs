@@ -1,0 +1,11 @@
+namespace Rendario.XT.Instrument.gen
+{
+    using Rendario.XT.Common.gen;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Managed delegate for the event bridge. Its signature must match OnGasesSettingsChanged.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void IMultiGisUnitEvents_OnGasesSettingsChangedEventHandler();
+}

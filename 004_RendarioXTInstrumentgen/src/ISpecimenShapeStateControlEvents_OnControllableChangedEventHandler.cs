@@ -1,0 +1,10 @@
+namespace Rendario.XT.Instrument.gen
+{
+    using System.Runtime.InteropServices;
+    
+    /// <summary>
+    /// Delegate kept out of COM for the managed event wrapper.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void ISpecimenShapeStateControlEvents_OnControllableChangedEventHandler([In] bool Value);
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+namespace Rendario.XT.Instrument.gen
+{
+    /// <summary>
+    /// Profile change events. DispIds 6101 and 6102 tell the profile's content changes apart from
+    /// changes that affect only its times.
+    /// </summary>
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    [Guid("FB48DF9B-6666-4A5A-AFD2-0DBAE3065BC6")]
+    [ComImport]
+    public interface ITemperatureStageProfileEvents
+    {
+        [DispId(6101)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void OnTemperatureStageProfileChanged();
+        [DispId(6102)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void OnTemperatureStageProfileTimesChanged();
+    }
+    [ComVisible(false)]
+    public delegate void ITemperatureStageProfileEvents_OnTemperatureStageProfileChangedEventHandler();
+    [ComVisible(false)]
+    public delegate void ITemperatureStageProfileEvents_OnTemperatureStageProfileTimesChangedEventHandler();
+}

@@ -1,0 +1,6 @@
+using System.Runtime.InteropServices;
+
+namespace Rendario.XT.Instrument.gen;
+
+[ComVisible(false)]
+public delegate void IVacuumGasTypeEvents_OnAbortableChangedEventHandler([In] bool Value);

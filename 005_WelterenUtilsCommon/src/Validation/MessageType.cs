@@ -1,0 +1,11 @@
+namespace Welteren.Utils.Common.Validation
+{
+    /// <summary>
+    /// The severity of a ValidationMessage.
+    /// </summary>
+    public enum MessageType
+    {
+        Error,
+        Warning
+    }
+}

@@ -1,0 +1,11 @@
+using System.Data.SQLite;
+using FluentMigrator;
+using Rendario.Applications.SelveLix.Database.Fluent.Migrations;
+using Welteren.Utils.Common;
+
+namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations;
+
+public partial class ImportMineralReferenceSpectraMay2024 : Migration
+{
+    
+}

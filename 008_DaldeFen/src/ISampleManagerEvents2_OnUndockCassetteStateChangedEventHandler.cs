@@ -1,0 +1,10 @@
+namespace DaldeFen
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Parameters follow the callback: the undock status, then the availability flag.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void ISampleManagerEvents2_OnUndockCassetteStateChangedEventHandler([In, ComAliasName("DaldeFen.enAutoloaderFeatureStatus")] enAutoloaderFeatureStatus State, [In] bool isAvailable);
+}

@@ -1,0 +1,10 @@
+namespace DaldeFen
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Receives a detail id that GetProgressString can turn into text.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void ISampleManagerEvents_OnProgressDetailsChangedEventHandler([In, ComAliasName("DaldeFen.enStatusDetails")] enStatusDetails messageId);
+}

@@ -1,0 +1,133 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using System.Threading;
+
+namespace Iom4AcquisitionRCW;
+
+/// <summary>
+/// One helper per AcquisitionStateChanged handler, advised separately on the shared connection
+/// point.
+/// </summary>
+[ClassInterface(ClassInterfaceType.None)]
+[TypeLibType(TypeLibTypeFlags.FHidden)]
+public sealed class IAcquisitionControlEvents_SinkHelper : IAcquisitionControlEvents
+{
+    public IAcquisitionControlEvents_AcquisitionStateChangedEventHandler m_AcquisitionStateChangedDelegate;
+
+    /// <summary>
+    /// Identifies this helper's advise to the connection point.
+    /// </summary>
+    public int m_dwCookie;
+
+    public void AcquisitionStateChanged(AcquisitionState A_0)
+    {
+        // The delegate is still null if a callback arrives before the provider finishes add.
+        if (m_AcquisitionStateChangedDelegate != null)
+        {
+            m_AcquisitionStateChangedDelegate(A_0);
+        }
+    }
+
+    internal IAcquisitionControlEvents_SinkHelper()
+    {
+        m_dwCookie = 0;
+        m_AcquisitionStateChangedDelegate = null;
+    }
+}
+
+internal sealed class IAcquisitionControlEvents_EventProvider :
+    IAcquisitionControlEvents_Event, IDisposable
+{
+    private WeakReference m_wkConnectionPointContainer;
+
+    private System.Collections.ArrayList m_aEventSinkHelpers;
+
+    private IConnectionPoint m_ConnectionPoint;
+
+    /// <summary>
+    /// Finds the connection point for this event interface and starts an empty helper list.
+    /// </summary>
+    private void Init()
+    {
+        IConnectionPoint ppCP = null;
+        Guid riid = new(new byte[] { 181, 203, 43, 230, 162, 112, 224, 78, 142, 26, 16, 206, 238, 180, 42, 193 });
+        ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
+        m_ConnectionPoint = ppCP;
+        m_aEventSinkHelpers = new System.Collections.ArrayList();
+    }
+
+    public void add_AcquisitionStateChanged(IAcquisitionControlEvents_AcquisitionStateChangedEventHandler h)
+    {
+        // Serializes subscription changes; Init must not run twice.
+        Monitor.Enter(this);
+        try
+        {
+            if (m_ConnectionPoint == null)
+            {
+                Init();
+            }
+            IAcquisitionControlEvents_SinkHelper iAcquisitionControlEvents_SinkHelper = new IAcquisitionControlEvents_SinkHelper();
+            int pdwCookie = 0;
+            // Advise first: a failure leaves the list unchanged.
+            m_ConnectionPoint.Advise(iAcquisitionControlEvents_SinkHelper, out pdwCookie);
+            iAcquisitionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
+            iAcquisitionControlEvents_SinkHelper.m_AcquisitionStateChangedDelegate = h;
+            m_aEventSinkHelpers.Add(iAcquisitionControlEvents_SinkHelper);
+        }
+        finally
+        {
+            Monitor.Exit(this);
+        }
+    }
+
+    public void remove_AcquisitionStateChanged(IAcquisitionControlEvents_AcquisitionStateChangedEventHandler h)
+    {
+        Monitor.Enter(this);
+        try
+        {
+            if (m_aEventSinkHelpers != null)
+            {
+                // Captured before RemoveAt, so it still holds the pre-removal size when tested
+                // below.
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    IAcquisitionControlEvents_SinkHelper iAcquisitionControlEvents_SinkHelper = (IAcquisitionControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    // Only the first helper whose delegate equals h goes; an unknown handler is
+                    // ignored.
+                    if (iAcquisitionControlEvents_SinkHelper.m_AcquisitionStateChangedDelegate != null &&
+                        iAcquisitionControlEvents_SinkHelper.m_AcquisitionStateChangedDelegate.Equals(h))
+                    {
+                        m_aEventSinkHelpers.RemoveAt(i);
+                        m_ConnectionPoint.Unadvise(iAcquisitionControlEvents_SinkHelper.m_dwCookie);
+                        // count of 1 means the removed helper was the last one.
+                        if (count != 1)
+                        {
+                            break;
+                        }
+                        // Releasing here and nulling both fields lets the next add reconnect
+                        // through Init.
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                        break;
+                    }
+                }
+            }
+        }
+        finally
+        {
+            Monitor.Exit(this);
+        }
+    }
+
+    public IAcquisitionControlEvents_EventProvider(object o)
+    {
+        // Weak so that the provider does not extend the source object's lifetime.
+        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
+    }
+
+    public void Dispose() { Finalize(); GC.SuppressFinalize(this); }
+}

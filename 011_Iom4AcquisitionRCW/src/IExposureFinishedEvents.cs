@@ -1,0 +1,131 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using System.Threading;
+
+namespace Iom4AcquisitionRCW;
+
+/// <summary>
+/// One helper per ExposureFinished handler; the notification carries no arguments.
+/// </summary>
+[TypeLibType(TypeLibTypeFlags.FHidden)]
+[ClassInterface(ClassInterfaceType.None)]
+public sealed class IExposureFinishedEvents_SinkHelper : IExposureFinishedEvents
+{
+    public IExposureFinishedEvents_ExposureFinishedEventHandler m_ExposureFinishedDelegate;
+
+    /// <summary>
+    /// Cookie Unadvise needs to detach exactly this helper.
+    /// </summary>
+    public int m_dwCookie;
+
+    public void ExposureFinished()
+    {
+        // Set only after Advise returns; a notification arriving earlier is dropped.
+        if (m_ExposureFinishedDelegate != null)
+        {
+            m_ExposureFinishedDelegate();
+        }
+    }
+
+    internal IExposureFinishedEvents_SinkHelper()
+    {
+        m_dwCookie = 0;
+        m_ExposureFinishedDelegate = null;
+    }
+}
+
+internal sealed class IExposureFinishedEvents_EventProvider :
+    IExposureFinishedEvents_Event, IDisposable
+{
+    private WeakReference m_wkConnectionPointContainer;
+
+    private System.Collections.ArrayList m_aEventSinkHelpers;
+
+    private IConnectionPoint m_ConnectionPoint;
+
+    /// <summary>
+    /// Runs lazily; the connection point and helper list are created together and cleared together.
+    /// </summary>
+    private void Init()
+    {
+        IConnectionPoint ppCP = null;
+        Guid riid = new(new byte[] { 208, 247, 183, 208, 9, 126, 151, 75, 177, 243, 196, 120, 107, 15, 2, 208 });
+        ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
+        m_ConnectionPoint = ppCP;
+        m_aEventSinkHelpers = new System.Collections.ArrayList();
+    }
+
+    public void add_ExposureFinished(IExposureFinishedEvents_ExposureFinishedEventHandler h)
+    {
+        // Add and remove share this lock, so Init runs once and the list is never changed
+        // concurrently.
+        Monitor.Enter(this);
+        try
+        {
+            if (m_ConnectionPoint == null)
+            {
+                Init();
+            }
+            IExposureFinishedEvents_SinkHelper iExposureFinishedEvents_SinkHelper = new IExposureFinishedEvents_SinkHelper();
+            int pdwCookie = 0;
+            // If Advise throws, the helper is never added, so nothing needs undoing.
+            m_ConnectionPoint.Advise(iExposureFinishedEvents_SinkHelper, out pdwCookie);
+            iExposureFinishedEvents_SinkHelper.m_dwCookie = pdwCookie;
+            iExposureFinishedEvents_SinkHelper.m_ExposureFinishedDelegate = h;
+            m_aEventSinkHelpers.Add(iExposureFinishedEvents_SinkHelper);
+        }
+        finally
+        {
+            Monitor.Exit(this);
+        }
+    }
+
+    public void remove_ExposureFinished(IExposureFinishedEvents_ExposureFinishedEventHandler h)
+    {
+        Monitor.Enter(this);
+        try
+        {
+            if (m_aEventSinkHelpers != null)
+            {
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    IExposureFinishedEvents_SinkHelper iExposureFinishedEvents_SinkHelper = (IExposureFinishedEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    // Matches by delegate equality and stops at the first match; a handler added
+                    // twice needs two removes.
+                    if (iExposureFinishedEvents_SinkHelper.m_ExposureFinishedDelegate != null &&
+                        iExposureFinishedEvents_SinkHelper.m_ExposureFinishedDelegate.Equals(h))
+                    {
+                        m_aEventSinkHelpers.RemoveAt(i);
+                        m_ConnectionPoint.Unadvise(iExposureFinishedEvents_SinkHelper.m_dwCookie);
+                        // count is the size before RemoveAt; only when it was 1 is the connection
+                        // torn down.
+                        if (count != 1)
+                        {
+                            break;
+                        }
+                        // Releasing and nulling lets a later add reconnect through Init.
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                        break;
+                    }
+                }
+            }
+        }
+        finally
+        {
+            Monitor.Exit(this);
+        }
+    }
+
+    public IExposureFinishedEvents_EventProvider(object o)
+    {
+        // Weak, so the provider does not keep the source object alive.
+        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
+    }
+
+    public void Dispose() { Finalize(); GC.SuppressFinalize(this); }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.InteropServices;
+namespace Iom4AcquisitionRCW
+{
+	/// <summary>
+	/// Delegate matching the argumentless OpenVacuumSealFailed callback; hidden from COM.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void IInsertableDeviceWarningEvents_OpenVacuumSealFailedEventHandler();
+}

@@ -1,0 +1,131 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using System.Threading;
+
+namespace Iom4AcquisitionRCW;
+
+/// <summary>
+/// One helper per subscribed handler; the source calls RootStoragePathChanged on it through the
+/// connection point.
+/// </summary>
+[TypeLibType(TypeLibTypeFlags.FHidden)]
+[ClassInterface(ClassInterfaceType.None)]
+public sealed class IStorageInformationEvents_SinkHelper : IStorageInformationEvents
+{
+    public IStorageInformationEvents_RootStoragePathChangedEventHandler m_RootStoragePathChangedDelegate;
+
+    /// <summary>
+    /// Cookie from Advise; Unadvise needs it to detach exactly this helper.
+    /// </summary>
+    public int m_dwCookie;
+
+    public void RootStoragePathChanged(string A_0)
+    {
+        // The delegate is set only after Advise returns, so a notification arriving in between
+        // finds null and is dropped.
+        if (m_RootStoragePathChangedDelegate != null)
+        {
+            m_RootStoragePathChangedDelegate(A_0);
+        }
+    }
+
+    internal IStorageInformationEvents_SinkHelper()
+    {
+        m_dwCookie = 0;
+        m_RootStoragePathChangedDelegate = null;
+    }
+}
+
+internal sealed class IStorageInformationEvents_EventProvider :
+    IStorageInformationEvents_Event, IDisposable
+{
+    private WeakReference m_wkConnectionPointContainer;
+
+    private System.Collections.ArrayList m_aEventSinkHelpers;
+
+    private IConnectionPoint m_ConnectionPoint;
+
+    /// <summary>
+    /// Runs on the first add and again after the last remove; the connection point and helper list
+    /// are always set and cleared together.
+    /// </summary>
+    private void Init()
+    {
+        IConnectionPoint ppCP = null;
+        Guid riid = new(new byte[] { 210, 98, 63, 145, 86, 60, 42, 65, 141, 236, 54, 10, 81, 149, 103, 106 });
+        ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
+        m_ConnectionPoint = ppCP;
+        m_aEventSinkHelpers = new System.Collections.ArrayList();
+    }
+
+    public void add_RootStoragePathChanged(IStorageInformationEvents_RootStoragePathChangedEventHandler h)
+    {
+        // Locking on this serializes add and remove, so Init runs once and the list is never
+        // changed concurrently.
+        Monitor.Enter(this);
+        try
+        {
+            if (m_ConnectionPoint == null)
+            {
+                Init();
+            }
+            IStorageInformationEvents_SinkHelper iStorageInformationEvents_SinkHelper = new IStorageInformationEvents_SinkHelper();
+            int pdwCookie = 0;
+            // Advise comes before the list insert: if it throws, the helper is never recorded and
+            // nothing needs undoing.
+            m_ConnectionPoint.Advise(iStorageInformationEvents_SinkHelper, out pdwCookie);
+            iStorageInformationEvents_SinkHelper.m_dwCookie = pdwCookie;
+            iStorageInformationEvents_SinkHelper.m_RootStoragePathChangedDelegate = h;
+            m_aEventSinkHelpers.Add(iStorageInformationEvents_SinkHelper);
+        }
+        finally
+        {
+            Monitor.Exit(this);
+        }
+    }
+
+    public void remove_RootStoragePathChanged(IStorageInformationEvents_RootStoragePathChangedEventHandler h)
+    {
+        Monitor.Enter(this);
+        try
+        {
+            if (m_aEventSinkHelpers != null)
+            {
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    IStorageInformationEvents_SinkHelper iStorageInformationEvents_SinkHelper = (IStorageInformationEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if (iStorageInformationEvents_SinkHelper.m_RootStoragePathChangedDelegate != null &&
+                        iStorageInformationEvents_SinkHelper.m_RootStoragePathChangedDelegate.Equals(h))
+                    {
+                        m_aEventSinkHelpers.RemoveAt(i);
+                        m_ConnectionPoint.Unadvise(iStorageInformationEvents_SinkHelper.m_dwCookie);
+                        // count was read before RemoveAt, so 1 means the list is now empty;
+                        // releasing and nulling both fields makes the next add rerun Init.
+                        if (count != 1)
+                        {
+                            break;
+                        }
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                        break;
+                    }
+                }
+            }
+        }
+        finally
+        {
+            Monitor.Exit(this);
+        }
+    }
+
+    public IStorageInformationEvents_EventProvider(object o)
+    {
+        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
+    }
+
+    public void Dispose() { Finalize(); GC.SuppressFinalize(this); }
+}

@@ -1,0 +1,20 @@
+namespace CydaNex
+{
+    public static partial class Instrument
+    {
+        public static partial class Patterning
+        {
+            public static partial class PatternFactory
+            {
+                /// <summary>
+                /// Leaf path under Patterning. No child paths are declared for it.
+                /// </summary>
+                public const string AsString = "Instrument.Patterning.PatternFactory";
+                public static string ToString()
+                {
+                    return AsString;
+                }
+            }
+        }
+    }
+}

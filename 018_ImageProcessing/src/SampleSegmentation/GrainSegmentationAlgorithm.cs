@@ -1,0 +1,6 @@
+namespace ImageProcessing.SampleSegmentation;
+
+/// <summary>
+/// Selects the clustering used for grain segmentation.
+/// </summary>
+public enum GrainSegmentationAlgorithm { ClassicKMeans, HybridKMeans, DBScan };

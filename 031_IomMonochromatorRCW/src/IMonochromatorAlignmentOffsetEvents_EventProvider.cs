@@ -1,0 +1,148 @@
+using System;
+using System.Collections;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+
+namespace IomMonochromatorRCW
+{
+  internal sealed partial class IMonochromatorAlignmentOffsetEvents_EventProvider : IMonochromatorAlignmentOffsetEvents_Event, IDisposable
+  {
+    /// <summary>
+    /// Weak so the provider does not keep the COM container alive.
+    /// </summary>
+    private WeakReference m_wkConnectionPointContainer;
+    /// <summary>
+    /// One list serves both events, and each helper carries a handler for only one of them.
+    /// </summary>
+    private ArrayList m_aEventSinkHelpers;
+    private IConnectionPoint m_ConnectionPoint;
+    /// <summary>
+    /// Runs on the first subscription to either event, and again after the connection point was
+    /// released.
+    /// </summary>
+    private void Init()
+    {
+      IConnectionPoint connectionPoint = null;
+      // Must match the event interface the sink helper implements.
+      Guid guid = new Guid("C5CC8834-424A-4970-B6E8-6BBF3B1E5B28");
+      ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out connectionPoint);
+      this.m_ConnectionPoint = connectionPoint;
+      this.m_aEventSinkHelpers = new ArrayList();
+    }
+
+    public void add_AlignedChanged(IMonochromatorAlignmentOffsetEvents_AlignedChangedEventHandler a)
+    {
+      lock (this)
+      {
+        if (this.m_ConnectionPoint == null)
+        {
+          this.Init();
+        }
+        // One sink and cookie per handler. The UserChanged field of this helper stays null.
+        IMonochromatorAlignmentOffsetEvents_SinkHelper aHelper = new IMonochromatorAlignmentOffsetEvents_SinkHelper();
+        int dwCookie = 0;
+        this.m_ConnectionPoint.Advise(aHelper, out dwCookie);
+        aHelper.m_dwCookie = dwCookie;
+        aHelper.m_AlignedChangedDelegate = 
+(IMonochromatorAlignmentOffsetEvents_AlignedChangedEventHandler)Delegate.Combine(aHelper.m_AlignedChangedDelegate, a);
+        this.m_aEventSinkHelpers.Add(aHelper);
+      }
+    }
+
+    public void remove_AlignedChanged(IMonochromatorAlignmentOffsetEvents_AlignedChangedEventHandler a)
+    {
+      lock (this)
+      {
+        if (this.m_aEventSinkHelpers == null)
+        {
+          return;
+        }
+        int count = this.m_aEventSinkHelpers.Count;
+        // Helpers created for UserChanged have a null AlignedChanged field and are skipped here.
+        for (int i = 0; i < count; i++)
+        {
+          IMonochromatorAlignmentOffsetEvents_SinkHelper iMonochromatorAlignmentOffsetEvents_SinkHelper = 
+(IMonochromatorAlignmentOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+          if (iMonochromatorAlignmentOffsetEvents_SinkHelper.m_AlignedChangedDelegate != null && 
+iMonochromatorAlignmentOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equals(a))
+          {
+            this.m_aEventSinkHelpers.RemoveAt(i);
+            this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentOffsetEvents_SinkHelper.m_dwCookie);
+            // count is from before RemoveAt, so the point is released only when no subscription to
+            // either event remains.
+            if (count <= 1)
+            {
+              Marshal.ReleaseComObject(this.m_ConnectionPoint);
+              this.m_ConnectionPoint = null;
+              // Nulling both fields makes the next add re-run Init.
+              this.m_aEventSinkHelpers = null;
+            }
+            break;
+          }
+        }
+      }
+    }
+
+    public void add_UserChanged(IMonochromatorAlignmentOffsetEvents_UserChangedEventHandler a)
+    {
+      lock (this)
+      {
+        if (this.m_ConnectionPoint == null)
+        {
+          this.Init();
+        }
+        IMonochromatorAlignmentOffsetEvents_SinkHelper aHelper = new IMonochromatorAlignmentOffsetEvents_SinkHelper();
+        int dwCookie = 0;
+        this.m_ConnectionPoint.Advise(aHelper, out dwCookie);
+        aHelper.m_dwCookie = dwCookie;
+        aHelper.m_UserChangedDelegate = 
+(IMonochromatorAlignmentOffsetEvents_UserChangedEventHandler)Delegate.Combine(aHelper.m_UserChangedDelegate, a);
+        this.m_aEventSinkHelpers.Add(aHelper);
+      }
+    }
+
+    public void remove_UserChanged(IMonochromatorAlignmentOffsetEvents_UserChangedEventHandler a)
+    {
+      lock (this)
+      {
+        if (this.m_aEventSinkHelpers == null)
+        {
+          return;
+        }
+        int count = this.m_aEventSinkHelpers.Count;
+        // Helpers created for AlignedChanged have a null UserChanged field and never match here.
+        for (int i = 0; i < count; i++)
+        {
+          IMonochromatorAlignmentOffsetEvents_SinkHelper iMonochromatorAlignmentOffsetEvents_SinkHelper = 
+(IMonochromatorAlignmentOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+          if (iMonochromatorAlignmentOffsetEvents_SinkHelper.m_UserChangedDelegate != null && 
+iMonochromatorAlignmentOffsetEvents_SinkHelper.m_UserChangedDelegate.Equals(a))
+          {
+            this.m_aEventSinkHelpers.RemoveAt(i);
+            this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentOffsetEvents_SinkHelper.m_dwCookie);
+            if (count <= 1)
+            {
+              Marshal.ReleaseComObject(this.m_ConnectionPoint);
+              this.m_ConnectionPoint = null;
+              this.m_aEventSinkHelpers = null;
+            }
+            break;
+          }
+        }
+      }
+    }
+
+    public IMonochromatorAlignmentOffsetEvents_EventProvider(object aContainer)
+    {
+      this.m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)aContainer, false);
+    }
+    /// <summary>
+    /// Calls Finalize directly, then suppresses finalization so it does not run a second time.
+    /// </summary>
+    public void Dispose()
+    {
+      this.Finalize();
+      GC.SuppressFinalize(this);
+    }
+  }
+}

@@ -1,0 +1,257 @@
+using System;
+using System.Collections;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+
+namespace IomMonochromatorRCW
+{
+  internal sealed partial class IMonochromatorAlignmentShiftOffsetEvents_EventProvider : IMonochromatorAlignmentShiftOffsetEvents_Event, IDisposable
+  {
+    /// <summary>
+    /// Weak so the provider does not keep the COM container alive.
+    /// </summary>
+    private WeakReference m_wkConnectionPointContainer;
+    /// <summary>
+    /// Shared by all four events. Each helper holds a handler for only one of them.
+    /// </summary>
+    private ArrayList m_aEventSinkHelpers;
+    private IConnectionPoint m_ConnectionPoint;
+    /// <summary>
+    /// Runs on the first subscription to any of the four events, and after the last removal
+    /// released the point.
+    /// </summary>
+    private void Init()
+    {
+      IConnectionPoint connectionPoint = null;
+      // Must match the event interface the sink helper implements.
+      Guid guid = new Guid("71C3C847-D1FE-4DB4-952F-B42C663C0037");
+      ((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out connectionPoint);
+      this.m_ConnectionPoint = connectionPoint;
+      this.m_aEventSinkHelpers = new ArrayList();
+    }
+
+    public void add_AlignedChanged(IMonochromatorAlignmentShiftOffsetEvents_AlignedChangedEventHandler a)
+    {
+      lock (this)
+      {
+        if (this.m_ConnectionPoint == null)
+        {
+          this.Init();
+        }
+        // A separate sink and cookie per handler. The other three delegate fields stay null.
+        IMonochromatorAlignmentShiftOffsetEvents_SinkHelper aHelper = new IMonochromatorAlignmentShiftOffsetEvents_SinkHelper();
+        int dwCookie = 0;
+        // Advised before the delegate is set, so a notification in between reaches a null field
+        // and is dropped.
+        this.m_ConnectionPoint.Advise(aHelper, out dwCookie);
+        aHelper.m_dwCookie = dwCookie;
+        // Combining with a null field yields the handler itself, which lets remove compare with
+        // Equals.
+        aHelper.m_AlignedChangedDelegate = 
+(IMonochromatorAlignmentShiftOffsetEvents_AlignedChangedEventHandler)Delegate.Combine(aHelper.m_AlignedChangedDelegate, a);
+        this.m_aEventSinkHelpers.Add(aHelper);
+      }
+    }
+
+    public void remove_AlignedChanged(IMonochromatorAlignmentShiftOffsetEvents_AlignedChangedEventHandler a)
+    {
+      lock (this)
+      {
+        // Null before any add and after the last removal, so there is nothing to unadvise then.
+        if (this.m_aEventSinkHelpers == null)
+        {
+          return;
+        }
+        int count = this.m_aEventSinkHelpers.Count;
+        for (int i = 0; i < count; i++)
+        {
+          IMonochromatorAlignmentShiftOffsetEvents_SinkHelper iMonochromatorAlignmentShiftOffsetEvents_SinkHelper = 
+(IMonochromatorAlignmentShiftOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+          // Helpers for the other three events have this field null and are skipped.
+          if (iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_AlignedChangedDelegate != null && 
+iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equals(a))
+          {
+            // The helper is removed from the list before Unadvise. The break follows, so the
+            // shifted indices are never read.
+            this.m_aEventSinkHelpers.RemoveAt(i);
+            this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_dwCookie);
+            // count predates RemoveAt, so this is true only when no subscription to any of the
+            // four events remains.
+            if (count <= 1)
+            {
+              Marshal.ReleaseComObject(this.m_ConnectionPoint);
+              this.m_ConnectionPoint = null;
+              // Nulling both fields makes the next add call Init again.
+              this.m_aEventSinkHelpers = null;
+            }
+            break;
+          }
+        }
+      }
+    }
+
+    public void add_UserChanged(IMonochromatorAlignmentShiftOffsetEvents_UserChangedEventHandler a)
+    {
+      lock (this)
+      {
+        if (this.m_ConnectionPoint == null)
+        {
+          this.Init();
+        }
+        IMonochromatorAlignmentShiftOffsetEvents_SinkHelper aHelper = new IMonochromatorAlignmentShiftOffsetEvents_SinkHelper();
+        int dwCookie = 0;
+        // If Advise throws, the helper is not added and no cookie is kept.
+        this.m_ConnectionPoint.Advise(aHelper, out dwCookie);
+        aHelper.m_dwCookie = dwCookie;
+        aHelper.m_UserChangedDelegate = 
+(IMonochromatorAlignmentShiftOffsetEvents_UserChangedEventHandler)Delegate.Combine(aHelper.m_UserChangedDelegate, a);
+        this.m_aEventSinkHelpers.Add(aHelper);
+      }
+    }
+
+    public void remove_UserChanged(IMonochromatorAlignmentShiftOffsetEvents_UserChangedEventHandler a)
+    {
+      lock (this)
+      {
+        if (this.m_aEventSinkHelpers == null)
+        {
+          return;
+        }
+        int count = this.m_aEventSinkHelpers.Count;
+        for (int i = 0; i < count; i++)
+        {
+          IMonochromatorAlignmentShiftOffsetEvents_SinkHelper iMonochromatorAlignmentShiftOffsetEvents_SinkHelper = 
+(IMonochromatorAlignmentShiftOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+          // Matches the exact delegate only, so a handler added twice needs two removes.
+          if (iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_UserChangedDelegate != null && 
+iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_UserChangedDelegate.Equals(a))
+          {
+            this.m_aEventSinkHelpers.RemoveAt(i);
+            this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_dwCookie);
+            if (count <= 1)
+            {
+              Marshal.ReleaseComObject(this.m_ConnectionPoint);
+              this.m_ConnectionPoint = null;
+              this.m_aEventSinkHelpers = null;
+            }
+            break;
+          }
+        }
+      }
+    }
+
+    public void add_FocusShiftCompensationChanged(IMonochromatorAlignmentShiftOffsetEvents_FocusShiftCompensationChangedEventHandler a)
+    {
+      lock (this)
+      {
+        if (this.m_ConnectionPoint == null)
+        {
+          this.Init();
+        }
+        IMonochromatorAlignmentShiftOffsetEvents_SinkHelper aHelper = new IMonochromatorAlignmentShiftOffsetEvents_SinkHelper();
+        int dwCookie = 0;
+        // Each handler holds one connection on the COM side until it is removed.
+        this.m_ConnectionPoint.Advise(aHelper, out dwCookie);
+        aHelper.m_dwCookie = dwCookie;
+        aHelper.m_FocusShiftCompensationChangedDelegate = 
+(IMonochromatorAlignmentShiftOffsetEvents_FocusShiftCompensationChangedEventHandler)Delegate.Combine(aHelper.m_FocusShiftCompensationChangedDelegate, a);
+        this.m_aEventSinkHelpers.Add(aHelper);
+      }
+    }
+
+    public void remove_FocusShiftCompensationChanged(IMonochromatorAlignmentShiftOffsetEvents_FocusShiftCompensationChangedEventHandler a)
+    {
+      lock (this)
+      {
+        if (this.m_aEventSinkHelpers == null)
+        {
+          return;
+        }
+        int count = this.m_aEventSinkHelpers.Count;
+        for (int i = 0; i < count; i++)
+        {
+          IMonochromatorAlignmentShiftOffsetEvents_SinkHelper iMonochromatorAlignmentShiftOffsetEvents_SinkHelper = 
+(IMonochromatorAlignmentShiftOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+          // Only helpers created for FocusShiftCompensationChanged can match, because the others
+          // have this field null.
+          if (iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_FocusShiftCompensationChangedDelegate != null && 
+iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_FocusShiftCompensationChangedDelegate.Equals(a))
+          {
+            this.m_aEventSinkHelpers.RemoveAt(i);
+            this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_dwCookie);
+            if (count <= 1)
+            {
+              Marshal.ReleaseComObject(this.m_ConnectionPoint);
+              this.m_ConnectionPoint = null;
+              this.m_aEventSinkHelpers = null;
+            }
+            break;
+          }
+        }
+      }
+    }
+    public void add_StigmatorShiftCompensationChanged(IMonochromatorAlignmentShiftOffsetEvents_StigmatorShiftCompensationChangedEventHandler a)
+    {
+      lock (this)
+      {
+        if (this.m_ConnectionPoint == null)
+        {
+          this.Init();
+        }
+        IMonochromatorAlignmentShiftOffsetEvents_SinkHelper aHelper = new IMonochromatorAlignmentShiftOffsetEvents_SinkHelper();
+        int dwCookie = 0;
+        this.m_ConnectionPoint.Advise(aHelper, out dwCookie);
+        aHelper.m_dwCookie = dwCookie;
+        aHelper.m_StigmatorShiftCompensationChangedDelegate = 
+(IMonochromatorAlignmentShiftOffsetEvents_StigmatorShiftCompensationChangedEventHandler)Delegate.Combine(aHelper.m_StigmatorShiftCompensationChangedDelegate, a);
+        this.m_aEventSinkHelpers.Add(aHelper);
+      }
+    }
+
+    public void remove_StigmatorShiftCompensationChanged(IMonochromatorAlignmentShiftOffsetEvents_StigmatorShiftCompensationChangedEventHandler a)
+    {
+      lock (this)
+      {
+        if (this.m_aEventSinkHelpers == null)
+        {
+          return;
+        }
+        int count = this.m_aEventSinkHelpers.Count;
+        for (int i = 0; i < count; i++)
+        {
+          IMonochromatorAlignmentShiftOffsetEvents_SinkHelper iMonochromatorAlignmentShiftOffsetEvents_SinkHelper = 
+(IMonochromatorAlignmentShiftOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+          // Only the first matching helper is removed, and later duplicates stay connected.
+          if (iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_StigmatorShiftCompensationChangedDelegate != null && 
+iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_StigmatorShiftCompensationChangedDelegate.Equals(a))
+          {
+            this.m_aEventSinkHelpers.RemoveAt(i);
+            this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_dwCookie);
+            if (count <= 1)
+            {
+              // Releases this wrapper's reference to the connection point. Init fetches a fresh
+              // one on the next add.
+              Marshal.ReleaseComObject(this.m_ConnectionPoint);
+              this.m_ConnectionPoint = null;
+              this.m_aEventSinkHelpers = null;
+            }
+            break;
+          }
+        }
+      }
+    }
+
+    public IMonochromatorAlignmentShiftOffsetEvents_EventProvider(object aContainer)
+    {
+      this.m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)aContainer, false);
+    }
+    /// <summary>
+    /// Calls Finalize directly, then suppresses finalization so it does not run a second time.
+    /// </summary>
+    public void Dispose()
+    {
+      this.Finalize();
+      GC.SuppressFinalize(this);
+    }
+  }
+}

@@ -1,0 +1,13 @@
+namespace Maps.Plugins.Interfaces
+{
+    /// <summary>
+    /// Shapes a mask can take, with None meaning no mask.
+    /// </summary>
+    public enum MaskShape
+    {
+        None,
+        Circular,
+        Custom,
+        Grid
+    }
+}

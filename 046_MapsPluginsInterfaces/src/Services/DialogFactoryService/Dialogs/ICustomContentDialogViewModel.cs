@@ -1,0 +1,9 @@
+namespace Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs;
+
+/// <summary>
+/// Dialog holding typed custom content.
+/// </summary>
+public interface ICustomContentDialogViewModel<TContent> : IDialogViewModel where TContent : IViewModel
+{
+    TContent Content { get; set; }
+}

@@ -1,0 +1,14 @@
+namespace Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
+/// <summary>
+/// Standard button sets; Custom relies on AddCustomButton and None shows no buttons.
+/// </summary>
+public enum ButtonPreset
+{
+    Ok,
+    OkCancel,
+    YesNo,
+    YesNoCancel,
+    Close,
+    Custom,
+    None
+}

@@ -1,0 +1,64 @@
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using FluentMigrator;
+using FluentMigrator.Infrastructure;
+using FluentMigrator.Runner;
+using FluentMigrator.Runner.Initialization;
+
+namespace Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour
+{
+    public class MeltetraMigrationRunner : MigrationRunner
+    {
+        private static ConcurrentDictionary<string, List<IMeltetraMigration>> OutOfTransactionMigrations { get; set; }
+        private IDbConnection _connection;
+        public IDbTransaction Transaction;
+
+        public MeltetraMigrationRunner(Assembly assembly, IDbConnection connection, IRunnerContext runnerContext, IMigrationProcessor processor) : base(assembly, runnerContext,
+            processor)
+        {
+            // The queue is static but replaced by every new runner, so creating a runner drops
+            // anything queued by earlier runners.
+            OutOfTransactionMigrations = new ConcurrentDictionary<string, List<IMeltetraMigration>>();
+            _connection = connection;
+        }
+
+        public static void AddOutOfTransactionMigration(string connection, IMeltetraMigration migration)
+        {
+            // Several migrations for one connection are kept in the order they were queued.
+            OutOfTransactionMigrations.AddOrUpdate(connection, new List<IMeltetraMigration>() { migration }, (key, migrations) =>
+            {
+                migrations.Add(migration);
+                return migrations;
+            });
+        }
+
+        public override void ApplyMigrationUp(IMigrationInfo migrationInfo, bool useTransaction)
+        {
+            if (migrationInfo.Migration is IMeltetraMigration migration)
+            {
+                // Gives migrations the runner's current transaction before they build their
+                // expressions.
+                migration.Transaction = Transaction;
+            }
+
+            base.ApplyMigrationUp(migrationInfo, useTransaction);
+        }
+
+        /// <summary>
+        /// Run after the transactional migrations. The queue is not cleared here, so a second call
+        /// repeats the work.
+        /// </summary>
+        public void MigrateOutOfTransaction()
+        {
+            if (OutOfTransactionMigrations.TryGetValue(_connection.ConnectionString, out var migrations))
+            {
+                foreach (var migration in migrations)
+                {
+                    migration.OutOfTransactionMigration(_connection);
+                }
+            }
+        }
+    }
+}

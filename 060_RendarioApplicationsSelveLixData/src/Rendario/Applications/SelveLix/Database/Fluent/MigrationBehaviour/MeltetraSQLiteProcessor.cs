@@ -1,0 +1,43 @@
+namespace Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour
+{
+    using FluentMigrator;
+    using FluentMigrator.Expressions;
+    using FluentMigrator.Runner;
+    using FluentMigrator.Runner.Processors;
+    using FluentMigrator.Runner.Processors.SQLite;
+    using System.Data;
+
+    public class MeltetraSQLiteProcessor : SQLiteProcessor
+    {
+        private readonly IMeltetraSQLiteMigrationGenerator sQLiteGenerator;
+
+        public MeltetraSQLiteProcessor(
+            IDbConnection connection,
+            IMeltetraSQLiteMigrationGenerator generator,
+            IAnnouncer announcer,
+            IMigrationProcessorOptions options,
+            IDbFactory factory)
+            : base(connection, generator, announcer, options, factory)
+        {
+            // Kept under the narrower interface so the processor can reach the Generate overload
+            // for SQLiteCreateTableExpression.
+            this.sQLiteGenerator = generator;
+        }
+
+        public override void Process(CreateTableExpression expression)
+        {
+            // Only tables built through MeltetraTable carry inline foreign keys; every other create
+            // goes through the base processor unchanged.
+            var ex = expression as SQLiteCreateTableExpression;
+            if (ex != null)
+            {
+                // The generated SQL is run directly and the base path is skipped, which would emit
+                // the table without the key clauses.
+                Process(sQLiteGenerator.Generate(ex));
+                return;
+            }
+
+            base.Process(expression);
+        }
+    }
+}

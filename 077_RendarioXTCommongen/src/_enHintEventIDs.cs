@@ -1,0 +1,10 @@
+namespace Rendario.XT.Common.gen
+{
+	/// <summary>
+	/// This value is an event DispId, so keep it in step with the type library.
+	/// </summary>
+	public enum _enHintEventIDs
+	{
+		event_Hint_OnHintChanged = 1
+	}
+}
