@@ -2,7 +2,7 @@ using System;
 
 namespace Welteren.Utils.Common
 {
-    using System;
+    using global::System;
 
     /// <summary>
     /// Namespace IDs for name-based GUIDs. Changing one changes every ID derived from it, so

@@ -1,9 +1,9 @@
 namespace Welteren.Utils.Common
 {
-    using System;
-    using System.Linq;
-    using System.Security.Cryptography;
-    using System.Text;
+    using global::System;
+    using global::System.Linq;
+    using global::System.Security.Cryptography;
+    using global::System.Text;
 
     public static class GuidUtility
     {

@@ -110,7 +110,7 @@ namespace Welteren.Utils.Common.ArrayHelpers
             // The two methods treat null differently.
             if (accumulator == null || arrayToAdd == null)
             {
-                throw new System.NotSupportedException("Only arrays that aren't nullmay be added together");
+                throw new global::System.NotSupportedException("Only arrays that aren't nullmay be added together");
             }
 
             var length = accumulator.Length;
@@ -118,7 +118,7 @@ namespace Welteren.Utils.Common.ArrayHelpers
             // the same offset, so a shorter arrayToAdd would be read past its end.
             if (length != arrayToAdd.Length)
             {
-                throw new System.NotSupportedException("Only arrays with the same properties may be added together");
+                throw new global::System.NotSupportedException("Only arrays with the same properties may be added together");
             }
 
             // Uses a % remainder, so unlike FastSum this value need not be a power of two. The
@@ -286,7 +286,7 @@ namespace Welteren.Utils.Common.ArrayHelpers
             // Null arrays throw here instead of being treated as empty.
             if (accumulator == null || arrayToSubtract == null)
             {
-                throw new System.NotSupportedException("Only arrays that aren't nullmay be added together");
+                throw new global::System.NotSupportedException("Only arrays that aren't nullmay be added together");
             }
 
             var length = accumulator.Length;
@@ -294,7 +294,7 @@ namespace Welteren.Utils.Common.ArrayHelpers
             // offset.
             if (length != arrayToSubtract.Length)
             {
-                throw new System.NotSupportedException("Only arrays with the same properties may be added together");
+                throw new global::System.NotSupportedException("Only arrays with the same properties may be added together");
             }
 
             // Must match the 128 unrolled statements below, because the remainder loop relies on

@@ -206,13 +206,13 @@ namespace Welteren.Utils.Common.Clustering
 			{
 				Points[i] = null;
 
-				System.Threading.Interlocked.Decrement(ref Count);
+				global::System.Threading.Interlocked.Decrement(ref Count);
 			}
 
 			public void AddToRegion(TScanPoint p, int i)
 			{
 				Points[i] = p;
-				System.Threading.Interlocked.Increment(ref Count);
+				global::System.Threading.Interlocked.Increment(ref Count);
 			}
 		}
 

@@ -101,7 +101,7 @@ namespace Welteren.Utils.Common.Collections
             return _list.GetEnumerator();
         }
 
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        global::System.Collections.IEnumerator global::System.Collections.IEnumerable.GetEnumerator()
         {
             return GetEnumerator();
         }

@@ -13,7 +13,7 @@ namespace Welteren.Utils.Common.Collections
         /// <param name="collections">A list of lists of the same type of object (e.g. list of files, list of publicationDates)</param>
         /// <param name="resultSelector">A function which takes one item from each item in the provided list (i.e. item = file, item2 = publicationDate)</param>
         /// <returns>a collection with each item selected by the result selector</returns>
-        public static IEnumerable<TResult> ZipFunction<T, TResult>(this List<List<T>> collections, System.Func<T[], TResult> resultSelector)
+        public static IEnumerable<TResult> ZipFunction<T, TResult>(this List<List<T>> collections, global::System.Func<T[], TResult> resultSelector)
         {
             // Forces a failure at once if the list of lists is empty or its first entry is null.
             collections[0].Count();

@@ -180,7 +180,7 @@ namespace Welteren.Utils.Common.Databases
 		/// <param name="keySelector">A function to extract a key from an element.</param>
 		/// <typeparam name="T">The type of the enumerable input to this function.</typeparam>
 		/// <returns> An <see cref="IOrderedEnumerable{T}" /> whose elements are sorted according to a key in SQL Server order.</returns>
-		public static IOrderedEnumerable<T> OrderBySqlGuid<T>(this System.Collections.Generic.IEnumerable<T> enumerable, Func<T, Guid> keySelector)
+		public static IOrderedEnumerable<T> OrderBySqlGuid<T>(this global::System.Collections.Generic.IEnumerable<T> enumerable, Func<T, Guid> keySelector)
 		{
 			// SqlGuid compares in SQL Server order, with the last six bytes most significant. This
 			// is not the same as Guid.CompareTo.

@@ -66,9 +66,9 @@ namespace Welteren.Utils.Common.Databases
 				}
 				catch (SQLiteException ex)
 				{
-					// Only NotADatabase is translated. Every other SQLite error is rethrown
+					// Only NotADb is translated. Every other SQLite error is rethrown
 					// unchanged.
-					if (ex.ResultCode == SQLiteErrorCode.NotADatabase)
+					if (ex.ResultCode == SQLiteErrorCode.NotADb)
 					{
 						throw new InvalidDatasetException("Attempt to open a file that is not a database file.", ex);
 					}

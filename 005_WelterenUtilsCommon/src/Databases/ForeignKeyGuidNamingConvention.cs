@@ -11,7 +11,7 @@ namespace Welteren.Utils.Common.Databases
 	{
 		private const string GuidNameSuffix = "_Guid";
 
-		public void Apply(AssociationType association, System.Data.Entity.Infrastructure.DbModel model)
+		public void Apply(AssociationType association, global::System.Data.Entity.Infrastructure.DbModel model)
 		{
 			if (association.IsForeignKey)
 			{

@@ -1,7 +1,7 @@
 namespace Welteren.Utils.Common.QSUtils
 {
-    using System;
-    using System.Runtime.InteropServices;
+    using global::System;
+    using global::System.Runtime.InteropServices;
 
     /// <summary>
     ///     Simple class to find out if running 32bit code on a 64bit machine.

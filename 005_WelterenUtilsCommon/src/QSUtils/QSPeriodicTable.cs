@@ -111,7 +111,7 @@ namespace Welteren.Utils.Common.QSUtils
             }
         }
 
-        public class QsElementAtomicNumberComparer : System.Collections.IComparer
+        public class QsElementAtomicNumberComparer : global::System.Collections.IComparer
         {
             #region IComparer Members
 
@@ -119,7 +119,7 @@ namespace Welteren.Utils.Common.QSUtils
             /// A null or non-QSElement argument throws inside the try; the exception is rethrown
             /// only when AlwaysThrow says so, otherwise the pair compares equal.
             /// </summary>
-            int System.Collections.IComparer.Compare(object x, object y)
+            int global::System.Collections.IComparer.Compare(object x, object y)
             {
                 try
                 {
@@ -145,11 +145,11 @@ namespace Welteren.Utils.Common.QSUtils
             #endregion
         }
 
-        public class QsElementSymbolComparer : System.Collections.IComparer
+        public class QsElementSymbolComparer : global::System.Collections.IComparer
         {
             #region IComparer Members
 
-            int System.Collections.IComparer.Compare(object x, object y)
+            int global::System.Collections.IComparer.Compare(object x, object y)
             {
                 try
                 {
@@ -171,7 +171,7 @@ namespace Welteren.Utils.Common.QSUtils
             #endregion
         }
 
-        public class QsSymbolAtomicNumberComparer : System.Collections.IComparer
+        public class QsSymbolAtomicNumberComparer : global::System.Collections.IComparer
         {
             /// <summary>
             /// Compares two objects of type string and returns relative value in terms of atomic number - i.e.
