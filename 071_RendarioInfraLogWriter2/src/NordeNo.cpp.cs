@@ -5,7 +5,7 @@ using System.Security;
 using System.Security.Permissions;
 using System.Runtime.InteropServices;
 
-namespace Rendario.Infra.LogWriter2
+namespace Rendario.Infra.LogWriter
 {
 	public class LoggingUtils
 	{
@@ -26,7 +26,7 @@ namespace Rendario.Infra.LogWriter2
 
 	}
 }
-namespace Rendario.Infra.LogWriter2
+namespace Rendario.Infra.LogWriter
 {
 	public partial class TextLogWriter : ILogWriter, IDisposable
 	{
@@ -193,7 +193,7 @@ namespace Rendario.Infra.LogWriter2
 
 
 
-namespace Rendario.Infra.LogWriter2
+namespace Rendario.Infra.LogWriter
 {
 	public class FilteredTextLogWriter : ILogWriter, IDisposable
 	{
@@ -434,7 +434,7 @@ namespace Rendario.Infra.LogWriter2
 	}
 }
 
-namespace Rendario.Infra.LogWriter2
+namespace Rendario.Infra.LogWriter
 {
 	public class TextLoggingMutex : IDisposable
 	{
@@ -525,7 +525,7 @@ namespace Rendario.Infra.LogWriter2
 
 
 
-namespace Rendario.Infra.LogWriter2
+namespace Rendario.Infra.LogWriter
 {
 	public partial class CircularFileLogWriter : ILogWriter, IDisposable
 	{
@@ -642,7 +642,7 @@ namespace Rendario.Infra.LogWriter2
 
 
 
-namespace Rendario.Infra.LogWriter2
+namespace Rendario.Infra.LogWriter
 {
 	/// <summary>
 	/// Sealed and not an ILogWriter, so it cannot be handed to code that expects the writer
