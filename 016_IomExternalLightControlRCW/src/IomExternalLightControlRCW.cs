@@ -139,7 +139,6 @@ namespace IomExternalLightControlRCW
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}
