@@ -22,7 +22,7 @@ namespace IOMPrototypeRCW
     [SuppressMessage("Microsoft.Usage", "CA2213:DisposableFieldsShouldBeDisposed", Justification = "Proxy generated due to not using IOM Core.")]
     [SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "Proxy generated due to not using IOM Core.")]
     [SuppressMessage("Microsoft.Design", "CA1034:NestedTypesShouldNotBeVisible")]
-    internal sealed class _IFieldEmissionSourcePrototypeEvents_EventProvider : _IFieldEmissionSourcePrototypeEvents_Event, IDisposable
+    internal sealed partial class _IFieldEmissionSourcePrototypeEvents_EventProvider : _IFieldEmissionSourcePrototypeEvents_Event, IDisposable
     {
         /// <summary>
         /// Weak, so the provider does not keep the source object alive.

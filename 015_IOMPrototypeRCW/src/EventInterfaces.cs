@@ -1,0 +1,12 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace IOMPrototypeRCW
+{
+	[ComEventInterface(typeof(_IFieldEmissionSourcePrototypeEvents), typeof(_IFieldEmissionSourcePrototypeEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface _IFieldEmissionSourcePrototypeEvents_Event
+	{
+		event _IFieldEmissionSourcePrototypeEvents_BeginMaximizeGunlensIntensityEventHandler BeginMaximizeGunlensIntensity;
+		event _IFieldEmissionSourcePrototypeEvents_MaximizeGunlensIntensityCompletedEventHandler MaximizeGunlensIntensityCompleted;
+	}
+}
