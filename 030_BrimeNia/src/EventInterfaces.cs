@@ -1,0 +1,11 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace BrimeNia
+{
+	[ComEventInterface(typeof(IIVISEvents), typeof(IIVISEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IIVISEvents_Event
+	{
+		event IIVISEvents_StateChangedEventHandler StateChanged;
+	}
+}
