@@ -11,7 +11,7 @@ namespace CalGetterRCW
     [System.Runtime.InteropServices.Guid("5F1CF160-7C13-45B0-89E5-2259D0F726A6")]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    public class CalibrationsClass : ICalibrations, Calibrations, ICalibrationsEvents_Event
+    public partial class CalibrationsClass : ICalibrations, Calibrations, ICalibrationsEvents_Event
     {
         /// <summary>
         /// The DispId values must match the type library of the COM server. Changing or reusing a

@@ -512,7 +512,6 @@ namespace CalGetterRCW
         public void Dispose()
         {
             // Runs the finalisation cleanup now, then stops the GC from running it a second time.
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
