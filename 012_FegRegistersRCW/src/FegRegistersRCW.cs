@@ -895,7 +895,6 @@ namespace FegRegistersRCW {
         }
         
         public void Dispose() {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
