@@ -17,7 +17,7 @@ namespace Welteren.Utils.Common
             return Enum.GetValues(typeof (T)).OfType<T>();
         }
 
-        public static T Parse<T>(string enumAsString, bool ignoreCase = true)
+        public static T Parse<T>(this string enumAsString, bool ignoreCase = true)
         {
             // Throws if the string matches no member. Matching ignores case by default.
             return (T) Enum.Parse(typeof(T), enumAsString, ignoreCase);

@@ -10,7 +10,7 @@ namespace Welteren.Utils.Common
     /// </summary>
     public static class GZip
     {
-        public static byte[] Zip<T>(T obj)
+        public static byte[] Zip<T>(this T obj)
         {
             using (var compressedStream = new MemoryStream())
             {

@@ -21,7 +21,7 @@ namespace Welteren.Utils.Common.Collections
         /// Flattens a single-band mask column by column (x outer, y inner), so index x * height + y
         /// holds the cell. This matches BitArray2D's layout. Any nonzero byte becomes true.
         /// </summary>
-        public static bool[] ConvertMask3DarrayTo1DBoolArray(byte[,,] openCvMaskArray)
+        public static bool[] ConvertMask3DarrayTo1DBoolArray(this byte[,,] openCvMaskArray)
         {
             if (openCvMaskArray.GetLength(2) != 1)
             {

@@ -183,7 +183,7 @@ namespace Welteren.Utils.Common.ColorHelpers
 		/// </summary>
 		/// <param name="d">A number or expression yielding a number in the doubleing point domain.</param>
 		/// <returns>A clamped value of <see cref="double" /> converted to <see cref="byte" />.</returns>
-		public static byte ClampAsPixelColourByte(double d)
+		public static byte ClampAsPixelColourByte(this double d)
 		{
 			// Rounds first and then clamps. For example, 255.6 rounds to 256 and clamps to 255,
 			// -3.2 clamps to 0, and 12.5 rounds to even, giving 12.

@@ -13,7 +13,7 @@ namespace Welteren.Utils.Common.Databases
 		/// <exception cref="KeyNotFoundException">The specified property was not found.</exception>
 		/// <param name="connectionString">The connection string to interrogate.</param>
 		/// <returns>The mineral database from database connection string.</returns>
-		public static string GetMineralDatabaseFromDbConnectionString(string connectionString)
+		public static string GetMineralDatabaseFromDbConnectionString(this string connectionString)
 		{
 			// The key must be exactly "datasource", as GetSQLiteConnectionString writes it. A
 			// missing key throws KeyNotFoundException. In the split, a segment without '='

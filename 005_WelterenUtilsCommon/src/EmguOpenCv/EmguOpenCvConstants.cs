@@ -59,7 +59,7 @@ namespace Welteren.Utils.Common.EmguOpenCv
         /// padding on each side is within the allowed delta. Otherwise it returns the input
         /// unchanged.
         /// </summary>
-        public static T[,,] ExtendArraySizeForEmguSize<T>(T[,,] originalArray, Size arraySize, int allowedSizeDeltaForFixing = MaxStride)
+        public static T[,,] ExtendArraySizeForEmguSize<T>(this T[,,] originalArray, Size arraySize, int allowedSizeDeltaForFixing = MaxStride)
         {
             var extendedArray = originalArray;
             ArrayExtensions.DimensionsAsWidthHeightBands(originalArray, out var width, out var height, out var numBands);

@@ -110,7 +110,7 @@ namespace Welteren.Utils.Common.Geometry
         /// Sums the Euclidean lengths of the edges of the closed contour and adds 1 at each change
         /// of direction. A single point counts as length 1.
         /// </summary>
-        public static double GetPerimeterLength(IList<Point> perimeter)
+        public static double GetPerimeterLength(this IList<Point> perimeter)
         {
             if (perimeter == null || !perimeter.Any())
                 return 0;
@@ -200,10 +200,10 @@ namespace Welteren.Utils.Common.Geometry
         }
 
 
-        public static PointF[] ConvertToPerimeterApproximationF(Point[] perimeter)
+        public static PointF[] ConvertToPerimeterApproximationF(this Point[] perimeter)
             => ConvertToPerimeterApproximationImpl(perimeter, p => new PointF(p.X, p.Y));
 
-        public static Point[] ConvertToPerimeterApproximation(Point[] perimeter)
+        public static Point[] ConvertToPerimeterApproximation(this Point[] perimeter)
             => ConvertToPerimeterApproximationImpl(perimeter, p => new Point(p.X, p.Y));
 
         /// <summary>

@@ -31,7 +31,7 @@ namespace Rendario.Applications.SelveLix.Utils
         /// Runs the first upperBoundExclusive%16 indices one by one, so the unrolled loop always
         /// gets an exact multiple of 16. For 37 that is 5 single calls, then two blocks of 16.
         /// </summary>
-        public static void RunForLoopFromZeroWith16wayLoopUnrolling(int upperBoundExclusive, Action<int> action)
+        public static void RunForLoopFromZeroWith16wayLoopUnrolling(this int upperBoundExclusive, Action<int> action)
         {
             var i = 0;
             for (; i < upperBoundExclusive%16; i++)
