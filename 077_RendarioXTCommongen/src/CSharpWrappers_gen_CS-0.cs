@@ -9,11 +9,11 @@ namespace Rendario.XT.Common.gen
     internal sealed partial class IControlItemStringStateEvents_EventProvider : IControlItemStringStateEvents_Event, IDisposable
     {
         // Connection point container.
-        private IConnectionPointContainer m_ConnectionPointContainer;
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
         // Collection of all sink helpers.
         private ArrayList m_aEventSinkHelpers;
         // Connection point.
-        private IConnectionPoint m_ConnectionPoint;
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 
 
         // Finds the connection point container for the specified RCW, searches for the connection 
@@ -23,7 +23,7 @@ namespace Rendario.XT.Common.gen
         {
             // Filled by FindConnectionPoint; only ever held until it is copied into
             // m_ConnectionPoint below.
-            IConnectionPoint cp = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint cp = null;
 
             // Get the GUId of the interface the events are being generated on.
             Guid IID_Event = new Guid(new byte[] { 150, 98, 49, 53, 134, 151, 19, 68, 147, 124, 73, 182, 136, 207, 191, 38 });
@@ -31,7 +31,7 @@ namespace Rendario.XT.Common.gen
             // Find the connection point container.
             m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out cp);
             // Cast the IConnectionPoint returned by FindConnectionPoint to an IConnectionPoint.
-            m_ConnectionPoint = (IConnectionPoint)cp;
+            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
 
             // Create the array list of sink helpers.
             m_aEventSinkHelpers = new ArrayList();
@@ -470,7 +470,7 @@ namespace Rendario.XT.Common.gen
         {
             // The cast throws InvalidCastException if the object does not implement
             // IConnectionPointContainer.
-            m_ConnectionPointContainer = (IConnectionPointContainer)objInObj;
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)objInObj;
         }
 
         /// <summary>
@@ -479,7 +479,7 @@ namespace Rendario.XT.Common.gen
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
 
@@ -1470,7 +1470,7 @@ namespace Rendario.XT.Common.gen
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
 

@@ -17,7 +17,7 @@ namespace Rendario.XT.Common.gen
     [Guid("B7E837BB-D2F1-4CDA-80F3-B6CE666797E6")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("Rendario.XT.Common.gen.IActionEvents\0\0")]
-    public class ActionClass : IAction, Action, IActionEvents_Event
+    public partial class ActionClass : IAction, Action, IActionEvents_Event
     {
         /// <summary>
         /// DispIds are fixed by the server's interface; Start uses 1, Abort 5, Cancel 6, and

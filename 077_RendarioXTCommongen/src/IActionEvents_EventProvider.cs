@@ -23,7 +23,7 @@ namespace Rendario.XT.Common.gen
         /// Null means not attached to the server; every add method checks this to decide whether
         /// Init must run first.
         /// </summary>
-        private IConnectionPoint m_ConnectionPoint;
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 
         /// <summary>
         /// Looks up the outgoing event interface on the container and starts an empty sink list.
@@ -31,7 +31,7 @@ namespace Rendario.XT.Common.gen
         /// </summary>
         private void Init()
         {
-            IConnectionPoint pConnectionPoint = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
 
             Guid tmp = new Guid(new byte[]
 			{
@@ -55,7 +55,7 @@ namespace Rendario.XT.Common.gen
             // The interface ID is fixed and must match the server's outgoing event interface, or
             // no connection point is found.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pConnectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
             // A fresh list is created on each Init because the last removal sets it to null.
             this.m_aEventSinkHelpers = new ArrayList();
         }
@@ -761,7 +761,7 @@ namespace Rendario.XT.Common.gen
         /// </summary>
         public IActionEvents_EventProvider(object container)
         {
-            this.m_ConnectionPointContainer = (IConnectionPointContainer)container;
+            this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
         }
 
         /// <summary>

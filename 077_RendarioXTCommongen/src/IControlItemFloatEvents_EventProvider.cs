@@ -11,7 +11,7 @@ namespace Rendario.XT.Common.gen {
 		/// <summary>
 		///  ConnectionPointContainer object for the connectionpoint that interface IControlItemFloatEvents is on
 		/// </summary>
-		private IConnectionPointContainer m_ConnectionPointContainer;
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 		/// <summary>
 		///  ArrayList to hold active event sinks
 		/// </summary>
@@ -19,7 +19,7 @@ namespace Rendario.XT.Common.gen {
 		/// <summary>
 		///  ConnectionPoint object for the connectionpoint that interface IControlItemFloatEvents is on
 		/// </summary>
-		private IConnectionPoint m_ConnectionPoint;
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 
 		/// <summary>
 		///  Init method which gets a ConnectionPointContainer object from the object being connected to 
@@ -28,7 +28,7 @@ namespace Rendario.XT.Common.gen {
 		private void Init() {
 			// Called only under the lock from an add_ method when no connection point is held, so
 			// the list is recreated each time the last sink has been removed.
-			IConnectionPoint pConnPoint = null;
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnPoint = null;
 			// The interface ID passed to FindConnectionPoint; it must match the event interface
 			// the sink helper implements, or no connection point is found.
 			Guid CLSID_IControlItemFloatEvents = new Guid(new byte[] { 45, 58, 59, 107, 184, 145, 165, 68, 191, 63, 26, 85, 35, 54, 77, 253 });
@@ -36,7 +36,7 @@ namespace Rendario.XT.Common.gen {
 			// does not support this interface's connection point fails here, before any sink is
 			// created.
 			m_ConnectionPointContainer.FindConnectionPoint(ref CLSID_IControlItemFloatEvents, out pConnPoint);
-			m_ConnectionPoint = (IConnectionPoint)pConnPoint;
+			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -549,7 +549,7 @@ namespace Rendario.XT.Common.gen {
 			: base() {
 			// The cast throws InvalidCastException at construction if obj does not expose
 			// IConnectionPointContainer.
-			m_ConnectionPointContainer = (IConnectionPointContainer)obj;
+			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)obj;
 		}
 
 		/// <summary>
@@ -557,7 +557,7 @@ namespace Rendario.XT.Common.gen {
 		/// cleanup does not run a second time on the finalizer thread.
 		/// </summary>
 		public void Dispose() {
-			this.Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 	}

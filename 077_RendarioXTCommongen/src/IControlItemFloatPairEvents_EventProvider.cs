@@ -808,7 +808,7 @@ namespace Rendario.XT.Common.gen
         {
             // Suppressing finalization afterwards keeps the same cleanup from running again when
             // the object is collected.
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -11,14 +11,14 @@ namespace Rendario.XT.Common.gen
     {
         private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
         private ArrayList m_aEventSinkHelpers;
-        private IConnectionPoint m_ConnectionPoint;
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 
         /// <summary>
         /// Attaches lazily on the first add, using the multi-hint event interface ID.
         /// </summary>
         private void Init()
         {
-            IConnectionPoint pConnectionPoint = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
 
             Guid tmp = new Guid(new byte[]
 			{
@@ -40,7 +40,7 @@ namespace Rendario.XT.Common.gen
 				135
 			});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pConnectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -113,7 +113,7 @@ namespace Rendario.XT.Common.gen
         /// </summary>
         public IMultiHintEvents_EventProvider(object container)
         {
-            this.m_ConnectionPointContainer = (IConnectionPointContainer)container;
+            this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
         }
 
         /// <summary>

@@ -39,9 +39,9 @@ public sealed class IParameterBooleanEvents_SinkHelper : IParameterBooleanEvents
 	}
 }
 internal sealed partial class IParameterBooleanEvents_EventProvider : IParameterBooleanEvents_Event, IDisposable {
-	private IConnectionPointContainer m_ConnectionPointContainer;
+	private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 	private ArrayList m_aEventSinkHelpers;
-	private IConnectionPoint m_ConnectionPoint;
+	private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 
 		/// <summary>
 		/// Init runs only under the lock taken by an add method, and only while there is no
@@ -49,14 +49,14 @@ internal sealed partial class IParameterBooleanEvents_EventProvider : IParameter
 		/// GUID and starts an empty sink list.
 		/// </summary>
 		private void Init() {
-		IConnectionPoint pcp = null;
+		System.Runtime.InteropServices.ComTypes.IConnectionPoint pcp = null;
 		Guid tmp;
 		tmp = new Guid(new byte[]{0x5,0x51,0xe4,0x1,0x7,0x2b,0x4e,0x4c,0x9f,0xb1,0xd7,0x10,0xf6,0x93,0xfc,0x17});
 		// If the container has no connection point for this GUID, FindConnectionPoint raises a
 		// COMException and nothing is set. The add call that triggered Init then fails before any
 		// sink is advised.
 		m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pcp);
-		m_ConnectionPoint = (IConnectionPoint) pcp;
+		m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pcp;
 		m_aEventSinkHelpers = new ArrayList();
 		return;
 	}
@@ -153,7 +153,7 @@ internal sealed partial class IParameterBooleanEvents_EventProvider : IParameter
 	/// InvalidCastException. No connection point is requested until the first handler is added.
 	/// </summary>
 	public IParameterBooleanEvents_EventProvider(object pcpc) {
-		m_ConnectionPointContainer = (IConnectionPointContainer) pcpc;
+		m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) pcpc;
 	}
 	public void Dispose() {
 	    // Dispose finds Finalize by reflection and invokes it directly, then suppresses the
@@ -203,16 +203,16 @@ public sealed class IParameterFloatPairEvents_SinkHelper : IParameterFloatPairEv
 	}
 }
 internal sealed partial class IParameterFloatPairEvents_EventProvider : IParameterFloatPairEvents_Event, IDisposable {
-	private IConnectionPointContainer m_ConnectionPointContainer;
+	private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 	private ArrayList m_aEventSinkHelpers;
-	private IConnectionPoint m_ConnectionPoint;
+	private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 
 		private void Init() {
-		IConnectionPoint pcp = null;
+		System.Runtime.InteropServices.ComTypes.IConnectionPoint pcp = null;
 		Guid tmp;
 		tmp = new Guid(new byte[]{0xa4,0x52,0x3d,0xe8,0x9d,0xa2,0x56,0x4b,0x83,0x97,0x7e,0x86,0x6e,0xa1,0x90,0xa0});
 		m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pcp);
-		m_ConnectionPoint = (IConnectionPoint) pcp;
+		m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pcp;
 		m_aEventSinkHelpers = new ArrayList();
 		return;
 	}
@@ -327,7 +327,7 @@ internal sealed partial class IParameterFloatPairEvents_EventProvider : IParamet
 		return;
 	}
 	public IParameterFloatPairEvents_EventProvider(object pcpc) {
-		m_ConnectionPointContainer = (IConnectionPointContainer) pcpc;
+		m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) pcpc;
 	}
 	public void Dispose() {
 	    GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
@@ -358,16 +358,16 @@ public sealed class IStringItemEvents_SinkHelper : IStringItemEvents
 	}
 }
 internal sealed partial class IStringItemEvents_EventProvider : IStringItemEvents_Event, IDisposable {
-	private IConnectionPointContainer m_ConnectionPointContainer;
+	private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 	private ArrayList m_aEventSinkHelpers;
-	private IConnectionPoint m_ConnectionPoint;
+	private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 
 		private void Init() {
-		IConnectionPoint pcp = null;
+		System.Runtime.InteropServices.ComTypes.IConnectionPoint pcp = null;
 		Guid tmp;
 		tmp = new Guid(new byte[]{0x86,0xa,0x59,0x33,0xf2,0xee,0xf2,0x4c,0x91,0xe5,0x63,0x43,0x5d,0x60,0x2d,0xe5});
 		m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pcp);
-		m_ConnectionPoint = (IConnectionPoint) pcp;
+		m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pcp;
 		m_aEventSinkHelpers = new ArrayList();
 		return;
 	}
@@ -407,7 +407,7 @@ internal sealed partial class IStringItemEvents_EventProvider : IStringItemEvent
 		return;
 	}
 	public IStringItemEvents_EventProvider(object pcpc) {
-		m_ConnectionPointContainer = (IConnectionPointContainer) pcpc;
+		m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) pcpc;
 	}
 	public void Dispose() {
 	    GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);

@@ -9,7 +9,7 @@ namespace Rendario.XT.Common.gen
     /// Coclass for the interface list; its events come from IInterfaceListEvents.
     /// </summary>
     [ComImport, ComSourceInterfaces("Rendario.XT.Common.gen.IInterfaceListEvents\0\0"), ClassInterface(ClassInterfaceType.None), Guid("4DC59ECF-8AF8-4A62-9088-3D720833F9F2")]
-    public class InterfaceListClass : IInterfaceList, InterfaceList, IInterfaceListEvents_Event, IEnumerable
+    public partial class InterfaceListClass : IInterfaceList, InterfaceList, IInterfaceListEvents_Event, IEnumerable
     {
         /// <summary>
         /// DispId -4 marks the standard enumerator, and the custom marshaler adapts it for .NET

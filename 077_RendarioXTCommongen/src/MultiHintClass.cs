@@ -8,7 +8,7 @@ namespace Rendario.XT.Common.gen
     /// Coclass for multi-hint objects; only this one member is written out on the class.
     /// </summary>
     [ComImport, ComSourceInterfaces("Rendario.XT.Common.gen.IMultiHintEvents\0\0"), ClassInterface(ClassInterfaceType.None), Guid("F7653A50-18EF-472B-9873-568CB97D5D01")]
-    public class MultiHintClass : IMultiHint, MultiHint, IMultiHintEvents_Event
+    public partial class MultiHintClass : IMultiHint, MultiHint, IMultiHintEvents_Event
     {
 
         /// <summary>

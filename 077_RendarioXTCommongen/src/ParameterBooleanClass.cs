@@ -9,7 +9,7 @@ namespace Rendario.XT.Common.gen
     /// Boolean parameter coclass; DefaultMember makes Value the default dispatch member.
     /// </summary>
     [ComImport, ComSourceInterfaces("Rendario.XT.Common.gen.IParameterBooleanEvents\0\0"), DefaultMember("Value"), Guid("006C532B-28FE-4EB6-A107-9A35358860F7"), ClassInterface(ClassInterfaceType.None)]
-    public class ParameterBooleanClass : IParameterBoolean, ParameterBoolean, IParameterBooleanEvents_Event, IParameter, IDefaultBoolean
+    public partial class ParameterBooleanClass : IParameterBoolean, ParameterBoolean, IParameterBooleanEvents_Event, IParameter, IDefaultBoolean
     {
         /// <summary>
         /// The access rights returned here can change at run time, as the access events report.

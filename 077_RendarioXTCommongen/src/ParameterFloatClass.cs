@@ -9,7 +9,7 @@ namespace Rendario.XT.Common.gen
     /// Float parameter coclass whose default member is Value.
     /// </summary>
     [ComImport, ComSourceInterfaces("Rendario.XT.Common.gen.IParameterFloatEvents\0\0"), ClassInterface(ClassInterfaceType.None), Guid("E2C377E3-F980-4FCB-99C9-DA9B7BCBB388"), DefaultMember("Value")]
-    public class ParameterFloatClass : IParameterFloat, ParameterFloat, IParameterFloatEvents_Event, IParameter, IDefaultFloat
+    public partial class ParameterFloatClass : IParameterFloat, ParameterFloat, IParameterFloatEvents_Event, IParameter, IDefaultFloat
     {
         /// <summary>
         /// Returns the current range, which the limits events report as able to change.

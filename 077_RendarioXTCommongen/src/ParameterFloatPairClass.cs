@@ -9,7 +9,7 @@ namespace Rendario.XT.Common.gen
     /// The float pair has no single Value member, so GetValue with DispId 0 is the default member.
     /// </summary>
     [ComImport, DefaultMember("GetValue"), Guid("F2211A7A-2995-45A9-9D01-2C07FE7E998A"), ComSourceInterfaces("Rendario.XT.Common.gen.IParameterFloatPairEvents\0\0"), ClassInterface(ClassInterfaceType.None)]
-    public class ParameterFloatPairClass : IParameterFloatPair, ParameterFloatPair, IParameterFloatPairEvents_Event, IParameter, IDefaultFloatPair
+    public partial class ParameterFloatPairClass : IParameterFloatPair, ParameterFloatPair, IParameterFloatPairEvents_Event, IParameter, IDefaultFloatPair
     {
         /// <summary>
         /// DispId 0 makes this the default dispatch call; X and Y are returned together.

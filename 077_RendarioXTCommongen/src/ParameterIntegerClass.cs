@@ -15,7 +15,7 @@ namespace Rendario.XT.Common.gen
 	[Guid("E2C86E02-E3DC-4B6C-ADD0-B6DC2046688B")]
 	[DefaultMember("Value")]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class ParameterIntegerClass : IParameterInteger, ParameterInteger, IParameterIntegerEvents_Event, IParameter, IDefaultInteger
+	public partial class ParameterIntegerClass : IParameterInteger, ParameterInteger, IParameterIntegerEvents_Event, IParameter, IDefaultInteger
 	{
 		/// <summary>
 		/// Returns the allowed bounds through two out values, as a pair.

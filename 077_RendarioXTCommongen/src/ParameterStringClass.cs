@@ -14,7 +14,7 @@ namespace Rendario.XT.Common.gen
 	[ClassInterface(ClassInterfaceType.None)]
 	[DefaultMember("Value")]
 	[ComSourceInterfaces("Rendario.XT.Common.gen.IParameterStringEvents\0\0")]
-	public class ParameterStringClass : IParameterString, ParameterString, IParameterStringEvents_Event, IParameter
+	public partial class ParameterStringClass : IParameterString, ParameterString, IParameterStringEvents_Event, IParameter
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern enAccessType GetAccess();

@@ -159,7 +159,7 @@ namespace Rendario.XT.Common.gen
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Common.gen.IControlItemBooleanEvents\0\0")]
     [global::System.Reflection.DefaultMemberAttribute("Value")]
-    public class ControlItemBooleanClass : global::System.Object, IControlItemBoolean, ControlItemBoolean, IControlItemBooleanEvents_Event, IControlItem
+    public partial class ControlItemBooleanClass : global::System.Object, IControlItemBoolean, ControlItemBoolean, IControlItemBooleanEvents_Event, IControlItem
     {
         /// <summary>
         /// The default CallType is synchronous, so omitting it makes the call wait until the server
@@ -224,7 +224,7 @@ namespace Rendario.XT.Common.gen
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Common.gen.IControlItemFloatEvents\0\0")]
     [global::System.Reflection.DefaultMemberAttribute("Value")]
-    public class ControlItemFloatClass : global::System.Object, IControlItemFloat, ControlItemFloat, IControlItemFloatEvents_Event, IControlItem, IConnectionPointContainer
+    public partial class ControlItemFloatClass : global::System.Object, IControlItemFloat, ControlItemFloat, IControlItemFloatEvents_Event, IControlItem, IConnectionPointContainer
     {
         /// <summary>
         /// The default CallType is synchronous. Pass the asynchronous value only when completion
@@ -301,7 +301,7 @@ namespace Rendario.XT.Common.gen
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Common.gen.IControlItemFloatPairEvents\0\0")]
     [global::System.Reflection.DefaultMemberAttribute("GetValue")]
-    public class ControlItemFloatPairClass : global::System.Object, IControlItemFloatPair, ControlItemFloatPair, IControlItemFloatPairEvents_Event, IControlItem
+    public partial class ControlItemFloatPairClass : global::System.Object, IControlItemFloatPair, ControlItemFloatPair, IControlItemFloatPairEvents_Event, IControlItem
     {
         /// <summary>
         /// DispId 0 is DISPID_VALUE, which makes this the default member for late-bound callers.
@@ -404,7 +404,7 @@ namespace Rendario.XT.Common.gen
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Common.gen.IControlItemFloatPairEvents\0\0")]
     [global::System.Reflection.DefaultMemberAttribute("GetValue")]
-    public class ControlItemFloatPairExClass : global::System.Object, IControlItemFloatPairEx, ControlItemFloatPairEx, IControlItemFloatPairEvents_Event
+    public partial class ControlItemFloatPairExClass : global::System.Object, IControlItemFloatPairEx, ControlItemFloatPairEx, IControlItemFloatPairEvents_Event
     {
         /// <summary>
         /// DispIds 0 to 10 match ControlItemFloatPairClass, with 5 likewise absent. Late-bound code
@@ -456,7 +456,7 @@ namespace Rendario.XT.Common.gen
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Common.gen.IControlItemIntegerEvents\0\0")]
     [global::System.Reflection.DefaultMemberAttribute("Value")]
-    public class ControlItemIntegerClass : global::System.Object, IControlItemInteger, ControlItemInteger, IControlItemIntegerEvents_Event, IControlItem
+    public partial class ControlItemIntegerClass : global::System.Object, IControlItemInteger, ControlItemInteger, IControlItemIntegerEvents_Event, IControlItem
     {
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(2)]
@@ -619,7 +619,7 @@ namespace Rendario.XT.Common.gen
     [global::System.Runtime.InteropServices.GuidAttribute("BF2B2642-69F2-4AEE-80B8-86487CA9262A")]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Common.gen.IHintEvents\0\0")]
-    public class HintClass : global::System.Object, IHint, Hint, IHintEvents_Event
+    public partial class HintClass : global::System.Object, IHint, Hint, IHintEvents_Event
     {
         /// <summary>
         /// Three values come back together: the module id as a BSTR, a numeric hint id, and a
