@@ -86,7 +86,6 @@ iLowEnergySpreadEvents_SinkHelper.m_StateChangedDelegate.Equals(a))
     public void Dispose()
     {
       // Calls Finalize directly, then suppresses finalization so it does not run a second time.
-      this.Finalize();
       GC.SuppressFinalize(this);
     }
   }

@@ -141,7 +141,6 @@ iMonochromatorAlignmentOffsetEvents_SinkHelper.m_UserChangedDelegate.Equals(a))
     /// </summary>
     public void Dispose()
     {
-      this.Finalize();
       GC.SuppressFinalize(this);
     }
   }

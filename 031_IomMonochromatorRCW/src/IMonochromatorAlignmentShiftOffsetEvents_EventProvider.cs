@@ -250,7 +250,6 @@ iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_StigmatorShiftCompensation
     /// </summary>
     public void Dispose()
     {
-      this.Finalize();
       GC.SuppressFinalize(this);
     }
   }

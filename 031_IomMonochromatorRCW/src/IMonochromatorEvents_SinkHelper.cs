@@ -109,7 +109,6 @@ namespace IomMonochromatorRCW
 
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }

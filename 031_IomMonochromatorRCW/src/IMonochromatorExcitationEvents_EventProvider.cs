@@ -255,7 +255,6 @@ namespace IomMonochromatorRCW
 
         public void Dispose()
         {
-            Finalize();
             // Suppressing finalization after the explicit call keeps the runtime from running it a
             // second time.
             GC.SuppressFinalize(this);

@@ -362,7 +362,6 @@ namespace IomMonochromatorRCW
 
         public void Dispose()
         {
-            Finalize();
             // Suppressing finalization afterwards keeps the runtime from running it a second time.
             GC.SuppressFinalize(this);
         }

@@ -539,7 +539,7 @@ namespace IomMonochromatorRCW
     [Guid("F9F7CBA7-C2C9-4BA8-B3DB-0354C4235FF8")]
     [ComSourceInterfaces("IomMonochromatorRCW.ILowEnergySpreadEvents\0\0")]
     [ComImport()]
-    public class coLowEnergySpreadClass : ILowEnergySpread, coLowEnergySpread, ILowEnergySpreadEvents_Event, ILowEnergySpread2
+    public partial class coLowEnergySpreadClass : ILowEnergySpread, coLowEnergySpread, ILowEnergySpreadEvents_Event, ILowEnergySpread2
     {
         
         /// <summary>
@@ -597,7 +597,7 @@ namespace IomMonochromatorRCW
     [Guid("0C7A2B7D-C696-46FC-A3B9-D9F98F8096EC")]
     [ComSourceInterfaces("IomMonochromatorRCW.IMonochromatorAlignmentsEvents\0\0")]
     [ComImport()]
-    public class coMonochromatorAlignmentsClass : IMonochromatorAlignments, coMonochromatorAlignments, IMonochromatorAlignmentsEvents_Event
+    public partial class coMonochromatorAlignmentsClass : IMonochromatorAlignments, coMonochromatorAlignments, IMonochromatorAlignmentsEvents_Event
     {
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

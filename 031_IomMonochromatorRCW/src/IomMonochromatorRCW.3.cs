@@ -10,7 +10,7 @@ namespace IomMonochromatorRCW {
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("IomMonochromatorRCW.IMonochromatorEvents\0\0")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class coMonochromatorClass : IMonochromator2, coMonochromator, IMonochromatorEvents_Event, IMonochromator {
+    public partial class coMonochromatorClass : IMonochromator2, coMonochromator, IMonochromatorEvents_Event, IMonochromator {
         
         /// <summary>
         /// Each operation comes in three forms: a blocking call, an Async call that only starts the
@@ -200,7 +200,7 @@ namespace IomMonochromatorRCW {
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("IomMonochromatorRCW.IMonochromatorExcitationEvents\0\0")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class coMonochromatorExcitationClass : IMonochromatorExcitation, coMonochromatorExcitation, IMonochromatorExcitationEvents_Event {
+    public partial class coMonochromatorExcitationClass : IMonochromatorExcitation, coMonochromatorExcitation, IMonochromatorExcitationEvents_Event {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void WaitRampingCompleted();
@@ -210,7 +210,7 @@ namespace IomMonochromatorRCW {
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("IomMonochromatorRCW.IMonochromatorPotentialEvents\0\0")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class coMonochromatorPotentialClass : IMonochromatorPotential, coMonochromatorPotential, IMonochromatorPotentialEvents_Event {
+    public partial class coMonochromatorPotentialClass : IMonochromatorPotential, coMonochromatorPotential, IMonochromatorPotentialEvents_Event {
         
         /// <summary>
         /// Both bounds are returned through out parameters in a single COM call, so the pair is
@@ -231,7 +231,7 @@ namespace IomMonochromatorRCW {
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("IomMonochromatorRCW.IMonochromatorShiftlessCorrectionSettingsEvents\0\0")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class coMonochromatorShiftlessCorrectionSettingsClass : IMonochromatorShiftlessCorrectionSettings, coMonochromatorShiftlessCorrectionSettings, IMonochromatorShiftlessCorrectionSettingsEvents_Event {
+    public partial class coMonochromatorShiftlessCorrectionSettingsClass : IMonochromatorShiftlessCorrectionSettings, coMonochromatorShiftlessCorrectionSettings, IMonochromatorShiftlessCorrectionSettingsEvents_Event {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void ClearStigmatorCorrection();

@@ -225,7 +225,6 @@ namespace IomMonochromatorRCW
         public void Dispose()
         {
             // GC.SuppressFinalize follows, so the finalizer does not run again for this instance.
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -600,7 +599,6 @@ namespace IomMonochromatorRCW
         public void Dispose()
         {
             // GC.SuppressFinalize follows, so the finalizer is not run again.
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -717,7 +715,6 @@ namespace IomMonochromatorRCW
         public void Dispose()
         {
             // GC.SuppressFinalize follows, so the finalizer is not run again.
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace IomMonochromatorRCW
+{
+	[ComEventInterface(typeof(ILowEnergySpreadEvents), typeof(ILowEnergySpreadEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface ILowEnergySpreadEvents_Event
+	{
+		event ILowEnergySpreadEvents_StateChangedEventHandler StateChanged;
+	}
+
+	[ComEventInterface(typeof(IMonochromatorAlignmentOffsetEvents), typeof(IMonochromatorAlignmentOffsetEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IMonochromatorAlignmentOffsetEvents_Event
+	{
+		event IMonochromatorAlignmentOffsetEvents_AlignedChangedEventHandler AlignedChanged;
+		event IMonochromatorAlignmentOffsetEvents_UserChangedEventHandler UserChanged;
+	}
+
+	[ComEventInterface(typeof(IMonochromatorAlignmentShiftOffsetEvents), typeof(IMonochromatorAlignmentShiftOffsetEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IMonochromatorAlignmentShiftOffsetEvents_Event
+	{
+		event IMonochromatorAlignmentShiftOffsetEvents_AlignedChangedEventHandler AlignedChanged;
+		event IMonochromatorAlignmentShiftOffsetEvents_UserChangedEventHandler UserChanged;
+		event IMonochromatorAlignmentShiftOffsetEvents_FocusShiftCompensationChangedEventHandler FocusShiftCompensationChanged;
+		event IMonochromatorAlignmentShiftOffsetEvents_StigmatorShiftCompensationChangedEventHandler StigmatorShiftCompensationChanged;
+	}
+
+	[ComEventInterface(typeof(IMonochromatorAlignmentsEvents), typeof(IMonochromatorAlignmentsEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IMonochromatorAlignmentsEvents_Event
+	{
+		event IMonochromatorAlignmentsEvents_SlitWobblerStateChangedEventHandler SlitWobblerStateChanged;
+	}
+
+	[ComEventInterface(typeof(IMonochromatorEvents), typeof(IMonochromatorEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IMonochromatorEvents_Event
+	{
+		event IMonochromatorEvents_StateChangedEventHandler StateChanged;
+	}
+
+	[ComEventInterface(typeof(IMonochromatorExcitationEvents), typeof(IMonochromatorExcitationEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IMonochromatorExcitationEvents_Event
+	{
+		event IMonochromatorExcitationEvents_ActualChangedEventHandler ActualChanged;
+		event IMonochromatorExcitationEvents_MaximumChangedEventHandler MaximumChanged;
+		event IMonochromatorExcitationEvents_SetpointChangedEventHandler SetpointChanged;
+		event IMonochromatorExcitationEvents_RampingStepChangedEventHandler RampingStepChanged;
+	}
+
+	[ComEventInterface(typeof(IMonochromatorOutputsEvents), typeof(IMonochromatorOutputsEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IMonochromatorOutputsEvents_Event
+	{
+		event IMonochromatorOutputsEvents_CoilCurrentChangedEventHandler CoilCurrentChanged;
+		event IMonochromatorOutputsEvents_MainDeflectionChangedEventHandler MainDeflectionChanged;
+		event IMonochromatorOutputsEvents_DeflectionYChangedEventHandler DeflectionYChanged;
+		event IMonochromatorOutputsEvents_StigmatorXChangedEventHandler StigmatorXChanged;
+		event IMonochromatorOutputsEvents_StigmatorYChangedEventHandler StigmatorYChanged;
+	}
+
+	[ComEventInterface(typeof(IMonochromatorPotentialEvents), typeof(IMonochromatorPotentialEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IMonochromatorPotentialEvents_Event
+	{
+		event IMonochromatorPotentialEvents_ActualChangedEventHandler ActualChanged;
+		event IMonochromatorPotentialEvents_MaximumChangedEventHandler MaximumChanged;
+		event IMonochromatorPotentialEvents_SetpointChangedEventHandler SetpointChanged;
+		event IMonochromatorPotentialEvents_OffsetChangedEventHandler OffsetChanged;
+		event IMonochromatorPotentialEvents_RampingStepChangedEventHandler RampingStepChanged;
+	}
+
+	[ComEventInterface(typeof(IMonochromatorShiftlessCorrectionSettingsEvents), typeof(IMonochromatorShiftlessCorrectionSettingsEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IMonochromatorShiftlessCorrectionSettingsEvents_Event
+	{
+		event IMonochromatorShiftlessCorrectionSettingsEvents_CorrectionFactorStigmatorXChangedEventHandler CorrectionFactorStigmatorXChanged;
+		event IMonochromatorShiftlessCorrectionSettingsEvents_CorrectionFactorStigmatorYChangedEventHandler CorrectionFactorStigmatorYChanged;
+		event IMonochromatorShiftlessCorrectionSettingsEvents_CorrectionFactorFocusChangedEventHandler CorrectionFactorFocusChanged;
+	}
+}
