@@ -7,5 +7,9 @@ namespace Rendario.Applications.SelveLix.Database
 	{
 		ReadOnly = 0,
 		Write = 1,
+		ReadWrite = Write,
+		Normal = Write,
+		CreateDatabase = Write,
+		OpenWithEF6ChangeTracking = Write,
 	}
 }

@@ -42,6 +42,11 @@ namespace Rendario.Applications.SelveLix.Database
 		{
 		}
 
+		public IXRayDbContext Connect()
+		{
+			return Connect(DbConnectMode.ReadOnly);
+		}
+
 		/// <summary>
 		/// Acquires the lock on calling AcquireLock. Does nothing otherwise.
 		/// </summary>

@@ -168,7 +168,7 @@ namespace Rendario.Applications.SelveLix.Database
             var retryStrategy = new RetryStrategyExponential(_retryStrategySettings,
                                                              backoffMultiplier: 2,
                                                              retryException: ex => ex is System.IO.IOException,
-                                                             retryEventCallback: RaiseConnectionRetryEvent);
+                                                             retryConnectionEvent: RaiseConnectionRetryEvent);
 
             // Three things trying to connect to this db:
             //    1.  The database migrator will attempt to open the file in order to migrate it to the latest
@@ -236,17 +236,17 @@ namespace Rendario.Applications.SelveLix.Database
                 // The migrator event is forwarded to this factory's subscribers for the duration
                 // of this migration only.
                 _migratorService.MigrationIsAboutToHappen += Migrator_MigrationIsAboutToHappen;
-                _migratorService.MigrateToLatest(dataFileFullPath: DatabaseFilePath,
-                                                 throwIfFileNotFound: _onDbNotFound == OnDbNotFound.Throw,
-                                                 createNewDbContext: (conn, ownsConnection) =>
+                _migratorService.MigrateToLatest(dbFile: DatabaseFilePath,
+                                                 requireExistingDB: _onDbNotFound == OnDbNotFound.Throw,
+                                                 dbContextFactory: (conn, ownsConnection) =>
                                                                          XRayDbContext.Factory(connection: conn,
-                                                                                               ownsConnection: ownsConnection,
+                                                                                               contextOwnsConnection: ownsConnection,
                                                                                                connectMode: DbConnectMode.Write,
                                                                                                readerWriterLock: _readerWriterLock),
                                                  logicMigration: _logicMigration,
-                                                 retryEventCallback: RaiseConnectionRetryEvent,
-                                                 runCallbackBeforeMigrationIfNeeded: RaiseOnStartDataMigration,
-                                                 runCallbackAfterMigrationIfNeeded: RaiseOnEndDataMigration);
+                                                 retryConnectionEvent: RaiseConnectionRetryEvent,
+                                                 migrationStarted: RaiseOnStartDataMigration,
+                                                 migrationFinished: RaiseOnEndDataMigration);
                 }
             finally
                 {
@@ -270,16 +270,16 @@ namespace Rendario.Applications.SelveLix.Database
             AcquireDatabaseLockOnConnect();
                 
             IMigrationBehaviour migrationChecker = _migratorService.GetLatestMigrationChecker();
-            return DBUtils.Connect(dataFileFullPath: DatabaseFilePath,
-                                   throwIfFileNotFound: true,
-                                   createNewDbContext: (conn, ownsConnection) =>
+            return DBUtils.Connect(dbFile: DatabaseFilePath,
+                                   requireExistingDB: true,
+                                   dbContextFactory: (conn, ownsConnection) =>
                                                            XRayDbContext.Factory(connection: conn,
-                                                                                 ownsConnection: ownsConnection,
+                                                                                 contextOwnsConnection: ownsConnection,
                                                                                  connectMode: connectMode,
                                                                                  readerWriterLock: _readerWriterLock),
-                                   migratorDatabase: _migratorService.DatabaseMigrationManager,
-                                   migrationChecker: migrationChecker,
-                                   retryEventCallback: RaiseConnectionRetryEvent);
+                                   migrationCache: _migratorService.DatabaseMigrationManager,
+                                   migrator: migrationChecker,
+                                   retryConnectionEvent: RaiseConnectionRetryEvent);
             }
 
         public IXRayDbContext Connect(DbConnectMode connectMode, out SQLiteConnection sQLiteConnection)
@@ -287,17 +287,17 @@ namespace Rendario.Applications.SelveLix.Database
             AcquireDatabaseLockOnConnect();
 
             IMigrationBehaviour migrationChecker = _migratorService.GetLatestMigrationChecker();
-            return DBUtils.Connect<XRayDbContext>(dataFileFullPath: DatabaseFilePath,
-                                                  throwIfFileNotFound: true,
-                                                  sqlLiteConnection: out sQLiteConnection,
-                                                  createNewDbContext: (conn, ownsConnection) =>
+            return DBUtils.Connect<XRayDbContext>(dbFile: DatabaseFilePath,
+                                                  requireExistingDB: true,
+                                                  sqliteConnection: out sQLiteConnection,
+                                                  dbContextFactory: (conn, ownsConnection) =>
                                                                           XRayDbContext.Factory(connection: conn,
-                                                                                                ownsConnection: ownsConnection,
+                                                                                                contextOwnsConnection: ownsConnection,
                                                                                                 connectMode: connectMode,
                                                                                                 readerWriterLock: _readerWriterLock),
-                                                  migratorDatabase: _migratorService.DatabaseMigrationManager,
-                                                  migrationChecker: migrationChecker,
-                                                  retryEventCallback: RaiseConnectionRetryEvent);
+                                                  migrationCache: _migratorService.DatabaseMigrationManager,
+                                                  migrator: migrationChecker,
+                                                  retryConnectionEvent: RaiseConnectionRetryEvent);
             }
 
         /// <summary>
@@ -310,16 +310,16 @@ namespace Rendario.Applications.SelveLix.Database
             AcquireDatabaseLockOnConnect();
 
             SQLiteConnection conn;
-            using(DBUtils.Connect<XRayDbContext>(dataFileFullPath: DatabaseFilePath,
-                                                 throwIfFileNotFound: false,
-                                                 sqlLiteConnection: out conn,
-                                                 createNewDbContext: (dbconn, ownsConnection) => XRayDbContext.Factory(connection: dbconn,
-                                                                                                                       ownsConnection: ownsConnection,
+            using(DBUtils.Connect<XRayDbContext>(dbFile: DatabaseFilePath,
+                                                 requireExistingDB: false,
+                                                 sqliteConnection: out conn,
+                                                 dbContextFactory: (dbconn, ownsConnection) => XRayDbContext.Factory(connection: dbconn,
+                                                                                                                       contextOwnsConnection: ownsConnection,
                                                                                                                        connectMode: connectMode,
                                                                                                                        readerWriterLock: _readerWriterLock),
-                                                 migratorDatabase: _migratorService.DatabaseMigrationManager,
-                                                 migrationChecker: new NullMigratorChecker(),
-                                                 retryEventCallback: RaiseConnectionRetryEvent))
+                                                 migrationCache: _migratorService.DatabaseMigrationManager,
+                                                 migrator: new NullMigratorChecker(),
+                                                 retryConnectionEvent: RaiseConnectionRetryEvent))
                 {
                 return conn;
                 }
@@ -619,7 +619,9 @@ namespace Rendario.Applications.SelveLix.Database
             {
             Throw,
             CreateEmpty,
-            CreateAndPopulateWithDefaultMineralReferenceData
+            CreateAndPopulateWithDefaultMineralReferenceData,
+            CreateUnpopulated = CreateEmpty,
+            CreatePopulated = CreateAndPopulateWithDefaultMineralReferenceData
             }
         #endregion
         }

@@ -6,6 +6,9 @@ using FluentMigrator;
 using FluentMigrator.Infrastructure;
 using FluentMigrator.Runner;
 using FluentMigrator.Runner.Initialization;
+using FluentMigrator.Runner.Processors;
+using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
 
 namespace Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour
 {
@@ -15,8 +18,13 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour
         private IDbConnection _connection;
         public IDbTransaction Transaction;
 
-        public MeltetraMigrationRunner(Assembly assembly, IDbConnection connection, IRunnerContext runnerContext, IMigrationProcessor processor) : base(assembly, runnerContext,
-            processor)
+        public MeltetraMigrationRunner(IDbConnection connection, IOptions<RunnerOptions> options, IOptionsSnapshot<ProcessorOptions> processorOptions,
+            IProfileLoader profileLoader, IProcessorAccessor processorAccessor, IMaintenanceLoader maintenanceLoader,
+            IMigrationInformationLoader migrationLoader, ILogger<MigrationRunner> logger, IStopWatch stopWatch,
+            IMigrationRunnerConventionsAccessor migrationRunnerConventionsAccessor, MigrationValidator migrationValidator,
+            System.IServiceProvider serviceProvider, IMigrationScopeManager migrationScopeHandler) : base(options, processorOptions,
+            profileLoader, processorAccessor, maintenanceLoader, migrationLoader, logger, stopWatch, migrationRunnerConventionsAccessor,
+            migrationValidator, serviceProvider, migrationScopeHandler)
         {
             // The queue is static but replaced by every new runner, so creating a runner drops
             // anything queued by earlier runners.

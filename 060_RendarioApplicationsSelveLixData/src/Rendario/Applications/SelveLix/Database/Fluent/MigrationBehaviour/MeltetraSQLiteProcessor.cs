@@ -4,7 +4,11 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour
     using FluentMigrator.Expressions;
     using FluentMigrator.Runner;
     using FluentMigrator.Runner.Processors;
+    using FluentMigrator.Runner.Generators.SQLite;
+    using FluentMigrator.Runner.Initialization;
     using FluentMigrator.Runner.Processors.SQLite;
+    using Microsoft.Extensions.Logging;
+    using Microsoft.Extensions.Options;
     using System.Data;
 
     public class MeltetraSQLiteProcessor : SQLiteProcessor
@@ -13,12 +17,16 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour
 
         public MeltetraSQLiteProcessor(
             IDbConnection connection,
-            IMeltetraSQLiteMigrationGenerator generator,
-            IAnnouncer announcer,
-            IMigrationProcessorOptions options,
-            IDbFactory factory)
-            : base(connection, generator, announcer, options, factory)
+            MeltetraSQLiteGenerator generator,
+            ILogger<SQLiteProcessor> announcer,
+            IOptionsSnapshot<ProcessorOptions> options,
+            SQLiteDbFactory factory,
+            IConnectionStringAccessor connectionStringAccessor,
+            System.IServiceProvider serviceProvider)
+            : base(factory, generator, announcer, options, connectionStringAccessor, serviceProvider, new SQLiteQuoter())
         {
+            // The processor works on the caller's connection, as the runner's transaction does.
+            Connection = connection;
             // Kept under the narrower interface so the processor can reach the Generate overload
             // for SQLiteCreateTableExpression.
             this.sQLiteGenerator = generator;

@@ -7,7 +7,12 @@ using FluentMigrator.Runner;
 using FluentMigrator.Runner.Announcers;
 using FluentMigrator.Runner.Generators.SQLite;
 using FluentMigrator.Runner.Initialization;
+using FluentMigrator.Runner.Logging;
+using FluentMigrator.Runner.Processors;
 using FluentMigrator.Runner.Processors.SQLite;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
 using Welteren.Utils.Common.Databases;
 using NLog;
 
@@ -89,10 +94,33 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour
 
             // Commands time out after 60 seconds, and statements are executed, not only previewed.
             var options = new Migrator.MigrationOptions { PreviewOnly = false, Timeout = 60, };
-            var compatabilityMode = CompatabilityMode.STRICT;
-            var factory = new SQLiteDbFactory();
-            var processor = new MeltetraSQLiteProcessor(connection, new MeltetraSQLiteGenerator() { compatabilityMode = compatabilityMode }, announcer, options, factory);
-            return new MeltetraMigrationRunner(_initialMigration.Assembly, connection, context, processor);
+            var compatabilityMode = CompatibilityMode.STRICT;
+            var generator = new MeltetraSQLiteGenerator() { CompatibilityMode = compatabilityMode };
+            var services = new ServiceCollection()
+                .AddLogging(lb => lb.AddProvider(new AnnouncerLoggerProvider(announcer)))
+                .AddFluentMigratorCore()
+                .ConfigureRunner(rb => rb.AddSQLite()
+                    .WithGlobalConnectionString(connection.ConnectionString)
+                    .WithGlobalCommandTimeout(TimeSpan.FromSeconds(options.Timeout.Value))
+                    .ScanIn(_initialMigration.Assembly).For.Migrations())
+                .Configure<TypeFilterOptions>(o => o.Namespace = context.Namespace)
+                .Configure<ProcessorOptions>(o => o.PreviewOnly = options.PreviewOnly)
+                .AddScoped<SQLiteProcessor>(sp => new MeltetraSQLiteProcessor(connection, generator,
+                    sp.GetRequiredService<ILogger<SQLiteProcessor>>(), sp.GetRequiredService<IOptionsSnapshot<ProcessorOptions>>(),
+                    sp.GetRequiredService<SQLiteDbFactory>(), sp.GetRequiredService<IConnectionStringAccessor>(), sp))
+                .AddScoped<IMigrationRunner>(sp => ActivatorUtilities.CreateInstance<MeltetraMigrationRunner>(sp, connection));
+            return (MeltetraMigrationRunner)services.BuildServiceProvider().GetRequiredService<IMigrationRunner>();
+        }
+
+        /// <summary>
+        /// Hands the runner's log lines to the announcer, as the runner once did itself.
+        /// </summary>
+        private sealed class AnnouncerLoggerProvider : ILoggerProvider
+        {
+            private readonly IAnnouncer _announcer;
+            public AnnouncerLoggerProvider(IAnnouncer announcer) => _announcer = announcer;
+            public Microsoft.Extensions.Logging.ILogger CreateLogger(string categoryName) => new AnnouncerFluentMigratorLogger(_announcer);
+            public void Dispose() { }
         }
 
         protected static object GetLockObjectForType(string databaseConnectionString)

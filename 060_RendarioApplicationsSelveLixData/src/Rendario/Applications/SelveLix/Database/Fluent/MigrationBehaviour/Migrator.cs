@@ -107,7 +107,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour
         public class MigrationOptions : IMigrationProcessorOptions
         {
             public bool PreviewOnly { get; set; }
-            public int Timeout { get; set; }
+            public int? Timeout { get; set; }
             public string ProviderSwitches { get; set; }
         }
     }

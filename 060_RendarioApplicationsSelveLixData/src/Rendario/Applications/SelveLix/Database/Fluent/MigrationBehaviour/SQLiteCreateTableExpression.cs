@@ -6,9 +6,11 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour
     using FluentMigrator.Expressions;
     using FluentMigrator.Infrastructure;
     using FluentMigrator.Model;
+    using FluentMigrator.Validation;
     using System.Collections.Generic;
+    using System.Linq;
 
-    public class SQLiteCreateTableExpression : CreateTableExpression
+    public class SQLiteCreateTableExpression : CreateTableExpression, IValidationChildren
     {
         public SQLiteCreateTableExpression() : base()
         {
@@ -20,32 +22,10 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour
         public IList<ForeignKeyDefinition> ForeignKeys { get; set; }
 
         /// <summary>
-        /// Conventions go to each foreign key as well, since the base class knows nothing of this
-        /// list.
+        /// Key errors are validated with the table's own, so one bad key fails validation of the
+        /// whole expression.
         /// </summary>
-        public override void ApplyConventions(IMigrationConventions conventions)
-        {
-            base.ApplyConventions(conventions);
-
-            foreach (var fk in ForeignKeys)
-            {
-                fk.ApplyConventions(conventions);
-            }
-        }
-
-        /// <summary>
-        /// Key errors are added to the same collection as the table's, so one bad key fails
-        /// validation of the whole expression.
-        /// </summary>
-        public override void CollectValidationErrors(ICollection<string> errors)
-        {
-            base.CollectValidationErrors(errors);
-
-            foreach (var fk in ForeignKeys)
-            {
-                fk.CollectValidationErrors(errors);
-            }
-        }
+        IEnumerable<object> IValidationChildren.Children => Columns.Cast<object>().Concat(ForeignKeys);
     }
 
     public interface IMeltetraSQLiteCreateTableSyntax : ICreateTableWithColumnOrSchemaOrDescriptionSyntax

@@ -1,5 +1,6 @@
 namespace Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour
 {
+    using FluentMigrator.Generation;
     using FluentMigrator.Model;
     using FluentMigrator.Runner.Generators;
     using System;
