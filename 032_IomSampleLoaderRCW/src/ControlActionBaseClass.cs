@@ -12,7 +12,7 @@ namespace IomSampleLoaderRCW {
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComSourceInterfaces("IomSampleLoaderRCW.IControlActionBaseEvents\0\0")]
     [ComImport]
-    public class ControlActionBaseClass : IControlActionBase, ControlActionBase, IControlActionBaseEvents_Event {
+    public partial class ControlActionBaseClass : IControlActionBase, ControlActionBase, IControlActionBaseEvents_Event {
     
         // Methods
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -11,7 +11,7 @@ namespace IomSampleLoaderRCW {
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComSourceInterfaces("IomSampleLoaderRCW.IControlActionEvents\0\0")]
     [ComImport]
-    public class ControlActionClass : IControlAction, ControlAction, IControlActionEvents_Event {
+    public partial class ControlActionClass : IControlAction, ControlAction, IControlActionEvents_Event {
     
         // Methods
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -326,7 +326,6 @@ namespace IomSampleLoaderRCW
 		{
 			// Runs the finalization cleanup now and suppresses the finalizer so the GC does not
 			// repeat it.
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 		#endregion Construction and Destruction
@@ -692,7 +691,6 @@ namespace IomSampleLoaderRCW
 
 		public void Dispose() 
 		{
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 		#endregion Construction and Destruction
@@ -815,7 +813,6 @@ namespace IomSampleLoaderRCW
 
 		public void Dispose() 
 		{
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 		#endregion Construction and Destruction

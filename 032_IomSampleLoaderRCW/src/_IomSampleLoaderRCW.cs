@@ -313,7 +313,7 @@ namespace IomSampleLoaderRCW
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("FDF6B0BE-C47E-49CB-98AF-6F99E08DA006")]
     [ComSourceInterfaces("IomSampleLoaderRCW.ISampleLoaderEvents\0\0")]
-    public class SampleLoader2Class : ISampleLoader2, SampleLoader2, ISampleLoaderEvents_Event, ISampleLoader
+    public partial class SampleLoader2Class : ISampleLoader2, SampleLoader2, ISampleLoaderEvents_Event, ISampleLoader
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         extern public virtual ReadinessInfo IsReadyForTransfer();
@@ -331,7 +331,7 @@ namespace IomSampleLoaderRCW
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("080F467B-6ABC-47DD-A821-5B3723F4510D")]
     [ComSourceInterfaces("IomSampleLoaderRCW.ISampleLoaderEvents\0\0")]
-    public class SampleLoaderClass : ISampleLoader, SampleLoader, ISampleLoaderEvents_Event
+    public partial class SampleLoaderClass : ISampleLoader, SampleLoader, ISampleLoaderEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         extern public virtual ReadinessInfo IsReadyForTransfer();
@@ -342,7 +342,7 @@ namespace IomSampleLoaderRCW
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("D0E3431E-0749-40D5-A4D5-02353ED7295C")]
     [ComSourceInterfaces("IomSampleLoaderRCW.ITransferActionEvents\0\0")]
-    public class TransferAction2Class : ITransferAction2, TransferAction2, ITransferActionEvents_Event
+    public partial class TransferAction2Class : ITransferAction2, TransferAction2, ITransferActionEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         extern public virtual AvailabilityStatusInfo IsAvailable();
@@ -356,7 +356,7 @@ namespace IomSampleLoaderRCW
     [Guid("BC76B332-EBC7-400D-BD38-65B6B9E87607")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("IomSampleLoaderRCW.ITransferActionEvents\0\0")]
-    public class TransferActionClass : ITransferAction, TransferAction, ITransferActionEvents_Event
+    public partial class TransferActionClass : ITransferAction, TransferAction, ITransferActionEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         extern public virtual AvailabilityStatusInfo IsAvailable();

@@ -9,7 +9,7 @@ namespace IomTemperatureCompartmentRCW
 	[global::System.Runtime.InteropServices.ComSourceInterfaces("IomTemperatureCompartmentRCW.IAutoFillEvents2\0\0")]
 	[global::System.Runtime.InteropServices.Guid("D86333CB-3D3F-4BFC-A518-5E9516473025")]
 	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-	public class AutoFill2Class : IAutoFill2, AutoFill2, IAutoFillEvents2_Event
+	public partial class AutoFill2Class : IAutoFill2, AutoFill2, IAutoFillEvents2_Event
 	{
 		/// <summary>
 		/// Forwarded to the COM object; a failing HRESULT surfaces as a managed exception.

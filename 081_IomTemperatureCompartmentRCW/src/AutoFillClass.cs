@@ -9,7 +9,7 @@ namespace IomTemperatureCompartmentRCW
 	[global::System.Runtime.InteropServices.Guid("119C673A-07FC-4E95-9A1C-A71FDEDEC778")]
 	[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-	public class AutoFillClass : IAutoFill, AutoFill, IAutoFillEvents_Event
+	public partial class AutoFillClass : IAutoFill, AutoFill, IAutoFillEvents_Event
 	{
 		/// <summary>
 		/// Forwarded to the COM object through the runtime; there is no managed implementation to

@@ -9,7 +9,7 @@ namespace IomTemperatureCompartmentRCW
 	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 	[global::System.Runtime.InteropServices.Guid("4B5C7BFC-0C13-4470-BF48-938D7CA394B0")]
 	[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-	public class CompartmentInfo2Class : ICompartmentInfo2, CompartmentInfo2, ICompartmentInfoEvents_Event
+	public partial class CompartmentInfo2Class : ICompartmentInfo2, CompartmentInfo2, ICompartmentInfoEvents_Event
 	{
 		/// <summary>
 		/// Returned as a COM interface pointer wrapped in a runtime callable wrapper; release it

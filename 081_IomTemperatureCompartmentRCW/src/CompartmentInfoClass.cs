@@ -9,7 +9,7 @@ namespace IomTemperatureCompartmentRCW
 	[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[global::System.Runtime.InteropServices.ComSourceInterfaces("IomTemperatureCompartmentRCW.ICompartmentInfoEvents\0\0")]
 	[global::System.Runtime.InteropServices.Guid("4B095726-5A65-4955-90B3-AAF044203AC7")]
-	public class CompartmentInfoClass : ICompartmentInfo, CompartmentInfo, ICompartmentInfoEvents_Event
+	public partial class CompartmentInfoClass : ICompartmentInfo, CompartmentInfo, ICompartmentInfoEvents_Event
 	{
 		/// <summary>
 		/// Each call returns a COM interface wrapped by the runtime, so callers hold a reference to

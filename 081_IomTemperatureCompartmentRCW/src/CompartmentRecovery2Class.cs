@@ -8,7 +8,7 @@ namespace IomTemperatureCompartmentRCW
 	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 	[global::System.Runtime.InteropServices.Guid("5559D24B-2DE8-448E-8007-06F597521CFF")]
 	[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-	public class CompartmentRecovery2Class : ICompartmentRecovery2, CompartmentRecovery2, ICompartmentRecoveryEvents_Event
+	public partial class CompartmentRecovery2Class : ICompartmentRecovery2, CompartmentRecovery2, ICompartmentRecoveryEvents_Event
 	{
 		/// <summary>
 		/// Plain bool return with no MarshalAs, so the default interop conversion for bool applies.

@@ -8,7 +8,7 @@ namespace IomTemperatureCompartmentRCW
 	[global::System.Runtime.InteropServices.ComSourceInterfaces("IomTemperatureCompartmentRCW.ICompartmentRecoveryEvents\0\0")]
 	[global::System.Runtime.InteropServices.Guid("4FAC57F4-1D6F-42E1-B5B6-362EDB9BC93E")]
 	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-	public class CompartmentRecoveryClass : ICompartmentRecovery, CompartmentRecovery, ICompartmentRecoveryEvents_Event
+	public partial class CompartmentRecoveryClass : ICompartmentRecovery, CompartmentRecovery, ICompartmentRecoveryEvents_Event
 	{
 		/// <summary>
 		/// Forwarded to the COM object; failures come back as exceptions rather than false.

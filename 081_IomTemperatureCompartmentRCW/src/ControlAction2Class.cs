@@ -9,7 +9,7 @@ namespace IomTemperatureCompartmentRCW
 	[global::System.Runtime.InteropServices.ComSourceInterfaces("IomTemperatureCompartmentRCW.IControlActionEvents\0\0")]
 	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 	[global::System.Runtime.InteropServices.Guid("E197F0AE-9433-4BCE-A24B-A468FBB572AC")]
-	public class ControlAction2Class : IControlAction2, ControlAction2, IControlActionEvents_Event
+	public partial class ControlAction2Class : IControlAction2, ControlAction2, IControlActionEvents_Event
 	{
 		/// <summary>
 		/// Default timeout -1 is passed to the native side unchanged; C# default values are fixed

@@ -9,7 +9,7 @@ namespace IomTemperatureCompartmentRCW
 	[global::System.Runtime.InteropServices.Guid("DEB10B30-E9DE-44DD-AEDA-2DFD3365B1A2")]
 	[global::System.Runtime.InteropServices.ComSourceInterfaces("IomTemperatureCompartmentRCW.IControlActionBaseEvents\0\0")]
 	[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-	public class ControlActionBase2Class : IControlActionBase2, ControlActionBase2, IControlActionBaseEvents_Event
+	public partial class ControlActionBase2Class : IControlActionBase2, ControlActionBase2, IControlActionBaseEvents_Event
 	{
 		/// <summary>
 		/// Default -1 is compiled into callers, so changing it here does not affect already built

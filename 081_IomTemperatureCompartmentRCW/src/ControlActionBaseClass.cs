@@ -8,7 +8,7 @@ namespace IomTemperatureCompartmentRCW
 	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 	[global::System.Runtime.InteropServices.ComSourceInterfaces("IomTemperatureCompartmentRCW.IControlActionBaseEvents\0\0")]
 	[global::System.Runtime.InteropServices.Guid("18C088EB-6109-4CAB-9CD7-E11DB198F937")]
-	public class ControlActionBaseClass : IControlActionBase, ControlActionBase, IControlActionBaseEvents_Event
+	public partial class ControlActionBaseClass : IControlActionBase, ControlActionBase, IControlActionBaseEvents_Event
 	{
 		/// <summary>
 		/// Optional timeout defaults to -1 and is passed to the native side unchanged.

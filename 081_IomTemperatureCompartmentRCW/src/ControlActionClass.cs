@@ -8,7 +8,7 @@ namespace IomTemperatureCompartmentRCW
 	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 	[global::System.Runtime.InteropServices.Guid("96AD0A08-EA86-488C-9A2B-3D4F6165AFE8")]
 	[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-	public class ControlActionClass : IControlAction, ControlAction, IControlActionEvents_Event
+	public partial class ControlActionClass : IControlAction, ControlAction, IControlActionEvents_Event
 	{
 		/// <summary>
 		/// Timeout defaults to -1 at the call site and is forwarded unchanged.

@@ -9,7 +9,7 @@ namespace IomTemperatureCompartmentRCW
 	[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 	[global::System.Runtime.InteropServices.ComSourceInterfaces("IomTemperatureCompartmentRCW.ICryoCycleActionEvents\0\0")]
-	public class CryoCycleAction2Class : ICryoCycleAction2, CryoCycleAction2, ICryoCycleActionEvents_Event
+	public partial class CryoCycleAction2Class : ICryoCycleAction2, CryoCycleAction2, ICryoCycleActionEvents_Event
 	{
 		/// <summary>
 		/// Timeout defaults to -1 and is forwarded unchanged; the result comes back as an

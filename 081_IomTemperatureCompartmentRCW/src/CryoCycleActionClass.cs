@@ -9,7 +9,7 @@ namespace IomTemperatureCompartmentRCW
 	[global::System.Runtime.InteropServices.Guid("11D86442-E480-4214-8D15-5431482AF71E")]
 	[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-	public class CryoCycleActionClass : ICryoCycleAction, CryoCycleAction, ICryoCycleActionEvents_Event
+	public partial class CryoCycleActionClass : ICryoCycleAction, CryoCycleAction, ICryoCycleActionEvents_Event
 	{
 		/// <summary>
 		/// Timeout defaults to -1 and is forwarded unchanged to the native object.

@@ -8,7 +8,7 @@ namespace IomTemperatureCompartmentRCW
 	[global::System.Runtime.InteropServices.ComSourceInterfaces("IomTemperatureCompartmentRCW.IDewarEvents\0\0")]
 	[global::System.Runtime.InteropServices.Guid("5F82FBDD-A67F-4443-BAE9-C6F187C4CA56")]
 	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-	public class Dewar2Class : IDewar2, Dewar2, IDewarEvents_Event
+	public partial class Dewar2Class : IDewar2, Dewar2, IDewarEvents_Event
 	{
 		/// <summary>
 		/// ComAliasName maps the native typedef to enDewarLevelStatus; unknown native values still

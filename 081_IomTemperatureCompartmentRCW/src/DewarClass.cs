@@ -8,7 +8,7 @@ namespace IomTemperatureCompartmentRCW
 	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 	[global::System.Runtime.InteropServices.Guid("2782E6EF-B59B-400D-935B-B155C383EC30")]
 	[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-	public class DewarClass : IDewar, Dewar, IDewarEvents_Event
+	public partial class DewarClass : IDewar, Dewar, IDewarEvents_Event
 	{
 		/// <summary>
 		/// Native enum values outside the declared members still reach callers unchanged.

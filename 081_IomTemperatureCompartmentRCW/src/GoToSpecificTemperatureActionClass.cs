@@ -9,7 +9,7 @@ namespace IomTemperatureCompartmentRCW
 	[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[global::System.Runtime.InteropServices.Guid("05246AED-A865-47AB-884C-C6B6CCF6E423")]
 	[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-	public class GoToSpecificTemperatureActionClass : IGoToSpecificTemperatureAction, GoToSpecificTemperatureAction, IControlActionBaseEvents_Event
+	public partial class GoToSpecificTemperatureActionClass : IGoToSpecificTemperatureAction, GoToSpecificTemperatureAction, IControlActionBaseEvents_Event
 	{
 		/// <summary>
 		/// Timeout defaults to -1 at the call site and is forwarded unchanged.

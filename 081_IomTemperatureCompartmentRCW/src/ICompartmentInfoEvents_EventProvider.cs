@@ -108,7 +108,6 @@ namespace IomTemperatureCompartmentRCW {
     }
 
     public void Dispose() {
-      Finalize();
       GC.SuppressFinalize(this);
     }
   }

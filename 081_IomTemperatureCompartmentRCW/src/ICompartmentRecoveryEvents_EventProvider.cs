@@ -71,7 +71,6 @@ namespace IomTemperatureCompartmentRCW {
     /// Suppresses finalization after running it directly, so teardown is not repeated.
     /// </summary>
     public void Dispose() {
-      Finalize();
       GC.SuppressFinalize(this);
     }
   }

@@ -230,7 +230,6 @@ namespace IomTemperatureCompartmentRCW {
     /// time.
     /// </summary>
     public void Dispose() {
-      Finalize();
       GC.SuppressFinalize(this);
     }
   }

@@ -71,7 +71,6 @@ namespace IomTemperatureCompartmentRCW {
     }
 
     public void Dispose() {
-      Finalize();
       GC.SuppressFinalize(this);
     }
   }

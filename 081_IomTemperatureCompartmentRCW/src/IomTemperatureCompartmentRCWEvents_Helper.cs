@@ -331,7 +331,6 @@ namespace IomTemperatureCompartmentRCW
         {
             // SuppressFinalize after the explicit call stops the finalizer from running the same
             // cleanup a second time.
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -707,7 +706,6 @@ namespace IomTemperatureCompartmentRCW
         {
             // The explicit call plus SuppressFinalize ensures the cleanup is not repeated by the
             // finalizer.
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
