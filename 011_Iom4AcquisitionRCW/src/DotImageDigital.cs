@@ -233,7 +233,6 @@ namespace Iom4AcquisitionRCW
         {
             // Runs the teardown in Finalize() directly. SuppressFinalize then keeps the finalizer
             // from running it a second time.
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -439,7 +438,6 @@ namespace Iom4AcquisitionRCW
         /// </summary>
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -633,7 +631,6 @@ namespace Iom4AcquisitionRCW
 
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -751,7 +748,6 @@ namespace Iom4AcquisitionRCW
 
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -869,7 +865,6 @@ namespace Iom4AcquisitionRCW
 
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }

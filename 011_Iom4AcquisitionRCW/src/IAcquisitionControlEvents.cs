@@ -37,7 +37,7 @@ public sealed class IAcquisitionControlEvents_SinkHelper : IAcquisitionControlEv
     }
 }
 
-internal sealed class IAcquisitionControlEvents_EventProvider :
+internal sealed partial class IAcquisitionControlEvents_EventProvider :
     IAcquisitionControlEvents_Event, IDisposable
 {
     private WeakReference m_wkConnectionPointContainer;
@@ -129,5 +129,5 @@ internal sealed class IAcquisitionControlEvents_EventProvider :
         m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
     }
 
-    public void Dispose() { Finalize(); GC.SuppressFinalize(this); }
+    public void Dispose() { GC.SuppressFinalize(this); }
 }

@@ -19,9 +19,9 @@ namespace Iom4AcquisitionRCW
 		/// <summary>
 		/// The iid is passed by ref to match the COM signature, which takes a GUID pointer.
 		/// </summary>
-		[IndexerName("SupportsRecordingSettings")]
 		[DispId(1610678274)]
-		bool this[[In] ref Guid iid]{ get;}
+		[SpecialName]
+		bool get_SupportsRecordingSettings([In] ref Guid iid);
 		
 		/// <summary>
 		/// Check SupportsRecordingSettings for the same iid first; the result is an untyped COM

@@ -37,7 +37,7 @@ public sealed class IContinuousAcquisitionWithMovieRecordingEvents_SinkHelper : 
     }
 }
 
-internal sealed class IContinuousAcquisitionWithMovieRecordingEvents_EventProvider :
+internal sealed partial class IContinuousAcquisitionWithMovieRecordingEvents_EventProvider :
     IContinuousAcquisitionWithMovieRecordingEvents_Event, IDisposable
 {
     private WeakReference m_wkConnectionPointContainer;
@@ -131,5 +131,5 @@ internal sealed class IContinuousAcquisitionWithMovieRecordingEvents_EventProvid
         m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
     }
 
-    public void Dispose() { Finalize(); GC.SuppressFinalize(this); }
+    public void Dispose() { GC.SuppressFinalize(this); }
 }

@@ -36,7 +36,7 @@ public sealed class IDoseFractionPreviewEvents_SinkHelper : IDoseFractionPreview
     }
 }
 
-internal sealed class IDoseFractionPreviewEvents_EventProvider :
+internal sealed partial class IDoseFractionPreviewEvents_EventProvider :
     IDoseFractionPreviewEvents_Event, IDisposable
 {
     private WeakReference m_wkConnectionPointContainer;
@@ -126,5 +126,5 @@ internal sealed class IDoseFractionPreviewEvents_EventProvider :
         m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
     }
 
-    public void Dispose() { Finalize(); GC.SuppressFinalize(this); }
+    public void Dispose() { GC.SuppressFinalize(this); }
 }

@@ -36,7 +36,7 @@ public sealed class IExposureFinishedEvents_SinkHelper : IExposureFinishedEvents
     }
 }
 
-internal sealed class IExposureFinishedEvents_EventProvider :
+internal sealed partial class IExposureFinishedEvents_EventProvider :
     IExposureFinishedEvents_Event, IDisposable
 {
     private WeakReference m_wkConnectionPointContainer;
@@ -127,5 +127,5 @@ internal sealed class IExposureFinishedEvents_EventProvider :
         m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
     }
 
-    public void Dispose() { Finalize(); GC.SuppressFinalize(this); }
+    public void Dispose() { GC.SuppressFinalize(this); }
 }

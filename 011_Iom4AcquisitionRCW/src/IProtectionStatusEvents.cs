@@ -36,7 +36,7 @@ public sealed class IProtectionStatusEvents_SinkHelper : IProtectionStatusEvents
     }
 }
 
-internal sealed class IProtectionStatusEvents_EventProvider :
+internal sealed partial class IProtectionStatusEvents_EventProvider :
     IProtectionStatusEvents_Event, IDisposable
 {
     private WeakReference m_wkConnectionPointContainer;
@@ -125,5 +125,5 @@ internal sealed class IProtectionStatusEvents_EventProvider :
         m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
     }
 
-    public void Dispose() { Finalize(); GC.SuppressFinalize(this); }
+    public void Dispose() { GC.SuppressFinalize(this); }
 }

@@ -38,7 +38,7 @@ public sealed class IStorageInformationEvents_SinkHelper : IStorageInformationEv
     }
 }
 
-internal sealed class IStorageInformationEvents_EventProvider :
+internal sealed partial class IStorageInformationEvents_EventProvider :
     IStorageInformationEvents_Event, IDisposable
 {
     private WeakReference m_wkConnectionPointContainer;
@@ -127,5 +127,5 @@ internal sealed class IStorageInformationEvents_EventProvider :
         m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
     }
 
-    public void Dispose() { Finalize(); GC.SuppressFinalize(this); }
+    public void Dispose() { GC.SuppressFinalize(this); }
 }

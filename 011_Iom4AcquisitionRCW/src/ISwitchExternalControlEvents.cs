@@ -36,7 +36,7 @@ public sealed class ISwitchExternalControlEvents_SinkHelper : ISwitchExternalCon
     }
 }
 
-internal sealed class ISwitchExternalControlEvents_EventProvider :
+internal sealed partial class ISwitchExternalControlEvents_EventProvider :
     ISwitchExternalControlEvents_Event, IDisposable
 {
     private WeakReference m_wkConnectionPointContainer;
@@ -128,5 +128,5 @@ internal sealed class ISwitchExternalControlEvents_EventProvider :
         m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
     }
 
-    public void Dispose() { Finalize(); GC.SuppressFinalize(this); }
+    public void Dispose() { GC.SuppressFinalize(this); }
 }

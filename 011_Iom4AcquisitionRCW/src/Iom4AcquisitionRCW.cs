@@ -64,7 +64,7 @@ namespace Iom4AcquisitionRCW {
     /// connection point is fetched on the first add and released when the last helper is removed,
     /// so it is held only while at least one handler is subscribed.
     /// </summary>
-    internal sealed class IOperationalTemperatureEvents_EventProvider : IOperationalTemperatureEvents_Event, System.IDisposable {
+    internal sealed partial class IOperationalTemperatureEvents_EventProvider : IOperationalTemperatureEvents_Event, System.IDisposable {
         
         /// <summary>
         /// Weak reference, so this provider does not keep the container alive. Init reads the
@@ -269,7 +269,6 @@ namespace Iom4AcquisitionRCW {
         }
         
         public void Dispose() {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -306,7 +305,7 @@ namespace Iom4AcquisitionRCW {
     /// Same connection-point lifetime as the temperature provider. With only one event here, the
     /// connection point is released as soon as its last handler is removed.
     /// </summary>
-    internal sealed class ITemperatureWarningEvents_EventProvider : ITemperatureWarningEvents_Event, System.IDisposable {
+    internal sealed partial class ITemperatureWarningEvents_EventProvider : ITemperatureWarningEvents_Event, System.IDisposable {
         
         private System.WeakReference m_wkConnectionPointContainer;
         
@@ -416,7 +415,6 @@ namespace Iom4AcquisitionRCW {
         }
         
         public void Dispose() {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -450,7 +448,7 @@ namespace Iom4AcquisitionRCW {
     /// Same lazy connect and release-on-last-remove lifetime as the other providers, for a single
     /// event.
     /// </summary>
-    internal sealed class IOperationalStatusEvents_EventProvider : IOperationalStatusEvents_Event, System.IDisposable {
+    internal sealed partial class IOperationalStatusEvents_EventProvider : IOperationalStatusEvents_Event, System.IDisposable {
         
         private System.WeakReference m_wkConnectionPointContainer;
         
@@ -556,7 +554,6 @@ namespace Iom4AcquisitionRCW {
         }
         
         public void Dispose() {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -590,7 +587,7 @@ namespace Iom4AcquisitionRCW {
     /// Same lifetime rules as the other single-event providers. A fresh Init follows any full
     /// unsubscribe.
     /// </summary>
-    internal sealed class IInsertableDeviceEvents_EventProvider : IInsertableDeviceEvents_Event, System.IDisposable {
+    internal sealed partial class IInsertableDeviceEvents_EventProvider : IInsertableDeviceEvents_Event, System.IDisposable {
         
         private System.WeakReference m_wkConnectionPointContainer;
         
@@ -695,7 +692,6 @@ namespace Iom4AcquisitionRCW {
         }
         
         public void Dispose() {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -739,7 +735,7 @@ namespace Iom4AcquisitionRCW {
     /// Both vacuum seal events share one helper list and one connection point. It is released only
     /// after handlers of both kinds are removed.
     /// </summary>
-    internal sealed class IInsertableDeviceWarningEvents_EventProvider : IInsertableDeviceWarningEvents_Event, System.IDisposable {
+    internal sealed partial class IInsertableDeviceWarningEvents_EventProvider : IInsertableDeviceWarningEvents_Event, System.IDisposable {
         
         private System.WeakReference m_wkConnectionPointContainer;
         
@@ -908,7 +904,6 @@ namespace Iom4AcquisitionRCW {
         }
         
         public void Dispose() {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -941,7 +936,7 @@ namespace Iom4AcquisitionRCW {
     /// <summary>
     /// Same lazy connect and release-on-last-remove lifetime as the other single-event providers.
     /// </summary>
-    internal sealed class IBlankerShutterControlEvents_EventProvider : IBlankerShutterControlEvents_Event, System.IDisposable {
+    internal sealed partial class IBlankerShutterControlEvents_EventProvider : IBlankerShutterControlEvents_Event, System.IDisposable {
         
         private System.WeakReference m_wkConnectionPointContainer;
         
@@ -1050,7 +1045,6 @@ namespace Iom4AcquisitionRCW {
         }
         
         public void Dispose() {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
