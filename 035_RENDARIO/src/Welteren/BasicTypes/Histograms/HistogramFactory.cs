@@ -7,11 +7,11 @@ namespace Welteren.BasicTypes.Histograms
     public static class HistogramFactory
     {
         /// <summary>
-        /// Edges come from ArrayFactory.CreateBins with Log10Linear spacing.
+        /// Edges come from ArrayFactory.CreateBins with Log10 spacing.
         /// </summary>
         public static HistogramNonLinear CreateLog10Spaced(double minValue, double maxValue, int numBins)
         {
-            return CreateNonLinearlySpacedBinHistogram(minValue, maxValue, numBins, ArrayFactory.HistogramBinSpacing.Log10Linear);
+            return CreateNonLinearlySpacedBinHistogram(minValue, maxValue, numBins, ArrayFactory.HistogramBinSpacing.Log10);
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Numerics;
-using Welteren.Utils.Imaging;
 using Rendario.Applications.SelveLix.BasicTypes;
 
 namespace Rendario.Applications.SelveLix.BasicTypes

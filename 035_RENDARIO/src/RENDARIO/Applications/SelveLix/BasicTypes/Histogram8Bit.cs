@@ -57,6 +57,12 @@ namespace Rendario.Applications.SelveLix.BasicTypes {
 			Data[bucket] += value;
 		}
 
+		public void AddFrom(Histogram8Bit histogram, double proportion) {
+			for (var i = 0; i < Data.Length; i++) {
+				Data[i] += histogram.Data[i] * proportion;
+			}
+		}
+
 		public bool IsEmpty() {
 			return Data.All(x => x == 0);
 		}

@@ -45,7 +45,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes
                 return whiteMask;
 
             var mask = new byte[height, width, 1];
-            mask.Fill(255);
+            mask.Fill<byte>(255);
             weakref = new WeakReference<byte[,,]>(mask);
             // A concurrent caller may replace the entry for the same size; both masks stay valid,
             // and only the last one is kept for reuse.

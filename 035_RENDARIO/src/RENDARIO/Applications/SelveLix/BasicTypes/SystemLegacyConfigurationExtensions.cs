@@ -1,4 +1,3 @@
-using Rendario.Applications.SelveLix.BasicTypes.Sem;
 using Rendario.Applications.SelveLix.BasicTypes;
 
 namespace Rendario.Applications.SelveLix.BasicTypes

@@ -96,7 +96,7 @@ namespace Welteren.BasicTypes.Models.Tiles
         /// left top = 0,0
         /// right bottom = imageWidth, imageHeight
         /// </summary>
-        private double GetDistanceFromBoundary(ref Point p, ref Boundary boundary)
+        internal double GetDistanceFromBoundary(ref Point p, ref Boundary boundary)
         {
             // Distances run from 0 at the first pixel on the Left or Top edge. Because Right and
             // Bottom are exclusive, they never reach 0 inside the tile. Example: X=100, Width=50,

@@ -9,6 +9,9 @@ using Welteren.Utils.Common.Validation;
 
 namespace Welteren.BasicTypes.Models.Validation
 {
+    using Mineral = Rendario.Applications.SelveLix.BasicTypes.Models.Mineral;
+    using Recipe = Rendario.Applications.SelveLix.BasicTypes.Models.Recipe;
+
     public static class RecipeValidation
     {
         public static ValidationMessage ValidateAtLeastOneMineralInRecipe(List<Mineral> minerals, ValidationContext context)
@@ -122,7 +125,7 @@ namespace Welteren.BasicTypes.Models.Validation
             // Single throws if a mineral has no Density property or more than one, so every
             // mineral must carry exactly one.
             return minerals
-                .Where(mineral => mineral.PropertyList.Single(prop => prop.PropertyDescriptor.Name == "Density").Value == 0)
+                .Where(mineral => mineral.ListProperties.Single(prop => prop.PropertyDescriptor.Name == "Density").ValueDouble == 0)
                 .Select(mineral => new ValidationMessage(MessageType.Warning,
                     mineral,
                     "Density",

@@ -5,7 +5,6 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Classification
     using System.Collections.Generic;
     using System.Linq;
     using JetBrains.Annotations;
-    using Welteren.Utils.Common.StyleCop;
 
     /// <summary>
     /// Groups dominant points by the id of their dominant compositional range, and is safe for

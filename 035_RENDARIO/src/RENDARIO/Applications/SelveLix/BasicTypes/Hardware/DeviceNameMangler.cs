@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Welteren.Utils.Common.HashHelpers;
 
 namespace Rendario.Applications.SelveLix.BasicTypes.Hardware
 {

@@ -6,8 +6,6 @@ using System.Linq;
 using Welteren.Utils.Common.QSUtils;
 using System.Xml.Schema;
 using Rendario.Applications.SelveLix.BasicTypes.Models.Colour;
-using Rendario.Applications.SelveLix.BasicTypes.Utils;
-using Rendario.Applications.SelveLix.BasicTypes.GUI;
 using Welteren.Utils.Common.Collections;
 
 namespace Rendario.Applications.SelveLix.BasicTypes.MineralDatabase

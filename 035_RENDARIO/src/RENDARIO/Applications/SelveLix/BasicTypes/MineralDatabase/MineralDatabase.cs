@@ -723,15 +723,15 @@ namespace Rendario.Applications.SelveLix.BasicTypes.MineralDatabase
                     if (CompositionalRangesById.TryGetValue(compositionalRange.GetTypeSafeId, out var compositionalRangeEntry))
                     {
                         compositionalRangeEntry.UpdateColoursAndProperties(
-                            name: nameCompositionalRange,
-                            labelColourClass: colorClass,
-                            labelColourMineralGroup: colorMineralGroup,
-                            labelColourSolidSolution: solidSolutionColour.ToWinformsColor(),
-                            labelColourCompositionalRange: compositionalRangeColour.ToWinformsColor(),
+                            newCompositionalRangeName: nameCompositionalRange,
+                            classColour: colorClass,
+                            typeColour: colorMineralGroup,
+                            solidSolutionColour: solidSolutionColour.ToWinformsColor(),
+                            compositionalRangeColour: compositionalRangeColour.ToWinformsColor(),
                             density: density, 
                             sequence: seq,
                             customProperties: null,
-                            updateElementSpread: null); // element spread is updated separately
+                            assay: null); // element spread is updated separately
                     }
                 }
             }
@@ -798,15 +798,15 @@ namespace Rendario.Applications.SelveLix.BasicTypes.MineralDatabase
                 out var unclassCompRange))
             {
                 unclassCompRange.UpdateColoursAndProperties(
-                    name: null,
-                    labelColourClass: unclassifiedColour,
-                    labelColourMineralGroup: unclassifiedColour,
-                    labelColourSolidSolution: unclassifiedColour,
-                    labelColourCompositionalRange: unclassifiedColour,
+                    newCompositionalRangeName: null,
+                    classColour: unclassifiedColour,
+                    typeColour: unclassifiedColour,
+                    solidSolutionColour: unclassifiedColour,
+                    compositionalRangeColour: unclassifiedColour,
                     density: unclassifiedDensity,
                     sequence: int.MaxValue,
                     customProperties: null,
-                    updateElementSpread: null);
+                    assay: null);
             }
         }
 

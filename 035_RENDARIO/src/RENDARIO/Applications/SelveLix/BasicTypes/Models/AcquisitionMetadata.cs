@@ -19,5 +19,6 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
         Mineral,
         Spectrum,
         MeasuredItem,
+        Settings,
     }
 }

@@ -47,5 +47,10 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
                 handler(this, eventArgs);
             }
         }
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            RaisePropertyChanged(new PropertyChangedEventArgs(propertyName));
+        }
     }
 }

@@ -128,7 +128,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
         /// Validation runs before listeners are told, so handlers see up-to-date errors; the parent
         /// is revalidated only while the validator is in use.
         /// </summary>
-        protected void RaisePropertyChanged(string propertyName)
+        protected void RaisePropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
         {
             _validator.ValidateIfInUse();
             if (_validator.InUse)

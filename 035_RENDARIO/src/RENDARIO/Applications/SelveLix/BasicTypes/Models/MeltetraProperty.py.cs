@@ -259,7 +259,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models {
             }
             // For custom settings a missing value is only a warning, but a value out of range is
             // an error; either bound may be missing on its own here.
-            if (((instance.PropertyDescriptor.ParentType == ParentType.Settings) 
+            if (((instance.PropertyDescriptor.ParentType == ParentTypeEnum.Settings) 
                         && (instance.PropertyDescriptor.IsCustom == true))) {
                 if ((value == null)) {
                     validationMessages.Add(new ValidationMessage(MessageType.Warning, instance, context.MemberName, string.Format("Property {0} must be entered. The default value is {1}", instance.PropertyDescriptor.Name, instance.PropertyDescriptor.DefaultValue)));

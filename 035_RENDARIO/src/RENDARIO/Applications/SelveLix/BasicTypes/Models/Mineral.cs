@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
 using Rendario.Applications.SelveLix.BasicTypes.Models.Validation;
-using Rendario.Applications.SelveLix.BasicTypes.Resources;
 using Welteren.BasicTypes.Models.Mineral;
 using Welteren.Utils.Common.Validation;
 using System.Collections.ObjectModel;

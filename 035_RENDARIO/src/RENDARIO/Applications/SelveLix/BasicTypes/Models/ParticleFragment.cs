@@ -353,15 +353,15 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
         public CompressionMode BseCompression {
             get
             {
-                // Null in the column means CompressionMode.None; names parse case-insensitively.
+                // Null in the column means CompressionMode.Uncompressed (None); names parse case-insensitively.
                 if (BseCompressionStore == null)
-                    return CompressionMode.None;
+                    return CompressionMode.Uncompressed;
                 return BseCompressionStore.Parse<CompressionMode>(true);
             }
             set
             {
-                // None is stored as null, matching the read rule above.
-                var stringValue = value == CompressionMode.None ? null : value.ToString();
+                // Uncompressed (None) is stored as null, matching the read rule above.
+                var stringValue = value == CompressionMode.Uncompressed ? null : value.ToString();
                 BseCompressionStore = stringValue;
             }
         }

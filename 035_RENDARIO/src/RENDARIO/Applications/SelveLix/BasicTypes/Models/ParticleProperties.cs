@@ -71,12 +71,12 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
             // Encoders read and write through the raw string properties, so the arrays and the
             // mapped columns never drift apart.
             _perimeterEncodedField = new EncodedPointArray(
-                getter: () => _rawPerimeterData,
-                setter: value => _rawPerimeterData = value);
+                rawData: () => _rawPerimeterData,
+                setRawData: value => _rawPerimeterData = value);
 
             _convexHullEncodedField = new EncodedPointArray(
-                getter: () => this._rawConvexHullData,
-                setter: value => _rawConvexHullData = value);
+                rawData: () => this._rawConvexHullData,
+                setRawData: value => _rawConvexHullData = value);
         }
 
         #region DATABASE CONTEXT PROPERTIES

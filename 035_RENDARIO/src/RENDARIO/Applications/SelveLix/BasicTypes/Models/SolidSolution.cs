@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
 using System.Linq;
-using Rendario.Applications.SelveLix.BasicTypes.RecipeSupport;
 using System;
 
 namespace Rendario.Applications.SelveLix.BasicTypes.Models

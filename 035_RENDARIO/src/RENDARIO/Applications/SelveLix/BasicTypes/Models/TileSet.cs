@@ -6,7 +6,6 @@ using System.Linq;
 using Rendario.Applications.SelveLix.BasicTypes.Models.Reports;
 using Rendario.Applications.SelveLix.BasicTypes.XrayAnalysis;
 using Welteren.BasicTypes.Models.Classification;
-using Welteren.BasicTypes.Models.Reports;
 using Welteren.Report.Types;
 using Newtonsoft.Json;
 
@@ -29,7 +28,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
                     totalVerticalMicrons);
             // Floors rather than rounds, so a threshold of 127.5 becomes 127.
             PorosityThreshold = (int)Math.Floor(backgroundBseThreshold); //backgroundBseThreshold almost always comes in at 127.5, and the processing is cleaner when this is 127. When this value came from sam code it was always ceilinged, therefore we floor it so we will have backwards compatibilty with our algorithm results. (NM-692).
-            SampleType = SampleType.BulkCrushed;
+            SampleType = SampleType.Particles;
             DecodedElementalQuantificationParams= new ElementalQuantificationParameters();
         }
 
@@ -258,11 +257,11 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
         {
             get
             {
-                SampleType result;
+                SampleType result = default;
                 var sampleTypeValid = SampleTypeStore != null && Enum.TryParse(SampleTypeStore, true, out result);
-                // Unset or unparsable values fall back to BulkCrushed, matching the constructor
+                // Unset or unparsable values fall back to Particles (bulk crushed), matching the constructor
                 // default.
-                return sampleTypeValid ? result : SampleType.BulkCrushed;
+                return sampleTypeValid ? result : SampleType.Particles;
             }
             set { SampleTypeStore = value.ToString(); }
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using JetBrains.Annotations;
 using System.Linq;
 using Welteren.Utils.Common;
 using Welteren.Utils.Common.ArrayHelpers;

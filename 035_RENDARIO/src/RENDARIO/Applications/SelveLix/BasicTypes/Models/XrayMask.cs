@@ -1,7 +1,6 @@
 using Welteren.Utils.Common;
 using Welteren.Utils.Common.ArrayHelpers;
 using Welteren.Utils.Common.Collections;
-using Welteren.Utils.Common.Collections.DataStructures;
 using Welteren.Utils.Common.EmguOpenCv;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using Rendario.Applications.SelveLix.BasicTypes.QemScan;
 using Welteren.Utils.Common;
 using Welteren.Utils.Common.Collections;
-using Welteren.Utils.Common.NanoReactiveProgress;
 
 namespace Rendario.Applications.SelveLix.BasicTypes.QemScan
 {

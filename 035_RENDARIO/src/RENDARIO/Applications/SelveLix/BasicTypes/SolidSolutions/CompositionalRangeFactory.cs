@@ -1,6 +1,5 @@
 namespace Rendario.Applications.SelveLix.BasicTypes.SolidSolutions
 {
-    using Rendario.Applications.SelveLix.BasicTypes.MineralDatabase.JsonFormats;
     using Welteren.Utils.Common.Geometry;
 
     /// <summary>

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using Welteren.Utils.Common.Geometry;
 
 namespace Rendario.Applications.SelveLix.BasicTypes.SolidSolutions
 {
@@ -13,6 +15,15 @@ namespace Rendario.Applications.SelveLix.BasicTypes.SolidSolutions
         /// </summary>
         private float _lowerBoundInclusive;
         private float _upperBoundExclusive;
+
+        /// <summary>
+        /// The two points lie on the x axis; the lower x is included and the upper x is not.
+        /// </summary>
+        public LinearCompositionalRange(IList<PointSingle> points)
+        {
+            _lowerBoundInclusive = Math.Min(points[0].X, points[1].X);
+            _upperBoundExclusive = Math.Max(points[0].X, points[1].X);
+        }
 
         /// <summary>
         /// A linear range lies on the x axis, so any nonzero y throws instead of returning false.

@@ -7,7 +7,6 @@ using System.Linq;
 using Rendario.Applications.SelveLix.BasicTypes.Classification;
 using Rendario.Applications.SelveLix.BasicTypes.SolidSolutions;
 using Newtonsoft.Json;
-using Nano.Compression;
 
 namespace Rendario.Applications.SelveLix.BasicTypes.Models.Classification
 {
