@@ -11,7 +11,7 @@ namespace RenleFen
    [ComImport, Guid("3B37B05E-A71C-4200-B795-86254058DD53")]
    [ClassInterface(ClassInterfaceType.None)]
    [ComSourceInterfaces("RenleFen.IVacuumChamberEvents\0\0")]
-   public class CoVacuumChamberClass : IVacuumChamber, CoVacuumChamber, IVacuumChamberEvents_Event, IVacuumChamberTest
+   public partial class CoVacuumChamberClass : IVacuumChamber, CoVacuumChamber, IVacuumChamberEvents_Event, IVacuumChamberTest
    {
       [MethodImpl(MethodImplOptions.InternalCall)]
       public virtual extern void Evacuate();

@@ -9,7 +9,7 @@ namespace RenleFen
    /// </summary>
    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("6DCF23EF-F906-473E-95C2-BC4F09A5177C")]
    [ComSourceInterfaces("RenleFen.IGaugeEvents\0\0")]
-   public class GaugeClass : IGauge, Gauge, IGaugeEvents_Event, IGaugeTest
+   public partial class GaugeClass : IGauge, Gauge, IGaugeEvents_Event, IGaugeTest
     {
       /// <summary>
       /// The pressure is passed by value, in only.

@@ -149,7 +149,6 @@ internal sealed partial class IAirlockPumpEvents_EventProvider : IDisposable, IA
 
     public void Dispose()
     {
-        Finalize();
         GC.SuppressFinalize(this);
     }
 

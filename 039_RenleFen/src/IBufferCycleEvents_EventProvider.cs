@@ -11,7 +11,7 @@ namespace RenleFen
 /// Bridges .NET StateChanged subscriptions to a COM connection point. Each subscribed delegate gets
 /// its own sink and its own advise cookie.
 /// </summary>
-internal sealed class IBufferCycleEvents_EventProvider : IBufferCycleEvents_Event, IDisposable 
+internal sealed partial class IBufferCycleEvents_EventProvider : IBufferCycleEvents_Event, IDisposable 
 {
 
 /// <summary>

@@ -513,7 +513,6 @@ internal sealed partial class ICryoCycleEvents_EventProvider : IDisposable, ICry
     /// </summary>
     public void Dispose()
     {
-        Finalize();
         GC.SuppressFinalize(this);
     }
 

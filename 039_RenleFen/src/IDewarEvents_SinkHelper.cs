@@ -215,7 +215,6 @@ namespace RenleFen
 
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

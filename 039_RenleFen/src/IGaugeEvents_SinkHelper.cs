@@ -214,7 +214,6 @@ namespace RenleFen
 
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -325,7 +325,6 @@ internal sealed partial class IHolderInsertionCycleEvents_EventProvider : IDispo
     /// </summary>
     public void Dispose()
     {
-        Finalize();
         GC.SuppressFinalize(this);
     }
 

@@ -10,7 +10,7 @@ namespace RenleFen
 /// One connection point serves three events. Every add advises a new sink that carries only that
 /// event's delegate.
 /// </summary>
-internal sealed class IVacuum2Events_EventProvider : IVacuum2Events_Event, IDisposable 
+internal sealed partial class IVacuum2Events_EventProvider : IVacuum2Events_Event, IDisposable 
 {
 
 System.WeakReference m_wkConnectionPointContainer;

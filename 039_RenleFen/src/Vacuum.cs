@@ -177,7 +177,7 @@ namespace RenleFen
     /// single name still needs both.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("31658f52-5e52-46b9-9957-5642df35bb3d"), ComSourceInterfaces("RenleFen.IAirlockPumpEvents\0\0")]
-    public class coAirlockPumpClass : IAirlockPump, coAirlockPump, IAirlockPumpEvents_Event
+    public partial class coAirlockPumpClass : IAirlockPump, coAirlockPump, IAirlockPumpEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Start();
@@ -186,14 +186,14 @@ namespace RenleFen
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("RenleFen.IBufferCycleEvents\0\0"), Guid("7f37941e-cb86-474a-ba31-ad868faf5de6")]
-    public class coBufferCycleClass : IBufferCycle, coBufferCycle, IBufferCycleEvents_Event
+    public partial class coBufferCycleClass : IBufferCycle, coBufferCycle, IBufferCycleEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Run();
     }
 
     [ComImport, ComSourceInterfaces("RenleFen.ICryoCycleEvents\0\0"), ClassInterface(ClassInterfaceType.None), Guid("73813d42-2dc8-4e6b-9d82-2408208b5dce")]
-    public class coCryoCycleClass : ICryoCycle, coCryoCycle, ICryoCycleEvents_Event
+    public partial class coCryoCycleClass : ICryoCycle, coCryoCycle, ICryoCycleEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Run();
@@ -209,7 +209,7 @@ namespace RenleFen
     /// slots.
     /// </summary>
     [ComSourceInterfaces("RenleFen.IDewarEvents\0\0"), ComImport, Guid("123bf7c3-1201-47ec-b401-c22473e234e1"), ClassInterface(ClassInterfaceType.None)]
-    public class coDewarClass : IDewar, coDewar, IDewarEvents_Event, ILevelDewar
+    public partial class coDewarClass : IDewar, coDewar, IDewarEvents_Event, ILevelDewar
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: ComAliasName("RenleFen.enDewarSensorType")]
@@ -250,7 +250,7 @@ namespace RenleFen
     /// Events come from IVacuum2Events.
     /// </summary>
     [ComImport, ComSourceInterfaces("RenleFen.IVacuum2Events\0\0"), ClassInterface(ClassInterfaceType.None), Guid("FDF5F82D-D6A6-488B-8E61-DC23BF7DC685")]
-    public class coVacuum2Class : IVacuum2, coVacuum2, IVacuum2Events_Event
+    public partial class coVacuum2Class : IVacuum2, coVacuum2, IVacuum2Events_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Evacuate();
@@ -265,7 +265,7 @@ namespace RenleFen
     /// one sink serves both.
     /// </summary>
     [ComImport, ComSourceInterfaces("RenleFen.IVacuum2Events\0\0"), ClassInterface(ClassInterfaceType.None), Guid("3E430F8F-520E-45ED-8764-F813C5205210")]
-    public class Vacuum3Class : IVacuum3, Vacuum3, IVacuum2Events_Event
+    public partial class Vacuum3Class : IVacuum3, Vacuum3, IVacuum2Events_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Evacuate();
@@ -286,7 +286,7 @@ namespace RenleFen
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("2a3ed259-10ec-431b-a719-a48c720bcfb2"), ComSourceInterfaces("RenleFen.IVacuumChamber2Events\0\0")]
-    public class VacuumChamber2Class : IVacuumChamber2, VacuumChamber2, IVacuumChamber2Events_Event
+    public partial class VacuumChamber2Class : IVacuumChamber2, VacuumChamber2, IVacuumChamber2Events_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Evacuate();
@@ -312,7 +312,7 @@ namespace RenleFen
     /// both vacuum events and cryo cycle events.
     /// </summary>
     [ComImport, ComSourceInterfaces("RenleFen.IVacuumEvents\0RenleFen.ICryoCycleEvents\0\0"), Guid("2acb7829-2fd6-4152-b96a-d18ef936bbe6"), ClassInterface(ClassInterfaceType.None)]
-    public class VacuumClass : IVacuum, Vacuum, IVacuumEvents_Event, IVacuumTest, ICryoCycle, ICryoCycleEvents_Event
+    public partial class VacuumClass : IVacuum, Vacuum, IVacuumEvents_Event, IVacuumTest, ICryoCycle, ICryoCycleEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Evacuate();
@@ -345,7 +345,7 @@ namespace RenleFen
     /// IVacuumHeatingPreparationAndRecovery.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("d82a13cd-4404-46aa-867f-d4e01facb91d"), ComSourceInterfaces("RenleFen.IVacuumHeatingPreparationAndRecoveryEvents\0\0")]
-    public class VacuumHeatingPreparationAndRecoveryClass : IVacuumHeatingPreparationAndRecovery, VacuumHeatingPreparationAndRecovery, IVacuumHeatingPreparationAndRecoveryEvents_Event
+    public partial class VacuumHeatingPreparationAndRecoveryClass : IVacuumHeatingPreparationAndRecovery, VacuumHeatingPreparationAndRecovery, IVacuumHeatingPreparationAndRecoveryEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void StartPrepareHeating();
