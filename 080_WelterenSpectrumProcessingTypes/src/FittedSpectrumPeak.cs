@@ -1,5 +1,5 @@
 using Welteren.Report.Types.StronglyTypedInteger;
-using Welteren.Utils.Common.QSUtils.QSElement.XrayEnergy;
+using static Welteren.Utils.Common.QSUtils.QSElement.XrayEnergy;
 using Rendario.Applications.SelveLix.Report.Types;
 
 namespace Welteren.SpectrumProcessing.Types

@@ -2,8 +2,8 @@ using System;
 using Rendario.Applications.SelveLix.BasicTypes;
 using Rendario.Applications.SelveLix.Report.Types;
 using Welteren.Report.Types.StronglyTypedInteger;
-using Welteren.Utils.Common.QSUtils.QSElement;
-using Welteren.Utils.Common.QSUtils.QSElement.XrayEnergy;
+using static Welteren.Utils.Common.QSUtils.QSElement;
+using static Welteren.Utils.Common.QSUtils.QSElement.XrayEnergy;
 
 namespace Welteren.SpectrumProcessing.Types
 {

@@ -24,7 +24,7 @@ namespace Welteren.BasicTypes.Histograms
             return new HistogramNonLinear(sieveSizes.Bins.ToArray());
         }
 
-        public static HistogramNonLinear CreateNonLinearlySpacedBinHistogram(double minValue, double maxValue, int numBins, ArrayFactory.HistogramBinSpacing binSpacing)
+        public static HistogramNonLinear CreateNonLinearlySpacedBinHistogram(double minValue, double maxValue, int numBins, ArrayFactory.HistogramBinSpacing binSpacing = ArrayFactory.HistogramBinSpacing.Linear)
         {
             return new HistogramNonLinear(ArrayFactory.CreateBins(minValue, maxValue, numBins, binSpacing).ToArray());
         }

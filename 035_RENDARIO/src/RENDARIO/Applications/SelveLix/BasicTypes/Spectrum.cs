@@ -51,7 +51,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes
         /// within 1e-6 keV; otherwise NotSupportedException is thrown. A null or empty other is
         /// ignored.
         /// </summary>
-        public void Add(ISpectrum other, double edsDwellTimeMs)
+        public void Add(ISpectrum other, double edsDwellTimeMs = 0)
         {
             if (other == null || other.ChannelCounts == null || other.ChannelCounts.Count == 0)
                 return;
