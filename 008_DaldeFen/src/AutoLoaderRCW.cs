@@ -601,7 +601,6 @@ namespace DaldeFen
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}

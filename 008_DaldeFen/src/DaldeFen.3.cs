@@ -15,7 +15,7 @@ namespace DaldeFen
 	[Guid("5B8455FD-6603-49AF-B471-4B81EC39BDCC")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("DaldeFen.IAutoloaderEvents\0\0")]
-	public class coAutoloaderClass : IAutoloader3, coAutoloader, IAutoloaderEvents_Event, IAutoloader2_1, IAutoloader2, IAutoloader_1, IAutoloader
+	public partial class coAutoloaderClass : IAutoloader3, coAutoloader, IAutoloaderEvents_Event, IAutoloader2_1, IAutoloader2, IAutoloader_1, IAutoloader
 	{
 		/// <summary>
 		/// Slots are passed here as a plain int. The sample manager classes use
@@ -215,7 +215,7 @@ namespace DaldeFen
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("DaldeFen.IAutoloaderVacuumEvents\0\0")]
-	public class coAutoloaderVacuum2Class : IAutoloaderVacuum2, coAutoloaderVacuum2, IAutoloaderVacuumEvents_Event
+	public partial class coAutoloaderVacuum2Class : IAutoloaderVacuum2, coAutoloaderVacuum2, IAutoloaderVacuumEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void StartEvacuate();
@@ -236,7 +236,7 @@ namespace DaldeFen
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("DaldeFen.IAutoloaderVacuumEvents\0\0")]
-	public class coAutoloaderVacuumClass : IAutoloaderVacuum, coAutoloaderVacuum, IAutoloaderVacuumEvents_Event
+	public partial class coAutoloaderVacuumClass : IAutoloaderVacuum, coAutoloaderVacuum, IAutoloaderVacuumEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void StartEvacuate();
@@ -252,7 +252,7 @@ namespace DaldeFen
 	[Guid("D89AA6D2-BC81-4132-AF83-1DC1E2417EA8")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("DaldeFen.ISampleManagerEvents\0\0")]
-	public class coSampleManager2Class : ISampleManager2, coSampleManager2, ISampleManagerEvents_Event
+	public partial class coSampleManager2Class : ISampleManager2, coSampleManager2, ISampleManagerEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void StartInitialize();
@@ -310,7 +310,7 @@ namespace DaldeFen
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("DaldeFen.ISampleManagerEvents\0\0")]
-	public class coSampleManager3Class : ISampleManager3, coSampleManager3, ISampleManagerEvents_Event
+	public partial class coSampleManager3Class : ISampleManager3, coSampleManager3, ISampleManagerEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void StartInitialize();
@@ -359,7 +359,7 @@ namespace DaldeFen
 	[Guid("04BFFF49-63A2-49AA-8E53-E11CB6AECD6E")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("DaldeFen.ISampleManagerEvents2\0\0")]
-	public class coSampleManager3_1Class : ISampleManager3_1, coSampleManager3_1, ISampleManagerEvents2_Event
+	public partial class coSampleManager3_1Class : ISampleManager3_1, coSampleManager3_1, ISampleManagerEvents2_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void StartInitialize();

@@ -11,7 +11,7 @@ namespace DaldeFen
     [Guid("56A0220C-CDDD-4072-B81D-CF8301F34F95")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class coSampleManagerClass : ISampleManager, coSampleManager, ISampleManagerEvents_Event
+    public partial class coSampleManagerClass : ISampleManager, coSampleManager, ISampleManagerEvents_Event
     {
         /// <summary>
         /// The runtime supplies every extern body here through COM interop, so none of these
@@ -93,7 +93,7 @@ namespace DaldeFen
     [ComSourceInterfaces("DaldeFen.ITemperatureControl2Events\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class coTemperatureControl2Class : ITemperatureControl2, coTemperatureControl2, ITemperatureControl2Events_Event
+    public partial class coTemperatureControl2Class : ITemperatureControl2, coTemperatureControl2, ITemperatureControl2Events_Event
     {
         /// <summary>
         /// TemperatureControl2 has only the state-change commands and Recover. The forced refill
@@ -126,7 +126,7 @@ namespace DaldeFen
     [ComSourceInterfaces("DaldeFen.ITemperatureControl3Events\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class coTemperatureControl3Class : ITemperatureControl3, coTemperatureControl3, ITemperatureControl3Events_Event
+    public partial class coTemperatureControl3Class : ITemperatureControl3, coTemperatureControl3, ITemperatureControl3Events_Event
     {
         /// <summary>
         /// The forced refill is also split into a Start call and a WaitFor call, with the timeout
@@ -174,7 +174,7 @@ namespace DaldeFen
     [ComSourceInterfaces("DaldeFen.ITemperatureControl3Events\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class coTemperatureControl4Class : ITemperatureControl4, coTemperatureControl4, ITemperatureControl3Events_Event
+    public partial class coTemperatureControl4Class : ITemperatureControl4, coTemperatureControl4, ITemperatureControl3Events_Event
     {
         /// <summary>
         /// This class names ITemperatureControl3Events as its event source, the same event
@@ -217,6 +217,7 @@ namespace DaldeFen
         public virtual extern void Recover();
     }
 
+#if DALDEFEN_ENUMS_REPEATED // these enums stand in IomAutoLoader.cs too; that copy is built
     /// <summary>
     /// Value 0 means a buffer cycle is not allowed, so a default-initialized field reads as
     /// NotAllowed, not as Idle.
@@ -238,6 +239,8 @@ namespace DaldeFen
         enAutoloaderFeatureStatus_Completed = 1, // 0x00000001
         enAutoloaderFeatureStatus_Busy = 2, // 0x00000002
     }
+
+#endif
 
     /// <summary>
     /// Slot values run from 1 to 12 for the names enAutoloaderSlot0 to enAutoloaderSlot11. Value 0
@@ -265,6 +268,7 @@ namespace DaldeFen
         enAutoloaderSlotEmpty = 101, // 0x00000065
     }
 
+#if DALDEFEN_ENUMS_REPEATED // these enums stand in IomAutoLoader.cs too; that copy is built
     /// <summary>
     /// The values from 8 (Initializing) upward are in-progress states. Values 2 to 5 are the online
     /// variants, which differ in whether a cassette is present.
@@ -418,4 +422,5 @@ namespace DaldeFen
         enTemperatureStateID_AutoloaderWarm_ColumnCold = 9, // 0x00000009
         enTemperatureStateID_AutoloaderCold_ColumnWarm = 10, // 0x0000000A
     }
+#endif
 }

@@ -60,7 +60,7 @@ namespace DaldeFen
 	/// Turns .NET event add and remove calls into Advise and Unadvise on one COM connection point.
 	/// It keeps one sink per added handler.
 	/// </summary>
-	internal sealed class ITemperatureControl2Events_EventProvider : ITemperatureControl2Events_Event, IDisposable
+	internal sealed partial class ITemperatureControl2Events_EventProvider : ITemperatureControl2Events_Event, IDisposable
 	{
 		private void Init()
 		{
@@ -242,7 +242,6 @@ namespace DaldeFen
 
 		public void Dispose()
 		{
-			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
 
@@ -310,7 +309,7 @@ namespace DaldeFen
 	/// Three events share one connection point and one sink list. Removing the last handler of any
 	/// event releases the point only when no sinks for the other events remain.
 	/// </summary>
-	internal sealed class ITemperatureControl3Events_EventProvider : ITemperatureControl3Events_Event, IDisposable
+	internal sealed partial class ITemperatureControl3Events_EventProvider : ITemperatureControl3Events_Event, IDisposable
 	{
 		private void Init()
 		{
@@ -509,7 +508,6 @@ namespace DaldeFen
 
 		public void Dispose()
 		{
-			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
 
@@ -573,7 +571,7 @@ namespace DaldeFen
 	/// This provider follows the same rules as the temperature providers. Its lookup value differs
 	/// and it has three vacuum events.
 	/// </summary>
-	internal sealed class IAutoloaderVacuumEvents_EventProvider : IAutoloaderVacuumEvents_Event, IDisposable
+	internal sealed partial class IAutoloaderVacuumEvents_EventProvider : IAutoloaderVacuumEvents_Event, IDisposable
 	{
 		private void Init()
 		{
@@ -772,7 +770,6 @@ namespace DaldeFen
 
 		public void Dispose()
 		{
-			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
 

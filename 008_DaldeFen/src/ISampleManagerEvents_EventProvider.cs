@@ -701,7 +701,6 @@ namespace DaldeFen
         {
             // Runs the finalizer's cleanup immediately; SuppressFinalize then keeps the garbage
             // collector from running it a second time.
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

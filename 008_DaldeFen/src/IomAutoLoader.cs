@@ -97,7 +97,7 @@ namespace DaldeFen
     [ComSourceInterfaces("DaldeFen.IAutoloaderEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
-    public class coAutoloader3_1Class : IAutoloader3_1, coAutoloader3_1, IAutoloaderEvents_Event, IAutoloader3, IAutoloader2_1, IAutoloader2, IAutoloader_1, IAutoloader
+    public partial class coAutoloader3_1Class : IAutoloader3_1, coAutoloader3_1, IAutoloaderEvents_Event, IAutoloader3, IAutoloader2_1, IAutoloader2, IAutoloader_1, IAutoloader
     {
         /// <summary>
         /// The newer interface generations return coTemperatureControl3 here, while IAutoloader and

@@ -1,0 +1,120 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace DaldeFen
+{
+	public partial class coAutoloader3_1Class
+	{
+		public virtual extern event IAutoloaderEvents_OnDockCassetteStateChangedEventHandler OnDockCassetteStateChanged;
+		public virtual extern event IAutoloaderEvents_OnUndockCassetteStateChangedEventHandler OnUndockCassetteStateChanged;
+		public virtual extern event IAutoloaderEvents_OnCassetteInDockerChangedEventHandler OnCassetteInDockerChanged;
+		public virtual extern event IAutoloaderEvents_OnProgressDetailsChangedEventHandler OnProgressDetailsChanged;
+		public virtual extern event IAutoloaderEvents_OnProgressChangedEventHandler OnProgressChanged;
+		public virtual extern event IAutoloaderEvents_OnAutoloaderStateChangedEventHandler OnAutoloaderStateChanged;
+		public virtual extern event IAutoloaderEvents_OnPressureChangedEventHandler OnPressureChanged;
+		public virtual extern event IAutoloaderEvents_LeaveCartridgeOnStageChangedEventHandler LeaveCartridgeOnStageChanged;
+		public virtual extern event IAutoloaderEvents_VacuumTurboChangedEventHandler VacuumTurboChanged;
+	}
+
+	public partial class coSampleManagerClass
+	{
+		public virtual extern event ISampleManagerEvents_OnDockCassetteStateChangedEventHandler OnDockCassetteStateChanged;
+		public virtual extern event ISampleManagerEvents_OnUndockCassetteStateChangedEventHandler OnUndockCassetteStateChanged;
+		public virtual extern event ISampleManagerEvents_OnCassetteInDockerChangedEventHandler OnCassetteInDockerChanged;
+		public virtual extern event ISampleManagerEvents_OnProgressDetailsChangedEventHandler OnProgressDetailsChanged;
+		public virtual extern event ISampleManagerEvents_OnProgressChangedEventHandler OnProgressChanged;
+		public virtual extern event ISampleManagerEvents_OnAutoloaderStateChangedEventHandler OnAutoloaderStateChanged;
+		public virtual extern event ISampleManagerEvents_LeaveCartridgeOnStageChangedEventHandler LeaveCartridgeOnStageChanged;
+		public virtual extern event ISampleManagerEvents_onLastCassetteLoadChangedEventHandler onLastCassetteLoadChanged;
+		public virtual extern event ISampleManagerEvents_onAsyActionFinishedEventHandler onAsyActionFinished;
+	}
+
+	public partial class coTemperatureControl2Class
+	{
+		public virtual extern event ITemperatureControl2Events_CurrentStateChangedEventHandler CurrentStateChanged;
+		public virtual extern event ITemperatureControl2Events_RequestedStateChangedEventHandler RequestedStateChanged;
+	}
+
+	public partial class coTemperatureControl3Class
+	{
+		public virtual extern event ITemperatureControl3Events_CurrentStateChangedEventHandler CurrentStateChanged;
+		public virtual extern event ITemperatureControl3Events_RequestedStateChangedEventHandler RequestedStateChanged;
+		public virtual extern event ITemperatureControl3Events_onAsyActionFinishedEventHandler onAsyActionFinished;
+	}
+
+	public partial class coTemperatureControl4Class
+	{
+		public virtual extern event ITemperatureControl3Events_CurrentStateChangedEventHandler CurrentStateChanged;
+		public virtual extern event ITemperatureControl3Events_RequestedStateChangedEventHandler RequestedStateChanged;
+		public virtual extern event ITemperatureControl3Events_onAsyActionFinishedEventHandler onAsyActionFinished;
+	}
+
+	public partial class coAutoloaderClass
+	{
+		public virtual extern event IAutoloaderEvents_OnDockCassetteStateChangedEventHandler OnDockCassetteStateChanged;
+		public virtual extern event IAutoloaderEvents_OnUndockCassetteStateChangedEventHandler OnUndockCassetteStateChanged;
+		public virtual extern event IAutoloaderEvents_OnCassetteInDockerChangedEventHandler OnCassetteInDockerChanged;
+		public virtual extern event IAutoloaderEvents_OnProgressDetailsChangedEventHandler OnProgressDetailsChanged;
+		public virtual extern event IAutoloaderEvents_OnProgressChangedEventHandler OnProgressChanged;
+		public virtual extern event IAutoloaderEvents_OnAutoloaderStateChangedEventHandler OnAutoloaderStateChanged;
+		public virtual extern event IAutoloaderEvents_OnPressureChangedEventHandler OnPressureChanged;
+		public virtual extern event IAutoloaderEvents_LeaveCartridgeOnStageChangedEventHandler LeaveCartridgeOnStageChanged;
+		public virtual extern event IAutoloaderEvents_VacuumTurboChangedEventHandler VacuumTurboChanged;
+	}
+
+	public partial class coAutoloaderVacuum2Class
+	{
+		public virtual extern event IAutoloaderVacuumEvents_VacuumTurboChangedEventHandler VacuumTurboChanged;
+		public virtual extern event IAutoloaderVacuumEvents_OnPressureChangedEventHandler OnPressureChanged;
+		public virtual extern event IAutoloaderVacuumEvents_onAsyActionFinishedEventHandler onAsyActionFinished;
+	}
+
+	public partial class coAutoloaderVacuumClass
+	{
+		public virtual extern event IAutoloaderVacuumEvents_VacuumTurboChangedEventHandler VacuumTurboChanged;
+		public virtual extern event IAutoloaderVacuumEvents_OnPressureChangedEventHandler OnPressureChanged;
+		public virtual extern event IAutoloaderVacuumEvents_onAsyActionFinishedEventHandler onAsyActionFinished;
+	}
+
+	public partial class coSampleManager2Class
+	{
+		public virtual extern event ISampleManagerEvents_OnDockCassetteStateChangedEventHandler OnDockCassetteStateChanged;
+		public virtual extern event ISampleManagerEvents_OnUndockCassetteStateChangedEventHandler OnUndockCassetteStateChanged;
+		public virtual extern event ISampleManagerEvents_OnCassetteInDockerChangedEventHandler OnCassetteInDockerChanged;
+		public virtual extern event ISampleManagerEvents_OnProgressDetailsChangedEventHandler OnProgressDetailsChanged;
+		public virtual extern event ISampleManagerEvents_OnProgressChangedEventHandler OnProgressChanged;
+		public virtual extern event ISampleManagerEvents_OnAutoloaderStateChangedEventHandler OnAutoloaderStateChanged;
+		public virtual extern event ISampleManagerEvents_LeaveCartridgeOnStageChangedEventHandler LeaveCartridgeOnStageChanged;
+		public virtual extern event ISampleManagerEvents_onLastCassetteLoadChangedEventHandler onLastCassetteLoadChanged;
+		public virtual extern event ISampleManagerEvents_onAsyActionFinishedEventHandler onAsyActionFinished;
+	}
+
+	public partial class coSampleManager3Class
+	{
+		public virtual extern event ISampleManagerEvents_OnDockCassetteStateChangedEventHandler OnDockCassetteStateChanged;
+		public virtual extern event ISampleManagerEvents_OnUndockCassetteStateChangedEventHandler OnUndockCassetteStateChanged;
+		public virtual extern event ISampleManagerEvents_OnCassetteInDockerChangedEventHandler OnCassetteInDockerChanged;
+		public virtual extern event ISampleManagerEvents_OnProgressDetailsChangedEventHandler OnProgressDetailsChanged;
+		public virtual extern event ISampleManagerEvents_OnProgressChangedEventHandler OnProgressChanged;
+		public virtual extern event ISampleManagerEvents_OnAutoloaderStateChangedEventHandler OnAutoloaderStateChanged;
+		public virtual extern event ISampleManagerEvents_LeaveCartridgeOnStageChangedEventHandler LeaveCartridgeOnStageChanged;
+		public virtual extern event ISampleManagerEvents_onLastCassetteLoadChangedEventHandler onLastCassetteLoadChanged;
+		public virtual extern event ISampleManagerEvents_onAsyActionFinishedEventHandler onAsyActionFinished;
+	}
+
+	public partial class coSampleManager3_1Class
+	{
+		public virtual extern event ISampleManagerEvents2_OnDockCassetteStateChangedEventHandler OnDockCassetteStateChanged;
+		public virtual extern event ISampleManagerEvents2_OnUndockCassetteStateChangedEventHandler OnUndockCassetteStateChanged;
+		public virtual extern event ISampleManagerEvents2_OnCassetteInDockerChangedEventHandler OnCassetteInDockerChanged;
+		public virtual extern event ISampleManagerEvents2_OnProgressDetailsChangedEventHandler OnProgressDetailsChanged;
+		public virtual extern event ISampleManagerEvents2_OnProgressChangedEventHandler OnProgressChanged;
+		public virtual extern event ISampleManagerEvents2_OnAutoloaderStateChangedEventHandler OnAutoloaderStateChanged;
+		public virtual extern event ISampleManagerEvents2_LeaveCartridgeOnStageChangedEventHandler LeaveCartridgeOnStageChanged;
+		public virtual extern event ISampleManagerEvents2_onLastCassetteLoadChangedEventHandler onLastCassetteLoadChanged;
+		public virtual extern event ISampleManagerEvents2_onAsyActionFinishedEventHandler onAsyActionFinished;
+		public virtual extern event ISampleManagerEvents2_CassetteSlotMapChangedEventHandler CassetteSlotMapChanged;
+		public virtual extern event ISampleManagerEvents2_StageCartridgeOriginChangedEventHandler StageCartridgeOriginChanged;
+		public virtual extern event ISampleManagerEvents2_StageOccupationChangedEventHandler StageOccupationChanged;
+	}
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace DaldeFen
+{
+	[ComEventInterface(typeof(IAutoloaderEvents), typeof(IAutoloaderEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IAutoloaderEvents_Event
+	{
+		event IAutoloaderEvents_OnDockCassetteStateChangedEventHandler OnDockCassetteStateChanged;
+		event IAutoloaderEvents_OnUndockCassetteStateChangedEventHandler OnUndockCassetteStateChanged;
+		event IAutoloaderEvents_OnCassetteInDockerChangedEventHandler OnCassetteInDockerChanged;
+		event IAutoloaderEvents_OnProgressDetailsChangedEventHandler OnProgressDetailsChanged;
+		event IAutoloaderEvents_OnProgressChangedEventHandler OnProgressChanged;
+		event IAutoloaderEvents_OnAutoloaderStateChangedEventHandler OnAutoloaderStateChanged;
+		event IAutoloaderEvents_OnPressureChangedEventHandler OnPressureChanged;
+		event IAutoloaderEvents_LeaveCartridgeOnStageChangedEventHandler LeaveCartridgeOnStageChanged;
+		event IAutoloaderEvents_VacuumTurboChangedEventHandler VacuumTurboChanged;
+	}
+
+	[ComEventInterface(typeof(IAutoloaderVacuumEvents), typeof(IAutoloaderVacuumEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IAutoloaderVacuumEvents_Event
+	{
+		event IAutoloaderVacuumEvents_VacuumTurboChangedEventHandler VacuumTurboChanged;
+		event IAutoloaderVacuumEvents_OnPressureChangedEventHandler OnPressureChanged;
+		event IAutoloaderVacuumEvents_onAsyActionFinishedEventHandler onAsyActionFinished;
+	}
+
+	[ComEventInterface(typeof(ISampleManagerEvents2), typeof(ISampleManagerEvents2_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface ISampleManagerEvents2_Event
+	{
+		event ISampleManagerEvents2_OnDockCassetteStateChangedEventHandler OnDockCassetteStateChanged;
+		event ISampleManagerEvents2_OnUndockCassetteStateChangedEventHandler OnUndockCassetteStateChanged;
+		event ISampleManagerEvents2_OnCassetteInDockerChangedEventHandler OnCassetteInDockerChanged;
+		event ISampleManagerEvents2_OnProgressDetailsChangedEventHandler OnProgressDetailsChanged;
+		event ISampleManagerEvents2_OnProgressChangedEventHandler OnProgressChanged;
+		event ISampleManagerEvents2_OnAutoloaderStateChangedEventHandler OnAutoloaderStateChanged;
+		event ISampleManagerEvents2_LeaveCartridgeOnStageChangedEventHandler LeaveCartridgeOnStageChanged;
+		event ISampleManagerEvents2_onLastCassetteLoadChangedEventHandler onLastCassetteLoadChanged;
+		event ISampleManagerEvents2_onAsyActionFinishedEventHandler onAsyActionFinished;
+		event ISampleManagerEvents2_CassetteSlotMapChangedEventHandler CassetteSlotMapChanged;
+		event ISampleManagerEvents2_StageCartridgeOriginChangedEventHandler StageCartridgeOriginChanged;
+		event ISampleManagerEvents2_StageOccupationChangedEventHandler StageOccupationChanged;
+	}
+
+	[ComEventInterface(typeof(ISampleManagerEvents), typeof(ISampleManagerEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface ISampleManagerEvents_Event
+	{
+		event ISampleManagerEvents_OnDockCassetteStateChangedEventHandler OnDockCassetteStateChanged;
+		event ISampleManagerEvents_OnUndockCassetteStateChangedEventHandler OnUndockCassetteStateChanged;
+		event ISampleManagerEvents_OnCassetteInDockerChangedEventHandler OnCassetteInDockerChanged;
+		event ISampleManagerEvents_OnProgressDetailsChangedEventHandler OnProgressDetailsChanged;
+		event ISampleManagerEvents_OnProgressChangedEventHandler OnProgressChanged;
+		event ISampleManagerEvents_OnAutoloaderStateChangedEventHandler OnAutoloaderStateChanged;
+		event ISampleManagerEvents_LeaveCartridgeOnStageChangedEventHandler LeaveCartridgeOnStageChanged;
+		event ISampleManagerEvents_onLastCassetteLoadChangedEventHandler onLastCassetteLoadChanged;
+		event ISampleManagerEvents_onAsyActionFinishedEventHandler onAsyActionFinished;
+	}
+
+	[ComEventInterface(typeof(ITemperatureControl2Events), typeof(ITemperatureControl2Events_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface ITemperatureControl2Events_Event
+	{
+		event ITemperatureControl2Events_CurrentStateChangedEventHandler CurrentStateChanged;
+		event ITemperatureControl2Events_RequestedStateChangedEventHandler RequestedStateChanged;
+	}
+
+	[ComEventInterface(typeof(ITemperatureControl3Events), typeof(ITemperatureControl3Events_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface ITemperatureControl3Events_Event
+	{
+		event ITemperatureControl3Events_CurrentStateChangedEventHandler CurrentStateChanged;
+		event ITemperatureControl3Events_RequestedStateChangedEventHandler RequestedStateChanged;
+		event ITemperatureControl3Events_onAsyActionFinishedEventHandler onAsyActionFinished;
+	}
+}
