@@ -11,7 +11,7 @@ namespace IomStageRCW
     [ComImport]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IomStageRCW.IAxisLimitsEvents))]
-    public class AxisLimitsClass : IAxisLimits, AxisLimits, IAxisLimitsEvents_Event
+    public partial class AxisLimitsClass : IAxisLimits, AxisLimits, IAxisLimitsEvents_Event
     {
         /// <summary>
         /// Getter for an indexed read-only property. Returns the jog velocity range of one axis,

@@ -11,7 +11,7 @@ namespace IomStageRCW
     [ComImport]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IomStageRCW.ICompucentricityEvents))]
-    public class CompucentricityClass : ICompucentricity, Compucentricity, ICompucentricityEvents_Event
+    public partial class CompucentricityClass : ICompucentricity, Compucentricity, ICompucentricityEvents_Event
     {
         /// <summary>
         /// Both arguments and the result are marshalled as COM interface pointers, not as

@@ -85,7 +85,6 @@ namespace IomStageRCW
 
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
 

@@ -82,7 +82,6 @@ namespace IomStageRCW
 
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
 

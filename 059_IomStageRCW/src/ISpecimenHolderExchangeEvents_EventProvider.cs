@@ -99,7 +99,6 @@ namespace IomStageRCW
 
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
 

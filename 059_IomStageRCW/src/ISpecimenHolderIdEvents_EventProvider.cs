@@ -84,7 +84,6 @@ namespace IomStageRCW
 
 			public void Dispose()
 			{
-				this.Finalize();				
 				GC.SuppressFinalize(this);
 			}
 

@@ -85,7 +85,6 @@ namespace IomStageRCW
 
 			public void Dispose()
 			{
-				this.Finalize();				
 				GC.SuppressFinalize(this);
 			}
 

@@ -53,7 +53,7 @@ namespace IomStageRCW
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("481B90B1-EC23-4F10-832B-09AA66284C1D")]
 	[ComSourceInterfaces("IomStageRCW.ISpecimenHolderExchangeEvents\0\0")]
-	public class SpecimenHolderExchangeClass : ISpecimenHolderExchange, SpecimenHolderExchange, ISpecimenHolderExchangeEvents_Event
+	public partial class SpecimenHolderExchangeClass : ISpecimenHolderExchange, SpecimenHolderExchange, ISpecimenHolderExchangeEvents_Event
 	{
 		
 		/// <summary>
@@ -112,7 +112,7 @@ namespace IomStageRCW
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("B6169098-6B23-4FF8-AFA2-B75D4DDE7BA6")]
 	[ComSourceInterfaces("IomStageRCW.ISpecimenHolderSafetyEvents\0\0")]
-	public class SpecimenHolderSafetyClass : ISpecimenHolderSafety, SpecimenHolderSafety, ISpecimenHolderSafetyEvents_Event
+	public partial class SpecimenHolderSafetyClass : ISpecimenHolderSafety, SpecimenHolderSafety, ISpecimenHolderSafetyEvents_Event
 	{
 		/// <summary>
 		/// Returns the conditions that currently block a holder exchange, as a COM collection. The
@@ -137,7 +137,7 @@ namespace IomStageRCW
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("70F742C0-1BAA-4590-B243-D2C80AF75973")]
 	[ComSourceInterfaces("IomStageRCW.IStageEvents\0\0")]
-	public class StageClass : IStage, Stage, IStageEvents_Event
+	public partial class StageClass : IStage, Stage // IStageEvents_Event left out: its SelectHolder event and IStage.SelectHolder cannot share the name in C#
 	{
 		
 		/// <summary>

@@ -549,7 +549,6 @@ namespace IomStageRCW
         }
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -663,7 +662,6 @@ namespace IomStageRCW
         }
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -776,7 +774,6 @@ namespace IomStageRCW
         }
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }

@@ -12,7 +12,7 @@ using System.Runtime.InteropServices;
 [Guid("377EF01A-B3AA-4765-B7AD-D2604F9B3BE8")]
 [ClassInterface(ClassInterfaceType.None)]
 [ComSourceInterfaces("IomStageRCW.ISpecimenHolderPresenceDetectionEvents\0\0")]
-public class SpecimenHolderDetectionClass
+public partial class SpecimenHolderDetectionClass
     : ISpecimenHolderPresenceDetection,
         SpecimenHolderDetection,
         ISpecimenHolderPresenceDetectionEvents_Event
