@@ -1,7 +1,6 @@
 using Rendario.Applications.SelveLix.BasicTypes;
-using Rendario.Applications.SelveLix.BasicTypes.Analysis;
 using Rendario.Applications.SelveLix.BasicTypes.Models;
-using Welteren.Database.ReadWriteContextManager;
+using static Welteren.Database.ReadWriteContextManager;
 using Welteren.Utils.Common;
 using System.Collections.Generic;
 

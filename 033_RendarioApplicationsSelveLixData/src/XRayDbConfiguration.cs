@@ -3,6 +3,8 @@ using System.Data;
 using System.Data.Common;
 using System.Data.Entity;
 using System.Data.Entity.Core.Common;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Infrastructure;
 using System.Data.SQLite;
 using System.Data.SQLite.EF6;
 using System.Reflection;
@@ -45,8 +47,21 @@ namespace Rendario.Applications.SelveLix.Database
                 SetProviderServices(SqLite, services);
 
                 SetProviderServices(SqLiteEf6, services);
+                SetProviderFactoryResolver(new ProviderFactoryResolver());
 
                 RegisterAdoNetProviders();
+            }
+        }
+
+        /// <summary>
+        /// Names the factory of each connection directly, where the runtime cannot tell it from
+        /// the connection object.
+        /// </summary>
+        private sealed class ProviderFactoryResolver : IDbProviderFactoryResolver
+        {
+            public DbProviderFactory ResolveProviderFactory(DbConnection connection)
+            {
+                return connection is EntityConnection ? (DbProviderFactory)EntityProviderFactory.Instance : SQLiteFactory.Instance;
             }
         }
 

@@ -814,7 +814,7 @@ namespace Rendario.Applications.SelveLix.Database
 			foreach (var fragment in ParticleFragments)
 			{
 				// Returning from inside the loop inspects the first fragment only.
-				return fragment.BseCompression == Compression.CompressionMode.Array;
+				return fragment.BseCompression == Compression.CompressionMode.Csharp;
 			}
 			return false;
 		}

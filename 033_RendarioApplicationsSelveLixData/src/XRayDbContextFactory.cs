@@ -166,9 +166,9 @@ namespace Rendario.Applications.SelveLix.Database
             // Only IOException is retried; any other failure while taking the lock propagates at
             // once.
             var retryStrategy = new RetryStrategyExponential(_retryStrategySettings,
-                                                             backoffMultiplier: 2,
-                                                             retryException: ex => ex is System.IO.IOException,
-                                                             retryConnectionEvent: RaiseConnectionRetryEvent);
+                                                             factor: 2,
+                                                             transientExceptionTest: ex => ex is System.IO.IOException,
+                                                             retryNotification: RaiseConnectionRetryEvent);
 
             // Three things trying to connect to this db:
             //    1.  The database migrator will attempt to open the file in order to migrate it to the latest

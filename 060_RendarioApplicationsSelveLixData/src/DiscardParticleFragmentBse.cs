@@ -17,7 +17,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
         /// Rows existing before this migration get this compression mode through the column
         /// default.
         /// </summary>
-        private const CompressionMode DefaultCompressionModeAfterMigration = CompressionMode.NoCompression;
+        private const CompressionMode DefaultCompressionModeAfterMigration = CompressionMode.Uncompressed;
 
         private static string DropMaskColumnSQl => "ALTER TABLE ParticleFragments DROP COLUMN Mask;";
 

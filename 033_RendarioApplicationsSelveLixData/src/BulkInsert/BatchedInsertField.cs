@@ -1,7 +1,4 @@
 using Rendario.Applications.SelveLix.BasicTypes;
-using Rendario.Applications.SelveLix.BasicTypes.ClassificationData;
-using Rendario.Applications.SelveLix.BasicTypes.Models.Session;
-using Rendario.Applications.SelveLix.Database.Entities;
 using Welteren.BasicTypes.Models.Particles;
 using Welteren.Report.Types;
 using System;

@@ -1,5 +1,4 @@
 using Rendario.Applications.SelveLix.BasicTypes;
-using Rendario.Applications.SelveLix.BasicTypes.ClassificationData;
 using Welteren.BasicTypes.Models.Particles;
 using System;
 using System.Collections.Generic;

@@ -29,12 +29,12 @@ namespace Rendario.Applications.SelveLix.Database.BulkInsert
             new BatchedInsertField<MeasuredPoint>(nameof(MeasuredPoint.PositionX), DbType.Int32, mp => mp.PositionX),
             new BatchedInsertField<MeasuredPoint>(nameof(MeasuredPoint.PositionY), DbType.Int32, mp => mp.PositionY),
 
-            new BatchedInsertField<MeasuredPoint>(nameof(MeasuredPoint.RepresentedRegionMaskBitfieldLZ4), DbType.Binary, mp => mp.Mask.GetRawMaskDataForBulkInsertAndYouShouldNotUseThisElsewhereWithoutCarefullyThinkingAboutItNumNuts()),
+            new BatchedInsertField<MeasuredPoint>(MeasuredPoint.RepresentedRegionMaskColumnName, DbType.Binary, mp => mp.Mask.GetRawMaskDataForBulkInsertAndYouShouldNotUseThisElsewhereWithoutCarefullyThinkingAboutItNumNuts()),
 
-            new BatchedInsertField<MeasuredPoint>(nameof(MeasuredPoint.RepresentedRegionBounds_MinX), DbType.UInt32, mp => mp.RepresentedRegion.Left),
-            new BatchedInsertField<MeasuredPoint>(nameof(MeasuredPoint.RepresentedRegionBounds_MinY), DbType.UInt32, mp => mp.RepresentedRegion.Top),
-            new BatchedInsertField<MeasuredPoint>(nameof(MeasuredPoint.RepresentedRegionBounds_MaxX), DbType.UInt32, mp => mp.RepresentedRegion.Right),
-            new BatchedInsertField<MeasuredPoint>(nameof(MeasuredPoint.RepresentedRegionBounds_MaxY), DbType.UInt32, mp => mp.RepresentedRegion.Bottom),
+            new BatchedInsertField<MeasuredPoint>("RepresentedRegionBounds_MinX", DbType.UInt32, mp => mp.RepresentedRegion.Left),
+            new BatchedInsertField<MeasuredPoint>("RepresentedRegionBounds_MinY", DbType.UInt32, mp => mp.RepresentedRegion.Top),
+            new BatchedInsertField<MeasuredPoint>("RepresentedRegionBounds_MaxX", DbType.UInt32, mp => mp.RepresentedRegion.Right),
+            new BatchedInsertField<MeasuredPoint>("RepresentedRegionBounds_MaxY", DbType.UInt32, mp => mp.RepresentedRegion.Bottom),
 
             new BatchedInsertField<MeasuredPoint>(nameof(MeasuredPoint.RealTime), DbType.Double, mp => mp.RealTime),
             new BatchedInsertField<MeasuredPoint>(nameof(MeasuredPoint.LiveTime), DbType.Double, mp => mp.LiveTime),

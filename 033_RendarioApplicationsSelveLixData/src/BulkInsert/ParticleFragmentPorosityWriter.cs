@@ -1,5 +1,4 @@
 using Rendario.Applications.SelveLix.BasicTypes;
-using Rendario.Applications.SelveLix.BasicTypes.ClassificationData;
 using Rendario.Applications.SelveLix.BasicTypes.Models;
 using System;
 using System.Collections.Generic;

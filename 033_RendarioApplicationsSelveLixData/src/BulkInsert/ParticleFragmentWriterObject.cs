@@ -1,5 +1,4 @@
 using Rendario.Applications.SelveLix.BasicTypes.Models;
-using Nano.Compression;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,3 @@
-using Rendario.Applications.SelveLix.BasicTypes.JsonConvertors;
 using Rendario.Applications.SelveLix.BasicTypes.Models.Classification;
 using Welteren.Utils.Common;
 using System.Collections.Generic;

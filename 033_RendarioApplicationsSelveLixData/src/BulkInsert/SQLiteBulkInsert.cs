@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Common;
 using System.Data.SQLite;
 using System.Linq;
 
@@ -14,7 +13,7 @@ namespace Rendario.Applications.SelveLix.Database.BulkInsert
     /// </summary>
     public class SQLiteBulkInsert
     {
-        private readonly DbConnection _connection;
+        private readonly IDbConnection _connection;
         private readonly string _tableName;
         private readonly IDbTransaction _transaction;
         private readonly bool _allowBulkInsert;
@@ -22,7 +21,7 @@ namespace Rendario.Applications.SelveLix.Database.BulkInsert
         private readonly List<object[]> _pendingRows = new List<object[]>();
         private SQLiteCommand _command;
 
-        public SQLiteBulkInsert(DbConnection connection, string tableName, IDbTransaction transaction, bool allowBulkInsert)
+        public SQLiteBulkInsert(IDbConnection connection, string tableName, IDbTransaction transaction, bool allowBulkInsert)
         {
             _connection = connection;
             _tableName = tableName;

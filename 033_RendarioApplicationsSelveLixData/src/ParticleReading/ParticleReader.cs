@@ -74,7 +74,7 @@ namespace Rendario.Applications.SelveLix.Database.ParticleReading
                     using (var reader = command.ExecuteReader())
                     {
                         var porosityIdOrdinal = reader.GetOrdinal("PorosityFragmentId");
-                        var porosityMaskOrdinal = reader.GetOrdinal(nameof(ParticleFragmentPorosity.RepresentedRegionMaskBitfieldLZ4));
+                        var porosityMaskOrdinal = reader.GetOrdinal(ParticleFragmentPorosity.RepresentedRegionMaskColumnName);
                         // Holds the particle of the previous row so that the fragment rows
                         // following it can be attached to it.
                         Particle? lastReadParticle = null;
