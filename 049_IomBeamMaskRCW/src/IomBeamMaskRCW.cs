@@ -68,7 +68,7 @@ namespace IomBeamMaskRCW
 			m_OnErrorDelegate = null;
 		}
 	}
-	internal sealed class IBeamMaskEvents_EventProvider : IBeamMaskEvents_Event, IDisposable
+	internal sealed partial class IBeamMaskEvents_EventProvider : IBeamMaskEvents_Event, IDisposable
 	{
 		/// <summary>
 		/// A weak reference does not keep the COM object alive by itself.

@@ -305,7 +305,6 @@ namespace IomGunRCW {
         public void Dispose() {
             // Finalize is invoked explicitly. SuppressFinalize then stops the collector from
             // running it again for this object.
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -548,7 +547,6 @@ namespace IomGunRCW {
         public void Dispose() {
             // Same disposal order as the other providers: explicit Finalize, then
             // SuppressFinalize.
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -697,7 +695,6 @@ namespace IomGunRCW {
         /// Disposes the connection to the event source.
          /// </summary>
         public void Dispose() {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -928,7 +925,6 @@ namespace IomGunRCW {
         public void Dispose() {
             // Explicit Finalize, then SuppressFinalize so the collector does not run it a second
             // time.
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -206,7 +206,6 @@ namespace IomGunRCW
         {
             // SuppressFinalize follows the explicit call, so if that call throws, the object stays
             // registered for finalization.
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -540,7 +539,6 @@ namespace IomGunRCW
         {
             // SuppressFinalize follows the explicit call, so a throw there leaves finalization
             // registered.
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -869,7 +867,6 @@ namespace IomGunRCW
         {
             // SuppressFinalize follows the explicit call, so a throw there leaves finalization
             // registered.
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -9,7 +9,7 @@ namespace IomGunRCW;
 /// Uses the same scheme as the readouts provider, for the flashing events. Each added handler gets
 /// one sink helper and one COM connection, all on one connection point that is found on first use.
 /// </summary>
-internal sealed class IFieldEmissionGunFlashingEvents_EventProvider : IFieldEmissionGunFlashingEvents_Event, IDisposable
+internal sealed partial class IFieldEmissionGunFlashingEvents_EventProvider : IFieldEmissionGunFlashingEvents_Event, IDisposable
 {
     /// <summary>
     /// Held weakly. The wrapped object must still be alive when Init runs, because a collected
@@ -251,7 +251,6 @@ internal sealed class IFieldEmissionGunFlashingEvents_EventProvider : IFieldEmis
 
     public void Dispose()
     {
-        Finalize();
         GC.SuppressFinalize(this);
     }
 }

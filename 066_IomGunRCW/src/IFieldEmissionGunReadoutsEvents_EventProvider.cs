@@ -9,7 +9,7 @@ namespace IomGunRCW;
 /// Maps .NET event add and remove onto COM connection points. Every added handler gets its own sink
 /// helper and its own Advise cookie, so two handlers mean two COM connections.
 /// </summary>
-internal sealed class IFieldEmissionGunReadoutsEvents_EventProvider : IFieldEmissionGunReadoutsEvents_Event, IDisposable
+internal sealed partial class IFieldEmissionGunReadoutsEvents_EventProvider : IFieldEmissionGunReadoutsEvents_Event, IDisposable
 {
     /// <summary>
     /// Held weakly, so this provider does not keep the wrapped object alive. Init throws if the
@@ -252,7 +252,6 @@ internal sealed class IFieldEmissionGunReadoutsEvents_EventProvider : IFieldEmis
 
     public void Dispose()
     {
-        Finalize();
         GC.SuppressFinalize(this);
     }
 }

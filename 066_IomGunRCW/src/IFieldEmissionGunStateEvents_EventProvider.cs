@@ -9,7 +9,7 @@ namespace IomGunRCW;
 /// Connection-point bridge for the state events, built like the other providers: one Advise per
 /// added handler and one shared connection point.
 /// </summary>
-internal sealed class IFieldEmissionGunStateEvents_EventProvider : IFieldEmissionGunStateEvents_Event, IDisposable
+internal sealed partial class IFieldEmissionGunStateEvents_EventProvider : IFieldEmissionGunStateEvents_Event, IDisposable
 {
     /// <summary>
     /// Does not keep the wrapped object alive. If it is collected before the first add, Init cannot
@@ -181,7 +181,6 @@ internal sealed class IFieldEmissionGunStateEvents_EventProvider : IFieldEmissio
 
     public void Dispose()
     {
-        Finalize();
         GC.SuppressFinalize(this);
     }
 }

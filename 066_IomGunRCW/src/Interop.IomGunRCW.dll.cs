@@ -294,7 +294,6 @@ namespace IomGunRCW
         {
             // Runs the finalizer's teardown now; suppressing finalization afterwards keeps it from
             // running a second time on the finalizer thread.
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -698,7 +697,6 @@ namespace IomGunRCW
         {
             // Suppressing finalization after the explicit teardown keeps the finalizer from
             // repeating it.
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }

@@ -5,7 +5,7 @@ namespace IomGunRCW
     /// helper and its own Advise cookie, so the events share one connection point but never share a
     /// sink.
     /// </summary>
-    internal sealed class IFieldEmissionSourceEvents_EventProvider : IFieldEmissionSourceEvents_Event, System.IDisposable
+    internal sealed partial class IFieldEmissionSourceEvents_EventProvider : IFieldEmissionSourceEvents_Event, System.IDisposable
     {
         /// <summary>
         /// A weak reference keeps this provider from holding the COM object alive. Subscribing
@@ -424,7 +424,6 @@ namespace IomGunRCW
         }
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -440,7 +439,7 @@ namespace IomGunRCW
     [System.Runtime.InteropServices.GuidAttribute("7ED2D1CD-3EAE-4615-8AAA-D28B8725B7C9")]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("IomGunRCW.IFieldEmissionSourceEvents\0\0")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class Feg1SourceClass : IomGunRCW.IFieldEmissionSource, IomGunRCW.Feg1Source, IomGunRCW.IFieldEmissionSourceEvents_Event, IomGunRCW.IFeg1SourceAlignments, ISource2
+    public partial class Feg1SourceClass : IomGunRCW.IFieldEmissionSource, IomGunRCW.Feg1Source, IomGunRCW.IFieldEmissionSourceEvents_Event, IomGunRCW.IFeg1SourceAlignments, ISource2
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetHighVoltageAsync([System.Runtime.InteropServices.In()] double val);
@@ -547,7 +546,7 @@ namespace IomGunRCW
     [System.Runtime.InteropServices.GuidAttribute("17D1C23C-A062-477D-864E-94744E1214E7")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("IomGunRCW.IFieldEmissionSourceEvents\0\0")]
-    public class FieldEmissionSourceClass : IomGunRCW.IFieldEmissionSource, IomGunRCW.FieldEmissionSource, IomGunRCW.IFieldEmissionSourceEvents_Event, IomGunRCW.IFieldEmissionSourceAlignments, ISource2
+    public partial class FieldEmissionSourceClass : IomGunRCW.IFieldEmissionSource, IomGunRCW.FieldEmissionSource, IomGunRCW.IFieldEmissionSourceEvents_Event, IomGunRCW.IFieldEmissionSourceAlignments, ISource2
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetHighVoltageAsync([System.Runtime.InteropServices.In()] double val);

@@ -351,7 +351,6 @@ namespace IomGunRCW {
     public void Dispose() {
       // This runs the finalizer's cleanup now. SuppressFinalize afterwards keeps the runtime from
       // running it a second time during collection.
-      Finalize();
       System.GC.SuppressFinalize(this);
     }
   }
@@ -773,7 +772,6 @@ namespace IomGunRCW {
     public void Dispose() {
       // The finalizer's cleanup runs here directly, and suppression prevents a second run by the
       // garbage collector.
-      Finalize();
       System.GC.SuppressFinalize(this);
     }
   }
@@ -1034,7 +1032,6 @@ namespace IomGunRCW {
     public void Dispose() {
       // The finalizer's work runs now and is then suppressed, so it does not run again during
       // collection.
-      Finalize();
       System.GC.SuppressFinalize(this);
     }
   }

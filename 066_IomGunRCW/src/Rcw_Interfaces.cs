@@ -12,7 +12,7 @@ namespace IomGunRCW
 	[Guid("50F459E7-9DE7-4FAD-9E98-BFE1AE5D7D31")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("IomGunRCW.IThermionicSourceEvents\0\0")]
-	public class ThermionicSourceClass : IThermionicSource, ThermionicSource, IThermionicSourceEvents_Event, ISourceAlignments
+	public partial class ThermionicSourceClass : IThermionicSource, ThermionicSource, IThermionicSourceEvents_Event, ISourceAlignments
 	{
 		/// <summary>
 		/// Every extern InternalCall member here is routed by the runtime to the COM object's
@@ -68,7 +68,7 @@ namespace IomGunRCW
 	[Guid("97B80AF9-1B48-4E60-A753-ECA426E8B6D7")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("IomGunRCW.IFieldEmissionGunExtractionEvents\0\0")]
-	public class coFieldEmissionGunExtractionClass : IFieldEmissionGunExtraction, coFieldEmissionGunExtraction, IFieldEmissionGunExtractionEvents_Event
+	public partial class coFieldEmissionGunExtractionClass : IFieldEmissionGunExtraction, coFieldEmissionGunExtraction, IFieldEmissionGunExtractionEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void SetTargetVoltage([In] double value);
@@ -89,7 +89,7 @@ namespace IomGunRCW
 	[Guid("2BFFC925-823C-4D15-802E-2580226C53C9")]
 	[ComImport]
 	[ComSourceInterfaces("IomGunRCW.IFieldEmissionGunExtractionEvents2\0\0")]
-	public class coFieldEmissionGunExtraction2Class : IFieldEmissionGunExtraction2, coFieldEmissionGunExtraction2, IFieldEmissionGunExtractionEvents2_Event
+	public partial class coFieldEmissionGunExtraction2Class : IFieldEmissionGunExtraction2, coFieldEmissionGunExtraction2, IFieldEmissionGunExtractionEvents2_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void SetTargetVoltage([In] double value);
@@ -107,7 +107,7 @@ namespace IomGunRCW
 	[ComImport]
 	[ComSourceInterfaces("IomGunRCW.IFieldEmissionGunFlashingEvents2\0\0")]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class coFieldEmissionGunFlashing2Class : IFieldEmissionGunFlashing2, coFieldEmissionGunFlashing2, IFieldEmissionGunFlashingEvents2_Event
+	public partial class coFieldEmissionGunFlashing2Class : IFieldEmissionGunFlashing2, coFieldEmissionGunFlashing2, IFieldEmissionGunFlashingEvents2_Event
 	{
 		/// <summary>
 		/// Flashing is started here and then awaited with WaitForFlashingCompleted.
@@ -126,7 +126,7 @@ namespace IomGunRCW
 	[ComSourceInterfaces("IomGunRCW.IFieldEmissionGunFlashingEvents\0\0")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComImport]
-	public class coFieldEmissionGunFlashingClass : IFieldEmissionGunFlashing, coFieldEmissionGunFlashing, IFieldEmissionGunFlashingEvents_Event
+	public partial class coFieldEmissionGunFlashingClass : IFieldEmissionGunFlashing, coFieldEmissionGunFlashing, IFieldEmissionGunFlashingEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void StartHighTemperatureFlashing();
@@ -142,7 +142,7 @@ namespace IomGunRCW
 	[Guid("7BF8CCB7-8613-43EF-B3C6-ABE7D07BD87E")]
 	[ComSourceInterfaces("IomGunRCW.IFieldEmissionGunFocusIndexEvents\0\0")]
 	[ComImport]
-	public class coFieldEmissionGunFocusIndexClass : IFieldEmissionGunFocusIndex, coFieldEmissionGunFocusIndex, IFieldEmissionGunFocusIndexEvents_Event
+	public partial class coFieldEmissionGunFocusIndexClass : IFieldEmissionGunFocusIndex, coFieldEmissionGunFocusIndex, IFieldEmissionGunFocusIndexEvents_Event
 	{
 		/// <summary>
 		/// The focus index is passed as FegFocusIndex. It crosses the boundary as that type.
@@ -159,7 +159,7 @@ namespace IomGunRCW
 	[ComSourceInterfaces("IomGunRCW.IFieldEmissionGunStateEvents\0\0")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComImport]
-	public class coFieldEmissionGunStateClass : IFieldEmissionGunState, coFieldEmissionGunState, IFieldEmissionGunStateEvents_Event
+	public partial class coFieldEmissionGunStateClass : IFieldEmissionGunState, coFieldEmissionGunState, IFieldEmissionGunStateEvents_Event
 	{
 		/// <summary>
 		/// Each gun transition is a Start call paired with a blocking Wait call. Ramping up and
@@ -196,7 +196,7 @@ namespace IomGunRCW
 	[Guid("56F84B87-42D2-42D2-B15C-B43862837F44")]
 	[ComSourceInterfaces("IomGunRCW.IHighTension2Events\0\0")]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class coHighTension2Class : IHighTension2, coHighTension2, IHighTension2Events_Event
+	public partial class coHighTension2Class : IHighTension2, coHighTension2, IHighTension2Events_Event
 	{
 		/// <summary>
 		/// Target voltage is set first, and WaitForVoltageSettled then blocks until it settles and
@@ -230,7 +230,7 @@ namespace IomGunRCW
 	[ComSourceInterfaces("IomGunRCW.IHighVoltageOffsetEvents\0\0")]
 	[Guid("AAD96889-72EC-4A9F-BF65-E71DCD7A35C0")]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class coHighVoltageOffsetClass : IHighVoltageOffset, coHighVoltageOffset, IHighVoltageOffsetEvents_Event
+	public partial class coHighVoltageOffsetClass : IHighVoltageOffset, coHighVoltageOffset, IHighVoltageOffsetEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern double GetHighVoltageOffsetSetpoint();
@@ -256,7 +256,7 @@ namespace IomGunRCW
 	[Guid("9D88A3C0-AC51-4C9A-8DAD-256D7A8A1F96")]
 	[ComSourceInterfaces("IomGunRCW.ISourceStateControlEvents\0\0")]
 	[ComImport]
-	public class coSourceStateControlEventsClass : ISourceStateControl, coSourceStateControlEvents, ISourceStateControlEvents_Event
+	public partial class coSourceStateControlEventsClass : ISourceStateControl, coSourceStateControlEvents, ISourceStateControlEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void StartEmitting();
@@ -281,7 +281,7 @@ namespace IomGunRCW
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("IomGunRCW.ISourceWobblerEvents\0\0")]
 	[ComImport]
-	public class coSourceWobblerClass : ISourceWobbler, coSourceWobbler, ISourceWobblerEvents_Event
+	public partial class coSourceWobblerClass : ISourceWobbler, coSourceWobbler, ISourceWobblerEvents_Event
 	{
 		/// <summary>
 		/// Amplitude and frequency are both given at start, and each can be changed afterwards

@@ -15,7 +15,7 @@ namespace IomApertureMechanismRCW {
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("IomApertureMechanismRCW.IApertureMechanismEvents\0\0")]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    public class CoApertureMechanismClass : global::IomApertureMechanismRCW.IApertureMechanism, global::IomApertureMechanismRCW.CoApertureMechanism, global::IomApertureMechanismRCW.IApertureMechanismEvents_Event {
+    public partial class CoApertureMechanismClass : global::IomApertureMechanismRCW.IApertureMechanism, global::IomApertureMechanismRCW.CoApertureMechanism, global::IomApertureMechanismRCW.IApertureMechanismEvents_Event {
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SelectAperture(
@@ -668,7 +668,6 @@ namespace IomApertureMechanismRCW {
 		/// not run it a second time.
 		/// </summary>
 		public void Dispose() {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -785,7 +784,6 @@ namespace IomApertureMechanismRCW {
         /// run twice.
         /// </summary>
         public void Dispose() {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -1,0 +1,98 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace IomGunRCW
+{
+	public partial class Feg1SourceClass
+	{
+		public virtual extern event IFieldEmissionSourceEvents_HighVoltageStateChangedEventHandler HighVoltageStateChanged;
+		public virtual extern event IFieldEmissionSourceEvents_HighVoltageChangedEventHandler HighVoltageChanged;
+		public virtual extern event IFieldEmissionSourceEvents_StateChangedEventHandler StateChanged;
+		public virtual extern event IFieldEmissionSourceEvents_ExtractorVoltageChangedEventHandler ExtractorVoltageChanged;
+		public virtual extern event IFieldEmissionSourceEvents_GunlensSettingChangedEventHandler GunlensSettingChanged;
+	}
+
+	public partial class FieldEmissionSourceClass
+	{
+		public virtual extern event IFieldEmissionSourceEvents_HighVoltageStateChangedEventHandler HighVoltageStateChanged;
+		public virtual extern event IFieldEmissionSourceEvents_HighVoltageChangedEventHandler HighVoltageChanged;
+		public virtual extern event IFieldEmissionSourceEvents_StateChangedEventHandler StateChanged;
+		public virtual extern event IFieldEmissionSourceEvents_ExtractorVoltageChangedEventHandler ExtractorVoltageChanged;
+		public virtual extern event IFieldEmissionSourceEvents_GunlensSettingChangedEventHandler GunlensSettingChanged;
+	}
+
+	public partial class ThermionicSourceClass
+	{
+		public virtual extern event IThermionicSourceEvents_HighVoltageStateChangedEventHandler HighVoltageStateChanged;
+		public virtual extern event IThermionicSourceEvents_HighVoltageChangedEventHandler HighVoltageChanged;
+		public virtual extern event IThermionicSourceEvents_RecoveringFromFlashoverChangedEventHandler RecoveringFromFlashoverChanged;
+	}
+
+	public partial class coFieldEmissionGunExtractionClass
+	{
+		public virtual extern event IFieldEmissionGunExtractionEvents_VoltageSettledEventHandler VoltageSettled;
+		public virtual extern event IFieldEmissionGunExtractionEvents_RangeChangedEventHandler RangeChanged;
+		public virtual extern event IFieldEmissionGunExtractionEvents_TargetVoltageChangedEventHandler TargetVoltageChanged;
+	}
+
+	public partial class coFieldEmissionGunExtraction2Class
+	{
+		public virtual extern event IFieldEmissionGunExtractionEvents2_VoltageSettledEventHandler VoltageSettled;
+		public virtual extern event IFieldEmissionGunExtractionEvents2_RangeChangedEventHandler RangeChanged;
+		public virtual extern event IFieldEmissionGunExtractionEvents2_TargetVoltageChangedEventHandler TargetVoltageChanged;
+		public virtual extern event IFieldEmissionGunExtractionEvents2_OptimalVoltageChangedEventHandler OptimalVoltageChanged;
+	}
+
+	public partial class coFieldEmissionGunFlashing2Class
+	{
+		public virtual extern event IFieldEmissionGunFlashingEvents2_AdvisedFlashingChangedEventHandler AdvisedFlashingChanged;
+		public virtual extern event IFieldEmissionGunFlashingEvents2_HighTemperatureFlashingCountChangedEventHandler HighTemperatureFlashingCountChanged;
+		public virtual extern event IFieldEmissionGunFlashingEvents2_FlashingCompletedEventHandler FlashingCompleted;
+		public virtual extern event IFieldEmissionGunFlashingEvents2_PostLowTemperatureFlashingActionChangedEventHandler PostLowTemperatureFlashingActionChanged;
+	}
+
+	public partial class coFieldEmissionGunFlashingClass
+	{
+		public virtual extern event IFieldEmissionGunFlashingEvents_AdvisedFlashingChangedEventHandler AdvisedFlashingChanged;
+		public virtual extern event IFieldEmissionGunFlashingEvents_HighTemperatureFlashingCountChangedEventHandler HighTemperatureFlashingCountChanged;
+		public virtual extern event IFieldEmissionGunFlashingEvents_FlashingCompletedEventHandler FlashingCompleted;
+	}
+
+	public partial class coFieldEmissionGunFocusIndexClass
+	{
+		public virtual extern event IFieldEmissionGunFocusIndexEvents_FocusIndexChangedEventHandler FocusIndexChanged;
+		public virtual extern event IFieldEmissionGunFocusIndexEvents_FocusedEventHandler Focused;
+	}
+
+	public partial class coFieldEmissionGunStateClass
+	{
+		public virtual extern event IFieldEmissionGunStateEvents_StateChangedEventHandler StateChanged;
+		public virtual extern event IFieldEmissionGunStateEvents_RemainingRampingTimeChangedEventHandler RemainingRampingTimeChanged;
+	}
+
+	public partial class coHighTension2Class
+	{
+		public virtual extern event IHighTension2Events_StateChangedEventHandler StateChanged;
+		public virtual extern event IHighTension2Events_TargetVoltageChangedEventHandler TargetVoltageChanged;
+		public virtual extern event IHighTension2Events_VoltageSettledChangedEventHandler VoltageSettledChanged;
+	}
+
+	public partial class coHighVoltageOffsetClass
+	{
+		public virtual extern event IHighVoltageOffsetEvents_HighVoltageOffsetSetpointChangedEventHandler HighVoltageOffsetSetpointChanged;
+		public virtual extern event IHighVoltageOffsetEvents_HighVoltageOffsetSettledEventHandler HighVoltageOffsetSettled;
+	}
+
+	public partial class coSourceStateControlEventsClass
+	{
+		public virtual extern event ISourceStateControlEvents_StateChangedEventHandler StateChanged;
+		public virtual extern event ISourceStateControlEvents_ErrorOccurredEventHandler ErrorOccurred;
+	}
+
+	public partial class coSourceWobblerClass
+	{
+		public virtual extern event ISourceWobblerEvents_StateChangedEventHandler StateChanged;
+		public virtual extern event ISourceWobblerEvents_AmplitudeChangedEventHandler AmplitudeChanged;
+		public virtual extern event ISourceWobblerEvents_FrequencyChangedEventHandler FrequencyChanged;
+	}
+}
