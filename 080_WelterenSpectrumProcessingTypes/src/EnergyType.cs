@@ -7,6 +7,8 @@ namespace Welteren.SpectrumProcessing.Types
 	{
 		Fake,
 		Theoretical,
-		Measured
+		Measured,
+		Deconvolution,
+		Fit
 	}
 }

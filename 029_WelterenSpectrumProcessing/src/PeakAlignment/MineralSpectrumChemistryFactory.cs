@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Rendario.Applications.SelveLix.BasicTypes;
 using Rendario.Applications.SelveLix.BasicTypes.MineralDatabase;
-using Rendario.Applications.SelveLix.BasicTypes.MineralDatabase.MineralDatabaseHierarchy;
+using static Rendario.Applications.SelveLix.BasicTypes.MineralDatabase.MineralDatabaseHierarchy;
 using Rendario.Applications.SelveLix.BasicTypes.SolidSolutions;
 using Rendario.Applications.SelveLix.BasicTypes.XrayAnalysis;
 using Rendario.Applications.SelveLix.Report.Types;
@@ -38,7 +38,7 @@ namespace Welteren.SpectrumProcessing.PeakAlignment
             if (_mineralDatabase.CompositionalRangesById.TryGetValue(id, out var item))
             {
                 var name = item.Name;
-                commonMineralName = name[ReportingLevel.Grouping] + " - " + name[ReportingLevel.Bulk];
+                commonMineralName = name[ReportingLevel.SolidSolution] + " - " + name[ReportingLevel.CompositionalRange];
             }
 
 

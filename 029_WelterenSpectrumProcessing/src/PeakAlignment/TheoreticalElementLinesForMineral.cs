@@ -8,7 +8,7 @@ using Welteren.Report.Types.StronglyTypedInteger;
 using Welteren.SpectrumProcessing.Types;
 using Welteren.Utils.Common;
 using Welteren.Utils.Common.QSUtils;
-using Welteren.Utils.Common.QSUtils.QSElement.XrayEnergy;
+using static Welteren.Utils.Common.QSUtils.QSElement.XrayEnergy;
 
 #endregion
 

@@ -277,7 +277,7 @@ namespace Welteren.SpectrumProcessing.PeakPositions
                 var theoreticalPkPosition = VoltageKv.Create(ManganeseElement.Energy.K.DefaultValue / 1000.0);
 
                 PeakFitter.FindPeakLocation(
-                    manganeseIgnoreIfFailure, theoreticalPkPosition, out VoltageKv manganesePeakLocation, out double manganeseSigmaOut, out double manganesePkR2, minScale: experimentalConfiguration, maxScale: experimentalConfiguration);
+                    manganeseIgnoreIfFailure, theoreticalPkPosition, out VoltageKv manganesePeakLocation, out double manganeseSigmaOut, out double manganesePkR2, lowEnergySideWidth: experimentalConfiguration, highEnergySideWidth: experimentalConfiguration);
                 if (manganesePkR2 > MinimumAcceptableR2Error)
                 {
                     var mnResolution = EdsDetectorResolutionTheoretical.GetFwHm(manganesePeakLocation.Value);
@@ -468,7 +468,7 @@ namespace Welteren.SpectrumProcessing.PeakPositions
         /// <param name="highEnergyBounds"></param>
         /// <returns></returns>
         public static Dictionary<VoltageKv, VoltageEv> ComputeDeltaEnergyForAllPeaks(
-            SortedDictionary<double, SpectrumPeakLocation> allPeaks, SpectrumPeakLocation lowEnergyBounds, SpectrumPeakLocation highEnergyBounds)
+            SortedDictionary<double, SpectrumPeakLocation> allPeaks, SpectrumPeakLocation lowEnergyBounds = null, SpectrumPeakLocation highEnergyBounds = null)
         {
             var result = new Dictionary<VoltageKv, VoltageEv>();
             // Example: with bounds measured at 1.0 and 6.0 kV, only peaks from 0.9 to 6.6 kV are
