@@ -133,14 +133,14 @@ namespace Maps.Plugin.Velox.Manager
         /// external control may have been re-created. Only a transition to NotConnected stops
         /// processing; other states are ignored.
         /// </summary>
-        private void HealthCheck_StatusChanged(object sender, (HealthStatus newHealthStatus, HealthStatus oldHealthStatus) e)
+        private void HealthCheck_StatusChanged(object sender, (HealthStatus oldHealthStatus, HealthStatus newHealthStatus) e)
         {
             if (this.healthCheck?.Status == HealthStatus.Connected)
             {
                 this.SubscribeToExternalControlEvents();
                 return;
             }
-            if (e.newHealthStatus == HealthStatus.NotConnected)
+            if (e.newHealthStatus == HealthStatus.ApplicationNotRunning)
                 this.StopVeloxProcessing();
         }
 

@@ -30,6 +30,31 @@ namespace Maps.Plugin.Velox.Manager.External
 
         #region IExternalControl implementation
 
+        /// <summary>
+        /// Attaches to the running Velox program; creating the control fails when Velox is not running.
+        /// </summary>
+        public void Connect()
+        {
+            m_externalAccessControl = new ExternalControlLib.ExternalControl();
+            m_externalAccessControl.AcquisitionError += ExternalControl_OnTerminated;
+            m_externalAccessControl.AcquisitionStopped += ExternalControl_OnFinished;
+            m_externalAccessControl.UpdateProgress += ExternalControl_OnUpdate;
+            m_connected = true;
+        }
+
+        public void Disconnect()
+        {
+            if (m_externalAccessControl != null)
+            {
+                m_externalAccessControl.AcquisitionError -= ExternalControl_OnTerminated;
+                m_externalAccessControl.AcquisitionStopped -= ExternalControl_OnFinished;
+                m_externalAccessControl.UpdateProgress -= ExternalControl_OnUpdate;
+            }
+
+            m_externalAccessControl = null;
+            m_connected = false;
+        }
+
         public bool IsConnected()
         {
             return m_externalAccessControl != null && m_connected;
@@ -91,7 +116,7 @@ namespace Maps.Plugin.Velox.Manager.External
                 {
                     // The control-state query only refines the message. If it throws, the
                     // connection is cleared and the generic message is kept.
-                    if (GetControlState() == ControlState.ControlState_Unavailable)
+                    if (GetControlState() == ControlState.Unavailable)
                     {
                         message = "Detector is not selected.";
                     }

@@ -8,6 +8,7 @@ namespace Maps.Plugin.Velox.Manager.External
     [Flags]
     public enum QuantificationMode
     {
+        None = 0,
         Integrated = 1 << 0,
         Deconvoluted = 1 << 1,
         WeightPercent = 1 << 2,

@@ -175,7 +175,7 @@ namespace Maps.Plugin.Velox.Manager.Models
             veloxDataSet.State = VeloxSetupState.Finished;
 
             // A disconnected control overrides the Finished state set just above.
-            if (ExternalControlHolder.Current.GetControlState() == VeloxExternalControlState.Disconnected)
+            if (ExternalControlHolder.Current.GetControlState() == ControlState.Unavailable)
             {
                 veloxDataSet.State = VeloxSetupState.Error;
             }

@@ -26,7 +26,7 @@ namespace Maps.Plugin.Velox.Manager.Models
                 }
             }
         }
-        public event EventHandler<(HealthStatus OldStatus, HealthStatus NewStatus)> StatusChanged;
+        public event EventHandler<(HealthStatus previousStatus, HealthStatus status)> StatusChanged;
 
         public string Hint
         {
