@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
 	[Guid("8C005907-78E0-4832-A5AF-E6F0E94F8CE6")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("Rendario.XT.Instrument.gen.IBulkStageDeviceEvents\0\0")]
-	public class BulkStageDeviceClass : IBulkStageDevice, BulkStageDevice, IBulkStageDeviceEvents_Event
+	public partial class BulkStageDeviceClass : IBulkStageDevice, BulkStageDevice, IBulkStageDeviceEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Stop();

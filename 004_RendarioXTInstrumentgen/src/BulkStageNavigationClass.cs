@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
 	[Guid("BB2D691E-1290-482A-84ED-C6055848487B")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("Rendario.XT.Instrument.gen.IBulkStageNavigationEvents\0\0")]
-	public class BulkStageNavigationClass : IBulkStageNavigation, BulkStageNavigation, IBulkStageNavigationEvents_Event
+	public partial class BulkStageNavigationClass : IBulkStageNavigation, BulkStageNavigation, IBulkStageNavigationEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern LinkingZtoWorkingDistanceState GetLinkingState();

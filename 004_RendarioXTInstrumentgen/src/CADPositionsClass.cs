@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
 	[ClassInterface(ClassInterfaceType.None)]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComSourceInterfaces("Rendario.XT.Instrument.gen.ICADPositionsEvents\0\0")]
-	public class CADPositionsClass : ICADPositions, CADPositions, ICADPositionsEvents_Event
+	public partial class CADPositionsClass : ICADPositions, CADPositions, ICADPositionsEvents_Event
 	{
 		/// <summary>
 		/// Index is a position in the list, while pointnumber is the identifier used by AddPoint

@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
 	[Guid("E7C4CACF-05CC-49D7-A6BE-5F37A516C046")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("Rendario.XT.Instrument.gen.IDetectorEvents\0\0")]
-	public class CDEMClass : ICDEM, CDEM, IDetectorEvents_Event, IDetector
+	public partial class CDEMClass : ICDEM, CDEM, IDetectorEvents_Event, IDetector
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(20)]

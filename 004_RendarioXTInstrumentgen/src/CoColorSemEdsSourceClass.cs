@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
 	[Guid("A0711652-5BEC-4576-82B8-3678E59FDF22")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("Rendario.XT.Instrument.gen.IColorSemEdsSourceEvents\0\0")]
-	public class CoColorSemEdsSourceClass : IColorSemEdsSource, CoColorSemEdsSource, IColorSemEdsSourceEvents_Event
+	public partial class CoColorSemEdsSourceClass : IColorSemEdsSource, CoColorSemEdsSource, IColorSemEdsSourceEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Reset();

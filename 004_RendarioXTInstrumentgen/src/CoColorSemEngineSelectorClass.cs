@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
 	[Guid("C8ED691F-1964-4627-A9D8-45B22A9E2A70")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("Rendario.XT.Instrument.gen.IColorSemEngineSelectorEvents\0\0")]
-	public class CoColorSemEngineSelectorClass : IColorSemEngineSelector, CoColorSemEngineSelector, IColorSemEngineSelectorEvents_Event
+	public partial class CoColorSemEngineSelectorClass : IColorSemEngineSelector, CoColorSemEngineSelector, IColorSemEngineSelectorEvents_Event
 	{
 		/// <summary>
 		/// Check IsEngineAttached before relying on the returned name.

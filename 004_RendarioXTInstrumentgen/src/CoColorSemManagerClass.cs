@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
 	[Guid("4731AD5C-1C72-45FE-99A4-C920EE247B29")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("Rendario.XT.Instrument.gen.IColorSemManagerEvents\0\0")]
-	public class CoColorSemManagerClass : IColorSemManager, CoColorSemManager, IColorSemManagerEvents_Event
+	public partial class CoColorSemManagerClass : IColorSemManager, CoColorSemManager, IColorSemManagerEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]

@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
 	[ComSourceInterfaces("Rendario.XT.Instrument.gen.IFibGunControlEvents\0\0")]
 	[Guid("6098F563-C6A5-481D-A56D-13210B175E04")]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class CoFibGunControlClass : IFibGunControl, CoFibGunControl, IFibGunControlEvents_Event
+	public partial class CoFibGunControlClass : IFibGunControl, CoFibGunControl, IFibGunControlEvents_Event
 	{
 		/// <summary>
 		/// Synchronous, so the call blocks until the new state is applied.

@@ -9,7 +9,7 @@ namespace Rendario.XT.Instrument.gen
 	[Guid("0028B626-2774-4ED8-A236-AA93722408DD")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("Rendario.XT.Instrument.gen.IFibHVModuleEvents\0\0")]
-	public class CoFibHVModuleClass : IFibHVModule, CoFibHVModule, IFibHVModuleEvents_Event
+	public partial class CoFibHVModuleClass : IFibHVModule, CoFibHVModule, IFibHVModuleEvents_Event
 	{
 		/// <summary>
 		/// Blocks until the set point is reached or TimeoutMs milliseconds pass.

@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen {
     [Guid("45756960-7BD0-47BB-9A5E-A80DD6115E66")]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IControlItemSemOpticalModeEvents\0\0")]
     [ComImport]
-    public class ControlItemSemOpticalModeClass : IControlItemSemOpticalMode, ControlItemSemOpticalMode, IControlItemSemOpticalModeEvents_Event {
+    public partial class ControlItemSemOpticalModeClass : IControlItemSemOpticalMode, ControlItemSemOpticalMode, IControlItemSemOpticalModeEvents_Event {
         
         [DispId(1)]
         [MethodImpl(MethodImplOptions.InternalCall)]

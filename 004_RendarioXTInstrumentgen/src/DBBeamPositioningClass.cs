@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen {
     [Guid("D3ACB87E-19E0-47A7-A4DA-D130476AFB5C")]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IDBBeamPositioningEvents\0\0")]
     [ComImport()]
-    public class DBBeamPositioningClass : IDBBeamPositioning, DBBeamPositioning, IDBBeamPositioningEvents_Event {
+    public partial class DBBeamPositioningClass : IDBBeamPositioning, DBBeamPositioning, IDBBeamPositioningEvents_Event {
         
         /// <summary>
         /// Target may be adjusted by the native side; ActualTarget returns what is used and Limited

@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IDBBeamPositioningEvents\0\0")]
     [Guid("20EA459C-7FD9-41DB-A03D-01CB50DA9880")]
     [ComImport]
-    public class DBElectronBeamPositioningClass : IDBElectronBeamPositioning, DBElectronBeamPositioning, IDBBeamPositioningEvents_Event, IDBBeamPositioning
+    public partial class DBElectronBeamPositioningClass : IDBElectronBeamPositioning, DBElectronBeamPositioning, IDBBeamPositioningEvents_Event, IDBBeamPositioning
     {
         /// <summary>
         /// DispIds repeat those of DBBeamPositioningClass because both expose the same dispatch

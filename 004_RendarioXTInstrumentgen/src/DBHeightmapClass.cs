@@ -10,7 +10,7 @@ namespace Rendario.XT.Instrument.gen {
     [Guid("48F973EF-D6F8-49C5-B0EB-B3BB4259974D")]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IDBHeightmapEvents\0\0")]
     [ComImport()]
-    public class DBHeightmapClass : IDBHeightmap, DBHeightmap, IDBHeightmapEvents_Event {
+    public partial class DBHeightmapClass : IDBHeightmap, DBHeightmap, IDBHeightmapEvents_Event {
         
         [DispId(2)]
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IDBBeamPositioningEvents\0\0")]
     [ComImport]
-    public class DBInfraredBeamPositioningClass : IDBInfraRedBeamPositioning, DBInfraredBeamPositioning, IDBBeamPositioningEvents_Event
+    public partial class DBInfraredBeamPositioningClass : IDBInfraRedBeamPositioning, DBInfraredBeamPositioning, IDBBeamPositioningEvents_Event
     {
         
         [DispId(1)]

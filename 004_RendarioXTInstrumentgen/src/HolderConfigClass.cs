@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [Guid("913C8AC7-D6A7-4759-83F0-33B5B366CA4B")]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IHolderConfigEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class HolderConfigClass : IHolderConfig, HolderConfig, IHolderConfigEvents_Event
+    public partial class HolderConfigClass : IHolderConfig, HolderConfig, IHolderConfigEvents_Event
     {
         /// <summary>
         /// Property getter taking a holder id, exposed as a method because C# has no parameterised

@@ -8,6 +8,7 @@ namespace Rendario.XT.Instrument.gen
 	//	Helper class used when sinking events from a connection point.
 	//
 	//====================================================================================================
+#if XT_OTHER_VERSION // declared twice: left out here, another version of the sink helper (UInt32 values, StateException); IAutomaticQuickFlipSocketStateControlEvents_SinkHelper.cs matches the events interface
 	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 	public sealed class IAutomaticQuickFlipSocketStateControlEvents_SinkHelper : Rendario.XT.Instrument.gen.IAutomaticQuickFlipSocketStateControlEvents
@@ -89,6 +90,7 @@ namespace Rendario.XT.Instrument.gen
 				m__OnSynchronizedChangedDelegate((System.Boolean)synchronized);
 		}
 	}
+#endif
 	//====================================================================================================
 	//
 	//	Class IAutomaticQuickFlipSocketStateControlEvents_EventProvider.

@@ -1,9 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Rendario.XT.Common.gen;
-using Rendario.XT.Imaging.gen.CompositeImage;
-using Rendario.XT.Imaging.gen.ImagePipeline;
-using Rendario.Imaging.gen.RawImage;
 
 namespace Rendario.XT.Instrument.gen
 {

@@ -1,17 +1,16 @@
 using System;
 using System.Runtime.InteropServices;
 using Rendario.XT.Common.gen;
-using Rendario.XT.Imaging.gen.CompositeImage;
-using Rendario.XT.Imaging.gen.ImagePipeline;
-using Rendario.Imaging.gen.RawImage;
 
 namespace Rendario.XT.Instrument.gen
 {
    /// <summary>
    /// Only the abortable handler shape is declared for this item.
    /// </summary>
+#if XT_OTHER_VERSION // declared twice: left out here, this delegate; IControlItemDynamicContrastModeEventsExtension.cs declares it with the others
    [ComVisible(false)]
    public delegate void IControlItemDynamicContrastModeEvents_OnAbortableChangedEventHandler([In]System.Boolean Value);
+#endif
 
    /// <summary>
    /// Dispatch sink for dynamic contrast events, using the same DispId layout as the detector

@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using Rendario.XT.Common.gen;
-using Rendario.XT.Imaging.gen.CompositeImage;
-using Rendario.XT.Imaging.gen.ImagePipeline;
-using Rendario.Imaging.gen.RawImage;
 
 namespace Rendario.XT.Instrument.gen
 {

@@ -4,8 +4,6 @@ using Rendario.XT.Common.gen;
 using Rendario.XT.Common;
 using Rendario.Imaging.gen;
 using Rendario.Imaging;
-using Rendario.XT.Imaging.gen.ImagePipeline;
-using Rendario.XT.Imaging.gen.CompositeImage;
 
 
 namespace Rendario.XT.Instrument.gen

@@ -7,6 +7,7 @@ namespace Rendario.XT.Instrument.gen
     /// Profile change events. DispIds 6101 and 6102 tell the profile's content changes apart from
     /// changes that affect only its times.
     /// </summary>
+#if XT_OTHER_VERSION // declared twice: left out here, ITemperatureStageProfileEvents; XTInstrumentGen.cs declares it beside its provider and sink
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("FB48DF9B-6666-4A5A-AFD2-0DBAE3065BC6")]
@@ -20,6 +21,7 @@ namespace Rendario.XT.Instrument.gen
         [MethodImpl(MethodImplOptions.InternalCall)]
         void OnTemperatureStageProfileTimesChanged();
     }
+#endif
     [ComVisible(false)]
     public delegate void ITemperatureStageProfileEvents_OnTemperatureStageProfileChangedEventHandler();
     [ComVisible(false)]

@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("Rendario.XT.Instrument.gen.IImageDataSourceEvents\0\0")]
-	public class ImageDataSourceClass : IImageDataSource, ImageDataSource, IImageDataSourceEvents_Event
+	public partial class ImageDataSourceClass : IImageDataSource, ImageDataSource, IImageDataSourceEvents_Event
 	{
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(5)]

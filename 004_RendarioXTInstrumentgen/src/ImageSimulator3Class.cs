@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("Rendario.XT.Instrument.gen.IImageSimulator3Events\0\0")]
-	public class ImageSimulator3Class : IImageSimulator3, ImageSimulator3, IImageSimulator3Events_Event
+	public partial class ImageSimulator3Class : IImageSimulator3, ImageSimulator3, IImageSimulator3Events_Event
 	{
         /// <summary>
         /// These DispIds differ from the ImageSimulator2 ones because they are assigned per

@@ -8,7 +8,7 @@ namespace Rendario.XT.Instrument.gen {
     [System.Runtime.InteropServices.GuidAttribute("14D26FC1-E2F5-435C-890C-EA3E8A610C6E")]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IPlaInsertTypeModeEvents\0\0")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class InstalledPLAControlClass : IControlItemInstalledPLAMode, InstalledPLAControl, IPlaInsertTypeModeEvents_Event {
+    public partial class InstalledPLAControlClass : IControlItemInstalledPLAMode, InstalledPLAControl, IPlaInsertTypeModeEvents_Event {
         
         // Implement IControlItemInstalledPLAMode.SetTargetValue
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

@@ -1,7 +1,5 @@
 using Rendario.Imaging.gen;
 using Rendario.XT.Common.gen;
-using Rendario.XT.Imaging.gen.CompositeImage;
-using Rendario.XT.Imaging.gen.ImagePipeline;
 using System;
 using System.Collections;
 using System.Drawing.Design;

@@ -7,7 +7,7 @@ namespace Rendario.XT.Instrument.gen {
     [System.Runtime.InteropServices.GuidAttribute("9978A22E-A793-4ED0-82A6-1507259CE028")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.ICPBeamEvents\0\0")]
-    public class IonBeamClass : IIonBeam, IonBeam, ICPBeamEvents_Event {
+    public partial class IonBeamClass : IIonBeam, IonBeam, ICPBeamEvents_Event {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialNameAttribute()]

@@ -7,7 +7,7 @@ namespace Rendario.XT.Instrument.gen {
     [System.Runtime.InteropServices.GuidAttribute("F2122CFA-BA7B-4195-92AD-4EB93E1CDD21")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.ILevelingStateControlEvents\0\0")]
-    public class LevelingSystemLevelingStateClass : ILevelingStateControl, LevelingSystemLevelingState, ILevelingStateControlEvents_Event, _ILevelingStateControlTest {
+    public partial class LevelingSystemLevelingStateClass : ILevelingStateControl, LevelingSystemLevelingState, ILevelingStateControlEvents_Event, _ILevelingStateControlTest {
         
         // Implement ILevelingStateControl.SetTargetValue
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

@@ -6,7 +6,7 @@ namespace Rendario.XT.Instrument.gen {
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.ILineModeSettingsEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("BDA3CF8A-B227-48A0-8C61-08C1B2C53436")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class LineModeSettingsClass : ILineModeSettings, LineModeSettings, ILineModeSettingsEvents_Event {
+    public partial class LineModeSettingsClass : ILineModeSettings, LineModeSettings, ILineModeSettingsEvents_Event {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(4)]

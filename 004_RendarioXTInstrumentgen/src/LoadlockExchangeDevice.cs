@@ -33,7 +33,7 @@ namespace Rendario.XT.Instrument.gen {
     [System.Runtime.InteropServices.GuidAttribute("B58F46DE-5C0E-4331-9658-2A96FCB17894")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.ILoadlockExchangeDeviceEvents\0\0")]
-    public class LoadlockExchangeDeviceClass : ILoadlockExchangeDevice, LoadlockExchangeDevice, ILoadlockExchangeDeviceEvents_Event, IExchangeDevice {
+    public partial class LoadlockExchangeDeviceClass : ILoadlockExchangeDevice, LoadlockExchangeDevice, ILoadlockExchangeDeviceEvents_Event, IExchangeDevice {
         
         // Implement IExchangeDevice.GetName
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

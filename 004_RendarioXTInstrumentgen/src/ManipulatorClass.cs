@@ -6,7 +6,7 @@ namespace Rendario.XT.Instrument.gen {
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IManipulatorEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("9AACCA71-3DC6-46ED-A5C7-1820F33F2DB4")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class ManipulatorClass : IManipulator, Manipulator, IManipulatorEvents_Event {
+    public partial class ManipulatorClass : IManipulator, Manipulator, IManipulatorEvents_Event {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(1610743810)]

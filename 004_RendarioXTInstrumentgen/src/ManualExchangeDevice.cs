@@ -19,7 +19,7 @@ namespace Rendario.XT.Instrument.gen {
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IManualExchangeDeviceEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("DCF1BA78-8FF5-4D72-9EB8-4022B98C446B")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class ManualExchangeDeviceClass : IManualExchangeDevice, ManualExchangeDevice, IManualExchangeDeviceEvents_Event, IExchangeDevice {
+    public partial class ManualExchangeDeviceClass : IManualExchangeDevice, ManualExchangeDevice, IManualExchangeDeviceEvents_Event, IExchangeDevice {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(2)]

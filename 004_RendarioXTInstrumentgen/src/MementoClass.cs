@@ -6,7 +6,7 @@ namespace Rendario.XT.Instrument.gen {
     [System.Runtime.InteropServices.GuidAttribute("C6ED452B-078A-4B14-AB07-540EAA4E5B47")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IMementoEvents\0\0")]
-    public class MementoClass : IMemento, Memento, IMementoEvents_Event {
+    public partial class MementoClass : IMemento, Memento, IMementoEvents_Event {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(2)]

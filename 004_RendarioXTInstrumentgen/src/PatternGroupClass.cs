@@ -10,7 +10,7 @@ namespace Rendario.XT.Instrument.gen
     /// the source interface and must stay double-null terminated.
     /// </summary>
     [Guid("D7B4E129-600E-436B-AEC8-797B00087683"), ClassInterface((short) 0), ComImport, ComSourceInterfaces("Rendario.XT.Instrument.gen.IPatternGroupEvents\0\0")]
-    public class PatternGroupClass : IPatternGroup, PatternGroup, IPatternGroupEvents_Event, IPatternShape, IXMLPersist, IEnumerable
+    public partial class PatternGroupClass : IPatternGroup, PatternGroup, IPatternGroupEvents_Event, IPatternShape, IXMLPersist, IEnumerable
     {
         [return: MarshalAs(UnmanagedType.Interface)] [DispId(0x12)] public virtual extern IPatternShape Clone();
         /// <summary>

@@ -9,7 +9,7 @@ namespace Rendario.XT.Instrument.gen
     /// and XML persistence.
     /// </summary>
     [Guid("A1578412-96A7-496B-9D2C-C42D6E5D816C"), ClassInterface((short) 0), ComImport, ComSourceInterfaces("Rendario.XT.Instrument.gen.IPatternLineEvents\0\0")]
-    public class PatternLineClass : IPatternLine, PatternLine, IPatternLineEvents_Event, IPatternShape, IXMLPersist
+    public partial class PatternLineClass : IPatternLine, PatternLine, IPatternLineEvents_Event, IPatternShape, IXMLPersist
     {
         [return: MarshalAs(UnmanagedType.Interface)] [DispId(0x12)]
         public virtual extern IPatternShape Clone();

@@ -10,7 +10,7 @@ namespace Rendario.XT.Instrument.gen
     /// inside another group or list.
     /// </summary>
     [Guid("43449378-6DDC-4B59-AD77-50C1D342CABB"), ClassInterface((short) 0), TypeLibType((short) 2), ComImport, ComSourceInterfaces("Rendario.XT.Instrument.gen.IPatternListEvents\0\0")]
-    public class PatternListClass : IPatternList, PatternList, IPatternListEvents_Event, IXMLPersist, IEnumerable
+    public partial class PatternListClass : IPatternList, PatternList, IPatternListEvents_Event, IXMLPersist, IEnumerable
     {
         /// <summary>
         /// DispId -4 enumerator slot; the marshaler adapts IEnumVARIANT so the list's shapes can be

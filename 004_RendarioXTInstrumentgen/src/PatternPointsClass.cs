@@ -8,7 +8,7 @@ namespace Rendario.XT.Instrument.gen
     /// Point list whose events are raised through IPatternPointsEvents.
     /// </summary>
     [Guid("535BD6AB-B36E-4D9B-9199-75D460D57AC8"), ComImport, ClassInterface((short) 0), ComSourceInterfaces("Rendario.XT.Instrument.gen.IPatternPointsEvents\0\0")]
-    public class PatternPointsClass : IPatternPoints, PatternPoints, IPatternPointsEvents_Event
+    public partial class PatternPointsClass : IPatternPoints, PatternPoints, IPatternPointsEvents_Event
     {
         [DispId(1)]
         public virtual extern void Add([In] double PositionX, [In] double PositionY);

@@ -8,7 +8,7 @@ namespace Rendario.XT.Instrument.gen
     /// Polyline shape; supports cloning and XML persistence like the other shapes.
     /// </summary>
     [Guid("B0E758F0-F51F-4AA9-9C73-129394455E01"), ClassInterface((short) 0), ComImport, ComSourceInterfaces("Rendario.XT.Instrument.gen.IPatternPolyLineEvents\0\0")]
-    public class PatternPolyLineClass : IPatternPolyLine, PatternPolyLine, IPatternPolyLineEvents_Event, IPatternShape, IXMLPersist
+    public partial class PatternPolyLineClass : IPatternPolyLine, PatternPolyLine, IPatternPolyLineEvents_Event, IPatternShape, IXMLPersist
     {
         [DispId(0x12)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IPatternShape Clone();

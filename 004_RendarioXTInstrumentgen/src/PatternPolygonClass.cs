@@ -8,7 +8,7 @@ namespace Rendario.XT.Instrument.gen
     /// Polygon shape; ComSourceInterfaces hooks IPatternPolygonEvents into .NET events.
     /// </summary>
     [Guid("8D409946-E2BB-44E9-BA41-BB0EFCB9CA64"), ComImport, ComSourceInterfaces("Rendario.XT.Instrument.gen.IPatternPolygonEvents\0\0"), ClassInterface((short) 0)]
-    public class PatternPolygonClass : IPatternPolygon, PatternPolygon, IPatternPolygonEvents_Event, IPatternShape, IXMLPersist
+    public partial class PatternPolygonClass : IPatternPolygon, PatternPolygon, IPatternPolygonEvents_Event, IPatternShape, IXMLPersist
     {
         [DispId(0x12)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IPatternShape Clone();

@@ -8,7 +8,7 @@ namespace Rendario.XT.Instrument.gen
     /// rectangles.
     /// </summary>
     [Guid("C6DA6174-98BA-4B8F-A241-8045B89DF268"), ComSourceInterfaces("Rendario.XT.Instrument.gen.IPatternShapeEvents\0\0"), ClassInterface((short) 0), ComImport]
-    public class PatternRectangleBaseClass : IPatternRectangleBase, PatternRectangleBase, IPatternShapeEvents_Event
+    public partial class PatternRectangleBaseClass : IPatternRectangleBase, PatternRectangleBase, IPatternShapeEvents_Event
     {
         /// <summary>
         /// Clone returns the generic IPatternShape, which callers must cast.

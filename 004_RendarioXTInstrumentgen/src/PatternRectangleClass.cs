@@ -8,7 +8,7 @@ namespace Rendario.XT.Instrument.gen
     /// Rectangle implements IPatternShape and IPatternRectangleBase, each of which declares Clone.
     /// </summary>
     [Guid("0567B1F7-2F20-437A-9A70-DBF98C4CE2EE"), ClassInterface((short) 0), ComImport, ComSourceInterfaces("Rendario.XT.Instrument.gen.IPatternRectangleEvents\0\0")]
-    public class PatternRectangleClass : IPatternRectangle, PatternRectangle, IPatternRectangleEvents_Event, IPatternShape, IPatternRectangleBase, IXMLPersist
+    public partial class PatternRectangleClass : IPatternRectangle, PatternRectangle, IPatternRectangleEvents_Event, IPatternShape, IPatternRectangleBase, IXMLPersist
     {
         [DispId(0x12)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IPatternShape Clone();

@@ -9,7 +9,7 @@ namespace Rendario.XT.Instrument.gen
     /// IPatternRectangleBase.
     /// </summary>
     [Guid("B4732ED1-0A91-462E-9832-579F9F728186"), ClassInterface((short) 0), ComImport, ComSourceInterfaces("Rendario.XT.Instrument.gen.IPatternRegularCrossSectionEvents\0\0")]
-    public class PatternRegularCrossSectionClass : IPatternRegularCrossSection, PatternRegularCrossSection, IPatternRegularCrossSectionEvents_Event, IPatternShape, IPatternRectangleBase, IXMLPersist
+    public partial class PatternRegularCrossSectionClass : IPatternRegularCrossSection, PatternRegularCrossSection, IPatternRegularCrossSectionEvents_Event, IPatternShape, IPatternRectangleBase, IXMLPersist
     {
         [return: MarshalAs(UnmanagedType.Interface)] [DispId(0x12)]
         public virtual extern IPatternShape Clone();

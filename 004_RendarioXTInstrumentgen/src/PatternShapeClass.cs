@@ -8,7 +8,7 @@ namespace Rendario.XT.Instrument.gen
     /// IPatternShapeEvents.
     /// </summary>
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IPatternShapeEvents\0\0"), Guid("CCCDE144-4A76-4EFA-8ABE-4B53D13C38F8"), ClassInterface((short) 0), ComImport]
-    public class PatternShapeClass : IPatternShape, PatternShape, IPatternShapeEvents_Event
+    public partial class PatternShapeClass : IPatternShape, PatternShape, IPatternShapeEvents_Event
     {
         /// <summary>
         /// DispId 0x12 is the Clone id shared by every shape class.

@@ -8,7 +8,7 @@ namespace Rendario.XT.Instrument.gen
     /// Stream file shape; it can be cloned and persisted to XML like the others.
     /// </summary>
     [Guid("8BC04DD0-0C23-43FE-A8F0-3D1CE5634B2B"), ComImport, ClassInterface((short) 0), ComSourceInterfaces("Rendario.XT.Instrument.gen.IPatternStreamFileEvents\0\0")]
-    public class PatternStreamFileClass : IPatternStreamFile, PatternStreamFile, IPatternStreamFileEvents_Event, IPatternShape, IXMLPersist
+    public partial class PatternStreamFileClass : IPatternStreamFile, PatternStreamFile, IPatternStreamFileEvents_Event, IPatternShape, IXMLPersist
     {
         [DispId(0x12)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IPatternShape Clone();

@@ -1,6 +1,7 @@
 namespace Rendario.XT.Instrument.gen
 {
 
+#if XT_OTHER_VERSION // declared twice: left out here, the session delegates and ISessionEvents; ISessionEvents.cs holds the version ISessionEvents_SinkHelper calls
 public delegate void ISessionEvents_OnUserLoggedInEventHandler(
 	Rendario.XT.Instrument.gen.ISession pSession_,
 	string UserName_);
@@ -99,6 +100,7 @@ pSession_
 pSession_
 	);
 }
+#endif
 
 /// <summary>
 /// This interface is hidden from COM and lists the add and remove accessor pair for every session
@@ -588,6 +590,7 @@ internal sealed partial class ISessionEvents_EventProvider:Rendario.XT.Instrumen
 	}
 }
 
+#if XT_OTHER_VERSION // declared twice: left out here, INanochemixNozzleEvents and its delegates; built from Rendario.XT.Instrument.gen.17.cs
 public delegate void INanochemixNozzleEvents_OnStateChangedEventHandler(
 	Rendario.XT.Instrument.gen.enNanochemixNozzleState newstate_);
 
@@ -615,6 +618,7 @@ public interface INanochemixNozzleEvents {
 		[System.Runtime.InteropServices.InAttribute] int controllable_
 	);
 }
+#endif
 
 [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
@@ -805,6 +809,7 @@ internal sealed partial class INanochemixNozzleEvents_EventProvider:Rendario.XT.
 	}
 }
 
+#if XT_OTHER_VERSION // declared twice: left out here, INanochemixNozzle (fuller in Rendario.XT.Instrument.gen.17.cs), the IControlItemGenericModeEvents delegates and interface (IControlItemGenericModeEventsExtension.cs, IControlItemGenericModeEvents.cs)
 [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden|System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible|System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 [System.Runtime.InteropServices.GuidAttribute("53E80557-CD61-4037-BA28-E3223DF7EB1A")]
 public interface INanochemixNozzle {
@@ -913,6 +918,7 @@ error_
 synchronized_
 	);
 }
+#endif
 
 [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 [System.Runtime.InteropServices.GuidAttribute("44DDF592-FFBE-11D2-B338-00A0C9081C99")]

@@ -154,7 +154,7 @@
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("0762BB1C-0FB4-4453-8C84-672B22DDB101")]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IDetectorEvents\0\0")]
-    public class ICEClass : IICE, ICE, IDetectorEvents_Event, IDetector
+    public partial class ICEClass : IICE, ICE, IDetectorEvents_Event, IDetector
     {
 
       // void GridVoltage([out, MarshalAs(UnmanagedType.Interface)] out ControlItemFloat Grid);

@@ -14,7 +14,7 @@ namespace Rendario.XT.Instrument.gen
     [Guid("6E8E69CD-202B-4B25-B64D-EF426A7E1BA7")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IIRDetectorEvents\0Rendario.XT.Instrument.gen.IDetectorEvents\0\0")]
-    public class IRCameraDetectorClass : IIRCameraDetector, IRCameraDetector, IIRDetectorEvents_Event, IDetector, IDetectorEvents_Event
+    public partial class IRCameraDetectorClass : IIRCameraDetector, IRCameraDetector, IIRDetectorEvents_Event, IDetector, IDetectorEvents_Event
     {
         /// <summary>
         /// Method CalculateBackgroundCorrection

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Security.Permissions;
 using System.Collections;
-using Rendario.XT.Imaging.gen.Imaging;
 using Rendario.XT.Common.gen;
 
 internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEvents_Event, IDisposable

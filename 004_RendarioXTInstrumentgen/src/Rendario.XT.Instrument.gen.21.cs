@@ -8,7 +8,7 @@ namespace Rendario.XT.Instrument.gen {
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IMessageListEvents\0\0")]
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
-    public class MessageListClass : IMessageList, Rendario.XT.Instrument.gen.MessageList, IMessageListEvents_Event, IMessageListManagement, global::System.Collections.IEnumerable {
+    public partial class MessageListClass : IMessageList, Rendario.XT.Instrument.gen.MessageList, IMessageListEvents_Event, IMessageListManagement, global::System.Collections.IEnumerable {
         /// <summary>
         /// DispId -4 is the standard enumerator slot. The custom marshaler wraps the returned
         /// enumerator as an IEnumerator, which is what lets foreach work on the list.
@@ -164,7 +164,7 @@ namespace Rendario.XT.Instrument.gen {
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IMultiGisGasEvents\0\0")]
-    public class MultiGisGasClass : IMultiGisGas, Rendario.XT.Instrument.gen.MultiGisGas, IMultiGisGasEvents_Event {
+    public partial class MultiGisGasClass : IMultiGisGas, Rendario.XT.Instrument.gen.MultiGisGas, IMultiGisGasEvents_Event {
         /// <summary>
         /// State is used as a bit mask, so OR-ed values or the Mask members below can be passed.
         /// The method returns the state the unit actually had.
@@ -301,7 +301,7 @@ namespace Rendario.XT.Instrument.gen {
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IMultiGisGasesEvents\0\0")]
-    public class MultiGisGasesClass : IMultiGisGases, Rendario.XT.Instrument.gen.MultiGisGases, IMultiGisGasesEvents_Event {
+    public partial class MultiGisGasesClass : IMultiGisGases, Rendario.XT.Instrument.gen.MultiGisGases, IMultiGisGasesEvents_Event {
         /// <summary>
         /// WaitForState takes a mask of MultiGisGasesState bits and a TimeOut, and returns the
         /// resulting state.
@@ -457,7 +457,7 @@ namespace Rendario.XT.Instrument.gen {
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IRetractableDeviceEvents\0Rendario.XT.Instrument.gen.IMultiGisNozzleE" +
         "vents\0\0")]
-    public class MultiGisNozzleClass : IMultiGisNozzle, Rendario.XT.Instrument.gen.MultiGisNozzle, IRetractableDeviceEvents_Event, IMultiGisNozzleEvents_Event {
+    public partial class MultiGisNozzleClass : IMultiGisNozzle, Rendario.XT.Instrument.gen.MultiGisNozzle, IRetractableDeviceEvents_Event, IMultiGisNozzleEvents_Event {
         /// <summary>
         /// Members without a DispId are bound through the interface vtable, so their declaration
         /// order must match the unmanaged interface.
@@ -591,7 +591,7 @@ namespace Rendario.XT.Instrument.gen {
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IMultiGisUnitEvents\0\0")]
-    public class MultiGisUnitClass : IMultiGisUnit, Rendario.XT.Instrument.gen.MultiGisUnit, IMultiGisUnitEvents_Event {
+    public partial class MultiGisUnitClass : IMultiGisUnit, Rendario.XT.Instrument.gen.MultiGisUnit, IMultiGisUnitEvents_Event {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(6)]
         public virtual extern void PumpEnclosure();
@@ -610,7 +610,7 @@ namespace Rendario.XT.Instrument.gen {
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IMultiPositionRetractableDeviceEvents\0\0")]
-    public class MultiPositionRetractableDeviceClass : IMultiPositionRetractableDevice, Rendario.XT.Instrument.gen.MultiPositionRetractableDevice, IMultiPositionRetractableDeviceEvents_Event {
+    public partial class MultiPositionRetractableDeviceClass : IMultiPositionRetractableDevice, Rendario.XT.Instrument.gen.MultiPositionRetractableDevice, IMultiPositionRetractableDeviceEvents_Event {
         /// <summary>
         /// Name should be one of the strings returned by GetAvailablePositions or
         /// GetAllowedPositions.
@@ -664,7 +664,7 @@ namespace Rendario.XT.Instrument.gen {
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IDetectorEvents\0Rendario.XT.Instrument.gen.INocEvents\0\0")]
-    public class NOCClass : INOC, Rendario.XT.Instrument.gen.NOC, IDetectorEvents_Event, INocEvents_Event {
+    public partial class NOCClass : INOC, Rendario.XT.Instrument.gen.NOC, IDetectorEvents_Event, INocEvents_Event {
         /// <summary>
         /// Results come back through out parameters rather than return values.
         /// </summary>
@@ -681,7 +681,7 @@ namespace Rendario.XT.Instrument.gen {
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.INanochemixGasEvents\0\0")]
-    public class NanochemixGasClass : INanochemixGas, Rendario.XT.Instrument.gen.NanochemixGas, INanochemixGasEvents_Event {
+    public partial class NanochemixGasClass : INanochemixGas, Rendario.XT.Instrument.gen.NanochemixGas, INanochemixGasEvents_Event {
         /// <summary>
         /// StateMask is a mask over enNanochemixGasState, and the method returns the state the unit
         /// reached.

@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [global::System.Runtime.InteropServices.GuidAttribute("CC366B15-05DF-4601-8945-2488919658D4")]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.INanochemixNozzleEvents\0\0")]
-    public class NanochemixNozzleClass : Rendario.XT.Instrument.gen.INanochemixNozzle, Rendario.XT.Instrument.gen.NanochemixNozzle, Rendario.XT.Instrument.gen.INanochemixNozzleEvents_Event
+    public partial class NanochemixNozzleClass : Rendario.XT.Instrument.gen.INanochemixNozzle, Rendario.XT.Instrument.gen.NanochemixNozzle, Rendario.XT.Instrument.gen.INanochemixNozzleEvents_Event
     {
         
         // Methods
@@ -49,7 +49,7 @@ namespace Rendario.XT.Instrument.gen
     [global::System.Runtime.InteropServices.GuidAttribute("1814C8AA-C549-486E-B44C-823A246B2A5E")]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.INanochemixStatusEvents\0\0")]
-    public class NanochemixStatusClass : Rendario.XT.Instrument.gen.INanochemixStatus, Rendario.XT.Instrument.gen.NanochemixStatus, Rendario.XT.Instrument.gen.INanochemixStatusEvents_Event
+    public partial class NanochemixStatusClass : Rendario.XT.Instrument.gen.INanochemixStatus, Rendario.XT.Instrument.gen.NanochemixStatus, Rendario.XT.Instrument.gen.INanochemixStatusEvents_Event
     {
         
         // Methods
@@ -74,7 +74,7 @@ namespace Rendario.XT.Instrument.gen
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.INavigationEvents\0\0")]
-    public class NavigationClass : Rendario.XT.Instrument.gen.INavigation, Rendario.XT.Instrument.gen.Navigation, Rendario.XT.Instrument.gen.INavigationEvents_Event
+    public partial class NavigationClass : Rendario.XT.Instrument.gen.INavigation, Rendario.XT.Instrument.gen.Navigation, Rendario.XT.Instrument.gen.INavigationEvents_Event
     {
         
         // Methods
@@ -166,7 +166,7 @@ namespace Rendario.XT.Instrument.gen
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.INavigationRestrictionsEvents\0\0")]
-    public class NavigationRestrictionsClass : Rendario.XT.Instrument.gen.INavigationRestrictions, Rendario.XT.Instrument.gen.NavigationRestrictions, Rendario.XT.Instrument.gen.INavigationRestrictionsEvents_Event
+    public partial class NavigationRestrictionsClass : Rendario.XT.Instrument.gen.INavigationRestrictions, Rendario.XT.Instrument.gen.NavigationRestrictions, Rendario.XT.Instrument.gen.INavigationRestrictionsEvents_Event
     {
         
         // Methods
@@ -236,7 +236,7 @@ namespace Rendario.XT.Instrument.gen
         ".0.28248, Culture=neutral, PublicKeyToken=null\0\0")]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class NoDegaussControlItemBooleanClass : Rendario.XT.Instrument.gen.INoDegaussControlItemBoolean, Rendario.XT.Instrument.gen.NoDegaussControlItemBoolean, Rendario.XT.Common.gen.IControlItemBooleanEvents_Event
+    public partial class NoDegaussControlItemBooleanClass : Rendario.XT.Instrument.gen.INoDegaussControlItemBoolean, Rendario.XT.Instrument.gen.NoDegaussControlItemBoolean, Rendario.XT.Common.gen.IControlItemBooleanEvents_Event
     {
         
         // Methods
@@ -259,7 +259,7 @@ namespace Rendario.XT.Instrument.gen
         ".28248, Culture=neutral, PublicKeyToken=null\0\0")]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class NoDegaussControlItemFloatClass : Rendario.XT.Instrument.gen.INoDegaussControlItemFloat, Rendario.XT.Instrument.gen.NoDegaussControlItemFloat, Rendario.XT.Common.gen.IControlItemFloatEvents_Event
+    public partial class NoDegaussControlItemFloatClass : Rendario.XT.Instrument.gen.INoDegaussControlItemFloat, Rendario.XT.Instrument.gen.NoDegaussControlItemFloat, Rendario.XT.Common.gen.IControlItemFloatEvents_Event
     {
         
         // Methods
@@ -521,7 +521,7 @@ namespace Rendario.XT.Instrument.gen
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IParameterAreaCalculationEvents\0\0")]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class ParameterAreaCalculationClass : Rendario.XT.Instrument.gen.IParameterAreaCalculation, Rendario.XT.Instrument.gen.ParameterAreaCalculation, Rendario.XT.Instrument.gen.IParameterAreaCalculationEvents_Event, Rendario.XT.Common.gen.IParameter
+    public partial class ParameterAreaCalculationClass : Rendario.XT.Instrument.gen.IParameterAreaCalculation, Rendario.XT.Instrument.gen.ParameterAreaCalculation, Rendario.XT.Instrument.gen.IParameterAreaCalculationEvents_Event, Rendario.XT.Common.gen.IParameter
     {
         
         // Methods
@@ -547,7 +547,7 @@ namespace Rendario.XT.Instrument.gen
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IParameterAxesMask2Events\0\0")]
-    public class ParameterAxesMask2Class : Rendario.XT.Instrument.gen.IParameterAxesMask2, Rendario.XT.Instrument.gen.ParameterAxesMask2, Rendario.XT.Instrument.gen.IParameterAxesMask2Events_Event
+    public partial class ParameterAxesMask2Class : Rendario.XT.Instrument.gen.IParameterAxesMask2, Rendario.XT.Instrument.gen.ParameterAxesMask2, Rendario.XT.Instrument.gen.IParameterAxesMask2Events_Event
     {
         
         // Methods
@@ -576,7 +576,7 @@ namespace Rendario.XT.Instrument.gen
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IParameterCircularScanDirectionEvents\0\0")]
-    public class ParameterCircularScanDirectionClass : Rendario.XT.Instrument.gen.IParameterCircularScanDirection, Rendario.XT.Instrument.gen.ParameterCircularScanDirection, Rendario.XT.Instrument.gen.IParameterCircularScanDirectionEvents_Event, Rendario.XT.Common.gen.IParameter
+    public partial class ParameterCircularScanDirectionClass : Rendario.XT.Instrument.gen.IParameterCircularScanDirection, Rendario.XT.Instrument.gen.ParameterCircularScanDirection, Rendario.XT.Instrument.gen.IParameterCircularScanDirectionEvents_Event, Rendario.XT.Common.gen.IParameter
     {
         
         // Methods
@@ -599,7 +599,7 @@ namespace Rendario.XT.Instrument.gen
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IParameterCircularScanTypeEvents\0\0")]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
-    public class ParameterCircularScanTypeClass : Rendario.XT.Instrument.gen.IParameterCircularScanType, Rendario.XT.Instrument.gen.ParameterCircularScanType, Rendario.XT.Instrument.gen.IParameterCircularScanTypeEvents_Event, Rendario.XT.Common.gen.IParameter
+    public partial class ParameterCircularScanTypeClass : Rendario.XT.Instrument.gen.IParameterCircularScanType, Rendario.XT.Instrument.gen.ParameterCircularScanType, Rendario.XT.Instrument.gen.IParameterCircularScanTypeEvents_Event, Rendario.XT.Common.gen.IParameter
     {
         
         // Methods

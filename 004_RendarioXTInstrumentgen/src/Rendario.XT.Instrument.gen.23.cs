@@ -15,7 +15,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("61878F79-C76B-429F-A06E-59E025462AC8")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class ParameterDBBeamTypeClass : IParameterDBBeamType, ParameterDBBeamType, IParameterDBBeamTypeEvents_Event, Rendario.XT.Common.gen.IParameter
+    public partial class ParameterDBBeamTypeClass : IParameterDBBeamType, ParameterDBBeamType, IParameterDBBeamTypeEvents_Event, Rendario.XT.Common.gen.IParameter
     {
         
         /// <summary>
@@ -46,7 +46,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("EC0CB32B-6433-45A0-926B-823A6F87C06B")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class ParameterEndpointAlgorithmTypeClass : IParameterEndpointAlgorithmType, ParameterEndpointAlgorithmType, IParameterEndpointAlgorithmTypeEvents_Event, Rendario.XT.Common.gen.IParameter
+    public partial class ParameterEndpointAlgorithmTypeClass : IParameterEndpointAlgorithmType, ParameterEndpointAlgorithmType, IParameterEndpointAlgorithmTypeEvents_Event, Rendario.XT.Common.gen.IParameter
     {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -65,7 +65,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("5E57ADB7-0B98-41F7-BA4B-FDDA3021B7E2")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class ParameterEndpointSignalTypeClass : IParameterEndpointSignalType, ParameterEndpointSignalType, IParameterEndpointSignalTypeEvents_Event, Rendario.XT.Common.gen.IParameter
+    public partial class ParameterEndpointSignalTypeClass : IParameterEndpointSignalType, ParameterEndpointSignalType, IParameterEndpointSignalTypeEvents_Event, Rendario.XT.Common.gen.IParameter
     {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -84,7 +84,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("6C2057B8-1F0C-4D17-A113-8223D3BC6A71")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class ParameterEndpointTypeClass : IParameterEndpointType, ParameterEndpointType, IParameterEndpointTypeEvents_Event, Rendario.XT.Common.gen.IParameter
+    public partial class ParameterEndpointTypeClass : IParameterEndpointType, ParameterEndpointType, IParameterEndpointTypeEvents_Event, Rendario.XT.Common.gen.IParameter
     {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -103,7 +103,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("A9D0167E-209D-4C9D-B16B-A631E1E3D695")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class ParameterFillStyleClass : IParameterFillStyle, ParameterFillStyle, IParameterFillStyleEvents_Event, Rendario.XT.Common.gen.IParameter
+    public partial class ParameterFillStyleClass : IParameterFillStyle, ParameterFillStyle, IParameterFillStyleEvents_Event, Rendario.XT.Common.gen.IParameter
     {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -122,7 +122,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("390FAFB5-3C0A-4557-8384-220254E86FA5")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class ParameterMillModeClass : IParameterMillMode, ParameterMillMode, IParameterMillModeEvents_Event, Rendario.XT.Common.gen.IParameter
+    public partial class ParameterMillModeClass : IParameterMillMode, ParameterMillMode, IParameterMillModeEvents_Event, Rendario.XT.Common.gen.IParameter
     {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -141,7 +141,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("9B11041B-B310-41B9-B131-9A10F03785E5")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class ParameterPolygonScanTypeClass : IParameterPolygonScanType, ParameterPolygonScanType, IParameterPolygonScanTypeEvents_Event, Rendario.XT.Common.gen.IParameter
+    public partial class ParameterPolygonScanTypeClass : IParameterPolygonScanType, ParameterPolygonScanType, IParameterPolygonScanTypeEvents_Event, Rendario.XT.Common.gen.IParameter
     {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -160,7 +160,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("9F44E25E-BAF1-400C-8DD7-124C3FDC5205")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class ParameterRCSScanMethodClass : IParameterRCSScanMethod, ParameterRCSScanMethod, IParameterRCSScanMethodEvents_Event, Rendario.XT.Common.gen.IParameter
+    public partial class ParameterRCSScanMethodClass : IParameterRCSScanMethod, ParameterRCSScanMethod, IParameterRCSScanMethodEvents_Event, Rendario.XT.Common.gen.IParameter
     {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -179,7 +179,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("B478BDA7-B051-4379-9500-F68AE9F2F492")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class ParameterRectangularScanDirectionClass : IParameterRectangularScanDirection, ParameterRectangularScanDirection, IParameterRectangularScanDirectionEvents_Event, Rendario.XT.Common.gen.IParameter
+    public partial class ParameterRectangularScanDirectionClass : IParameterRectangularScanDirection, ParameterRectangularScanDirection, IParameterRectangularScanDirectionEvents_Event, Rendario.XT.Common.gen.IParameter
     {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -198,7 +198,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("172A6B4F-0283-4C12-B37A-6998DE2C4D25")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class ParameterRectangularScanTypeClass : IParameterRectangularScanType, ParameterRectangularScanType, IParameterRectangularScanTypeEvents_Event, Rendario.XT.Common.gen.IParameter
+    public partial class ParameterRectangularScanTypeClass : IParameterRectangularScanType, ParameterRectangularScanType, IParameterRectangularScanTypeEvents_Event, Rendario.XT.Common.gen.IParameter
     {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -217,7 +217,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("401F5115-B5A2-4952-826B-E8E6B46B3922")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class ParameterScanDirectionClass : IParameterScanDirection, ParameterScanDirection, IParameterScanDirectionEvents_Event, Rendario.XT.Common.gen.IParameter
+    public partial class ParameterScanDirectionClass : IParameterScanDirection, ParameterScanDirection, IParameterScanDirectionEvents_Event, Rendario.XT.Common.gen.IParameter
     {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -250,7 +250,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IPatternBitmapEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("86D23614-678F-4134-95D6-0D8DBA8E0FC5")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class PatternBitmapClass : IPatternBitmap, PatternBitmap, IPatternBitmapEvents_Event, IPatternShape, IPatternRectangleBase, Rendario.XT.Common.gen.IXMLPersist
+    public partial class PatternBitmapClass : IPatternBitmap, PatternBitmap, IPatternBitmapEvents_Event, IPatternShape, IPatternRectangleBase, Rendario.XT.Common.gen.IXMLPersist
     {
         
         /// <summary>
@@ -299,7 +299,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IPatternCircleEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("303A3487-54DA-48DA-ABFF-B8F60E93AA1D")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class PatternCircleClass : IPatternCircle, PatternCircle, IPatternCircleEvents_Event, IPatternShape, Rendario.XT.Common.gen.IXMLPersist
+    public partial class PatternCircleClass : IPatternCircle, PatternCircle, IPatternCircleEvents_Event, IPatternShape, Rendario.XT.Common.gen.IXMLPersist
     {
         
         [System.Runtime.InteropServices.DispIdAttribute(18)]
@@ -326,7 +326,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IPatternCleaningCrossSectionEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("2DB9AAB1-21E8-4A1B-9864-304B2B5CF4B6")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class PatternCleaningCrossSectionClass : IPatternCleaningCrossSection, PatternCleaningCrossSection, IPatternCleaningCrossSectionEvents_Event, IPatternShape, IPatternRectangleBase, Rendario.XT.Common.gen.IXMLPersist
+    public partial class PatternCleaningCrossSectionClass : IPatternCleaningCrossSection, PatternCleaningCrossSection, IPatternCleaningCrossSectionEvents_Event, IPatternShape, IPatternRectangleBase, Rendario.XT.Common.gen.IXMLPersist
     {
         
         [System.Runtime.InteropServices.DispIdAttribute(18)]
@@ -366,7 +366,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IPatternEngineEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("4A8E9CA9-FE4C-42FC-BAC8-27022FE5C405")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class PatternEngine2Class : IPatternEngine2, PatternEngine2, IPatternEngineEvents_Event
+    public partial class PatternEngine2Class : IPatternEngine2, PatternEngine2, IPatternEngineEvents_Event
     {
         
         /// <summary>
@@ -455,7 +455,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(25)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void SetDataSources([System.Runtime.InteropServices.In()] [MarshalAs(UnmanagedType.Interface)] Rendario.XT.Imaging.gen.ImagePipeline.ImageDataSource ElectronDataSource, [System.Runtime.InteropServices.In()] [MarshalAs(UnmanagedType.Interface)] Rendario.XT.Imaging.gen.ImagePipeline.ImageDataSource IonDataSource);
+        public virtual extern void SetDataSources([System.Runtime.InteropServices.In()] [MarshalAs(UnmanagedType.Interface)] ImageDataSource ElectronDataSource, [System.Runtime.InteropServices.In()] [MarshalAs(UnmanagedType.Interface)] ImageDataSource IonDataSource);
         
         /// <summary>
         /// Reads back both linked image data sources through out interface pointers; each comes
@@ -463,7 +463,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(26)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void GetDataSources([MarshalAs(UnmanagedType.Interface)] out Rendario.XT.Imaging.gen.ImagePipeline.ImageDataSource ElectronDataSource, [MarshalAs(UnmanagedType.Interface)] out Rendario.XT.Imaging.gen.ImagePipeline.ImageDataSource IonDataSource);
+        public virtual extern void GetDataSources([MarshalAs(UnmanagedType.Interface)] out ImageDataSource ElectronDataSource, [MarshalAs(UnmanagedType.Interface)] out ImageDataSource IonDataSource);
     }
     
     /// <summary>
@@ -474,7 +474,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IPatternEngineEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("2A2628B7-2BB8-4173-9939-7635DE56EAB9")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class PatternEngineClass : IPatternEngine, PatternEngine, IPatternEngineEvents_Event
+    public partial class PatternEngineClass : IPatternEngine, PatternEngine, IPatternEngineEvents_Event
     {
         
         [System.Runtime.InteropServices.DispIdAttribute(3)]
@@ -546,7 +546,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IPatternEnginesEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("6AB8FEEF-E5EA-4F7C-8B25-374176C827F8")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class PatternEnginesClass : IPatternEngines, PatternEngines, IPatternEnginesEvents_Event, System.Collections.IEnumerable
+    public partial class PatternEnginesClass : IPatternEngines, PatternEngines, IPatternEnginesEvents_Event, System.Collections.IEnumerable
     {
         
         /// <summary>

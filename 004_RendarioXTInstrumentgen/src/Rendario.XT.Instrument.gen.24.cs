@@ -59,7 +59,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IVacuumRotaryPumpEvents))]
     [ComImport]
-    public class VacuumRotaryPumpClass : VacuumRotaryPump, IVacuumRotaryPump, IVacuumRotaryPumpEvents_Event
+    public partial class VacuumRotaryPumpClass : VacuumRotaryPump, IVacuumRotaryPump, IVacuumRotaryPumpEvents_Event
     {
         //
         // Summary:
@@ -158,7 +158,7 @@ namespace Rendario.XT.Instrument.gen
     [ComImport]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IVacuumSensorOnOffEvents))]
-    public class VacuumSensorOnOffClass : VacuumSensorOnOff, IVacuumSensorOnOff, IVacuumSensorOnOffEvents_Event
+    public partial class VacuumSensorOnOffClass : VacuumSensorOnOff, IVacuumSensorOnOff, IVacuumSensorOnOffEvents_Event
     {
         //
         // Summary:
@@ -225,7 +225,7 @@ namespace Rendario.XT.Instrument.gen
     [ComImport]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IVacuumTurboPumpEvents))]
-    public class VacuumTurboPumpClass : VacuumTurboPump, IVacuumTurboPump, IVacuumTurboPumpEvents_Event
+    public partial class VacuumTurboPumpClass : VacuumTurboPump, IVacuumTurboPump, IVacuumTurboPumpEvents_Event
     {
         /// <summary>
         /// The out value is meaningful only when the call returns normally. On a failing HRESULT a
@@ -281,7 +281,7 @@ namespace Rendario.XT.Instrument.gen
     [ComImport]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IVacuumValveEvents))]
-    public class VacuumValveClass : VacuumValve, IVacuumValve, IVacuumValveEvents_Event
+    public partial class VacuumValveClass : VacuumValve, IVacuumValve, IVacuumValveEvents_Event
     {
         //
         // Summary:

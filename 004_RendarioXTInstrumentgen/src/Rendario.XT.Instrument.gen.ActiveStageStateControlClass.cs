@@ -10,7 +10,7 @@ namespace Rendario.XT.Instrument.gen {
     [Guid("C0B100DA-F487-45C2-A57D-C595D0FB189C")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IActiveStageStateControlEvents\0\0")]
-    public class ActiveStageStateControlClass : Rendario.XT.Instrument.gen.IActiveStageStateControl, Rendario.XT.Instrument.gen.ActiveStageStateControl, Rendario.XT.Instrument.gen.IActiveStageStateControlEvents_Event {
+    public partial class ActiveStageStateControlClass : Rendario.XT.Instrument.gen.IActiveStageStateControl, Rendario.XT.Instrument.gen.ActiveStageStateControl, Rendario.XT.Instrument.gen.IActiveStageStateControlEvents_Event {
         /// <summary>
         /// CallType is optional and defaults to the zero value of enCallType when left out.
         /// </summary>

@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen {
     [TypeLibType(2)]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("A7F94117-D885-4DDD-AC9E-DF4CE8F04CFB")]
-    public class AlexMementoClass : Rendario.XT.Instrument.gen.IAlexMemento, Rendario.XT.Instrument.gen.AlexMemento, Rendario.XT.Instrument.gen.IMementoEvents_Event {
+    public partial class AlexMementoClass : Rendario.XT.Instrument.gen.IAlexMemento, Rendario.XT.Instrument.gen.AlexMemento, Rendario.XT.Instrument.gen.IMementoEvents_Event {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
         [return: MarshalAs(UnmanagedType.Interface)]

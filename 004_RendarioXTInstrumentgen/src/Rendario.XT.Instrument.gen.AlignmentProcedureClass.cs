@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen {
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IAlignmentProcedureEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("0561B19F-E961-4811-891F-735106DA30AC")]
-    public class AlignmentProcedureClass : Rendario.XT.Instrument.gen.IAlignmentProcedure, Rendario.XT.Instrument.gen.AlignmentProcedure, Rendario.XT.Instrument.gen.IAlignmentProcedureEvents_Event {
+    public partial class AlignmentProcedureClass : Rendario.XT.Instrument.gen.IAlignmentProcedure, Rendario.XT.Instrument.gen.AlignmentProcedure, Rendario.XT.Instrument.gen.IAlignmentProcedureEvents_Event {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
         public virtual extern  void Start() ;

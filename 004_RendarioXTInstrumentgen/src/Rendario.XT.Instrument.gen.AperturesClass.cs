@@ -11,7 +11,7 @@ namespace Rendario.XT.Instrument.gen {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("8F5EB7BA-DF1B-4006-BA04-FC9E9D1A3174")]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IAperturesEvents\0\0")]
-    public class AperturesClass : Rendario.XT.Instrument.gen.IApertures, Rendario.XT.Instrument.gen.Apertures, Rendario.XT.Instrument.gen.IAperturesEvents_Event, System.Collections.IEnumerable {
+    public partial class AperturesClass : Rendario.XT.Instrument.gen.IApertures, Rendario.XT.Instrument.gen.Apertures, Rendario.XT.Instrument.gen.IAperturesEvents_Event, System.Collections.IEnumerable {
         /// <summary>
         /// The custom marshaler turns the COM enumerator into a .NET IEnumerator, so foreach works
         /// on this class.

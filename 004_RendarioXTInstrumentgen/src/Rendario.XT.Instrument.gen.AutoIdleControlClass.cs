@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen {
     [TypeLibType(2)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IAutoIdleControlEvents\0\0")]
-    public class AutoIdleControlClass : Rendario.XT.Instrument.gen.IAutoIdleControl, Rendario.XT.Instrument.gen.AutoIdleControl, Rendario.XT.Instrument.gen.IAutoIdleControlEvents_Event {
+    public partial class AutoIdleControlClass : Rendario.XT.Instrument.gen.IAutoIdleControl, Rendario.XT.Instrument.gen.AutoIdleControl, Rendario.XT.Instrument.gen.IAutoIdleControlEvents_Event {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern  void ResetIdleCounter() ;
         

@@ -8,7 +8,7 @@ namespace Rendario.XT.Instrument.gen {
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IAutomaticQuickFlipGridHolderControlEvents\0\0")]
     [Guid("F0E8DF0A-1DFE-4C24-A6C4-18F483250C0B")]
-    public class AutomaticQuickFlipGridHolderControl2Class : Rendario.XT.Instrument.gen.IAutomaticQuickFlipGridHolderControl2, Rendario.XT.Instrument.gen.AutomaticQuickFlipGridHolderControl2, Rendario.XT.Instrument.gen.IAutomaticQuickFlipGridHolderControlEvents_Event {
+    public partial class AutomaticQuickFlipGridHolderControl2Class : Rendario.XT.Instrument.gen.IAutomaticQuickFlipGridHolderControl2, Rendario.XT.Instrument.gen.AutomaticQuickFlipGridHolderControl2, Rendario.XT.Instrument.gen.IAutomaticQuickFlipGridHolderControlEvents_Event {
         /// <summary>
         /// Produces a parameter object that can be passed straight to FlipGridHoldersToState2.
         /// </summary>

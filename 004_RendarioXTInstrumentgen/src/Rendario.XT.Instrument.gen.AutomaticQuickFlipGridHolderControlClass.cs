@@ -7,7 +7,7 @@ namespace Rendario.XT.Instrument.gen {
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IAutomaticQuickFlipGridHolderControlEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("DEB01C17-65EB-4F32-8ECE-AF7009988353")]
-    public class AutomaticQuickFlipGridHolderControlClass : Rendario.XT.Instrument.gen.IAutomaticQuickFlipGridHolderControl, Rendario.XT.Instrument.gen.AutomaticQuickFlipGridHolderControl, Rendario.XT.Instrument.gen.IAutomaticQuickFlipGridHolderControlEvents_Event {
+    public partial class AutomaticQuickFlipGridHolderControlClass : Rendario.XT.Instrument.gen.IAutomaticQuickFlipGridHolderControl, Rendario.XT.Instrument.gen.AutomaticQuickFlipGridHolderControl, Rendario.XT.Instrument.gen.IAutomaticQuickFlipGridHolderControlEvents_Event {
         /// <summary>
         /// Grid holders are addressed by string ID, passed to the COM side as a BSTR.
         /// </summary>

@@ -9,7 +9,7 @@ namespace Rendario.XT.Instrument.gen {
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IAutomaticQuickFlipHolderStateControlEvents\0\0")]
     [Guid("9A9B4373-19BE-455E-9CD2-1A75D8351571")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class AutomaticQuickFlipHolderStateControlClass : Rendario.XT.Instrument.gen.IAutomaticQuickFlipHolderStateControl, Rendario.XT.Instrument.gen.AutomaticQuickFlipHolderStateControl, Rendario.XT.Instrument.gen.IAutomaticQuickFlipHolderStateControlEvents_Event {
+    public partial class AutomaticQuickFlipHolderStateControlClass : Rendario.XT.Instrument.gen.IAutomaticQuickFlipHolderStateControl, Rendario.XT.Instrument.gen.AutomaticQuickFlipHolderStateControl, Rendario.XT.Instrument.gen.IAutomaticQuickFlipHolderStateControlEvents_Event {
         /// <summary>
         /// CallType is optional and defaults to the zero value of enCallType.
         /// </summary>

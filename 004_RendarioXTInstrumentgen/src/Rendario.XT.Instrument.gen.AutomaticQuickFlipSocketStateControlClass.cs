@@ -9,7 +9,7 @@ namespace Rendario.XT.Instrument.gen {
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IAutomaticQuickFlipSocketStateControlEvents\0\0")]
     [Guid("5D71003A-C260-454A-8E8C-A9D27C773420")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class AutomaticQuickFlipSocketStateControlClass : Rendario.XT.Instrument.gen.IAutomaticQuickFlipSocketStateControl, Rendario.XT.Instrument.gen.AutomaticQuickFlipSocketStateControl, Rendario.XT.Instrument.gen.IAutomaticQuickFlipSocketStateControlEvents_Event {
+    public partial class AutomaticQuickFlipSocketStateControlClass : Rendario.XT.Instrument.gen.IAutomaticQuickFlipSocketStateControl, Rendario.XT.Instrument.gen.AutomaticQuickFlipSocketStateControl, Rendario.XT.Instrument.gen.IAutomaticQuickFlipSocketStateControlEvents_Event {
         /// <summary>
         /// CallType is optional and defaults to the zero value of enCallType.
         /// </summary>

@@ -9,7 +9,7 @@ namespace Rendario.XT.Instrument.gen {
     [Guid("321933F0-3712-4B48-A553-6463FDCB9639")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IBeamCurrentsEvents\0\0")]
-    public class BeamCurrentsClass : Rendario.XT.Instrument.gen.IBeamCurrents, Rendario.XT.Instrument.gen.BeamCurrents, Rendario.XT.Instrument.gen.IBeamCurrentsEvents_Event, System.Collections.IEnumerable {
+    public partial class BeamCurrentsClass : Rendario.XT.Instrument.gen.IBeamCurrents, Rendario.XT.Instrument.gen.BeamCurrents, Rendario.XT.Instrument.gen.IBeamCurrentsEvents_Event, System.Collections.IEnumerable {
         /// <summary>
         /// The custom marshaler turns the COM enumerator into a .NET IEnumerator, so foreach works
         /// over the beam currents.

@@ -8,7 +8,7 @@ namespace Rendario.XT.Instrument.gen {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("33DB81EF-FC79-4FFB-B29B-218DEE611347")]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IBeamOnEdgeEvents\0\0")]
-    public class BeamOnEdgeClass : Rendario.XT.Instrument.gen.IBeamOnEdge, Rendario.XT.Instrument.gen.BeamOnEdge, Rendario.XT.Instrument.gen.IBeamOnEdgeEvents_Event {
+    public partial class BeamOnEdgeClass : Rendario.XT.Instrument.gen.IBeamOnEdge, Rendario.XT.Instrument.gen.BeamOnEdge, Rendario.XT.Instrument.gen.IBeamOnEdgeEvents_Event {
         /// <summary>
         /// Each Subscribe call here has a matching Unsubscribe that takes the same acquisition
         /// object.

@@ -1,9 +1,6 @@
 namespace Rendario.XT.Instrument.gen
 {
 	using Rendario.XT.Common.gen;
-	using Rendario.XT.Imaging.gen.CompositeImage;
-	using Rendario.XT.Imaging.gen.ImagePipeline;
-	using Rendario.Imaging.gen.RawImage;
 
 	using System;
 	using System.Collections;

@@ -15,7 +15,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Common.gen.IActionEvents))]
     [ComImport()]
     [Guid("B9AD0D0A-BDC5-4EC0-8AC5-F4CED711C3E0")]
-    public class CompleteFrameActionClass : ICompleteFrameAction, CompleteFrameAction, IActionEvents_Event, Rendario.XT.Common.gen.IAction
+    public partial class CompleteFrameActionClass : ICompleteFrameAction, CompleteFrameAction, IActionEvents_Event, Rendario.XT.Common.gen.IAction
     {
         
         // Methods of Rendario.XT.Instrument.gen.CompleteFrameAction

@@ -14,7 +14,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Instrument.gen.ICompustageDeviceEvents))]
     [ComImport()]
     [Guid("CF297083-065F-445C-B408-45895CE11609")]
-    public class CompustageDeviceClass : ICompustageDevice, CompustageDevice, ICompustageDeviceEvents_Event
+    public partial class CompustageDeviceClass : ICompustageDevice, CompustageDevice, ICompustageDeviceEvents_Event
     {
         
         // Methods of Rendario.XT.Instrument.gen.CompustageDevice

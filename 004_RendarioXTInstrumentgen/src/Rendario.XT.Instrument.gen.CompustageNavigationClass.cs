@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Instrument.gen.ICompustageNavigationEvents))]
     [ComImport()]
     [Guid("1848FB62-6288-4AA2-8ABB-36B5AAB296DA")]
-    public class CompustageNavigationClass : ICompustageNavigation, CompustageNavigation, ICompustageNavigationEvents_Event
+    public partial class CompustageNavigationClass : ICompustageNavigation, CompustageNavigation, ICompustageNavigationEvents_Event
     {
         
         // Methods of Rendario.XT.Instrument.gen.CompustageNavigation

@@ -17,7 +17,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Instrument.gen.IConsumableListEvents))]
     [ComImport()]
     [Guid("3149FC24-E7E4-48AA-A37C-76674E3DD78A")]
-    public class ConsumableListClass : IConsumableList, ConsumableList, IConsumableListEvents_Event, System.Collections.IEnumerable
+    public partial class ConsumableListClass : IConsumableList, ConsumableList, IConsumableListEvents_Event, System.Collections.IEnumerable
     {
         
         // Methods of Rendario.XT.Instrument.gen.ConsumableList

@@ -14,7 +14,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Instrument.gen.IControlItemDetectorModeEvents))]
     [ComImport()]
     [Guid("1EC9678D-6710-4FED-B60C-F62A44B61817")]
-    public class ControlItemDetectorModeClass : IControlItemDetectorMode, ControlItemDetectorMode, IControlItemDetectorModeEvents_Event
+    public partial class ControlItemDetectorModeClass : IControlItemDetectorMode, ControlItemDetectorMode, IControlItemDetectorModeEvents_Event
     {
         
         // Methods of Rendario.XT.Instrument.gen.ControlItemDetectorMode

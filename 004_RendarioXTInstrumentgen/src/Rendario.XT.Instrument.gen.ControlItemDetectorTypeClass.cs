@@ -14,7 +14,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents))]
     [ComImport()]
     [Guid("4974392C-C739-4256-8772-299F706C67B0")]
-    public class ControlItemDetectorTypeClass : IControlItemDetectorType, ControlItemDetectorType, IControlItemDetectorTypeEvents_Event
+    public partial class ControlItemDetectorTypeClass : IControlItemDetectorType, ControlItemDetectorType, IControlItemDetectorTypeEvents_Event
     {
         
         // Methods of Rendario.XT.Instrument.gen.ControlItemDetectorType

@@ -14,7 +14,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Instrument.gen.IControlItemDynamicContrastModeEvents))]
     [ComImport()]
     [Guid("DF0EDD08-5253-4FD3-BBE2-CB416F3524A9")]
-    public class ControlItemDynamicContrastModeClass : IControlItemDynamicContrastMode, ControlItemDynamicContrastMode, IControlItemDynamicContrastModeEvents_Event, Rendario.XT.Common.gen.IControlItem
+    public partial class ControlItemDynamicContrastModeClass : IControlItemDynamicContrastMode, ControlItemDynamicContrastMode, IControlItemDynamicContrastModeEvents_Event, Rendario.XT.Common.gen.IControlItem
     {
         
         // Methods of Rendario.XT.Instrument.gen.ControlItemDynamicContrastMode

@@ -14,7 +14,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Instrument.gen.IControlItemExternalTransferStateEvents))]
     [ComImport()]
     [Guid("7BEE94D2-9656-426E-BE2B-08E5B3080842")]
-    public class ControlItemExternalTransferStateClass : IControlItemExternalTransferState, ControlItemExternalTransferState, IControlItemExternalTransferStateEvents_Event
+    public partial class ControlItemExternalTransferStateClass : IControlItemExternalTransferState, ControlItemExternalTransferState, IControlItemExternalTransferStateEvents_Event
     {
         
         // Methods of Rendario.XT.Instrument.gen.ControlItemExternalTransferState

@@ -14,7 +14,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Instrument.gen.IControlItemFegForcedStartTypeEvents))]
     [ComImport()]
     [Guid("6B2D27DD-7FCE-4B2D-B71F-2F12917C008A")]
-    public class ControlItemFegForcedStartTypeClass : IControlItemFegForcedStartType, ControlItemFegForcedStartType, IControlItemFegForcedStartTypeEvents_Event
+    public partial class ControlItemFegForcedStartTypeClass : IControlItemFegForcedStartType, ControlItemFegForcedStartType, IControlItemFegForcedStartTypeEvents_Event
     {
         
         // Methods of Rendario.XT.Instrument.gen.ControlItemFegForcedStartType

@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Instrument.gen.IControlItemFegSourceModeEvents))]
     [ComImport()]
     [Guid("7F92747D-F9BD-4FC0-AD20-C669034C5664")]
-    public class ControlItemFegSourceModeClass : IControlItemFegSourceMode, ControlItemFegSourceMode, IControlItemFegSourceModeEvents_Event
+    public partial class ControlItemFegSourceModeClass : IControlItemFegSourceMode, ControlItemFegSourceMode, IControlItemFegSourceModeEvents_Event
     {
         
         // Methods of Rendario.XT.Instrument.gen.ControlItemFegSourceMode

@@ -14,7 +14,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Instrument.gen.IControlItemFegStateMachineEvents))]
     [ComImport()]
     [Guid("C72DA2F9-37E1-4A75-AE39-04197A8ED281")]
-    public class ControlItemFegStateMachineClass : IControlItemFegStateMachine, ControlItemFegStateMachine, IControlItemFegStateMachineEvents_Event
+    public partial class ControlItemFegStateMachineClass : IControlItemFegStateMachine, ControlItemFegStateMachine, IControlItemFegStateMachineEvents_Event
     {
         
         // Methods of Rendario.XT.Instrument.gen.ControlItemFegStateMachine

@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Instrument.gen.IControlItemGenericModeEvents))]
     [ComImport()]
     [Guid("D5B0A547-DB74-4936-B57D-FD0AD28C8FBD")]
-    public class ControlItemGenericModeClass : IControlItemGenericMode, ControlItemGenericMode, IControlItemGenericModeEvents_Event
+    public partial class ControlItemGenericModeClass : IControlItemGenericMode, ControlItemGenericMode, IControlItemGenericModeEvents_Event
     {
         
         // Methods of Rendario.XT.Instrument.gen.ControlItemGenericMode

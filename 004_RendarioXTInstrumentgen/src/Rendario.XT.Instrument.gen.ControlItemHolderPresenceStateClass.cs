@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Instrument.gen.IControlItemHolderPresenceStateEvents))]
     [ComImport()]
     [Guid("812158D0-EF5E-49D6-87E7-29575D448E13")]
-    public class ControlItemHolderPresenceStateClass : IControlItemHolderPresenceState, ControlItemHolderPresenceState, IControlItemHolderPresenceStateEvents_Event
+    public partial class ControlItemHolderPresenceStateClass : IControlItemHolderPresenceState, ControlItemHolderPresenceState, IControlItemHolderPresenceStateEvents_Event
     {
         
         // Methods of Rendario.XT.Instrument.gen.ControlItemHolderPresenceState

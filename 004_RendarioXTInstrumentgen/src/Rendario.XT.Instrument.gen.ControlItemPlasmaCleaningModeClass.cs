@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Instrument.gen.IControlItemPlasmaCleaningModeEvents))]
     [ComImport()]
     [Guid("94768CC2-AC8A-4EA1-9A9E-40AEBCE1F41C")]
-    public class ControlItemPlasmaCleaningModeClass : IControlItemPlasmaCleaningMode, ControlItemPlasmaCleaningMode, IControlItemPlasmaCleaningModeEvents_Event
+    public partial class ControlItemPlasmaCleaningModeClass : IControlItemPlasmaCleaningMode, ControlItemPlasmaCleaningMode, IControlItemPlasmaCleaningModeEvents_Event
     {
         
         // Methods of Rendario.XT.Instrument.gen.ControlItemPlasmaCleaningMode

@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents))]
     [ComImport()]
     [Guid("8E96813D-4EDC-4111-8D01-2FF177CDAB0F")]
-    public class ControlItemPoleTipClass : IControlItemPoleTip, ControlItemPoleTip, IControlItemPoleTipEvents_Event
+    public partial class ControlItemPoleTipClass : IControlItemPoleTip, ControlItemPoleTip, IControlItemPoleTipEvents_Event
     {
         
         // Methods of Rendario.XT.Instrument.gen.ControlItemPoleTip

@@ -14,7 +14,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(Rendario.XT.Instrument.gen.IControlItemScanModeEvents))]
     [ComImport()]
     [Guid("B2C55821-7ACF-40D8-823B-593D2C16855E")]
-    public class ControlItemScanModeClass : IControlItemScanMode, ControlItemScanMode, IControlItemScanModeEvents_Event, Rendario.XT.Common.gen.IControlItem
+    public partial class ControlItemScanModeClass : IControlItemScanMode, ControlItemScanMode, IControlItemScanModeEvents_Event, Rendario.XT.Common.gen.IControlItem
     {
         
         // Methods of Rendario.XT.Instrument.gen.ControlItemScanMode

@@ -15,7 +15,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.ISpecimenShapeStateControlEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class SpecimenShapeStateControlClass : ISpecimenShapeStateControl, SpecimenShapeStateControl, ISpecimenShapeStateControlEvents_Event, IControlItem, _ISpecimenShapeStateControlTest
+    public partial class SpecimenShapeStateControlClass : ISpecimenShapeStateControl, SpecimenShapeStateControl, ISpecimenShapeStateControlEvents_Event, IControlItem, _ISpecimenShapeStateControlTest
     {
         // Summary:
         //     Sets the target value of the control item.

@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.ISpotModeSettingsEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class SpotModeSettingsClass : ISpotModeSettings, SpotModeSettings, ISpotModeSettingsEvents_Event
+    public partial class SpotModeSettingsClass : ISpotModeSettings, SpotModeSettings, ISpotModeSettingsEvents_Event
     {
         //
         // Summary:

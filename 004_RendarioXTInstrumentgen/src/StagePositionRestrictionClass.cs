@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IStagePositionRestrictionEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class StagePositionRestrictionClass : IStagePositionRestriction, StagePositionRestriction, IStagePositionRestrictionEvents_Event
+    public partial class StagePositionRestrictionClass : IStagePositionRestriction, StagePositionRestriction, IStagePositionRestrictionEvents_Event
     {
         // Summary:
         //     Gets the limits for the current stage position

@@ -10,7 +10,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("B549B532-A421-4D7F-A48A-33217C048149")]
     [ComImport]
-    public class StageRestrictionLimitsClass : IStageRestrictionLimits, StageRestrictionLimits,
+    public partial class StageRestrictionLimitsClass : IStageRestrictionLimits, StageRestrictionLimits,
         IStageRestrictionLimitsEvents_Event
     {
         // Summary:

@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IStemSampleHolderSelectorEvents\0\0")]
     [Guid("F669337E-7B87-41BE-80F1-234E1CB1A7EA")]
     [ComImport]
-    public class StemSampleHolderSelectorClass : IStemSampleHolderSelector,
+    public partial class StemSampleHolderSelectorClass : IStemSampleHolderSelector,
         StemSampleHolderSelector, IStemSampleHolderSelectorEvents_Event
     {
         // Summary:

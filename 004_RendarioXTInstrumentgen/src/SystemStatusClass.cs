@@ -11,7 +11,7 @@ namespace Rendario.XT.Instrument.gen
     [Guid("D62FB1BE-FC8E-4CA7-A5FE-34ECC72A9DBA")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class SystemStatusClass : ISystemStatus, SystemStatus, ISystemStatusEvents_Event,
+    public partial class SystemStatusClass : ISystemStatus, SystemStatus, ISystemStatusEvents_Event,
         IEnumerable
     {
         //

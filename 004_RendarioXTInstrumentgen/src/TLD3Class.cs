@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IDetectorEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class TLD3Class : ITLD3, TLD3, IDetectorEvents_Event, ITLD, IDetector
+    public partial class TLD3Class : ITLD3, TLD3, IDetectorEvents_Event, ITLD, IDetector
     {
         // Summary:
         //     Gets the current scintillator voltage and its limits in the specified control

@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IDetectorEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class TLDClass : ITLD, TLD, IDetectorEvents_Event, IDetector
+    public partial class TLDClass : ITLD, TLD, IDetectorEvents_Event, IDetector
     {
         // Summary:
         //     Gets the current scintillator voltage and its limits in the specified control

@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
     [Guid("35E0BE7E-653C-444D-8171-5CE59730F67B")]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.ITemperatureStageBiasPresetControlEvents\0\0")]
     [ComImport]
-    public class TemperatureStageBiasPresetControlClass :
+    public partial class TemperatureStageBiasPresetControlClass :
         ITemperatureStageBiasPresetControl, TemperatureStageBiasPresetControl,
         ITemperatureStageBiasPresetControlEvents_Event
     {

@@ -17,7 +17,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.ITemperatureStageHeatShieldCodeControlEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class TemperatureStageHeatShieldCodeControlClass :
+    public partial class TemperatureStageHeatShieldCodeControlClass :
         ITemperatureStageHeatShieldCodeControl, TemperatureStageHeatShieldCodeControl,
         ITemperatureStageHeatShieldCodeControlEvents_Event
     {

@@ -17,7 +17,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.ITemperatureStageHumidityStateControlEvents\0\0")]
     [Guid("9B2581AC-3B4B-4C76-98EC-238E27B34842")]
     [ComImport]
-    public class TemperatureStageHumidityStateControlClass :
+    public partial class TemperatureStageHumidityStateControlClass :
         ITemperatureStageHumidityStateControl, TemperatureStageHumidityStateControl,
         ITemperatureStageHumidityStateControlEvents_Event
     {

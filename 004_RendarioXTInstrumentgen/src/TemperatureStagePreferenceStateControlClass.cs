@@ -14,7 +14,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("5BDC03DE-10DA-4127-BAC6-4AF0EEA85947")]
     [ComImport]
-    public class TemperatureStagePreferenceStateControlClass :
+    public partial class TemperatureStagePreferenceStateControlClass :
         ITemperatureStagePreferenceStateControl, TemperatureStagePreferenceStateControl,
         ITemperatureStagePreferenceStateControlEvents_Event
     {

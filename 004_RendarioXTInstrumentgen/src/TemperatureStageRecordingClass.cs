@@ -11,7 +11,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.ITemperatureStageRecordingEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class TemperatureStageRecordingClass : ITemperatureStageRecording,
+    public partial class TemperatureStageRecordingClass : ITemperatureStageRecording,
         TemperatureStageRecording, ITemperatureStageRecordingEvents_Event
     {
         // Summary:

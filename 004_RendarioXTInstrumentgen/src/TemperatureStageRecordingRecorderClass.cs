@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.ITemperatureStageRecordingRecorderEvents\0\0")]
     [ComImport]
-    public class TemperatureStageRecordingRecorderClass :
+    public partial class TemperatureStageRecordingRecorderClass :
         ITemperatureStageRecordingRecorder, TemperatureStageRecordingRecorder,
         ITemperatureStageRecordingRecorderEvents_Event
     {

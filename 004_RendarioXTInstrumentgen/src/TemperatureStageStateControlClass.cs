@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.ITemperatureStageStateControlEvents\0\0")]
     [ComImport]
-    public class TemperatureStageStateControlClass : ITemperatureStageStateControl,
+    public partial class TemperatureStageStateControlClass : ITemperatureStageStateControl,
         TemperatureStageStateControl, ITemperatureStageStateControlEvents_Event
     {
         //

@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("5FE1D0CE-5578-4956-AB65-83C4251E3862")]
     [ComSourceInterfaces(typeof(ITiltXCorrectionEvents))]
-    public class TiltXCorrectionClass : ITiltXCorrection, TiltXCorrection, ITiltXCorrectionEvents_Event
+    public partial class TiltXCorrectionClass : ITiltXCorrection, TiltXCorrection, ITiltXCorrectionEvents_Event
     {
         /// <summary>
         /// Has no DispId, so it binds through the vtable slot of the interface rather than by

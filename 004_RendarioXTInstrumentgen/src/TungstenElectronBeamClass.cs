@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("834481D4-2115-45CA-BDED-4B437C7F62C2")]
     [ComSourceInterfaces(typeof(ICPBeamEvents))]
-    public class TungstenElectronBeamClass : ITungstenElectronBeam, TungstenElectronBeam, ICPBeamEvents_Event
+    public partial class TungstenElectronBeamClass : ITungstenElectronBeam, TungstenElectronBeam, ICPBeamEvents_Event
     {
         /// <summary>
         /// SpecialName marks this as a property getter with parameters; dispatch callers reach it

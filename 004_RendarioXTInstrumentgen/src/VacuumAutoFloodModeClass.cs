@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IVacuumAutoFloodModeEvents))]
     [Guid("FD602010-0382-4272-8293-8FB13E8265F0")]
-    public class VacuumAutoFloodModeClass : IVacuumAutoFloodMode, VacuumAutoFloodMode, IVacuumAutoFloodModeEvents_Event
+    public partial class VacuumAutoFloodModeClass : IVacuumAutoFloodMode, VacuumAutoFloodMode, IVacuumAutoFloodModeEvents_Event
     {
         /// <summary>
         /// CallType defaults to the first enCallType member (value 0) when omitted.

@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("1ACF79FF-F6BB-47BC-8ECB-37E1D452EC4F")]
     [ComSourceInterfaces(typeof(IVacuumBakeOut_GIVBehavior_Events))]
-    public class VacuumBakeOutClass : IVacuumBakeOut, VacuumBakeOut, IVacuumBakeOut_GIVBehavior_Events_Event
+    public partial class VacuumBakeOutClass : IVacuumBakeOut, VacuumBakeOut, IVacuumBakeOut_GIVBehavior_Events_Event
     {
         /// <summary>
         /// CallType defaults to enCallType value 0; State must be an enVacuumBakeOut_GIVBehavior

@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IVacuumBakeOut_EColumnHeaterBehavior_Events))]
     [Guid("53FA8200-FBF5-46B0-B116-20A4795551C4")]
-    public class VacuumBakeOutEColumnHeaterClass : IVacuumBakeOutEColumnHeater, VacuumBakeOutEColumnHeater, IVacuumBakeOut_EColumnHeaterBehavior_Events_Event
+    public partial class VacuumBakeOutEColumnHeaterClass : IVacuumBakeOutEColumnHeater, VacuumBakeOutEColumnHeater, IVacuumBakeOut_EColumnHeaterBehavior_Events_Event
     {
         /// <summary>
         /// Dispatch number 1 is shared with the other SetTargetValue classes; CallType defaults to

@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IVacuumBakeOutModeEvents))]
     [Guid("FF9FD323-F47C-4176-906E-3DE0414124EA")]
-    public class VacuumBakeOutModeClass : IVacuumBakeOutMode, VacuumBakeOutMode, IVacuumBakeOutModeEvents_Event
+    public partial class VacuumBakeOutModeClass : IVacuumBakeOutMode, VacuumBakeOutMode, IVacuumBakeOutModeEvents_Event
     {
         /// <summary>
         /// Omitting CallType passes enCallType value 0.

@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("772363E4-0F30-48A5-8A3A-9BFD694D7898")]
     [ComSourceInterfaces(typeof(IVacuumCleanConnectFlushModeEvents))]
-    public class VacuumCleanConnectFlushModeClass : IVacuumCleanConnectFlushMode, VacuumCleanConnectFlushMode, IVacuumCleanConnectFlushModeEvents_Event
+    public partial class VacuumCleanConnectFlushModeClass : IVacuumCleanConnectFlushMode, VacuumCleanConnectFlushMode, IVacuumCleanConnectFlushModeEvents_Event
     {
         /// <summary>
         /// Dispatch number 1; CallType defaults to enCallType value 0 when not given.

@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("ADEC211B-6E39-4948-82BE-7ED5839D4D9D")]
     [ComSourceInterfaces(typeof(IVacuumEBVRequestStateControlEvents))]
-    public class VacuumEBVRequestStateControlClass : IVacuumEBVRequestStateControl, VacuumEBVRequestStateControl, IVacuumEBVRequestStateControlEvents_Event
+    public partial class VacuumEBVRequestStateControlClass : IVacuumEBVRequestStateControl, VacuumEBVRequestStateControl, IVacuumEBVRequestStateControlEvents_Event
     {
         /// <summary>
         /// CallType defaults to enCallType value 0.

@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("84F632C9-F58A-49DF-AEFD-385256DDB866")]
     [ComSourceInterfaces(typeof(ILoadlockAccessEvents))]
-    public class VacuumExchangeLocksClass : ILoadlockAccess, VacuumExchangeLocks, ILoadlockAccessEvents_Event
+    public partial class VacuumExchangeLocksClass : ILoadlockAccess, VacuumExchangeLocks, ILoadlockAccessEvents_Event
     {
         /// <summary>
         /// The client comes back through an out parameter, not a return value.

@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IVacuumGaugeEvents))]
     [Guid("B92ACDD7-0D3E-449C-82DE-44ADEBCE804E")]
-    public class VacuumGaugeClass : VacuumGauge, IVacuumGauge, IVacuumGaugeEvents_Event
+    public partial class VacuumGaugeClass : VacuumGauge, IVacuumGauge, IVacuumGaugeEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern public virtual void GetState([Out] out VacuumGaugeState pState);

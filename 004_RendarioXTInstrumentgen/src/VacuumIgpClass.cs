@@ -8,7 +8,7 @@ namespace Rendario.XT.Instrument.gen
     /// Same members as the gauge class, but the state type is VacuumIgpState.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces(typeof(IVacuumIgpEvents)), Guid("4E7E13CF-BCAB-4999-BF40-4BE724A94C74")]
-    public class VacuumIgpClass : VacuumIgp, IVacuumIgp, IVacuumIgpEvents_Event
+    public partial class VacuumIgpClass : VacuumIgp, IVacuumIgp, IVacuumIgpEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern public virtual void GetState([Out] out VacuumIgpState pState);

@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ComSourceInterfaces(typeof(IVacuumModeEvents))]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("A4469389-6B82-4AF3-8FF0-01B8B2F97E12")]
-    public class VacuumModeClass : IVacuumMode, VacuumMode, IVacuumModeEvents_Event
+    public partial class VacuumModeClass : IVacuumMode, VacuumMode, IVacuumModeEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
         extern public virtual void SetTargetValue([In] enVacuumMode State, [In] enCallType CallType = default(enCallType));

@@ -11,7 +11,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IVacuumNeedleValveEvents))]
     [Guid("24FDA43F-13B5-4CBA-AA8E-EE87249C4B92")]
-    public class VacuumNeedleValveClass : VacuumNeedleValve, IVacuumNeedleValve, IVacuumNeedleValveEvents_Event
+    public partial class VacuumNeedleValveClass : VacuumNeedleValve, IVacuumNeedleValve, IVacuumNeedleValveEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern public virtual void GetState([Out] out VacuumNeedleValveState pState);

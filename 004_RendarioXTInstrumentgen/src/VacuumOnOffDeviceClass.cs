@@ -11,7 +11,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IVacuumOnOffDeviceEvents))]
     [Guid("C35D9783-1336-4842-93E4-2D6266C43EFC")]
-    public class VacuumOnOffDeviceClass : VacuumOnOffDevice, IVacuumOnOffDevice, IVacuumOnOffDeviceEvents_Event
+    public partial class VacuumOnOffDeviceClass : VacuumOnOffDevice, IVacuumOnOffDevice, IVacuumOnOffDeviceEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern public virtual void GetState([Out] out VacuumOnOffDeviceState pState);

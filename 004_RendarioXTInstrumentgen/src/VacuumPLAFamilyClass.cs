@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("9CD06685-7838-4BB9-B2FE-3AB4A59D33BB")]
     [ComSourceInterfaces(typeof(IVacuumPLAFamilyEvents))]
-    public class VacuumPLAFamilyClass : IVacuumPLAFamily, VacuumPLAFamily, IVacuumPLAFamilyEvents_Event
+    public partial class VacuumPLAFamilyClass : IVacuumPLAFamily, VacuumPLAFamily, IVacuumPLAFamilyEvents_Event
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
         extern public virtual void SetTargetValue([In] enVacuumPLAFamily State, [In] enCallType CallType = default(enCallType));

@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("E4FA13B8-1931-48F2-997E-9D2271D410F4")]
     [ComSourceInterfaces(typeof(IVacuumPLATypeEvents))]
-    public class VacuumPLATypeClass : IVacuumPLAType, VacuumPLAType, IVacuumPLATypeEvents_Event
+    public partial class VacuumPLATypeClass : IVacuumPLAType, VacuumPLAType, IVacuumPLATypeEvents_Event
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
         extern public virtual void SetTargetValue([In] enVacuumPLAType State, [In] enCallType CallType = default(enCallType));

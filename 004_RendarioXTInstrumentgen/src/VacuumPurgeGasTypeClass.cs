@@ -12,7 +12,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IVacuumPurgeGasTypeEvents))]
     [Guid("CFCE44D9-8041-4F91-A56F-BE54EA373FDD")]
-    public class VacuumPurgeGasTypeClass : IVacuumPurgeGasType, VacuumPurgeGasType, IVacuumPurgeGasTypeEvents_Event
+    public partial class VacuumPurgeGasTypeClass : IVacuumPurgeGasType, VacuumPurgeGasType, IVacuumPurgeGasTypeEvents_Event
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
         extern public virtual void SetTargetValue([In] enVacuumPurgeGasType State, [In] enCallType CallType = default(enCallType));

@@ -11,7 +11,7 @@ namespace Rendario.XT.Instrument.gen
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IVacuumRoomEvents))]
     [Guid("D8C0E07F-966F-4C79-9CCE-A87F9DE0E2AC")]
-    public class VacuumRoomClass : IVacuumRoom, VacuumRoom, IVacuumRoomEvents_Event
+    public partial class VacuumRoomClass : IVacuumRoom, VacuumRoom, IVacuumRoomEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern public virtual void GetState([Out] out VacuumRoomState pState);

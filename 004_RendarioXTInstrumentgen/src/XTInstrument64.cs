@@ -24,7 +24,7 @@ namespace Rendario.XT.Instrument.gen
     /// Handlers are attached through IDBBeamPositioningEvents_Event.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("CD497FE3-A212-48C6-AF84-B159A891BEBB"), ComSourceInterfaces("Rendario.XT.Instrument.gen.IDBBeamPositioningEvents\x0\x0")]
-    public class DBIonBeamPositioningClass : IDBIonBeamPositioning, DBIonBeamPositioning, IDBBeamPositioningEvents_Event, IDBBeamPositioning
+    public partial class DBIonBeamPositioningClass : IDBIonBeamPositioning, DBIonBeamPositioning, IDBBeamPositioningEvents_Event, IDBBeamPositioning
     {
         /// <summary>
         /// Each public method and its explicit IDBBeamPositioning twin have no managed body; the
@@ -118,14 +118,14 @@ namespace Rendario.XT.Instrument.gen
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("7E1A115C-F793-46E1-A47F-00550781D923"), ComSourceInterfaces("Rendario.XT.Instrument.gen.IElectronBeamBeamModeControlEvents\x0\x0")]
-    public class ElectronBeamBeamModeControlClass : IElectronBeamBeamModeControl, ElectronBeamBeamModeControl, IElectronBeamBeamModeControlEvents_Event
+    public partial class ElectronBeamBeamModeControlClass : IElectronBeamBeamModeControl, ElectronBeamBeamModeControl, IElectronBeamBeamModeControlEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)]
         public virtual extern void SetTargetValue([In] enEBeamMode State, [In, Optional] enCallType CallType);
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("E74443E6-BA9E-4164-88B9-65D6DB2505B6"), ComSourceInterfaces("Rendario.XT.Instrument.gen.IEBeamChargeNeutralizerEvents\x0\x0")]
-    public class EBeamChargeNeutralizerClass : IEBeamChargeNeutralizer, EBeamChargeNeutralizer, IEBeamChargeNeutralizerEvents_Event
+    public partial class EBeamChargeNeutralizerClass : IEBeamChargeNeutralizer, EBeamChargeNeutralizer, IEBeamChargeNeutralizerEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void InsertNeedle();
@@ -138,7 +138,7 @@ namespace Rendario.XT.Instrument.gen
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("8DD227C7-6437-45E8-A845-FC39A2057A10"), ComSourceInterfaces("Rendario.XT.Instrument.gen.IDetectorEvents\x0\x0")]
-    public class ESEMClass : IESEM, ESEM, IDetectorEvents_Event
+    public partial class ESEMClass : IESEM, ESEM, IDetectorEvents_Event
     {
         /// <summary>
         /// The out parameter is marshaled as a COM interface. The caller receives a runtime
@@ -151,7 +151,7 @@ namespace Rendario.XT.Instrument.gen
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("23B11379-E6A2-4F12-8BD5-1AF62E5C33D4"), ComSourceInterfaces("Rendario.XT.Instrument.gen.IDetectorEvents\x0\x0")]
-    public class ETDClass : IETD, ETD, IDetectorEvents_Event, IDetector
+    public partial class ETDClass : IETD, ETD, IDetectorEvents_Event, IDetector
     {
         /// <summary>
         /// Like the ESEM voltages, each accessor hands back a ControlItemFloat interface rather
@@ -164,14 +164,14 @@ namespace Rendario.XT.Instrument.gen
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("2E45D2E2-BC40-45F2-A199-9823A9BFFDC8"), ComSourceInterfaces("Rendario.XT.Instrument.gen.IElectronBeamAngleTypeForCP2ControlEvents\x0\x0")]
-    public class ElectronBeamAngleTypeForCP2ControlClass : IElectronBeamAngleTypeForCP2Control, ElectronBeamAngleTypeForCP2Control, IElectronBeamAngleTypeForCP2ControlEvents_Event
+    public partial class ElectronBeamAngleTypeForCP2ControlClass : IElectronBeamAngleTypeForCP2Control, ElectronBeamAngleTypeForCP2Control, IElectronBeamAngleTypeForCP2ControlEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)]
         public virtual extern void SetTargetValue([In] enBeamAngleTypeForCP2 State, [In, Optional] enCallType CallType);
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("0DE459F2-6D6A-4ECA-94FB-4BF54D8BE0AF"), ComSourceInterfaces("Rendario.XT.Instrument.gen.ICPBeamEvents\x0\x0")]
-    public class ElectronBeamClass : IElectronBeam, ElectronBeam, ICPBeamEvents_Event
+    public partial class ElectronBeamClass : IElectronBeam, ElectronBeam, ICPBeamEvents_Event
     {
         /// <summary>
         /// A property getter that takes arguments cannot be written as a C# property, so it appears
@@ -212,7 +212,7 @@ namespace Rendario.XT.Instrument.gen
     /// are reached through its vtable, not by dispatch ID.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("Rendario.XT.Instrument.gen.IElectronBeamLensModeControlEvents\x0\x0"), Guid("3025C646-9C5E-4BF8-9576-E75AC2F6937F")]
-    public class ElectronBeamLensModeClass : IElectronBeamLensModeControl, ElectronBeamLensMode, IElectronBeamLensModeControlEvents_Event, _IElectronBeamLensModeControlTest
+    public partial class ElectronBeamLensModeClass : IElectronBeamLensModeControl, ElectronBeamLensMode, IElectronBeamLensModeControlEvents_Event, _IElectronBeamLensModeControlTest
     {
 
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -289,7 +289,7 @@ namespace Rendario.XT.Instrument.gen
     }
 
     [ComImport, Guid("BC84259C-3F4A-4943-BBB6-B2925B5FFE4F"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("Rendario.XT.Instrument.gen.IExternalModeSettingsEvents\x0\x0")]
-    public class ExternalModeSettingsClass : IExternalModeSettings, ExternalModeSettings, IExternalModeSettingsEvents_Event
+    public partial class ExternalModeSettingsClass : IExternalModeSettings, ExternalModeSettings, IExternalModeSettingsEvents_Event
     {
         /// <summary>
         /// Depth is the third output, after Width and Height. SetResolution takes the same three
@@ -339,7 +339,7 @@ namespace Rendario.XT.Instrument.gen
     }
 
     [ComImport, Guid("462A1401-FDEE-417C-BC82-EB0D7A0F8E65"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("Rendario.XT.Instrument.gen.ICPBeamEvents\x0\x0")]
-    public class FEGElectronBeamClass : IFEGElectronBeam, FEGElectronBeam, ICPBeamEvents_Event
+    public partial class FEGElectronBeamClass : IFEGElectronBeam, FEGElectronBeam, ICPBeamEvents_Event
     {
         /// <summary>
         /// This getter carries the same DispId 0x18 as ElectronBeamClass.get_ExpectedBeamDiameter.
@@ -350,14 +350,14 @@ namespace Rendario.XT.Instrument.gen
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("58EF8E5A-52FE-44F7-9D50-3795AF654D73"), ComSourceInterfaces("Rendario.XT.Instrument.gen.IFibGunControlStateControlEvents\x0\x0")]
-    public class FibGunControlStateControlClass : IFibGunControlStateControl, FibGunControlStateControl, IFibGunControlStateControlEvents_Event
+    public partial class FibGunControlStateControlClass : IFibGunControlStateControl, FibGunControlStateControl, IFibGunControlStateControlEvents_Event
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void SetTargetValue([In] enFibGunControlState State, [Optional, In] enCallType CallType);
     }
 
     [ComImport, Guid("FECF416E-6333-416F-B6E1-36131092FCFF"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("Rendario.XT.Instrument.gen.IFibSourceDisruptionEvents\x0\x0")]
-    public class FibSourceDisruptionClass : IFibSourceDisruption, FibSourceDisruption, IFibSourceDisruptionEvents_Event
+    public partial class FibSourceDisruptionClass : IFibSourceDisruption, FibSourceDisruption, IFibSourceDisruptionEvents_Event
     {
         /// <summary>
         /// The string comes back as a BSTR allocated by the server. The marshaler copies it into a
@@ -370,7 +370,7 @@ namespace Rendario.XT.Instrument.gen
     }
 
     [ComImport, Guid("0D91CFD5-8000-4136-A5D8-DEC619BA741D"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("Rendario.XT.Instrument.gen.IFibSourceHeatEvents\x0\x0")]
-    public class FibSourceHeatClass : IFibSourceHeat, FibSourceHeat, IFibSourceHeatEvents_Event
+    public partial class FibSourceHeatClass : IFibSourceHeat, FibSourceHeat, IFibSourceHeatEvents_Event
     {
         /// <summary>
         /// bHeat is marshaled as VARIANT_BOOL. eCallType has no default here, so callers must

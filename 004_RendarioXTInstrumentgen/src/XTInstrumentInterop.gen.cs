@@ -13,7 +13,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IPositioning2Events\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("3D90C7CB-51EB-4A91-ABF3-731D5348FF23")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class Positioning2Class : IPositioning2, Positioning2, IPositioning2Events_Event
+    public partial class Positioning2Class : IPositioning2, Positioning2, IPositioning2Events_Event
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(1610743808)]
@@ -37,7 +37,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IDBPositioningEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("43D1753B-3D38-4100-8519-9455C09EA344")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class PositioningClass : IDBPositioning, Positioning, IDBPositioningEvents_Event
+    public partial class PositioningClass : IDBPositioning, Positioning, IDBPositioningEvents_Event
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(5)]
@@ -181,7 +181,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IDetectorEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("941FBF5B-CA08-44E9-81E8-F897CDCE9FBD")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class QuadBSDClass : IQuadBSD, QuadBSD, IDetectorEvents_Event, IQuadBSD2, ISegmentedDetector, ISegmentedDetector2, IDetector
+    public partial class QuadBSDClass : IQuadBSD, QuadBSD, IDetectorEvents_Event, IQuadBSD2, ISegmentedDetector, ISegmentedDetector2, IDetector
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(26)]
@@ -257,7 +257,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.GuidAttribute("A961353C-E7D9-497B-BD25-FBC9656A4973")]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IReducedAreaSettingsEvents\0\0")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class ReducedAreaSettingsClass : IReducedAreaSettings, ReducedAreaSettings, IReducedAreaSettingsEvents_Event
+    public partial class ReducedAreaSettingsClass : IReducedAreaSettings, ReducedAreaSettings, IReducedAreaSettingsEvents_Event
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(4)]
@@ -301,7 +301,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IRetractableDetectorEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("E6D6FF58-9510-4A2B-ABE2-6A5D92C58783")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class RetractableDetectorClass : IRetractableDetector, RetractableDetector, IRetractableDetectorEvents_Event, IRetractableDetector2
+    public partial class RetractableDetectorClass : IRetractableDetector, RetractableDetector, IRetractableDetectorEvents_Event, IRetractableDetector2
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Insert();
@@ -317,7 +317,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IRetractableDeviceEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("58D4BF83-B89E-415F-9B0D-A31E740F7566")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class RetractableDeviceClass : IRetractableDevice, RetractableDevice, IRetractableDeviceEvents_Event
+    public partial class RetractableDeviceClass : IRetractableDevice, RetractableDevice, IRetractableDeviceEvents_Event
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Insert();
@@ -359,7 +359,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IRetractableStateControlEvents\0\0")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.GuidAttribute("6892F1DC-7972-41C7-8A7D-62F4A43085C0")]
-    public class RetractableStemStateControlClass : IRetractableStemStateControl, RetractableStemStateControl, IRetractableStateControlEvents_Event
+    public partial class RetractableStemStateControlClass : IRetractableStemStateControl, RetractableStemStateControl, IRetractableStateControlEvents_Event
     {
         /// <summary>
         /// The requested state is synchronous by default. As with the other CallType defaults,
@@ -384,7 +384,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.GuidAttribute("3017E8EC-3649-446C-A89F-FA44448CF5F3")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IDetectorEvents\0\0")]
-    public class SEDClass : ISED, SED, IDetectorEvents_Event, IDetector
+    public partial class SEDClass : ISED, SED, IDetectorEvents_Event, IDetector
     {
         /// <summary>
         /// The control item is returned through an out parameter marshaled as an interface, not as
@@ -410,7 +410,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IDetectorEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("3F2F05C0-E053-42FC-BBB4-F4A0BA8783DC")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class SICDClass : ISICD, SICD, IDetectorEvents_Event, IDetector
+    public partial class SICDClass : ISICD, SICD, IDetectorEvents_Event, IDetector
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(20)]
@@ -425,7 +425,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.IDetectorEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("1B0D839F-8D03-4411-BF37-5390D6D05E38")]
-    public class STEM3Class : ISTEM3, STEM3, IDetectorEvents_Event, ISTEM3_2, ISegmentedDetector, ISegmentedDetector2, IDetector
+    public partial class STEM3Class : ISTEM3, STEM3, IDetectorEvents_Event, ISTEM3_2, ISegmentedDetector, ISegmentedDetector2, IDetector
     {
         extern Rendario.XT.Instrument.gen.Segment ISTEM3_2.BF
         {
@@ -485,7 +485,7 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.ISampleControl2Events\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("B387C01F-D684-4F03-A929-F496D92452C3")]
-    public class SampleControl2Class : ISampleControl2, SampleControl2, ISampleControl2Events_Event
+    public partial class SampleControl2Class : ISampleControl2, SampleControl2, ISampleControl2Events_Event
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetSample([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sampleName);
@@ -495,7 +495,7 @@ namespace Rendario.XT.Instrument.gen
         /// a native string array.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern string[] GetSamplesOnPosition([System.Runtime.InteropServices.InAttribute()] Rendario.XT.Imaging.gen.MaskedCoordinates rawPosition);
+        public virtual extern string[] GetSamplesOnPosition([System.Runtime.InteropServices.InAttribute()] MaskedCoordinates rawPosition);
         
         /// <summary>
         /// This overload takes a holder id in addition to the sample id, unlike
@@ -513,13 +513,13 @@ namespace Rendario.XT.Instrument.gen
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("Rendario.XT.Instrument.gen.ISampleControlEvents\0\0")]
     [System.Runtime.InteropServices.GuidAttribute("79E6BB49-239C-4F4E-B3D2-CBCB32CFF371")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class SampleControlClass : ISampleControl, SampleControl, ISampleControlEvents_Event
+    public partial class SampleControlClass : ISampleControl, SampleControl, ISampleControlEvents_Event
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetSample([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sampleName);
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern string[] GetSamplesOnPosition([System.Runtime.InteropServices.InAttribute()] Rendario.XT.Imaging.gen.MaskedCoordinates rawPosition);
+        public virtual extern string[] GetSamplesOnPosition([System.Runtime.InteropServices.InAttribute()] MaskedCoordinates rawPosition);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]

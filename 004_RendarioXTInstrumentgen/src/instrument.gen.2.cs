@@ -5,7 +5,6 @@ namespace Rendario.XT.Instrument.gen {
     using System.ComponentModel;
     using Rendario.XT.Common.gen;
     using Rendario.Imaging.gen;
-    using Rendario.XT.Imaging.gen.CompositeImage;
 
     public enum SimultaneousPortsEvent {
         
@@ -114,7 +113,7 @@ namespace Rendario.XT.Instrument.gen {
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.IScanningEvents\0\0")]
     [Guid("A609E001-83D3-4F5B-B393-96E8A32C880F")]
     [ComImport()]
-    public class ScanningClass : IScanning, Scanning, IScanningEvents_Event {
+    public partial class ScanningClass : IScanning, Scanning, IScanningEvents_Event {
         
         // Methods
         [DispId(6)]
@@ -236,7 +235,7 @@ namespace Rendario.XT.Instrument.gen {
     [Guid("753C6337-699D-4C2E-84E0-C0AFE8C0C581")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
-    public class SessionClass : ISession, Session, ISessionEvents_Event {
+    public partial class SessionClass : ISession, Session, ISessionEvents_Event {
         
         // Methods
         [DispId(1)]
@@ -306,7 +305,7 @@ namespace Rendario.XT.Instrument.gen {
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.ISidewinderLensModeControlEvents\0\0")]
     [Guid("792DDCC6-A8A0-45A0-A8D0-9AE85D0729E4")]
     [ComImport()]
-    public class SidewinderLensModeClass : ISidewinderLensModeControl, SidewinderLensMode, ISidewinderLensModeControlEvents_Event, _ISidewinderLensModeControlTest {
+    public partial class SidewinderLensModeClass : ISidewinderLensModeControl, SidewinderLensMode, ISidewinderLensModeControlEvents_Event, _ISidewinderLensModeControlTest {
         
         // Methods
         [DispId(1)]
@@ -334,7 +333,7 @@ namespace Rendario.XT.Instrument.gen {
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.ISightPositionEvents\0\0")]
     [Guid("63621992-337D-403B-9B12-0E9BC40C386F")]
     [ComImport()]
-    public class SightPosition2Class : ISightPosition2, SightPosition2, ISightPositionEvents_Event {
+    public partial class SightPosition2Class : ISightPosition2, SightPosition2, ISightPositionEvents_Event {
         
         // Methods
         [DispId(1610678272)]
@@ -364,7 +363,7 @@ namespace Rendario.XT.Instrument.gen {
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.ISightPositionEvents\0\0")]
     [Guid("C0F30F8C-2AF9-4472-A5B7-B0DD6805A312")]
     [ComImport()]
-    public class SightPositionClass : ISightPosition, SightPosition, ISightPositionEvents_Event {
+    public partial class SightPositionClass : ISightPosition, SightPosition, ISightPositionEvents_Event {
         
         // Methods
         [DispId(1610678275)]
@@ -398,7 +397,7 @@ namespace Rendario.XT.Instrument.gen {
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.ISlicerAxisEvents\0\0")]
     [Guid("D3F099E7-A5E8-41C7-84E8-6020D9D6CD8E")]
     [ComImport()]
-    public class SlicerFeedClass : ISlicerFeed, SlicerFeed, ISlicerAxisEvents_Event {
+    public partial class SlicerFeedClass : ISlicerFeed, SlicerFeed, ISlicerAxisEvents_Event {
         
         // Methods
         [DispId(1610678273)]
@@ -440,7 +439,7 @@ namespace Rendario.XT.Instrument.gen {
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.ISlicerAxisEvents\0\0")]
     [Guid("B2985E05-E71E-4328-B3E3-2524547412ED")]
     [ComImport()]
-    public class SlicerKnifeClass : ISlicerKnife, SlicerKnife, ISlicerAxisEvents_Event {
+    public partial class SlicerKnifeClass : ISlicerKnife, SlicerKnife, ISlicerAxisEvents_Event {
         
         // Methods
         [DispId(1610678273)]
@@ -483,7 +482,7 @@ namespace Rendario.XT.Instrument.gen {
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.ISlicerStateControlEvents\0\0")]
     [Guid("BDE40AD4-61D9-4380-9ACC-958538418EBE")]
     [ComImport()]
-    public class SlicerStateControlClass : ISlicerStateControl, SlicerStateControl, ISlicerStateControlEvents_Event {
+    public partial class SlicerStateControlClass : ISlicerStateControl, SlicerStateControl, ISlicerStateControlEvents_Event {
         
         // Methods
         [DispId(1)]
@@ -498,7 +497,7 @@ namespace Rendario.XT.Instrument.gen {
     [ComSourceInterfaces("Rendario.XT.Common.gen.IActionEvents, Rendario.XT.Common.gen, Version=37.0.0.28248, Culture=neutral, PublicKeyToken=null\0\0")]
     [Guid("EB3DB580-5150-416D-885F-77691794460F")]
     [ComImport()]
-    public class SmartGrabFrameActionClass : ISmartGrabFrameAction, SmartGrabFrameAction, IActionEvents_Event, Rendario.XT.Common.gen.IAction {
+    public partial class SmartGrabFrameActionClass : ISmartGrabFrameAction, SmartGrabFrameAction, IActionEvents_Event, Rendario.XT.Common.gen.IAction {
         
         // Methods
         [DispId(1)]
@@ -598,7 +597,7 @@ namespace Rendario.XT.Instrument.gen {
     [ComSourceInterfaces("Rendario.XT.Instrument.gen.ISpecimenExchangeEvents\0\0")]
     [Guid("396FC4BD-78EA-4CAB-B114-D42375E4EBC1")]
     [ComImport()]
-    public class SpecimenExchangeClass : ISpecimenExchange, SpecimenExchange, ISpecimenExchangeEvents_Event {
+    public partial class SpecimenExchangeClass : ISpecimenExchange, SpecimenExchange, ISpecimenExchangeEvents_Event {
         
         // Methods
         [DispId(3)]

@@ -52,4 +52,71 @@ namespace Rendario.XT.Common.gen
     public interface Condition : IConditionEvents_Event
     {
     }
+
+    // Types the xT instrument library (Rendario.XT.Instrument.gen) names in this namespace.
+
+    /// <summary>
+    /// An item of a memento section (IMementoSection.Find and Name).
+    /// </summary>
+    public interface IMementoItem
+    {
+    }
+
+    /// <summary>
+    /// The items of a memento section (IMementoSection.Items).
+    /// </summary>
+    public interface IMementoItems
+    {
+    }
+
+    /// <summary>
+    /// A section of a memento: the IAlexMemento* sections derive from it and repeat these members.
+    /// </summary>
+    public interface IMementoSection
+    {
+        [DispId(1)]
+        IMementoItems Items { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(2)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IMementoItem Find([In, MarshalAs(UnmanagedType.BStr)] string Name);
+
+        [DispId(3)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string Name([In, MarshalAs(UnmanagedType.Interface)] IMementoItem pIItem);
+    }
+
+    /// <summary>
+    /// A value of a temperature-stage profile (ITemperatureStageProfile's temperatures and times).
+    /// </summary>
+    public interface ITemperatureStageProfileDataItem
+    {
+    }
+
+    /// <summary>
+    /// Two-dimensional values of the mix parameters (IMixParameters2.SourceRatio, SourceInverted).
+    /// </summary>
+    public interface IVector
+    {
+    }
+
+    public interface IMatrix
+    {
+    }
+
+    /// <summary>
+    /// Acquire mode of the mix parameters (IMixParameters2.Type, OnTypeChanged); its values are not
+    /// in the files.
+    /// </summary>
+    public enum enAcquireMode
+    {
+    }
+
+    /// <summary>
+    /// Ramp mode of a temperature-stage profile (ProfileTemperatureRampMode); its values are not in
+    /// the files.
+    /// </summary>
+    public enum enTemperatureRampMode
+    {
+    }
 }
