@@ -1,0 +1,74 @@
+using System;
+
+namespace Rendario.Applications.Common.Types
+{
+    /// <summary>
+    /// A closed range of values.
+    /// </summary>
+    public class RangeData<T> where T : IComparable<T>
+    {
+        public RangeData(T minimum, T maximum)
+        {
+            Minimum = minimum;
+            Maximum = maximum;
+        }
+
+        public T Minimum { get; }
+
+        public T Maximum { get; }
+
+        public bool Contains(T value) => value.CompareTo(Minimum) >= 0 && value.CompareTo(Maximum) <= 0;
+
+        public override string ToString() => $"[{Minimum}, {Maximum}]";
+    }
+
+    public interface IVector
+    {
+        double X { get; }
+        double Y { get; }
+    }
+
+    /// <summary>
+    /// A two-dimensional vector.
+    /// </summary>
+    public class Vector : IVector
+    {
+        public Vector(double x, double y)
+        {
+            X = x;
+            Y = y;
+        }
+
+        public double X { get; set; }
+
+        public double Y { get; set; }
+
+        public override string ToString() => $"({X}, {Y})";
+    }
+}
+
+namespace Rendario.SharedObjects
+{
+    /// <summary>
+    /// A stage position: X, Y, Z in metres, A and B tilts in radians.
+    /// </summary>
+    public struct StagePosition
+    {
+        public StagePosition(double x, double y, double z, double a, double b)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+            A = a;
+            B = b;
+        }
+
+        public double X { get; set; }
+        public double Y { get; set; }
+        public double Z { get; set; }
+        public double A { get; set; }
+        public double B { get; set; }
+
+        public override string ToString() => $"X={X} Y={Y} Z={Z} A={A} B={B}";
+    }
+}

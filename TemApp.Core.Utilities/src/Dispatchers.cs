@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Threading;
+using TemApp.Core.Utilities.Dispose;
+using TemApp.Core.Utilities.Events;
+using TemApp.Core.Utilities.Interfaces;
+
+namespace TemApp.Core.Utilities.Dispatchers
+{
+    public interface IDispatcher
+    {
+        string Name { get; }
+
+        int ThreadId { get; }
+
+        void Post(Action action);
+
+        T Invoke<T>(Func<T> func, DispatcherPriority priority = DispatcherPriority.Normal);
+
+        void Invoke(Action action, DispatcherPriority priority = DispatcherPriority.Normal);
+
+        void Raise<T>(Event<T> @event, T value);
+    }
+
+    /// <summary>
+    /// Runs queued work in order on one dedicated thread; Invoke waits for the result, Post does
+    /// not. Higher priorities go first.
+    /// </summary>
+    public sealed class Dispatcher : IDispatcher, IDisposable
+    {
+        private readonly object _lock = new object();
+        private readonly SortedDictionary<int, Queue<Action>> _queues = new SortedDictionary<int, Queue<Action>>();
+        private readonly Thread _thread;
+        private bool _stopped;
+
+        public Dispatcher(IDisposeStack disposeStack, string name, string description, ApartmentState apartmentState)
+        {
+            Name = name;
+            _thread = new Thread(Run) { Name = description, IsBackground = true };
+            _thread.SetApartmentState(apartmentState);
+            _thread.Start();
+            ThreadId = _thread.ManagedThreadId;
+            disposeStack?.Push(this);
+        }
+
+        public string Name { get; }
+
+        public int ThreadId { get; }
+
+        public void Post(Action action) => Enqueue(action, DispatcherPriority.Normal);
+
+        public T Invoke<T>(Func<T> func, DispatcherPriority priority = DispatcherPriority.Normal)
+        {
+            if (Thread.CurrentThread.ManagedThreadId == ThreadId) return func();
+            T result = default(T);
+            Exception error = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                Enqueue(() =>
+                {
+                    try { result = func(); }
+                    catch (Exception e) { error = e; }
+                    finally { done.Set(); }
+                }, priority);
+                done.Wait();
+            }
+            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            return result;
+        }
+
+        public void Invoke(Action action, DispatcherPriority priority = DispatcherPriority.Normal)
+        {
+            Invoke<object>(() => { action(); return null; }, priority);
+        }
+
+        public void Raise<T>(Event<T> @event, T value) => Post(() => @event.Raise(this, value));
+
+        private void Enqueue(Action action, DispatcherPriority priority)
+        {
+            lock (_lock)
+            {
+                if (_stopped) throw new ObjectDisposedException(Name);
+                int key = -(int)priority;
+                if (!_queues.TryGetValue(key, out var queue)) _queues[key] = queue = new Queue<Action>();
+                queue.Enqueue(action);
+                Monitor.Pulse(_lock);
+            }
+        }
+
+        private void Run()
+        {
+            while (true)
+            {
+                Action next = null;
+                lock (_lock)
+                {
+                    while (!_stopped && next == null)
+                    {
+                        foreach (var queue in _queues.Values)
+                        {
+                            if (queue.Count > 0) { next = queue.Dequeue(); break; }
+                        }
+                        if (next == null) Monitor.Wait(_lock);
+                    }
+                    if (next == null) return;
+                }
+                try { next(); }
+                catch (Exception) { }
+            }
+        }
+
+        public void Dispose()
+        {
+            lock (_lock)
+            {
+                _stopped = true;
+                Monitor.PulseAll(_lock);
+            }
+        }
+    }
+}
+
+namespace TemApp.Core.Utilities.Events
+{
+    /// <summary>
+    /// A named event whose handlers receive Rendario.EventArgs of the raised value.
+    /// </summary>
+    public sealed class Event<T>
+    {
+        private readonly object _lock = new object();
+        private EventHandler<Rendario.EventArgs<T>> _handlers;
+
+        public Event(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; }
+
+        public static implicit operator Event<T>(string name) => new Event<T>(name);
+
+        public void Add(EventHandler<Rendario.EventArgs<T>> handler)
+        {
+            lock (_lock) _handlers += handler;
+        }
+
+        public void Remove(EventHandler<Rendario.EventArgs<T>> handler)
+        {
+            lock (_lock) _handlers -= handler;
+        }
+
+        public void Raise(object sender, T value)
+        {
+            EventHandler<Rendario.EventArgs<T>> handlers;
+            lock (_lock) handlers = _handlers;
+            handlers?.Invoke(sender, new Rendario.EventArgs<T>(value));
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using TemApp.Core.Utilities.Dispose;
+using TemApp.Core.Utilities.Interfaces;
+
+namespace TemApp.Core.Utilities.Extensions
+{
+    public static class ObjectExtensions
+    {
+        public static T ThrowWhenNull<T>(this T value, string name) where T : class
+        {
+            if (value == null) throw new ArgumentNullException(name);
+            return value;
+        }
+
+        public static string ThrowWhenNullOrEmpty(this string value, string name)
+        {
+            if (string.IsNullOrEmpty(value)) throw new ArgumentException("Value cannot be null or empty.", name);
+            return value;
+        }
+
+        public static T As<T>(this object value) where T : class => value as T;
+
+        public static IDisposable<T> ToDisposable<T>(this T value) => new DisposableObject<T>(value);
+
+        public static ISharedDisposable<T> ToSharedDisposable<T>(this IDisposable<T> value) => new SharedDisposable<T>(value);
+
+        /// <summary>
+        /// Attaches to an object now and returns a disposable that detaches again.
+        /// </summary>
+        public static IDisposable Associate<T>(this T value, Action<T> attach, Action<T> detach)
+        {
+            attach(value);
+            return new DisposableAction(() => detach(value));
+        }
+    }
+
+    public static class StringExtensions
+    {
+        public static string ToDelimitedString(this IEnumerable values, string delimiter)
+        {
+            return string.Join(delimiter, values.Cast<object>());
+        }
+
+        public static string FormatInvariant(this string format, params object[] args)
+        {
+            return string.Format(CultureInfo.InvariantCulture, format, args);
+        }
+
+        public static bool ContainsIgnoreCase(this string value, string part)
+        {
+            return value != null && part != null && value.IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;
+        }
+    }
+}

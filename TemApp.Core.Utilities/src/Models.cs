@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+using TemApp.Core.Utilities.Dispose;
+using TemApp.Core.Utilities.Interfaces;
+
+namespace TemApp.Core.Utilities.Models
+{
+    /// <summary>
+    /// A disposable model that caches property values by name until they are invalidated.
+    /// </summary>
+    public abstract class CacheableModel : DisposableObjectBase
+    {
+        private readonly object _cacheLock = new object();
+        private readonly Dictionary<string, object> _cache = new Dictionary<string, object>();
+
+        protected CacheableModel(IDisposeStack disposeStack) : base(disposeStack)
+        {
+        }
+
+        protected T CacheProperty<T>(Func<T> getValue, string propertyName)
+        {
+            lock (_cacheLock)
+            {
+                if (_cache.TryGetValue(propertyName, out var cached))
+                {
+                    return (T)cached;
+                }
+            }
+            var value = getValue();
+            lock (_cacheLock)
+            {
+                _cache[propertyName] = value;
+            }
+            return value;
+        }
+
+        protected void InvalidateCacheProperty(string propertyName)
+        {
+            lock (_cacheLock)
+            {
+                _cache.Remove(propertyName);
+            }
+        }
+
+        protected void InvalidateCache()
+        {
+            lock (_cacheLock)
+            {
+                _cache.Clear();
+            }
+        }
+    }
+}
