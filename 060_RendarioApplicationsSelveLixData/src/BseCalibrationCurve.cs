@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using FluentMigrator;
 using Rendario.Applications.SelveLix.BasicTypes;
-using Rendario.Applications.SelveLix.Database.QSAS;
 using Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour;
 using System.Data.SQLite;
 using Welteren.Utils.Common;

@@ -1,8 +1,6 @@
 using System;
-using Rendario.Applications.SelveLix.Utils.Extensions;
 using FluentMigrator;
 using Welteren.Utils.Common.Databases.Migrations;
-using Welteren.Utils.Common.Extensions;
 using Welteren.Utils.Common.System;
 
 namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations

@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.IO;
 using System.Reflection;
-using Rendario.Applications.SelveLix.Utils.Extensions;
 using FluentMigrator;
 using Welteren.Utils.Common.Databases.Migrations;
-using Welteren.Utils.Common.Extensions;
 using Welteren.Utils.Common.System;
 
 namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations

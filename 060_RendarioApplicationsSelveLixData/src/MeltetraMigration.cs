@@ -37,6 +37,10 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             MeltetraMigrationRunner.AddOutOfTransactionMigration(_currentContext.Connection, this);
         }
 
+        public override void Down()
+        {
+        }
+
         /// <summary>
         /// Override this for work that must run outside the migration transaction. By default it
         /// does nothing.

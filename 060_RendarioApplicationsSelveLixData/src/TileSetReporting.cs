@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using FluentMigrator;
 using Rendario.Applications.SelveLix.BasicTypes;
-using Nano;
 using Welteren.Utils.Common;
 using Welteren.Utils.Common.Databases;
 using NLog;

@@ -1,6 +1,5 @@
 using System.Data;
 using FluentMigrator;
-using Rendario.Applications.SelveLix.Utils.Extensions;
 
 namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
 {

@@ -110,7 +110,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations;
             
             // All four category levels get the same colour in the given palette, each row with its
             // own name-based id.
-            var sqlCommand = $@"INSERT INTO ColorPaletteCategoryAssociation ({nameof(ColorPaletteCategoryAssociation.Id)},{nameof(ColorPaletteCategoryAssociation.Color)},{nameof(ColorPaletteCategoryAssociation.Palette)}_Id,{nameof(ColorPaletteCategoryAssociation.Category)}_Id) VALUES 
+            var sqlCommand = $@"INSERT INTO ColorPaletteCategoryAssociation (Id,{nameof(ColorPaletteCategoryAssociation.Color)},{nameof(ColorPaletteCategoryAssociation.Palette)}_Id,{nameof(ColorPaletteCategoryAssociation.Category)}_Id) VALUES 
                 (@ColorIdClass, @Color, @Palette_Id, @CategoryIdClass),
                 (@ColorIdGroup, @Color, @Palette_Id, @CategoryIdGroup),
                 (@ColorIdMineral, @Color, @Palette_Id, @CategoryIdMineral),
@@ -151,7 +151,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations;
             //"Mineral"
             //"Mineral Variety"
 
-            var sqlCommand = $@"INSERT INTO {nameof(Category)} ({nameof(Category.Id)},{nameof(Category.Name)},{nameof(Category.CategoryId)},{nameof(Category.CategoryParent)}_Id,{nameof(Category.Level)}_Id) VALUES 
+            var sqlCommand = $@"INSERT INTO {nameof(Category)} (Id,{nameof(Category.Name)},{nameof(Category.CategoryId)},{nameof(Category.CategoryParent)}_Id,{nameof(Category.Level)}_Id) VALUES 
                 (@IdClass, @Name, @CategoryIdClass, NULL, @LevelIdClass),
                 (@IdGroup, @Name, @CategoryIdGroup, @IdClass, @LevelIdGroup),
                 (@IdMineral, @Name, @CategoryIdMineral, @IdGroup, @LevelIdMineral),
@@ -243,7 +243,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations;
         {
             // Every table read here must have Name and Id columns; the names are taken from
             // Category but applied to any table.
-            var commandText = $"SELECT {nameof(Category.Name)}, {nameof(Category.Id)} from " + table;
+            var commandText = $"SELECT {nameof(Category.Name)}, Id from " + table;
 
             var items = new Dictionary<string, Guid>();
             using var cmd = connection.CreateCommand();

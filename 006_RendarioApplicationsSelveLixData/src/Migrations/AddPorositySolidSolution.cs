@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SQLite;
 using Rendario.Applications.SelveLix.BasicTypes.Models;
 using Welteren.Utils.Common.Collections;
+using SolidSolutionCompositionalRange = Rendario.Applications.SelveLix.BasicTypes.Models.CompositionalRange;
 
 namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations;
 

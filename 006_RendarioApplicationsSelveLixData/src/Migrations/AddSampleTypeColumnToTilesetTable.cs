@@ -11,7 +11,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations
     {
         public override void Up()
         {
-            Execute.WithConnection<IDbConnection, IDbTransaction>((c, t) =>
+            Execute.WithConnection((c, t) =>
             {
                 ChangeSampleTypeColumnType(c, t);
             });
@@ -22,7 +22,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations
             // The column is dropped and added again, so every existing SampleType value is lost
             // and each row takes the default.
             var sql = $"ALTER TABLE TileSets DROP COLUMN SampleType;" +
-                      $"ALTER TABLE TileSets ADD COLUMN SampleType TEXT DEFAULT { SampleType.Default};";
+                      $"ALTER TABLE TileSets ADD COLUMN SampleType TEXT DEFAULT { SampleType.Particles};";
 
             using (var command = c.CreateCommand())
             {

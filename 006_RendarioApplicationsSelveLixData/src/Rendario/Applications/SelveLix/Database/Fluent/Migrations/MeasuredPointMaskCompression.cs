@@ -111,7 +111,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                 // was ever resized to remove masks down to non-multiple of 8 dimensions, it would
                 // have the wrong dimensions recorded.
                 //This code fixes that bug at the time of migration
-                var size = mp.Bounds.GetImageSizeByteFromBounds();
+                var size = EmguOpenCvConstants.GetImageSizeByteFromBounds(mp.Bounds);
                 // When the stored array does not match the size derived from the bounds, it is
                 // copied into an array of the expected size.
                 if (size.Height != height || size.Width != width)

@@ -4,7 +4,6 @@ using Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour;
 using Rendario.Applications.SelveLix.Database.Fluent.Migrations;
 using Rendario.Applications.SelveLix.Database.MigratorService.Interfaces;
 using Welteren.Utils.Common.Databases;
-using Gem.Utils.SEM.Database;
 
 namespace Rendario.Applications.SelveLix.Database.Fluent.Provider
 {
