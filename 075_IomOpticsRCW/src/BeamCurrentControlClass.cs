@@ -13,7 +13,7 @@ namespace IomOpticsRCW
 	/// source-interface list.
 	/// </summary>
 	[ComImport, Guid("B534EAC0-50C2-4E2C-A679-F83FA7F607D8"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("IomOpticsRCW.IBeamCurrentControlEvents\x0\x0")]
-	public class BeamCurrentControlClass : IBeamCurrentControl, BeamCurrentControl, IBeamCurrentControlEvents_Event
+	public partial class BeamCurrentControlClass : IBeamCurrentControl, BeamCurrentControl, IBeamCurrentControlEvents_Event
 	{
 		// Methods
 		[MethodImpl(MethodImplOptions.InternalCall)]

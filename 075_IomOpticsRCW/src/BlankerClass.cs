@@ -12,7 +12,7 @@ namespace IomOpticsRCW
 	/// through COM interop. The doubled \x0 ends the source-interface list.
 	/// </summary>
 	[ClassInterface(ClassInterfaceType.None), Guid("9C69B86A-6964-41E0-AFA2-BDFD20544B68"), ComImport, ComSourceInterfaces("IomOpticsRCW.IBlankerEvents\x0\x0")]
-	public class BlankerClass : IBlanker, Blanker, IBlankerEvents_Event
+	public partial class BlankerClass : IBlanker, Blanker, IBlankerEvents_Event
 	{
 		// Methods
 		[MethodImpl(MethodImplOptions.InternalCall)]

@@ -12,7 +12,7 @@ namespace IomOpticsRCW
 	/// property below is declared through IBlankerShutter2 only.
 	/// </summary>
 	[ComSourceInterfaces("IomOpticsRCW.IBlankerShutterEvents\x0\x0"), ComImport, ClassInterface(ClassInterfaceType.None), Guid("B597BFB0-6772-46A6-9E88-4C76591F6B38")]
-	public class CBlankerShutterClass : IBlankerShutter, CBlankerShutter, IBlankerShutterEvents_Event, IBlankerShutter2
+	public partial class CBlankerShutterClass : IBlankerShutter, CBlankerShutter, IBlankerShutterEvents_Event, IBlankerShutter2
 	{
 		// Properties
 		extern bool IBlankerShutter2.SoftwareShutterControlOnly

@@ -12,7 +12,7 @@ namespace IomOpticsRCW
 	/// through COM interop. The doubled \x0 ends the source-interface list.
 	/// </summary>
 	[Guid("81E4F6F8-856A-45DC-B8CD-A29C234F499F"), ComImport, ComSourceInterfaces("IomOpticsRCW.IAberrationFreeImageBeamShiftEvents\x0\x0"), ClassInterface(ClassInterfaceType.None)]
-	public class CoAberrationFreeImageBeamShiftClass : IAberrationFreeImageBeamShift, CoAberrationFreeImageBeamShift, IAberrationFreeImageBeamShiftEvents_Event
+	public partial class CoAberrationFreeImageBeamShiftClass : IAberrationFreeImageBeamShift, CoAberrationFreeImageBeamShift, IAberrationFreeImageBeamShiftEvents_Event
 	{
 		// Methods
 		[MethodImpl(MethodImplOptions.InternalCall)]

@@ -12,7 +12,7 @@ namespace IomOpticsRCW
 	/// through COM interop. The doubled \x0 ends the source-interface list.
 	/// </summary>
 	[ComSourceInterfaces("IomOpticsRCW.IBeamStopperEvents\x0\x0"), Guid("1187DBF0-B81A-4696-9AC2-7891700AB0CA"), ClassInterface(ClassInterfaceType.None), ComImport]
-	public class CoBeamStopperClass : IBeamStopper, CoBeamStopper, IBeamStopperEvents_Event
+	public partial class CoBeamStopperClass : IBeamStopper, CoBeamStopper, IBeamStopperEvents_Event
 	{
 		// Methods
 		[MethodImpl(MethodImplOptions.InternalCall)]

@@ -12,7 +12,7 @@ namespace IomOpticsRCW
 	/// marshaled as a COM interface pointer, and the doubled \x0 ends the source-interface list.
 	/// </summary>
 	[ClassInterface(ClassInterfaceType.None), Guid("65F48BB5-CF10-4A97-A060-47BE421D6EC8"), ComImport, ComSourceInterfaces("IomOpticsRCW.ICmosProtectorDoseEvents\x0\x0")]
-	public class CoCmosProtectorDoseClass : ICmosProtectorDose, CoCmosProtectorDose, ICmosProtectorDoseEvents_Event
+	public partial class CoCmosProtectorDoseClass : ICmosProtectorDose, CoCmosProtectorDose, ICmosProtectorDoseEvents_Event
 	{
 		// Methods
 		[return: MarshalAs(UnmanagedType.Interface)]

@@ -9,7 +9,7 @@ namespace IomOpticsRCW
 	/// INormalizationEvents.
 	/// </summary>
 	[ComImport, Guid("FC52DAD2-58D3-4722-ACCF-0770FCD86ADB"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("IomOpticsRCW.INormalizationEvents\0\0")]
-	public class CoNormalizationClass : INormalization, CoNormalization, INormalizationEvents_Event
+	public partial class CoNormalizationClass : INormalization, CoNormalization, INormalizationEvents_Event
 	{
 		/// <summary>
 		/// Each element goes over as a four-byte integer in a SAFEARRAY, one per optical element to

@@ -12,7 +12,7 @@ namespace IomOpticsRCW
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("594D1234-3170-4AF4-9E03-454C562AFA18")]
     [ComSourceInterfaces("IomOpticsRCW.IOptics2Events\0\0")]
-    public class CoOptics2Class : IOptics2, CoOptics2, IOptics2Events_Event, IOptics3, IOptics4, IOptics5
+    public partial class CoOptics2Class : IOptics2, CoOptics2, IOptics2Events_Event, IOptics3, IOptics4, IOptics5
     {
         /// <summary>
         /// Every extern member with MethodImplOptions.InternalCall has no managed body. The runtime

@@ -7,7 +7,7 @@ namespace IomOpticsRCW
 	/// State and recovery of optical column state
 	/// </summary>
 	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("48897FAF-C855-49DD-B9A5-A8C0FFF91D0D"), ComSourceInterfaces(typeof(IOpticsDegradationEvents))]
-	public class CoOpticsDegradation2Class : IOpticsDegradation2, CoOpticsDegradation2, IOpticsDegradationEvents_Event, IOpticsDegradation
+	public partial class CoOpticsDegradation2Class : IOpticsDegradation2, CoOpticsDegradation2, IOpticsDegradationEvents_Event, IOpticsDegradation
 	{
 		/// <summary>
 		/// Every member is an extern InternalCall stub; the runtime routes it through the COM

@@ -7,7 +7,7 @@ namespace IomOpticsRCW
 	/// State and recovery of optical column state
 	/// </summary>
 	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("29BD85A2-75B5-4DB6-8824-E685BAA21033"), ComSourceInterfaces(typeof(IOpticsDegradationEvents))]
-	public class CoOpticsDegradationClass : IOpticsDegradation, CoOpticsDegradation, IOpticsDegradationEvents_Event
+	public partial class CoOpticsDegradationClass : IOpticsDegradation, CoOpticsDegradation, IOpticsDegradationEvents_Event
 	{
 		/// <summary>
 		/// Each call goes to the COM object identified by the Guid; no managed code runs here, so

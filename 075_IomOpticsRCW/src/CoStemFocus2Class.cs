@@ -8,7 +8,7 @@ namespace IomOpticsRCW
 	/// IStemFocus3 vtable order, so reordering or removing one would shift every later call.
 	/// </summary>
 	[ComImport, Guid("A8DC6E9C-F018-4F01-9F9C-1F6E8FF2E97B"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces(typeof(IStemFocus3Events))]
-	public class CoStemFocus2Class : IStemFocus3, CoStemFocus2, IStemFocus3Events_Event
+	public partial class CoStemFocus2Class : IStemFocus3, CoStemFocus2, IStemFocus3Events_Event
 	{
 		/// <summary>
 		/// Raw and metric focus each have their own getters and setters, and intensity and

@@ -8,7 +8,7 @@ namespace IomOpticsRCW
 	/// interface vtable, so declarations must not be reordered.
 	/// </summary>
 	[ComImport, Guid("6F3F1186-1D0A-4B92-A87A-D6CF9EDB42B5"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces(typeof(ITemFocus3Events))]
-	public class CoTemFocus2Class : ITemFocus3, CoTemFocus2, ITemFocus3Events_Event
+	public partial class CoTemFocus2Class : ITemFocus3, CoTemFocus2, ITemFocus3Events_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern double GetRawFocus();

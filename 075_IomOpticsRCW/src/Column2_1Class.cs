@@ -7,7 +7,7 @@ namespace IomOpticsRCW
 	/// Microscope electron beam column
 	/// </summary>
 	[ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("063ADB3F-BECF-4399-8564-4479DD1EC2FA"), ComSourceInterfaces(typeof(IColumn2Events))]
-	public class Column2_1Class : IColumn2_1, Column2_1, IColumn2Events_Event
+	public partial class Column2_1Class : IColumn2_1, Column2_1, IColumn2Events_Event
 	{
 		/// <summary>
 		/// Members are declared in IColumn2_1 vtable order and dispatched to the COM object for

@@ -7,7 +7,7 @@ namespace IomOpticsRCW
 	/// Microscope electron beam column
 	/// </summary>
 	[ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("0EE70D9D-B747-4EF2-BD84-5AD3F1E8DD95"), ComSourceInterfaces(typeof(IColumn2Events))]
-	public class Column2_2Class : IColumn2_2, Column2_2, IColumn2Events_Event
+	public partial class Column2_2Class : IColumn2_2, Column2_2, IColumn2Events_Event
 	{
 		/// <summary>
 		/// Same member set and order as Column2_1Class, bound to a different COM class Guid; keep

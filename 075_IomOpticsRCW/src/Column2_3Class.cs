@@ -7,7 +7,7 @@ namespace IomOpticsRCW
 	/// Microscope electron beam column
 	/// </summary>
 	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("53A201F5-D783-4FEE-A5FD-7DED18C69F99"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces(typeof(IColumn2Events))]
-	public class Column2_3Class : IColumn2_3, Column2_3, IColumn2Events_Event, IColumn2_2
+	public partial class Column2_3Class : IColumn2_3, Column2_3, IColumn2Events_Event, IColumn2_2
 	{
 		/// <summary>
 		/// The public members implement IColumn2_3, and the explicit block below serves calls made

@@ -7,7 +7,7 @@ namespace IomOpticsRCW
     /// Microscope electron beam column
     /// </summary>
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces(typeof(IColumn2Events)), ClassInterface(ClassInterfaceType.None), Guid("EEE23310-ECCB-4875-98C1-6C131A6F7AF1")]
-    public class Column2_4Class : IColumn2_4, Column2_4, IColumn2Events_Event, IColumn2_2, IColumn2_3
+    public partial class Column2_4Class : IColumn2_4, Column2_4, IColumn2Events_Event, IColumn2_2, IColumn2_3
     {
         /// <summary>
         /// The public members implement IColumn2_4. The two explicit blocks below cover callers

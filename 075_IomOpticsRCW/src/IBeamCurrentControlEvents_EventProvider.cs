@@ -8,6 +8,7 @@ namespace IomOpticsRCW
     using System.Runtime.InteropServices.ComTypes;
     using System.Collections;
 
+#if IOMOPTICS_STALE_SINK // an older sink and its delegates; IomOpticsRCW.2.cs and .3.cs hold the built ones
     /// <summary>
     /// Event delegate for BeamCurrentControl_AvailableChanged event.
     /// </summary>
@@ -18,6 +19,7 @@ namespace IomOpticsRCW
     /// </summary>
     [System.Security.SuppressUnmanagedCodeSecurity()]
     public delegate void IBeamCurrentControlEvents_SetBeamCurrentSettledEventHandler([System.Runtime.InteropServices.In] System.Double fValue);
+#endif
 
     /// <summary>
     /// Handler class for events from the IBeamCurrentControl object.
@@ -43,7 +45,6 @@ namespace IomOpticsRCW
         /// </summary>
         public void Dispose()
         {
-			Finalize();
 			System.GC.SuppressFinalize(this);
         }
 
@@ -242,6 +243,7 @@ namespace IomOpticsRCW
         #endregion
     }
 
+#if IOMOPTICS_STALE_SINK
     /// <summary>
     /// Helper class to implement the IConnectionPoint sink interface.
     ///
@@ -314,6 +316,7 @@ namespace IomOpticsRCW
 
         #endregion
     }
+#endif
 }
 
 #pragma warning restore 1591

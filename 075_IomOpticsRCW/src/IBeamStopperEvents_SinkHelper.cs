@@ -181,7 +181,6 @@ namespace IomOpticsRCW
 
 		public void Dispose()
 		{
-			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
     }

@@ -30,6 +30,7 @@ namespace IomOpticsRCW
         void BiprismRotationChanged([In] double Angle);
     }
     
+#if IOMOPTICS_REPEATED_DELEGATES // repeated in IBiprismEvents_EventProvider.cs, which is built
     /// <summary>
     /// Each delegate matches one callback's signature.
     /// </summary>
@@ -47,4 +48,5 @@ namespace IomOpticsRCW
     
     [ComVisible(false)]
     public delegate void IBiprismEvents_BiprismVoltageStateChangedEventHandler([In] enBiprismVoltageState State);
+#endif
 }

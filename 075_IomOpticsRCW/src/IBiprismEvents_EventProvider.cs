@@ -58,7 +58,6 @@ namespace IomOpticsRCW
         /// </summary>
         public void Dispose()
         {
-			Finalize();
 			System.GC.SuppressFinalize(this);
         }
 

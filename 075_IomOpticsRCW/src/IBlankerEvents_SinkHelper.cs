@@ -125,7 +125,6 @@ namespace IomOpticsRCW
 
 		public void Dispose()
 		{
-			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
     }

@@ -131,7 +131,6 @@ namespace IomOpticsRCW
 
 		public void Dispose()
 		{
-			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
     }

@@ -123,7 +123,6 @@ namespace IomOpticsRCW
 
 		public void Dispose()
 		{
-			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
     }

@@ -169,7 +169,6 @@ internal sealed partial class IExternalPrecessionEvents_EventProvider : IExterna
 	public void Dispose()
 	{
 		// Cleanup runs now, and the finalizer is suppressed so it does not repeat.
-		this.Finalize();
 		GC.SuppressFinalize(this);
 	}
 }

@@ -170,7 +170,6 @@ internal sealed partial class INormalizationEvents_EventProvider : INormalizatio
 	public void Dispose()
 	{
 		// Cleanup runs immediately, and the finalizer is suppressed afterwards.
-		this.Finalize();
 		GC.SuppressFinalize(this);
 	}
 }

@@ -383,7 +383,6 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 	/// </summary>
 	public void Dispose()
 	{
-		this.Finalize();
 		GC.SuppressFinalize(this);
 	}
 }

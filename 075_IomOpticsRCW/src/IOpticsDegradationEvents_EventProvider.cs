@@ -171,7 +171,6 @@ internal sealed partial class IOpticsDegradationEvents_EventProvider : IOpticsDe
 	public void Dispose()
 	{
 		// Cleanup runs now, and the finalizer is then suppressed.
-		this.Finalize();
 		GC.SuppressFinalize(this);
 	}
 }

@@ -38,7 +38,6 @@ namespace IomOpticsRCW
         /// </summary>
         public void Dispose()
         {
-			Finalize();
 			System.GC.SuppressFinalize(this);
         }
 

@@ -16,7 +16,7 @@ namespace IomOpticsRCW
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("IomOpticsRCW.IColumn2Events\0\0")]
-	public class Column2_5Class : IColumn2_5, Column2_5, IColumn2Events_Event, IColumn2_2, IColumn2_3, IColumn2_4
+	public partial class Column2_5Class : IColumn2_5, Column2_5, IColumn2Events_Event, IColumn2_2, IColumn2_3, IColumn2_4
 	{
 		/// <summary>
 		/// The public virtual members serve the newest interface, IColumn2_5. Here GetMode and
@@ -117,7 +117,7 @@ namespace IomOpticsRCW
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("IomOpticsRCW.IColumn2Events2\0\0")]
-	public class Column2_6Class : IColumn2_6, Column2_6, IColumn2Events2_Event, IColumn2_2, IColumn2_3, IColumn2_4, IColumn2_5
+	public partial class Column2_6Class : IColumn2_6, Column2_6, IColumn2Events2_Event, IColumn2_2, IColumn2_3, IColumn2_4, IColumn2_5
 	{
 		/// <summary>
 		/// The public members belong to IColumn2_6. IColumn2_5 is now implemented explicitly, even
@@ -228,7 +228,7 @@ namespace IomOpticsRCW
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("IomOpticsRCW.IColumn2Events2\0\0")]
-	public class Column2_7Class : IColumn2_7, Column2_7, IColumn2Events2_Event, IColumn2_2, IColumn2_3, IColumn2_4, IColumn2_5, IColumn2_6
+	public partial class Column2_7Class : IColumn2_7, Column2_7, IColumn2Events2_Event, IColumn2_2, IColumn2_3, IColumn2_4, IColumn2_5, IColumn2_6
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.IUnknown)]

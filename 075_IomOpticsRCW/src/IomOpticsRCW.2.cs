@@ -443,7 +443,6 @@ namespace IomOpticsRCW
         /// second time.
         /// </summary>
         public void Dispose(){
-            this.Finalize();
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -914,7 +913,6 @@ namespace IomOpticsRCW
         /// Calls Finalize directly, then keeps the GC from calling it again.
         /// </summary>
         public void Dispose(){
-            this.Finalize();
             global::System.GC.SuppressFinalize(this);
         }
     }

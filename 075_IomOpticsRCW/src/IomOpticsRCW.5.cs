@@ -86,7 +86,7 @@ namespace IomOpticsRCW {
     /// runtime requires to end the list of source interfaces.
     /// </summary>
     [ComImport, Guid("C1B7B2DF-714C-4813-87FA-CF7F7A868C79"), ComSourceInterfaces("IomOpticsRCW.IOpticsWobblerEvents\0\0"), ClassInterface(ClassInterfaceType.None)]
-    public class OpticsWobblerClass : IOpticsWobbler, OpticsWobbler, IOpticsWobblerEvents_Event {
+    public partial class OpticsWobblerClass : IOpticsWobbler, OpticsWobbler, IOpticsWobblerEvents_Event {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Start();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -142,7 +142,6 @@ namespace IomOpticsRCW
         {
             // Calls Finalize directly and then suppresses finalization, so the GC does not run it
             // a second time.
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -224,7 +223,6 @@ namespace IomOpticsRCW
 
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -356,7 +354,6 @@ namespace IomOpticsRCW
 
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -438,7 +435,6 @@ namespace IomOpticsRCW
 
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -185,7 +185,6 @@ namespace IomOpticsRCW
 
 		public void Dispose()
 		{
-			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
     }
