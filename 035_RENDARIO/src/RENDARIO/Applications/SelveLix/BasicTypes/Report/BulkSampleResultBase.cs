@@ -28,5 +28,25 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Report
         /// The bulk value percentage.
         /// </value>
         public abstract Dictionary<TKey, double> BulkValuePercent { get; protected set; }
+
+        /// <summary>
+        /// Each value as a fraction of their total, so the results sum to 1.
+        /// </summary>
+        public static Dictionary<TKey, double> ComputePercents(Dictionary<TKey, double> values)
+        {
+            double total = 0;
+            foreach (var value in values.Values)
+            {
+                total += value;
+            }
+
+            var result = new Dictionary<TKey, double>();
+            foreach (var kvp in values)
+            {
+                result[kvp.Key] = kvp.Value / total;
+            }
+
+            return result;
+        }
     }
 }
