@@ -3,7 +3,6 @@ using Emgu.CV;
 using Emgu.CV.Structure;
 using System.Collections.Generic;
 using Emgu.CV.CvEnum;
-using Welteren.Utils.Common.Extensions;
 using Rendario.Applications.SelveLix.Utils;
 //EXCLUDESFROMCODECOVERAGE
 
@@ -33,7 +32,7 @@ namespace ImageProcessing
                 var labelDict = CookieCuttingAndFillHoles(grayImg);
 
                 return ProcessingParticleCreator.CreateParticlesFromLabelDictionary(
-                    new ProcessingParticle(tileBseImage, binaryThresholdedImg, null, System.Drawing.Rectangle.Empty, 0, 0), 
+                    new ProcessingParticle(tileBseImage.Image, binaryThresholdedImg, null, System.Drawing.Rectangle.Empty, 0, 0), 
                     labelDict);
             }
         }

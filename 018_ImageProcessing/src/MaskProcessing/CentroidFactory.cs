@@ -5,7 +5,7 @@ namespace ImageProcessing.MaskProcessing
     using Emgu.CV.Structure;
     using Emgu.CV.Util;
     using Rendario.Applications.SelveLix.Report.Types;
-    using ImageProcessing.SampleSegmentation.GrainSegmentationSettings;
+    using static ImageProcessing.SampleSegmentation.GrainSegmentationSettings;
     using Welteren.Utils.Common.Geometry;
     using System;
     using System.Drawing;

@@ -925,15 +925,13 @@ namespace ImageProcessing.ParticleProcessing
             {
                 var fieldCopyRawPixels = fieldCopy.Data;
                 clusterLabels.RunForEachInParallelInReleaseModeButSequentiallyInDebugMode(
-                    body: clusterIndex =>
+                    action: clusterIndex =>
                     {
                         var threadLocalImage = threadLocalBaseImage.Value;
                         FindMineralGrainsFromConnectedLabels(
                             imagePixelResolution, clusterIndex, threadSafeGrainContainer, fieldCopyRawPixels, threadLocalImage);
                     },
-                    cancellationToken: default,
-                    initialDelayInMillisecondsIfProcessIsNotInForeground: 0,
-                    delayFactorMillisecondsPerLoop: 4);
+                    cancellationToken: default);
                 // Clones made for every thread are disposed. trackAllValues must stay true for
                 // Values to list them.
                 threadLocalBaseImage.Values.ForEach(im => im.Dispose());

@@ -22,5 +22,7 @@ namespace ImageProcessing.ParticleProcessing
             envelope = new Envelope(DominantPoint.RegionBounds.Left, DominantPoint.RegionBounds.Top, DominantPoint.RegionBounds.Right, DominantPoint.RegionBounds.Bottom);
             Region = DominantPoint.RegionBounds;
         }
+
+        public ref readonly Envelope Envelope => ref envelope;
     }
 }

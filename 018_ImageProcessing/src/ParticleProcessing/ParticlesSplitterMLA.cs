@@ -146,14 +146,14 @@ namespace ImageProcessing.ParticleProcessing
 
             return _particleFragmentFactory.Create(
                 tileId: tile.TileId,
-                id: fragmentId,
-                xPosition: boundingRect.Left,
-                yPosition: boundingRect.Top, 
+                fragmentId: fragmentId,
+                tileLeft: boundingRect.Left,
+                tileTop: boundingRect.Top, 
                 width: boundingRect.Width, 
                 height: boundingRect.Height,
-                boundaryMap: bounderyLookup,
-                mask: particleMask.Data,
-                bse: particleBSE.Data,
+                tileBoundaries: bounderyLookup,
+                maskData: particleMask.Data,
+                bseData: particleBSE.Data,
                 perimeter: perimeter,
                 pixelCount: pixelCount,
                 greensCount: greensCount

@@ -924,7 +924,7 @@ namespace ImageProcessing.ParticleProcessing
                 out var outputs);
 
             //Train KNearest Neighbours Classifier
-            var knn = new Accord.MachineLearning.KNearestNeighbors(k: numberOfNeighborParticlesToSplitMissingRegionsTo);
+            var knn = new KNearestNeighbors(k: numberOfNeighborParticlesToSplitMissingRegionsTo);
             knn.Learn(inputs, outputs);
 
             //Use the classifier to map the missting piece regions, to the existing particles

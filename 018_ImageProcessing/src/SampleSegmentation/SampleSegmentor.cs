@@ -10,7 +10,9 @@ using Rendario.Applications.SelveLix.Report.Types;
 using ImageProcessing.MaskProcessing;
 using ImageProcessing.ParticleCollection;
 using ImageProcessing.ParticleProcessing;
-using ImageProcessing.ParticleProcessing.GrainSegmentation.ParticleGrainSegmentationParallel;
+using ImageProcessing.ParticleProcessing.GrainSegmentation;
+using static ImageProcessing.ParticleProcessing.GrainSegmentation.ParticleGrainSegmentationParallel;
+using ITile = ClassifiedResult.Interface.DataSource.ITile;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -220,14 +222,14 @@ namespace ImageProcessing.SampleSegmentation
             public SingleImageTileProvider(string imageFile, Size imageSize, MicronsPerPixel pixelSizeInMicrons)
             {
                 this.onlyTile = new MapsTile(
-                    imageFile: imageFile,
-                    id: new ClassifiedResult.Id.TileId(1),
-                    left: 0,
-                    top: 0,
+                    filename: imageFile,
+                    tileId: new ClassifiedResult.Id.TileId(1),
+                    x: 0,
+                    y: 0,
                     width: imageSize.Width,
                     height: imageSize.Height,
-                    pixelSizeInMicrons: pixelSizeInMicrons.Value,
-                    hasEdge: new bool[] { false, false, false, false });
+                    micronsPerPixel: pixelSizeInMicrons.Value,
+                    boundaries: new bool[] { false, false, false, false });
 
                 this.Tiles = new List<MapsTile> { this.onlyTile };
                 this.TileWidth = imageSize.Width;
@@ -279,7 +281,7 @@ namespace ImageProcessing.SampleSegmentation
 
                     particleData.Add(new ParticleData(
                         System.Guid.NewGuid(),
-                        ParticleStatus.Unknown,
+                        ParticleStatus.None,
                         particle.Bounds().Size,
                         new List<BseFragmentData> { bseDataWithPorosity },
                         /*Empty classified pixels*/ new List<ClassifiedPixelData>()));

@@ -62,10 +62,35 @@ namespace Emgu.CV
         public static Point Pt(Cv.Point p) => new Point(p.X, p.Y);
     }
 
+    /// <summary>A pinned managed array, released once its owner and every Mat header over it are disposed.</summary>
+    internal sealed class Pin
+    {
+        private GCHandle handle;
+        private int users = 1;
+
+        public Pin(Array data) { handle = GCHandle.Alloc(data, GCHandleType.Pinned); }
+
+        public IntPtr Address => handle.AddrOfPinnedObject();
+
+        public Pin AddUser()
+        {
+            lock (this) users++;
+            return this;
+        }
+
+        public void Release()
+        {
+            lock (this)
+            {
+                if (--users == 0 && handle.IsAllocated) handle.Free();
+            }
+        }
+    }
+
     /// <summary>A managed array pinned and viewed by an OpenCvSharp Mat, as Emgu's Image and Matrix share their Data.</summary>
     public abstract class PinnedArray : IInputOutputArray, ICvArray, IDisposable
     {
-        private GCHandle handle;
+        internal Pin pin;
         private int rows, cols;
         private long step;
         private Cv.MatType type;
@@ -75,9 +100,9 @@ namespace Emgu.CV
 
         protected void Pin(Array data, int rows, int cols, Cv.MatType type, long step = 0)
         {
-            handle = GCHandle.Alloc(data, GCHandleType.Pinned);
+            pin = new Pin(data);
             this.rows = rows; this.cols = cols; this.type = type; this.step = step;
-            Whole = Cv.Mat.FromPixelData(rows, cols, type, handle.AddrOfPinnedObject(), step);
+            Whole = Cv.Mat.FromPixelData(rows, cols, type, pin.Address, step);
             View = Whole;
         }
 
@@ -103,7 +128,7 @@ namespace Emgu.CV
         {
             if (view == null || view.Data == viewData) return;
             var written = view;
-            if (written == Whole) Whole = Cv.Mat.FromPixelData(rows, cols, type, handle.AddrOfPinnedObject(), step);
+            if (written == Whole) Whole = Cv.Mat.FromPixelData(rows, cols, type, pin.Address, step);
             view = null;
             View = MakeView();
             if (written.Rows == View.Rows && written.Cols == View.Cols && written.Channels() == View.Channels())
@@ -116,18 +141,24 @@ namespace Emgu.CV
 
         protected abstract Cv.Mat MakeView();
 
-        public virtual void Dispose()
+        protected void Unpin()
         {
             if (view != null && view != Whole) view.Dispose();
             Whole?.Dispose();
             view = Whole = null;
-            if (handle.IsAllocated) handle.Free();
+            pin?.Release();
+            pin = null;
+        }
+
+        public virtual void Dispose()
+        {
+            Unpin();
             GC.SuppressFinalize(this);
         }
 
         ~PinnedArray()
         {
-            if (handle.IsAllocated) handle.Free();
+            pin?.Release();
         }
     }
 
@@ -141,7 +172,13 @@ namespace Emgu.CV
 
         public Mat(Size size, DepthType type, int channels) : this(size.Height, size.Width, type, channels) { }
 
-        internal Mat(Cv.Mat inner) { Inner = inner; }
+        private Pin pin;
+
+        internal Mat(Cv.Mat inner, Pin pin = null)
+        {
+            Inner = inner;
+            this.pin = pin?.AddUser();
+        }
 
         Cv.Mat ICvArray.CvMat => Inner;
 
@@ -169,7 +206,7 @@ namespace Emgu.CV
 
         public int Step => (int)Inner.Step();
 
-        public Image<TColor, TDepth> ToImage<TColor, TDepth>() where TColor : struct, IColor where TDepth : new()
+        public Image<TColor, TDepth> ToImage<TColor, TDepth>(bool tryShareData = false) where TColor : struct, IColor where TDepth : new()
         {
             var image = new Image<TColor, TDepth>(Inner.Cols, Inner.Rows);
             var target = image.CvMat;
@@ -254,6 +291,8 @@ namespace Emgu.CV
         {
             Inner?.Dispose();
             Inner = null;
+            pin?.Release();
+            pin = null;
         }
     }
 
@@ -276,13 +315,17 @@ namespace Emgu.CV
 
         public Size Size => new Size(Cols, Rows);
 
+        public int Width => Cols;
+
+        public int Height => Rows;
+
         public TDepth this[int row, int col]
         {
             get => Data[row, col];
             set => Data[row, col] = value;
         }
 
-        public Mat Mat => new Mat(new Cv.Mat(View, new Cv.Rect(0, 0, View.Cols, View.Rows)));
+        public Mat Mat => new Mat(new Cv.Mat(View, new Cv.Rect(0, 0, View.Cols, View.Rows)), pin);
     }
 
     public class CvException : Exception

@@ -15,16 +15,30 @@ namespace Emgu.CV
         private static readonly int Channels = default(TColor).Dimension;
         private static readonly Cv.MatType MatType = Arr.Type(Arr.DepthOf(typeof(TDepth)), Channels);
         private Rectangle roi = Rectangle.Empty;
-        private readonly int imageWidth;
+        private int imageWidth;
+        private TDepth[,,] data;
 
-        public TDepth[,,] Data { get; }
+        /// <summary>The pixels, [row, column, channel]; setting it makes the image view the new array, without ROI.</summary>
+        public TDepth[,,] Data
+        {
+            get => data;
+            set
+            {
+                Unpin();
+                data = value;
+                imageWidth = value.GetLength(1);
+                roi = Rectangle.Empty;
+                if (value.Length == 0) PinEmpty();
+                else Pin(data, value.GetLength(0), value.GetLength(1), MatType);
+            }
+        }
 
         /// <summary>As in Emgu, byte rows are padded to a multiple of 4 bytes, so Data may hold more columns than Width.</summary>
         public Image(int width, int height)
         {
             imageWidth = width;
             int columns = typeof(TDepth) == typeof(byte) && (width & 3) != 0 && (Channels & 3) != 0 ? (width & ~3) + 4 : width;
-            Data = new TDepth[height, columns, Channels];
+            data = new TDepth[height, columns, Channels];
             if (width > 0 && height > 0) Pin(Data, height, width, MatType, (long)columns * Channels * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TDepth)));
             else PinEmpty();
         }
@@ -39,8 +53,6 @@ namespace Emgu.CV
         public Image(TDepth[,,] data)
         {
             Data = data;
-            imageWidth = data.GetLength(1);
-            Pin(Data, data.GetLength(0), data.GetLength(1), MatType);
         }
 
         public Image(Bitmap bitmap) : this(bitmap.Width, bitmap.Height)
@@ -64,9 +76,7 @@ namespace Emgu.CV
             using (var src = Cv.Cv2.ImRead(fileName, Channels == 1 ? Cv.ImreadModes.Grayscale : Cv.ImreadModes.Color))
             {
                 if (src.Empty()) throw new ArgumentException("Unable to load image " + fileName);
-                imageWidth = src.Cols;
                 Data = new TDepth[src.Rows, src.Cols, Channels];
-                Pin(Data, src.Rows, src.Cols, MatType);
                 src.ConvertTo(Whole, MatType);
             }
         }
@@ -129,7 +139,7 @@ namespace Emgu.CV
         }
 
         /// <summary>A Mat header over this image's pixels (the ROI where one is set); disposing it leaves the image.</summary>
-        public Mat Mat => new Mat(new Cv.Mat(Whole, Arr.Rect(ROI)));
+        public Mat Mat => new Mat(new Cv.Mat(Whole, Arr.Rect(ROI)), pin);
 
         public Image<TColor, TDepth> Copy()
         {
@@ -250,6 +260,8 @@ namespace Emgu.CV
 
         public void SetValue(double value) => View.SetTo(Cv.Scalar.All(value));
 
+        public void SetValue(double value, Image<Gray, byte> mask) => View.SetTo(Cv.Scalar.All(value), mask.CvMat);
+
         public void SetZero() => View.SetTo(Cv.Scalar.All(0));
 
         public int[] CountNonzero()
@@ -302,6 +314,31 @@ namespace Emgu.CV
                 return bitmap;
             }
         }
+
+        public void AvgSdv(out TColor average, out MCvScalar sdv, Image<Gray, byte> mask = null)
+        {
+            Cv.Cv2.MeanStdDev(View, out Cv.Scalar mean, out Cv.Scalar std, mask?.CvMat);
+            average = new TColor { MCvScalar = new MCvScalar(mean.Val0, mean.Val1, mean.Val2, mean.Val3) };
+            sdv = new MCvScalar(std.Val0, std.Val1, std.Val2, std.Val3);
+        }
+
+        public static Image<TColor, TDepth> operator &(Image<TColor, TDepth> a, Image<TColor, TDepth> b) => a.And(b);
+
+        public static Image<TColor, TDepth> operator |(Image<TColor, TDepth> a, Image<TColor, TDepth> b) => a.Or(b);
+
+        public static Image<TColor, TDepth> operator +(Image<TColor, TDepth> a, Image<TColor, TDepth> b) => a.Add(b);
+
+        public static Image<TColor, TDepth> operator -(Image<TColor, TDepth> a, Image<TColor, TDepth> b) => a.Sub(b);
+
+        public static Image<TColor, TDepth> operator +(Image<TColor, TDepth> image, double value) =>
+            image.Apply((s, d) => Cv.Cv2.Add(s, Cv.Scalar.All(value), d));
+
+        public static Image<TColor, TDepth> operator -(Image<TColor, TDepth> image, double value) =>
+            image.Apply((s, d) => Cv.Cv2.Subtract(s, Cv.Scalar.All(value), d));
+
+        public static Image<TColor, TDepth> operator *(Image<TColor, TDepth> image, double scale) => image.Mul(scale);
+
+        public static Image<TColor, TDepth> operator ~(Image<TColor, TDepth> image) => image.Not();
 
         public bool Equals(Image<TColor, TDepth> other)
         {

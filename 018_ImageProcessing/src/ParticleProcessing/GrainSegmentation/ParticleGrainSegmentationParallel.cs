@@ -8,7 +8,6 @@ using ClassifiedResult.Interface.Particles;
 using Rendario.Applications.SelveLix.Report.Types;
 using Rendario.Applications.SelveLix.Utils;
 using ImageProcessing.SampleSegmentation;
-using ImageProcessing.SampleStitching;
 using Welteren.Utils.Common.Collections;
 using Welteren.Utils.Common.Disposable;
 using Welteren.Utils.Common.System;

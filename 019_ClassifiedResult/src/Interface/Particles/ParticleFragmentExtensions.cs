@@ -75,6 +75,16 @@ namespace ClassifiedResult.Interface.Particles
         }
 
         /// <summary>
+        /// Translate points that are relative to the particle origin to
+        /// instead be relative to the tile origin.
+        /// </summary>
+        public static IEnumerable<Point> TransformParticleCoordinatesToTileCoordinates<T>(this IParticleFragment<T> particleFragment, IEnumerable<Point> particleCoordinates)
+            where T : struct
+        {
+            return particleCoordinates.Select(p => particleFragment.TransformParticleCoordinatesToTileCoordinates(p)).ToList();
+        }
+
+        /// <summary>
         /// Translate a point that is relative to the tile origin to
         /// instead be relative to the particle origin.        
         /// </summary>
@@ -84,6 +94,16 @@ namespace ClassifiedResult.Interface.Particles
             where T : struct
         {
             return new Point(tileCoordinate.X - particleFragment.Left, tileCoordinate.Y - particleFragment.Top);
+        }
+
+        /// <summary>
+        /// Translate points that are relative to the tile origin to
+        /// instead be relative to the particle origin.
+        /// </summary>
+        public static IEnumerable<Point> TransformTileCoordinatesToParticleCoordinates<T>(this IEnumerable<Point> tileCoordinates, IParticleFragment<T> particleFragment)
+            where T : struct
+        {
+            return tileCoordinates.Select(p => particleFragment.TransformTileCoordinatesToParticleCoordinates(p)).ToList();
         }
 
         public static bool[] TileBoundariesAsArray<T>(this IParticleFragment<T> particleFragment)
