@@ -72,3 +72,30 @@ namespace Rendario.SharedObjects
         public override string ToString() => $"X={X} Y={Y} Z={Z} A={A} B={B}";
     }
 }
+
+namespace Rendario.Common.Types
+{
+    public enum Unit
+    {
+        Meter,
+        Radian,
+        Pixel
+    }
+}
+
+namespace Rendario.Applications.Common.Types
+{
+    public enum ImageFileFormat
+    {
+        Dm4,
+        Eer,
+        Hdf5,
+        MRC,
+        TIFF,
+        TIFF_LZW,
+        TIFF_EER,
+        Tiff3D,
+        TiffIndividual,
+        TiffStacked
+    }
+}

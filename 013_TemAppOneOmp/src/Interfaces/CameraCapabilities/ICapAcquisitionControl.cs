@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Rendario.Applications.Common.Omp.Interface.HelperClasses;
+using Rendario.Applications.Common.Omp.Interface.Interface;
+using Rendario.Applications.Common.Omp.Interface.SampleLoading;
+using Rendario.Applications.Common.Omp.Interface.Types;
+using Rendario.Applications.Common.Omp.Interface.VibrationManagement;
+using Rendario.Applications.Common.Types;
+using Rendario.Imaging;
+using Rendario.SharedObjects;
+using Rendario.Applications.Common.Omp.Interface;
+using TemApp.OneOmp.Interfaces;
+
+namespace TemApp.OneOmp.Interfaces.CameraCapabilities
+{
+    public interface ICapAcquisitionControl
+    {
+        ICapAcquisitionControlEvents Events { get; }
+        ServerTaskState State { get; }
+        void Start();
+        void Stop();
+        void Abort();
+        void Wait();
+        Task<Result<string[]>> WaitForOffloadingFinishedAsync(string jobName);
+    }
+}

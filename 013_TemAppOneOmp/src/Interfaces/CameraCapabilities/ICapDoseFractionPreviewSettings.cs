@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Rendario.Applications.Common.Omp.Interface.HelperClasses;
+using Rendario.Applications.Common.Omp.Interface.Interface;
+using Rendario.Applications.Common.Omp.Interface.SampleLoading;
+using Rendario.Applications.Common.Omp.Interface.Types;
+using Rendario.Applications.Common.Omp.Interface.VibrationManagement;
+using Rendario.Applications.Common.Types;
+using Rendario.Imaging;
+using Rendario.SharedObjects;
+using Rendario.Applications.Common.Omp.Interface;
+using TemApp.OneOmp.Interfaces;
+
+namespace TemApp.OneOmp.Interfaces.CameraCapabilities
+{
+    public interface ICapDoseFractionPreviewSettings
+    {
+        IResolution PixelBinning { get; set; }
+        Rectangle ReadoutArea { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum AcDeflectorRegulator
+    {
+        XAstigmatism,
+        XSecondStageBeamShift,
+        XShift,
+        XTilt,
+        YAstigmatism,
+        YSecondStageBeamShift,
+        YShift,
+        YTilt
+    }
+}

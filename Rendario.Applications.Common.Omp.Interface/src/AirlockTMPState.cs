@@ -1,0 +1,11 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum AirlockTMPState
+    {
+        Duplicate,
+        Invalid,
+        NotAvailable,
+        Unknown,
+        Valid
+    }
+}

@@ -1,0 +1,10 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum ApertureMechanismType
+    {
+        Condenser,
+        Objective,
+        Selection,
+        Unknown
+    }
+}

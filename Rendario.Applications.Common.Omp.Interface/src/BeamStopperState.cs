@@ -1,0 +1,11 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum BeamStopperState
+    {
+        In,
+        Out,
+        Moving,
+        AbortMove,
+        AbortMovePending
+    }
+}

@@ -1,0 +1,10 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum BinningMode
+    {
+        HorizontalOnly,
+        NonSymmetrical,
+        Symmetrical,
+        VerticalOnly
+    }
+}

@@ -1,0 +1,12 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum BufferCycleState
+    {
+        Blocked,
+        BufferCycleDoingCycle,
+        NotAvailable,
+        NotUpdated,
+        Running,
+        Standby
+    }
+}

@@ -1,0 +1,11 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum CondenserMode
+    {
+        CondenserOff,
+        CondenserOn,
+        Convergent,
+        Parallel,
+        TwoLens
+    }
+}

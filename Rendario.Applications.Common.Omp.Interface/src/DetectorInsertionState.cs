@@ -1,0 +1,13 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum DetectorInsertionState
+    {
+        In,
+        Inserted,
+        Intermediate,
+        Moving,
+        NotOperational,
+        Retracted,
+        Unknown
+    }
+}

@@ -1,0 +1,12 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum DoseFractionationOutputFormat
+    {
+        Corrected,
+        Disabled,
+        Movie,
+        MovieAndIntegratedRaw,
+        Original,
+        Packed
+    }
+}

@@ -1,0 +1,10 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum FluCamModelType
+    {
+        AsScreenModule,
+        FluCam,
+        FluCamPPU,
+        NoseMounted_Stem
+    }
+}

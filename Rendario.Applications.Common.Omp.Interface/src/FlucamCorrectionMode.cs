@@ -1,0 +1,10 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum FlucamCorrectionMode
+    {
+        BadPixel,
+        Full,
+        NonUniformity,
+        None
+    }
+}

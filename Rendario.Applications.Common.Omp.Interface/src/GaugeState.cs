@@ -1,0 +1,11 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum GaugeState
+    {
+        NotInstalled,
+        Off,
+        On,
+        Starting,
+        Unknown
+    }
+}

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Rendario.Applications.Common.Types;
+using Rendario.Imaging;
+
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    /// <summary>
+    /// Stage velocities per axis: X, Y, Z in m/s, A and B in rad/s.
+    /// </summary>
+    public class StageVelocity
+    {
+        public StageVelocity(double x, double y, double z, double a, double b)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+            A = a;
+            B = b;
+        }
+
+        public double X { get; }
+        public double Y { get; }
+        public double Z { get; }
+        public double A { get; }
+        public double B { get; }
+    }
+
+    /// <summary>
+    /// The smallest and largest full-scan field of view, in metres.
+    /// </summary>
+    public class FieldOfViewRange
+    {
+        public FieldOfViewRange(SizeF minimum, SizeF maximum, bool isMinimumFixed)
+        {
+            Minimum = minimum;
+            Maximum = maximum;
+            IsMinimumFixed = isMinimumFixed;
+        }
+
+        public FieldOfViewRange(Vector minimum, Vector maximum, bool isMinimumFixed)
+            : this(new SizeF((float)minimum.X, (float)minimum.Y), new SizeF((float)maximum.X, (float)maximum.Y), isMinimumFixed)
+        {
+        }
+
+        public SizeF Minimum { get; }
+        public SizeF Maximum { get; }
+        public bool IsMinimumFixed { get; }
+    }
+
+    /// <summary>
+    /// Gun lens setting: coarse and fine index.
+    /// </summary>
+    public class GunLens
+    {
+        public int Coarse { get; set; }
+        public int Fine { get; set; }
+    }
+
+    public class ColumnMode
+    {
+    }
+
+    public class Range
+    {
+        public Range(int minimum, int maximum)
+        {
+            Minimum = minimum;
+            Maximum = maximum;
+        }
+
+        public int Minimum { get; }
+        public int Maximum { get; }
+    }
+
+    public class VectorCollection : List<Vector>
+    {
+    }
+
+    public class ApertureMechanismStateChangedEventArgs : EventArgs
+    {
+        public ApertureMechanismStateChangedEventArgs(ApertureMechanismState state)
+        {
+            State = state;
+        }
+
+        public ApertureMechanismState State { get; }
+    }
+
+    public class AutoLoaderStatusDetail
+    {
+    }
+
+    public delegate void AirlockTMPStateEventHandler(AirlockTMPState state);
+
+    public delegate void BufferCycleStateChangedEventHandler(BufferCycleState state);
+
+    public delegate void FieldEmissionSourceStateEventHandler(FieldEmissionSourceState state);
+
+    public delegate void StateChangedEventHandler(object sender, EventArgs e);
+
+    public delegate void ValveStateEventHandler(int valve, ValveState state);
+
+    /// <summary>
+    /// An acquired image with the metadata of its acquisition.
+    /// </summary>
+    public class RawImageResult : IRawImageResult
+    {
+        public RawImageResult(RawImage image, object previewImages, object metadata, object metadataConverterHelper, object extraMetadata = null)
+        {
+            Image = image;
+            PreviewImages = previewImages;
+            Metadata = metadata;
+            MetadataConverterHelper = metadataConverterHelper;
+            ExtraMetadata = extraMetadata;
+        }
+
+        public RawImage Image { get; }
+        public object PreviewImages { get; }
+        public object Metadata { get; }
+        public object MetadataConverterHelper { get; }
+        public object ExtraMetadata { get; }
+    }
+}
+
+namespace Rendario.Applications.Common.Omp.Interface.Types
+{
+    public class MonochromatorFocus
+    {
+        public MonochromatorFocus(double aligned, double user)
+        {
+            Aligned = aligned;
+            User = user;
+        }
+
+        public double Aligned { get; }
+        public double User { get; }
+    }
+
+    public class MonochromatorShiftOffset
+    {
+        public MonochromatorShiftOffset(double aligned, double user)
+        {
+            Aligned = aligned;
+            User = user;
+        }
+
+        public double Aligned { get; }
+        public double User { get; }
+    }
+}
+
+namespace Rendario.Applications.Common.Omp.Interface.SampleLoading
+{
+    public class SampleLoaderEventArgs<TSender, TValue> : EventArgs
+    {
+        public SampleLoaderEventArgs(TSender sender, TValue value, params string[] reasons)
+        {
+            Sender = sender;
+            Value = value;
+            Reasons = reasons;
+        }
+
+        public TSender Sender { get; }
+        public TValue Value { get; }
+        public string[] Reasons { get; }
+    }
+}

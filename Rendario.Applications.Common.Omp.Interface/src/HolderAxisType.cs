@@ -1,0 +1,10 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum HolderAxisType
+    {
+        NoAxis,
+        XStageAxis,
+        YStageAxis,
+        ZStageAxis
+    }
+}

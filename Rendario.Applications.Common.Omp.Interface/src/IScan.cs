@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Rendario.Applications.Common.Omp.Interface.HelperClasses;
+using Rendario.Applications.Common.Omp.Interface.Interface;
+using Rendario.Applications.Common.Omp.Interface.SampleLoading;
+using Rendario.Applications.Common.Omp.Interface.Types;
+using Rendario.Applications.Common.Omp.Interface.VibrationManagement;
+using Rendario.Applications.Common.Types;
+using Rendario.Imaging;
+using Rendario.SharedObjects;
+using Rendario.Common.gen;
+using TemApp.Core.Utilities.Interfaces;
+using Rendario.Types;
+using System.Threading.Tasks;
+using TemApp.Core.Utilities.Tasks;
+
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public partial interface IScan
+    {
+        Boolean IsAvailable { get; }
+        Double GetFrameTime(Double dwellTime, Size size);
+        void SetBeamIdlePosition(Single x, Single y);
+        SizeF GetBeamIdlePosition();
+        IScanTask CreateTask();
+        Boolean IsAlternatingScanSupported { get; }
+        IScanParameters CreateScanParameters();
+        ITransformationMatrix2D GetScanRange();
+        RangeData<Double> GetDwellTimeRange();
+        IResolution[] GetSupportedScanningResolutions();
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Rendario.Applications.Common.Omp.Interface.HelperClasses;
+using Rendario.Applications.Common.Omp.Interface.Interface;
+using Rendario.Applications.Common.Omp.Interface.SampleLoading;
+using Rendario.Applications.Common.Omp.Interface.Types;
+using Rendario.Applications.Common.Omp.Interface.VibrationManagement;
+using Rendario.Applications.Common.Types;
+using Rendario.Imaging;
+using Rendario.SharedObjects;
+using Rendario.Common.gen;
+using TemApp.Core.Utilities.Interfaces;
+using Rendario.Types;
+using System.Threading.Tasks;
+using TemApp.Core.Utilities.Tasks;
+
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public interface ISuperXSegment
+    {
+        double DeadTimeFraction { get; }
+        double Temperature { get; }
+        int InputCountRate { get; }
+        int OutputCountRate { get; }
+        int SegmentId { get; }
+        string Name { get; }
+        bool IsAvailable { get; }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Rendario.Applications.Common.Omp.Interface.HelperClasses;
+using Rendario.Applications.Common.Omp.Interface.Interface;
+using Rendario.Applications.Common.Omp.Interface.SampleLoading;
+using Rendario.Applications.Common.Omp.Interface.Types;
+using Rendario.Applications.Common.Omp.Interface.VibrationManagement;
+using Rendario.Applications.Common.Types;
+using Rendario.Imaging;
+using Rendario.SharedObjects;
+using Rendario.Common.gen;
+using TemApp.Core.Utilities.Interfaces;
+using Rendario.Types;
+using System.Threading.Tasks;
+using TemApp.Core.Utilities.Tasks;
+
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public interface IVacuum
+    {
+        event BufferCycleStateChangedEventHandler BufferCycleStateChanged;
+        event StateChangedEventHandler StateChanged;
+        event ValveStateEventHandler ValveStateChanged;
+        event AirlockTMPStateEventHandler AirlockTMPStateChanged;
+        VacuumStatus State { get; }
+        IColumnBufferCycle ColumnBufferCycle { get; }
+        bool IsColumnBufferCycleSupported { get; }
+        IAutoLoaderBufferCycle AutoLoaderBufferCycle { get; }
+        ValveState ColumnValvesState { get; }
+        IList<IGauge> Gauges { get; }
+        AirlockTMPState AirlockTMPState { get; }
+        bool IsAirlockTMPAvailable { get; }
+        IDewar ColdTrap { get; }
+        double AirlockPumpTime { get; set; }
+        void OpenColumnValves();
+        void CloseColumnValves();
+        void StartAirlockTMP();
+        void StopAirlockTMP();
+        void On();
+        double GetColumnChamberPressureIfStable();
+    }
+}

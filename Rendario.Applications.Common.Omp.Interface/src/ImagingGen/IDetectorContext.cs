@@ -1,0 +1,10 @@
+using Rendario.Imaging.gen.Pipeline;
+using Rendario.Imaging.gen.Scanning;
+
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public partial interface IDetectorContext
+    {
+        IPipelineSource Output { get; }
+    }
+}

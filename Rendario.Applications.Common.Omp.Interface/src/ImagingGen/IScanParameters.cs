@@ -1,0 +1,11 @@
+using Rendario.Imaging.gen.Pipeline;
+using Rendario.Imaging.gen.Scanning;
+
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public partial interface IScanParameters
+    {
+        void SetScanPattern(IPattern pattern);
+        void SetEndPosition(ScanPosition endPosition);
+    }
+}

@@ -1,0 +1,12 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum InstrumentMode
+    {
+        Imaging,
+        NanoProbe,
+        STEM,
+        Stem,
+        TEM,
+        Tem
+    }
+}

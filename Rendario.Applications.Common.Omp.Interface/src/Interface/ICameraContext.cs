@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Rendario.Applications.Common.Omp.Interface.HelperClasses;
+using Rendario.Applications.Common.Omp.Interface.Interface;
+using Rendario.Applications.Common.Omp.Interface.SampleLoading;
+using Rendario.Applications.Common.Omp.Interface.Types;
+using Rendario.Applications.Common.Omp.Interface.VibrationManagement;
+using Rendario.Applications.Common.Types;
+using Rendario.Imaging;
+using Rendario.SharedObjects;
+using Rendario.Common.gen;
+using TemApp.Core.Utilities.Interfaces;
+using Rendario.Types;
+using System.Threading.Tasks;
+using TemApp.Core.Utilities.Tasks;
+
+namespace Rendario.Applications.Common.Omp.Interface.Interface
+{
+    public partial interface ICameraContext
+    {
+        object IOMSource { get; }
+        CameraAcquisitionMode AcquisitionMode { get; set; }
+        CorrectionMode CorrectionMode { get; set; }
+        IResolution[] SupportedBinnings { get; }
+        BinningMode[] SupportedBinningModes { get; }
+        IResolution PixelBinning { get; set; }
+        Rectangle MaximumReadOutArea { get; }
+        Rectangle ReadoutArea { get; set; }
+        CameraReadoutArea FixedReadoutArea { get; set; }
+        Rendario.Applications.Common.Types.RangeData<double> ExposureTimeRange { get; }
+        double ExposureTime { get; set; }
+        bool Revise();
+    }
+}

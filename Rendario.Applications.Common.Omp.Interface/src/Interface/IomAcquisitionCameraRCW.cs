@@ -1,0 +1,33 @@
+namespace Rendario.Applications.Common.Omp.Interface.Interface
+{
+    public enum IomAcquisitionCameraRCW
+    {
+        CameraAcquisitionMode,
+        GardatraDoseFractionsDataFormat,
+        GardatraDoseFractionsStorageParameters,
+        ICameraAcquisitionAndPreviewTask,
+        ICameraContext,
+        ICameraContext2,
+        ICameraDetector2,
+        ICameraDetector2Events_Event,
+        ICameraExposureSettings,
+        ICameraExposureTypeSettings,
+        ICameraPreviewContext,
+        ICeta,
+        ICmosProtector,
+        IEerFractionation,
+        IEquidistantFractionation,
+        IFalconEC,
+        IFalconECContext,
+        IFlucam,
+        IFractionationType,
+        IGardatraDirectDetectionCamera,
+        IGardatraDirectDetectionCamera3,
+        IGardatraDoseFractionsStorageParameters,
+        IReferenceImageSettings,
+        IVaridistantFractionation,
+        ImageFileFormat,
+        ReferenceImageSettings,
+        enCmosProtectorState
+    }
+}

@@ -1,0 +1,13 @@
+namespace Rendario.Applications.Common.Omp.Interface.Interface
+{
+    public enum ServerTaskState
+    {
+        Cancelled,
+        Finished,
+        Idle,
+        Inactive,
+        Processing,
+        UnrecoverableErrorOccured,
+        Waiting
+    }
+}

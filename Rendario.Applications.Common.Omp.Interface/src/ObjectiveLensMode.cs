@@ -1,0 +1,13 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    [System.Flags]
+    public enum ObjectiveLensMode
+    {
+        LowMagnification,
+        Mixed,
+        Normal,
+        Off,
+        STEM,
+        TEM
+    }
+}

@@ -1,0 +1,10 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum OffloadAction
+    {
+        CopyAndSetDeltaRow,
+        Delete,
+        Move,
+        MoveAndSetDeltaRow
+    }
+}

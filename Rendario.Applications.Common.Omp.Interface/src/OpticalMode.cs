@@ -1,0 +1,11 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum OpticalMode
+    {
+        Image,
+        StemImaging,
+        StemMagnified,
+        TemDiffraction,
+        TemMagnification
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Rendario.Applications.Common.Omp.Interface.HelperClasses;
+using Rendario.Applications.Common.Omp.Interface.Interface;
+using Rendario.Applications.Common.Omp.Interface.SampleLoading;
+using Rendario.Applications.Common.Omp.Interface.Types;
+using Rendario.Applications.Common.Omp.Interface.VibrationManagement;
+using Rendario.Applications.Common.Types;
+using Rendario.Imaging;
+using Rendario.SharedObjects;
+using Rendario.Common.gen;
+using TemApp.Core.Utilities.Interfaces;
+using Rendario.Types;
+using System.Threading.Tasks;
+using TemApp.Core.Utilities.Tasks;
+
+namespace Rendario.Applications.Common.Omp.Interface.SampleLoading
+{
+    public interface ISampleLoader
+    {
+        event System.Action<SampleLoaderEventArgs<ISampleLoader, SampleLoaderState>> StateChanged;
+        event System.Action<ISlot> TransferStarted;
+        event System.Action<SampleLoaderEventArgs<ISlot, Result>> TransferCompleted;
+        bool IsAvailable { get; }
+        bool IsFullyAutomatedLoader { get; }
+        bool SupportsInitialization { get; }
+        SampleLoaderState State { get; }
+        string[] NotReadyReasons { get; }
+        ICassette[] Cassettes { get; }
+        IStageSlot StageSlot { get; }
+        ICassetteSlot CassetteSlotBeingLoaded { get; }
+    }
+}

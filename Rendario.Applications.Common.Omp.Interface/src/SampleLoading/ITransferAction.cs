@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Rendario.Applications.Common.Omp.Interface.HelperClasses;
+using Rendario.Applications.Common.Omp.Interface.Interface;
+using Rendario.Applications.Common.Omp.Interface.SampleLoading;
+using Rendario.Applications.Common.Omp.Interface.Types;
+using Rendario.Applications.Common.Omp.Interface.VibrationManagement;
+using Rendario.Applications.Common.Types;
+using Rendario.Imaging;
+using Rendario.SharedObjects;
+using Rendario.Common.gen;
+using TemApp.Core.Utilities.Interfaces;
+using Rendario.Types;
+using System.Threading.Tasks;
+using TemApp.Core.Utilities.Tasks;
+
+namespace Rendario.Applications.Common.Omp.Interface.SampleLoading
+{
+    public interface ITransferAction
+    {
+        ITransferActionEvents Events { get; }
+        Result CanTransfer { get; }
+        bool IsTransferring { get; }
+        bool SupportsAbort { get; }
+        string TransferProgressDescription { get; }
+        Result Start(TimeSpan? timeout);
+        Result Wait(TimeSpan? timeout);
+        Result Abort();
+    }
+}

@@ -1,0 +1,29 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum StageAxisMask
+    {
+        A,
+        AAndBStageAxes,
+        AStageAxis,
+        B,
+        BStageAxis,
+        X,
+        XAndYAndAStageAxes,
+        XAndYAndBStageAxes,
+        XAndYAndZAndAAndBStageAxes,
+        XAndYAndZAndAStageAxes,
+        XAndYAndZStageAxes,
+        XAndYStageAxes,
+        XAndZAndAStageAxes,
+        XAndZAndBStageAxes,
+        XAndZStageAxes,
+        XStageAxis,
+        Y,
+        YAndZAndAStageAxes,
+        YAndZAndBStageAxes,
+        YAndZStageAxes,
+        YStageAxis,
+        Z,
+        ZStageAxis
+    }
+}

@@ -1,0 +1,13 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum StageState
+    {
+        Aborting,
+        Disabled,
+        Error,
+        MovingStage,
+        Ready,
+        StageReady,
+        WaitingForDeviceReady
+    }
+}

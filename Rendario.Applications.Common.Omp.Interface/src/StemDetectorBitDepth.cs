@@ -1,0 +1,10 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum StemDetectorBitDepth
+    {
+        Bpp16,
+        Bpp8,
+        Eight,
+        Sixteen
+    }
+}

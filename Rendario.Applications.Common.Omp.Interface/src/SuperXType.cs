@@ -1,0 +1,8 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public enum SuperXType
+    {
+        Default,
+        G2
+    }
+}

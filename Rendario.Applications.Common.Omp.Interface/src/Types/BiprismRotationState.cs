@@ -1,0 +1,10 @@
+namespace Rendario.Applications.Common.Omp.Interface.Types
+{
+    public enum BiprismRotationState
+    {
+        NotAligned,
+        Rotated,
+        WithoutAlignment,
+        notAllowed
+    }
+}

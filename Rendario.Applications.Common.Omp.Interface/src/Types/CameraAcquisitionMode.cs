@@ -1,0 +1,8 @@
+namespace Rendario.Applications.Common.Omp.Interface.Types
+{
+    public enum CameraAcquisitionMode
+    {
+        SingleAcquisition,
+        ContinuousAcquisition
+    }
+}

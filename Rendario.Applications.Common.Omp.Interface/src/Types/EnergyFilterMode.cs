@@ -1,0 +1,9 @@
+namespace Rendario.Applications.Common.Omp.Interface.Types
+{
+    public enum EnergyFilterMode
+    {
+        Filter,
+        PrismMode,
+        ZhanWithGif
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Rendario.Applications.Common.Omp.Interface.HelperClasses;
+using Rendario.Applications.Common.Omp.Interface.Interface;
+using Rendario.Applications.Common.Omp.Interface.SampleLoading;
+using Rendario.Applications.Common.Omp.Interface.Types;
+using Rendario.Applications.Common.Omp.Interface.VibrationManagement;
+using Rendario.Applications.Common.Types;
+using Rendario.Imaging;
+using Rendario.SharedObjects;
+using Rendario.Common.gen;
+using TemApp.Core.Utilities.Interfaces;
+using Rendario.Types;
+using System.Threading.Tasks;
+using TemApp.Core.Utilities.Tasks;
+
+namespace Rendario.Applications.Common.Omp.Interface.Types
+{
+    public interface IBiprism
+    {
+        void Enable(bool value);
+        event EventHandler<BiprismState> BiprismStateChanged;
+        event EventHandler<BiprismRotationState> BiprismRotationStateChanged;
+        event EventHandler<BiprismVoltageState> BiprismVoltageStateChanged;
+        bool IsMotorizedRotationAvailable { get; }
+        void Recover();
+        BiprismState State { get; }
+        BiprismRotationState RotationState { get; }
+        double Angle { get; set; }
+        RangeData<double> AngleRange { get; }
+        BiprismVoltageState VoltageState { get; }
+        double Voltage { get; set; }
+        RangeData<double> VoltageRange { get; }
+        void CancelRotation();
+    }
+}

@@ -1,0 +1,9 @@
+namespace Rendario.Applications.Common.Omp.Interface.VibrationManagement
+{
+    public enum VibrationState
+    {
+        NotVibrating,
+        Unavailable,
+        Vibrating
+    }
+}

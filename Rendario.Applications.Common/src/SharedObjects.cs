@@ -1,0 +1,92 @@
+using System.Drawing;
+
+namespace Rendario.SharedObjects
+{
+    public enum CameraLocation
+    {
+        BU,
+        DIRECT_DETECTOR,
+        EXTERNAL_PORT,
+        GIF,
+        INTERNAL,
+        TU
+    }
+
+    public enum ColumnOperatingMode
+    {
+        Tem,
+        Stem,
+        ImagingMode,
+        DiffractionMode
+    }
+
+    /// <summary>
+    /// Optics settings recorded with an image or requested for a column mode.
+    /// </summary>
+    public class Optics
+    {
+        public ColumnOperatingMode ColumnOperatingMode { get; set; }
+    }
+
+    public class Camera
+    {
+        public string Name { get; set; }
+
+        public Point Binning { get; set; } = new Point(1, 1);
+    }
+
+    public class ScanSettings
+    {
+        public Size Resolution { get; set; }
+    }
+
+    /// <summary>
+    /// Acquisition settings: the camera used, or the scan settings of a STEM acquisition.
+    /// </summary>
+    public class Acquisition
+    {
+        public Camera Camera { get; set; } = new Camera();
+
+        public ScanSettings ScanSettings { get; set; } = new ScanSettings();
+    }
+
+    public class Stage
+    {
+        public StagePosition Position { get; set; }
+    }
+
+    /// <summary>
+    /// Microscope state recorded with an image.
+    /// </summary>
+    public class MicroscopeData
+    {
+        public Stage Stage { get; set; } = new Stage();
+
+        public Optics Optics { get; set; } = new Optics();
+
+        public Acquisition Acquisition { get; set; } = new Acquisition();
+    }
+
+    /// <summary>
+    /// Physical size of one image pixel.
+    /// </summary>
+    public struct SpatialScale
+    {
+        public SpatialScale(double pixelSizeX, double pixelSizeY)
+        {
+            PixelSize = new PixelSize { X = pixelSizeX, Y = pixelSizeY };
+        }
+
+        public PixelSize PixelSize { get; }
+    }
+
+    /// <summary>
+    /// Pixel width and height in metres; unset when not known.
+    /// </summary>
+    public struct PixelSize
+    {
+        public double? X { get; set; }
+
+        public double? Y { get; set; }
+    }
+}
