@@ -422,7 +422,6 @@ namespace IOM {
         /// SuppressFinalize stops the finalizer from running again after the explicit call.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -583,7 +582,6 @@ namespace IOM {
         /// SuppressFinalize stops the finalizer from running again after the explicit call.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -740,7 +738,6 @@ namespace IOM {
         /// SuppressFinalize stops the finalizer from running again after the explicit call.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -91,7 +91,6 @@ namespace IOM {
         }
 
         public void Dispose() {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }

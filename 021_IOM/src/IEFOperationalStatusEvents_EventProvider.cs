@@ -95,7 +95,6 @@ namespace IOM {
         }
 
         public void Dispose() {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }

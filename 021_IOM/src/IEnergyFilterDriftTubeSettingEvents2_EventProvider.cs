@@ -117,7 +117,6 @@ namespace IOM
         }
         public void Dispose()
         {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -630,7 +630,6 @@ namespace IOM
     public void Dispose() {
       // Runs the finalization teardown directly, then suppresses the finalizer so that teardown
       // does not run a second time on the same object.
-      Finalize();
       GC.SuppressFinalize(this);
     }
     #endregion

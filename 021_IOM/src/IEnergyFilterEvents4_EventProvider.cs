@@ -1040,7 +1040,6 @@ namespace IOM {
         /// finalizer for this object later.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }

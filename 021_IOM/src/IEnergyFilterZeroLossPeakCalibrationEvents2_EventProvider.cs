@@ -114,7 +114,6 @@ namespace IOM
         }
         public void Dispose()
         {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -201,7 +201,6 @@ namespace IOM {
         }
 
         public void Dispose() {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }

@@ -89,7 +89,6 @@ namespace IOM {
         }
 
         public void Dispose() {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }

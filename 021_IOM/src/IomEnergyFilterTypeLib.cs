@@ -13,7 +13,7 @@ namespace IOM
 	/// default.
 	/// </summary>
 	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("419D56FD-74B6-42F8-9E0C-431C166F7C02"), ComSourceInterfaces("IOM.IEnergyFilterEvents4\0IOM.IEnergyFilterEvents2\0IOM.IEnergyFilterEvents3\0\0")]
-	public class EnergyFilter3Class : IEnergyFilter3, EnergyFilter3, IEnergyFilterEvents4_Event, IEnergyFilter2, IEnergyFilter4, IEnergyFilterEvents2_Event, IEnergyFilterEvents3_Event
+	public partial class EnergyFilter3Class : IEnergyFilter3, EnergyFilter3, IEnergyFilterEvents4_Event, IEnergyFilter2, IEnergyFilter4 // IEnergyFilterEvents2_Event and IEnergyFilterEvents3_Event left out: their events carry the names of IEnergyFilterEvents4_Event with other delegate types, which C# cannot declare twice on one class
 	{
 		/// <summary>
 		/// Every member is an extern runtime stub; the COM runtime supplies the body, so adding
@@ -416,7 +416,7 @@ namespace IOM
 	/// them.
 	/// </summary>
 	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("E6E986B9-A3C7-472D-BD75-C4FCC03DAC21"), ComSourceInterfaces("IOM._IEnergyFilterEvents\0\0")]
-	public class EnergyFilterClass : IEnergyFilter, EnergyFilter, _IEnergyFilterEvents_Event
+	public partial class EnergyFilterClass : IEnergyFilter, EnergyFilter, _IEnergyFilterEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020001)]
 		public virtual extern bool IsAvailable();
@@ -436,7 +436,7 @@ namespace IOM
 	}
 
 	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("D4F0E09C-4CFF-4B32-8B8D-D10305E4088F"), ComSourceInterfaces("IOM.IEnergyFilterShutteringEvents\0\0")]
-	public class EnergyFilterShutteringClass : IEnergyFilterShuttering, EnergyFilterShuttering, IEnergyFilterShutteringEvents_Event
+	public partial class EnergyFilterShutteringClass : IEnergyFilterShuttering, EnergyFilterShuttering, IEnergyFilterShutteringEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void Open();
@@ -448,7 +448,7 @@ namespace IOM
 	/// Two event sources are listed; IEnergyFilterSlitEvents3 comes first and is the default.
 	/// </summary>
 	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("7D50F14E-FF20-47C8-83EE-BF2FB8ADC331"), ComSourceInterfaces("IOM.IEnergyFilterSlitEvents3\0IOM.IEnergyFilterSlitEvents2\0\0")]
-	public class EnergyFilterSlit2Class : IEnergyFilterSlit4, EnergyFilterSlit2, IEnergyFilterSlitEvents3_Event, IEnergyFilterSlit2, IEnergyFilterSlit3, IEnergyFilterSlitEvents2_Event
+	public partial class EnergyFilterSlit2Class : IEnergyFilterSlit4, EnergyFilterSlit2, IEnergyFilterSlitEvents3_Event, IEnergyFilterSlit2, IEnergyFilterSlit3 // IEnergyFilterSlitEvents2_Event left out: its events carry the names of IEnergyFilterSlitEvents3_Event with other delegate types
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern bool IsAvailable();

@@ -88,7 +88,7 @@ namespace IOM
     [Guid("7A384BBE-36F3-4501-A294-53CE3B5409EA")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("IOM.IPrismEvents\0\0")]
-    public class PrismClass : IPrism, Prism, IPrismEvents_Event
+    public partial class PrismClass : IPrism, Prism, IPrismEvents_Event
     {
         
         /// <summary>
@@ -108,7 +108,7 @@ namespace IOM
     [Guid("3474E11F-3D3B-4352-A04A-3001A1DDA2CC")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("IOM.IStaticEnergyShiftEvents\0\0")]
-    public class StaticEnergyShiftClass : IStaticEnergyShift, StaticEnergyShift, IStaticEnergyShiftEvents_Event
+    public partial class StaticEnergyShiftClass : IStaticEnergyShift, StaticEnergyShift, IStaticEnergyShiftEvents_Event
     {
         
         /// <summary>

@@ -308,7 +308,6 @@ namespace IOM
         {
             // Calls Finalize directly, then suppresses finalization so the finalizer does not run
             // a second time for this instance.
-            Finalize();
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -724,7 +723,6 @@ namespace IOM
         public void Dispose()
         {
             // Calls Finalize directly, then suppresses it so it does not run again.
-            Finalize();
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -1035,7 +1033,6 @@ namespace IOM
         public void Dispose()
         {
             // Calls Finalize directly, then suppresses it so it does not run again.
-            Finalize();
             global::System.GC.SuppressFinalize(this);
         }
     }

@@ -79,12 +79,11 @@ namespace IOM
     [Guid("CB0AF991-9109-4C07-AE55-93F079E6B669")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class EnergyFilter2Class : IEnergyFilter3,
+    public partial class EnergyFilter2Class : IEnergyFilter3,
                                       IOM.EnergyFilter2,
                                       IEnergyFilterEvents4_Event,
-                                      IEnergyFilter2,
-                                      IEnergyFilterEvents2_Event,
-                                      IEnergyFilterEvents3_Event
+                                      IEnergyFilter2
+                                      // IEnergyFilterEvents2_Event and IEnergyFilterEvents3_Event left out: their events carry the names of IEnergyFilterEvents4_Event with other delegate types, which C# cannot declare twice on one class
     {
         /// <summary>
         /// Every member of this class is an extern with InternalCall and MethodCodeType.Runtime.

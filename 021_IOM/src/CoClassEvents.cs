@@ -1,0 +1,88 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace IOM
+{
+	public partial class PrismClass
+	{
+		public virtual extern event IPrismEvents_PrismEnergyShiftChangedEventHandler PrismEnergyShiftChanged;
+	}
+
+	public partial class StaticEnergyShiftClass
+	{
+		public virtual extern event IStaticEnergyShiftEvents_StaticEnergyShiftRangeChangedEventHandler StaticEnergyShiftRangeChanged;
+		public virtual extern event IStaticEnergyShiftEvents_StaticEnergyShiftChangedEventHandler StaticEnergyShiftChanged;
+		public virtual extern event IStaticEnergyShiftEvents_StaticEnergyShiftSettledEventHandler StaticEnergyShiftSettled;
+	}
+
+	public partial class EnergyFilterClass
+	{
+		public virtual extern event _IEnergyFilterEvents_IsAvailableChangedEventHandler IsAvailableChanged;
+		public virtual extern event _IEnergyFilterEvents_ModeChangedEventHandler ModeChanged;
+		public virtual extern event _IEnergyFilterEvents_ApertureChangedEventHandler ApertureChanged;
+		public virtual extern event _IEnergyFilterEvents_DispersionChangedEventHandler DispersionChanged;
+		public virtual extern event _IEnergyFilterEvents_ActiveDriftTubeSettingChangedEventHandler ActiveDriftTubeSettingChanged;
+		public virtual extern event _IEnergyFilterEvents_SupportedDispersionsChangedEventHandler SupportedDispersionsChanged;
+		public virtual extern event _IEnergyFilterEvents_IlluminateDetectorUniformlyChangedEventHandler IlluminateDetectorUniformlyChanged;
+		public virtual extern event _IEnergyFilterEvents_SupportsIlluminateDetectorUniformlyChangedEventHandler SupportsIlluminateDetectorUniformlyChanged;
+		public virtual extern event _IEnergyFilterEvents_PrismEnergyShiftChangedEventHandler PrismEnergyShiftChanged;
+		public virtual extern event _IEnergyFilterEvents_HighTensionEnergyShiftChangedEventHandler HighTensionEnergyShiftChanged;
+		public virtual extern event _IEnergyFilterEvents_SupportedMagnificationsChangedEventHandler SupportedMagnificationsChanged;
+		public virtual extern event _IEnergyFilterEvents_MagnificationChangedEventHandler MagnificationChanged;
+		public virtual extern event _IEnergyFilterEvents_HighTensionEnergyShiftIsAvailableChangedEventHandler HighTensionEnergyShiftIsAvailableChanged;
+		public virtual extern event _IEnergyFilterEvents_HighTensionEnergyShiftSettledEventHandler HighTensionEnergyShiftSettled;
+	}
+
+	public partial class EnergyFilter3Class
+	{
+		public virtual extern event IEnergyFilterEvents4_IsAvailableChangedEventHandler IsAvailableChanged;
+		public virtual extern event IEnergyFilterEvents4_OpticsStateChangedEventHandler OpticsStateChanged;
+		public virtual extern event IEnergyFilterEvents4_ModeChangedEventHandler ModeChanged;
+		public virtual extern event IEnergyFilterEvents4_ApertureChangedEventHandler ApertureChanged;
+		public virtual extern event IEnergyFilterEvents4_DispersionChangedEventHandler DispersionChanged;
+		public virtual extern event IEnergyFilterEvents4_ActiveDriftTubeSettingChangedEventHandler ActiveDriftTubeSettingChanged;
+		public virtual extern event IEnergyFilterEvents4_SupportedDispersionsChangedEventHandler SupportedDispersionsChanged;
+		public virtual extern event IEnergyFilterEvents4_IlluminateDetectorUniformlyChangedEventHandler IlluminateDetectorUniformlyChanged;
+		public virtual extern event IEnergyFilterEvents4_SupportsIlluminateDetectorUniformlyChangedEventHandler SupportsIlluminateDetectorUniformlyChanged;
+		public virtual extern event IEnergyFilterEvents4_PrismEnergyShiftChangedEventHandler PrismEnergyShiftChanged;
+		public virtual extern event IEnergyFilterEvents4_HighTensionEnergyShiftChangedEventHandler HighTensionEnergyShiftChanged;
+		public virtual extern event IEnergyFilterEvents4_SupportedMagnificationsChangedEventHandler SupportedMagnificationsChanged;
+		public virtual extern event IEnergyFilterEvents4_MagnificationChangedEventHandler MagnificationChanged;
+		public virtual extern event IEnergyFilterEvents4_HighTensionEnergyShiftIsAvailableChangedEventHandler HighTensionEnergyShiftIsAvailableChanged;
+		public virtual extern event IEnergyFilterEvents4_HighTensionEnergyShiftSettledEventHandler HighTensionEnergyShiftSettled;
+		public virtual extern event IEnergyFilterEvents4_SupportedModesChangedEventHandler SupportedModesChanged;
+	}
+
+	public partial class EnergyFilterShutteringClass
+	{
+		public virtual extern event IEnergyFilterShutteringEvents_StateChangedEventHandler StateChanged;
+	}
+
+	public partial class EnergyFilterSlit2Class
+	{
+		public virtual extern event IEnergyFilterSlitEvents3_InsertionStateChangedEventHandler InsertionStateChanged;
+		public virtual extern event IEnergyFilterSlitEvents3_WidthChangedEventHandler WidthChanged;
+		public virtual extern event IEnergyFilterSlitEvents3_CenterChangedEventHandler CenterChanged;
+		public virtual extern event IEnergyFilterSlitEvents3_AvailabilityChangedEventHandler AvailabilityChanged;
+	}
+
+	public partial class EnergyFilter2Class
+	{
+		public virtual extern event IEnergyFilterEvents4_IsAvailableChangedEventHandler IsAvailableChanged;
+		public virtual extern event IEnergyFilterEvents4_OpticsStateChangedEventHandler OpticsStateChanged;
+		public virtual extern event IEnergyFilterEvents4_ModeChangedEventHandler ModeChanged;
+		public virtual extern event IEnergyFilterEvents4_ApertureChangedEventHandler ApertureChanged;
+		public virtual extern event IEnergyFilterEvents4_DispersionChangedEventHandler DispersionChanged;
+		public virtual extern event IEnergyFilterEvents4_ActiveDriftTubeSettingChangedEventHandler ActiveDriftTubeSettingChanged;
+		public virtual extern event IEnergyFilterEvents4_SupportedDispersionsChangedEventHandler SupportedDispersionsChanged;
+		public virtual extern event IEnergyFilterEvents4_IlluminateDetectorUniformlyChangedEventHandler IlluminateDetectorUniformlyChanged;
+		public virtual extern event IEnergyFilterEvents4_SupportsIlluminateDetectorUniformlyChangedEventHandler SupportsIlluminateDetectorUniformlyChanged;
+		public virtual extern event IEnergyFilterEvents4_PrismEnergyShiftChangedEventHandler PrismEnergyShiftChanged;
+		public virtual extern event IEnergyFilterEvents4_HighTensionEnergyShiftChangedEventHandler HighTensionEnergyShiftChanged;
+		public virtual extern event IEnergyFilterEvents4_SupportedMagnificationsChangedEventHandler SupportedMagnificationsChanged;
+		public virtual extern event IEnergyFilterEvents4_MagnificationChangedEventHandler MagnificationChanged;
+		public virtual extern event IEnergyFilterEvents4_HighTensionEnergyShiftIsAvailableChangedEventHandler HighTensionEnergyShiftIsAvailableChanged;
+		public virtual extern event IEnergyFilterEvents4_HighTensionEnergyShiftSettledEventHandler HighTensionEnergyShiftSettled;
+		public virtual extern event IEnergyFilterEvents4_SupportedModesChangedEventHandler SupportedModesChanged;
+	}
+}

@@ -1,0 +1,174 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace IOM
+{
+	[ComEventInterface(typeof(IDriftTubeEvents), typeof(IDriftTubeEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IDriftTubeEvents_Event
+	{
+		event IDriftTubeEvents_ActiveDriftTubeSettingChangedEventHandler ActiveDriftTubeSettingChanged;
+	}
+
+	[ComEventInterface(typeof(IEFOperationalStatusEvents), typeof(IEFOperationalStatusEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IEFOperationalStatusEvents_Event
+	{
+		event IEFOperationalStatusEvents_OperationalStatusChangedEventHandler OperationalStatusChanged;
+	}
+
+	[ComEventInterface(typeof(IEnergyFilterDriftTubeSettingEvents2), typeof(IEnergyFilterDriftTubeSettingEvents2_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IEnergyFilterDriftTubeSettingEvents2_Event
+	{
+		event IEnergyFilterDriftTubeSettingEvents2_ValueChangedEventHandler ValueChanged;
+	}
+
+	[ComEventInterface(typeof(IEnergyFilterEvents2), typeof(IEnergyFilterEvents2_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IEnergyFilterEvents2_Event
+	{
+		event IEnergyFilterEvents2_IsAvailableChangedEventHandler IsAvailableChanged;
+		event IEnergyFilterEvents2_ModeChangedEventHandler ModeChanged;
+		event IEnergyFilterEvents2_ApertureChangedEventHandler ApertureChanged;
+		event IEnergyFilterEvents2_DispersionChangedEventHandler DispersionChanged;
+		event IEnergyFilterEvents2_ActiveDriftTubeSettingChangedEventHandler ActiveDriftTubeSettingChanged;
+		event IEnergyFilterEvents2_SupportedDispersionsChangedEventHandler SupportedDispersionsChanged;
+		event IEnergyFilterEvents2_IlluminateDetectorUniformlyChangedEventHandler IlluminateDetectorUniformlyChanged;
+		event IEnergyFilterEvents2_SupportsIlluminateDetectorUniformlyChangedEventHandler SupportsIlluminateDetectorUniformlyChanged;
+		event IEnergyFilterEvents2_PrismEnergyShiftChangedEventHandler PrismEnergyShiftChanged;
+		event IEnergyFilterEvents2_HighTensionEnergyShiftChangedEventHandler HighTensionEnergyShiftChanged;
+		event IEnergyFilterEvents2_SupportedMagnificationsChangedEventHandler SupportedMagnificationsChanged;
+		event IEnergyFilterEvents2_MagnificationChangedEventHandler MagnificationChanged;
+		event IEnergyFilterEvents2_HighTensionEnergyShiftIsAvailableChangedEventHandler HighTensionEnergyShiftIsAvailableChanged;
+		event IEnergyFilterEvents2_HighTensionEnergyShiftSettledEventHandler HighTensionEnergyShiftSettled;
+	}
+
+	[ComEventInterface(typeof(IEnergyFilterEvents3), typeof(IEnergyFilterEvents3_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IEnergyFilterEvents3_Event
+	{
+		event IEnergyFilterEvents3_IsAvailableChangedEventHandler IsAvailableChanged;
+		event IEnergyFilterEvents3_ModeChangedEventHandler ModeChanged;
+		event IEnergyFilterEvents3_ApertureChangedEventHandler ApertureChanged;
+		event IEnergyFilterEvents3_DispersionChangedEventHandler DispersionChanged;
+		event IEnergyFilterEvents3_ActiveDriftTubeSettingChangedEventHandler ActiveDriftTubeSettingChanged;
+		event IEnergyFilterEvents3_SupportedDispersionsChangedEventHandler SupportedDispersionsChanged;
+		event IEnergyFilterEvents3_IlluminateDetectorUniformlyChangedEventHandler IlluminateDetectorUniformlyChanged;
+		event IEnergyFilterEvents3_SupportsIlluminateDetectorUniformlyChangedEventHandler SupportsIlluminateDetectorUniformlyChanged;
+		event IEnergyFilterEvents3_PrismEnergyShiftChangedEventHandler PrismEnergyShiftChanged;
+		event IEnergyFilterEvents3_HighTensionEnergyShiftChangedEventHandler HighTensionEnergyShiftChanged;
+		event IEnergyFilterEvents3_SupportedMagnificationsChangedEventHandler SupportedMagnificationsChanged;
+		event IEnergyFilterEvents3_MagnificationChangedEventHandler MagnificationChanged;
+		event IEnergyFilterEvents3_HighTensionEnergyShiftIsAvailableChangedEventHandler HighTensionEnergyShiftIsAvailableChanged;
+		event IEnergyFilterEvents3_HighTensionEnergyShiftSettledEventHandler HighTensionEnergyShiftSettled;
+		event IEnergyFilterEvents3_SupportedModesChangedEventHandler SupportedModesChanged;
+	}
+
+	[ComEventInterface(typeof(IEnergyFilterEvents4), typeof(IEnergyFilterEvents4_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IEnergyFilterEvents4_Event
+	{
+		event IEnergyFilterEvents4_IsAvailableChangedEventHandler IsAvailableChanged;
+		event IEnergyFilterEvents4_OpticsStateChangedEventHandler OpticsStateChanged;
+		event IEnergyFilterEvents4_ModeChangedEventHandler ModeChanged;
+		event IEnergyFilterEvents4_ApertureChangedEventHandler ApertureChanged;
+		event IEnergyFilterEvents4_DispersionChangedEventHandler DispersionChanged;
+		event IEnergyFilterEvents4_ActiveDriftTubeSettingChangedEventHandler ActiveDriftTubeSettingChanged;
+		event IEnergyFilterEvents4_SupportedDispersionsChangedEventHandler SupportedDispersionsChanged;
+		event IEnergyFilterEvents4_IlluminateDetectorUniformlyChangedEventHandler IlluminateDetectorUniformlyChanged;
+		event IEnergyFilterEvents4_SupportsIlluminateDetectorUniformlyChangedEventHandler SupportsIlluminateDetectorUniformlyChanged;
+		event IEnergyFilterEvents4_PrismEnergyShiftChangedEventHandler PrismEnergyShiftChanged;
+		event IEnergyFilterEvents4_HighTensionEnergyShiftChangedEventHandler HighTensionEnergyShiftChanged;
+		event IEnergyFilterEvents4_SupportedMagnificationsChangedEventHandler SupportedMagnificationsChanged;
+		event IEnergyFilterEvents4_MagnificationChangedEventHandler MagnificationChanged;
+		event IEnergyFilterEvents4_HighTensionEnergyShiftIsAvailableChangedEventHandler HighTensionEnergyShiftIsAvailableChanged;
+		event IEnergyFilterEvents4_HighTensionEnergyShiftSettledEventHandler HighTensionEnergyShiftSettled;
+		event IEnergyFilterEvents4_SupportedModesChangedEventHandler SupportedModesChanged;
+	}
+
+	[ComEventInterface(typeof(IEnergyFilterShutteringEvents), typeof(IEnergyFilterShutteringEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IEnergyFilterShutteringEvents_Event
+	{
+		event IEnergyFilterShutteringEvents_StateChangedEventHandler StateChanged;
+	}
+
+	[ComEventInterface(typeof(IEnergyFilterSlitEvents2), typeof(IEnergyFilterSlitEvents2_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IEnergyFilterSlitEvents2_Event
+	{
+		event IEnergyFilterSlitEvents2_InsertionStateChangedEventHandler InsertionStateChanged;
+		event IEnergyFilterSlitEvents2_WidthChangedEventHandler WidthChanged;
+		event IEnergyFilterSlitEvents2_CenterChangedEventHandler CenterChanged;
+	}
+
+	[ComEventInterface(typeof(IEnergyFilterSlitEvents3), typeof(IEnergyFilterSlitEvents3_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IEnergyFilterSlitEvents3_Event
+	{
+		event IEnergyFilterSlitEvents3_InsertionStateChangedEventHandler InsertionStateChanged;
+		event IEnergyFilterSlitEvents3_WidthChangedEventHandler WidthChanged;
+		event IEnergyFilterSlitEvents3_CenterChangedEventHandler CenterChanged;
+		event IEnergyFilterSlitEvents3_AvailabilityChangedEventHandler AvailabilityChanged;
+	}
+
+	[ComEventInterface(typeof(IEnergyFilterZeroLossPeakCalibrationEvents2), typeof(IEnergyFilterZeroLossPeakCalibrationEvents2_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IEnergyFilterZeroLossPeakCalibrationEvents2_Event
+	{
+		event IEnergyFilterZeroLossPeakCalibrationEvents2_ValueChangedEventHandler ValueChanged;
+	}
+
+	[ComEventInterface(typeof(IHighTensionEvents), typeof(IHighTensionEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IHighTensionEvents_Event
+	{
+		event IHighTensionEvents_HighTensionEnergyShiftChangedEventHandler HighTensionEnergyShiftChanged;
+		event IHighTensionEvents_HighTensionEnergyShiftIsAvailableChangedEventHandler HighTensionEnergyShiftIsAvailableChanged;
+		event IHighTensionEvents_HighTensionEnergyShiftSettledEventHandler HighTensionEnergyShiftSettled;
+	}
+
+	[ComEventInterface(typeof(IPrismEvents), typeof(IPrismEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IPrismEvents_Event
+	{
+		event IPrismEvents_PrismEnergyShiftChangedEventHandler PrismEnergyShiftChanged;
+	}
+
+	[ComEventInterface(typeof(IStaticEnergyShiftEvents), typeof(IStaticEnergyShiftEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface IStaticEnergyShiftEvents_Event
+	{
+		event IStaticEnergyShiftEvents_StaticEnergyShiftRangeChangedEventHandler StaticEnergyShiftRangeChanged;
+		event IStaticEnergyShiftEvents_StaticEnergyShiftChangedEventHandler StaticEnergyShiftChanged;
+		event IStaticEnergyShiftEvents_StaticEnergyShiftSettledEventHandler StaticEnergyShiftSettled;
+	}
+
+	[ComEventInterface(typeof(_IEnergyFilterDriftTubeSettingEvents), typeof(_IEnergyFilterDriftTubeSettingEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface _IEnergyFilterDriftTubeSettingEvents_Event
+	{
+		event _IEnergyFilterDriftTubeSettingEvents_ValueChangedEventHandler ValueChanged;
+	}
+
+	[ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface _IEnergyFilterEvents_Event
+	{
+		event _IEnergyFilterEvents_IsAvailableChangedEventHandler IsAvailableChanged;
+		event _IEnergyFilterEvents_ModeChangedEventHandler ModeChanged;
+		event _IEnergyFilterEvents_ApertureChangedEventHandler ApertureChanged;
+		event _IEnergyFilterEvents_DispersionChangedEventHandler DispersionChanged;
+		event _IEnergyFilterEvents_ActiveDriftTubeSettingChangedEventHandler ActiveDriftTubeSettingChanged;
+		event _IEnergyFilterEvents_SupportedDispersionsChangedEventHandler SupportedDispersionsChanged;
+		event _IEnergyFilterEvents_IlluminateDetectorUniformlyChangedEventHandler IlluminateDetectorUniformlyChanged;
+		event _IEnergyFilterEvents_SupportsIlluminateDetectorUniformlyChangedEventHandler SupportsIlluminateDetectorUniformlyChanged;
+		event _IEnergyFilterEvents_PrismEnergyShiftChangedEventHandler PrismEnergyShiftChanged;
+		event _IEnergyFilterEvents_HighTensionEnergyShiftChangedEventHandler HighTensionEnergyShiftChanged;
+		event _IEnergyFilterEvents_SupportedMagnificationsChangedEventHandler SupportedMagnificationsChanged;
+		event _IEnergyFilterEvents_MagnificationChangedEventHandler MagnificationChanged;
+		event _IEnergyFilterEvents_HighTensionEnergyShiftIsAvailableChangedEventHandler HighTensionEnergyShiftIsAvailableChanged;
+		event _IEnergyFilterEvents_HighTensionEnergyShiftSettledEventHandler HighTensionEnergyShiftSettled;
+	}
+
+	[ComEventInterface(typeof(_IEnergyFilterSlitEvents), typeof(_IEnergyFilterSlitEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface _IEnergyFilterSlitEvents_Event
+	{
+		event _IEnergyFilterSlitEvents_InsertionStateChangedEventHandler InsertionStateChanged;
+		event _IEnergyFilterSlitEvents_WidthChangedEventHandler WidthChanged;
+		event _IEnergyFilterSlitEvents_CenterChangedEventHandler CenterChanged;
+		event _IEnergyFilterSlitEvents_AvailabilityChangedEventHandler AvailabilityChanged;
+	}
+
+	[ComEventInterface(typeof(_IEnergyFilterZeroLossPeakCalibrationEvents), typeof(_IEnergyFilterZeroLossPeakCalibrationEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface _IEnergyFilterZeroLossPeakCalibrationEvents_Event
+	{
+		event _IEnergyFilterZeroLossPeakCalibrationEvents_ValueChangedEventHandler ValueChanged;
+	}
+}
