@@ -33,7 +33,7 @@ namespace Welteren.Report.Query.Common.Calculations
                 _numHistogramBins = value;
                 // Setting the count rebuilds the bin edges over the fixed range 0 to 1, so
                 // HistogramBins always matches the current bin count.
-                HistogramBins = ArrayFactory.CreateBins(minHistogramValue, maxHistogramValue, _numHistogramBins);
+                HistogramBins = ArrayFactory.CreateBins(minHistogramValue, maxHistogramValue, _numHistogramBins, ArrayFactory.HistogramBinSpacing.Linear);
             }
         }
 

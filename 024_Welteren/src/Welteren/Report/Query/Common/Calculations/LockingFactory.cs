@@ -40,7 +40,7 @@ namespace Welteren.Report.Query.Common.Calculations
         {
             // The summary has to come first, because the detail step reads its per-category weight
             // shares and the stored particle constituents.
-            var processedParticles = ComputeLockingSummary(particlesToSkip, maxParticles, out var summaryLockingReport);
+            var summaryLockingReport = ComputeLockingSummary(particlesToSkip, maxParticles, out var processedParticles);
             var detailedLockingReport = ComputeParticleDetailReport(summaryLockingReport);
             // Summary entries whose categories all sum to zero are dropped. The detail entries are
             // keyed from the full summary and are not filtered here.
