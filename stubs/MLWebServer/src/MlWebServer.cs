@@ -1,7 +1,8 @@
 // Stand-in for the ML web server (the machine-learning inference and training service that MLWS's
 // WebService talks to over HTTP). It listens on 127.0.0.1 with HttpListener, keeps the models installed
 // on it, and answers the routes the client calls from each request: model and class lists, version,
-// and a lamella pose found in the posted image. Unknown routes and classes get an error status with the
+// the compute device, the server disk, the log of the last inference and a lamella pose found in the
+// posted image. Unknown routes and classes get an error status with the
 // "ErrorMessage" header the client reads.
 using System;
 using System.Collections.Generic;
@@ -31,6 +32,7 @@ namespace MLWebServer
         public const string ErrorHeader = "ErrorMessage";
         private readonly HttpListener _listener = new HttpListener();
         private readonly List<InstalledModel> _models;
+        private List<string> _lastLogs = new List<string>();
 
         public MlWebServer(IEnumerable<InstalledModel> models, int port = 0)
         {
@@ -105,6 +107,13 @@ namespace MLWebServer
                     return new { version = typeof(MlWebServer).Assembly.GetName().Version.ToString() };
                 case "GET /api/v1/models":
                     return _models.Select(m => new { model_name = m.Name, factory = m.Factory, promoted = m.Promoted, output_type = m.OutputType });
+                case "GET /api/v1/devices":
+                    return new[] { "CPU" };
+                case "GET /api/v1/logs":
+                    return new { logs = _lastLogs };
+                case "GET /train/v1/server-configuration":
+                    var drive = new DriveInfo(Path.GetPathRoot(Path.GetTempPath()));
+                    return new { total = drive.TotalSize, free = drive.AvailableFreeSpace };
                 case "GET /train/v1/list-classes":
                     return new { data = _models.Select(m => m.ClassName).Distinct() };
                 case "GET /train/v1/list-class-models":
@@ -178,6 +187,11 @@ namespace MLWebServer
                         Rotation = 0.0, ConfidenceScore = 1.0
                     }
                 };
+            _lastLogs = new List<string>
+            {
+                $"lamella-pose {model}: image {bitmap.Width}x{bitmap.Height}, pixel size {(float?)request["pixel_size"]}",
+                $"{poses.Length} pose(s) found"
+            };
             return new { width = bitmap.Width, height = bitmap.Height, poses };
         }
 
