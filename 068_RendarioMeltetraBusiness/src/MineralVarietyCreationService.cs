@@ -4,6 +4,7 @@ using Rendario.Meltetra.Business.Enums;
 using Rendario.Meltetra.Business.Interfaces;
 using Welteren.Csv;
 using Welteren.Utils.Common;
+using QSUtils = Welteren.Utils.Common.QSUtils;
 using System;
 using System.Collections.Generic;
 using System.Windows.Media;

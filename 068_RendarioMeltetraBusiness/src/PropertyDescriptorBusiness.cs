@@ -56,7 +56,7 @@ namespace Rendario.Meltetra.Business
         {
             // Built-in descriptors come first because false sorts before true, then descriptors
             // are ordered by name.
-            return _getData().Where(prop => prop.ParentType == ParentTypeEnum.BaseMineral).OrderBy(x => x.IsCustom).ThenBy(y => y.Name).ToList();
+            return _getData().Where(prop => prop.ParentType == ParentTypeEnum.Mineral).OrderBy(x => x.IsCustom).ThenBy(y => y.Name).ToList();
         }
         public List<PropertyDescriptor> GetMeasuredItemPropertyDescriptors()
         {
@@ -64,7 +64,7 @@ namespace Rendario.Meltetra.Business
         }
         public List<PropertyDescriptor> GetCustomMineralPropertyDescriptors()
         {
-            return _getData().Where(prop => prop.ParentType == ParentTypeEnum.BaseMineral && prop.IsCustom).ToList();
+            return _getData().Where(prop => prop.ParentType == ParentTypeEnum.Mineral && prop.IsCustom).ToList();
         }
         public PropertyDescriptor Add(PropertyDescriptor propDesc)
         {

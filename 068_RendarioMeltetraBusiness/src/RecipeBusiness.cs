@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 using System.Data.Entity;
 
 using AutoMapper;
-using AutoMapper.Mappers;
+using AutoMapper.Configuration;
 
 using Rendario.Applications.SelveLix.BasicTypes.Models;
 using Rendario.Applications.SelveLix.Database;
@@ -76,7 +76,7 @@ namespace Rendario.Meltetra.Business
         /// </summary>
         public Recipe DuplicateRecipe(Recipe recipe, string name)
         {
-            var config = new ConfigurationStore(new TypeMapFactory(), MapperRegistry.Mappers);
+            var config = new MapperConfigurationExpression();
 
             Palette pal = _meltetraBusiness.CategoryPalette.GetDefault();
 
@@ -86,13 +86,13 @@ namespace Rendario.Meltetra.Business
             {
                 //clone the category palette
                 config.CreateMap<Palette, Palette>()
-                    .ForMember(p => p.Name, opts => opts.UseValue(Guid.NewGuid().ToString()))
+                    .ForMember(p => p.Name, opts => opts.MapFrom(p => Guid.NewGuid().ToString()))
                     .ForMember(p => p.Guid, opts => opts.Ignore());
                 config.CreateMap<ColorPaletteCategoryAssociation, ColorPaletteCategoryAssociation>()
                     .ForMember(p => p.Guid, opts => opts.Ignore())
                     .ForMember(a => a.Palette, opts => opts.Ignore());
 
-                var mapper = new MappingEngine(config);
+                var mapper = new MapperConfiguration(config).CreateMapper();
                 pal = mapper.Map<Palette>(recipe.CategoryPalette);
             }
 
@@ -107,7 +107,7 @@ namespace Rendario.Meltetra.Business
                 .ForMember(r => r.Recipe, opts => opts.Ignore())
                 .ForMember(r => r.Guid, opts => opts.Ignore());
 
-            var m = new MappingEngine(config).Map<Recipe>(recipe);
+            var m = new MapperConfiguration(config).CreateMapper().Map<Recipe>(recipe);
             return Context.RecipesList.Add(m);
         }
         #endregion

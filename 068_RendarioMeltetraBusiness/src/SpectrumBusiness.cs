@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using Rendario.Applications.SelveLix.BasicTypes;
 using Rendario.Applications.SelveLix.BasicTypes.Models;
 using Rendario.Applications.SelveLix.Database;
-using Welteren.Utils.Common.Extensions;
 
 namespace Rendario.Meltetra.Business
 {
@@ -147,7 +146,7 @@ namespace Rendario.Meltetra.Business
             var beamCurrentProp = lookup_props.SingleOrDefault(x => x.Name == "Beam current");
             // Beam current is stored as positive only when the unit is nA. Any other unit is
             // stored negated, so the sign records the unit, e.g. 2 in another unit becomes -2.
-            var beamCurrent = spectrumData.BeamCurrentUnit == CurrentUnit.nAmp ? spectrumData.BeamCurrent : -1 * spectrumData.BeamCurrent;
+            var beamCurrent = spectrumData.BeamCurrentUnit == CurrentUnit.NA ? spectrumData.BeamCurrent : -1 * spectrumData.BeamCurrent;
             spectrum.CustomProperties.Add(new MeltetraSpectrumProperty(beamCurrentProp) { Value = beamCurrent });
 
             double totalCounts2 = spectrumData.ChannelCounts.Sum();

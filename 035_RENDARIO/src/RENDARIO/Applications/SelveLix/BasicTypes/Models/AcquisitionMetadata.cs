@@ -20,5 +20,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
         Spectrum,
         MeasuredItem,
         Settings,
+        FullMineral,
+        PropertyDescriptor,
     }
 }

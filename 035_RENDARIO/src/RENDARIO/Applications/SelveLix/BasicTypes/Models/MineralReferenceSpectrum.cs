@@ -155,7 +155,8 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
 		public enum Type
 		{
 			Measured,
-			Synthetic
+			Synthetic,
+			AtomicElement
 		}
 
 		/// <summary>

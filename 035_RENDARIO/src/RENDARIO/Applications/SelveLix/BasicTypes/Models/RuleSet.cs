@@ -188,7 +188,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
 
         [Column("LongAcquisitionMinimumPhotons")]
         [LongAcquisitionValidation]
-        public virtual int? LongAcquisitionMinimumPhotons => _longAcquisitionMinimumPhotons;
+        public virtual int? LongAcquisitionMinimumPhotons { get => _longAcquisitionMinimumPhotons; set => _longAcquisitionMinimumPhotons = value; }
 
         /// <summary>
         /// Gets the solid solutions list.

@@ -154,7 +154,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
 		{
 			get { return _zeroPeakEnergyOffsetKeV; }
 			// Not recomputed when the channel width or offset changes afterwards.
-			protected set { _zeroPeakEnergyOffsetKeV = value; }
+			set { _zeroPeakEnergyOffsetKeV = value; }
 		}
 
 
@@ -284,9 +284,9 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
 		#endregion
 
 
-		public virtual double? RealTime => _realTime;
+		public virtual double? RealTime { get => _realTime; set => _realTime = value; }
 
-		public virtual double? LiveTime => _liveTime;
+		public virtual double? LiveTime { get => _liveTime; set => _liveTime = value; }
 
 		#endregion
 
