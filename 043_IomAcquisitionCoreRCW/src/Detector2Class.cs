@@ -14,7 +14,7 @@ namespace IomAcquisitionCoreRCW
 	[Guid("2B4CA686-46BC-4410-81F9-2F7C648079C2")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComImport]
-	public class Detector2Class : IDetector2, Detector2, IDetector2Events_Event
+	public partial class Detector2Class : IDetector2, Detector2, IDetector2Events_Event
 	{
 		/// <summary>
 		/// The runtime supplies these bodies, and each call goes to the matching IDetector2 slot on

@@ -263,7 +263,6 @@ namespace IomAcquisitionCoreRCW
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}

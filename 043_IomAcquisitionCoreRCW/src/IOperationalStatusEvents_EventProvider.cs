@@ -125,7 +125,6 @@ namespace IomAcquisitionCoreRCW
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -9,7 +9,7 @@ namespace IomAcquisitionCoreRCW
     /// the members below must match the ITask vtable.
     /// </summary>
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("98D36FDA-DC92-41B5-A2ED-FAFCE416F8A2"), ClassInterface(ClassInterfaceType.None)]
-    public class TaskClass : ITask, Task
+    public partial class TaskClass : ITask, Task
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsStartable();

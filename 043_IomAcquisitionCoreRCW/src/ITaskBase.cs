@@ -1,0 +1,21 @@
+namespace IomAcquisitionCoreRCW
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// The base of every acquisition task: its state. The task interfaces of the camera and EDX
+    /// servers restate it with new.
+    /// </summary>
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface ITaskBase
+    {
+        TaskState State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    }
+
+    public partial class TaskClass
+    {
+        public virtual extern TaskState State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    }
+}
