@@ -182,7 +182,7 @@ namespace Rendario.XT.Instrument.gen {
         public void Dispose() {
             // Cleanup runs through the finalizer path; suppressing finalization afterwards stops
             // it running a second time.
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -137,7 +137,7 @@ internal sealed partial class IColorSemEdsSourceEvents_EventProvider : IColorSem
     }
     public void Dispose()
     {
-        this.Finalize();
+        this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
         System.GC.SuppressFinalize(this);
     }
 }

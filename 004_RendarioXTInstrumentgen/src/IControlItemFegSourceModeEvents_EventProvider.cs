@@ -603,7 +603,7 @@ namespace Rendario.XT.Instrument.gen {
         /// </summary>
         public void Dispose() {
             // Runs the Finalize cleanup directly. The GC is then told not to run it again.
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

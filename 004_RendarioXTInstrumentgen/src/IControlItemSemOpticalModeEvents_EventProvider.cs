@@ -618,7 +618,7 @@ internal sealed partial class IControlItemSemOpticalModeEvents_EventProvider : I
 
       public void Dispose()
       {
-	     Finalize();
+	     this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 	     System.GC.SuppressFinalize(this);
 
       }

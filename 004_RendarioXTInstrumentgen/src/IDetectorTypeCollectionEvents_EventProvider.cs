@@ -118,7 +118,7 @@ namespace Rendario.XT.Instrument.gen
 		/// </summary>
 		public void Dispose()
 		{
-			this.Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}

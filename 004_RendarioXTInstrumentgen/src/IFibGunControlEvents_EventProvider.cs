@@ -245,7 +245,7 @@ namespace Rendario.XT.Instrument.gen {
         /// </summary>
         public void Dispose() {
             // Runs the Finalize cleanup immediately and suppresses a second run by the GC.
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -136,7 +136,7 @@ internal sealed partial class IFibSourceHeatEvents_EventProvider : IFibSourceHea
     }
     public void Dispose()
     {
-        this.Finalize();
+        this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
         System.GC.SuppressFinalize(this);
     }
 }

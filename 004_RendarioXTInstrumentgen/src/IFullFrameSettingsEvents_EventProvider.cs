@@ -103,7 +103,7 @@ namespace Rendario.XT.Instrument.gen
         {
             // Finalize releases the COM connections. Suppressing finalization afterwards keeps
             // that cleanup from running a second time.
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -151,7 +151,7 @@ namespace Rendario.XT.Instrument.gen {
         /// this object.
         /// </summary>
         public void Dispose() {
-			this.Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
 		}
     }
@@ -723,7 +723,7 @@ namespace Rendario.XT.Instrument.gen {
         }
         
         public void Dispose() {
-			this.Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
 		}
     }
@@ -766,7 +766,7 @@ namespace Rendario.XT.Instrument.gen {
         }
         
         public void Dispose() {
-			this.Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
 		}
     }

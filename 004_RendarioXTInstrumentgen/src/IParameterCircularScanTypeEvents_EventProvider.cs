@@ -134,7 +134,7 @@ namespace Rendario.XT.Instrument.gen {
         /// </summary>
         public void Dispose() {
             // Runs the Finalize cleanup now and stops the GC from running it again.
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -108,7 +108,7 @@ namespace Rendario.XT.Instrument.gen {
         /// Cleanup goes through the finalizer path once, and finalization is then suppressed.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -193,7 +193,7 @@ internal sealed partial class IParameterPositionEvents_EventProvider : IParamete
     }
     public void Dispose()
     {
-        this.Finalize();
+        this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
         System.GC.SuppressFinalize(this);
     }
 }

@@ -172,7 +172,7 @@ namespace Rendario.XT.Instrument.gen {
         public void Dispose() {
             // Runs cleanup through the finalizer path, then suppresses finalization so it does not
             // repeat.
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

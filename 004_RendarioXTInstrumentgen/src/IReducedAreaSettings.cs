@@ -226,7 +226,7 @@ namespace Rendario.XT.Instrument.gen
 
         public void Dispose()
         {
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

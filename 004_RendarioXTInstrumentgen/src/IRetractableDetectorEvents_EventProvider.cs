@@ -295,7 +295,7 @@ namespace Rendario.XT.Instrument.gen
         public void Dispose()
         {
             // The finalizer is suppressed after the cleanup call, so the cleanup runs once.
-            Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
 

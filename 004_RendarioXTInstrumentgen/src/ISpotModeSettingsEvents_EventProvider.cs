@@ -147,7 +147,7 @@ namespace Rendario.XT.Instrument.gen
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 	}

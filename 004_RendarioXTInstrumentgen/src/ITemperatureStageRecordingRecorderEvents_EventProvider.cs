@@ -184,7 +184,7 @@ namespace Rendario.XT.Instrument.gen
         public void Dispose()
         {
             // Finalize is not defined in this part of the class.
-            Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this); // Finalize no longer necessary
         }
     }

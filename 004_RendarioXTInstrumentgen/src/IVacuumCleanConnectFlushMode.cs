@@ -23,6 +23,6 @@ namespace Rendario.XT.Instrument.gen {
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispIdAttribute(((int)(1)))]
-        void SetTargetValue([InAttribute()] enVacuumCleanConnectFlushMode State, [InAttribute()] Rendario.XT.Common.gen.enCallType CallType = Rendario.XT.Common.gen.enCallType.ctSynchronized);
+        void SetTargetValue([InAttribute()] enVacuumCleanConnectFlushMode State, [InAttribute()] Rendario.XT.Common.gen.enCallType CallType = Rendario.XT.Common.gen.enCallType.enCallTypeSynchronous);
     }
 }

@@ -17,5 +17,5 @@ public interface IVacuumEBVRequestStateControl
 	/// </summary>
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	[DispId(1)]
-	void SetTargetValue([In] enVacuumEBVRequestType State, [In] enCallType CallType = enCallType.ctSynchronous);
+	void SetTargetValue([In] enVacuumEBVRequestType State, [In] enCallType CallType = enCallType.enCallTypeSynchronous);
 }

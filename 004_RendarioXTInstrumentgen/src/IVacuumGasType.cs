@@ -17,5 +17,5 @@ public interface IVacuumGasType
 	/// </summary>
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	[DispId(1)]
-	void SetTargetValue([In] enVacuumGasType State, [In] enCallType CallType = enCallType.ctSynchronous);
+	void SetTargetValue([In] enVacuumGasType State, [In] enCallType CallType = enCallType.enCallTypeSynchronous);
 }

@@ -17,5 +17,5 @@ public interface IVacuumMode
 	/// </summary>
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	[DispId(1)]
-	void SetTargetValue([In] enVacuumMode State, [In] enCallType CallType = enCallType.ctSynchronous);
+	void SetTargetValue([In] enVacuumMode State, [In] enCallType CallType = enCallType.enCallTypeSynchronous);
 }

@@ -536,7 +536,7 @@ namespace Rendario.XT.Instrument.gen {
         /// time during collection.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -63,7 +63,6 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// The name comes back as a BSTR and is marshalled into a managed string.
         /// </summary>
-        [MarshalAs(UnmanagedType.BStr)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialName]
         [DispId(5)]

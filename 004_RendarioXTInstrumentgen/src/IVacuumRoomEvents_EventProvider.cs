@@ -281,7 +281,7 @@ namespace Rendario.XT.Instrument.gen
         {
             // All delegates are released through Finalize, and finalization is suppressed so that
             // cleanup does not run again.
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -148,4 +148,13 @@ namespace Rendario.XT.Instrument.gen
     public enum FluorescenceMicroscopeHomingState
     {
     }
+
+    /// <summary>
+    /// Second interface of RetractableDetectorClass; the class holds no members beyond its other
+    /// interfaces.
+    /// </summary>
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface IRetractableDetector2
+    {
+    }
 }

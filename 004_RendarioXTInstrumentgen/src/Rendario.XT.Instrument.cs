@@ -623,7 +623,7 @@ public interface INanochemixNozzleEvents {
 [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
 [System.Runtime.InteropServices.GuidAttribute("D3DCE52F-8F19-4F4C-BF15-FEAF7472A32D")]
-internal interface INanochemixNozzleEvents_Event {
+public interface INanochemixNozzleEvents_Event {
 	 void add_OnStateChanged(Rendario.XT.Instrument.gen.INanochemixNozzleEvents_OnStateChangedEventHandler handler);
 
 	 void remove_OnStateChanged(Rendario.XT.Instrument.gen.INanochemixNozzleEvents_OnStateChangedEventHandler handler);

@@ -478,7 +478,7 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
 
         public void Dispose()
         {
-            Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -602,7 +602,7 @@ public sealed class IPatternEnginesEvents_SinkHelper : IPatternEnginesEvents
 
         public void Dispose()
         {
-            Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -154,7 +154,7 @@ public sealed class ILoadlockExchangeDeviceEvents_SinkHelper : ILoadlockExchange
 	/// not run a second time.
 	/// </summary>
 	public void Dispose() {
-		this.Finalize();
+		this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 		System.GC.SuppressFinalize(this);
 	}
 }
@@ -777,7 +777,7 @@ public sealed class IVacuumBakeOutModeEvents_SinkHelper : IVacuumBakeOutModeEven
 	/// Runs the finalizer logic now and suppresses the later finalizer run.
 	/// </summary>
 	public void Dispose() {
-		this.Finalize();
+		this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 		System.GC.SuppressFinalize(this);
 	}
 }
@@ -894,7 +894,7 @@ public sealed class IPeriodicMeasurementEvents_SinkHelper : IPeriodicMeasurement
 	/// Runs the finalizer logic now and suppresses the later finalizer run.
 	/// </summary>
 	public void Dispose() {
-		this.Finalize();
+		this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 		System.GC.SuppressFinalize(this);
 	}
 }

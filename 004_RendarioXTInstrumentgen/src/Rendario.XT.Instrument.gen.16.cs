@@ -149,7 +149,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(11)]
-        void HomeAllAxes([System.Runtime.InteropServices.In] Rendario.XT.Common.gen.enCallType CallType = Rendario.XT.Common.gen.enCallType.ctSynchron);
+        void HomeAllAxes([System.Runtime.InteropServices.In] Rendario.XT.Common.gen.enCallType CallType = Rendario.XT.Common.gen.enCallType.enCallTypeSynchronous);
 
         /// <summary>
         /// AxesMask selects which axes to home as bits in one int, where HomeAllAxes homes every
@@ -157,7 +157,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(12)]
-        void HomeAxes([System.Runtime.InteropServices.In] int AxesMask, [System.Runtime.InteropServices.In] Rendario.XT.Common.gen.enCallType CallType = Rendario.XT.Common.gen.enCallType.ctSynchron);
+        void HomeAxes([System.Runtime.InteropServices.In] int AxesMask, [System.Runtime.InteropServices.In] Rendario.XT.Common.gen.enCallType CallType = Rendario.XT.Common.gen.enCallType.enCallTypeSynchronous);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(13)]
@@ -177,7 +177,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(16)]
-        void RotateView([System.Runtime.InteropServices.In] double Rotation, [System.Runtime.InteropServices.In] bool Relative, [System.Runtime.InteropServices.In] Rendario.XT.Common.gen.enCallType CallType = Rendario.XT.Common.gen.enCallType.ctSynchron);
+        void RotateView([System.Runtime.InteropServices.In] double Rotation, [System.Runtime.InteropServices.In] bool Relative, [System.Runtime.InteropServices.In] Rendario.XT.Common.gen.enCallType CallType = Rendario.XT.Common.gen.enCallType.enCallTypeSynchronous);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(17)]

@@ -543,7 +543,7 @@ namespace Rendario.XT.Instrument.gen
         /// another enCallType value to change that.
         /// </summary>
         [DispId(1)]
-        void SetTargetValue([In()]enRetractableStemState State, [In()]Rendario.XT.Common.gen.enCallType CallType = Rendario.XT.Common.gen.enCallType.ctSynchronous);
+        void SetTargetValue([In()]enRetractableStemState State, [In()]Rendario.XT.Common.gen.enCallType CallType = Rendario.XT.Common.gen.enCallType.enCallTypeSynchronous);
     }
 
     /// <summary>

@@ -335,7 +335,7 @@ namespace Rendario.XT.Instrument.gen {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(1)]
-        void SetTargetValue([System.Runtime.InteropServices.InAttribute()] enTemperatureStageBiasPreset State, [System.Runtime.InteropServices.InAttribute()] Rendario.XT.Common.gen.enCallType CallType = Rendario.XT.Common.gen.enCallType.enCallTypeAsync);
+        void SetTargetValue([System.Runtime.InteropServices.InAttribute()] enTemperatureStageBiasPreset State, [System.Runtime.InteropServices.InAttribute()] Rendario.XT.Common.gen.enCallType CallType = Rendario.XT.Common.gen.enCallType.enCallTypeAsynchronous);
     }
     
     /// <summary>
@@ -488,7 +488,7 @@ namespace Rendario.XT.Instrument.gen {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(1)]
-        void SetTargetValue([System.Runtime.InteropServices.InAttribute()] enTemperatureStageHeatShieldCode State, [System.Runtime.InteropServices.InAttribute()] Rendario.XT.Common.gen.enCallType CallType = Rendario.XT.Common.gen.enCallType.enCallTypeAsync);
+        void SetTargetValue([System.Runtime.InteropServices.InAttribute()] enTemperatureStageHeatShieldCode State, [System.Runtime.InteropServices.InAttribute()] Rendario.XT.Common.gen.enCallType CallType = Rendario.XT.Common.gen.enCallType.enCallTypeAsynchronous);
     }
     
     /// <summary>

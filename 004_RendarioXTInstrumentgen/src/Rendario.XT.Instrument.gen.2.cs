@@ -9,7 +9,7 @@ using Rendario.XT.Common.gen;
 internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEvents_Event, IDisposable
 {
     //private types
-    private IConnectionPointContainer m_ConnectionPointContainer;
+    private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
     /// <summary>
     /// One sink helper per attached handler, shared by all four event kinds; it exists only between
     /// the first add and the removal of the last handler.
@@ -18,20 +18,20 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
     /// <summary>
     /// Null means no advise is active; each add checks this to decide whether Init must run first.
     /// </summary>
-    private IConnectionPoint m_ConnectionPoint;
+    private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
     
     // implementation.
     private void Init()
     {
         // Looks up the outgoing event interface of the high-voltage module on the container and
         // starts an empty helper list.
-        IConnectionPoint tmp_ConnectionPoint = null;
+        System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp_ConnectionPoint = null;
         Guid tmp_guid;
         tmp_guid = new Guid(new byte[] {  0x2d, 0xec, 0xbc, 0xe8, 0xf7, 0xf1, 0x0, 0x4d, 0xbc, 0xa6, 0xa4, 0xab, 0x1d, 0x65, 0x7a, 0xeb});
         // The interface id is matched against the source interfaces the container offers; the
         // returned point is the one every helper is advised on.
         m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out tmp_ConnectionPoint);
-        m_ConnectionPoint = (IConnectionPoint)tmp_ConnectionPoint;
+        m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp_ConnectionPoint;
         
         // The list is created only here, so it is null exactly while the connection point is null,
         // before the first add and after the last remove.
@@ -308,11 +308,11 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
 	/// </summary>
 	public IFibHVModuleEvents_EventProvider(Object container)
 	{
-		m_ConnectionPointContainer = (IConnectionPointContainer)container;
+		m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
 	}
     public void Dispose()
 	{
-		Finalize();
+		this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 		GC.SuppressFinalize(this);
 	}
 }
@@ -414,7 +414,7 @@ public sealed class IControlItemDynamicContrastModeEvents_SinkHelper : IControlI
 internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvider : IControlItemDynamicContrastModeEvents_Event, IDisposable
 {
     //private types
-    private IConnectionPointContainer m_ConnectionPointContainer;
+    private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
     /// <summary>
     /// One sink helper per attached handler across all nine dynamic-contrast events; null while
     /// nothing is attached.
@@ -423,18 +423,18 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// <summary>
     /// Null means no advise is active; adds check this to decide whether Init must run.
     /// </summary>
-    private IConnectionPoint m_ConnectionPoint;
+    private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
     
     // implementation.
     private void Init()
     {
         // Looks up the dynamic-contrast event interface on the container and starts an empty
         // helper list.
-        IConnectionPoint tmp_ConnectionPoint = null;
+        System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp_ConnectionPoint = null;
         Guid tmp_guid;
         tmp_guid = new Guid(new byte[] {  0x57, 0x7a, 0x8f, 0x76, 0x99, 0x27, 0x37, 0x44, 0xb9, 0xc7, 0x7a, 0xd1, 0x13, 0x50, 0xa4, 0x6b});
         m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out tmp_ConnectionPoint);
-        m_ConnectionPoint = (IConnectionPoint)tmp_ConnectionPoint;
+        m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp_ConnectionPoint;
         
         // Created only here, so the list is null exactly while the connection point is null.
         m_aEventSinkHelpers = new ArrayList();
@@ -997,11 +997,11 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
 	/// </summary>
 	public IControlItemDynamicContrastModeEvents_EventProvider(Object container)
 	{
-		m_ConnectionPointContainer = (IConnectionPointContainer)container;
+		m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
 	}
     public void Dispose()
 	{
-		Finalize();
+		this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 		GC.SuppressFinalize(this);
 	}
 }

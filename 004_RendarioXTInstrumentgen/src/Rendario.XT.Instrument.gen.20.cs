@@ -148,7 +148,7 @@ namespace Rendario.XT.Instrument.gen
 		/// and for the Finished event is set by the server.
 		/// </summary>
 		[DispId(1)]
-		void SetTargetValue([In] enVacuumPLAFamily State, [In, Optional, DefaultParameterValue(Rendario.XT.Common.gen.enCallType.long_Sync)] Rendario.XT.Common.gen.enCallType CallType);
+		void SetTargetValue([In] enVacuumPLAFamily State, [In, Optional, DefaultParameterValue(Rendario.XT.Common.gen.enCallType.enCallTypeSynchronous)] Rendario.XT.Common.gen.enCallType CallType);
 	}
 
 
@@ -202,7 +202,7 @@ namespace Rendario.XT.Instrument.gen
 	public interface IVacuumPLAType
 	{
 		[DispId(1)]
-		void SetTargetValue([In] enVacuumPLAType State, [In, Optional, DefaultParameterValue(Rendario.XT.Common.gen.enCallType.long_Sync)] Rendario.XT.Common.gen.enCallType CallType);
+		void SetTargetValue([In] enVacuumPLAType State, [In, Optional, DefaultParameterValue(Rendario.XT.Common.gen.enCallType.enCallTypeSynchronous)] Rendario.XT.Common.gen.enCallType CallType);
 	}
 
 
@@ -255,7 +255,7 @@ namespace Rendario.XT.Instrument.gen
 	public interface IVacuumPurgeGasType
 	{
 		[DispId(1)]
-		void SetTargetValue([In] enVacuumPurgeGasType State, [In, Optional, DefaultParameterValue(Rendario.XT.Common.gen.enCallType.long_Sync)] Rendario.XT.Common.gen.enCallType CallType);
+		void SetTargetValue([In] enVacuumPurgeGasType State, [In, Optional, DefaultParameterValue(Rendario.XT.Common.gen.enCallType.enCallTypeSynchronous)] Rendario.XT.Common.gen.enCallType CallType);
 	}
 
 

@@ -120,7 +120,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			// Calls the Finalize defined in this partial class, then stops the runtime from
 			// finalizing the object a second time.
-			Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -229,7 +229,7 @@ namespace Rendario.XT.Instrument.gen
 
 		public void Dispose()
 		{
-			Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -391,7 +391,7 @@ namespace Rendario.XT.Instrument.gen
 
 		public void Dispose()
 		{
-			Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 	}

@@ -650,7 +650,7 @@ namespace Rendario.XT.Instrument.gen
 			// Dispose calls Finalize and then suppresses finalization. Whatever cleanup Finalize
 			// does for this provider therefore runs once, at the time of the explicit call. The
 			// garbage collector won't repeat it later.
-			Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -951,7 +951,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			// Dispose calls Finalize directly and then suppresses finalization. The finalizer body
 			// therefore runs once, at disposal, and never again on the finalizer thread.
-			Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -633,7 +633,7 @@ namespace Rendario.XT.Instrument.gen
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -1131,7 +1131,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			// Runs the finalizer cleanup immediately, then suppresses the finalizer so it does not
 			// repeat.
-			Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}}
 	

@@ -454,7 +454,7 @@ namespace Rendario.XT.Instrument.gen {
         /// happens only once, on this call.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }
@@ -955,7 +955,7 @@ namespace Rendario.XT.Instrument.gen {
         /// Runs Finalize once here and stops the finalizer from running it again.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -17,23 +17,23 @@ namespace Rendario.XT.Instrument.gen
 		/// The container is the instrument object passed to the constructor. Connection points are
 		/// found through it and are never released by this class.
 		/// </summary>
-		private IConnectionPointContainer m_ConnectionPointContainer;
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 		/// <summary>
 		/// The list holds the sink helpers for all events of this provider together. Its count
 		/// decides when the connection point is released.
 		/// </summary>
 		private ArrayList m_aEventSinkHelpers;
-		private IConnectionPoint m_ConnectionPoint;
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 
 		// Create our connection point
 		private void Init()
 		{
 			// Init expects m_ConnectionPointContainer to be set by the constructor.
 			// FindConnectionPoint asks for the source interface given by the GUID below.
-			IConnectionPoint pCP = null;
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			Guid guid = new Guid(new byte[]{0x3b,0x07,0xb9,0x79,0x5b,0x0e,0xbe,0x4d,0xa1,0x14,0xf9,0x47,0x4c,0xc9,0xca,0x33});
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pCP);
-			this.m_ConnectionPoint = (IConnectionPoint) pCP;
+			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -483,7 +483,7 @@ namespace Rendario.XT.Instrument.gen
 			// The cast throws InvalidCastException if obj does not implement
 			// IConnectionPointContainer, so construction fails early instead of on the first
 			// subscription.
-			this.m_ConnectionPointContainer = (IConnectionPointContainer) obj;
+			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) obj;
 		}
 
 		// IDispose
@@ -548,19 +548,19 @@ namespace Rendario.XT.Instrument.gen
 	// This hooks up events and delegates them to the actual events on the top level class
 	internal sealed partial class IParameterPolygonScanTypeEvents_EventProvider : IParameterPolygonScanTypeEvents_Event, IDisposable
 	{
-		private IConnectionPointContainer m_ConnectionPointContainer;
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 		private ArrayList m_aEventSinkHelpers;
-		private IConnectionPoint m_ConnectionPoint;
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 
 		// Create our connection point
 		private void Init()
 		{
-			IConnectionPoint pCP = null;
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			// This GUID identifies the polygon scan type event interface that is passed to
 			// FindConnectionPoint.
 			Guid guid = new Guid(new byte[]{0xbb,0x73,0x81,0xd3,0x67,0x3c,0x34,0x44,0x88,0x00,0x71,0xbe,0xd0,0x26,0x50,0xaf});
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pCP);
-			this.m_ConnectionPoint = (IConnectionPoint) pCP;
+			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -615,7 +615,7 @@ namespace Rendario.XT.Instrument.gen
 		// Constructor
 		public IParameterPolygonScanTypeEvents_EventProvider( Object obj )
 		{
-			this.m_ConnectionPointContainer = (IConnectionPointContainer) obj;
+			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) obj;
 		}
 
 		// IDispose
@@ -676,19 +676,19 @@ namespace Rendario.XT.Instrument.gen
 	// This hooks up events and delegates them to the actual events on the top level class
 	internal sealed partial class IPatternCleaningCrossSectionEvents_EventProvider : IPatternCleaningCrossSectionEvents_Event, IDisposable
 	{
-		private IConnectionPointContainer m_ConnectionPointContainer;
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 		private ArrayList m_aEventSinkHelpers;
-		private IConnectionPoint m_ConnectionPoint;
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 
 		// Create our connection point
 		private void Init()
 		{
-			IConnectionPoint pCP = null;
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			// This GUID identifies the pattern cleaning cross-section event interface that is
 			// passed to FindConnectionPoint.
 			Guid guid = new Guid(new byte[]{0xa9,0x6e,0x77,0xab,0xc0,0x44,0x75,0x44,0xa2,0xf3,0x2d,0xed,0x17,0x68,0x9a,0xc8});
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pCP);
-			this.m_ConnectionPoint = (IConnectionPoint) pCP;
+			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -792,7 +792,7 @@ namespace Rendario.XT.Instrument.gen
 		// Constructor
 		public IPatternCleaningCrossSectionEvents_EventProvider( Object obj )
 		{
-			this.m_ConnectionPointContainer = (IConnectionPointContainer) obj;
+			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) obj;
 		}
 
 		// IDispose

@@ -122,7 +122,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			// Dispose runs the finalizer directly; SuppressFinalize stops a second run at
 			// collection.
-			this.Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 

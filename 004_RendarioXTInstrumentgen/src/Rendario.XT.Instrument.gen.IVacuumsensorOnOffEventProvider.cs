@@ -154,7 +154,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			// Disposing runs the finalizer's cleanup directly, and SuppressFinalize then stops the
 			// runtime from running it a second time.
-			this.Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
 

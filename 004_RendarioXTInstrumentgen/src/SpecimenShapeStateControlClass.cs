@@ -28,7 +28,7 @@ namespace Rendario.XT.Instrument.gen
         //     How the method is executed, asynchronous, synchronous...
         [DispId(1)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void SetTargetValue([In] enSpecimenShapeType State, [In] enCallType CallType = enCallType.enCallSync);
+        public virtual extern void SetTargetValue([In] enSpecimenShapeType State, [In] enCallType CallType = enCallType.enCallTypeSynchronous);
         //
         // Summary:
         //     Name of the control

@@ -32,6 +32,6 @@ namespace Rendario.XT.Instrument.gen
         //     How the method is executed, asynchronous, synchronous...
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]
-        public virtual extern void SetTargetValue([In]enHumidityPreferenceState State, [In]enCallType CallType = enCallType.enCallSync);
+        public virtual extern void SetTargetValue([In]enHumidityPreferenceState State, [In]enCallType CallType = enCallType.enCallTypeSynchronous);
     }
 }

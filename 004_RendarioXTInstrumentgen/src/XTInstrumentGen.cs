@@ -79,6 +79,7 @@ namespace Rendario.XT.Instrument.gen
     /// The server calls these methods by DispId. Renumbering them or changing their signatures
     /// breaks the delivery of events.
     /// </summary>
+#if XT_OTHER_VERSION // declared twice: left out here, IMixParametersEvents; IMixParametersEvents.cs holds the version its delegates and sink match
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Runtime.InteropServices.TypeLibTypeFlags)(4096)))]
     [System.Runtime.InteropServices.GuidAttribute("4ADE6776-0DF6-4E31-91D6-7011D9B47282")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
@@ -108,6 +109,7 @@ namespace Rendario.XT.Instrument.gen
         [System.Runtime.InteropServices.DispIdAttribute(6)]
         void OnSourceInvertedChanged();
     }
+#endif
     
     internal sealed partial class IMixParametersEvents_EventProvider : IMixParametersEvents_Event, System.IDisposable {
         
@@ -458,6 +460,7 @@ namespace Rendario.XT.Instrument.gen
     /// One sink object per subscription. The COM server calls it through the connection point, and
     /// it forwards the call only to the single delegate that was set.
     /// </summary>
+#if XT_OTHER_VERSION // declared twice: left out here, another version of IMixParametersEvents_SinkHelper (no arguments, enAcquireMode); IMixParametersEvents_SinkHelper.cs matches the delegates
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
     public sealed class IMixParametersEvents_SinkHelper : IMixParametersEvents {
@@ -536,6 +539,7 @@ namespace Rendario.XT.Instrument.gen
             this.m_OnSourceInvertedChangedDelegate = null;
         }
     }
+#endif
     
     /// <summary>
     /// 4160 is FDispatchable combined with FDual.
@@ -922,6 +926,7 @@ namespace Rendario.XT.Instrument.gen
     /// The data-item properties have getters only. The ramp mode and the start-temperature flag are
     /// the only members here that callers can set.
     /// </summary>
+#if XT_OTHER_VERSION // declared twice: left out here, another version of ITemperatureStageProfile (IID 5B46DFBB-...); TemperatureStageProfileClass implements the one in ITemperatureStageProfile.cs
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Runtime.InteropServices.TypeLibTypeFlags)(4096)))]
     [System.Runtime.InteropServices.GuidAttribute("5B46DFBB-80E9-3BA3-9583-F17ABDEE2BC9")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
@@ -1021,6 +1026,7 @@ namespace Rendario.XT.Instrument.gen
             get;
         }
     }
+#endif
     
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Runtime.InteropServices.TypeLibTypeFlags)(4096)))]
     [System.Runtime.InteropServices.GuidAttribute("FB48DF9B-6666-4A5A-AFD2-0DBAE3065BC6")]

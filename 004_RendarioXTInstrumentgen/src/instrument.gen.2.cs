@@ -310,7 +310,7 @@ namespace Rendario.XT.Instrument.gen {
         // Methods
         [DispId(1)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void SetTargetValue([In()] enSidewinderLensMode State, [In()] enCallType CallType = enCallType.enCallType_Sync);
+        public virtual extern void SetTargetValue([In()] enSidewinderLensMode State, [In()] enCallType CallType = enCallType.enCallTypeSynchronous);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetValue([In()] enSidewinderLensMode State);
@@ -487,7 +487,7 @@ namespace Rendario.XT.Instrument.gen {
         // Methods
         [DispId(1)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void SetTargetValue([In()] enSlicerControllerState State, [In()] enCallType CallType = enCallType.enCallType_Sync);
+        public virtual extern void SetTargetValue([In()] enSlicerControllerState State, [In()] enCallType CallType = enCallType.enCallTypeSynchronous);
     }
     
     /// <summary>

@@ -87,13 +87,6 @@ namespace Rendario.XT.Common.gen
     }
 
     /// <summary>
-    /// A value of a temperature-stage profile (ITemperatureStageProfile's temperatures and times).
-    /// </summary>
-    public interface ITemperatureStageProfileDataItem
-    {
-    }
-
-    /// <summary>
     /// Two-dimensional values of the mix parameters (IMixParameters2.SourceRatio, SourceInverted).
     /// </summary>
     public interface IVector
@@ -109,14 +102,6 @@ namespace Rendario.XT.Common.gen
     /// in the files.
     /// </summary>
     public enum enAcquireMode
-    {
-    }
-
-    /// <summary>
-    /// Ramp mode of a temperature-stage profile (ProfileTemperatureRampMode); its values are not in
-    /// the files.
-    /// </summary>
-    public enum enTemperatureRampMode
     {
     }
 }

@@ -58,6 +58,20 @@ namespace Rendario.XT.Common.gen
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(6)]
         void Cancel();
+
+        // The action state and settings, as the instrument library's actions implement IAction
+        // (CompleteFrameActionClass, SmartGrabFrameActionClass).
+        bool IsStartable { get; }
+        bool IsCancellable { get; }
+        bool IsAbortable { get; }
+        string Name { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        enActionState State { get; }
+        Conditions Conditions { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        Parameters Parameters { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        double TimeOutTime { get; }
+        double ExpectedExecutionTime { get; }
+        int Progress { get; }
+        int MaximumEventsPerSecond { [param: global::System.Runtime.InteropServices.In] set; }
     }
 
     /// <summary>

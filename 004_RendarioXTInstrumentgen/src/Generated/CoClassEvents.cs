@@ -5,6 +5,7 @@ namespace Rendario.XT.Instrument.gen
     using System.Collections;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Rendario.XT.Common.gen;
 
     public partial class PatternRegularCrossSectionClass
     {
@@ -943,39 +944,46 @@ namespace Rendario.XT.Instrument.gen
 
     public partial class NoDegaussControlItemBooleanClass
     {
-        public virtual extern event IControlItemBooleanEvents_OnFinishedEventHandler OnFinished;
-        public virtual extern event IControlItemBooleanEvents_OnControllableChangedEventHandler OnControllableChanged;
-        public virtual extern event IControlItemBooleanEvents_OnAbortableChangedEventHandler OnAbortableChanged;
-        public virtual extern event IControlItemBooleanEvents_OnValueChangedEventHandler OnValueChanged;
-        public virtual extern event IControlItemBooleanEvents_OnTargetValueChangedEventHandler OnTargetValueChanged;
-        public virtual extern event IControlItemBooleanEvents_OnErrorEventHandler OnError;
-        public virtual extern event IControlItemBooleanEvents__OnSynchronizedChangedEventHandler _OnSynchronizedChanged;
+        public virtual extern void add_OnFinished(Rendario.XT.Common.gen.IControlItemBooleanEvents_OnFinishedEventHandler h);
+        public virtual extern void remove_OnFinished(Rendario.XT.Common.gen.IControlItemBooleanEvents_OnFinishedEventHandler h);
+        public virtual extern void add_OnControllableChanged(Rendario.XT.Common.gen.IControlItemBooleanEvents_OnControllableChangedEventHandler h);
+        public virtual extern void remove_OnControllableChanged(Rendario.XT.Common.gen.IControlItemBooleanEvents_OnControllableChangedEventHandler h);
+        public virtual extern void add_OnAbortableChanged(Rendario.XT.Common.gen.IControlItemBooleanEvents_OnAbortableChangedEventHandler h);
+        public virtual extern void remove_OnAbortableChanged(Rendario.XT.Common.gen.IControlItemBooleanEvents_OnAbortableChangedEventHandler h);
+        public virtual extern void add_OnValueChanged(Rendario.XT.Common.gen.IControlItemBooleanEvents_OnValueChangedEventHandler h);
+        public virtual extern void remove_OnValueChanged(Rendario.XT.Common.gen.IControlItemBooleanEvents_OnValueChangedEventHandler h);
+        public virtual extern void add_OnTargetValueChanged(Rendario.XT.Common.gen.IControlItemBooleanEvents_OnTargetValueChangedEventHandler h);
+        public virtual extern void remove_OnTargetValueChanged(Rendario.XT.Common.gen.IControlItemBooleanEvents_OnTargetValueChangedEventHandler h);
+        public virtual extern void add_OnError(Rendario.XT.Common.gen.IControlItemBooleanEvents_OnErrorEventHandler h);
+        public virtual extern void remove_OnError(Rendario.XT.Common.gen.IControlItemBooleanEvents_OnErrorEventHandler h);
+        public virtual extern void add__OnSynchronizedChanged(Rendario.XT.Common.gen.IControlItemBooleanEvents__OnSynchronizedChangedEventHandler h);
+        public virtual extern void remove__OnSynchronizedChanged(Rendario.XT.Common.gen.IControlItemBooleanEvents__OnSynchronizedChangedEventHandler h);
     }
 
     public partial class NoDegaussControlItemFloatClass
     {
-        public virtual extern void add_OnFinished(IControlItemFloatEvents_OnFinishedEventHandler h);
-        public virtual extern void remove_OnFinished(IControlItemFloatEvents_OnFinishedEventHandler h);
-        public virtual extern void add_OnControllableChanged(IControlItemFloatEvents_OnControllableChangedEventHandler h);
-        public virtual extern void remove_OnControllableChanged(IControlItemFloatEvents_OnControllableChangedEventHandler h);
-        public virtual extern void add_OnAbortableChanged(IControlItemFloatEvents_OnAbortableChangedEventHandler h);
-        public virtual extern void remove_OnAbortableChanged(IControlItemFloatEvents_OnAbortableChangedEventHandler h);
-        public virtual extern void add_OnValueChanged(IControlItemFloatEvents_OnValueChangedEventHandler h);
-        public virtual extern void remove_OnValueChanged(IControlItemFloatEvents_OnValueChangedEventHandler h);
-        public virtual extern void add_OnTargetValueChanged(IControlItemFloatEvents_OnTargetValueChangedEventHandler h);
-        public virtual extern void remove_OnTargetValueChanged(IControlItemFloatEvents_OnTargetValueChangedEventHandler h);
-        public virtual extern void add_OnMeasuredValueChanged(IControlItemFloatEvents_OnMeasuredValueChangedEventHandler h);
-        public virtual extern void remove_OnMeasuredValueChanged(IControlItemFloatEvents_OnMeasuredValueChangedEventHandler h);
-        public virtual extern void add_OnLogicalLimitsChanged(IControlItemFloatEvents_OnLogicalLimitsChangedEventHandler h);
-        public virtual extern void remove_OnLogicalLimitsChanged(IControlItemFloatEvents_OnLogicalLimitsChangedEventHandler h);
-        public virtual extern void add__OnHysteresisChanged(IControlItemFloatEvents__OnHysteresisChangedEventHandler h);
-        public virtual extern void remove__OnHysteresisChanged(IControlItemFloatEvents__OnHysteresisChangedEventHandler h);
-        public virtual extern void add_OnError(IControlItemFloatEvents_OnErrorEventHandler h);
-        public virtual extern void remove_OnError(IControlItemFloatEvents_OnErrorEventHandler h);
-        public virtual extern void add__OnSynchronizedChanged(IControlItemFloatEvents__OnSynchronizedChangedEventHandler h);
-        public virtual extern void remove__OnSynchronizedChanged(IControlItemFloatEvents__OnSynchronizedChangedEventHandler h);
-        public virtual extern void add__OnSensitivityChanged(IControlItemFloatEvents__OnSensitivityChangedEventHandler h);
-        public virtual extern void remove__OnSensitivityChanged(IControlItemFloatEvents__OnSensitivityChangedEventHandler h);
+        public virtual extern void add_OnFinished(Rendario.XT.Common.gen.IControlItemFloatEvents_OnFinishedEventHandler h);
+        public virtual extern void remove_OnFinished(Rendario.XT.Common.gen.IControlItemFloatEvents_OnFinishedEventHandler h);
+        public virtual extern void add_OnControllableChanged(Rendario.XT.Common.gen.IControlItemFloatEvents_OnControllableChangedEventHandler h);
+        public virtual extern void remove_OnControllableChanged(Rendario.XT.Common.gen.IControlItemFloatEvents_OnControllableChangedEventHandler h);
+        public virtual extern void add_OnAbortableChanged(Rendario.XT.Common.gen.IControlItemFloatEvents_OnAbortableChangedEventHandler h);
+        public virtual extern void remove_OnAbortableChanged(Rendario.XT.Common.gen.IControlItemFloatEvents_OnAbortableChangedEventHandler h);
+        public virtual extern void add_OnValueChanged(Rendario.XT.Common.gen.IControlItemFloatEvents_OnValueChangedEventHandler h);
+        public virtual extern void remove_OnValueChanged(Rendario.XT.Common.gen.IControlItemFloatEvents_OnValueChangedEventHandler h);
+        public virtual extern void add_OnTargetValueChanged(Rendario.XT.Common.gen.IControlItemFloatEvents_OnTargetValueChangedEventHandler h);
+        public virtual extern void remove_OnTargetValueChanged(Rendario.XT.Common.gen.IControlItemFloatEvents_OnTargetValueChangedEventHandler h);
+        public virtual extern void add_OnMeasuredValueChanged(Rendario.XT.Common.gen.IControlItemFloatEvents_OnMeasuredValueChangedEventHandler h);
+        public virtual extern void remove_OnMeasuredValueChanged(Rendario.XT.Common.gen.IControlItemFloatEvents_OnMeasuredValueChangedEventHandler h);
+        public virtual extern void add_OnLogicalLimitsChanged(Rendario.XT.Common.gen.IControlItemFloatEvents_OnLogicalLimitsChangedEventHandler h);
+        public virtual extern void remove_OnLogicalLimitsChanged(Rendario.XT.Common.gen.IControlItemFloatEvents_OnLogicalLimitsChangedEventHandler h);
+        public virtual extern void add__OnHysteresisChanged(Rendario.XT.Common.gen.IControlItemFloatEvents__OnHysteresisChangedEventHandler h);
+        public virtual extern void remove__OnHysteresisChanged(Rendario.XT.Common.gen.IControlItemFloatEvents__OnHysteresisChangedEventHandler h);
+        public virtual extern void add_OnError(Rendario.XT.Common.gen.IControlItemFloatEvents_OnErrorEventHandler h);
+        public virtual extern void remove_OnError(Rendario.XT.Common.gen.IControlItemFloatEvents_OnErrorEventHandler h);
+        public virtual extern void add__OnSynchronizedChanged(Rendario.XT.Common.gen.IControlItemFloatEvents__OnSynchronizedChangedEventHandler h);
+        public virtual extern void remove__OnSynchronizedChanged(Rendario.XT.Common.gen.IControlItemFloatEvents__OnSynchronizedChangedEventHandler h);
+        public virtual extern void add__OnSensitivityChanged(Rendario.XT.Common.gen.IControlItemFloatEvents__OnSensitivityChangedEventHandler h);
+        public virtual extern void remove__OnSensitivityChanged(Rendario.XT.Common.gen.IControlItemFloatEvents__OnSensitivityChangedEventHandler h);
     }
 
     public partial class ParameterAreaCalculationClass

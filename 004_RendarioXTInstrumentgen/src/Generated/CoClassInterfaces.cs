@@ -5,6 +5,7 @@ namespace Rendario.XT.Instrument.gen
     using System.Collections;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Rendario.XT.Common.gen;
 
     [ComImport, Guid("3B5C2DE1-A96C-4BB8-8F33-9FFCAE7E504C"), CoClass(typeof(ActiveStageClass))]
     public interface ActiveStage : Rendario.XT.Instrument.gen.IActiveStage, Rendario.XT.Instrument.gen.IActiveStageEvents_Event
@@ -207,7 +208,7 @@ namespace Rendario.XT.Instrument.gen
     }
 
     [ComImport, Guid("0F2111FA-C04D-4E3E-BAB6-D86209597D43"), CoClass(typeof(ControlItemGenericModeClass))]
-    public interface ControlItemGenericMode : IControlItemGenericMode, IControlItemGenericModeEvents_Event
+    internal interface ControlItemGenericMode : IControlItemGenericMode, IControlItemGenericModeEvents_Event
     {
     }
 
@@ -792,7 +793,7 @@ namespace Rendario.XT.Instrument.gen
     }
 
     [ComImport, Guid("66b3511f-0bad-4113-b5c2-52d04daf4c8a"), CoClass(typeof(SessionClass))]
-    public interface Session : ISession, ISessionEvents_Event
+    internal interface Session : ISession, ISessionEvents_Event
     {
     }
 
@@ -901,7 +902,7 @@ namespace Rendario.XT.Instrument.gen
     {
     }
 
-    [ComImport, Guid("5B46DFBB-80E9-3BA3-9583-F17ABDEE2BC9"), CoClass(typeof(TemperatureStageProfileClass))]
+    [ComImport, Guid("39DDACE6-EC19-43BE-98EE-7DFABB1D8F9A"), CoClass(typeof(TemperatureStageProfileClass))]
     public interface TemperatureStageProfile : ITemperatureStageProfile, ITemperatureStageProfileEvents_Event
     {
     }

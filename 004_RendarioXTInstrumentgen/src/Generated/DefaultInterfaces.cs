@@ -6,6 +6,21 @@ namespace Rendario.XT.Instrument.gen
     using System.Collections;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Rendario.XT.Common.gen;
+
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface IColorSemContext
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IUnknown)]
+        object GetEngine([In] [MarshalAs(UnmanagedType.BStr)] string Name);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        bool IsValid();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void SaveToDisk([In] [MarshalAs(UnmanagedType.BStr)] string Path, [In] [MarshalAs(UnmanagedType.IUnknown)] object promise);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void SaveEngineToDisk([In] [MarshalAs(UnmanagedType.BStr)] string Path, [In] [MarshalAs(UnmanagedType.BStr)] string engineName);
+    }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IHolderConfig
@@ -403,6 +418,36 @@ namespace Rendario.XT.Instrument.gen
         void Remove([In] int Item);
         void Load([MarshalAs(UnmanagedType.BStr), In] string xmlString);
         void Save([MarshalAs(UnmanagedType.BStr)] out string xmlString);
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface IRendarioObjectmodelObject
+    {
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)]
+        object GetObject([global::System.Runtime.InteropServices.InAttribute(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string strObjectName);
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IUnknown)]
+        object GetObjectQI([global::System.Runtime.InteropServices.InAttribute(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string strObjectName, [global::System.Runtime.InteropServices.InAttribute()] ref System.Guid riid);
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
+        [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
+        Rendario.XT.Common.gen.RendarioCollection get_Objects();
+        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
+        string get_Name();
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
+        System.Guid get_InterfaceUUID();
+        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
+        string get_InterfaceName();
+        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
+        string get_Description();
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]

@@ -5,6 +5,7 @@ namespace Rendario.XT.Instrument.gen
     using System.Collections;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Rendario.XT.Common.gen;
 
     [ComVisible(false)]
     public delegate void ICompustageActiveRodEvents_ActiveRodChangedEventHandler(string ActiveRod);

@@ -6,6 +6,7 @@ namespace Rendario.XT.Instrument.gen
     using System.Collections;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Rendario.XT.Common.gen;
 
     [ComEventInterface(typeof(IActionEvents), typeof(IActionEvents_EventProvider)), ComVisible(false)]
     public interface IActionEvents_Event

@@ -5,6 +5,7 @@ namespace Rendario.XT.Instrument.gen
     using System.Collections;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Rendario.XT.Common.gen;
 
     [ComImport, Guid("CFC088DC-D5BD-43A6-9DF6-D6B9AA15BA9D"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IBulkStageImageNavigationEvents
