@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Rendario.Applications.Perseus.Base.Types;
-using Maps.Plugins.Context;
 using Maps.Plugins.DataTypes;
 
 namespace Maps.Plugins.Interfaces

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Threading;
 using Rendario.Applications.Perseus.Base.Types;
-using Maps.Plugins.Context;
 using Maps.Plugins.DataTypes;
 using Maps.Plugins.Interfaces.Services;
 

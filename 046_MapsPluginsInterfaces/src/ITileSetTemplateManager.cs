@@ -1,6 +1,7 @@
 using Maps.Plugins.Interfaces;
 using Maps.Plugins;
 using System;
+using Rendario.Types;
 using System.Collections.Generic;
 
 namespace Maps.Plugins.Interfaces

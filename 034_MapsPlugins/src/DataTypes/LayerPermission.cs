@@ -23,6 +23,7 @@ namespace Maps.Plugins.DataTypes
         /// <summary>
         /// Combines every single permission; a new flag must also be added here to be included.
         /// </summary>
-        All = Delete | Reorder | Rename | Resize | Move | Align | Copy | Export | Edit | Rotate
+        All = Delete | Reorder | Rename | Resize | Move | Align | Copy | Export | Edit | Rotate,
+        CannotDelete = All & ~Delete
     }
 }

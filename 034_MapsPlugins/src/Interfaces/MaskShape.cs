@@ -8,6 +8,7 @@ namespace Maps.Plugins.Interfaces
         None,
         Circular,
         Custom,
-        Grid
+        Grid,
+        Rectangle
     }
 }

@@ -696,12 +696,12 @@ namespace Maps.Plugins.Interfaces.Services
 	public class ViewerImageCreationEventArgs : EventArgs
 	{
 		public Rendario.Applications.Perseus.Base.Types.Position StagePosition { get; }
-		public Rendario.Applications.Perseus.Base.Types.SizeLength RegionSize { get; }
+		public Rendario.Types.SizeLength RegionSize { get; }
 		public System.Drawing.Size TargetImageSize { get; }
 
 		public Rendario.Applications.Perseus.Base.Types.Angle ViewerRotation { get; }
 
-		public ViewerImageCreationEventArgs(Rendario.Applications.Perseus.Base.Types.Position stagePos, Rendario.Applications.Perseus.Base.Types.SizeLength regionSize, System.Drawing.Size targetImageSize , Rendario.Applications.Perseus.Base.Types.Angle viewerRotation)
+		public ViewerImageCreationEventArgs(Rendario.Applications.Perseus.Base.Types.Position stagePos, Rendario.Types.SizeLength regionSize, System.Drawing.Size targetImageSize , Rendario.Applications.Perseus.Base.Types.Angle viewerRotation)
 		{
 			StagePosition = stagePos;
 			RegionSize = regionSize;

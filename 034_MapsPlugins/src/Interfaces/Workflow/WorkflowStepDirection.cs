@@ -7,6 +7,9 @@ namespace Maps.Plugins.Interfaces.Workflow
     {
         Start,
         Forward,
-        Back
+        Back,
+        User,
+        Next = Forward,
+        Previous = Back
     }
 }

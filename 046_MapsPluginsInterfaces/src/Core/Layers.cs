@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using Maps.Plugins.DataTypes;
+using Rendario.Applications.Perseus.Base.Types;
+using Angle = Rendario.Applications.Perseus.Base.Types.Angle;
+
+namespace Maps.Plugins.Interfaces
+{
+    /// <summary>
+    /// A layer of the project tree.
+    /// </summary>
+    public interface ILayer : INotifyPropertyChanged
+    {
+        Guid Guid { get; }
+
+        string DisplayName { get; set; }
+
+        LayerPermission Permissions { get; set; }
+    }
+
+    /// <summary>
+    /// A layer that holds other layers.
+    /// </summary>
+    public interface ILayerGroup : ILayer
+    {
+        IList<ILayer> Layers { get; }
+    }
+
+    /// <summary>
+    /// A layer drawn in the viewer.
+    /// </summary>
+    public interface IVisibleLayer : ILayer
+    {
+        bool IsVisible { get; set; }
+
+        double Opacity { get; set; }
+    }
+
+    /// <summary>
+    /// A visible layer made of several image channels.
+    /// </summary>
+    public interface IMultiChannelVisibleLayer : IVisibleLayer
+    {
+        IList<IChannelDefinition> ChannelDefinitions { get; }
+    }
+
+    /// <summary>
+    /// Names the plug-in a layer belongs to.
+    /// </summary>
+    public interface ILayerPluginInfo
+    {
+        Guid PluginGuid { get; }
+    }
+
+    /// <summary>
+    /// A grid of tiles acquired with one set of parameters.
+    /// </summary>
+    public interface ITileLayer : IImageLayer, ILayerPluginInfo
+    {
+        int Columns { get; }
+
+        int Rows { get; }
+
+        IList<ITile> Tiles { get; }
+
+        int TilePixelWidth { get; }
+
+        int TilePixelHeight { get; }
+
+        Length TileHfw { get; }
+
+        Length TileVfw { get; }
+
+        Angle ScanRotation { get; }
+
+        Position Origin { get; }
+
+        int FirstPlaneIndex { get; }
+
+        bool HasAcquiredTiles { get; }
+
+        bool AllTilesAreAcquired { get; }
+    }
+
+    /// <summary>
+    /// One tile of a tile layer.
+    /// </summary>
+    public interface ITile
+    {
+        int Row { get; }
+
+        int Column { get; }
+
+        bool Acquired { get; set; }
+
+        bool Queued { get; set; }
+
+        object PluginParametersObject { get; set; }
+    }
+
+    /// <summary>
+    /// One image channel of a layer.
+    /// </summary>
+    public interface IChannelDefinition
+    {
+        int Index { get; }
+
+        string Name { get; set; }
+
+        System.Drawing.Color Color { get; set; }
+    }
+
+    /// <summary>
+    /// A set of channels shown together.
+    /// </summary>
+    public interface IChannelGroup
+    {
+        string Name { get; }
+
+        IList<IChannelDefinition> Channels { get; }
+    }
+
+    /// <summary>
+    /// One plane of a volume image.
+    /// </summary>
+    public interface IPlaneInfo
+    {
+        int Index { get; }
+
+        LengthValue Distance { get; }
+    }
+
+    /// <summary>
+    /// Bytes a layer takes or will take on disk: core data, pyramid and other.
+    /// </summary>
+    public struct DataSize
+    {
+        public DataSize(long coreBytes, long pyramidBytes, long otherBytes)
+        {
+            CoreBytes = coreBytes;
+            PyramidBytes = pyramidBytes;
+            OtherBytes = otherBytes;
+        }
+
+        public long CoreBytes { get; }
+
+        public long PyramidBytes { get; }
+
+        public long OtherBytes { get; }
+
+        public long TotalBytes => CoreBytes + PyramidBytes + OtherBytes;
+
+        public static DataSize operator +(DataSize a, DataSize b) => new DataSize(a.CoreBytes + b.CoreBytes, a.PyramidBytes + b.PyramidBytes, a.OtherBytes + b.OtherBytes);
+    }
+
+    /// <summary>
+    /// The field of view the microscope shows now.
+    /// </summary>
+    public interface IFovRectangle
+    {
+        FovRectangle Rectangle { get; }
+    }
+
+    /// <summary>
+    /// A problem found when validating a tile layer.
+    /// </summary>
+    public interface IValidationError
+    {
+        string Message { get; }
+
+        bool IsBlocking { get; }
+    }
+}
