@@ -71,178 +71,76 @@ namespace Rendario.XT.Instrument.gen
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IParameterAreaCalculation
     {
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enAccessType GetAccess();
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        string GetName();
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enParameterType GetType();
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IParameterCircularScanDirection
     {
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enAccessType GetAccess();
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        string GetName();
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enParameterType GetType();
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IParameterCircularScanType
     {
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enAccessType GetAccess();
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        string GetName();
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enParameterType GetType();
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IParameterDBBeamType
     {
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enAccessType GetAccess();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetName();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enParameterType GetType();
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IParameterEndpointAlgorithmType
     {
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enAccessType GetAccess();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetName();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enParameterType GetType();
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IParameterEndpointSignalType
     {
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enAccessType GetAccess();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetName();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enParameterType GetType();
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IParameterEndpointType
     {
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enAccessType GetAccess();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetName();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enParameterType GetType();
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IParameterFillStyle
     {
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enAccessType GetAccess();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetName();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enParameterType GetType();
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IParameterMillMode
     {
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enAccessType GetAccess();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetName();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enParameterType GetType();
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IParameterPolygonScanType
     {
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enAccessType GetAccess();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetName();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enParameterType GetType();
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IParameterRCSScanMethod
     {
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enAccessType GetAccess();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetName();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enParameterType GetType();
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IParameterRectangularScanDirection
     {
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enAccessType GetAccess();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetName();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enParameterType GetType();
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IParameterRectangularScanType
     {
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enAccessType GetAccess();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetName();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enParameterType GetType();
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IParameterScanDirection
     {
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enAccessType GetAccess();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetName();
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        Rendario.XT.Common.gen.enParameterType GetType();
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IPatternCleaningCrossSection
     {
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void Load([System.Runtime.InteropServices.In()] [MarshalAs(UnmanagedType.BStr)] string xmlString);
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void Save([MarshalAs(UnmanagedType.BStr)] out string xmlString);
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -396,15 +294,11 @@ namespace Rendario.XT.Instrument.gen
         void Remove([In] int Item);
         [DispId(260)]
         void Ungroup();
-        void Load([MarshalAs(UnmanagedType.BStr), In] string xmlString);
-        void Save([MarshalAs(UnmanagedType.BStr)] out string xmlString);
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IPatternLine
     {
-        void Load([MarshalAs(UnmanagedType.BStr), In] string xmlString);
-        void Save([MarshalAs(UnmanagedType.BStr)] out string xmlString);
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -416,8 +310,6 @@ namespace Rendario.XT.Instrument.gen
         void Add([MarshalAs(UnmanagedType.Interface), In] IPatternShape pShape);
         [DispId(3)]
         void Remove([In] int Item);
-        void Load([MarshalAs(UnmanagedType.BStr), In] string xmlString);
-        void Save([MarshalAs(UnmanagedType.BStr)] out string xmlString);
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
