@@ -11,7 +11,7 @@ namespace IomAcquisitionEdxRCW {
   /// than an Edx-specific one.
   /// </summary>
   [ComImport, ComSourceInterfaces("IomAcquisitionCoreRCW.IDetector2Events, IomAcquisitionCoreRCW, Version=3.24.0.11358, Culture=neutral, PublicKeyToken=null\0\0"), Guid("0DDCFCA3-7572-494A-B682-E580C320027E"), ClassInterface(ClassInterfaceType.None)]
-  public class EdxDetector2Class : IEdxDetector2, EdxDetector2, IDetector2Events_Event
+  public partial class EdxDetector2Class : IEdxDetector2, EdxDetector2, IDetector2Events_Event
   {
     /// <summary>
     /// Each extern member forwards to the COM object through the runtime and has no managed body.
@@ -66,7 +66,7 @@ namespace IomAcquisitionEdxRCW {
   /// stopped/failed events.
   /// </summary>
   [ComImport, ComSourceInterfaces("IomAcquisitionEdxRCW.IEdxTaskEvents\0IomAcquisitionEdxRCW.IEdxTaskEvents2\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("76F9B838-35AF-4E88-A936-63EBEFED7CD7"), ClassInterface(ClassInterfaceType.None)]
-  public class EdxTaskClass : IEdxTask, EdxTask, IEdxTaskEvents_Event, IEdxTaskEvents2_Event
+  public partial class EdxTaskClass : IEdxTask, EdxTask, IEdxTaskEvents_Event, IEdxTaskEvents2_Event
   {
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern bool IsStartable();

@@ -14,7 +14,7 @@ namespace IomAcquisitionEdxRCW {
     ComSourceInterfaces("IomAcquisitionEdxRCW.ISuperXDetectorEvents\0\0"),
     ClassInterface(ClassInterfaceType.None)
 ]
-public class SuperXDetectorClass : ISuperXDetector, SuperXDetector, ISuperXDetectorEvents_Event
+public partial class SuperXDetectorClass : ISuperXDetector, SuperXDetector, ISuperXDetectorEvents_Event
 {
     /// <summary>
     /// Every member is an extern runtime stub dispatched to the COM object; its signature,
@@ -80,7 +80,7 @@ namespace IomAcquisitionEdxRCW {
     ComSourceInterfaces("IomAcquisitionEdxRCW.ISuperXGunLensIntensityLimiterEvents\0\0"),
     ClassInterface(ClassInterfaceType.None)
 ]
-public class SuperXGunLensIntensityLimiterClass : ISuperXGunLensIntensityLimiter, SuperXGunLensIntensityLimiter, ISuperXGunLensIntensityLimiterEvents_Event
+public partial class SuperXGunLensIntensityLimiterClass : ISuperXGunLensIntensityLimiter, SuperXGunLensIntensityLimiter, ISuperXGunLensIntensityLimiterEvents_Event
 {
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     public virtual extern void Enable();
@@ -123,7 +123,7 @@ namespace IomAcquisitionEdxRCW {
     ComSourceInterfaces("IomAcquisitionEdxRCW.ISuperXShutterEvents\0\0"),
     ClassInterface(ClassInterfaceType.None)
 ]
-public class SuperXShutterClass : ISuperXShutter, SuperXShutter, ISuperXShutterEvents_Event
+public partial class SuperXShutterClass : ISuperXShutter, SuperXShutter, ISuperXShutterEvents_Event
 {
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     public virtual extern void Open();
@@ -160,7 +160,7 @@ namespace IomAcquisitionEdxRCW {
     ComSourceInterfaces("IomAcquisitionEdxRCW.ISuperXTemperatureControlEvents\0\0"),
     ClassInterface(ClassInterfaceType.None)
 ]
-public class SuperXTemperatureControlClass : ISuperXTemperatureControl, SuperXTemperatureControl, ISuperXTemperatureControlEvents_Event
+public partial class SuperXTemperatureControlClass : ISuperXTemperatureControl, SuperXTemperatureControl, ISuperXTemperatureControlEvents_Event
 {
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     public virtual extern void GotoOperationalTemperature();
