@@ -7,6 +7,7 @@ using Rendario.Applications.SelveLix.BasicTypes;
 using Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour;
 using System.Data.SQLite;
 using Welteren.Utils.Common;
+using QSUtils = Welteren.Utils.Common.QSUtils;
 
 namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
 {

@@ -5,6 +5,7 @@ using System.Data.SQLite;
 using System.Linq;
 using FluentMigrator;
 using Welteren.Utils.Common;
+using QSUtils = Welteren.Utils.Common.QSUtils;
 
 namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
 {

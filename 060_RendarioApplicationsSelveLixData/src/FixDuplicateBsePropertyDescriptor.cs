@@ -191,7 +191,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
 			{
 				get
 				{
-					return TypeEnum.Number;
+					return TypeEnum.Numeric;
 				}
 			}
 

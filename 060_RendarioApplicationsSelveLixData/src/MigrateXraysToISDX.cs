@@ -147,7 +147,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                                     var liveTime = reader["LiveTime"] != DBNull.Value ? reader.GetDouble(reader.GetOrdinal("LiveTime")) : 0;
                                     // Stored counts are gzipped; they are unzipped to ints and
                                     // widened to longs for the file.
-                                    var spectrumLongArray = ((byte[]) reader["ChannelCounts"]).Unzip<IReadOnlyList<int>>().ToArrayIfNotAlready().AsLongArray();
+                                    var spectrumLongArray = Unzip<IReadOnlyList<int>>((byte[]) reader["ChannelCounts"]).ToArrayIfNotAlready().AsLongArray();
                                     isdxDB.AppendSpectra(spectrumLongArray);
 
                                     // Before I can update MeasuredPoints, I need the index of the spectrum i just wrote.

@@ -214,7 +214,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
 			/// </summary>
 			public static string DefaultValue { get { return "null"; } }
 			public static ParentTypeEnum ParentType { get { return ParentTypeEnum.PropertyDescriptor; } }
-			public static TypeEnum DataType { get { return TypeEnum.Number; } }
+			public static TypeEnum DataType { get { return TypeEnum.Numeric; } }
 			public static Dictionary<string, NewPropertyDescriptor> NewProperties
 			{
 				get

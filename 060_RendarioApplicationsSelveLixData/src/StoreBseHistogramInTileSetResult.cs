@@ -72,7 +72,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                                                         // The unzipped values become a histogram of 256 bins
                                                         // spanning 0 to 256, i.e. one bin per 8-bit grey
                                                         // level.
-                                                        var histogram = Histogram.CreateHistogram(h.Unzip<IReadOnlyList<float>>(), 256, 0d, 256d);
+                                                        var histogram = Histogram.CreateHistogram(GZip.Unzip<IReadOnlyList<float>>(h), 256, 0d, 256d);
                                                         var record = new Horace
                                                                     {
                                                                         Histogram = histogram,

@@ -72,3 +72,25 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour
         }
     }
 }
+
+namespace Rendario.Applications.SelveLix.Database.Fluent
+{
+    using FluentMigrator.Builders.Create.Table;
+
+    /// <summary>
+    /// Lets a key follow a column's options, as in WithColumn(...).AsGuid().Nullable().SQLiteForeignKey(...),
+    /// on tables made through MeltetraTable.
+    /// </summary>
+    public static class MeltetraSQLiteCreateTableSyntaxExtensions
+    {
+        public static ICreateTableColumnOptionOrForeignKeyCascadeOrWithColumnSyntax SQLiteForeignKey(this ICreateTableColumnOptionOrWithColumnSyntax syntax, string foreignKeyName, string primaryTableName, string primaryColumnName)
+        {
+            return SQLiteForeignKey(syntax, foreignKeyName, null, primaryTableName, primaryColumnName);
+        }
+
+        public static ICreateTableColumnOptionOrForeignKeyCascadeOrWithColumnSyntax SQLiteForeignKey(this ICreateTableColumnOptionOrWithColumnSyntax syntax, string foreignKeyName, string primaryTableSchema, string primaryTableName, string primaryColumnName)
+        {
+            return ((MigrationBehaviour.IMeltetraSQLiteCreateTableSyntax)syntax).SQLiteForeignKey(foreignKeyName, primaryTableSchema, primaryTableName, primaryColumnName);
+        }
+    }
+}
