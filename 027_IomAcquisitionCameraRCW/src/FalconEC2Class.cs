@@ -14,7 +14,7 @@ namespace IomAcquisitionCameraRCW
     [Guid("42A256D9-B0F2-4163-806F-A1C20980A5E9")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraDetector2Events\0\0")]
-    public class FalconEC2Class : IFalconEC2, FalconEC2, ICameraDetector2Events_Event
+    public partial class FalconEC2Class : IFalconEC2, FalconEC2, ICameraDetector2Events_Event
     {
         /// <summary>
         /// Members are virtual extern so the runtime can dispatch them through the COM interface;

@@ -12,7 +12,7 @@ namespace IomAcquisitionCameraRCW
     [Guid("5F2C54CB-BF5F-4944-9EFC-A4C09E3393C6")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraDetector2Events\0\0")]
-    public class FalconECClass : IFalconEC, FalconEC, ICameraDetector2Events_Event
+    public partial class FalconECClass : IFalconEC, FalconEC, ICameraDetector2Events_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsRetractable();

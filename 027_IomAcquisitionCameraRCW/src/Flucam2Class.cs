@@ -13,7 +13,7 @@ namespace IomAcquisitionCameraRCW
     [Guid("D72CAE9F-E6F4-43C6-9909-1D1509A5CDA5")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraDetector2Events\0\0")]
-    public class Flucam2Class : IFlucam2, Flucam2, ICameraDetector2Events_Event, IFlucamReferenceImageCalibration
+    public partial class Flucam2Class : IFlucam2, Flucam2, ICameraDetector2Events_Event, IFlucamReferenceImageCalibration
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsRetractable();

@@ -14,7 +14,7 @@ namespace IomAcquisitionCameraRCW
     [Guid("6A0CB147-6EDD-4C2D-98AD-07AB9A760005")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraDetector2Events\0\0")]
-    public class Flucam3Class : IFlucam2, Flucam3, ICameraDetector2Events_Event, IFlucamReferenceImageCalibration2
+    public partial class Flucam3Class : IFlucam2, Flucam3, ICameraDetector2Events_Event, IFlucamReferenceImageCalibration2
     {
         /// <summary>
         /// The members down to SetReferenceImage repeat the Flucam2Class signatures; a change to

@@ -13,7 +13,7 @@ namespace IomAcquisitionCameraRCW {
 /// attaches the connection point.
 /// </summary>
 [ComImport, ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraDetector2Events\0\0"), Guid("D4CD07E3-78E5-47A6-BC54-529CC726B1DB"), ClassInterface(ClassInterfaceType.None)]
-public class FlucamClass : IFlucam, Flucam, ICameraDetector2Events_Event, IFlucamReferenceImageCalibration {
+public partial class FlucamClass : IFlucam, Flucam, ICameraDetector2Events_Event, IFlucamReferenceImageCalibration {
     /// <summary>
     /// These members have no managed body. A failing HRESULT is raised as COMException, and a bool
     /// return marshals as VARIANT_BOOL.

@@ -10,7 +10,7 @@ namespace IomAcquisitionCameraRCW {
 /// through ICameraDetector2Events_Event.
 /// </summary>
 [ComImport, ClassInterface(ClassInterfaceType.None), Guid("2F7A31F9-DC44-4142-90EA-00EB9F33962A"), ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraDetector2Events\0\0")]
-public class GardatraDirectDetectionCamera2Class : IGardatraDirectDetectionCamera2, GardatraDirectDetectionCamera2, ICameraDetector2Events_Event {
+public partial class GardatraDirectDetectionCamera2Class : IGardatraDirectDetectionCamera2, GardatraDirectDetectionCamera2, ICameraDetector2Events_Event {
     /// <summary>
     /// A failure in the native call surfaces as COMException, with no managed fallback.
     /// </summary>

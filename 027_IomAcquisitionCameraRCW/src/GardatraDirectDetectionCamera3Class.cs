@@ -10,7 +10,7 @@ namespace IomAcquisitionCameraRCW {
 /// through ICameraDetector2Events_Event.
 /// </summary>
 [ComImport, ClassInterface(ClassInterfaceType.None), Guid("07713B04-3F75-455A-9B54-2D49BB4D513C"), ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraDetector2Events\0\0")]
-public class GardatraDirectDetectionCamera3Class : IGardatraDirectDetectionCamera3, GardatraDirectDetectionCamera3, ICameraDetector2Events_Event {
+public partial class GardatraDirectDetectionCamera3Class : IGardatraDirectDetectionCamera3, GardatraDirectDetectionCamera3, ICameraDetector2Events_Event {
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern bool IsRetractable();
     [MethodImpl(MethodImplOptions.InternalCall)]

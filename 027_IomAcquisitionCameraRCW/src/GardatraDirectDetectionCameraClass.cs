@@ -9,7 +9,7 @@ namespace IomAcquisitionCameraRCW {
 /// interfaces as entry points, and events attach through ICameraDetector2Events_Event.
 /// </summary>
 [ComImport, Guid("CC53FFAE-F4D2-4C5C-82A4-36A40AB56EA1"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraDetector2Events\0\0")]
-public class GardatraDirectDetectionCameraClass : IGardatraDirectDetectionCamera, GardatraDirectDetectionCamera, ICameraDetector2Events_Event {
+public partial class GardatraDirectDetectionCameraClass : IGardatraDirectDetectionCamera, GardatraDirectDetectionCamera, ICameraDetector2Events_Event {
     /// <summary>
     /// extern InternalCall members have no managed body. The runtime forwards them to the COM
     /// object and turns a failing HRESULT into COMException.

@@ -4,7 +4,6 @@ namespace IomAcquisitionCameraRCW
   using System.Runtime.CompilerServices;
   using System.Runtime.InteropServices;
   using Rendario.Imaging.gen.Pipeline;
-  using Rendario.Imaging.gen.RawImage;
   using Rendario.Common.gen;
   using IomAcquisitionCoreRCW;
 

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Rendario.Common.gen;
 using Rendario.Imaging.gen.Pipeline;
-using Rendario.Imaging.gen.RawImage;
 using IomAcquisitionCoreRCW;
 using IomAcquisitionScanRCW;
 

@@ -6,7 +6,7 @@ namespace IomAcquisitionCameraRCW
     /// <summary>
     ///   A delegate wrapper for handling IConnectionPoint callbacks.
     /// </summary>
-    internal sealed class INonEmbeddedCameraEvents_EventProvider : INonEmbeddedCameraEvents_Event, System.IDisposable
+    internal sealed partial class INonEmbeddedCameraEvents_EventProvider : INonEmbeddedCameraEvents_Event, System.IDisposable
     {
         
         public INonEmbeddedCameraEvents_EventProvider(object pConnectionPointContainer)
@@ -163,7 +163,6 @@ namespace IomAcquisitionCameraRCW
         
         public void Dispose()
         {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -219,7 +218,7 @@ namespace IomAcquisitionCameraRCW {
     /// <summary>
     ///   A delegate wrapper for handling IConnectionPoint callbacks.
     /// </summary>
-    internal sealed class ICameraTemperatureControlEvents_EventProvider : ICameraTemperatureControlEvents_Event, System.IDisposable
+    internal sealed partial class ICameraTemperatureControlEvents_EventProvider : ICameraTemperatureControlEvents_Event, System.IDisposable
     {
         
         public ICameraTemperatureControlEvents_EventProvider(object pConnectionPointContainer)
@@ -346,7 +345,6 @@ namespace IomAcquisitionCameraRCW {
         
         public void Dispose()
         {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
         
@@ -405,7 +403,7 @@ namespace IomAcquisitionCameraRCW {
     /// <summary>
     ///   A delegate wrapper for handling IConnectionPoint callbacks.
     /// </summary>
-    internal sealed class ICmosProtectorEvents_EventProvider : ICmosProtectorEvents_Event, System.IDisposable
+    internal sealed partial class ICmosProtectorEvents_EventProvider : ICmosProtectorEvents_Event, System.IDisposable
     {
         
         public ICmosProtectorEvents_EventProvider(object pConnectionPointContainer)
@@ -526,7 +524,6 @@ namespace IomAcquisitionCameraRCW {
         
         public void Dispose()
         {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
         
@@ -585,7 +582,7 @@ namespace IomAcquisitionCameraRCW {
     /// <summary>
     ///   A delegate wrapper for handling IConnectionPoint callbacks.
     /// </summary>
-    internal sealed class IDataStorageEvents_EventProvider : IDataStorageEvents_Event, System.IDisposable
+    internal sealed partial class IDataStorageEvents_EventProvider : IDataStorageEvents_Event, System.IDisposable
     {
         
         public IDataStorageEvents_EventProvider(object pConnectionPointContainer)
@@ -703,7 +700,6 @@ namespace IomAcquisitionCameraRCW {
         
         public void Dispose()
         {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
         
@@ -729,7 +725,7 @@ namespace IomAcquisitionCameraRCW {
         "ameraRCW.ICameraAcquisitionAndPreviewTaskEvents2\0\0")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.GuidAttribute("40A94FF8-28D2-40E4-BD5A-3E1C411453A3")]
-    public class CameraAcquisitionAndPreviewTaskClass : ICameraAcquisitionAndPreviewTask, CameraAcquisitionAndPreviewTask, ICameraAcquisitionAndPreviewTaskEvents_Event, ICameraAcquisitionAndPreviewTaskEvents2_Event {
+    public partial class CameraAcquisitionAndPreviewTaskClass : ICameraAcquisitionAndPreviewTask, CameraAcquisitionAndPreviewTask, ICameraAcquisitionAndPreviewTaskEvents_Event, ICameraAcquisitionAndPreviewTaskEvents2_Event {
 
         /// <summary>
         /// The runtime supplies these bodies and forwards each call to the COM object created for
@@ -855,7 +851,7 @@ namespace IomAcquisitionCameraRCW {
     [System.Runtime.InteropServices.ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraDetector2Events\0\0")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.Guid("76EFA581-CD06-47E1-A53E-C40FB6B33168")]
-    public class CameraDetector2Class : ICameraDetector2, CameraDetector2, ICameraDetector2Events_Event {
+    public partial class CameraDetector2Class : ICameraDetector2, CameraDetector2, ICameraDetector2Events_Event {
 
         /// <summary>
         /// Bodies are supplied by the runtime and dispatched to the COM object. This class raises
@@ -945,7 +941,7 @@ namespace IomAcquisitionCameraRCW {
     [System.Runtime.InteropServices.ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraDetector2Events\0\0")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.Guid("25223DEE-E209-49E9-A652-72BEE0A3766D")]
-    public class CameraDetector3Class : ICameraDetector3, CameraDetector3, ICameraDetector2Events_Event {
+    public partial class CameraDetector3Class : ICameraDetector3, CameraDetector3, ICameraDetector2Events_Event {
 
         /// <summary>
         /// The members up to CreateContext have the same signatures as on CameraDetector2Class, and

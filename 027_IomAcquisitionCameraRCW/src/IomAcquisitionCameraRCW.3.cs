@@ -102,7 +102,7 @@ namespace IomAcquisitionCameraRCW
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraRecordingTaskEvents\0\0")]
 	[ComImport()]
-	public class CameraRecordingTaskClass : ICameraRecordingTask, CameraRecordingTask, ICameraRecordingTaskEvents_Event
+	public partial class CameraRecordingTaskClass : ICameraRecordingTask, CameraRecordingTask, ICameraRecordingTaskEvents_Event
 	{
 		//
 		// IMPLEMENTATION: ICameraRecordingTask
@@ -153,7 +153,7 @@ namespace IomAcquisitionCameraRCW
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraTaskEvents\0IomAcquisitionCameraRCW.ICameraTaskEvents2\0\0")]
 	[ComImport()]
-	public class CameraTaskClass : ICameraTask, CameraTask, ICameraTaskEvents_Event, ICameraTaskEvents2_Event
+	public partial class CameraTaskClass : ICameraTask, CameraTask, ICameraTaskEvents_Event, ICameraTaskEvents2_Event
 	{
 		//
 		// IMPLEMENTATION: ICameraTask
@@ -214,7 +214,7 @@ namespace IomAcquisitionCameraRCW
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraDetector2Events\0\0")]
 	[ComImport()]
-	public class Ceta3Class : ICeta3, Ceta3, ICameraDetector2Events_Event
+	public partial class Ceta3Class : ICeta3, Ceta3, ICameraDetector2Events_Event
 	{
 		//
 		// IMPLEMENTATION: ICeta3
@@ -391,7 +391,7 @@ namespace IomAcquisitionCameraRCW
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraDetector2Events\0\0")]
 	[ComImport()]
-	public class CetaClass : ICeta, Ceta, ICameraDetector2Events_Event
+	public partial class CetaClass : ICeta, Ceta, ICameraDetector2Events_Event
 	{
 		//
 		// IMPLEMENTATION: ICeta
@@ -476,7 +476,7 @@ namespace IomAcquisitionCameraRCW
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("IomAcquisitionCameraRCW.ICmosProtectorEvents\0\0")]
 	[ComImport()]
-	public class CmosProtectorClass : ICmosProtector, CmosProtector, ICmosProtectorEvents_Event
+	public partial class CmosProtectorClass : ICmosProtector, CmosProtector, ICmosProtectorEvents_Event
 	{
 		//
 		// IMPLEMENTATION: ICmosProtector
@@ -494,7 +494,7 @@ namespace IomAcquisitionCameraRCW
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraDetector2Events\0\0")]
 	[ComImport()]
-	public class Falcon2Class : IFalcon2, Falcon2, ICameraDetector2Events_Event
+	public partial class Falcon2Class : IFalcon2, Falcon2, ICameraDetector2Events_Event
 	{
 		//
 		// IMPLEMENTATION: IFalcon2
@@ -588,7 +588,7 @@ namespace IomAcquisitionCameraRCW
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraDetector2Events\0\0")]
 	[ComImport()]
-	public class FalconClass : IFalcon, Falcon, ICameraDetector2Events_Event
+	public partial class FalconClass : IFalcon, Falcon, ICameraDetector2Events_Event
 	{
 		//
 		// IMPLEMENTATION: IFalcon

@@ -265,7 +265,6 @@ namespace IomAcquisitionCameraRCW {
         /// </summary>
         public void Dispose()
         {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -423,7 +422,6 @@ namespace IomAcquisitionCameraRCW {
         /// </summary>
         public void Dispose()
         {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -1071,7 +1069,6 @@ namespace IomAcquisitionCameraRCW {
         /// </summary>
         public void Dispose()
         {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

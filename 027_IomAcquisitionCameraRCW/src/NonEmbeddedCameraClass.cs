@@ -12,7 +12,7 @@ namespace IomAcquisitionCameraRCW
     [ComSourceInterfaces("IomAcquisitionCameraRCW.INonEmbeddedCameraEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class NonEmbeddedCameraClass : INonEmbeddedCamera, NonEmbeddedCamera, INonEmbeddedCameraEvents_Event
+    public partial class NonEmbeddedCameraClass : INonEmbeddedCamera, NonEmbeddedCamera, INonEmbeddedCameraEvents_Event
     {
         /// <summary>
         /// Method bodies are supplied by the runtime through COM; they have no managed

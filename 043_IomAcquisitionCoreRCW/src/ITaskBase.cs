@@ -19,3 +19,16 @@ namespace IomAcquisitionCoreRCW
         public virtual extern TaskState State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }
+
+namespace IomAcquisitionCoreRCW
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// A task that records; the camera recording task extends it.
+    /// </summary>
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+    public interface IRecordingTask : ITaskBase
+    {
+    }
+}

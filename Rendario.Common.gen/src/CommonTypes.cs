@@ -201,3 +201,22 @@ namespace Rendario.Common.gen
 	}
 
 }
+
+namespace Rendario.Common.gen
+{
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// A real value that the server may leave unset, such as an estimated frame time. No caller
+	/// reads a member of it.
+	/// </summary>
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+	public interface IOptionalFloat
+	{
+	}
+
+	public interface OptionalFloat : IOptionalFloat
+	{
+	}
+}
