@@ -1,0 +1,194 @@
+// Stand-in for the Maps host application (not in this tree): finds the plug-in factories with MEF
+// in the plug-ins' build output folders (or the folders given as arguments), hands each the host's
+// service locator, calls Initialize, reports what each plug-in did, and closes them.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.Composition.Hosting;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Maps.Common.Services;
+using Maps.Licensing;
+using Maps.Licensing.Interfaces;
+using Maps.LoggingService;
+using Maps.Plugins.Interfaces;
+using Serilog.Events;
+
+namespace Maps.Host
+{
+    internal static class Program
+    {
+        private static readonly string[] PluginProjects =
+        {
+            "003_MapsMineralogyPlugin", "056_MapsPluginChemiSemPlugin", "061_MapsPluginPhenomPlugin",
+            "083_MapsPluginXPSPlugin", "070_PluginCryo", "010_RendarioApplicationsPerseusPlugi"
+        };
+
+        private static readonly List<string> Folders = new List<string>();
+
+        private static int Main(string[] args)
+        {
+            Folders.AddRange(args.Length > 0 ? args.Select(Path.GetFullPath) : DefaultFolders());
+            AppDomain.CurrentDomain.AssemblyResolve += ResolveFromPluginFolders;
+
+            var logFolder = Path.Combine(Path.GetTempPath(), "Maps.Host", "Logs");
+            var logging = new MixedLoggingService(new HostLogConfigurator(logFolder));
+            Log.Service = logging;
+            var licenseService = new LicenseService(logging);
+            Console.WriteLine("Licence: " + (licenseService.IsValid ? "valid" : "not valid (" + licenseService.NotValidErrorMessage + ")"));
+            Console.WriteLine("Logs: " + logFolder);
+
+            var catalog = new AggregateCatalog();
+            foreach (var folder in Folders.Where(Directory.Exists))
+            {
+                foreach (var file in Directory.GetFiles(folder, "*.dll"))
+                {
+                    foreach (var type in PluginTypes(file))
+                    {
+                        try
+                        {
+                            var typeCatalog = new TypeCatalog(type);
+                            if (typeCatalog.Parts.Any())
+                            {
+                                catalog.Catalogs.Add(typeCatalog);
+                            }
+                        }
+                        catch (Exception e)
+                        {
+                            Console.WriteLine(type.FullName + " cannot be loaded: " + e.GetType().Name + ": " + e.Message);
+                        }
+                    }
+                }
+            }
+            Console.WriteLine("Plug-in folders: " + (Folders.Count == 0 ? "none" : string.Join(", ", Folders.Select(f => f + (Directory.Exists(f) ? "" : " (not built)")))));
+
+            var container = new CompositionContainer(catalog);
+            var factories = new List<Lazy<IPluginFactory>>();
+            try
+            {
+                factories.AddRange(container.GetExports<IPluginFactory>());
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("Cannot list plug-ins: " + e.Message);
+            }
+            Console.WriteLine("Plug-ins found: " + factories.Count);
+
+            var started = new List<IPluginFactory>();
+            foreach (var export in factories)
+            {
+                var locator = new HostServiceLocator();
+                locator.Add<ILicenseService>(licenseService);
+                locator.Add<IMixedLoggingService>(logging);
+                MapsServices.Current.AddService(licenseService);
+                MapsServices.Current.AddService(logging);
+                IPluginFactory plugin = null;
+                try
+                {
+                    plugin = export.Value;
+                    plugin.Initialize(locator);
+                    started.Add(plugin);
+                    Console.WriteLine($"{plugin.DisplayName} {plugin.Version} ({plugin.PluginGuid}): Active={plugin.Active}");
+                    Console.WriteLine("  asked for: " + string.Join(", ", locator.Requested.Distinct()));
+                    Console.WriteLine("  workflows: " + string.Join(", ", (plugin.GetWorkflows() ?? new List<Maps.Plugins.Interfaces.Workflow.IWorkflow>()).Select(w => w.Name)));
+                    foreach (var call in locator.Calls)
+                    {
+                        Console.WriteLine("  registered: " + call);
+                    }
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine((plugin?.GetType().FullName ?? "plug-in") + " did not start: " + e.GetType().Name + ": " + e.Message);
+                }
+            }
+
+            foreach (var plugin in started)
+            {
+                try
+                {
+                    plugin.Close();
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine(plugin.DisplayName + " did not close: " + e.Message);
+                }
+            }
+            container.Dispose();
+            logging.Dispose();
+            return 0;
+        }
+
+        /// <summary>
+        /// The plug-in factory classes of an assembly that uses the plug-in contract.
+        /// </summary>
+        private static IEnumerable<Type> PluginTypes(string file)
+        {
+            try
+            {
+                var assembly = Assembly.LoadFrom(file);
+                if (!assembly.GetReferencedAssemblies().Any(a => a.Name == typeof(IPluginFactory).Assembly.GetName().Name))
+                {
+                    return Enumerable.Empty<Type>();
+                }
+                Type[] types;
+                try
+                {
+                    types = assembly.GetTypes();
+                }
+                catch (ReflectionTypeLoadException e)
+                {
+                    types = e.Types.Where(t => t != null).ToArray();
+                }
+                return types.Where(t => t.IsClass && !t.IsAbstract && typeof(IPluginFactory).IsAssignableFrom(t)).ToList();
+            }
+            catch (Exception e) when (e is BadImageFormatException || e is FileLoadException || e is FileNotFoundException)
+            {
+                return Enumerable.Empty<Type>();
+            }
+        }
+
+        /// <summary>
+        /// The build output folders of the plug-in projects, found from the repository root above
+        /// this program.
+        /// </summary>
+        private static IEnumerable<string> DefaultFolders()
+        {
+            var directory = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (directory != null && !File.Exists(Path.Combine(directory.FullName, "All.sln")))
+            {
+                directory = directory.Parent;
+            }
+            if (directory == null)
+            {
+                return Enumerable.Empty<string>();
+            }
+            return PluginProjects.Select(p => Path.Combine(directory.FullName, p, "bin", "Debug"));
+        }
+
+        private static Assembly ResolveFromPluginFolders(object sender, ResolveEventArgs args)
+        {
+            var name = new AssemblyName(args.Name).Name + ".dll";
+            var file = Folders.Select(f => Path.Combine(f, name)).FirstOrDefault(File.Exists);
+            return file == null ? null : Assembly.LoadFrom(file);
+        }
+
+        /// <summary>
+        /// One text log and one binary log of the application in the given folder.
+        /// </summary>
+        private class HostLogConfigurator : ILogConfigurator
+        {
+            public HostLogConfigurator(string logLocation)
+            {
+                LogLocation = logLocation;
+            }
+
+            public string LogLocation { get; }
+
+            public LogConfig[] ReadLogConfigurations() => new[]
+            {
+                new LogConfig { LogPath = Path.Combine(LogLocation, "Maps.log"), LogFileSize = 10 << 20, MinimalLevel = LogEventLevel.Information, RetainedFileCountLimit = 5 },
+                new LogConfig { LogPath = Path.Combine(LogLocation, "Maps.bin"), LogFileSize = 10 << 20, IsBinary = true, MinimalLevel = LogEventLevel.Verbose }
+            };
+        }
+    }
+}
