@@ -95,25 +95,52 @@ namespace Emgu.CV
         private long step;
         private Cv.MatType type;
         private IntPtr viewData;
-        internal Cv.Mat Whole;
+        private Array pinnedData;
+        private Cv.Mat whole;
         private Cv.Mat view;
 
         protected void Pin(Array data, int rows, int cols, Cv.MatType type, long step = 0)
         {
-            pin = new Pin(data);
+            pinnedData = data;
             this.rows = rows; this.cols = cols; this.type = type; this.step = step;
-            Whole = Cv.Mat.FromPixelData(rows, cols, type, pin.Address, step);
-            View = Whole;
+            Repin();
         }
 
-        protected void PinEmpty() { Whole = View = new Cv.Mat(); }
+        /// <summary>As with Emgu's managed images, the pixels stay usable after Dispose: the next use pins them again.</summary>
+        private void Repin()
+        {
+            pin = new Pin(pinnedData);
+            whole = Cv.Mat.FromPixelData(rows, cols, type, pin.Address, step);
+            view = null;
+            View = MakeView();
+        }
+
+        protected void PinEmpty()
+        {
+            pinnedData = null;
+            whole = new Cv.Mat();
+            View = whole;
+        }
+
+        internal Cv.Mat Whole
+        {
+            get
+            {
+                if (whole == null && pinnedData != null) Repin();
+                return whole;
+            }
+        }
 
         internal Cv.Mat View
         {
-            get => view;
+            get
+            {
+                if (view == null && pinnedData != null) Repin();
+                return view;
+            }
             set
             {
-                if (view != null && view != Whole && view != value) view.Dispose();
+                if (view != null && view != whole && view != value) view.Dispose();
                 view = value;
                 viewData = value.Data;
             }
@@ -128,7 +155,7 @@ namespace Emgu.CV
         {
             if (view == null || view.Data == viewData) return;
             var written = view;
-            if (written == Whole) Whole = Cv.Mat.FromPixelData(rows, cols, type, pin.Address, step);
+            if (written == whole) whole = Cv.Mat.FromPixelData(rows, cols, type, pin.Address, step);
             view = null;
             View = MakeView();
             if (written.Rows == View.Rows && written.Cols == View.Cols && written.Channels() == View.Channels())
@@ -143,9 +170,9 @@ namespace Emgu.CV
 
         protected void Unpin()
         {
-            if (view != null && view != Whole) view.Dispose();
-            Whole?.Dispose();
-            view = Whole = null;
+            if (view != null && view != whole) view.Dispose();
+            whole?.Dispose();
+            view = whole = null;
             pin?.Release();
             pin = null;
         }
