@@ -1,0 +1,17 @@
+// Stands in for System.Windows.Media.Color from WPF's PresentationCore, which Mono does not have:
+// the members Welteren.Csv's mineral-variety import uses (FromRgb and the channel values).
+namespace System.Windows.Media
+{
+    public struct Color
+    {
+        public byte A { get; set; }
+        public byte R { get; set; }
+        public byte G { get; set; }
+        public byte B { get; set; }
+
+        public static Color FromRgb(byte r, byte g, byte b)
+        {
+            return new Color { A = 255, R = r, G = g, B = b };
+        }
+    }
+}
