@@ -88,10 +88,6 @@ namespace Rendario.Applications.Common.Omp.Interface
         public ApertureMechanismState State { get; }
     }
 
-    public class AutoLoaderStatusDetail
-    {
-    }
-
     public delegate void AirlockTMPStateEventHandler(AirlockTMPState state);
 
     public delegate void BufferCycleStateChangedEventHandler(BufferCycleState state);

@@ -1,4 +1,5 @@
 using System;
+using Rendario.Applications.Common.Omp.Interface;
 using System.Collections.Generic;
 using System.Drawing;
 using Rendario.Applications.Common.Omp.Interface.HelperClasses;
@@ -17,7 +18,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IBioQuantumRevisor<IGardatraDirectDetectionCameraContext>
+    public interface IBioQuantumRevisor<TCameraContext>
     {
         string RootStoragePath { get; set; }
     }

@@ -1,4 +1,5 @@
 using System;
+using Rendario.Applications.Common.Omp.Interface;
 using System.Collections.Generic;
 using System.Drawing;
 using Rendario.Applications.Common.Omp.Interface.HelperClasses;

@@ -195,6 +195,7 @@ namespace TemApp.Core.Utilities.Dispose
             // Each object gets its own inner stack, pushed on the owner's stack, so that what it
             // pushes is released with it.
             DisposeStack = new DisposeStack();
+            AllDisposables.Add(this);
             if (disposeStack != null)
             {
                 disposeStack.Push(this);
@@ -221,8 +222,49 @@ namespace TemApp.Core.Utilities.Dispose
             {
                 IsDisposed = true;
                 Disposing = false;
+                AllDisposables.Remove(this);
             }
             GC.SuppressFinalize(this);
+        }
+    }
+}
+
+namespace TemApp.Core.Utilities.Dispose
+{
+    /// <summary>
+    /// Keeps track of the DisposableObjectBase objects alive, to report those left undisposed.
+    /// </summary>
+    public static class AllDisposables
+    {
+        private static readonly object Lock = new object();
+        private static readonly Dictionary<object, string> Alive = new Dictionary<object, string>();
+
+        public static bool RememberStackTraces { get; set; }
+
+        internal static void Add(object disposable)
+        {
+            lock (Lock) Alive[disposable] = RememberStackTraces ? Environment.StackTrace : null;
+        }
+
+        internal static void Remove(object disposable)
+        {
+            lock (Lock) Alive.Remove(disposable);
+        }
+
+        public static int Count
+        {
+            get { lock (Lock) return Alive.Count; }
+        }
+
+        public static void ShowStackTraces()
+        {
+            lock (Lock)
+            {
+                foreach (var item in Alive)
+                {
+                    System.Diagnostics.Trace.WriteLine($"Not disposed: {item.Key.GetType().FullName}{Environment.NewLine}{item.Value}");
+                }
+            }
         }
     }
 }

@@ -56,3 +56,15 @@ namespace TemApp.Core.Utilities.Extensions
         }
     }
 }
+
+namespace TemApp.Core.Utilities.Extensions
+{
+    public static class GenericsUtils
+    {
+        public static T ThrowWhenNull<T>(T value, string name) where T : class
+        {
+            if (value == null) throw new ArgumentNullException(name);
+            return value;
+        }
+    }
+}

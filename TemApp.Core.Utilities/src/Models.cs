@@ -51,3 +51,39 @@ namespace TemApp.Core.Utilities.Models
         }
     }
 }
+
+namespace TemApp.Core.Utilities.Models
+{
+    /// <summary>
+    /// A model that runs Initialize once, on first use of a member guarded by EnsureInitialized.
+    /// </summary>
+    public abstract class InitializableModel
+    {
+        private readonly object _initializeLock = new object();
+        private bool _initialized;
+
+        protected abstract void Initialize();
+
+        private void EnsureInitialized()
+        {
+            lock (_initializeLock)
+            {
+                if (_initialized) return;
+                Initialize();
+                _initialized = true;
+            }
+        }
+
+        protected T EnsureInitialized<T>(Func<T> func)
+        {
+            EnsureInitialized();
+            return func();
+        }
+
+        protected void EnsureInitialized(Action action)
+        {
+            EnsureInitialized();
+            action();
+        }
+    }
+}

@@ -1,4 +1,7 @@
 using System;
+using System.Threading.Tasks;
+using TemApp.Core.Utilities.Interfaces;
+using TemApp.Core.Utilities.Tasks;
 using System.Collections.Generic;
 using System.Drawing;
 using Rendario.Applications.Common.Omp.Interface.HelperClasses;

@@ -1,4 +1,5 @@
 using System;
+using Rendario.Applications.Common.Omp.Interface;
 using System.Collections.Generic;
 using System.Drawing;
 using Rendario.Applications.Common.Omp.Interface.HelperClasses;
@@ -15,13 +16,17 @@ using Rendario.Types;
 using System.Threading.Tasks;
 using TemApp.Core.Utilities.Tasks;
 
-namespace Rendario.Applications.Common.Omp.Interface
+namespace TemApp.OneOmp.Interfaces.SampleLoading
 {
-    public interface IIomAutoLoaderEvents
+    public interface ITransferAction
     {
-        event Action<AutoloaderState> StateChanged;
-        event Action<AutoLoaderStatusDetail> ProgressUpdate;
-        event Action<bool> CassetteInDockerChanged;
-        event Action<bool> VacuumTurboChanged;
+        ITransferActionEvents Events { get; }
+        Result CanTransfer { get; }
+        bool IsTransferring { get; }
+        bool SupportsAbort { get; }
+        string TransferProgressDescription { get; }
+        Result Start(TimeSpan? timeout);
+        Result Wait(TimeSpan? timeout);
+        Result Abort();
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using Rendario.Applications.Common.Omp.Interface;
+using Rendario.Applications.Common.Omp.Interface;
 using System.Collections.Generic;
 using System.Drawing;
 using Rendario.Applications.Common.Omp.Interface.HelperClasses;
@@ -15,7 +17,7 @@ using Rendario.Types;
 using System.Threading.Tasks;
 using TemApp.Core.Utilities.Tasks;
 
-namespace Rendario.Applications.Common.Omp.Interface
+namespace TemApp.OneOmp.Interfaces.SampleLoading
 {
     public interface IIomAutoLoader
     {

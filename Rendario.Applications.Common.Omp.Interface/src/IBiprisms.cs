@@ -15,17 +15,12 @@ using Rendario.Types;
 using System.Threading.Tasks;
 using TemApp.Core.Utilities.Tasks;
 
-namespace Rendario.Applications.Common.Omp.Interface.SampleLoading
+namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface ITransferAction
+    public interface IBiprisms
     {
-        ITransferActionEvents Events { get; }
-        Result CanTransfer { get; }
-        bool IsTransferring { get; }
-        bool SupportsAbort { get; }
-        string TransferProgressDescription { get; }
-        Result Start(TimeSpan? timeout);
-        Result Wait(TimeSpan? timeout);
-        Result Abort();
+        bool IsAvailable { get; }
+        IBiprism GetBiprism(string name);
+        string[] Names { get; }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using Rendario.Applications.Common.Omp.Interface;
+using Rendario.Applications.Common.Omp.Interface;
 using System.Collections.Generic;
 using System.Drawing;
 using Rendario.Applications.Common.Omp.Interface.HelperClasses;
@@ -15,12 +17,13 @@ using Rendario.Types;
 using System.Threading.Tasks;
 using TemApp.Core.Utilities.Tasks;
 
-namespace Rendario.Applications.Common.Omp.Interface.Types
+namespace TemApp.OneOmp.Interfaces.SampleLoading
 {
-    public interface IBiprisms
+    public interface IIomAutoLoaderEvents
     {
-        bool IsAvailable { get; }
-        IBiprism GetBiprism(string name);
-        string[] Names { get; }
+        event Action<AutoloaderState> StateChanged;
+        event Action<AutoLoaderStatusDetail> ProgressUpdate;
+        event Action<bool> CassetteInDockerChanged;
+        event Action<bool> VacuumTurboChanged;
     }
 }

@@ -1,0 +1,6 @@
+namespace TemApp.OneOmp.Interfaces.SampleLoading
+{
+    public interface ITransferActionEvents
+    {
+    }
+}
