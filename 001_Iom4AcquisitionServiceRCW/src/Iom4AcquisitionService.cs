@@ -206,7 +206,6 @@ namespace Iom4AcquisitionServiceRCW
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -373,7 +372,6 @@ namespace Iom4AcquisitionServiceRCW
 
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -539,7 +537,6 @@ namespace Iom4AcquisitionServiceRCW
 
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -701,7 +698,6 @@ namespace Iom4AcquisitionServiceRCW
 
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -865,7 +861,6 @@ namespace Iom4AcquisitionServiceRCW
 
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

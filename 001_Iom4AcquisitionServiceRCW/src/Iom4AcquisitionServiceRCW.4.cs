@@ -269,7 +269,7 @@ namespace Iom4AcquisitionServiceRCW
     /// </summary>
     [ClassInterface(ClassInterfaceType.None), ComSourceInterfaces(typeof(IScanAlignmentsEvents)), Guid("637517AC-FB87-4BD0-B39A-C907A72880CC")]
     [ComImport]
-    public class ScanAlignmentsClass : IScanAlignments, ScanAlignments, IScanAlignmentsEvents_Event
+    public partial class ScanAlignmentsClass : IScanAlignments, ScanAlignments, IScanAlignmentsEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Load();
@@ -297,7 +297,7 @@ namespace Iom4AcquisitionServiceRCW
 
     [Guid("BED37C22-6BAD-45E9-98AD-30497A83D4D2"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces(typeof(ISuperXDetectorServiceEvents))]
     [ComImport]
-    public class SuperXDetectorServiceClass : ISuperXDetectorService, SuperXDetectorService, ISuperXDetectorServiceEvents_Event
+    public partial class SuperXDetectorServiceClass : ISuperXDetectorService, SuperXDetectorService, ISuperXDetectorServiceEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Disconnect();
@@ -340,7 +340,7 @@ namespace Iom4AcquisitionServiceRCW
 
     [ComSourceInterfaces(typeof(ISuperXProtectorServiceEvents)), ClassInterface(ClassInterfaceType.None), Guid("BDA30025-2EFE-4652-832B-45CDC87872C2")]
     [ComImport]
-    public class SuperXProtectorServiceClass : ISuperXProtectorService, SuperXProtectorService, ISuperXProtectorServiceEvents_Event
+    public partial class SuperXProtectorServiceClass : ISuperXProtectorService, SuperXProtectorService, ISuperXProtectorServiceEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void DisableDoseLimiter();
@@ -364,7 +364,7 @@ namespace Iom4AcquisitionServiceRCW
 
     [ClassInterface(ClassInterfaceType.None), ComSourceInterfaces(typeof(ISuperXSegmentServiceEvents)), Guid("4109160B-1CED-4714-85F9-88EADCFB46B4")]
     [ComImport]
-    public class SuperXSegmentServiceClass : ISuperXSegmentService, SuperXSegmentService, ISuperXSegmentServiceEvents_Event
+    public partial class SuperXSegmentServiceClass : ISuperXSegmentService, SuperXSegmentService, ISuperXSegmentServiceEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void CalibrateInsertPosition();
@@ -378,7 +378,7 @@ namespace Iom4AcquisitionServiceRCW
 
     [Guid("01665299-00E7-47AA-905D-AFE051A74DC3"), ComSourceInterfaces(typeof(ISuperXShutterServiceEvents)), ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class SuperXShutterServiceClass : ISuperXShutterService, SuperXShutterService, ISuperXShutterServiceEvents_Event
+    public partial class SuperXShutterServiceClass : ISuperXShutterService, SuperXShutterService, ISuperXShutterServiceEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void EnableAutoShutter();

@@ -358,7 +358,6 @@ namespace Iom4AcquisitionServiceRCW {
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -473,7 +472,6 @@ namespace Iom4AcquisitionServiceRCW {
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -584,7 +582,6 @@ namespace Iom4AcquisitionServiceRCW {
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -694,7 +691,6 @@ namespace Iom4AcquisitionServiceRCW {
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }
