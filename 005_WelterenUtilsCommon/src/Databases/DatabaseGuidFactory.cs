@@ -139,8 +139,17 @@ namespace Welteren.Utils.Common.Databases
 		{
 			// Any non-zero status, including the local-only warning, falls back to a random GUID,
 			// which carries no sequential order.
-			if (UuidCreateSequential(out var guid) != 0)
+			Guid guid;
+			try
 			{
+				if (UuidCreateSequential(out guid) != 0)
+				{
+					return Guid.NewGuid();
+				}
+			}
+			catch (DllNotFoundException)
+			{
+				// rpcrt4 exists on Windows only; elsewhere (Mono) the GUID is random as above.
 				return Guid.NewGuid();
 			}
 
