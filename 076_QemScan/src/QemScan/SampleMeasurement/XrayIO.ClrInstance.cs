@@ -199,6 +199,10 @@ namespace QemScan.SampleMeasurement
         /// </summary>
         public virtual IEdsSystemCalibration EdsCalibration
         {
+            get
+            {
+                return ReadEdsCalibration();
+            }
             set
             {
                 unsafe
