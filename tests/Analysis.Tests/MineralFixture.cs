@@ -70,7 +70,9 @@ namespace Analysis.Tests
             Database = new MineralDatabase(new List<ISolidSolution> { plagioclase, quartzSeries },
                 new List<SolidSolutionCompositionalRangeDefinition> { plagioclaseRanges, quartzRanges },
                 variations, new Dictionary<string, double>(), Color.Orange, 1.0, MineralId.Unclassified,
-                backgroundRanges, RecipeId.EmptyRecipeId, new List<CompositionalRangeAssay>(), new List<SumSpectrumMetadata>());
+                backgroundRanges, RecipeId.EmptyRecipeId,
+                new List<CompositionalRangeAssay> { new CompositionalRangeAssay(QuartzRange, Guid.Empty, 14, 46.7), new CompositionalRangeAssay(Sodic, Guid.Empty, 14, 30.0), new CompositionalRangeAssay(Sodic, Guid.Empty, 11, 7.0) },
+                new List<SumSpectrumMetadata>());
         }
 
         private static MineralDatabaseVariation Variation(MineralVariationId id, MineralId mineral, string name, double density, params (string Symbol, double Percent)[] assay)
