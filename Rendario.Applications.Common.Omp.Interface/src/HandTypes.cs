@@ -7,27 +7,6 @@ using Rendario.Imaging;
 namespace Rendario.Applications.Common.Omp.Interface
 {
     /// <summary>
-    /// Stage velocities per axis: X, Y, Z in m/s, A and B in rad/s.
-    /// </summary>
-    public class StageVelocity
-    {
-        public StageVelocity(double x, double y, double z, double a, double b)
-        {
-            X = x;
-            Y = y;
-            Z = z;
-            A = a;
-            B = b;
-        }
-
-        public double X { get; }
-        public double Y { get; }
-        public double Z { get; }
-        public double A { get; }
-        public double B { get; }
-    }
-
-    /// <summary>
     /// The smallest and largest full-scan field of view, in metres.
     /// </summary>
     public class FieldOfViewRange
@@ -122,6 +101,27 @@ namespace Rendario.Applications.Common.Omp.Interface
 
 namespace Rendario.Applications.Common.Omp.Interface.Types
 {
+    /// <summary>
+    /// Stage velocities per axis: X, Y, Z in m/s, A and B in rad/s.
+    /// </summary>
+    public class StageVelocity
+    {
+        public StageVelocity(double x, double y, double z, double a, double b)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+            A = a;
+            B = b;
+        }
+
+        public double X { get; }
+        public double Y { get; }
+        public double Z { get; }
+        public double A { get; }
+        public double B { get; }
+    }
+
     public class MonochromatorFocus
     {
         public MonochromatorFocus(double aligned, double user)

@@ -99,3 +99,20 @@ namespace Rendario.Applications.Common.Types
         TiffStacked
     }
 }
+
+namespace Rendario.Uec.NotificationContextTEMAPPCOMMON
+{
+    public enum DevInstances
+    {
+        Microscope,
+        RENDARIO_Co_Tem
+    }
+
+    public enum DevErrorCodes
+    {
+        Unexpected,
+        Acquisition_exposure_failure,
+        Add_scan_channel_failure,
+        Remote_Call_failure
+    }
+}

@@ -46,7 +46,7 @@ namespace TemApp.Core.Utilities.Tasks
         /// <summary>
         /// Polls the predicate every interval until it holds or the timeout passes.
         /// </summary>
-        public static bool RetryUntil<T>(T subject, Func<T, bool> predicate, TimeSpan timeout, TimeSpan interval)
+        public static bool RetryUntil<T>(this T subject, Func<T, bool> predicate, TimeSpan timeout, TimeSpan interval)
         {
             var watch = System.Diagnostics.Stopwatch.StartNew();
             while (true)

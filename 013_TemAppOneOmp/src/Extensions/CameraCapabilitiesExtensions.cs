@@ -11,6 +11,7 @@ using TemApp.Core.Utilities;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Tasks;
 using TemApp.OneOmp.Interfaces.CameraCapabilities;
+using TemApp.Core.Utilities.Interfaces;
 using ILogMessage=Rendario.Applications.Common.Logging.ILogMessage;
 using LogMessage=Rendario.Applications.Common.Logging.LogMessage;
 

@@ -1,6 +1,7 @@
 using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Base;
 using TemApp.OneOmp.IOM4.Extensions;
+using TemApp.OneOmp.Interfaces;
 
 namespace TemApp.OneOmp.IOM4
 {

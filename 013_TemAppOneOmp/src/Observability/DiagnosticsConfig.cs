@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using Rendario.Applications.Common.Omp.Interface;
 
 namespace TemApp.OneOmp.Observability;
 

@@ -6,6 +6,7 @@ namespace TemApp.OneOmp.Generic.Camera
     using Rendario.SharedObjects;
     using System;
     using System.Collections.Generic;
+    using TemApp.OneOmp.Interfaces;
 
     /// <summary>
     /// Generic implementation of <see cref="IFractionatingParams"/>

@@ -2,6 +2,8 @@ using Iom4AcquisitionRCW;
 using TemApp.OneOmp.Base;
 using TemApp.OneOmp.Interfaces.CameraCapabilities;
 using TemApp.OneOmp.IOM4.Extensions;
+using DynamicRangeCapabilities = TemApp.OneOmp.Interfaces.CameraCapabilities.DynamicRangeCapabilities;
+using DynamicRangeOptions = TemApp.OneOmp.Interfaces.CameraCapabilities.DynamicRangeOptions;
 
 namespace TemApp.OneOmp.IOM4.CameraCapabilities
 {

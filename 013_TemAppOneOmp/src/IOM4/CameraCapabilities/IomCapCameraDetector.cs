@@ -17,6 +17,9 @@ using TemApp.OneOmp.Interfaces.CameraCapabilities;
 using TemApp.OneOmp.IOM4.CameraCapabilities.CapCameraControls;
 using TemApp.OneOmp.IOM4.Extensions;
 using TemApp.OneOmp.IOM4.Interfaces;
+using Rendario.SharedObjects;
+using CorrectionMode = Rendario.Applications.Common.Omp.Interface.CorrectionMode;
+using IProtectionStatus = TemApp.OneOmp.Interfaces.IProtectionStatus;
 
 namespace TemApp.OneOmp.IOM4.CameraCapabilities
 {

@@ -9,6 +9,7 @@ using Rendario.Applications.Common.Types;
 using Iom4AcquisitionRCW;
 using TemApp.Core.Utilities.Dispose;
 using TemApp.OneOmp.Extensions;
+using Rendario.Applications.Common.Omp.Interface;
 #endregion Using Directives
 
 namespace TemApp.OneOmp.IOM4.Ceta

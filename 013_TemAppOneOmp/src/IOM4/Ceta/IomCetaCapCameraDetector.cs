@@ -10,6 +10,7 @@ using Iom4AcquisitionRCW;
 using TemApp.Core.Utilities.Dispose;
 using TemApp.OneOmp.Extensions;
 using TemApp.OneOmp.IOM4.CameraCapabilities;
+using Rendario.Applications.Common.Omp.Interface;
 #endregion Using Directives
 
 namespace TemApp.OneOmp.IOM4.Ceta

@@ -7,6 +7,7 @@ using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Base;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.IOM4.Extensions;
+using DetectorInsertionState = Rendario.Applications.Common.Omp.Interface.DetectorInsertionState;
 #endregion
 
 namespace TemApp.OneOmp.IOM4.Edx

@@ -13,6 +13,7 @@ using Types = Rendario.Applications.Common.Omp.Interface.Types;
 using ProtectionMechanism = TemApp.OneOmp.Interfaces.ProtectionMechanism;
 using ProtectionCause = TemApp.OneOmp.Interfaces.ProtectionCause;
 using ProtectionEffect = TemApp.OneOmp.Interfaces.ProtectionEffect;
+using CorrectionMode = Rendario.Applications.Common.Omp.Interface.CorrectionMode;
 
 namespace TemApp.OneOmp.IOM4.Extensions;
 

@@ -12,6 +12,7 @@ using TemApp.Core.Utilities.Dispatchers;
 using TemApp.Core.Utilities.Dispose;
 
 using IomAcquisitionCameraRCW;
+using TemApp.Core.Utilities.Interfaces;
 
 namespace TemApp.OneOmp.IOM4.Flucam
 {

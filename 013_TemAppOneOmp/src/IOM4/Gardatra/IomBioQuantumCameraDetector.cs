@@ -13,6 +13,7 @@ using TemApp.OneOmp.Interfaces;
 using IomAcquisitionCameraRCW;
 using TemApp.Core.Utilities.Dispatchers;
 using TemApp.Core.Utilities.Dispose;
+using TemApp.OneOmp.Interfaces.CameraCapabilities;
 
 namespace TemApp.OneOmp.IOM4.Gardatra
 {

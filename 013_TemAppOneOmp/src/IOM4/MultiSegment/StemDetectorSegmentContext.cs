@@ -1,6 +1,7 @@
 using TemApp.OneOmp.Base;
 
 using IomAcquisitionStemRCW;
+using Rendario.Applications.Common.Omp.Interface;
 
 namespace TemApp.OneOmp.IOM4.MultiSegment
 {

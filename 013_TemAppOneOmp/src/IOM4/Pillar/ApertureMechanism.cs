@@ -19,6 +19,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
 
     using IAperture = Rendario.Applications.Common.Omp.Interface.IAperture;
     using IomAperture = IomApertureMechanismRCW.IAperture;
+    using IApertureMechanism = IomApertureMechanismRCW.IApertureMechanism;
 
     public class ApertureMechanism : ApertureMechanismBase<IApertureMechanism>
     {

@@ -7,6 +7,8 @@ using TemApp.OneOmp.Base;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.Extensions;
 using IomOpticsAlignmentsRCW;
+using IBeamAcDeflectorAlignments = IomOpticsRCW.IBeamAcDeflectorAlignments;
+using IAcDeflectorHardwareCorrection = Rendario.Applications.Common.Omp.Interface.IAcDeflectorHardwareCorrection;
 
 namespace TemApp.OneOmp.IOM4.Pillar
 {

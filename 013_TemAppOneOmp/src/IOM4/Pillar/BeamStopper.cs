@@ -5,6 +5,7 @@ using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Base;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.IOM4.Extensions;
+using IBeamStopper = IomOpticsRCW.IBeamStopper;
 
 namespace TemApp.OneOmp.IOM4.Pillar
 {

@@ -6,6 +6,7 @@ using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Base;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.IOM4.Extensions;
+using Rendario.Applications.Common.Omp.Interface;
 
 namespace TemApp.OneOmp.IOM4.Pillar
 {

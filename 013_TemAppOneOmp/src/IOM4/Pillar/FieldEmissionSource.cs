@@ -7,6 +7,8 @@ using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Base;
 using TemApp.OneOmp.Interfaces;
 using Rendario.Applications.Common.Omp.Interface;
+using ISource = IomGunRCW.ISource;
+using IFieldEmissionSource = IomGunRCW.IFieldEmissionSource;
 
 namespace TemApp.OneOmp.IOM4.Pillar
 {

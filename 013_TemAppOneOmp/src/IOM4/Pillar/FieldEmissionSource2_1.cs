@@ -9,6 +9,8 @@ namespace TemApp.OneOmp.IOM4.Pillar
     using Core.Utilities.Extensions;
     using IomGunRCW;
     using TemApp.Core.Utilities.Interfaces;
+    using TemApp.OneOmp.Interfaces;
+    using IFieldEmissionSource = IomGunRCW.IFieldEmissionSource;
 
     /// <summary>
     /// Provides access to the IOM field emission source object.

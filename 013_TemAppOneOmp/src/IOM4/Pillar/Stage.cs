@@ -15,6 +15,8 @@ using TemApp.Core.Utilities.Extensions;
 using Rendario.Applications.Common.Types;
 using Rendario.SharedObjects;
 using StagePosition = Rendario.SharedObjects.StagePosition;
+using IStage = IomStageRCW.IStage;
+using IPiezoStage = Rendario.Applications.Common.Omp.Interface.IPiezoStage;
 
 namespace TemApp.OneOmp.IOM4.Pillar
 {

@@ -7,6 +7,7 @@ using TemApp.OneOmp.Interfaces;
 using IomUserDoorHatchRCW;
 using TemApp.Core.Utilities.Extensions;
 using System.Diagnostics.CodeAnalysis;
+using Rendario.Applications.Common.Omp.Interface;
 
 namespace TemApp.OneOmp.IOM4.Pillar
 {

@@ -4,9 +4,6 @@ using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Base;
 using TemApp.OneOmp.IOM4.Extensions;
 using TemApp.OneOmp.IOM4.Scanning;
-using IomAcquisitionCoreRCW = global::IomAcquisitionCoreRCW;
-using IomAcquisitionScanRCW = global::IomAcquisitionScanRCW;
-using Iom4AcquisitionRCW = global::Iom4AcquisitionRCW;
 
 namespace TemApp.OneOmp.IOM4.Pixelating
 {

@@ -4,8 +4,6 @@ using System.Threading.Tasks;
 using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Base;
 using TemApp.OneOmp.Interfaces;
-using DaldeFen = global::DaldeFen;
-using RenleFen = global::RenleFen;
 
 namespace TemApp.OneOmp.IOM4.SampleLoading
 {

@@ -6,7 +6,6 @@ using TemApp.Core.Utilities.Interfaces;
 using TemApp.Core.Utilities.Tasks;
 using TemApp.OneOmp.Base;
 using TemApp.OneOmp.IOM4.Extensions;
-using IomSampleLoaderRCW = global::IomSampleLoaderRCW;
 
 namespace TemApp.OneOmp.IOM4.SampleLoading
 {

@@ -7,7 +7,6 @@ using TemApp.Core.Utilities.Tasks;
 using TemApp.OneOmp.Base;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.IOM4.Extensions;
-using RenleFen = global::RenleFen;
 
 namespace TemApp.OneOmp.IOM4.SampleLoading
 {
