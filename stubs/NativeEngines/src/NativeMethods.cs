@@ -33,6 +33,14 @@ public static unsafe class NativeMethods
         for (int i = 0; i < 16; i++) ((byte*)target)[i] = 0;
     }
 
+    public static void ConstructSelveLixAnalyserNative(Rendario.XrayAnalysis.SelveLixAnalysis.SelveLixAnalyserNative* target) =>
+        *target = Rendario.XrayAnalysis.SelveLixAnalysis.SelveLixAnalyserNative.Create();
+
+    public static void DestroySelveLixAnalyserNative(Rendario.XrayAnalysis.SelveLixAnalysis.SelveLixAnalyserNative* target) => target->Destroy();
+
+    /// <summary>The text of a native wide string.</summary>
+    public static string MarshalAsString(std.basic_string* text) => std.basic_string.Texts[text->id];
+
     public static void ConstructXrayIsdx(IsdXray.XrayIsdx* target) => *target = IsdXray.XrayIsdx.Create();
 
     public static void DestroyXrayIsdx(IsdXray.XrayIsdx* target) => target->Destroy();

@@ -1,7 +1,5 @@
 using System;
 using Rendario.Applications.SelveLix.BasicTypes;
-using Rendario.Applications.SelveLix.BasicTypes.Elements;
-using Rendario.Applications.SelveLix.BasicTypes.PhysicalMaterials;
 using Welteren.BasicTypes.EdsCalibration;
 using System.Collections.Generic;
 using System.Linq;
@@ -108,6 +106,20 @@ namespace Rendario.XrayAnalysis.SelveLixAnalysis
         {
             _lookup = new Dictionary<string, object>();
             _reverseLookup = new Dictionary<object, string>();
+        }
+
+        /// <summary>
+        /// Registers item under the name the native engine will use for it.
+        /// </summary>
+        public void Add(string internalName, object item)
+        {
+            _lookup[internalName] = item;
+            _reverseLookup[item] = internalName;
+        }
+
+        public string InternalName(object item)
+        {
+            return _reverseLookup[item];
         }
 
         public unsafe T Lookup<T>(std.basic_string* internalName)
