@@ -54,5 +54,7 @@ namespace Maps.Plugins.Interfaces
         /// </summary>
         Length? MinVisibleLength { get; set; }
         bool DisplayNotesInCenter { get; set; }
+        Maps.Plugins.DataTypes.PositionValue StagePosition { get; }
+        FovRectangle GetVisibleBounds();
     }
 }

@@ -8,6 +8,12 @@ namespace Maps.Plugins.Interfaces
     /// </summary>
     public interface IImageLayer : IMultiChannelVisibleLayer
     {
+        Rendario.Applications.Perseus.Base.Types.Length Width { get; }
+
+        Rendario.Applications.Perseus.Base.Types.Length Height { get; }
+
+        bool PaintOverChildren { get; set; }
+
         /// <summary>
         /// Width of bitmap if known, otherwise throw InvalidOperationException
         /// </summary>

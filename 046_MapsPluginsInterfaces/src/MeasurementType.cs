@@ -7,6 +7,7 @@ namespace Maps.Plugins.Interfaces
     {
         Distance = 0,
         Angle = 1,
-        Line = 2
+        Line = 2,
+        Projection = 3
     }
 }

@@ -30,8 +30,12 @@ namespace Maps.Plugins.Interfaces
     /// <summary>
     /// A layer drawn in the viewer.
     /// </summary>
-    public interface IVisibleLayer : ILayer
+    public interface IVisibleLayer : ILayer, ILayerPluginInfo
     {
+        new Guid PluginGuid { get; set; }
+
+        bool HiddenInTreeview { get; }
+
         bool IsVisible { get; set; }
 
         double Opacity { get; set; }

@@ -87,19 +87,37 @@ namespace Maps.Plugins.Interfaces.Workflow
     /// <summary>
     /// A sequence of steps the user goes through in the workflow panel.
     /// </summary>
-    public interface IWorkflow
+    public interface IWorkflow : IPluginDescriptor
     {
-        string Name { get; }
+        event EventHandler<StepChangedEventArgs> CurrentStepChanged;
 
-        IList<IWorkflowStep> Steps { get; }
+        event EventHandler WorkflowFinished;
 
-        IWorkflowStep CurrentStep { get; }
+        Guid Id { get; }
 
-        bool IsRunning { get; }
+        string NameUid { get; }
 
-        void Start();
+        string DescriptionUid { get; }
 
-        void Cancel();
+        bool CanStartWorkflow { get; }
+
+        string CantStartWorkflowReason { get; }
+
+        IEnumerable<IWorkflowStep> Steps { get; set; }
+
+        IWorkflowStep CurrentStep { get; set; }
+
+        void StartWorkflow();
+
+        void MoveNext();
+
+        void MovePrevious();
+
+        bool NextStepAvailable();
+
+        bool PreviousStepAvailable();
+
+        void EndWorkflow(bool interupt);
     }
 
     /// <summary>
@@ -107,11 +125,23 @@ namespace Maps.Plugins.Interfaces.Workflow
     /// </summary>
     public interface IWorkflowStep
     {
+        event EventHandler CompletedChanged;
+
+        event EventHandler LockedChanged;
+
+        event EventHandler NextStepChanged;
+
         string Name { get; }
 
-        bool CanGoNext { get; }
+        bool IsCompleted { get; set; }
 
-        bool CanGoBack { get; }
+        bool IsLocked { get; set; }
+
+        bool SkipStep { get; }
+
+        bool RequestLeaveStep(WorkflowStepDirection direction);
+
+        void InitializeStep();
     }
 
     /// <summary>

@@ -955,7 +955,12 @@ namespace Maps.Plugins.Interfaces
 	{
 		Ok,
 		RestartRequired,
-		RebootRequired
+		RebootRequired,
+		None,
+		RequiresPluginRestart,
+		Restarted,
+		Success = Ok,
+		RestartNeeded = RestartRequired
 	}
 }
 namespace Maps.Plugins.Interfaces

@@ -10,4 +10,5 @@ public enum Result
     Yes,
     No,
     Custom,
+    OK = Ok,
 }
