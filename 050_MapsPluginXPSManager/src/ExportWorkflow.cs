@@ -145,9 +145,9 @@ namespace MapsPlugin.XPS.Manager
             if (!interupt)
             {
                 var result = DialogService.PromptForSaveFile(
-                    "Save for Avantage",
-                    exportFileExtensionHint: "export", filetypeFilter: "Avantage export files (*.xml)|*.xml",
-                    defaultExtension: "xml");
+                    "Save for Avantage", null,
+                    "export", "Avantage export files (*.xml)|*.xml",
+                    "xml", true, null);
 
                 if (result.Result == Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog.Result.OK)
                 {
@@ -451,7 +451,9 @@ namespace MapsPlugin.XPS.Manager
         /// </summary>
         private Position GetPosition(PositionValue pv)
         {
-            return new Position(pv.X?.Meters, pv.Y?.Meters, pv.Z?.Meters, pv.R?.Radians, pv.AT?.Radians, pv.BT?.Radians);
+            Length? L(double? meters) => meters.HasValue ? Length.FromMeters(meters.Value) : (Length?)null;
+            Angle? A(double? radians) => radians.HasValue ? Angle.FromRadians(radians.Value) : (Angle?)null;
+            return new Position(L(pv.X?.Meters), L(pv.Y?.Meters), L(pv.Z?.Meters), A(pv.R?.Radians), A(pv.AT?.Radians), A(pv.BT?.Radians));
         }
 
         /// <summary>

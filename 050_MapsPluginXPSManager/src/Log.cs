@@ -9,7 +9,7 @@ namespace MapsPlugin.XPS.Manager
     /// </summary>
     public static class Log
     {
-        private const Originator originator = Originator.XPSPlugin;
+        private const Originator originator = Originator.XPS;
 
         private static ILoggingService LoggingService
         {

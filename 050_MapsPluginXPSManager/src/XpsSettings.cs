@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Configuration;
 using System.Runtime.Serialization;
 using Maps.Common.Utils;
+using Welteren.Utils.Common.System;
 using UnifiedUI.Theme.Palettes;
 
 namespace MapsPlugin.XPS.Manager
