@@ -1,5 +1,4 @@
 using Rendario.Applications.Common.Logging;
-using Rendario.Applications.Common.Omp.Base;
 using Rendario.Applications.Common.Omp.Interface;
 using Rendario.Applications.Common.Types;
 using System;

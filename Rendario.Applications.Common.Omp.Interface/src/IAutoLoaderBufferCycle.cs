@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IAutoLoaderBufferCycle
+    public interface IAutoLoaderBufferCycle : ILongTask
     {
         bool IsAvailable { get; }
         double TurboPumpRollOutDelay { get; set; }

@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IBeamAcDeflectorAlignments
+    public interface IBeamAcDeflectorAlignments : IAcDeflectorAlignments
     {
         double ScanRotationCorrection { get; }
         double UpperAngleXY { get; }

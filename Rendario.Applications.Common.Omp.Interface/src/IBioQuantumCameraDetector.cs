@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IBioQuantumCameraDetector
+    public interface IBioQuantumCameraDetector : ICameraDetector, ICounting, IFractionating
     {
         IEnumerable<int> SupportedSuperResolutionFactors { get; }
         IEnumerable<ImageFileFormat> SupportedFileFormats { get; }

@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface ICameraDetector
+    public interface ICameraDetector : IDetector
     {
         event EventHandler<EventArgs<CameraAcquisitionState>> AcquisitionStateChanged;
         event EventHandler<EventArgs<DetectorInsertionState>> InsertionStateChanged;

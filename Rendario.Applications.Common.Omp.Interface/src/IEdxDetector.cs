@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IEdxDetector
+    public interface IEdxDetector : IDetector
     {
         IEdxTask CreateTask();
         void Disable();

@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IEelsDetector
+    public interface IEelsDetector : IDetector
     {
         object IOMSource { get; }
     }

@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IFalconECCameraDetector
+    public interface IFalconECCameraDetector : ICameraDetector, IFractionating, IPreview
     {
         FalconEcCameraDetectorType CameraType { get; }
         double OptimalECDoseRate { get; }

@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IFillDewars
+    public interface IFillDewars : ILongTask
     {
         bool IsAvailable { get; }
         bool DewarsBusyFilling { get; }

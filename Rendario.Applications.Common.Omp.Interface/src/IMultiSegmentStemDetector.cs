@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IMultiSegmentStemDetector
+    public interface IMultiSegmentStemDetector : IStemDetector
     {
         IEnumerable<IStemDetectorSegment> Segments { get; }
         IMultiSegmentStemDetectorContext CreateMultiSegmentContext();

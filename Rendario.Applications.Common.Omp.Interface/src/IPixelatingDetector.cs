@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IPixelatingDetector
+    public interface IPixelatingDetector : IDetector
     {
         bool Operational { get; }
         string NotOperationalReason { get; }

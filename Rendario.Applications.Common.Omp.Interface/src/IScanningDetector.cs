@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IScanningDetector
+    public interface IScanningDetector : IDetector
     {
         Double Gain { get; set; }
         void GetGainRange(out Double min, out Double max);

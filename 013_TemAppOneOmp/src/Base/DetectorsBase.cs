@@ -5,11 +5,9 @@ using System.Collections.Generic;
 using Rendario.Applications.Common.Omp.Interface;
 using Rendario.Applications.Common.Omp.Interface.Interface;
 
-using TemApp.Core.Utilities.Disposer;
 using TemApp.Core.Utilities.Dispose;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;
-using TemApp.OneOmp.Exceptions;
 using TemApp.OneOmp.IOM4;
 using TemApp.OneOmp.Interfaces;
 

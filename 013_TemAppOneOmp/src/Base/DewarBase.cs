@@ -2,11 +2,9 @@ using System;
 
 using Rendario.Applications.Common.Omp.Interface;
 
-using TemApp.Core.Utilities.Disposer;
 using TemApp.Core.Utilities.Dispose;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;
-using TemApp.OneOmp.Exceptions;
 using TemApp.OneOmp.IOM4;
 using TemApp.OneOmp.Interfaces;
 

@@ -4,11 +4,9 @@ using Rendario.Applications.Common.Omp.Interface;
 using Rendario.Common.gen;
 using Rendario.Types;
 
-using TemApp.Core.Utilities.Disposer;
 using TemApp.Core.Utilities.Dispose;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;
-using TemApp.OneOmp.Exceptions;
 using TemApp.OneOmp.IOM4;
 using TemApp.OneOmp.Interfaces;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Rendario.Applications.Common.Omp.Interface;
-using Rendario.Applications.Common.Omp.Interface.Attributes;
 using Rendario.Applications.Common.Types;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;

@@ -3,7 +3,6 @@ using Rendario.Applications.Common.Logging;
 using Rendario.Applications.Common.Omp.Interface;
 using Rendario.Applications.Common.Omp.Interface.SampleLoading;
 using Rendario.Applications.Common.Omp.Interface.VibrationManagement;
-using TemApp.Core.Utilities.Compatibility;
 using TemApp.Core.Utilities.Dispose;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;

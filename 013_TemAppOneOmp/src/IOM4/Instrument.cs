@@ -25,9 +25,7 @@ using TemApp.OneOmp.Misc;
 using TemApp.OneOmp.IOM4.Extensions;
 using TemApp.OneOmp.Sky.VibrationManagement;
 using Rendario.Applications.Common.Omp.Interface;
-using Rendario.Applications.Common.Omp.Interface.Helpers.Flucam;
 using Rendario.Applications.Common.Omp.Interface.Interface;
-using Rendario.Applications.Common.Omp.Interface.Simulation;
 using Rendario.Applications.Common.Omp.Interface.VibrationManagement;
 
 namespace TemApp.OneOmp.IOM4

@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface.Interface
 {
-    public interface ICameraDetectorFactory
+    public interface ICameraDetectorFactory : IDetectorFactory<ICameraDetector>
     {
         void RegisterOffloadingHandler(Rendario.Applications.Common.Omp.Interface.IOffloadingHandler offloadingHandler);
     }

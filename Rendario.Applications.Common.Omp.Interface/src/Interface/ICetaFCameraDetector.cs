@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface.Interface
 {
-    public interface ICetaFCameraDetector
+    public interface ICetaFCameraDetector : ICameraDetector, IFractionating, IPreview
     {
         int ReviseContextAndGetNumberOfFrames(ICetaFAcqParams acqParams);
     }

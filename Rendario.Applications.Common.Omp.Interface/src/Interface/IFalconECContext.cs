@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface.Interface
 {
-    public interface IFalconECContext
+    public interface IFalconECContext : ICountingCameraContext, IFractionatingCameraContext
     {
         string RecordingLabel { get; set; }
         bool RecordFinalImage { get; set; }

@@ -10,7 +10,6 @@ using Rendario.Applications.Common.Omp.Interface;
 using Rendario.Applications.Common.Omp.Interface.Exceptions;
 using Rendario.Applications.Common.Omp.Interface.HelperClasses;
 using Rendario.Applications.Common.Omp.Interface.Interface;
-using Rendario.Applications.Common.Omp.Interface.LevelOfAbstraction;
 using Rendario.Applications.Common.Types;
 using Rendario.Common.gen.Metadata;
 using Rendario.Common.Metadata;

@@ -15,7 +15,7 @@ using TemApp.OneOmp.Generic.Camera;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.Interfaces.CameraCapabilities;
 using TemApp.OneOmp.IOM4;
-using TemApp.OneOmp.Omp.Shared.DMP;
+using Omp.Shared.DMP;
 
 
 namespace TemApp.OneOmp.Generic.Ceta

@@ -15,13 +15,10 @@ using TemApp.OneOmp.IOM4;
 using TemApp.OneOmp.Interfaces;
 using StorageServerWrapper.Shared;
 using StorageServerWrapper.Shared.Utilities;
-using TemApp.OneOmp.Interfaces.Fractionation;
-using TemApp.OneOmp.Interfaces.StorageServer;
 using Rendario.Applications.Common.Omp.Interface.Types;
 using Rendario.Applications.Common.Types;
 using Rendario.Common.gen.Metadata;
 using Omp.Shared.DMP;
-using TemApp.OneOmp.Interfaces.Offloading;
 using Rendario.Applications.Common.Omp;
 using TemApp.OneOmp.Generic.Falcon;
 

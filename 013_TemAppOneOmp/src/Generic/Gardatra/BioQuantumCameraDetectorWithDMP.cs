@@ -16,7 +16,7 @@ namespace TemApp.OneOmp.Generic.Gardatra
     using TemApp.Core.Utilities.Tasks;
     using TemApp.OneOmp.Interfaces;
     using TemApp.OneOmp.Interfaces.CameraCapabilities;
-    using TemApp.OneOmp.Omp.Shared.DMP;
+    using Omp.Shared.DMP;
 
     /// <summary>
     /// Adds data-management offloading on top of the BioQuantum detector: frames stored under a

@@ -10,7 +10,7 @@ namespace TemApp.OneOmp.Generic.Gardatra
 
     using TemApp.OneOmp.Interfaces;
 
-    using Constants = TemApp.OneOmp.Generic.Constants;
+    using Constants = TemApp.OneOmp.Constants;
 
     /// <summary>
     /// Tells K3 from K2 by the imaging filter named in the machine's 32-bit registry view.

@@ -5,9 +5,7 @@ using Rendario.Applications.Common.Omp.Interface;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;
 using TemApp.Core.Utilities.Tasks;
-using TemApp.Core.Utilities.Types;
 using TemApp.OneOmp.Base;
-using TemApp.OneOmp.Generic.Instrumentation;
 using TemApp.OneOmp.Interfaces.SampleLoading;
 
 namespace TemApp.OneOmp.Generic.SampleLoading

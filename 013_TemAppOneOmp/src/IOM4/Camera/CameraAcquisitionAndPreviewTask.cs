@@ -6,7 +6,6 @@ using TemApp.Core.Utilities.Dispose;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Interfaces;
-using TemApp.OneOmp.Acquisition;
 using TemApp.OneOmp.IOM4.Extensions;
 
 namespace TemApp.OneOmp.IOM4.Camera

@@ -1,9 +1,7 @@
 using System;
 using Rendario.Imaging.gen.Pipeline;
 using IomAcquisitionCameraRCW;
-using TemApp.Core.Utilities.Tracking;
 using TemApp.OneOmp.Base;
-using TemApp.OneOmp.Logging;
 
 namespace TemApp.OneOmp.IOM4.Camera
 {

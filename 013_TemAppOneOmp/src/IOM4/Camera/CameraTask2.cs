@@ -1,10 +1,8 @@
 using IomAcquisitionCameraRCW;
 using TemApp.Core.Utilities.Extensions;
-using TemApp.Core.Utilities.Tracking;
 using TemApp.OneOmp.Base;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.IOM4.Extensions;
-using TemApp.OneOmp.Logging;
 
 namespace TemApp.OneOmp.IOM4.Camera
 {

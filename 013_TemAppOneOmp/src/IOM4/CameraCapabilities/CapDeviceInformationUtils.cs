@@ -1,7 +1,6 @@
 using Rendario.Applications.Common.Logging;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;
-using TemApp.OneOmp.Base.CameraCapabilities;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.Interfaces.CameraCapabilities;
 using IOMIDeviceInformation = Iom4AcquisitionRCW.IDeviceInformation;

@@ -6,7 +6,6 @@ using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Base;
 using Iom4AcquisitionRCW;
-using TemApp.OneOmp.Base.CameraCapabilities;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.Interfaces.CameraCapabilities;
 

@@ -12,7 +12,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
     public class CapFractionationSettingsVaridistant : CapFractionationSettings<Iom4AcquisitionRCW.IVaridistantFractions>,
                                                        ICapFractionationSettingsVaridistant
     {
-        protected override Interfaces.FractionationType Type => Interfaces.FractionationType.VaridistantFractionation;
+        protected override TemApp.OneOmp.Interfaces.FractionationType Type => TemApp.OneOmp.Interfaces.FractionationType.VaridistantFractionation;
 
         protected IDoseFractionDefinition[] DoseFractions
         {

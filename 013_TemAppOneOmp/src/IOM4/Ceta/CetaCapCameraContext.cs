@@ -12,7 +12,6 @@ using TemApp.OneOmp.Extensions;
 using TemApp.Core.Utilities.Dispose;
 using TemApp.OneOmp.Interfaces.CameraCapabilities;
 using TemApp.OneOmp.IOM4.CameraCapabilities;
-using TemApp.OneOmp.Helpers;
 
 #endregion Using Directives
 

@@ -44,7 +44,7 @@ namespace TemApp.OneOmp.IOM4.Ceta
         /// The acquisition mode argument is ignored by this detector.
         /// </summary>
         IDisposable<ICetaCameraContext> IIomCetaCameraDetector.CreateCetaCameraContext(
-            Interfaces.CameraCapabilities.ICapCameraAcquisitionMode cameraAcquisitionMode)
+            TemApp.OneOmp.Interfaces.CameraCapabilities.ICapCameraAcquisitionMode cameraAcquisitionMode)
         {
             return CreateCetaCameraContext();
         }

@@ -35,14 +35,14 @@ namespace TemApp.OneOmp.IOM4.Ceta
         }
 
         #region IIomCetaCameraDetector
-        protected virtual IDisposable<ICetaCameraContext> CreateCetaCameraContext(Interfaces.CameraCapabilities.ICapCameraAcquisitionMode cameraAcquisitionMode)
+        protected virtual IDisposable<ICetaCameraContext> CreateCetaCameraContext(TemApp.OneOmp.Interfaces.CameraCapabilities.ICapCameraAcquisitionMode cameraAcquisitionMode)
         {
             // Unlike the non-CAP detector, the acquisition mode is passed to the context, which
             // uses it for all settings.
             return new CetaCapCameraContext(PlatformAccess, this, cameraAcquisitionMode).ToDisposable();
         }
         IDisposable<ICetaCameraContext> IIomCetaCameraDetector.CreateCetaCameraContext(
-            Interfaces.CameraCapabilities.ICapCameraAcquisitionMode cameraAcquisitionMode)
+            TemApp.OneOmp.Interfaces.CameraCapabilities.ICapCameraAcquisitionMode cameraAcquisitionMode)
         {
             return CreateCetaCameraContext(cameraAcquisitionMode);
         }

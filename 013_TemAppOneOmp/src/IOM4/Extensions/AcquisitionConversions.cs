@@ -121,52 +121,52 @@ public static class AcquisitionConversions
         };
     }
 
-    public static Types.CameraReadoutArea ToOmpCameraReadoutArea(this FixedReadoutArea fixedReadoutArea)
+    public static Rendario.Applications.Common.Omp.Interface.Types.CameraReadoutArea ToOmpCameraReadoutArea(this FixedReadoutArea fixedReadoutArea)
     {
         return fixedReadoutArea switch
         {
-            FixedReadoutArea.FixedReadoutAreaFull      => Types.CameraReadoutArea.Full,
-            FixedReadoutArea.FixedReadoutAreaHalf      => Types.CameraReadoutArea.Half,
-            FixedReadoutArea.FixedReadoutAreaQuarter   => Types.CameraReadoutArea.Quarter,
+            FixedReadoutArea.FixedReadoutAreaFull      => Rendario.Applications.Common.Omp.Interface.Types.CameraReadoutArea.Full,
+            FixedReadoutArea.FixedReadoutAreaHalf      => Rendario.Applications.Common.Omp.Interface.Types.CameraReadoutArea.Half,
+            FixedReadoutArea.FixedReadoutAreaQuarter   => Rendario.Applications.Common.Omp.Interface.Types.CameraReadoutArea.Quarter,
             _                                          => throw new ArgumentOutOfRangeException(nameof(fixedReadoutArea), fixedReadoutArea, null)
         };
     }
 
-    public static FixedReadoutArea ToIomFixedReadoutArea(this Types.CameraReadoutArea cameraReadoutArea)
+    public static FixedReadoutArea ToIomFixedReadoutArea(this Rendario.Applications.Common.Omp.Interface.Types.CameraReadoutArea cameraReadoutArea)
     {
         return cameraReadoutArea switch
         {
-            Types.CameraReadoutArea.Full      => FixedReadoutArea.FixedReadoutAreaFull,
-            Types.CameraReadoutArea.Half      => FixedReadoutArea.FixedReadoutAreaHalf,
-            Types.CameraReadoutArea.Quarter   => FixedReadoutArea.FixedReadoutAreaQuarter,
+            Rendario.Applications.Common.Omp.Interface.Types.CameraReadoutArea.Full      => FixedReadoutArea.FixedReadoutAreaFull,
+            Rendario.Applications.Common.Omp.Interface.Types.CameraReadoutArea.Half      => FixedReadoutArea.FixedReadoutAreaHalf,
+            Rendario.Applications.Common.Omp.Interface.Types.CameraReadoutArea.Quarter   => FixedReadoutArea.FixedReadoutAreaQuarter,
             _                                          => throw new ArgumentOutOfRangeException(nameof(cameraReadoutArea), cameraReadoutArea, null)
         };
     }
 
-    public static OutputFileFormat ToIomOutputFileFormat(this CameraCapabilities.OutputFileFormat outputFileFormat)
+    public static OutputFileFormat ToIomOutputFileFormat(this TemApp.OneOmp.Interfaces.CameraCapabilities.OutputFileFormat outputFileFormat)
     {
         return outputFileFormat switch
         {
-            CameraCapabilities.OutputFileFormat.MRC       => OutputFileFormat.OutputFileFormatMRC,
-            CameraCapabilities.OutputFileFormat.MRCPacked => OutputFileFormat.OutputFileFormatMRCPacked,
-            CameraCapabilities.OutputFileFormat.TIFF      => OutputFileFormat.OutputFileFormatTIFF,
-            CameraCapabilities.OutputFileFormat.TIFF_LZW  => OutputFileFormat.OutputFileFormatTIFFLZW,
-            CameraCapabilities.OutputFileFormat.TIFF_EER  => OutputFileFormat.OutputFileFormatTIFFEER,
-            CameraCapabilities.OutputFileFormat.DM4       => OutputFileFormat.OutputFileFormatDM4,
+            TemApp.OneOmp.Interfaces.CameraCapabilities.OutputFileFormat.MRC       => OutputFileFormat.OutputFileFormatMRC,
+            TemApp.OneOmp.Interfaces.CameraCapabilities.OutputFileFormat.MRCPacked => OutputFileFormat.OutputFileFormatMRCPacked,
+            TemApp.OneOmp.Interfaces.CameraCapabilities.OutputFileFormat.TIFF      => OutputFileFormat.OutputFileFormatTIFF,
+            TemApp.OneOmp.Interfaces.CameraCapabilities.OutputFileFormat.TIFF_LZW  => OutputFileFormat.OutputFileFormatTIFFLZW,
+            TemApp.OneOmp.Interfaces.CameraCapabilities.OutputFileFormat.TIFF_EER  => OutputFileFormat.OutputFileFormatTIFFEER,
+            TemApp.OneOmp.Interfaces.CameraCapabilities.OutputFileFormat.DM4       => OutputFileFormat.OutputFileFormatDM4,
             _                                             => throw new ArgumentOutOfRangeException(nameof(outputFileFormat), outputFileFormat, null)
         };
     }
 
-    public static CameraCapabilities.OutputFileFormat ToOmpOutputFileFormat(this OutputFileFormat outputFileFormat)
+    public static TemApp.OneOmp.Interfaces.CameraCapabilities.OutputFileFormat ToOmpOutputFileFormat(this OutputFileFormat outputFileFormat)
     {
         return outputFileFormat switch
         {
-            OutputFileFormat.OutputFileFormatMRC       => CameraCapabilities.OutputFileFormat.MRC,
-            OutputFileFormat.OutputFileFormatMRCPacked => CameraCapabilities.OutputFileFormat.MRCPacked,
-            OutputFileFormat.OutputFileFormatTIFF      => CameraCapabilities.OutputFileFormat.TIFF,
-            OutputFileFormat.OutputFileFormatTIFFLZW   => CameraCapabilities.OutputFileFormat.TIFF_LZW,
-            OutputFileFormat.OutputFileFormatTIFFEER   => CameraCapabilities.OutputFileFormat.TIFF_EER,
-            OutputFileFormat.OutputFileFormatDM4       => CameraCapabilities.OutputFileFormat.DM4,
+            OutputFileFormat.OutputFileFormatMRC       => TemApp.OneOmp.Interfaces.CameraCapabilities.OutputFileFormat.MRC,
+            OutputFileFormat.OutputFileFormatMRCPacked => TemApp.OneOmp.Interfaces.CameraCapabilities.OutputFileFormat.MRCPacked,
+            OutputFileFormat.OutputFileFormatTIFF      => TemApp.OneOmp.Interfaces.CameraCapabilities.OutputFileFormat.TIFF,
+            OutputFileFormat.OutputFileFormatTIFFLZW   => TemApp.OneOmp.Interfaces.CameraCapabilities.OutputFileFormat.TIFF_LZW,
+            OutputFileFormat.OutputFileFormatTIFFEER   => TemApp.OneOmp.Interfaces.CameraCapabilities.OutputFileFormat.TIFF_EER,
+            OutputFileFormat.OutputFileFormatDM4       => TemApp.OneOmp.Interfaces.CameraCapabilities.OutputFileFormat.DM4,
             _                                          => throw new ArgumentOutOfRangeException(nameof(outputFileFormat), outputFileFormat, null)
         };
     }
@@ -375,9 +375,9 @@ public static class AcquisitionConversions
     /// <summary>
     /// The fields are copied without any range checks.
     /// </summary>
-    public static CameraCapabilities.DynamicRangeCapabilities ToOmpDynamicRangeCapabilities(this DynamicRangeCapabilities iomDynamicRangeCapabilities)
+    public static TemApp.OneOmp.Interfaces.CameraCapabilities.DynamicRangeCapabilities ToOmpDynamicRangeCapabilities(this DynamicRangeCapabilities iomDynamicRangeCapabilities)
     {
-         return new CameraCapabilities.DynamicRangeCapabilities()
+         return new TemApp.OneOmp.Interfaces.CameraCapabilities.DynamicRangeCapabilities()
          {
              MaximumStepsLow = iomDynamicRangeCapabilities.maximumStepsLow,
              MaximumStepsHigh = iomDynamicRangeCapabilities.maximumStepsHigh,
@@ -385,24 +385,24 @@ public static class AcquisitionConversions
          };
     }
 
-    public static CameraCapabilities.DynamicRangeOptions ToOmpDynamicRangeOptions(this DynamicRangeOptions iomDynamicRangeOptions)
+    public static TemApp.OneOmp.Interfaces.CameraCapabilities.DynamicRangeOptions ToOmpDynamicRangeOptions(this DynamicRangeOptions iomDynamicRangeOptions)
     {
         return iomDynamicRangeOptions switch
         {
-            DynamicRangeOptions.DynamicRangeOptionsLow => CameraCapabilities.DynamicRangeOptions.Low,
-            DynamicRangeOptions.DynamicRangeOptionsNormal => CameraCapabilities.DynamicRangeOptions.Normal,
-            DynamicRangeOptions.DynamicRangeOptionsHigh => CameraCapabilities.DynamicRangeOptions.High,
+            DynamicRangeOptions.DynamicRangeOptionsLow => TemApp.OneOmp.Interfaces.CameraCapabilities.DynamicRangeOptions.Low,
+            DynamicRangeOptions.DynamicRangeOptionsNormal => TemApp.OneOmp.Interfaces.CameraCapabilities.DynamicRangeOptions.Normal,
+            DynamicRangeOptions.DynamicRangeOptionsHigh => TemApp.OneOmp.Interfaces.CameraCapabilities.DynamicRangeOptions.High,
             _ => throw new ArgumentOutOfRangeException(nameof(iomDynamicRangeOptions), iomDynamicRangeOptions, null)
         };
     }
 
-    public static DynamicRangeOptions ToIomDynamicRangeOptions(this CameraCapabilities.DynamicRangeOptions dynamicRangeOptions)
+    public static DynamicRangeOptions ToIomDynamicRangeOptions(this TemApp.OneOmp.Interfaces.CameraCapabilities.DynamicRangeOptions dynamicRangeOptions)
     {
         return dynamicRangeOptions switch
         {
-            CameraCapabilities.DynamicRangeOptions.Low => DynamicRangeOptions.DynamicRangeOptionsLow,
-            CameraCapabilities.DynamicRangeOptions.Normal => DynamicRangeOptions.DynamicRangeOptionsNormal,
-            CameraCapabilities.DynamicRangeOptions.High => DynamicRangeOptions.DynamicRangeOptionsHigh,
+            TemApp.OneOmp.Interfaces.CameraCapabilities.DynamicRangeOptions.Low => DynamicRangeOptions.DynamicRangeOptionsLow,
+            TemApp.OneOmp.Interfaces.CameraCapabilities.DynamicRangeOptions.Normal => DynamicRangeOptions.DynamicRangeOptionsNormal,
+            TemApp.OneOmp.Interfaces.CameraCapabilities.DynamicRangeOptions.High => DynamicRangeOptions.DynamicRangeOptionsHigh,
             _ => throw new ArgumentOutOfRangeException(nameof(dynamicRangeOptions), dynamicRangeOptions, null)
         };
     }

@@ -2,7 +2,6 @@ using Rendario.Applications.Common.Omp.Interface;
 using Rendario.Applications.Common.Omp.Interface.Interface;
 
 using TemApp.Core.Utilities;
-using TemApp.Core.Utilities.Collections;
 using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.IOM4.Camera;
 using TemApp.OneOmp.IOM4.Extensions;

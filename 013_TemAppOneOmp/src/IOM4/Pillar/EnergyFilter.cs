@@ -6,7 +6,6 @@ using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Base;
 using TemApp.OneOmp.IOM4.Extensions;
 using TemApp.OneOmp.Interfaces;
-using TemApp.OneOmp.Types;
 using Rendario.Applications.Common.Omp.Interface;
 using Rendario.Applications.Common.Types;
 

@@ -8,9 +8,8 @@ using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;
 using Rendario.Common.gen;
 using TemApp.OneOmp.Extensions;
-using Constants = TemApp.OneOmp.IOM4.Constants;
+using Constants = TemApp.OneOmp.Constants;
 using System.Collections.Generic;
-using TemApp.Core.Utilities.Helpers;
 using System.Drawing;
 
 namespace TemApp.OneOmp.IOM4.Scanning

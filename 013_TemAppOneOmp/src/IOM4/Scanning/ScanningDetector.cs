@@ -2,7 +2,6 @@ using TemApp.OneOmp.Base;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.IOM4.Extensions;
 using Rendario.Applications.Common.Omp.Interface;
-using Rendario.Applications.Common.Omp.Interface.Attributes;
 using Rendario.Applications.Common.Types;
 using TemApp.Core.Utilities.Dispatchers;
 using TemApp.Core.Utilities.Extensions;

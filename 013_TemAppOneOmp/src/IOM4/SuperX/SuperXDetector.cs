@@ -4,7 +4,6 @@ using Rendario.Applications.Common.Omp.Interface;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Interfaces;
-using TemApp.OneOmp.Platform;
 using Rendario;
 using TemApp.Core.Utilities.Dispatchers;
 using IOMPrototypeRCW;

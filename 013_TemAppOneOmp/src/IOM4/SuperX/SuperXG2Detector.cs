@@ -1,7 +1,6 @@
 using Rendario.Applications.Common.Omp.Interface;
 using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Interfaces;
-using TemApp.OneOmp.Platform;
 
 namespace TemApp.OneOmp.IOM4.SuperX
 {

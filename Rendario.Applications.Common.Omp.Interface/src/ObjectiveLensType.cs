@@ -1,4 +1,4 @@
-namespace Rendario.Applications.Common.Omp.Interface.Types
+namespace Rendario.Applications.Common.Omp.Interface
 {
     public enum ObjectiveLensType
     {

@@ -15,7 +15,7 @@ using Rendario.Types;
 using System.Threading.Tasks;
 using TemApp.Core.Utilities.Tasks;
 
-namespace Rendario.Applications.Common.Omp.Interface
+namespace Rendario.Applications.Common.Omp.Interface.Interface
 {
     public interface ICameraTask
     {

@@ -1,0 +1,6 @@
+namespace Rendario.Applications.Common.Omp.Interface.Interface
+{
+    public interface IMagnification
+    {
+    }
+}
