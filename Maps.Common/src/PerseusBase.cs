@@ -4,15 +4,26 @@ using System.Linq;
 
 namespace Maps.Common.PerseusBase
 {
+    /// <summary>
+    /// State of a job, of a job engine or of a job director.
+    /// </summary>
     public enum JobState
     {
-        Created,
-        Scheduled,
+        NotStarted,
+        Queued,
+        Initial,
+        Starting,
         Running,
+        Executing,
         Paused,
-        Finished,
-        Failed,
-        Aborted
+        Stopping,
+        Stopped,
+        Interrupted,
+        Completed,
+        CompletedOk,
+        Idle,
+        Inactive,
+        waiting
     }
 
     /// <summary>
@@ -51,6 +62,137 @@ namespace Maps.Common.PerseusBase
         string DisplayName { get; }
 
         double Progress { get; }
+    }
+}
+
+namespace Maps.Common.PerseusBase
+{
+    /// <summary>
+    /// Runs the jobs it can serve, one at a time.
+    /// </summary>
+    public interface IJobEngine
+    {
+        bool UsesMicroscope { get; }
+
+        IJob CurrentJob { get; }
+
+        bool CanStart { get; }
+
+        bool SupportsStop { get; }
+
+        JobState State { get; }
+
+        double Progress { get; }
+
+        string CurrentActivityDescription { get; }
+
+        event EventHandler CanStartChanged;
+        event EventHandler StateChanged;
+        event EventHandler ProgressChanged;
+        event EventHandler Stopped;
+        event EventHandler Completed;
+        event EventHandler CurrentActivityDescriptionChanged;
+        event EventHandler<WarningEventArgs> Warning;
+        event EventHandler<JobErrorEventArgs> Error;
+
+        bool CanServeJob(IJob job);
+
+        /// <summary>
+        /// False when the job cannot start now; the tuple then holds the message and a check that
+        /// tells whether the user may go on anyway.
+        /// </summary>
+        bool CheckPrerequisites(IJob job, out Tuple<string, Func<bool>> tupleCallback);
+
+        void Start(IJob job);
+
+        void Stop();
+    }
+
+    /// <summary>
+    /// The host's queue of jobs and the engines that run them.
+    /// </summary>
+    public interface IJobDirector
+    {
+        JobState State { get; }
+
+        IJob CurrentJob { get; }
+
+        event EventHandler StateChanged;
+        event EventHandler<CurrentJobChangedEventArgs> CurrentJobChanged;
+        event EventHandler<JobEventArgs> JobStarted;
+        event EventHandler<JobEventArgs> JobStopped;
+        event EventHandler<JobEventArgs> JobCompleted;
+
+        bool CanQueueJob(IJob job);
+
+        void QueueJob(IJob job);
+
+        void DequeueJob(IJob job);
+
+        /// <summary>
+        /// Runs the job before all queued ones, interrupting the current job.
+        /// </summary>
+        void PreemptJob(IJob job);
+
+        void BringJobToFront(IJob job);
+
+        T FindJob<T>(Func<T, bool> predicate) where T : class, IJob;
+
+        bool IsLayerInRunningJob<T>(Guid layerGuid) where T : class, IJob;
+    }
+
+    public interface IAcquisitionJobDirector : IJobDirector
+    {
+        bool IsAcquisitionRunning { get; }
+    }
+
+    public interface IProcessingJobDirector : IJobDirector
+    {
+    }
+
+    public class JobEventArgs : EventArgs
+    {
+        public JobEventArgs(IJob job)
+        {
+            Job = job;
+        }
+
+        public IJob Job { get; }
+    }
+
+    public class CurrentJobChangedEventArgs : JobEventArgs
+    {
+        public CurrentJobChangedEventArgs(IJob job) : base(job)
+        {
+        }
+    }
+
+    public class JobErrorEventArgs : EventArgs
+    {
+        public JobErrorEventArgs(Exception exception)
+        {
+            Exception = exception;
+        }
+
+        public Exception Exception { get; }
+
+        /// <summary>
+        /// The job is skipped and the next one started, rather than the queue stopped.
+        /// </summary>
+        public bool SkipJob { get; set; }
+    }
+
+    public class WarningEventArgs : EventArgs
+    {
+        public WarningEventArgs(string warning, bool askToContinue)
+        {
+            Warning = warning;
+            AskToContinue = askToContinue;
+        }
+
+        public string Warning { get; }
+
+        public bool AskToContinue { get; }
     }
 }
 
