@@ -75,7 +75,7 @@ namespace Welteren.SpectrumProcessing
 
             var peakSpreadModel = edsDetectorCalibration.PeakSpreadModel;
             var peakSpreadCoefficientModel = new EdsCalibrationModel(tilesetId,
-                EdsCalibrationModel.EdsCalibrations.EnergyResolutionGaussianStandardDeviation,
+                EdsCalibrationModel.EdsCalibrations.PeakSpread,
                 peakSpreadModel.PeakSpreadCoefficients.Coefficients,
                 peakSpreadModel.PeakSpreadCoefficients.X,
                 peakSpreadModel.PeakSpreadCoefficients.Y,
@@ -184,7 +184,7 @@ namespace Welteren.SpectrumProcessing
         {
             var peakSpreadModelData = context.EdsCalibrationList
                 .Where(eds => eds.TileSet_Id == tilesetId).ToList()
-                .Where(eds => eds.CalibrationType == EdsCalibrationModel.EdsCalibrations.EnergyResolutionGaussianStandardDeviation).LastOrDefault();
+                .Where(eds => eds.CalibrationType == EdsCalibrationModel.EdsCalibrations.PeakSpread).LastOrDefault();
 
             if (peakSpreadModelData == null) return null;
 

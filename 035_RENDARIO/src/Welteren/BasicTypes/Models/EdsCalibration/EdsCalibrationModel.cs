@@ -18,6 +18,7 @@ namespace Welteren.BasicTypes.Models.EdsCalibration
         {
             PeakPosition,
             EnergyResolutionGaussianStandardDeviation,
+            PeakSpread,
             Unknown
         }
 
