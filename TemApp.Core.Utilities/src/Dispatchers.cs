@@ -159,3 +159,43 @@ namespace TemApp.Core.Utilities.Events
         }
     }
 }
+
+namespace TemApp.Core.Utilities.Interfaces
+{
+    /// <summary>
+    /// An event without arguments that handlers can be associated with for a while.
+    /// </summary>
+    public interface IEvent
+    {
+        IDisposable Associate(Action handler);
+    }
+}
+
+namespace TemApp.Core.Utilities.Events
+{
+    public sealed class Event : TemApp.Core.Utilities.Interfaces.IEvent
+    {
+        private readonly object _lock = new object();
+        private Action _handlers;
+
+        public Event(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; }
+
+        public IDisposable Associate(Action handler)
+        {
+            lock (_lock) _handlers += handler;
+            return new TemApp.Core.Utilities.Dispose.DisposableAction(() => { lock (_lock) _handlers -= handler; });
+        }
+
+        public void Raise()
+        {
+            Action handlers;
+            lock (_lock) handlers = _handlers;
+            handlers?.Invoke();
+        }
+    }
+}
