@@ -19,7 +19,15 @@ namespace FegRegistersRCW
 		eDeleteRegister,
 		eLoadFromFile,
 		eMergeFromFile,
-		eSaveToFile
+		eSaveToFile,
+		// The names the TEM layer uses for the same functions.
+		AddRegister = eAddRegister,
+		SetRegister = eSetRegister,
+		UpdateRegister = eUpdateRegister,
+		DeleteRegister = eDeleteRegister,
+		OpenFile = eLoadFromFile,
+		MergeFile = eMergeFromFile,
+		SaveFile = eSaveToFile
 	}
 
 	/// <summary>
@@ -31,7 +39,11 @@ namespace FegRegistersRCW
 	{
 		eBusy,
 		eFailed,
-		eSuccess
+		eSuccess,
+		// The names the TEM layer uses for the same results.
+		Busy = eBusy,
+		Error = eFailed,
+		Success = eSuccess
 	}
 
 	[Guid("C29D7422-C50C-4D0E-B809-BA8439FFB6CB")]

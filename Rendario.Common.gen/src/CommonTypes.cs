@@ -220,3 +220,91 @@ namespace Rendario.Common.gen
 	{
 	}
 }
+
+namespace Rendario.Common.gen
+{
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// A rectangle given by its four edges in real units, such as a selected scan area in
+	/// fractions of the field.
+	/// </summary>
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+	public interface IRectangleFloat
+	{
+		double left { get; set; }
+		double top { get; set; }
+		double right { get; set; }
+		double bottom { get; set; }
+	}
+
+	public interface RectangleFloat : IRectangleFloat
+	{
+	}
+
+	[ClassInterface(ClassInterfaceType.None)]
+	[ComVisible(true)]
+	public class RectangleFloatClass : RectangleFloat
+	{
+		public double left { get; set; }
+		public double top { get; set; }
+		public double right { get; set; }
+		public double bottom { get; set; }
+	}
+}
+
+namespace Rendario.Common.gen.Metadata
+{
+	using System.Collections;
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// The metadata of an acquired image: the detectors that took part and the custom
+	/// properties, such as the names of the reference files.
+	/// </summary>
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+	public interface IMetadata
+	{
+		IEnumerable Detectors { get; }
+
+		ICustomPropertyCollection CustomProperties { get; }
+	}
+
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+	public interface ICustomPropertyCollection
+	{
+		/// <summary>
+		/// The property with this key, or null when there is none.
+		/// </summary>
+		ICustomProperty Find(string key);
+	}
+
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+	public interface ICustomProperty
+	{
+		object Value { get; }
+	}
+
+	public enum ImagingDetector_DarkGainCorrectionType
+	{
+		ImagingDetector_DarkGainCorrectionType_Unknown = 0,
+		ImagingDetector_DarkGainCorrectionType_DarkGainCorrectionNone = 1
+	}
+
+	/// <summary>
+	/// The metadata of an imaging detector (a camera): its name and which dark and gain
+	/// correction the image had.
+	/// </summary>
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+	public interface IImagingDetector
+	{
+		string DetectorName { get; }
+
+		ImagingDetector_DarkGainCorrectionType DarkGainCorrectionType { get; set; }
+	}
+}
