@@ -11,6 +11,8 @@ using Welteren.Report.Types.StronglyTypedInteger;
 using Welteren.SpectrumProcessing.PeakAlignment;
 using Welteren.SpectrumProcessing.Types;
 using Welteren.Utils.Common.QSUtils;
+using Welteren.BasicTypes.Models.EdsCalibration;
+using Welteren.SpectrumProcessing;
 using Xunit;
 
 namespace Analysis.Tests
@@ -70,6 +72,23 @@ namespace Analysis.Tests
             }
 
             Assert.True(calibration.PeakSpreadModel.PeakSpreadCoefficients.R2 > 0.8);
+
+            using (var context = CalibrationDatabase.Open())
+            {
+                var tileSet = Guid.NewGuid();
+                Assert.True(EdsCalibrationPersistence.SaveCalibrationToDatabase(context, tileSet, calibration, false));
+
+                var rows = context.EdsCalibrationList.ToList();
+                Assert.Equal(new[] { EdsCalibrationModel.EdsCalibrations.PeakPosition, EdsCalibrationModel.EdsCalibrations.PeakSpread }, rows.Select(r => r.CalibrationType).OrderBy(t => t).ToArray());
+                var position = rows.Single(r => r.CalibrationType == EdsCalibrationModel.EdsCalibrations.PeakPosition);
+                Assert.Equal(calibration.PeakPositionModel.Alignments.Count * 4, position.ModelCoefficients.Length);
+                Assert.Equal(calibration.PeakSpreadModel.PeakSpreadCoefficients.Coefficients, rows.Single(r => r.CalibrationType == EdsCalibrationModel.EdsCalibrations.PeakSpread).ModelCoefficients);
+                Assert.Equal(calibration.EdsCalibrationMetadata.BestPeaksAcrossAllMinerals.Count, context.EdsCalibrationMetadataList.Count(m => m.TileSet_Id == tileSet));
+
+                // A second calibration is only written over the first when asked to.
+                Assert.False(EdsCalibrationPersistence.SaveCalibrationToDatabase(context, Guid.NewGuid(), calibration, false));
+                Assert.Equal(2, context.EdsCalibrationList.Count());
+            }
         }
     }
 }
