@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IBioQuantumAcqParams
+    public interface IBioQuantumAcqParams : ICameraAcqParams, IFractionatingParams
     {
         IBioQuantumCameraDetector BioQuantumCameraDetector { get; }
     }

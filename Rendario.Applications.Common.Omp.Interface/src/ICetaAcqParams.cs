@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface ICetaAcqParams
+    public interface ICetaAcqParams : ICameraAcqParams
     {
         ICetaCameraDetector CetaCameraDetector { get; }
         int MaxFramesSummed { get; }

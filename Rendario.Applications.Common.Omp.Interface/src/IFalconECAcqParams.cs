@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IFalconECAcqParams
+    public interface IFalconECAcqParams : ICameraAcqParams, IFractionatingParams
     {
         IFalconECCameraDetector FalconECCameraDetector { get; }
     }

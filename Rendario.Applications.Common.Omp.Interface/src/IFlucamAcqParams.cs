@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IFlucamAcqParams
+    public interface IFlucamAcqParams : ICameraAcqParams
     {
         IFluCamDetector FluCamDetector { get; }
         double ExposureTime { get; set; }

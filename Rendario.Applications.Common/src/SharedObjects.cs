@@ -28,11 +28,34 @@ namespace Rendario.SharedObjects
         public ColumnOperatingMode ColumnOperatingMode { get; set; }
     }
 
+    public enum FixedReadoutArea
+    {
+        Full,
+        Half,
+        Quarter
+    }
+
     public class Camera
     {
         public string Name { get; set; }
 
         public Point Binning { get; set; } = new Point(1, 1);
+
+        public Rectangle ReadoutArea { get; set; }
+
+        public FixedReadoutArea FixedReadoutArea { get; set; }
+
+        public double ExposureTime { get; set; }
+
+        public double PreExposureTime { get; set; }
+
+        public double PreExposurePauseTime { get; set; }
+
+        public bool PreExposureSupported { get; set; }
+
+        public string ShutteringMode { get; set; }
+
+        public System.Collections.Generic.Dictionary<string, object> CameraSpecificInput { get; set; }
     }
 
     public class ScanSettings

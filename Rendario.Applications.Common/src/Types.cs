@@ -22,6 +22,22 @@ namespace Rendario.Applications.Common.Types
         public override string ToString() => $"[{Minimum}, {Maximum}]";
     }
 
+    /// <summary>
+    /// Compares floating point values with a relative tolerance, so that values read back from
+    /// hardware compare equal to what was set.
+    /// </summary>
+    public static class RangeComparer
+    {
+        public const double RelativeTolerance = 1e-9;
+
+        public static int Compare(double a, double b)
+        {
+            var tolerance = RelativeTolerance * Math.Max(Math.Abs(a), Math.Abs(b));
+            if (Math.Abs(a - b) <= tolerance) return 0;
+            return a < b ? -1 : 1;
+        }
+    }
+
     public interface IVector
     {
         double X { get; }

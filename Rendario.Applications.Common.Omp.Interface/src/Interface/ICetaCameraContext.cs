@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface.Interface
 {
-    public interface ICetaCameraContext
+    public interface ICetaCameraContext : ICameraContext
     {
         int NumberOfCombinedSubFrames { get; set; }
         bool CloseShutterDuringReadout { get; set; }

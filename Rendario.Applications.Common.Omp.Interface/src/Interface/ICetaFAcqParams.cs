@@ -1,6 +1,6 @@
 namespace Rendario.Applications.Common.Omp.Interface.Interface
 {
-    public interface ICetaFAcqParams
+    public interface ICetaFAcqParams : ICetaAcqParams, IFractionatingParams
     {
     }
 }

@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface.Interface
 {
-    public interface IFlucamCameraContext
+    public interface IFlucamCameraContext : ICameraContext
     {
         double Gain { get; set; }
         void EnableHDRExposureSettings();

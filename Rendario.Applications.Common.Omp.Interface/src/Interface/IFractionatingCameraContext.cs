@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface.Interface
 {
-    public interface IFractionatingCameraContext
+    public interface IFractionatingCameraContext : ICameraContext
     {
         bool AlignIntegratedImage { get; set; }
         IFractionationType Fractionation { get; set; }

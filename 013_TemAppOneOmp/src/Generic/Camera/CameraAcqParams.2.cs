@@ -13,6 +13,7 @@ using TemApp.OneOmp.Interfaces.CameraCapabilities;
 
 namespace TemApp.OneOmp.Generic.Camera
 {
+    using Acquisition = Rendario.SharedObjects.Acquisition;
 #region Class declarations
 
 	/// <summary>

@@ -1,5 +1,6 @@
 namespace TemApp.OneOmp.Generic.Camera
 {
+    using Acquisition = Rendario.SharedObjects.Acquisition;
     using Rendario.Applications.Common.Omp.Interface;
     using Rendario.Applications.Common.Omp.Interface.Interface;
     using Rendario.SharedObjects;

@@ -1,7 +1,0 @@
-namespace Rendario.Applications.Common.Omp.Interface
-{
-    public enum Activity
-    {
-        Current
-    }
-}
