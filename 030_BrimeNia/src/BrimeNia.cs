@@ -147,5 +147,9 @@ namespace BrimeNia
         enIVISState_NotCompensating = 0,
         
         enIVISState_Compensating = 1,
+        
+        enIVISStateStowed = 2,
+        
+        enIVISStateDeployed = 3,
     }
 }

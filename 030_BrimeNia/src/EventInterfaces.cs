@@ -7,5 +7,7 @@ namespace BrimeNia
 	public interface IIVISEvents_Event
 	{
 		event IIVISEvents_StateChangedEventHandler StateChanged;
+		// The name the TEM layer subscribes under; it is the same notification.
+		event IIVISEvents_StateChangedEventHandler onStateChanged;
 	}
 }

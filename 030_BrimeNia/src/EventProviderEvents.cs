@@ -10,5 +10,11 @@ namespace BrimeNia
 			add { add_StateChanged(value); }
 			remove { remove_StateChanged(value); }
 		}
+
+		event IIVISEvents_StateChangedEventHandler IIVISEvents_Event.onStateChanged
+		{
+			add { add_StateChanged(value); }
+			remove { remove_StateChanged(value); }
+		}
 	}
 }
