@@ -90,7 +90,7 @@ namespace Maps.Host
                     started.Add(plugin);
                     Console.WriteLine($"{plugin.DisplayName} {plugin.Version} ({plugin.PluginGuid}): Active={plugin.Active}");
                     Console.WriteLine("  asked for: " + string.Join(", ", locator.Requested.Distinct()));
-                    Console.WriteLine("  workflows: " + string.Join(", ", (plugin.GetWorkflows() ?? new List<Maps.Plugins.Interfaces.Workflow.IWorkflow>()).Select(w => w.Name)));
+                    Console.WriteLine("  workflows: " + string.Join(", ", (plugin.GetWorkflows() ?? new List<Maps.Plugins.Interfaces.Workflow.IWorkflow>()).Select(w => w.NameUid)));
                     foreach (var call in locator.Calls)
                     {
                         Console.WriteLine("  registered: " + call);
