@@ -8,6 +8,7 @@ using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs;
 using Maps.Plugins.ViewModels;
 using MapsPlugin.XPS.Manager;
 
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 namespace MapsPlugin.XPS.ViewModels
 {
     public class SnapMapViewModel : ViewModelBase

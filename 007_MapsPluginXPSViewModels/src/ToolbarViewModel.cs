@@ -8,7 +8,6 @@ using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs;
 using Maps.Plugins.Interfaces.Workflow;
 using Maps.Plugins.Views.Services.DialogFactoryService.Dialogs;
-using Maps.Plugins.ViewModels.Interfaces;
 using Maps.Plugins.ViewModels.Messaging;
 using Maps.Common.Events;
 using Maps.Licensing.Interfaces;

@@ -4,14 +4,13 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Input;
 using Maps.Plugins.Interfaces;
-using Maps.Plugins.Interfaces.Drawing;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Services.DialogService;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs;
 using Maps.Plugins.ViewModels;
-using Maps.Plugins.ViewModels.Utils;
 using MapsPlugin.XPS.Manager;
 
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 namespace MapsPlugin.XPS.ViewModels
 {
 

@@ -1,7 +1,6 @@
 using System;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.ViewModels;
-using Maps.Plugins.ViewModels.Interfaces;
 using MapsPlugin.XPS.Manager;
 
 namespace MapsPlugin.XPS.ViewModels
