@@ -173,6 +173,13 @@ namespace IomSampleLoaderRCW
         /// A failing native HRESULT is thrown as a COMException, because PreserveSig is not set.
         /// </summary>
         ReadinessInfo IsReadyForTransfer();
+
+        // The cassettes, initialization, loading and stage slot that callers reach from the
+        // sample loader.
+        ICassetteCollection Cassettes { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        object Initialization { [return: MarshalAs(UnmanagedType.IUnknown)] get; }
+        object Loading { [return: MarshalAs(UnmanagedType.IUnknown)] get; }
+        object StageSlot { [return: MarshalAs(UnmanagedType.IUnknown)] get; }
     }
 
     [ComImport]
@@ -258,6 +265,8 @@ namespace IomSampleLoaderRCW
         /// </summary>
         AvailabilityStatusInfo IsAvailable();
         void Start();
+        // The control action that reports the transfer's progress and result.
+        object ControlActionBase { [return: MarshalAs(UnmanagedType.IUnknown)] get; }
     }
 
     [ComImport]
