@@ -154,7 +154,7 @@ namespace Maps.Plugin.Velox.Manager
             // Only an active or waiting job is stopped. The termination notification is raised
             // here only when no dataset was being acquired, since otherwise AcquisitionTerminated
             // already reports the loss.
-            if (this.acquisitionJobDirector.State == JobState.ACQUIRING || this.acquisitionJobDirector.State == JobState.WAITING)
+            if (this.acquisitionJobDirector.State == JobState.Running || this.acquisitionJobDirector.State == JobState.waiting)
             {
                 this.acquisitionJobDirector.Stop();
                 if (!wasAcquiring)
