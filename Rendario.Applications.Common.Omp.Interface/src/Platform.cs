@@ -136,3 +136,11 @@ namespace Rendario.Applications.Common.Omp.Interface.HelperClasses
         }
     }
 }
+
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public class ApplicationInfoProvider
+    {
+        public string GetCurrentApplicationProcessName() => System.Diagnostics.Process.GetCurrentProcess().ProcessName;
+    }
+}

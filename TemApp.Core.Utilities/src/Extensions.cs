@@ -36,6 +36,14 @@ namespace TemApp.Core.Utilities.Extensions
             attach(value);
             return new DisposableAction(() => detach(value));
         }
+
+        /// <summary>
+        /// Attaches now and detaches when the dispose stack is disposed.
+        /// </summary>
+        public static void Associate<T>(this T value, IDisposeStack disposeStack, Action<T> attach, Action<T> detach)
+        {
+            disposeStack.Push(value.Associate(attach, detach));
+        }
     }
 
     public static class StringExtensions

@@ -1,4 +1,4 @@
-namespace Rendario.Applications.Common.Omp.Interface
+namespace TemApp.OneOmp.Interfaces.SampleLoading
 {
     public enum AutoLoaderAction
     {
