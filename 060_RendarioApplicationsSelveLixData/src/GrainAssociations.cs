@@ -128,6 +128,8 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             // The rebuilt modal records table links to compositional ranges, so records can point
             // at the Background range.
             Delete.Table("ModalMinRecords");
+            // ModalMineralogySamples reads the MineralId the new table no longer has.
+            Execute.Sql("DROP VIEW IF EXISTS ModalMineralogySamples");
             var modalMinRecords = MeltetraCreate.MeltetraTable("ModalMinRecords");
             modalMinRecords.WithColumn("Id").AsGuid().PrimaryKey().NotNullable();
             modalMinRecords.WithColumn("CompositionalRangeId").AsGuid();

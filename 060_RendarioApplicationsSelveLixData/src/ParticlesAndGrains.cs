@@ -16,6 +16,11 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             // Dropping and recreating discards every existing ModalMinRecords row; the new schema
             // is not filled from the old data.
             Delete.Table("ModalMinRecords");
+            // ModalMass, and ElementalAssay through it, read the RegionOfInterestId the new table
+            // no longer has; they go with the old table, as a view that cannot be read stops later
+            // ALTER TABLE statements.
+            Execute.Sql("DROP VIEW IF EXISTS ElementalAssay");
+            Execute.Sql("DROP VIEW IF EXISTS ModalMass");
 
             // GrainId references Grains before that table exists; SQLite only checks foreign keys
             // when rows are written, so creation order here does not fail.

@@ -229,15 +229,15 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
 
         [Required(ErrorMessage = "The value for property Prefer Fewer Minerals/Pixel is required"),
          Range(0d, 1d, ErrorMessage = "Property Prefer Fewer Minerals/Pixel is invalid: the value is expected to be between 0 and 1")]
-        public virtual float? PreferFewerMineralsPerPixel { get; }
+        public virtual float? PreferFewerMineralsPerPixel { get; protected set; }
 
         [Required(ErrorMessage = "The value for property Unclassified Spectral Match Threshold is required"),
          Range(0d, 100d, ErrorMessage = "Property Unclassified Spectral Match Threshold is invalid: the value is expected to be between 0 and 100")]
-        public virtual float? UnclassifiedSpectralMatchThreshold { get; }
+        public virtual float? UnclassifiedSpectralMatchThreshold { get; protected set; }
 
         [Required(ErrorMessage = "The value for property Oxygen Importance is required"),
          Range(0d, 100d, ErrorMessage = "Property Oxygen Importance is invalid: the value is expected to be between 0 and 100")]
-        public virtual float? OxygenImportance { get; }
+        public virtual float? OxygenImportance { get; protected set; }
 
         private int _longAcquisitionMinimumPhotons;
 
@@ -262,7 +262,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
 
         [Required(ErrorMessage = "The value for property Long Acquisition Spectral Match Threshold is required"),
          Range(0d, 100d, ErrorMessage = "Property Long Acquisition Spectral Match Threshold is invalid: the value is expected to be between 0 and 100")]
-        public virtual float? LongAcquisitionSpectralMatchThreshold { get; }
+        public virtual float? LongAcquisitionSpectralMatchThreshold { get; protected set; }
 
         private int _mineralsPerPixel;
 
@@ -287,7 +287,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
 
         [Required(ErrorMessage = "The value for property Minimum Mineral Concentration is required"),
          Range(0d, 100d, ErrorMessage = "Property Minimum Mineral Concentration is invalid: the value is expected to be between 0 and 100")]
-        public virtual float? MinimumMineralConcentration { get; }
+        public virtual float? MinimumMineralConcentration { get; protected set; }
 
         private bool _globalMineralListReduction;
 
@@ -327,7 +327,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
 
         [Required(ErrorMessage = "The value for property Minimum Bulk Concentration is required"),
          Range(0d, 100d, ErrorMessage = "Property Minimum Bulk Concentration is invalid: the value is expected to be between 0 and 100")]
-        public virtual float? GlobalMinBulkConcentration { get; }
+        public virtual float? GlobalMinBulkConcentration { get; protected set; }
 
         private double _lowCountPhotonThreshold;
 
@@ -353,7 +353,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
             }
         }
 
-        public virtual double? UnclassifiedDensity { get; }
+        public virtual double? UnclassifiedDensity { get; protected set; }
 
         /// <summary>
         /// A null stored string reads as transparent. Setting a value stores it as hex and raises

@@ -100,6 +100,10 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models.Reports
             {
                 return this.mineral1Id;
             }
+            protected set
+            {
+                this.mineral1Id = value;
+            }
         }
 
         [ForeignKey("Mineral1Id")]
@@ -145,6 +149,10 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models.Reports
             get
             {
                 return this.mineral2Id;
+            }
+            protected set
+            {
+                this.mineral2Id = value;
             }
         }
 

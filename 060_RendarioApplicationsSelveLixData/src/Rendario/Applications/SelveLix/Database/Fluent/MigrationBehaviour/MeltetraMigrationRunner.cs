@@ -16,13 +16,26 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour
     {
         private static ConcurrentDictionary<string, List<IMeltetraMigration>> OutOfTransactionMigrations { get; set; }
         private IDbConnection _connection;
-        public IDbTransaction Transaction;
+        private IDbTransaction _transaction;
+
+        /// <summary>
+        /// The transaction of the whole upgrade; the processor works inside it.
+        /// </summary>
+        public IDbTransaction Transaction
+        {
+            get => _transaction;
+            set
+            {
+                _transaction = value;
+                ((MeltetraSQLiteProcessor)Processor).OuterTransaction = value;
+            }
+        }
 
         public MeltetraMigrationRunner(IDbConnection connection, IOptions<RunnerOptions> options, IOptionsSnapshot<ProcessorOptions> processorOptions,
             IProfileLoader profileLoader, IProcessorAccessor processorAccessor, IMaintenanceLoader maintenanceLoader,
             IMigrationInformationLoader migrationLoader, ILogger<MigrationRunner> logger, IStopWatch stopWatch,
             IMigrationRunnerConventionsAccessor migrationRunnerConventionsAccessor, MigrationValidator migrationValidator,
-            System.IServiceProvider serviceProvider, IMigrationScopeManager migrationScopeHandler) : base(options, processorOptions,
+            System.IServiceProvider serviceProvider, MigrationScopeHandler migrationScopeHandler) : base(options, processorOptions,
             profileLoader, processorAccessor, maintenanceLoader, migrationLoader, logger, stopWatch, migrationRunnerConventionsAccessor,
             migrationValidator, serviceProvider, migrationScopeHandler)
         {

@@ -32,6 +32,37 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour
             this.sQLiteGenerator = generator;
         }
 
+        /// <summary>
+        /// While the runner holds a transaction for the whole upgrade, the processor joins it and
+        /// begins, commits or rolls back none of its own: SQLite would end the outer transaction
+        /// with any rollback, such as the runner's connection check before migrating.
+        /// </summary>
+        public IDbTransaction OuterTransaction { get; set; }
+
+        public override void BeginTransaction()
+        {
+            if (OuterTransaction == null)
+                base.BeginTransaction();
+            else
+                Transaction = OuterTransaction;
+        }
+
+        public override void CommitTransaction()
+        {
+            if (OuterTransaction == null)
+                base.CommitTransaction();
+            else
+                Transaction = null;
+        }
+
+        public override void RollbackTransaction()
+        {
+            if (OuterTransaction == null)
+                base.RollbackTransaction();
+            else
+                Transaction = null;
+        }
+
         public override void Process(CreateTableExpression expression)
         {
             // Only tables built through MeltetraTable carry inline foreign keys; every other create
