@@ -40,5 +40,8 @@ namespace IomAcquisitionEdxRCW
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool IsSelected([In] [MarshalAs(UnmanagedType.Interface)] IEdxDetectorContext pIContext);
+    
+        // The stop criterion of the task, set before it starts.
+        IEdxStopCriterion StopCriterion { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 } 
