@@ -133,7 +133,8 @@ public enum RequestedWorkflowPanelSize
 {
     Default,
     Full,
-    Custom
+    Custom,
+    Wide
 }
 
 public enum RequestedWorkflowStepperSize

@@ -11,4 +11,7 @@ public enum DialogIcon
     Custom,
     Question,
     Info,
+    Information = Info,
+    Exclamation = Warning,
+    WARNING = Warning,
 }
