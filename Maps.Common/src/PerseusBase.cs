@@ -141,6 +141,14 @@ namespace Maps.Common.PerseusBase
         bool IsLayerInRunningJob<T>(Guid layerGuid) where T : class, IJob;
     }
 
+    /// <summary>
+    /// Lets plug-ins give the host's job directors their own job engines.
+    /// </summary>
+    public interface IAddJobEngineService
+    {
+        void AddJobEngine(IJobEngine jobEngine);
+    }
+
     public interface IAcquisitionJobDirector : IJobDirector
     {
         bool IsAcquisitionRunning { get; }
