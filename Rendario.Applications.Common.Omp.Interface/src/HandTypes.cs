@@ -37,8 +37,31 @@ namespace Rendario.Applications.Common.Omp.Interface
         public int Fine { get; set; }
     }
 
+    public enum ProjectorMode
+    {
+        Imaging,
+        Diffraction
+    }
+
+    public enum IlluminationProbeSubMode
+    {
+        PreCrossOver,
+        PostCrossOver
+    }
+
+    /// <summary>
+    /// The modes the column runs in.
+    /// </summary>
     public class ColumnMode
     {
+        public Rendario.SharedObjects.ColumnOperatingMode ColumnOperatingMode { get; set; }
+        public ObjectiveLensMode ObjectiveLensMode { get; set; }
+        public ProbeMode ProbeMode { get; set; }
+        public ProjectorMode ProjectorMode { get; set; }
+        public IlluminationProbeSubMode? IlluminationProbeSubMode { get; set; }
+        public IlluminationMode? IlluminationMode { get; set; }
+        public bool Eftem { get; set; }
+        public bool HolographyMode { get; set; }
     }
 
     public class Range
