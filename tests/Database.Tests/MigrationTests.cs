@@ -1,5 +1,7 @@
+using System.Data.SQLite;
 using System.Linq;
 using Rendario.Applications.SelveLix.Database;
+using Welteren.Utils.Common.Databases;
 using Xunit;
 
 namespace Database.Tests
@@ -21,6 +23,43 @@ namespace Database.Tests
                     Assert.Empty(context.TileSets.ToList());
                     Assert.Equal(DbConnectMode.ReadOnly, context.ConnectionMode);
                 }
+            }
+        }
+    
+
+        [Fact]
+        public void DatabaseWrittenByANewerVersionIsRefused()
+        {
+            using (var temp = new TempDatabaseFolder())
+            {
+                var factory = temp.CreateMeasurementDb();
+                ExecuteOnFile(factory.DatabaseFilePath, "INSERT INTO VersionInfo (Version, AppliedOn, Description) VALUES (209912311200, '2099-12-31', 'FromTheFuture')");
+
+                var refused = Assert.Throws<InvalidDatasetException>(() => factory.Connect(DbConnectMode.ReadOnly));
+                Assert.Contains("newer version", refused.Message);
+            }
+        }
+
+        [Fact]
+        public void DatabaseBehindTheLatestMigrationIsNotOpened()
+        {
+            using (var temp = new TempDatabaseFolder())
+            {
+                var factory = temp.CreateMeasurementDb();
+                ExecuteOnFile(factory.DatabaseFilePath, "DELETE FROM VersionInfo WHERE Version = (SELECT MAX(Version) FROM VersionInfo)");
+
+                var refused = Assert.Throws<InvalidDatasetException>(() => factory.Connect(DbConnectMode.ReadOnly));
+                Assert.Contains("has not been upgraded", refused.Message);
+            }
+        }
+
+        internal static void ExecuteOnFile(string databaseFile, string sql)
+        {
+            using (var connection = new SQLiteConnection(DBUtils.GetSQLiteConnectionString(databaseFile)))
+            {
+                connection.Open();
+                using (var command = new SQLiteCommand(sql, connection))
+                    command.ExecuteNonQuery();
             }
         }
     }
