@@ -74,4 +74,19 @@ public interface IStage
         [In, ComAliasName("IomStageRCW.enStageAxis")] enStageAxis axis,
         [In] double speed
     );
+
+    // Read by the TEM layer besides the commands above.
+    enStageState State { get; }
+    StagePosition Position { [return: MarshalAs(UnmanagedType.Interface)] get; }
+    IPiezoStage PiezoStage { [return: MarshalAs(UnmanagedType.Interface)] get; }
+    [return: MarshalAs(UnmanagedType.Interface)]
+    IStageAxisParams get_AxisParams([In] enStageAxis axis);
+    SpecimenHolder SelectedSpecimenHolder { [return: MarshalAs(UnmanagedType.Interface)] get; }
+    object[] AvailableSpecimenHolders { [return: MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_UNKNOWN)] get; }
+    object[] SelectableSpecimenHolders { [return: MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_UNKNOWN)] get; }
+    bool IsHolderDetected { get; }
+    bool IsCableDetected { get; }
+    bool InSelectHolderState { get; }
+    bool HolderInserted { get; [param: In] set; }
+    bool CableConnected { get; [param: In] set; }
 }

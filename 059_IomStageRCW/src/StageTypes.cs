@@ -67,6 +67,13 @@ public class StageVelocityClass : StageVelocity
 [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
 public interface SpecimenHolder
 {
+    string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+    enHolderType Type { get; }
+
+    enHolderAxisType AxisType { get; }
+
+    enHolderAxisMovement AxisMovement { get; }
 }
 
 /// <summary>
@@ -115,3 +122,36 @@ public interface ISpecimenHolderPresenceDetectionEvents
 
 [ComVisible(false)]
 public delegate void ISpecimenHolderPresenceDetectionEvents_detectionResultEventHandler([In] enDetectionResult result, [In, MarshalAs(UnmanagedType.BStr)] string details);
+
+/// <summary>
+/// The stage's state, position, piezo stage, axis parameters and specimen holder handling, which
+/// the TEM layer reads from the stage besides the moves and holder commands of IStage.
+/// </summary>
+public partial class StageClass
+{
+    public virtual extern enStageState State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    public virtual extern StagePosition Position { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
+
+    public virtual extern IPiezoStage PiezoStage { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [return: MarshalAs(UnmanagedType.Interface)]
+    public virtual extern IStageAxisParams get_AxisParams([In] enStageAxis axis);
+
+    public virtual extern SpecimenHolder SelectedSpecimenHolder { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
+
+    public virtual extern object[] AvailableSpecimenHolders { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_UNKNOWN)] get; }
+
+    public virtual extern object[] SelectableSpecimenHolders { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_UNKNOWN)] get; }
+
+    public virtual extern bool IsHolderDetected { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    public virtual extern bool IsCableDetected { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    public virtual extern bool InSelectHolderState { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    public virtual extern bool HolderInserted { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In] set; }
+
+    public virtual extern bool CableConnected { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In] set; }
+}
