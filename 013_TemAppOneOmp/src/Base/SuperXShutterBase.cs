@@ -3,6 +3,7 @@ using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;
 using TemApp.Core.Utilities.Models;
 using TemApp.OneOmp.IOM4;
+using Interface = Rendario.Applications.Common.Omp.Interface.Interface;
 
 namespace TemApp.OneOmp.Base
 {

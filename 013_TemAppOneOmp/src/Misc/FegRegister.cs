@@ -12,6 +12,7 @@ using Rendario.Applications.Common.Types;
 using TemApp.Core.Utilities.Dispose;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;
+using InstrumentMode = Rendario.Applications.Common.Omp.Interface.InstrumentMode;
 
 // ReSharper disable CheckNamespace
 

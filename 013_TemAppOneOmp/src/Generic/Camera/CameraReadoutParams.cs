@@ -5,12 +5,10 @@ using Rendario.Applications.Common.Omp.Interface.Types;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using Rendario.Logging;
 using TemApp.Core.Utilities.Interfaces;
 using TemApp.Core.Utilities.Models;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.Interfaces.CameraCapabilities;
-using Common.Utilities;
 using TemApp.Core.Utilities.Extensions;
 
 namespace TemApp.OneOmp.Generic.Camera

@@ -4,7 +4,6 @@ using System.Linq;
 using Rendario.Applications.Common.Omp.Interface.Interface;
 using Common;
 using Common.MathUtils;
-using Rendario.Imaging.gen.PatternData;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.OneOmp.Interfaces;
 using TemApp.Core.Utilities.Interfaces;
