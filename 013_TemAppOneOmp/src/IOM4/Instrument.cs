@@ -41,6 +41,11 @@ namespace TemApp.OneOmp.IOM4
         private IomCoreRCW.IInstrument4Connection Instrument4Connection { get; set; }
 
         /// <summary>
+        /// Makes the connection to the TEM server; the default creates the COM class, a stand-in server hands in its own.
+        /// </summary>
+        public static Func<IomCoreRCW.IInstrument4Connection> ConnectionFactory { get; set; } = () => new IomCoreRCW.Instrument4ConnectionClass();
+
+        /// <summary>
         /// Throws instead of returning null when the column does not expose IColumn2_5, so every
         /// mode getter and setter fails at this point with the property name in the message.
         /// </summary>
@@ -137,7 +142,7 @@ namespace TemApp.OneOmp.IOM4
                 // The connection object is created through the COM dispatcher at AboveNormal
                 // priority, so it belongs to the dispatcher's thread and does not run on the
                 // caller's.
-                Instrument4Connection = PlatformAccess.COMDispatcher.Invoke(() => new IomCoreRCW.Instrument4ConnectionClass(), DispatcherPriority.AboveNormal);
+                Instrument4Connection = PlatformAccess.COMDispatcher.Invoke(ConnectionFactory, DispatcherPriority.AboveNormal);
                 Instrument4Connection.Connect();
                 return Instrument4Connection.Instrument;
             }
