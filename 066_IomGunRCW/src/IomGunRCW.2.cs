@@ -677,6 +677,8 @@ namespace IomGunRCW
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void SetExtractorUserSettingAsync([System.Runtime.InteropServices.In()] double val);
+    
+        double GunlensSetting { get; set; }
     }
     /// <summary>
     /// IUnknown-based interface whose members are all getters, each returning a COM object as

@@ -209,6 +209,8 @@ namespace IomGunRCW {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void WaitForFlashingCompleted();
+    
+        enFegFlashingType AdvisedFlashing { get; }
     }
     
     /// <summary>
@@ -314,6 +316,8 @@ namespace IomGunRCW {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void WaitForFocused();
+    
+        FegFocusIndex FocusIndex { get; }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -463,6 +467,9 @@ namespace IomGunRCW {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void WaitForOperate();
+    
+        double RemainingRampingTime { get; }
+        enFieldEmissionGunState State { get; }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -547,5 +554,7 @@ namespace IomGunRCW {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void StopFeg();
+    
+        double RemainingStartTime { get; }
     }
 }

@@ -76,6 +76,13 @@ namespace IomGunRCW {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void SetExtractorUserSettingAsync([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.R8)] double val);
+    
+        double EmissionCurrent { get; }
+        double ExtractorLimit { get; }
+        double ExtractorVoltage { get; }
+        enFieldEmissionSourceAlignmentsState AlignmentsState { get; }
+        double FilamentLimit { get; }
+        double ExtractorUserSetting { get; }
     }
     
     /// <summary>
@@ -287,6 +294,13 @@ namespace IomGunRCW {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void GetHighVoltageRange([System.Runtime.InteropServices.OutAttribute()] out double pMin, [System.Runtime.InteropServices.OutAttribute()] out double pMax);
+    
+        double HighVoltage { get; }
+        enHighVoltageState HighVoltageState { get; }
+        double LastMeasuredHighVoltage { get; }
+        enSourceType Type { get; }
+        double[] HighVoltageFixedValues { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.SafeArray, SafeArraySubType = System.Runtime.InteropServices.VarEnum.VT_R8)] get; }
+        double[] HighVoltageFixedFreeSteps { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.SafeArray, SafeArraySubType = System.Runtime.InteropServices.VarEnum.VT_R8)] get; }
     }
     
     /// <summary>
@@ -386,6 +400,9 @@ namespace IomGunRCW {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void SetConditioning([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Bool)] bool val);
+    
+        double LastMeasuredEmissionCurrent { get; }
+        bool ConditioningIsOn { get; }
     }
     
     /// <summary>
