@@ -49,6 +49,9 @@ namespace DaldeFen
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Recover();
+    
+        enTemperatureStateID CurrentState { get; }
+        RenleFen.IDewarCollection DewarCollection { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
     
     /// <summary>

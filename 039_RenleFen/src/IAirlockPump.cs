@@ -18,5 +18,7 @@ namespace RenleFen
 
       [MethodImpl(MethodImplOptions.InternalCall)]
       void Stop();
-   }
+   
+        enAirlockTMPState State { get; }
+    }
 }

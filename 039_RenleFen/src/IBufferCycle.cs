@@ -15,5 +15,7 @@ namespace RenleFen
    {
       [MethodImpl(MethodImplOptions.InternalCall)]
       void Run();
-   }
+   
+        enBufferCycleState State { get; }
+    }
 }

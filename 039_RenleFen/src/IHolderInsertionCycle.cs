@@ -11,6 +11,10 @@ namespace RenleFen
    public interface IHolderInsertionCycle
    {
       enHolderInsertionState State { get; }
+
+      coAirlockPump AirlockPump { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+      uint PumpTime { get; [param: In] set; }
    }
 
    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]

@@ -165,6 +165,14 @@ namespace RenleFen
         ///Die Methode CloseColumnValves.
         ///</summary>
         void CloseColumnValves();
+    
+        enVacuumState State { get; }
+        coHolderInsertionCycle HolderInsertionCycle { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        object BufferCycle { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] get; }
+        enColumnValvesState ColumnValvesState { get; }
+        IGaugeCollection Gauges { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        object[] ChamberCollection { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.SafeArray, SafeArraySubType = System.Runtime.InteropServices.VarEnum.VT_UNKNOWN)] get; }
+        object ColdTrapDewar { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] get; }
     }
     
     /// <summary>
@@ -260,6 +268,9 @@ namespace RenleFen
         ///</summary>
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
         PressureMeasurementResult MeasurePressure();
+    
+        string Name { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        enVacuumChamberState State { get; }
     }
     
     /// <summary>
