@@ -84,5 +84,21 @@ namespace IomAcquisitionCameraRCW
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
         ICameraContext CreateContext();
+    
+        string Name { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        enCameraLocation Location { get; }
+        Rendario.Common.gen.Size2DFloat PixelSize { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        bool IsDoseSensitive { get; }
+        CameraCorrectionMode[] SupportedCorrectionModes { get; }
+        bool SupportsPreExposure { get; }
+        CameraShutter[] AvailableShutters { get; }
+        Rendario.Common.gen.Size2DInt[] SupportedPixelBinningValues { get; }
+        Rendario.Common.gen.RectangleInt MaximumReadOutArea { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        bool SupportsContinuousImageAcquisition { get; }
+        bool SupportsSingleImageAcquisition { get; }
+        void EnableWhenNeeded();
+        void DisableWhenNeeded();
+        void InsertWhenNeeded();
+        void RetractWhenNeeded();
     }
 }

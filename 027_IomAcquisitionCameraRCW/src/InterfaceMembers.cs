@@ -1,0 +1,144 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace IomAcquisitionCameraRCW
+{
+	public partial class CameraDetector2Class
+	{
+		extern string global::IomAcquisitionCameraRCW.ICameraDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+		extern enCameraLocation global::IomAcquisitionCameraRCW.ICameraDetector2.Location { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.Size2DFloat global::IomAcquisitionCameraRCW.ICameraDetector2.PixelSize { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.IsDoseSensitive { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern CameraCorrectionMode[] global::IomAcquisitionCameraRCW.ICameraDetector2.SupportedCorrectionModes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsPreExposure { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern CameraShutter[] global::IomAcquisitionCameraRCW.ICameraDetector2.AvailableShutters { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.Size2DInt[] global::IomAcquisitionCameraRCW.ICameraDetector2.SupportedPixelBinningValues { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.RectangleInt global::IomAcquisitionCameraRCW.ICameraDetector2.MaximumReadOutArea { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsContinuousImageAcquisition { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsSingleImageAcquisition { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.DisableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.InsertWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.RetractWhenNeeded();
+	}
+
+	public partial class GardatraDirectDetectionCameraClass
+	{
+		extern string global::IomAcquisitionCameraRCW.ICameraDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+		extern enCameraLocation global::IomAcquisitionCameraRCW.ICameraDetector2.Location { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.Size2DFloat global::IomAcquisitionCameraRCW.ICameraDetector2.PixelSize { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.IsDoseSensitive { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern CameraCorrectionMode[] global::IomAcquisitionCameraRCW.ICameraDetector2.SupportedCorrectionModes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsPreExposure { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern CameraShutter[] global::IomAcquisitionCameraRCW.ICameraDetector2.AvailableShutters { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.Size2DInt[] global::IomAcquisitionCameraRCW.ICameraDetector2.SupportedPixelBinningValues { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.RectangleInt global::IomAcquisitionCameraRCW.ICameraDetector2.MaximumReadOutArea { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsContinuousImageAcquisition { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsSingleImageAcquisition { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.DisableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.InsertWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.RetractWhenNeeded();
+	}
+
+	public partial class FalconECClass
+	{
+		extern string global::IomAcquisitionCameraRCW.ICameraDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+		extern enCameraLocation global::IomAcquisitionCameraRCW.ICameraDetector2.Location { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.Size2DFloat global::IomAcquisitionCameraRCW.ICameraDetector2.PixelSize { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.IsDoseSensitive { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern CameraCorrectionMode[] global::IomAcquisitionCameraRCW.ICameraDetector2.SupportedCorrectionModes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsPreExposure { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern CameraShutter[] global::IomAcquisitionCameraRCW.ICameraDetector2.AvailableShutters { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.Size2DInt[] global::IomAcquisitionCameraRCW.ICameraDetector2.SupportedPixelBinningValues { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.RectangleInt global::IomAcquisitionCameraRCW.ICameraDetector2.MaximumReadOutArea { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsContinuousImageAcquisition { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsSingleImageAcquisition { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.DisableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.InsertWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.RetractWhenNeeded();
+	}
+
+	public partial class FlucamClass
+	{
+		extern string global::IomAcquisitionCameraRCW.ICameraDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+		extern enCameraLocation global::IomAcquisitionCameraRCW.ICameraDetector2.Location { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.Size2DFloat global::IomAcquisitionCameraRCW.ICameraDetector2.PixelSize { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.IsDoseSensitive { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern CameraCorrectionMode[] global::IomAcquisitionCameraRCW.ICameraDetector2.SupportedCorrectionModes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsPreExposure { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern CameraShutter[] global::IomAcquisitionCameraRCW.ICameraDetector2.AvailableShutters { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.Size2DInt[] global::IomAcquisitionCameraRCW.ICameraDetector2.SupportedPixelBinningValues { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.RectangleInt global::IomAcquisitionCameraRCW.ICameraDetector2.MaximumReadOutArea { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsContinuousImageAcquisition { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsSingleImageAcquisition { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.DisableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.InsertWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.RetractWhenNeeded();
+	}
+
+	public partial class CetaClass
+	{
+		extern string global::IomAcquisitionCameraRCW.ICameraDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+		extern enCameraLocation global::IomAcquisitionCameraRCW.ICameraDetector2.Location { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.Size2DFloat global::IomAcquisitionCameraRCW.ICameraDetector2.PixelSize { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.IsDoseSensitive { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern CameraCorrectionMode[] global::IomAcquisitionCameraRCW.ICameraDetector2.SupportedCorrectionModes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsPreExposure { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern CameraShutter[] global::IomAcquisitionCameraRCW.ICameraDetector2.AvailableShutters { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.Size2DInt[] global::IomAcquisitionCameraRCW.ICameraDetector2.SupportedPixelBinningValues { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.RectangleInt global::IomAcquisitionCameraRCW.ICameraDetector2.MaximumReadOutArea { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsContinuousImageAcquisition { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsSingleImageAcquisition { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.DisableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.InsertWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.RetractWhenNeeded();
+	}
+
+	public partial class FalconClass
+	{
+		extern string global::IomAcquisitionCameraRCW.ICameraDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+		extern enCameraLocation global::IomAcquisitionCameraRCW.ICameraDetector2.Location { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.Size2DFloat global::IomAcquisitionCameraRCW.ICameraDetector2.PixelSize { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.IsDoseSensitive { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern CameraCorrectionMode[] global::IomAcquisitionCameraRCW.ICameraDetector2.SupportedCorrectionModes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsPreExposure { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern CameraShutter[] global::IomAcquisitionCameraRCW.ICameraDetector2.AvailableShutters { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.Size2DInt[] global::IomAcquisitionCameraRCW.ICameraDetector2.SupportedPixelBinningValues { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern Rendario.Common.gen.RectangleInt global::IomAcquisitionCameraRCW.ICameraDetector2.MaximumReadOutArea { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsContinuousImageAcquisition { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern bool global::IomAcquisitionCameraRCW.ICameraDetector2.SupportsSingleImageAcquisition { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.DisableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.InsertWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.RetractWhenNeeded();
+	}
+}
