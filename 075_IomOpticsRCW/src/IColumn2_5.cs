@@ -32,4 +32,10 @@ public interface IColumn2_5
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: ComAliasName("IomOpticsRCW.enForcedBlankState")]
     enForcedBlankState GetForcedBlankState();
-}
+
+        object Normalization { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] get; }
+        object BeamStopper { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] get; }
+        bool ShutterOverrideOn { get; set; }
+        bool ZoomModeAvailable { get; }
+        enStemFocusStrategy StemFocusStrategy { get; set; }
+    }

@@ -23,4 +23,6 @@ public interface IColumn2_7
     double GetScanRotation();
     [MethodImpl(MethodImplOptions.InternalCall)]
     void SetScanRotation([In] double Angle);
-}
+
+        object PrespecimenBlanker { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] get; }
+    }

@@ -384,6 +384,8 @@ namespace IomOpticsRCW
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         void Execute([In, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType=VarEnum.VT_I4)] enNormalization[] val);
+    
+        bool AutoNormalizeEnabled { get; set; }
     }
 
     /// <summary>
