@@ -193,6 +193,15 @@ namespace IomApertureMechanismRCW {
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void SelectNextPhasePlatePresetPosition();
+    
+        enApertureMechanism Id { get; }
+        enApertureMechanismState State { get; }
+        IApertureCollection Apertures { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        IAperture SelectedAperture { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        bool IsRetractable { get; }
+        Rendario.Common.gen.CoordinateFloat StripPosition { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        bool IsBlocked { get; }
+        int CurrentPhasePlatePresetPosition { get; }
     }
     
     /// <summary>
