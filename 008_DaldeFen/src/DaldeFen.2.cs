@@ -440,7 +440,9 @@ public interface IAutoloaderVacuum
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     void WaitForEvacuate([In] int secondsTimeout);
-}
+
+        bool VacuumTurboAutoOff { get; set; }
+    }
 
 [ComImport]
 [TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation)]

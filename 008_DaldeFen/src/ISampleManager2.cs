@@ -69,5 +69,11 @@ namespace DaldeFen
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [SpecialName]
         string get_CassetteSlotDescription([In, ComAliasName("DaldeFen.enAutoloaderSlotInfo")] enAutoloaderSlotInfo slot);
+    
+        int NumberOfCassetteSlots { get; }
+        bool IsCasseteInDocker { get; }
+        enAutoloaderSlotInfo StageCartridgeOriginSlot { get; }
+        enAutoloaderState AutoloaderState { get; }
+        bool IsInitializeAvailable { get; }
     }
 }

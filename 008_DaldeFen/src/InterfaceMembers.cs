@@ -10,3 +10,19 @@ namespace DaldeFen
 		extern RenleFen.IDewarCollection global::DaldeFen.ITemperatureControl3.DewarCollection { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
 	}
 }
+namespace DaldeFen
+{
+	public partial class coAutoloaderVacuumClass
+	{
+		extern bool global::DaldeFen.IAutoloaderVacuum.VacuumTurboAutoOff { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+	}
+
+	public partial class coSampleManager2Class
+	{
+		extern int global::DaldeFen.ISampleManager2.NumberOfCassetteSlots { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern bool global::DaldeFen.ISampleManager2.IsCasseteInDocker { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern enAutoloaderSlotInfo global::DaldeFen.ISampleManager2.StageCartridgeOriginSlot { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern enAutoloaderState global::DaldeFen.ISampleManager2.AutoloaderState { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern bool global::DaldeFen.ISampleManager2.IsInitializeAvailable { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+	}
+}
