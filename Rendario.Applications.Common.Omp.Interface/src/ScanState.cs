@@ -5,10 +5,6 @@ namespace Rendario.Applications.Common.Omp.Interface
         Running,
         Stopped,
         Terminating,
-        Waiting,
-        eSCANSTATE_IDLE,
-        eSCANSTATE_RUNNING,
-        eSCANSTATE_STOPPING,
-        eSCANSTATE_WAITING
+        Waiting
     }
 }

@@ -27,6 +27,7 @@ namespace TemApp.OneOmp.IOM4.Camera
     using TemApp.Core.Utilities;
     using COMUtils = TemApp.Core.Utilities.Extensions.COMUtils;
     using GenericsUtils = TemApp.Core.Utilities.Extensions.GenericsUtils;
+    using CameraAcquisitionMode = Rendario.Applications.Common.Omp.Interface.Types.CameraAcquisitionMode;
 
     /// <summary>
     /// Implementation of <see cref="OMPInstrument.ICameraDetector"/> to handle access to

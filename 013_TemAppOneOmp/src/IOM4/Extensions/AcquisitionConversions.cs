@@ -14,6 +14,7 @@ using ProtectionMechanism = TemApp.OneOmp.Interfaces.ProtectionMechanism;
 using ProtectionCause = TemApp.OneOmp.Interfaces.ProtectionCause;
 using ProtectionEffect = TemApp.OneOmp.Interfaces.ProtectionEffect;
 using CorrectionMode = Rendario.Applications.Common.Omp.Interface.CorrectionMode;
+using FixedReadoutArea = Iom4AcquisitionRCW.FixedReadoutArea;
 
 namespace TemApp.OneOmp.IOM4.Extensions;
 

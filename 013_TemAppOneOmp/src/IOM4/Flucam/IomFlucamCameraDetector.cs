@@ -13,6 +13,7 @@ using TemApp.Core.Utilities.Dispose;
 
 using IomAcquisitionCameraRCW;
 using TemApp.Core.Utilities.Interfaces;
+using ICameraExposureSettings = Rendario.Applications.Common.Omp.Interface.Interface.ICameraExposureSettings;
 
 namespace TemApp.OneOmp.IOM4.Flucam
 {

@@ -7,6 +7,10 @@ using TemApp.OneOmp.IOM4.Extensions;
 using TemApp.OneOmp.Interfaces;
 
 using IomAcquisitionCameraRCW;
+using IGardatraDirectDetectionCameraContext = Rendario.Applications.Common.Omp.Interface.Interface.IGardatraDirectDetectionCameraContext;
+using ICameraContext = Rendario.Applications.Common.Omp.Interface.Interface.ICameraContext;
+using IFractionationType = Rendario.Applications.Common.Omp.Interface.IFractionationType;
+using IReferenceImageSettings = Rendario.Applications.Common.Omp.Interface.Interface.IReferenceImageSettings;
 
 namespace TemApp.OneOmp.IOM4.Gardatra
 {

@@ -14,6 +14,9 @@ using IomAcquisitionCameraRCW;
 using TemApp.Core.Utilities.Dispatchers;
 using TemApp.Core.Utilities.Dispose;
 using TemApp.OneOmp.Interfaces.CameraCapabilities;
+using ImageFileFormat = Rendario.Applications.Common.Types.ImageFileFormat;
+using IGardatraDirectDetectionCameraContext = Rendario.Applications.Common.Omp.Interface.Interface.IGardatraDirectDetectionCameraContext;
+using ICameraTask = Rendario.Applications.Common.Omp.Interface.Interface.ICameraTask;
 
 namespace TemApp.OneOmp.IOM4.Gardatra
 {

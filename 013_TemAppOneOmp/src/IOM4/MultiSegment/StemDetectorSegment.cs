@@ -6,6 +6,8 @@ using Rendario.Applications.Common.Omp.Interface.Interface;
 using Rendario.Applications.Common.Omp.Interface;
 using Rendario.Applications.Common.Types;
 using TemApp.OneOmp.Interfaces;
+using IStemDetectorSegment = IomAcquisitionStemRCW.IStemDetectorSegment;
+using IMultiSegmentStemDetector = IomAcquisitionStemRCW.IMultiSegmentStemDetector;
 
 namespace TemApp.OneOmp.IOM4.MultiSegment
 {

@@ -2,6 +2,7 @@ using TemApp.OneOmp.Base;
 
 using IomAcquisitionStemRCW;
 using Rendario.Applications.Common.Omp.Interface;
+using IStemDetectorSegmentContext = IomAcquisitionStemRCW.IStemDetectorSegmentContext;
 
 namespace TemApp.OneOmp.IOM4.MultiSegment
 {

@@ -8,6 +8,7 @@ using IomUserDoorHatchRCW;
 using TemApp.Core.Utilities.Extensions;
 using System.Diagnostics.CodeAnalysis;
 using Rendario.Applications.Common.Omp.Interface;
+using IUserDoorHatch = IomUserDoorHatchRCW.IUserDoorHatch;
 
 namespace TemApp.OneOmp.IOM4.Pillar
 {

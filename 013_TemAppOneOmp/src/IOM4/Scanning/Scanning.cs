@@ -13,6 +13,8 @@ using TemApp.OneOmp.Interfaces;
 using IResolution = Rendario.Applications.Common.Omp.Interface.IResolution;
 using IScanParameters = Rendario.Applications.Common.Omp.Interface.IScanParameters;
 using IScanTask = IomAcquisitionScanRCW.IScanTask;
+using IScan = Rendario.Applications.Common.Omp.Interface.IScan;
+using ScanState = IomAcquisitionScanRCW.ScanState;
 
 #endregion
 
