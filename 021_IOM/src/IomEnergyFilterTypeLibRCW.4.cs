@@ -152,6 +152,9 @@ namespace IOM
         [DispId(0x60020009)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool IsAvailable();
+    
+        double Width { get; set; }
+        Rendario.Common.gen.RangeFloat WidthRange { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
     
     /// <summary>

@@ -31,5 +31,8 @@ namespace IomSampleLoaderRCW {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetCurrentProgressDescription();
+    
+        bool SupportsAbort { get; }
+        IActionPhaseCollection ActionPhaseList { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
 }

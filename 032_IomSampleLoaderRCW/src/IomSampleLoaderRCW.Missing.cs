@@ -27,6 +27,8 @@ namespace IomSampleLoaderRCW
     [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface ICassetteSlot : ISlot
     {
+        object LoadAction { [return: MarshalAs(UnmanagedType.IUnknown)] get; }
+
         object UnloadAction { [return: MarshalAs(UnmanagedType.IUnknown)] get; }
     }
 

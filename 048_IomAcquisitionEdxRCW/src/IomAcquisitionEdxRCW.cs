@@ -149,7 +149,12 @@ namespace IomAcquisitionEdxRCW {
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Interface)]
     EdxTask CreateTask();
-  }
+  
+        string Name { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        int[] BinCounts { get; }
+        double[] Dispersions { get; }
+        double[] ShapingTimes { get; }
+    }
   /// <summary>
   /// These delegates are not exported to COM. They exist only so managed code can subscribe to
   /// events.

@@ -17,4 +17,6 @@ public interface ISpecimenHolderSafety
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Interface)]
     ISpecimenHolderExchangeWarningCollection GetExchangeWarnings();
-}
+
+        bool IsExchangeSafe { get; }
+    }

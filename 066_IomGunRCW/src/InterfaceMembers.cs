@@ -71,3 +71,10 @@ namespace IomGunRCW
 		extern enFieldEmissionGunState global::IomGunRCW.IFieldEmissionGunState.State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 }
+namespace IomGunRCW
+{
+	public partial class ThermionicSourceClass
+	{
+		extern bool global::IomGunRCW.IThermionicSource.IsRecoveringFromFlashover { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+	}
+}

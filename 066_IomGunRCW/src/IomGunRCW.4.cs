@@ -590,6 +590,8 @@ namespace IomGunRCW {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void WaitForFilamentStandby();
+    
+        bool IsRecoveringFromFlashover { get; }
     }
     
     /// <summary>
