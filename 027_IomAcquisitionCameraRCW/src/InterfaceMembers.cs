@@ -142,3 +142,75 @@ namespace IomAcquisitionCameraRCW
 		extern void global::IomAcquisitionCameraRCW.ICameraDetector2.RetractWhenNeeded();
 	}
 }
+namespace IomAcquisitionCameraRCW
+{
+	public partial class CameraDetector2Class
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+
+	public partial class CameraDetector3Class
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+
+	public partial class Flucam3Class
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+
+	public partial class GardatraDirectDetectionCameraClass
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+
+	public partial class FalconECClass
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+
+	public partial class FalconEC2Class
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+
+	public partial class FlucamClass
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+
+	public partial class Ceta3Class
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+
+	public partial class CetaClass
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+
+	public partial class Falcon2Class
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+
+	public partial class FalconClass
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+
+	public partial class GardatraDirectDetectionCamera3Class
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+
+	public partial class GardatraDirectDetectionCamera2Class
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+
+	public partial class Flucam2Class
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+}

@@ -57,5 +57,7 @@ namespace IomAcquisitionCoreRCW
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void Disable();
-	}
+	
+        string Name { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+    }
 }

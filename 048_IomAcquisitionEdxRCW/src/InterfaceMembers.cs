@@ -20,3 +20,15 @@ namespace IomAcquisitionEdxRCW
 		extern double[] global::IomAcquisitionEdxRCW.IEdxDetector2.ShapingTimes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 }
+namespace IomAcquisitionEdxRCW
+{
+	public partial class SuperXDetectorClass
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+
+	public partial class EdxDetector2Class
+	{
+		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
+	}
+}
