@@ -91,5 +91,7 @@ namespace IomAcquisitionCameraRCW
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		ICameraFrameTimeSettings CreateFrameTimeSettings();
-	}
+	
+        Rendario.Common.gen.RangeInt SupportedNumberOfCombinedSubFramesRange { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+    }
 }

@@ -177,5 +177,7 @@ namespace IomAcquisitionCameraRCW
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Interface)]
     IFalconECContext CreateFalconECContext();
-  }
+  
+        int MaximumNumberOfFractions { get; }
+    }
 }

@@ -68,5 +68,8 @@ namespace IomAcquisitionCameraRCW {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IGardatraDirectDetectionCameraContext CreateGardatraDirectDetectionCameraContext();
+    
+        int[] SupportedSuperResolutionFactors { get; }
+        ImageFileFormat[] SupportedFileFormats { get; }
     }
 }

@@ -214,3 +214,21 @@ namespace IomAcquisitionCameraRCW
 		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
 	}
 }
+namespace IomAcquisitionCameraRCW
+{
+	public partial class GardatraDirectDetectionCameraClass
+	{
+		extern int[] global::IomAcquisitionCameraRCW.IGardatraDirectDetectionCamera.SupportedSuperResolutionFactors { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern ImageFileFormat[] global::IomAcquisitionCameraRCW.IGardatraDirectDetectionCamera.SupportedFileFormats { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+	}
+
+	public partial class FalconECClass
+	{
+		extern int global::IomAcquisitionCameraRCW.IFalconEC.MaximumNumberOfFractions { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+	}
+
+	public partial class CetaClass
+	{
+		extern Rendario.Common.gen.RangeInt global::IomAcquisitionCameraRCW.ICeta.SupportedNumberOfCombinedSubFramesRange { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+	}
+}

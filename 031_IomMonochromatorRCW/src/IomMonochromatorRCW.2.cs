@@ -158,6 +158,9 @@ namespace IomMonochromatorRCW
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void WaitSmartDegaussCompleted();
+    
+        enMonochromatorState State { get; }
+        coMonochromatorAlignments Alignments { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
     
     /// <summary>
@@ -247,6 +250,10 @@ namespace IomMonochromatorRCW
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void StopSlitWobbler();
+    
+        coMonochromatorAlignmentShiftOffset ShiftX { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        coMonochromatorAlignmentShiftOffset ShiftY { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        coMonochromatorAlignmentOffset Focus { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
     
     [TypeLibType(((TypeLibTypeFlags)((TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FNonExtensible))))]

@@ -40,6 +40,8 @@ namespace IomSampleLoaderRCW
     public interface IStageSlot : ISlot
     {
         object SampleOriginSlot { [return: MarshalAs(UnmanagedType.IUnknown)] get; }
+
+        object UnloadAction { [return: MarshalAs(UnmanagedType.IUnknown)] get; }
     }
 
     /// <summary>

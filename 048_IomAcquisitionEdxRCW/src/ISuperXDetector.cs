@@ -78,5 +78,9 @@ namespace IomAcquisitionEdxRCW
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool IsConnected();
+    
+        SuperXShutter Shutter { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        ISuperXSegmentCollection Segments { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        SuperXProtector Protector { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
     }
 }

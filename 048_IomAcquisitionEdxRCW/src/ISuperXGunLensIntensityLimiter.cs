@@ -20,5 +20,7 @@ namespace IomAcquisitionEdxRCW {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void Disable();
+    
+        bool IsEnabled { get; }
     }
 }

@@ -32,3 +32,22 @@ namespace IomAcquisitionEdxRCW
 		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
 	}
 }
+namespace IomAcquisitionEdxRCW
+{
+	public partial class SuperXDetectorClass
+	{
+		extern SuperXShutter global::IomAcquisitionEdxRCW.ISuperXDetector.Shutter { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+		extern ISuperXSegmentCollection global::IomAcquisitionEdxRCW.ISuperXDetector.Segments { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+		extern SuperXProtector global::IomAcquisitionEdxRCW.ISuperXDetector.Protector { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
+	}
+
+	public partial class SuperXGunLensIntensityLimiterClass
+	{
+		extern bool global::IomAcquisitionEdxRCW.ISuperXGunLensIntensityLimiter.IsEnabled { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+	}
+
+	public partial class SuperXShutterClass
+	{
+		extern SuperXShutterState global::IomAcquisitionEdxRCW.ISuperXShutter.State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+	}
+}

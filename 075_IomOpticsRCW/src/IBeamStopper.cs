@@ -34,5 +34,8 @@ namespace IomOpticsRCW
         void WaitRetraction();
         [MethodImpl(MethodImplOptions.InternalCall)]
         void WaitHalfwayInsertion();
+    
+        enBeamStopperState State { get; }
+        bool IsAvailable { get; }
     }
 }

@@ -37,3 +37,11 @@ namespace IomOpticsRCW
 		extern object global::IomOpticsRCW.IColumn2_7.PrespecimenBlanker { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)]  get; }
 	}
 }
+namespace IomOpticsRCW
+{
+	public partial class CoBeamStopperClass
+	{
+		extern enBeamStopperState global::IomOpticsRCW.IBeamStopper.State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		extern bool global::IomOpticsRCW.IBeamStopper.IsAvailable { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+	}
+}
