@@ -59,7 +59,7 @@ namespace Rendario.Applications.Common.Omp.Interface
         public ProbeMode ProbeMode { get; set; }
         public ProjectorMode ProjectorMode { get; set; }
         public IlluminationProbeSubMode? IlluminationProbeSubMode { get; set; }
-        public IlluminationMode? IlluminationMode { get; set; }
+        public Rendario.SharedObjects.IlluminationMode? IlluminationMode { get; set; }
         public bool Eftem { get; set; }
         public bool HolographyMode { get; set; }
     }

@@ -18,7 +18,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IBioQuantumRevisor<TCameraContext> : IRevisor<IBioQuantumAcqParams, TCameraContext>
+    public interface IBioQuantumRevisor<in TCameraContext> : IRevisor<IBioQuantumAcqParams, TCameraContext>
     {
         string RootStoragePath { get; set; }
     }

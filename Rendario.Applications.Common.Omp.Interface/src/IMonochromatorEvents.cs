@@ -1,6 +1,10 @@
+using System;
+using Rendario.Applications.Common.Omp.Interface.Types;
+
 namespace Rendario.Applications.Common.Omp.Interface
 {
     public interface IMonochromatorEvents
     {
+        event Action<MonochromatorState> StateChanged;
     }
 }

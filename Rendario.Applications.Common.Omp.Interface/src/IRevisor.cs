@@ -18,7 +18,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IRevisor<TCameraAcqParams, TCameraContext>
+    public interface IRevisor<in TCameraAcqParams, in TCameraContext>
     {
         void SetParametersAndReviseContextForSingleAcquisition( TCameraAcqParams acqParameters, TCameraContext context );
         void SetParametersAndReviseContextForContinuousAcquisition( TCameraAcqParams acqParameters, TCameraContext context );

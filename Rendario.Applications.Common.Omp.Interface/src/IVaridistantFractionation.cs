@@ -1,6 +1,6 @@
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IVaridistantFractionation
+    public interface IVaridistantFractionation : IFractionationType
     {
     }
 }

@@ -7,9 +7,9 @@ namespace Rendario
     {
         public EventArgs(T value)
         {
-            Value = value;
+            Data = value;
         }
 
-        public T Value { get; }
+        public T Data { get; }
     }
 }

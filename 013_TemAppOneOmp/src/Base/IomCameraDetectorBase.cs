@@ -17,7 +17,6 @@ using TemApp.Core.Utilities.Tasks;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.Interfaces.CameraCapabilities;
 using TemApp.OneOmp.IOM4;
-using IDisposable = TemApp.Core.Utilities.Interfaces.IDisposable;
 using ILogger = TemApp.Core.Utilities.Logging.ILogger;
 
 namespace TemApp.OneOmp.Base

@@ -1,3 +1,4 @@
+using System;
 using Rendario.Imaging.gen.Pipeline;
 using Rendario.Imaging.gen.Scanning;
 

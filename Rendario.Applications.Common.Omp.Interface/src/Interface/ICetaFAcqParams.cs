@@ -1,6 +1,8 @@
 namespace Rendario.Applications.Common.Omp.Interface.Interface
 {
-    public interface ICetaFAcqParams : ICetaAcqParams, IFractionatingParams
+    public interface ICetaFAcqParams : ICameraAcqParams, IFractionatingParams
     {
+        ICetaFCameraDetector CetaFCameraDetector { get; }
+        bool AlignIntegratedImage { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 namespace TemApp.OneOmp.Generic.Gardatra
 {
     using System;
+    using Rendario;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;

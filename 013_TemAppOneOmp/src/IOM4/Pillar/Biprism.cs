@@ -7,6 +7,7 @@ using TemApp.OneOmp.Base;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.IOM4.Extensions;
 using Rendario.Applications.Common.Omp.Interface;
+using IBiprism = IomOpticsRCW.IBiprism;
 
 namespace TemApp.OneOmp.IOM4.Pillar
 {

@@ -474,7 +474,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
 
         protected override bool SupportsBeamDiameterFromIntensity { get; }
 
-        protected override double GetBeamDiameterFromIntensity(Optics opticsSettings)
+        protected override double GetBeamDiameterFromIntensity(Rendario.SharedObjects.Optics opticsSettings)
         {
             throw new NotSupportedException("This feature is supported on TEM 7.13 and higher.");
         }

@@ -112,6 +112,21 @@ namespace TemApp.OneOmp.IOM4.Pillar
                                        iomMaxVelocity.Object);
         }
 
+        /// <summary>
+        /// The piezo stage moves only relative to its setpoint, so an absolute target becomes the
+        /// displacement from the current setpoint.
+        /// </summary>
+        protected override void StartGotoAbs(RendarioOmp.StageAxisMask movementMask,
+                                             StagePosition targetPosition,
+                                             StageVelocity maxVelocity)
+        {
+            var current = Position;
+            StartGotoRel(movementMask,
+                         new StagePosition(targetPosition.X - current.X, targetPosition.Y - current.Y, targetPosition.Z - current.Z,
+                                           targetPosition.A - current.A, targetPosition.B - current.B),
+                         maxVelocity);
+        }
+
         protected override void StartJog(RendarioOmp.StageAxisMask movementMask,
                                          StageVelocity targetVelocity)
         {

@@ -1,3 +1,4 @@
+using Rendario.Imaging.gen.Pipeline;
 using System;
 using System.Threading.Tasks;
 using TemApp.Core.Utilities.Interfaces;

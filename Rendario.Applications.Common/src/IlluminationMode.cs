@@ -1,4 +1,4 @@
-namespace Rendario.Applications.Common.Omp.Interface
+namespace Rendario.SharedObjects
 {
     public enum IlluminationMode
     {

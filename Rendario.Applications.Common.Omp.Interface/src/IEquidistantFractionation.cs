@@ -1,0 +1,6 @@
+namespace Rendario.Applications.Common.Omp.Interface
+{
+    public interface IEquidistantFractionation : IFractionationType
+    {
+    }
+}
