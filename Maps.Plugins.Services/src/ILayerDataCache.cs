@@ -1,0 +1,19 @@
+using Maps.Plugins.Interfaces;
+
+namespace Maps.Plugins.Services.Layers.DataCache
+{
+    /// <summary>
+    /// A plug-in's parameters for each of its layers, kept with the project.
+    /// </summary>
+    public interface ILayerDataCache<T> where T : class
+    {
+        /// <summary>
+        /// The layer's parameters, or null when the layer has none.
+        /// </summary>
+        T GetParameters(ILayer layer);
+
+        T GetOrCreateParameters(ILayer layer);
+
+        ILayer GetLayerForParameters(T parameters);
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Maps.Plugins.Interfaces;
+
+namespace Maps.Plugins.Services.Layers.DataCache
+{
+    /// <summary>
+    /// Keeps one parameters object per layer of the kind IsCached accepts, keyed by the layer's Guid.
+    /// </summary>
+    public abstract class LayerDataCache<T> : ILayerDataCache<T> where T : class, new()
+    {
+        private readonly Dictionary<Guid, (ILayer Layer, T Parameters)> parameters = new Dictionary<Guid, (ILayer, T)>();
+
+        protected LayerDataCache(Guid pluginGuid, IServiceLocator serviceLocator = null)
+        {
+            PluginGuid = pluginGuid;
+            ServiceLocator = serviceLocator;
+        }
+
+        public Guid PluginGuid { get; }
+
+        protected IServiceLocator ServiceLocator { get; }
+
+        protected abstract bool IsCached(ILayer layer);
+
+        public T GetParameters(ILayer layer)
+        {
+            if (layer == null || !IsCached(layer))
+            {
+                return null;
+            }
+            lock (parameters)
+            {
+                return parameters.TryGetValue(layer.Guid, out var entry) ? entry.Parameters : null;
+            }
+        }
+
+        public T GetOrCreateParameters(ILayer layer)
+        {
+            if (layer == null || !IsCached(layer))
+            {
+                return null;
+            }
+            lock (parameters)
+            {
+                if (!parameters.TryGetValue(layer.Guid, out var entry))
+                {
+                    entry = (layer, new T());
+                    parameters[layer.Guid] = entry;
+                }
+                return entry.Parameters;
+            }
+        }
+
+        public ILayer GetLayerForParameters(T layerParameters)
+        {
+            lock (parameters)
+            {
+                return parameters.Values.FirstOrDefault(entry => ReferenceEquals(entry.Parameters, layerParameters)).Layer;
+            }
+        }
+    }
+}
