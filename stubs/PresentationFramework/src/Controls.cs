@@ -91,4 +91,8 @@ namespace System.Windows.Controls
     public class DataGrid : ItemsControl
     {
     }
+
+    public class ScrollViewer : ContentControl
+    {
+    }
 }
