@@ -122,3 +122,17 @@ namespace Iom4AcquisitionRCW
 	{
 	}
 }
+
+namespace Iom4AcquisitionRCW
+{
+	/// <summary>
+	/// Tracks the dose fraction preview of a running acquisition; WaitForPreview returns when the
+	/// next preview is available.
+	/// </summary>
+	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IDoseFractionPreviewTracker
+	{
+		void WaitForPreview();
+	}
+}

@@ -232,3 +232,117 @@ namespace IomAcquisitionCameraRCW
 		extern Rendario.Common.gen.RangeInt global::IomAcquisitionCameraRCW.ICeta.SupportedNumberOfCombinedSubFramesRange { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  get; }
 	}
 }
+namespace IomAcquisitionCameraRCW
+{
+	public partial class CameraDetector2Class
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+
+	public partial class CameraDetector3Class
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+
+	public partial class Flucam3Class
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+
+	public partial class GardatraDirectDetectionCameraClass
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+
+	public partial class FalconECClass
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+
+	public partial class FalconEC2Class
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+
+	public partial class FlucamClass
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+
+	public partial class Ceta3Class
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+
+	public partial class CetaClass
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+
+	public partial class Falcon2Class
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+
+	public partial class FalconClass
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+
+	public partial class GardatraDirectDetectionCamera3Class
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+
+	public partial class GardatraDirectDetectionCamera2Class
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+
+	public partial class Flucam2Class
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+}

@@ -59,5 +59,8 @@ namespace IomAcquisitionCoreRCW
 		void Disable();
 	
         string Name { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+    
+        void EnableWhenNeeded();
+        void DisableWhenNeeded();
     }
 }

@@ -9,3 +9,13 @@ namespace IomAcquisitionCoreRCW
 		extern string global::IomAcquisitionCoreRCW.IDetector2.Name { [MethodImpl(MethodImplOptions.InternalCall)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  get; }
 	}
 }
+namespace IomAcquisitionCoreRCW
+{
+	public partial class Detector2Class
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+}

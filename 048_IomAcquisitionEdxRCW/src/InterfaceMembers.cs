@@ -51,3 +51,21 @@ namespace IomAcquisitionEdxRCW
 		extern SuperXShutterState global::IomAcquisitionEdxRCW.ISuperXShutter.State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 }
+namespace IomAcquisitionEdxRCW
+{
+	public partial class SuperXDetectorClass
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+
+	public partial class EdxDetector2Class
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.EnableWhenNeeded();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern void global::IomAcquisitionCoreRCW.IDetector2.DisableWhenNeeded();
+	}
+}
