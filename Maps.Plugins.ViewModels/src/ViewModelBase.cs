@@ -33,5 +33,24 @@ namespace Maps.Plugins.ViewModels
         protected virtual void OnDispose(bool disposing)
         {
         }
+
+        private readonly System.Collections.Generic.Dictionary<string, object> values = new System.Collections.Generic.Dictionary<string, object>();
+
+        /// <summary>
+        /// The value a property keeps with Set, or the type's default before it is set.
+        /// </summary>
+        protected T Get<T>([CallerMemberName] string propertyName = null)
+        {
+            return values.TryGetValue(propertyName, out var value) ? (T)value : default(T);
+        }
+
+        protected void Set<T>(T value, [CallerMemberName] string propertyName = null)
+        {
+            if (!values.TryGetValue(propertyName, out var old) || !Equals(old, value))
+            {
+                values[propertyName] = value;
+                OnPropertyChanged(propertyName);
+            }
+        }
     }
 }

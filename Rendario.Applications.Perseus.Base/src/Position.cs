@@ -63,6 +63,10 @@ namespace Rendario.Applications.Perseus.Base.Types
 
         public Length Bottom => Top + Height;
 
+        public Length X => Left;
+
+        public Length Y => Top;
+
         public Position Center => new Position(Left + Width / 2, Top + Height / 2);
     }
 

@@ -6,6 +6,16 @@ namespace Maps.Plugins.DataTypes
     /// </summary>
     public struct PositionValue
     {
+        public PositionValue(LengthValue? x, LengthValue? y, LengthValue? z = null, AngleValue? r = null, AngleValue? at = null, AngleValue? bt = null)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+            R = r;
+            AT = at;
+            BT = bt;
+        }
+
         /// <summary>
         /// The x coordinate.
         /// </summary>

@@ -36,7 +36,7 @@ namespace Maps.Plugins.Interfaces
 
         bool HiddenInTreeview { get; }
 
-        bool IsVisible { get; set; }
+        bool Visible { get; set; }
 
         double Opacity { get; set; }
     }

@@ -8,6 +8,8 @@ namespace Maps.Plugins.Interfaces.Services
         /// The Description text gives the feature's display name.
         /// </summary>
         [Description("Line Of Interest")]
-        LineOfInterest = 0
+        LineOfInterest = 0,
+        [Description("XPS Integration")]
+        XpsIntegration = 1
     }
 }

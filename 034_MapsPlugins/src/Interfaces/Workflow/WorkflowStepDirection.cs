@@ -10,6 +10,7 @@ namespace Maps.Plugins.Interfaces.Workflow
         Back,
         User,
         Next = Forward,
-        Previous = Back
+        Previous = Back,
+        Forwards = Forward
     }
 }

@@ -10,5 +10,6 @@ public enum ButtonPreset
     YesNoCancel,
     Close,
     Custom,
-    None
+    None,
+    OK = Ok,
 }
