@@ -32,15 +32,6 @@ namespace FegRegistersRCW
 	}
 
 	/// <summary>
-	/// The instrument mode a register was stored in (Settings.InstrumentMode).
-	/// </summary>
-	public enum InstrumentMode
-	{
-		Tem,
-		Stem
-	}
-
-	/// <summary>
 	/// The result of the last call of each function, read by function.
 	/// </summary>
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
