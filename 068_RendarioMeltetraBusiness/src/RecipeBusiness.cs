@@ -87,7 +87,8 @@ namespace Rendario.Meltetra.Business
                 //clone the category palette
                 config.CreateMap<Palette, Palette>()
                     .ForMember(p => p.Name, opts => opts.MapFrom(p => Guid.NewGuid().ToString()))
-                    .ForMember(p => p.Guid, opts => opts.Ignore());
+                    .ForMember(p => p.Guid, opts => opts.Ignore())
+                    .ForMember(p => p.ColorsCategoriesList, opts => opts.UseDestinationValue());
                 config.CreateMap<ColorPaletteCategoryAssociation, ColorPaletteCategoryAssociation>()
                     .ForMember(p => p.Guid, opts => opts.Ignore())
                     .ForMember(a => a.Palette, opts => opts.Ignore());
@@ -101,7 +102,8 @@ namespace Rendario.Meltetra.Business
                 .ForMember(r => r.Name, opts => opts.Ignore())
                 .ForMember(r => r.CategoryPalette, opts => opts.Ignore())
                 .ForMember(r => r.ElementPalette, opts => opts.Ignore())
-                .ForMember(r => r.Guid, opts => opts.Ignore());
+                .ForMember(r => r.Guid, opts => opts.Ignore())
+                .ForMember(r => r.RuleSets, opts => opts.UseDestinationValue());
 
             config.CreateMap<RuleSet, RuleSet>()
                 .ForMember(r => r.Recipe, opts => opts.Ignore())
