@@ -60,6 +60,8 @@ namespace Rendario.Imaging
 
         public object RawMetadata { get; set; }
 
+        public RawImage Clone(Access access) => Clone();
+
         public RawImage Clone()
         {
             var clone = new RawImage(Descriptor, Access.ReadWrite) { RawMetadata = RawMetadata };
@@ -70,5 +72,13 @@ namespace Rendario.Imaging
         public void Dispose()
         {
         }
+    }
+
+    public static class RawImageExtensions
+    {
+        /// <summary>
+        /// A copy of the image, or null for no image.
+        /// </summary>
+        public static RawImage SafeClone(this RawImage image) => image?.Clone();
     }
 }

@@ -11,6 +11,7 @@ using TemApp.Core.Utilities.Interfaces;
 using TemApp.Core.Utilities.Models;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.IOM4;
+using IlluminationMode = Rendario.Applications.Common.Omp.Interface.IlluminationMode;
 
 namespace TemApp.OneOmp.Base
 {

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Rendario.Applications.Common.Omp.Interface;
 using Rendario.Applications.Common.Omp.Interface.HelperClasses;
 using Rendario.Applications.Common.Types;
-using Rendario.Common.Metadata.Interfaces;
 using Rendario.Imaging;
 using Rendario.Imaging.gen.Scanning;
 using Rendario.Imaging.Pipeline;
@@ -19,6 +18,7 @@ using TemApp.OneOmp.Base;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.IOM4.Extensions;
 using Rendario.Applications.Common.Logging;
+using IPipelineSource = Rendario.Imaging.gen.Pipeline.IPipelineSource;
 
 namespace TemApp.OneOmp.Generic
 {

@@ -12,7 +12,6 @@ using IomAcquisitionEdxRCW;
 using IomAcquisitionScanRCW;
 using Iom4AcquisitionRCW;
 using IomCoreRCW;
-using Common.Imaging.Parameters.Cameras.Response;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Generic;

@@ -10,6 +10,6 @@ namespace TemApp.OneOmp.Interfaces
     /// <summary>
     /// Returns a task that completes with the image together with its metadata.
     /// </summary>
-    Task<(RawImage, IMetadata)> GetFutureImageResultAsync();
+    Task<(RawImage rawImage, IMetadata metadata)> GetFutureImageResultAsync();
   }
 }

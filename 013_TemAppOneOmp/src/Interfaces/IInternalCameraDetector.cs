@@ -28,7 +28,7 @@ namespace TemApp.OneOmp.Interfaces
     /// Blocks until the pending image task completes. The token lets the caller stop waiting early.
     /// </summary>
     void EnableCameraDetector();
-    (RawImage, IMetadata) WaitForImageResult(Task<(RawImage, IMetadata)> getFutureImageResult, CancellationToken cancellationToken);
+    (RawImage resultImage, IMetadata comMetadata) WaitForImageResult(Task<(RawImage resultImage, IMetadata comMetadata)> getFutureImageResult, CancellationToken cancellationToken);
 
     void RaiseAcquisitionStateChanged(CameraAcquisitionState value);
 

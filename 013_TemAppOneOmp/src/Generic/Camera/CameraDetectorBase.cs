@@ -12,7 +12,6 @@ using Rendario.Applications.Common.Omp.Interface.HelperClasses;
 using Rendario.Applications.Common.Omp.Interface.Interface;
 using Rendario.Applications.Common.Types;
 using Rendario.Common.gen.Metadata;
-using Rendario.Common.Metadata;
 using Rendario.Imaging;
 using Rendario.Imaging.Pipeline;
 using Rendario.SharedObjects;

@@ -5,6 +5,7 @@ using RawImage = Rendario.Imaging.RawImage;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Interfaces;
+using ICameraContext = Rendario.Applications.Common.Omp.Interface.Interface.ICameraContext;
 
 namespace TemApp.OneOmp.Generic.Camera
 {

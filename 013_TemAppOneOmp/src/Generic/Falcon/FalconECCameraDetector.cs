@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
-using Common.Interop;
 using Rendario.Applications.Common.Omp.Interface.Interface;
 using Rendario.Applications.Common.Omp.Interface;
 using TemApp.Core.Utilities.Dispose;

@@ -2,8 +2,6 @@
 using System.Drawing;
 using System.Linq;
 using Rendario.Applications.Common.Omp.Interface.Interface;
-using Common;
-using Common.MathUtils;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.OneOmp.Interfaces;
 using TemApp.Core.Utilities.Interfaces;

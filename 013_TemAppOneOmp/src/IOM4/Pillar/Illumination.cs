@@ -25,6 +25,7 @@ using IOpticsAlignments3 = IomOpticsAlignmentsRCW.IOpticsAlignments3;
 using CondenserLensSystem = Rendario.Applications.Common.Omp.Interface.CondenserLensSystem;
 using Rendario.Types;
 using Rendario.Applications.Common.Types;
+using IlluminationMode = Rendario.Applications.Common.Omp.Interface.IlluminationMode;
 
 
 namespace TemApp.OneOmp.IOM4.Pillar
