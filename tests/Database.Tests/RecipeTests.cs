@@ -61,7 +61,7 @@ namespace Database.Tests
             }
         }
     
-        private static Mineral Gold()
+        internal static Mineral Gold()
         {
             var gold = new Mineral();
             gold.ListComponents.Add(new MineralComponent { ElementSymbol = "Au", Percentage = 100 });
@@ -71,7 +71,7 @@ namespace Database.Tests
         }
 
         /// <summary>The reference data ships no palettes; a library has its defaults.</summary>
-        private static void AddDefaultPalettes(IMeltetraBusiness business)
+        internal static void AddDefaultPalettes(IMeltetraBusiness business)
         {
             business.CategoryPalette.GetAll().Add(new Palette { Name = "Default" });
             business.ElementPalette.GetAll().Add(new ElementPalette("Default"));

@@ -1,0 +1,43 @@
+using System.IO;
+using System.Linq;
+using Rendario.Applications.SelveLix.BasicTypes.Models;
+using Rendario.Applications.SelveLix.Database;
+using Rendario.Applications.SelveLix.Database.Copying;
+using Rendario.Meltetra.Business;
+using Rendario.Meltetra.Business.Factory;
+using Xunit;
+
+namespace Database.Tests
+{
+    public class RecipeCopierTests
+    {
+        [Fact]
+        public void RecipeDataIsCopiedFromTheReferenceDatabaseIntoAMeasurement()
+        {
+            using (var temp = new TempDatabaseFolder())
+            {
+                var referencePath = Path.Combine(temp.Folder, "reference.db");
+                Recipe recipe;
+                using (var business = new MeltetraBusiness(referencePath, temp.MigratorService, temp.LogicMigration))
+                {
+                    RecipeTests.AddDefaultPalettes(business);
+                    recipe = business.Recipe.CreateRecipe("Gold ore", business.CategoryPalette.GetDefault(), business.ElementPalette.GetDefault());
+                    RecipeBusiness.CreateRuleSet(recipe, RecipeTests.Gold());
+                    business.SaveChanges();
+                }
+                var measurement = temp.CreateMeasurementDb();
+                var copier = new RecipeCopier(new MineralReferenceDbContextFactory(referencePath, temp.MigratorService, temp.LogicMigration));
+
+                Assert.True(copier.CopyFromMineralReferenceDatabase(recipe.Id, measurement));
+
+                using (var context = measurement.Connect(DbConnectMode.ReadOnly))
+                {
+                    var copied = Assert.Single(context.RecipesList.ToList());
+                    Assert.Equal(recipe.Guid, copied.Guid);
+                    Assert.Equal("Gold ore", copied.Name);
+                    Assert.Single(copied.RuleSets);
+                }
+            }
+        }
+    }
+}
