@@ -11,7 +11,7 @@ namespace Maps.Plugins.Data.Holder
     /// <summary>
     /// One fiducial of a holder definition: a Fiducial node with Name, Guid, optional
     /// AcquisitionParameters, RequiredStageAngle (degrees), PromptForUser and the reference and
-    /// guidance image files (relative to the definition's folder).
+    /// guidance images (FilePath relative to the definition's folder, Guid).
     /// </summary>
     [DataContract(IsReference = true)]
     public abstract class PluginFiducialDefinition<TParameters> : IFiducialDefition where TParameters : class
@@ -29,12 +29,12 @@ namespace Maps.Plugins.Data.Holder
             string referenceImage = definitionNode.SelectSingleNode("ReferenceImage/FilePath")?.InnerText.Trim();
             if (referenceImage != null)
             {
-                ReferenceImage = new PluginReferenceImageDefinition { ReferenceImageGuid = Guid.NewGuid(), FilePath = Path.Combine(holderDefinitionFolderPath, referenceImage) };
+                ReferenceImage = new PluginReferenceImageDefinition { ReferenceImageGuid = ReadGuid(definitionNode, "ReferenceImage/Guid"), FilePath = Path.Combine(holderDefinitionFolderPath, referenceImage) };
             }
             string guidanceImage = definitionNode.SelectSingleNode("GuidanceImage/FilePath")?.InnerText.Trim();
             if (guidanceImage != null)
             {
-                GuidanceImage = new PluginGuidanceImageDefinition { GuidanceImageGuid = Guid.NewGuid(), FilePath = Path.Combine(holderDefinitionFolderPath, guidanceImage) };
+                GuidanceImage = new PluginGuidanceImageDefinition { GuidanceImageGuid = ReadGuid(definitionNode, "GuidanceImage/Guid"), FilePath = Path.Combine(holderDefinitionFolderPath, guidanceImage) };
             }
         }
 
@@ -69,5 +69,11 @@ namespace Maps.Plugins.Data.Holder
         public bool PromptForUser { get; private set; }
 
         protected abstract TParameters ReadAcquisitionParameters(XmlNode parametersNode, TParameters masterParameters);
+
+        private static Guid ReadGuid(XmlNode node, string path)
+        {
+            string text = node.SelectSingleNode(path)?.InnerText.Trim();
+            return text != null ? Guid.Parse(text) : Guid.Empty;
+        }
     }
 }
