@@ -26,6 +26,9 @@ namespace Rendario.Applications.SAL
         [DataMember] public double? T { get; set; }
         [DataMember] public double? B { get; set; }
 
+        public static bool operator ==(Position a, Position b) => a.Equals(b);
+        public static bool operator !=(Position a, Position b) => !a.Equals(b);
+
         public override string ToString() => $"X={X} Y={Y} Z={Z} R={R} T={T} B={B}";
     }
 }
