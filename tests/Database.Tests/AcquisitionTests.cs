@@ -44,6 +44,14 @@ namespace Database.Tests
             }
         }
 
+        [Fact]
+        public void AcquisitionWriterRefusesAReadOnlyContext()
+        {
+            using (var temp = new TempDatabaseFolder())
+            using (var context = temp.CreateMeasurementDb().Connect(DbConnectMode.ReadOnly))
+                Assert.Throws<ArgumentException>(() => new BatchAcquisitionWriter(context));
+        }
+
         internal static Particle AddTileSetWithParticle(IXRayDbContextFactory factory)
         {
             var tileSet = new TileSet(Guid.NewGuid(), new SystemConfiguration("Apreo", "XFlash 6", 15), 1, 0.13, 5, 127.5, 1, 10, 100, 100, 1024, 1000, 1000);

@@ -39,5 +39,23 @@ namespace Database.Tests
                 }
             }
         }
+    
+
+        [Fact]
+        public void FailedCopyLeavesTheMeasurementWithoutRecipeData()
+        {
+            using (var temp = new TempDatabaseFolder())
+            {
+                var emptyReference = Path.Combine(temp.Folder, "empty.db");
+                File.WriteAllBytes(emptyReference, new byte[0]);
+                var measurement = temp.CreateMeasurementDb();
+                var copier = new RecipeCopier(new MineralReferenceDbContextFactory(emptyReference, temp.MigratorService, temp.LogicMigration));
+
+                Assert.False(copier.CopyFromMineralReferenceDatabase(new RecipeId(new Recipe()), measurement));
+
+                using (var context = measurement.Connect(DbConnectMode.ReadOnly))
+                    Assert.Empty(context.RecipesList.ToList());
+            }
+        }
     }
 }
