@@ -11,6 +11,7 @@ namespace Rendario.Applications.Common.Omp.Interface
         GIF,
         Techno1,
         Techno2,
-        TopMountCamera
+        TopMountCamera,
+        DirectDetector
     }
 }

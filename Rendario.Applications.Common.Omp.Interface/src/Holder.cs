@@ -4,6 +4,9 @@ namespace Rendario.Applications.Common.Omp.Interface
     {
         SingleTilt,
         DoubleTilt,
-        DiscreteAlpha
+        DiscreteAlpha,
+        SideEntryCryoHolder,
+        SideEntryHeatingHolder,
+        VacuumTransferCryoHolder
     }
 }

@@ -1,9 +1,14 @@
+using Rendario.Applications.Common.Omp.Interface.Types;
+
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public enum SpecimenHolderDetectionResult
+    /// <summary>
+    /// Outcome of a specimen holder presence detection.
+    /// </summary>
+    public class SpecimenHolderDetectionResult
     {
-        NoHolder,
-        HolderDetected,
-        Unknown
+        public SpecimenHolderDetectionStatus Status { get; set; }
+
+        public string Code { get; set; }
     }
 }

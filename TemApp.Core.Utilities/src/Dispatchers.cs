@@ -2,20 +2,35 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
-using System.Windows.Threading;
 using TemApp.Core.Utilities.Dispose;
 using TemApp.Core.Utilities.Events;
 using TemApp.Core.Utilities.Interfaces;
 
 namespace TemApp.Core.Utilities.Dispatchers
 {
+    /// <summary>
+    /// Order in which queued work runs; higher first.
+    /// </summary>
+    public enum DispatcherPriority
+    {
+        Low = 1,
+        BelowNormal = 3,
+        Background = 4,
+        Default = 5,
+        Render = 7,
+        Content = 8,
+        Normal = 9,
+        AboveNormal = 10,
+        Send = 11
+    }
+
     public interface IDispatcher
     {
         string Name { get; }
 
         int ThreadId { get; }
 
-        void Post(Action action);
+        void Post(Action action, DispatcherPriority priority = DispatcherPriority.Normal);
 
         T Invoke<T>(Func<T> func, DispatcherPriority priority = DispatcherPriority.Normal);
 
@@ -49,7 +64,7 @@ namespace TemApp.Core.Utilities.Dispatchers
 
         public int ThreadId { get; }
 
-        public void Post(Action action) => Enqueue(action, DispatcherPriority.Normal);
+        public void Post(Action action, DispatcherPriority priority = DispatcherPriority.Normal) => Enqueue(action, priority);
 
         public T Invoke<T>(Func<T> func, DispatcherPriority priority = DispatcherPriority.Normal)
         {

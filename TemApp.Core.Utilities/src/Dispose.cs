@@ -190,6 +190,10 @@ namespace TemApp.Core.Utilities.Dispose
 
         protected bool Disposing { get; private set; }
 
+        protected DisposableObjectBase() : this(null)
+        {
+        }
+
         protected DisposableObjectBase(IDisposeStack disposeStack)
         {
             // Each object gets its own inner stack, pushed on the owner's stack, so that what it

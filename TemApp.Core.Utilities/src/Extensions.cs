@@ -10,7 +10,7 @@ namespace TemApp.Core.Utilities.Extensions
 {
     public static class ObjectExtensions
     {
-        public static T ThrowWhenNull<T>(this T value, string name) where T : class
+        public static T ThrowWhenNull<T>(this T value, string name = null) where T : class
         {
             if (value == null) throw new ArgumentNullException(name);
             return value;
@@ -69,7 +69,7 @@ namespace TemApp.Core.Utilities.Extensions
 {
     public static class GenericsUtils
     {
-        public static T ThrowWhenNull<T>(T value, string name) where T : class
+        public static T ThrowWhenNull<T>(T value, string name = null) where T : class
         {
             if (value == null) throw new ArgumentNullException(name);
             return value;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using TemApp.Core.Utilities.Dispose;
 using TemApp.Core.Utilities.Interfaces;
 
@@ -13,11 +14,15 @@ namespace TemApp.Core.Utilities.Models
         private readonly object _cacheLock = new object();
         private readonly Dictionary<string, object> _cache = new Dictionary<string, object>();
 
+        protected CacheableModel()
+        {
+        }
+
         protected CacheableModel(IDisposeStack disposeStack) : base(disposeStack)
         {
         }
 
-        protected T CacheProperty<T>(Func<T> getValue, string propertyName)
+        protected T CacheProperty<T>(Func<T> getValue, [CallerMemberName] string propertyName = null)
         {
             lock (_cacheLock)
             {

@@ -3,6 +3,10 @@ namespace Rendario.Applications.Common.Omp.Interface.Types
     public enum CameraAcquisitionMode
     {
         SingleAcquisition,
-        ContinuousAcquisition
+        ContinuousAcquisition,
+        ChannelsRecording,
+        ElectronCountingMode,
+        RawCcdMode,
+        SingleRecording
     }
 }
