@@ -254,6 +254,12 @@ namespace BraroTec.Microanalysis.gen
 		
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Wait();
+
+		public virtual extern MaPromiseState State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		public virtual extern double Progress { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		public virtual extern event IMaFutureEvents_MaFutureStateChangedEventHandler MaFutureStateChanged;
 	}
 
 	public enum MaFutureEvents
@@ -420,6 +426,13 @@ namespace BraroTec.Microanalysis.gen
 		MaPromiseCancelled = 3,
 		
 		MaPromiseFailed = 4,
+
+		// The names the callers use for the same states.
+		MA_PROMISE_CREATED = MaPromiseCreated,
+		MA_PROMISE_RUNNING = MaPromiseRunning,
+		MA_PROMISE_DONE = MaPromiseDone,
+		MA_PROMISE_CANCEL = MaPromiseCancelled,
+		MA_PROMISE_FAILED = MaPromiseFailed,
 	}
 	
 	/// <summary>

@@ -177,7 +177,6 @@ namespace BraroTec.Microanalysis.gen
 
 		public void Dispose()
 		{
-			this.Finalize();
 			// Finalize here is the inherited object finalizer, so this call does not unadvise any
 			// remaining sinks or release the connection point; callers must remove every handler
 			// themselves to end the native subscriptions.
@@ -326,7 +325,6 @@ namespace BraroTec.Microanalysis.gen
 
 		public void Dispose()
 		{
-			this.Finalize();
 			// Same as the future-events provider: remaining sinks stay advised unless each handler
 			// is removed.
 			GC.SuppressFinalize(this);
@@ -474,7 +472,6 @@ namespace BraroTec.Microanalysis.gen
 
 		public void Dispose()
 		{
-			this.Finalize();
 			// Same as above: this does not unadvise remaining sinks.
 			GC.SuppressFinalize(this);
 		}

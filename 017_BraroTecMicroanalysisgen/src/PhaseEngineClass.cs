@@ -24,6 +24,8 @@ namespace BraroTec.Microanalysis.gen
         // Methods and properties
         // -------------------------------
         
+        public virtual extern event IPhaseEngineEvents_PhaseEngineAnalysisDoneEventHandler PhaseEngineAnalysisDone;
+
         // Interface: IPhaseEngine
         
         
