@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace Maps.Plugins.Views
+{
+    /// <summary>
+    /// Base of the plug-ins' toolbars.
+    /// </summary>
+    public class WorkaroundToolBar : ToolBar
+    {
+    }
+}
