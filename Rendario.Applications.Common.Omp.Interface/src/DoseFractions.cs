@@ -54,9 +54,9 @@ namespace Rendario.Applications.Common.Omp.Interface
     /// </summary>
     public interface IDMPImageStorageParameters : IImageStorageParameters
     {
-        string AcquisitionRunId { get; }
+        string AcquisitionRunId { get; set; }
 
-        bool RegisterAtDMP { get; }
+        bool RegisterAtDMP { get; set; }
     }
 }
 

@@ -4,6 +4,11 @@ namespace Rendario.Applications.Common.Omp.Interface
     {
         FieldEmissionSourceInTransition,
         FieldEmissionSourceSystemVoltageOff,
-        FieldEmissionSourceSystemVoltageOn
+        FieldEmissionSourceSystemVoltageOn,
+        FieldEmissionSourceStateError,
+        FieldEmissionSourceStateOff,
+        FieldEmissionSourceStateOn,
+        FieldEmissionSourceStateSwitchingOff,
+        FieldEmissionSourceStateSwitchingOn
     }
 }

@@ -40,7 +40,9 @@ namespace Rendario.Applications.Common.Omp.Interface
     public enum ProjectorMode
     {
         Imaging,
-        Diffraction
+        Diffraction,
+        ProjectorModeDiffraction,
+        ProjectorModeImaging
     }
 
     public enum IlluminationProbeSubMode

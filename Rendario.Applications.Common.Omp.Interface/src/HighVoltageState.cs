@@ -5,6 +5,8 @@ namespace Rendario.Applications.Common.Omp.Interface
         Off,
         On,
         Disabled,
-        Unknown
+        Unknown,
+        HighVoltageStateOff,
+        HighVoltageStateOn
     }
 }

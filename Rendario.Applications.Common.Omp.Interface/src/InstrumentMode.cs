@@ -7,6 +7,7 @@ namespace Rendario.Applications.Common.Omp.Interface
         STEM,
         Stem,
         TEM,
-        Tem
+        Tem,
+        InstrumentModeTEM
     }
 }

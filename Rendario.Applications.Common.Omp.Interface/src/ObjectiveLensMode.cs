@@ -8,6 +8,9 @@ namespace Rendario.Applications.Common.Omp.Interface
         Normal,
         Off,
         STEM,
-        TEM
+        TEM,
+        ObjectiveLensModeLM,
+        ObjectiveLensModeLorentz,
+        ObjectiveLensModeTEM
     }
 }

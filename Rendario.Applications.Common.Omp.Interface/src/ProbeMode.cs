@@ -3,6 +3,7 @@ namespace Rendario.Applications.Common.Omp.Interface
     public enum ProbeMode
     {
         Microprobe,
-        Nanoprobe
+        Nanoprobe,
+        ProbeModeMicroprobe
     }
 }

@@ -10,6 +10,9 @@ namespace Rendario.Applications.Common.Omp.Interface
         ObjectiveDefocusForced,
         ObjectiveDefocusPreferred,
         Off,
-        R
+        R,
+        StemFocusMechanismAutoSwitch,
+        StemFocusMechanismIntensity,
+        StemFocusMechanismObjective
     }
 }

@@ -29,6 +29,13 @@ namespace TemApp.Core.Utilities.Extensions
         public static ISharedDisposable<T> ToSharedDisposable<T>(this IDisposable<T> value) => new SharedDisposable<T>(value);
 
         /// <summary>
+        /// Makes an object from the source and hands it out as a disposable that releases it when it
+        /// is a COM object.
+        /// </summary>
+        public static IDisposable<TResult> ToDisposableCOMInstance<TSource, TResult>(this TSource source, Func<TSource, TResult> create) =>
+            new DisposableObject<TResult>(create(source), x => COMUtils.ReleaseCOMInstance(x));
+
+        /// <summary>
         /// Attaches to an object now and returns a disposable that detaches again.
         /// </summary>
         public static IDisposable Associate<T>(this T value, Action<T> attach, Action<T> detach)
