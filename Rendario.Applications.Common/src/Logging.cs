@@ -12,6 +12,11 @@ namespace Rendario.Applications.Common.Logging
         void Error(string message);
         void Error(string method, string message);
         void Exception(string message, Exception exception);
+        void Information(string method, string format, params object[] args);
+        void Warning(string method, string format, params object[] args);
+        void Information(string format, object arg0, params object[] args);
+        void Warning(string format, object arg0, params object[] args);
+        void Warning(string message, Exception exception);
     }
 
     public interface ILogMessage
@@ -55,6 +60,19 @@ namespace Rendario.Applications.Common.Logging
             public void Error(string message) => Write("Error", message);
             public void Error(string method, string message) => Write("Error", method + ": " + message);
             public void Exception(string message, Exception exception) => Write("Exception", message + Environment.NewLine + exception);
+            public void Information(string method, string format, params object[] args) => Write("Information", method + ": " + string.Format(format, args));
+            public void Warning(string method, string format, params object[] args) => Write("Warning", method + ": " + string.Format(format, args));
+            public void Information(string format, object arg0, params object[] args) => Write("Information", string.Format(format, Prepend(arg0, args)));
+            public void Warning(string format, object arg0, params object[] args) => Write("Warning", string.Format(format, Prepend(arg0, args)));
+            public void Warning(string message, Exception exception) => Write("Warning", message + Environment.NewLine + exception);
+
+            private static object[] Prepend(object first, object[] rest)
+            {
+                var all = new object[rest.Length + 1];
+                all[0] = first;
+                rest.CopyTo(all, 1);
+                return all;
+            }
         }
     }
 

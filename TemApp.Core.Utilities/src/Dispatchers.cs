@@ -156,14 +156,29 @@ namespace TemApp.Core.Utilities.Events
 
         public static implicit operator Event<T>(string name) => new Event<T>(name);
 
+        /// <summary>Raised with the new number of handlers whenever one is added or removed.</summary>
+        public event Action<int> HandlersCountChanged;
+
         public void Add(EventHandler<Rendario.EventArgs<T>> handler)
         {
-            lock (_lock) _handlers += handler;
+            int count;
+            lock (_lock)
+            {
+                _handlers += handler;
+                count = _handlers?.GetInvocationList().Length ?? 0;
+            }
+            HandlersCountChanged?.Invoke(count);
         }
 
         public void Remove(EventHandler<Rendario.EventArgs<T>> handler)
         {
-            lock (_lock) _handlers -= handler;
+            int count;
+            lock (_lock)
+            {
+                _handlers -= handler;
+                count = _handlers?.GetInvocationList().Length ?? 0;
+            }
+            HandlersCountChanged?.Invoke(count);
         }
 
         public void Raise(object sender, T value)

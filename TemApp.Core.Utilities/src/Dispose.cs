@@ -29,9 +29,17 @@ namespace TemApp.Core.Utilities.Interfaces
     /// <summary>
     /// A handle that several users share; the object is released when the last one disposes.
     /// </summary>
-    public interface ISharedDisposable<out T> : IDisposable<T>
+    public interface ISharedDisposable<T> : IDisposable<T>
     {
         ISharedDisposable<T> AddMe();
+
+        /// <summary>Raised when the shared object is released.</summary>
+        event Action<ISharedDisposable<T>> Disposed;
+
+        bool IsDisposed { get; }
+
+        /// <summary>Releases the shared object whatever the number of users.</summary>
+        void ForceDispose();
     }
 }
 
@@ -144,6 +152,21 @@ namespace TemApp.Core.Utilities.Dispose
         private readonly int[] _count;
         private bool _disposed;
 
+        public event Action<ISharedDisposable<T>> Disposed;
+
+        public bool IsDisposed => _count[0] == 0;
+
+        public void ForceDispose()
+        {
+            lock (_count)
+            {
+                if (_count[0] == 0) return;
+                _count[0] = 0;
+            }
+            _inner.Dispose();
+            Disposed?.Invoke(this);
+        }
+
         public SharedDisposable(IDisposable<T> inner) : this(inner, new[] { 1 })
         {
         }
@@ -175,6 +198,7 @@ namespace TemApp.Core.Utilities.Dispose
                 if (--_count[0] > 0) return;
             }
             _inner.Dispose();
+            Disposed?.Invoke(this);
         }
     }
 
@@ -269,6 +293,22 @@ namespace TemApp.Core.Utilities.Dispose
                     System.Diagnostics.Trace.WriteLine($"Not disposed: {item.Key.GetType().FullName}{Environment.NewLine}{item.Value}");
                 }
             }
+        }
+    }
+}
+
+namespace TemApp.Core.Utilities.Dispose
+{
+    public static class DisposeUtils
+    {
+        /// <summary>
+        /// Disposes an object through the dispose stack when it is disposable; false when it is not.
+        /// </summary>
+        public static bool TryDispose(IDisposeStack disposeStack, object instance)
+        {
+            if (!(instance is IDisposable disposable)) return false;
+            disposeStack.DisposeItem(disposable);
+            return true;
         }
     }
 }

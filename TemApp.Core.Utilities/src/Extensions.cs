@@ -38,19 +38,49 @@ namespace TemApp.Core.Utilities.Extensions
         /// <summary>
         /// Attaches to an object now and returns a disposable that detaches again.
         /// </summary>
-        public static IDisposable Associate<T>(this T value, Action<T> attach, Action<T> detach)
+        public static IDisposable Associate<T>(this T value, Action<T> hostEvents, Action<T> hostEventHandlers)
         {
-            attach(value);
-            return new DisposableAction(() => detach(value));
+            hostEvents(value);
+            return new DisposableAction(() => hostEventHandlers(value));
         }
 
         /// <summary>
         /// Attaches now and detaches when the dispose stack is disposed.
         /// </summary>
-        public static void Associate<T>(this T value, IDisposeStack disposeStack, Action<T> attach, Action<T> detach)
+        public static void Associate<T>(this T value, IDisposeStack disposeStack, Action<T> hostEvents, Action<T> hostEventHandlers)
         {
-            disposeStack.Push(value.Associate(attach, detach));
+            disposeStack.Push(value.Associate(hostEvents, hostEventHandlers));
         }
+
+        public static int ThrowWhenOutOfRange(this int value, int minimum, int maximum, string name = null)
+        {
+            if (value < minimum || value > maximum) throw new ArgumentOutOfRangeException(name, value, $"Value must be between {minimum} and {maximum}.");
+            return value;
+        }
+
+        public static TEnum ThrowWhenUnknown<TEnum>(this TEnum value, string name, TEnum unknown) where TEnum : struct
+        {
+            if (value.Equals(unknown)) throw new ArgumentException($"Value {value} is not allowed.", name);
+            return value;
+        }
+
+        public static TEnum ThrowWhenUnknownOrOutOfRange<TEnum>(this TEnum value, string name = null) where TEnum : struct
+        {
+            if (!Enum.IsDefined(typeof(TEnum), value) || value.ToString() == "Unknown") throw new ArgumentOutOfRangeException(name, value, null);
+            return value;
+        }
+
+        public static IList<T> ToReadOnlyCopy<T>(this IEnumerable<T> values) => new System.Collections.ObjectModel.ReadOnlyCollection<T>(values.ToList());
+
+        public static bool IsNullOrEmpty<T>(this IEnumerable<T> values) => values == null || !values.Any();
+
+        public static void AddRange<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, IEnumerable<KeyValuePair<TKey, TValue>> values)
+        {
+            foreach (var value in values) dictionary.Add(value.Key, value.Value);
+        }
+
+        public static int CompareToWithTolerance(this double value, double other, double tolerance = 1e-9) =>
+            Math.Abs(value - other) <= tolerance ? 0 : value.CompareTo(other);
     }
 
     public static class StringExtensions
@@ -80,6 +110,22 @@ namespace TemApp.Core.Utilities.Extensions
         {
             if (value == null) throw new ArgumentNullException(name);
             return value;
+        }
+    }
+}
+
+namespace TemApp.Core.Utilities.Extensions
+{
+    public static class EnumExtensions
+    {
+        /// <summary>
+        /// The Description attribute of the value, or its name.
+        /// </summary>
+        public static string ToDescriptionString(this Enum value)
+        {
+            var field = value.GetType().GetField(value.ToString());
+            var description = field == null ? null : (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
+            return description?.Description ?? value.ToString();
         }
     }
 }

@@ -39,6 +39,14 @@ namespace TemApp.Core.Utilities.Models
             return value;
         }
 
+        protected bool IsCached(string propertyName)
+        {
+            lock (_cacheLock)
+            {
+                return _cache.ContainsKey(propertyName);
+            }
+        }
+
         protected void InvalidateCacheProperty(string propertyName)
         {
             lock (_cacheLock)

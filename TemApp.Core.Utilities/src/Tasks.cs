@@ -46,14 +46,14 @@ namespace TemApp.Core.Utilities.Tasks
         /// <summary>
         /// Polls the predicate every interval until it holds or the timeout passes.
         /// </summary>
-        public static bool RetryUntil<T>(this T subject, Func<T, bool> predicate, TimeSpan timeout, TimeSpan interval)
+        public static bool RetryUntil<T>(this T subject, Func<T, bool> predicate, TimeSpan timeout, TimeSpan pollInterval)
         {
             var watch = System.Diagnostics.Stopwatch.StartNew();
             while (true)
             {
                 if (predicate(subject)) return true;
                 if (watch.Elapsed >= timeout) return false;
-                System.Threading.Thread.Sleep(interval);
+                System.Threading.Thread.Sleep(pollInterval);
             }
         }
 
