@@ -1,0 +1,27 @@
+using System;
+using Maps.Plugins.Interfaces;
+
+namespace Maps.Plugins.Services.Layers.DataCache
+{
+    /// <summary>
+    /// A plug-in's parameters for each of its tile layers.
+    /// </summary>
+    public interface ITileLayerDataCache<T> : ILayerDataCache<T> where T : class
+    {
+    }
+
+    /// <summary>
+    /// Parameters of the tile layers that belong to the plug-in.
+    /// </summary>
+    public class TileLayerDataCache<T> : LayerDataCache<T>, ITileLayerDataCache<T> where T : class, new()
+    {
+        public TileLayerDataCache(Guid pluginGuid, IServiceLocator serviceLocator = null) : base(pluginGuid, serviceLocator)
+        {
+        }
+
+        protected override bool IsCached(ILayer layer)
+        {
+            return layer is ITileLayer tileLayer && tileLayer.PluginGuid == PluginGuid;
+        }
+    }
+}
