@@ -108,6 +108,10 @@ namespace BraroTec.Microanalysis.gen
         WeightPercentage = 0,
         
         AtomicPercentage = 1,
+
+        // The names the callers use for the same share types.
+        estWeightPerCent = WeightPercentage,
+        estAtomPerCent = AtomicPercentage,
     }
     
     /// <summary>
@@ -438,7 +442,7 @@ namespace BraroTec.Microanalysis.gen
     [ComImport()]
     [GuidAttribute("E56751D6-E29A-11ED-B5EA-0242AC120002")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
-    public class GrossCountEngineImagesClass : IGrossCountEngineImages, GrossCountEngineImages
+    public partial class GrossCountEngineImagesClass : IGrossCountEngineImages, GrossCountEngineImages
     {
         
         /// <summary>
@@ -454,7 +458,7 @@ namespace BraroTec.Microanalysis.gen
     [ComImport()]
     [GuidAttribute("E56754CE-E29A-11ED-B5EA-0242AC120002")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
-    public class GrossCountEngineImagesDummyClass : IGrossCountEngineImages, GrossCountEngineImagesDummy
+    public partial class GrossCountEngineImagesDummyClass : IGrossCountEngineImages, GrossCountEngineImagesDummy
     {
         
         [MethodImplAttribute(MethodImplOptions.InternalCall)]

@@ -287,7 +287,7 @@ namespace BraroTec.Microanalysis.gen
 	[ClassInterfaceAttribute(ClassInterfaceType.None)]
 	[GuidAttribute("D6744D6F-ACD6-43B8-9BD9-2A4FC3D363F2")]
 	[ComImport()]
-	public class MaImageClass : IMaImage, MaImage
+	public partial class MaImageClass : IMaImage, MaImage
 	{
 		
 		[return: MarshalAs(UnmanagedType.SafeArray, SafeArraySubType=System.Runtime.InteropServices.VarEnum.VT_UI1)]
@@ -313,7 +313,7 @@ namespace BraroTec.Microanalysis.gen
 	[ClassInterfaceAttribute(ClassInterfaceType.None)]
 	[GuidAttribute("C8ABFF3A-BFD6-4B9E-A3AD-486D1F0BF9D4")]
 	[ComImport()]
-	public class MaImageDummyClass : IMaImage, MaImageDummy
+	public partial class MaImageDummyClass : IMaImage, MaImageDummy
 	{
 
 		[return: MarshalAs(UnmanagedType.SafeArray, SafeArraySubType=System.Runtime.InteropServices.VarEnum.VT_UI1)]
@@ -367,6 +367,11 @@ namespace BraroTec.Microanalysis.gen
 		MaPixelFormatGray16 = 1,
 		
 		MaPixelFormatBgr24 = 2,
+
+		// The names the callers use for the same formats.
+		maPixelFormat_8bppGrayscale = MaPixelFormatGray8,
+		maPixelFormat_16bppGrayscale = MaPixelFormatGray16,
+		maPixelFormat_24bppRGB = MaPixelFormatBgr24,
 	}
 	
 	/// <summary>

@@ -647,7 +647,12 @@ namespace BraroTec.Microanalysis.gen
 		EdsLineFamilyK = 1,
 		EdsLineFamilyL = 2,
 		EdsLineFamilyM = 3,
-		EdsLineFamilyN = 4
+		EdsLineFamilyN = 4,
+
+		// The names the callers use for the same families.
+		ELF_K = EdsLineFamilyK,
+		ELF_L = EdsLineFamilyL,
+		ELF_M = EdsLineFamilyM,
 	}
 
 	[Guid("154A9C0A-15DE-474D-A516-3C458ECD2BF2")]
@@ -660,7 +665,7 @@ namespace BraroTec.Microanalysis.gen
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("ABAFE7F0-61AA-456B-11B2-D733B1D3D5A9")]
-	public class EdsSpectrumReaderClass : IEdsSpectrumReader, EdsSpectrumReader
+	public partial class EdsSpectrumReaderClass : IEdsSpectrumReader, EdsSpectrumReader
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.SafeArray, SafeArraySubType=VarEnum.VT_UI4)]

@@ -23,5 +23,7 @@ namespace BraroTec.Microanalysis.gen {
                     [System.Runtime.InteropServices.In()] uint AtomicNumber, 
                     [System.Runtime.InteropServices.In()] BraroTec.Microanalysis.gen.EdsLineFamily LineFamily, 
                     [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out BraroTec.Microanalysis.gen.IGrossCountElementImageMetadata Metadata);
+    
+        IGrossCountColoringConfig ColoringConfig { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -202,7 +202,7 @@ namespace BraroTec.Microanalysis.gen {
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.Guid("A41FA605-533F-4117-911F-C0B3520E7F72")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class QuantEngineClass : IQuantEngine, QuantEngine, IQuantEngineDebug {
+    public partial class QuantEngineClass : IQuantEngine, QuantEngine, IQuantEngineDebug {
         /// <summary>
         /// The EdsData array is marshalled as VT_UI2, so each entry must fit in 0..65535.
         /// </summary>

@@ -135,4 +135,6 @@ public interface IQuantEngine : IEdsColoringEngine
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.SafeArray, SafeArraySubType=VarEnum.VT_RECORD)]
     CompositionItem[] GetCompositionAt([In] ushort X, [In] ushort Y);
-}
+
+        ISegmentationConfig SegmentationConfig { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    }

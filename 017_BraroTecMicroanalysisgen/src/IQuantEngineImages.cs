@@ -23,5 +23,7 @@ namespace BraroTec.Microanalysis.gen
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         IMaImage GetElementImage([In] uint AtomicNumber, [MarshalAs(UnmanagedType.Interface)] out IQuantElementImageMetadata Metadata);
+    
+        IQuantColoringConfig ColoringConfig { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

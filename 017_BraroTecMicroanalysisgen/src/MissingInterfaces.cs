@@ -500,6 +500,7 @@ namespace BraroTec.Microanalysis.gen
     [ComImport, Guid("5A9B51B9-CC52-5850-A11C-60D09C717235"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IEdsDescriptor
     {
+        IQuantMetadata Metadata { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, Guid("B2309DC2-5E91-50E5-86C4-7F9C0672E518"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
@@ -518,11 +519,13 @@ namespace BraroTec.Microanalysis.gen
     [ComImport, Guid("B45D2EBA-A74A-5732-87E8-A5E331DE45DD"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IGrossCountColoringConfig
     {
+        IElementColoringConfig[] Elements { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [ComImport, Guid("FB6DD2A0-C663-5AE0-94F4-B3BFDFE8E267"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IGrossCountElementImageMetadata
     {
+        uint MaxValue { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, Guid("4767AFBB-F439-5C8E-8D79-3A809441ACC6"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
@@ -533,6 +536,7 @@ namespace BraroTec.Microanalysis.gen
     [ComImport, Guid("6AD17B39-B2C4-5084-A2B4-2AC4EC96974A"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IGrossCountEngineConfig
     {
+        IGrossCountColoringConfig ColoringConfig { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [ComImport, Guid("95924AE1-AEBC-59E8-970E-F813AA24FD6C"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
@@ -606,6 +610,9 @@ namespace BraroTec.Microanalysis.gen
     [ComImport, Guid("367C4D67-11ED-5E15-A5EA-7214E45B86FE"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IPeriodicTableElement
     {
+        string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        string Symbol { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        IPeriodicTableLine[] Lines { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, Guid("B4C1C212-2106-5BF4-9275-D82C5C16B3A2"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
@@ -661,11 +668,14 @@ namespace BraroTec.Microanalysis.gen
     [ComImport, Guid("54463245-AD07-59FF-A535-25457B7BD4D5"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IQuantColoringConfig
     {
+        IElementColoringConfig[] Elements { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [ComImport, Guid("D7E81843-CEC4-59F3-B59F-42ADF5C771F9"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IQuantElementImageMetadata
     {
+        double Intensity { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        double NormalizationFactor { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, Guid("D56BA3AD-5C47-5ABE-A055-AE4CF4BA2B13"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
@@ -676,6 +686,8 @@ namespace BraroTec.Microanalysis.gen
     [ComImport, Guid("F5EE6A30-ABFC-5257-8AFF-F53AB0DE4A8C"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IQuantEngineConfig
     {
+        IQuantColoringConfig ColoringConfig { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        ElementShareType ElementShareType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [ComImport, Guid("17DFBE5E-E5DC-5962-9190-09DC67E3B765"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
@@ -696,6 +708,8 @@ namespace BraroTec.Microanalysis.gen
     [ComImport, Guid("EBD692C0-FE6D-591E-BA0F-D8ABC9529CA6"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IQuantMetadata
     {
+        ISceneMetadata Scene { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        IAnalysisMetadata Analysis { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, Guid("E3E6FB0C-68AF-56FC-A827-510BB3D4D88F"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]

@@ -106,7 +106,7 @@ namespace BraroTec.Microanalysis.gen
     }
 
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("87A4905D-3B0A-45C1-8323-0A0685F70190"), System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class QuantEngineDummyClass : BraroTec.Microanalysis.gen.IQuantEngine, BraroTec.Microanalysis.gen.QuantEngineDummy
+    public partial class QuantEngineDummyClass : BraroTec.Microanalysis.gen.IQuantEngine, BraroTec.Microanalysis.gen.QuantEngineDummy
     {
         /// <summary>
         /// EdsData is marshaled as VT_UI2, so each sample is a 16-bit unsigned value. The array is

@@ -152,7 +152,9 @@ namespace BraroTec.Microanalysis.gen
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void Finalize();
-	}
+	
+        IEdsSpectrumInfo Info { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+    }
 
 	[global::System.Runtime.InteropServices.Guid("768EF496-AAB3-4297-E88E-3009BC6FE88C"), global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation), global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown), global::System.Runtime.InteropServices.ComImport]
 	public interface IEdsSpectrumReaderFactory

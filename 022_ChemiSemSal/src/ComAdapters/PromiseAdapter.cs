@@ -11,7 +11,7 @@ namespace ChemiSemSal.ComAdapters
     {
         public PromiseAdapter()
         {
-            _promise = new CopiedComAdapter(new MaPromise());
+            _promise = new CopiedComAdapter(ComClasses.Create<MaPromise>(typeof(MaPromiseClass)));
         }
 
         /// <summary>

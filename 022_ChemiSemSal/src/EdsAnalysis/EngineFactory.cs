@@ -26,10 +26,7 @@ namespace ChemiSemSal.EdsAnalysis
             // The colouring config is attached before the engine is created, because the factory
             // call is where engine settings are fixed.
             var engineConfig = configFactory.CreateEngineConfig();
-            engineConfig.ColoringConfig = new GrossCountColoringConfigClass
-            {
-                Elements = elements,
-            };
+            engineConfig.ColoringConfig = ComClasses.Create<IGrossCountColoringConfig>(typeof(GrossCountColoringConfigClass), c => c.Elements = elements);
             // Binning is narrowed to a byte; values above 255 would wrap silently.
             var boundParameters = configFactory.CreateEngineParameters(
                 engineResolution,
@@ -84,10 +81,7 @@ namespace ChemiSemSal.EdsAnalysis
 
             var segmentationConfig = configFactory.CreateHfsConfig();
             var engineConfig = quantConfigFactory.CreateEngineHfsConfig();
-            engineConfig.ColoringConfig = new QuantColoringConfigClass
-            {
-                Elements = elements,
-            };
+            engineConfig.ColoringConfig = ComClasses.Create<IQuantColoringConfig>(typeof(QuantColoringConfigClass), c => c.Elements = elements);
             // Element share type comes from the requested map type and, like the other settings,
             // cannot be changed after creation.
             engineConfig.ElementShareType = parameters.MapsType.ToElementShareType();
@@ -133,10 +127,7 @@ namespace ChemiSemSal.EdsAnalysis
 
             var segmentationConfig = configFactory.CreateRegularConfig();
             var engineConfig = quantConfigFactory.CreateEngineRegularConfig();
-            engineConfig.ColoringConfig = new QuantColoringConfigClass
-            {
-                Elements = elements,
-            };
+            engineConfig.ColoringConfig = ComClasses.Create<IQuantColoringConfig>(typeof(QuantColoringConfigClass), c => c.Elements = elements);
             engineConfig.ElementShareType = parameters.MapsType.ToElementShareType();
             var boundParameters = quantConfigFactory.CreateEngineParameters(maResolution);
 

@@ -84,10 +84,7 @@ namespace ChemiSemSal.EdsAnalysis
             {
                 // Same binning: only the element colouring changes, which the engine accepts
                 // without recreation.
-                var coloringConfig = new GrossCountColoringConfigClass
-                {
-                    Elements = elements,
-                };
+                var coloringConfig = ComClasses.Create<IGrossCountColoringConfig>(typeof(GrossCountColoringConfigClass), c => c.Elements = elements);
                 using (var promise = new PromiseAdapter())
                 using (var future = promise.Future)
                 {
@@ -128,7 +125,7 @@ namespace ChemiSemSal.EdsAnalysis
                                     // its normalisation factor.
                                     var maImage = images.GetElementImage(element.AtomicNumber, element.LineFamily, out var elementMetadata);
                                     return new GrossCountMap(
-                                        element.AtomicNumber,
+                                        (int)element.AtomicNumber,
                                         maImage.ToImage(),
                                         elementMetadata.MaxValue);
                                 }));

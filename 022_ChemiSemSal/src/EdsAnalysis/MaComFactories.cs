@@ -1,5 +1,6 @@
 using System;
 using BraroTec.Microanalysis.gen;
+using ChemiSemSal.ComAdapters;
 
 namespace ChemiSemSal.EdsAnalysis
 {
@@ -35,42 +36,42 @@ namespace ChemiSemSal.EdsAnalysis
 
         private readonly Lazy<IGrossCountEngineFactory> _grossCountEngineFactory = new Lazy<IGrossCountEngineFactory>(() =>
         {
-            return new GrossCountEngineFactoryClass();
+            return ComClasses.Create<IGrossCountEngineFactory>(typeof(GrossCountEngineFactoryClass));
         });
 
         private readonly Lazy<IGrossCountEngineParametersFactory> _grossCountEngineParametersFactory = new Lazy<IGrossCountEngineParametersFactory>(() =>
         {
-            return new GrossCountEngineParametersFactoryClass();
+            return ComClasses.Create<IGrossCountEngineParametersFactory>(typeof(GrossCountEngineParametersFactoryClass));
         });
 
         private readonly Lazy<ILoaderFactory> _loaderFactory = new Lazy<ILoaderFactory>(() =>
         {
-            return new LoaderFactoryClass();
+            return ComClasses.Create<ILoaderFactory>(typeof(LoaderFactoryClass));
         });
 
         private readonly Lazy<IQuantEngineFactory> _quantEngineFactory = new Lazy<IQuantEngineFactory>(() =>
         {
-            return new QuantEngineFactoryClass();
+            return ComClasses.Create<IQuantEngineFactory>(typeof(QuantEngineFactoryClass));
         });
 
         private readonly Lazy<IQuantEngineParametersFactory> _quantEngineParametersFactory = new Lazy<IQuantEngineParametersFactory>(() =>
         {
-            return new QuantEngineParametersFactoryClass();
+            return ComClasses.Create<IQuantEngineParametersFactory>(typeof(QuantEngineParametersFactoryClass));
         });
 
         private readonly Lazy<ISegmentationParametersFactory> _segmentationParametersFactory = new Lazy<ISegmentationParametersFactory>(() =>
         {
-            return new SegmentationParametersFactoryClass();
+            return ComClasses.Create<ISegmentationParametersFactory>(typeof(SegmentationParametersFactoryClass));
         });
 
         private readonly Lazy<IPeriodicTableFactory> _periodicTableFactory = new Lazy<IPeriodicTableFactory>(() =>
         {
-            return new PeriodicTableFactoryClass();
+            return ComClasses.Create<IPeriodicTableFactory>(typeof(PeriodicTableFactoryClass));
         });
 
         private readonly Lazy<IEdsSpectrumReaderFactory> _spectrumReaderFactory = new Lazy<IEdsSpectrumReaderFactory>(() =>
         {
-            return new EdsSpectrumReaderFactoryClass();
+            return ComClasses.Create<IEdsSpectrumReaderFactory>(typeof(EdsSpectrumReaderFactoryClass));
         });
     }
 }

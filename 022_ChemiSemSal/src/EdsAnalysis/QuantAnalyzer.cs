@@ -136,7 +136,7 @@ namespace ChemiSemSal.EdsAnalysis
             }
             else
             {
-                var coloringConfig = new QuantColoringConfig {Elements = elements};
+                var coloringConfig = ComClasses.Create<IQuantColoringConfig>(typeof(QuantColoringConfigClass), c => c.Elements = elements);
 
                 var elementShareType = parameters.MapsType.ToElementShareType();
 

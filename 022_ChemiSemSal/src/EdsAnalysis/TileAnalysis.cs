@@ -179,13 +179,13 @@ namespace ChemiSemSal.EdsAnalysis
             {
                 EdsLineFamily lineFamily = _periodicTable.GetDefaultLine(element.AtomicNumber);
 
-                ElementColoringConfigClass comElement = new ElementColoringConfigClass
+                IElementColoringConfig comElement = ComClasses.Create<IElementColoringConfig>(typeof(ElementColoringConfigClass), c =>
                 {
-                    AtomicNumber = (uint) element.AtomicNumber,
-                    LineFamily = lineFamily,
-                    Color = element.Color.ToMaColor(),
-                    Blended = true
-                };
+                    c.AtomicNumber = (uint) element.AtomicNumber;
+                    c.LineFamily = lineFamily;
+                    c.Color = element.Color.ToMaColor();
+                    c.Blended = true;
+                });
 
                 return comElement;
             }).OfType<IElementColoringConfig>().ToArray();

@@ -7,7 +7,7 @@ namespace ChemiSemSal.Services
         public static void Enable()
         {
             // Creates the COM licensing service each time it is called.
-            var licenseService = (ILicensingService)new LicensingServiceClass();
+            var licenseService = ComAdapters.ComClasses.Create<ILicensingService>(typeof(LicensingServiceClass));
             licenseService.EnableFeature("FEATURE_KEY_PLACEHOLDER");
         }
     }

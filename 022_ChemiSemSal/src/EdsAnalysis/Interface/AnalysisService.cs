@@ -1,6 +1,7 @@
 using System;
 using Common.ComAdapters;
 using BraroTec.Microanalysis.gen;
+using ChemiSemSal.ComAdapters;
 using ChemiSemSal.Services;
 
 namespace ChemiSemSal.EdsAnalysis.Interface
@@ -24,7 +25,7 @@ namespace ChemiSemSal.EdsAnalysis.Interface
         {
             ObjectsLifeTimeTracker.NotifyObjectCreated(this);
 
-            _loggerService = new ComAdapter<LoggerService>(new LoggerServiceClass());
+            _loggerService = new ComAdapter<LoggerService>(ComClasses.Create<LoggerService>(typeof(LoggerServiceClass)));
 
             _offlineChemiSemLogger = new OfflineChemiSemLogger();
             // The logger is registered before the license and runtime are set up, so messages from
@@ -33,7 +34,7 @@ namespace ChemiSemSal.EdsAnalysis.Interface
 
             AdvancedChemiSemLicense.Enable();
 
-            _chemiSemRuntime = new ComAdapter<IRuntime>(new RuntimeClass());
+            _chemiSemRuntime = new ComAdapter<IRuntime>(ComClasses.Create<IRuntime>(typeof(RuntimeClass)));
         }
 
         public ITileAnalysis Load(string dataPath, Resolution tileResolution)
