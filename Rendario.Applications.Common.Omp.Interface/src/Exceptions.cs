@@ -152,13 +152,6 @@ namespace Rendario.Applications.Common.Omp.Interface
         public IlluminationException(string message, Exception innerException) : base(message, innerException) { }
     }
 
-    public class MonochromatorException : Rendario.Applications.Common.Omp.Interface.OmpException
-    {
-        public MonochromatorException() { }
-        public MonochromatorException(string message) : base(message) { }
-        public MonochromatorException(string message, Exception innerException) : base(message, innerException) { }
-    }
-
     public class OpticsException : Rendario.Applications.Common.Omp.Interface.OmpException
     {
         public OpticsException() { }
@@ -199,13 +192,6 @@ namespace Rendario.Applications.Common.Omp.Interface
         public RendarioSystemException() { }
         public RendarioSystemException(string message) : base(message) { }
         public RendarioSystemException(string message, Exception innerException) : base(message, innerException) { }
-    }
-
-    public class SampleLoaderException : Rendario.Applications.Common.Omp.Interface.OmpException
-    {
-        public SampleLoaderException() { }
-        public SampleLoaderException(string message) : base(message) { }
-        public SampleLoaderException(string message, Exception innerException) : base(message, innerException) { }
     }
 
     public class ScanningDetectorException : Rendario.Applications.Common.Omp.Interface.OmpException
@@ -281,6 +267,13 @@ namespace Rendario.Applications.Common.Omp.Interface
 
 namespace Rendario.Applications.Common.Omp.Interface.Exceptions
 {
+    public class MonochromatorException : Rendario.Applications.Common.Omp.Interface.OmpException
+    {
+        public MonochromatorException() { }
+        public MonochromatorException(string message) : base(message) { }
+        public MonochromatorException(string message, Exception innerException) : base(message, innerException) { }
+    }
+
     public class BiprismException : Rendario.Applications.Common.Omp.Interface.OmpException
     {
         public BiprismException() { }
@@ -300,5 +293,15 @@ namespace Rendario.Applications.Common.Omp.Interface.Exceptions
         public HardwareFailureException() { }
         public HardwareFailureException(string message) : base(message) { }
         public HardwareFailureException(string message, Exception innerException) : base(message, innerException) { }
+    }
+}
+
+namespace Rendario.Applications.Common.Omp.Interface.SampleLoading
+{
+    public class SampleLoaderException : Rendario.Applications.Common.Omp.Interface.OmpException
+    {
+        public SampleLoaderException() { }
+        public SampleLoaderException(string message) : base(message) { }
+        public SampleLoaderException(string message, Exception innerException) : base(message, innerException) { }
     }
 }

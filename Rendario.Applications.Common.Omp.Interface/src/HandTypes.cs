@@ -84,12 +84,9 @@ namespace Rendario.Applications.Common.Omp.Interface
 
     public class ApertureMechanismStateChangedEventArgs : EventArgs
     {
-        public ApertureMechanismStateChangedEventArgs(ApertureMechanismState state)
-        {
-            State = state;
-        }
+        public ApertureMechanismId MechanismId { get; set; }
 
-        public ApertureMechanismState State { get; }
+        public ApertureMechanismState State { get; set; }
     }
 
     public delegate void AirlockTMPStateEventHandler(AirlockTMPState state);
@@ -98,9 +95,9 @@ namespace Rendario.Applications.Common.Omp.Interface
 
     public delegate void FieldEmissionSourceStateEventHandler(FieldEmissionSourceState state);
 
-    public delegate void StateChangedEventHandler(object sender, EventArgs e);
+    public delegate void StateChangedEventHandler(VacuumStatus state);
 
-    public delegate void ValveStateEventHandler(int valve, ValveState state);
+    public delegate void ValveStateEventHandler(ValveState state);
 
     /// <summary>
     /// An acquired image with the metadata of its acquisition.

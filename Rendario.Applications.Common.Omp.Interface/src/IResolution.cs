@@ -5,8 +5,21 @@ namespace Rendario.Applications.Common.Omp.Interface
     /// </summary>
     public interface IResolution
     {
-        int X { get; }
+        int X { get; set; }
 
-        int Y { get; }
+        int Y { get; set; }
+    }
+
+    public class Resolution : IResolution
+    {
+        public Resolution(int x, int y)
+        {
+            X = x;
+            Y = y;
+        }
+
+        public int X { get; set; }
+
+        public int Y { get; set; }
     }
 }

@@ -22,22 +22,6 @@ namespace Rendario.Applications.Common.Types
         public override string ToString() => $"[{Minimum}, {Maximum}]";
     }
 
-    /// <summary>
-    /// Compares floating point values with a relative tolerance, so that values read back from
-    /// hardware compare equal to what was set.
-    /// </summary>
-    public static class RangeComparer
-    {
-        public const double RelativeTolerance = 1e-9;
-
-        public static int Compare(double a, double b)
-        {
-            var tolerance = RelativeTolerance * Math.Max(Math.Abs(a), Math.Abs(b));
-            if (Math.Abs(a - b) <= tolerance) return 0;
-            return a < b ? -1 : 1;
-        }
-    }
-
     public interface IVector
     {
         double X { get; }
@@ -66,10 +50,30 @@ namespace Rendario.Applications.Common.Types
 namespace Rendario.SharedObjects
 {
     /// <summary>
+    /// Compares floating point values with a relative tolerance, so that values read back from
+    /// hardware compare equal to what was set.
+    /// </summary>
+    public static class RangeComparer
+    {
+        public const double RelativeTolerance = 1e-9;
+
+        public static int Compare(double a, double b)
+        {
+            var tolerance = RelativeTolerance * Math.Max(Math.Abs(a), Math.Abs(b));
+            if (Math.Abs(a - b) <= tolerance) return 0;
+            return a < b ? -1 : 1;
+        }
+    }
+
+    /// <summary>
     /// A stage position: X, Y, Z in metres, A and B tilts in radians.
     /// </summary>
     public struct StagePosition
     {
+        public StagePosition(double x, double y, double z) : this(x, y, z, 0, 0)
+        {
+        }
+
         public StagePosition(double x, double y, double z, double a, double b)
         {
             X = x;
