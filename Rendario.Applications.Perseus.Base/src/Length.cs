@@ -37,6 +37,8 @@ namespace Rendario.Applications.Perseus.Base.Types
         public static Angle operator +(Angle a, Angle b) => FromRadians(a.Radians + b.Radians);
         public static Angle operator -(Angle a, Angle b) => FromRadians(a.Radians - b.Radians);
         public static Angle operator -(Angle a) => FromRadians(-a.Radians);
+        public static bool operator <(Angle a, Angle b) => a.Radians < b.Radians;
+        public static bool operator >(Angle a, Angle b) => a.Radians > b.Radians;
         public static bool operator ==(Angle a, Angle b) => a.Equals(b);
         public static bool operator !=(Angle a, Angle b) => !a.Equals(b);
 

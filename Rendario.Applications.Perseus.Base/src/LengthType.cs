@@ -20,7 +20,8 @@ namespace Rendario.Applications.Perseus.Base.Types
             Meters = Meter,
             Millimeters = Millimeter,
             Micrometers = Micrometer,
-            Nanometers = Nanometer
+            Nanometers = Nanometer,
+            m = Meter
         }
 
         public static readonly Length Empty = new Length(double.NaN, LengthUnit.Meter);

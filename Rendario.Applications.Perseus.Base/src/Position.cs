@@ -19,12 +19,22 @@ namespace Rendario.Applications.Perseus.Base.Types
             BT = bt;
         }
 
+        public Position(double x, double y, double z, double r, double at, double bt)
+            : this(Length.FromMeters(x), Length.FromMeters(y), Length.FromMeters(z), Angle.FromRadians(r), Angle.FromRadians(at), Angle.FromRadians(bt))
+        {
+        }
+
         [DataMember] public Length? X { get; set; }
         [DataMember] public Length? Y { get; set; }
         [DataMember] public Length? Z { get; set; }
         [DataMember] public Angle? R { get; set; }
         [DataMember] public Angle? AT { get; set; }
         [DataMember] public Angle? BT { get; set; }
+
+        /// <summary>
+        /// No axis is set.
+        /// </summary>
+        public bool IsEmpty => !X.HasValue && !Y.HasValue && !Z.HasValue && !R.HasValue && !AT.HasValue && !BT.HasValue;
 
         public static bool operator ==(Position a, Position b) => a.Equals(b);
         public static bool operator !=(Position a, Position b) => !a.Equals(b);
