@@ -8,7 +8,7 @@ namespace Maps.Common.EventAggregatorTypes
     /// A request, published on the event aggregator, that the host asks the user for a Zenveto
     /// data file and imports it; the host reports the imported layers through Finished.
     /// </summary>
-    public class ZenvetoDataImportPrompt
+    public class ZenvetoDataImportPrompt : ImageImportPrompt
     {
         public ZenvetoDataImportPrompt(string defaultDirectory = null)
         {
