@@ -20,6 +20,7 @@ namespace Maps.Plugins.DataTypes
         Export = 128,
         Edit = 256,
         Rotate = 512,
+        Editing = Edit,
         /// <summary>
         /// Combines every single permission; a new flag must also be added here to be included.
         /// </summary>
