@@ -10,7 +10,7 @@ namespace Maps.Plugins.Interfaces
     /// Contract for a drawn annotation on the map; it is both a visible layer and a plugin-owned
     /// layer, and raises property change notifications.
     /// </summary>
-    public interface IAnnotationLayer : IVisibleLayer, INotifyPropertyChanged, ILayerPluginInfo
+    public interface IAnnotationLayer : IVisibleLayer, INotifyPropertyChanged, ILayerPluginInfo, ILayerGroup
     {
         Color Color { get; set; }
         Length Width { get; set; }

@@ -38,6 +38,8 @@ namespace Maps.Plugins.Interfaces
 
         bool Visible { get; set; }
 
+        bool ParentVisible { get; }
+
         double Opacity { get; set; }
     }
 

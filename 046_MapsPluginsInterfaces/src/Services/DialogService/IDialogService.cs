@@ -56,7 +56,7 @@ public interface IDialogService
     /// <summary>
     /// titleUid is an identifier for the title rather than literal text.
     /// </summary>
-    Result ShowCustomContentDialog<TContent>(string titleUid, TContent content, bool allowClosing = true) where TContent : IViewModel;
+    Result ShowCustomContentDialog<TContent>(string titleUid, TContent content, bool allowClosing = true, bool showApplyButton = false) where TContent : IViewModel;
     Result ShowCustomContentDialog<TContent>(string titleUid, TContent content, ButtonPreset buttons, HorizontalAlignment buttonsAlignment = HorizontalAlignment.Right, bool allowClosing = true) where TContent : IViewModel;
 
     /// <summary>
@@ -97,6 +97,8 @@ public interface IDialogService
         string? defaultFilename,
         string? filter,
         string? defaultExt);
+
+    FilePromptResults PromptForOpenFile(string extension, string filter);
 
     /// <summary>
     /// Same arguments as the single-file prompt but returns every chosen file.
