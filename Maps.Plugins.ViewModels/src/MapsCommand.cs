@@ -82,6 +82,11 @@ namespace Maps.Plugins.ViewModels
             LogExecution = logExecution;
         }
 
+        public MapsAsyncCommand(Func<Task> execute, Func<bool> canExecute = null)
+            : this(_ => execute(), canExecute)
+        {
+        }
+
         public string Name { get; }
 
         public bool LogExecution { get; }
