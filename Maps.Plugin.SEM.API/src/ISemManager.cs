@@ -1,4 +1,5 @@
 using Maps.Plugins.Interfaces;
+using Rendario.Applications.Perseus.Base.Types;
 
 namespace Rendario.Applications.Perseus.Plugin.SEM.Interoperability
 {
@@ -8,5 +9,8 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Interoperability
     /// </summary>
     public interface ISemManager : IMicroscopeManager
     {
+        ISemStage Stage { get; }
+
+        void MoveTo(object sender, Position stagePosition);
     }
 }
