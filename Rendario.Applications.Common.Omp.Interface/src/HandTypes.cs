@@ -33,8 +33,8 @@ namespace Rendario.Applications.Common.Omp.Interface
     /// </summary>
     public class GunLens
     {
-        public int Coarse { get; set; }
-        public int Fine { get; set; }
+        public int MainIndex { get; set; }
+        public int FineIndex { get; set; }
     }
 
     public enum ProjectorMode
@@ -62,6 +62,7 @@ namespace Rendario.Applications.Common.Omp.Interface
         public ProjectorMode ProjectorMode { get; set; }
         public IlluminationProbeSubMode? IlluminationProbeSubMode { get; set; }
         public Rendario.SharedObjects.IlluminationMode? IlluminationMode { get; set; }
+        public bool XLMode { get; set; }
         public bool Eftem { get; set; }
         public bool HolographyMode { get; set; }
     }
@@ -106,14 +107,16 @@ namespace Rendario.Applications.Common.Omp.Interface
     {
         public RawImageResult(RawImage image, object previewImages, object metadata, object metadataConverterHelper, object extraMetadata = null)
         {
-            Image = image;
+            RawImage = image;
             PreviewImages = previewImages;
             Metadata = metadata;
             MetadataConverterHelper = metadataConverterHelper;
             ExtraMetadata = extraMetadata;
         }
 
-        public RawImage Image { get; }
+        public RawImage RawImage { get; }
+        public double? Dose { get; set; }
+        public object RawMetadata => Metadata;
         public object PreviewImages { get; }
         public object Metadata { get; }
         public object MetadataConverterHelper { get; }
@@ -173,15 +176,15 @@ namespace Rendario.Applications.Common.Omp.Interface.SampleLoading
 {
     public class SampleLoaderEventArgs<TSender, TValue> : EventArgs
     {
-        public SampleLoaderEventArgs(TSender sender, TValue value, params string[] reasons)
+        public SampleLoaderEventArgs(TSender publisher, TValue state, params string[] reasons)
         {
-            Sender = sender;
-            Value = value;
+            Publisher = publisher;
+            State = state;
             Reasons = reasons;
         }
 
-        public TSender Sender { get; }
-        public TValue Value { get; }
+        public TSender Publisher { get; }
+        public TValue State { get; }
         public string[] Reasons { get; }
     }
 }

@@ -19,6 +19,9 @@ namespace Rendario.Applications.Common.Omp.Interface
 {
     public interface IFalconECAcqParams : ICameraAcqParams, IFractionatingParams
     {
+        bool AlignIntegratedImage { get; set; }
+        bool ElectronCounting { get; set; }
+        int StoredSuperResolutionFactor { get; set; }
         IFalconECCameraDetector FalconECCameraDetector { get; }
     }
 }

@@ -57,9 +57,10 @@ namespace Rendario.SharedObjects
     {
         public const double RelativeTolerance = 1e-9;
 
-        public static int Compare(double a, double b)
+        public static int Compare(double a, double b) => Compare(a, b, RelativeTolerance * Math.Max(Math.Abs(a), Math.Abs(b)));
+
+        public static int Compare(double a, double b, double tolerance)
         {
-            var tolerance = RelativeTolerance * Math.Max(Math.Abs(a), Math.Abs(b));
             if (Math.Abs(a - b) <= tolerance) return 0;
             return a < b ? -1 : 1;
         }

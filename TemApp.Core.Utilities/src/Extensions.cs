@@ -95,6 +95,22 @@ namespace TemApp.Core.Utilities.Extensions
             return string.Format(CultureInfo.InvariantCulture, format, args);
         }
 
+        /// <summary>
+        /// Replaces every occurrence of oldValue, compared as comparison says.
+        /// </summary>
+        public static string Replace(this string value, string oldValue, string newValue, StringComparison comparison)
+        {
+            if (string.IsNullOrEmpty(oldValue)) return value;
+            var result = new System.Text.StringBuilder();
+            int start = 0, index;
+            while ((index = value.IndexOf(oldValue, start, comparison)) >= 0)
+            {
+                result.Append(value, start, index - start).Append(newValue);
+                start = index + oldValue.Length;
+            }
+            return result.Append(value, start, value.Length - start).ToString();
+        }
+
         public static bool ContainsIgnoreCase(this string value, string part)
         {
             return value != null && part != null && value.IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;

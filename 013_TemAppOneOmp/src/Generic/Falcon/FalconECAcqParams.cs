@@ -26,5 +26,11 @@ namespace TemApp.OneOmp.Generic.Falcon
             NumberOfFrames = CameraDetector.ReviseContextAndGetNumberOfFrames(this);
 
         IFalconECCameraDetector IFalconECAcqParams.FalconECCameraDetector => CameraDetector;
+
+        bool IFalconECAcqParams.AlignIntegratedImage { get => AlignIntegratedImage; set => AlignIntegratedImage = value; }
+
+        bool IFalconECAcqParams.ElectronCounting { get => ElectronCounting; set => ElectronCounting = value; }
+
+        int IFalconECAcqParams.StoredSuperResolutionFactor { get => StoredSuperResolutionFactor; set => StoredSuperResolutionFactor = value; }
     }
 }

@@ -48,5 +48,11 @@ namespace TemApp.OneOmp.Generic.Gardatra
 
         // ReSharper disable once PossibleNullReferenceException
         IBioQuantumCameraDetector IBioQuantumAcqParams.BioQuantumCameraDetector => CameraDetector;
+
+        bool IBioQuantumAcqParams.AlignIntegratedImage { get => AlignIntegratedImage; set => AlignIntegratedImage = value; }
+
+        bool IBioQuantumAcqParams.ElectronCounting { get => ElectronCounting; set => ElectronCounting = value; }
+
+        int IBioQuantumAcqParams.StoredSuperResolutionFactor { get => StoredSuperResolutionFactor; set => StoredSuperResolutionFactor = value; }
     }
 }
