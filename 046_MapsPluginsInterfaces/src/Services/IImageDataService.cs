@@ -110,7 +110,7 @@ namespace Maps.Plugins.Interfaces.Services
         /// <summary>
         /// Stream variant of GetTileImage; the caller must dispose the stream.
         /// </summary>
-        Stream GetTileImageStream(Guid tileLayerGuid, int row, int column, int plane, int channel, int timeFrame);
+        Stream GetTileImageStream(Guid tileLayerGuid, int row, int column, int plane = 0, int channel = 0, int timeFrame = 0);
 
         /// <summary>
         /// Note that channel comes before plane here, unlike in GetTileImage; swapping them

@@ -12,4 +12,5 @@ public enum ButtonPreset
     Custom,
     None,
     OK = Ok,
+    OKCancel = OkCancel,
 }
