@@ -1,6 +1,8 @@
+using System.Collections.Generic;
 namespace Rendario.Applications.Common.Omp.Interface
 {
     public interface IVaridistantFractionation : IFractionationType
     {
+        List<IDoseFractionDefinition> DoseFractions { get; }
     }
 }

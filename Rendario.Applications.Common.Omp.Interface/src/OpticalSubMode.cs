@@ -2,6 +2,7 @@ namespace Rendario.Applications.Common.Omp.Interface
 {
     public enum OpticalSubMode
     {
+        OpticalSubModeNone,
         SubModeB,
         SubModeC,
         SubModeD,

@@ -17,6 +17,21 @@ namespace Rendario.Imaging.Pipeline
     }
 
     /// <summary>
+    /// The managed side of a pipeline source that an acquisition server hands out.
+    /// </summary>
+    public sealed class PipelineSource
+    {
+        private PipelineSource(IPipelineSource source)
+        {
+            Source = source;
+        }
+
+        public IPipelineSource Source { get; }
+
+        public static PipelineSource FromIPipelineSource(IPipelineSource source) => new PipelineSource(source);
+    }
+
+    /// <summary>
     /// The input of a filter: connects it to one pipeline source at a time.
     /// </summary>
     public sealed class FilterInput
@@ -30,6 +45,8 @@ namespace Rendario.Imaging.Pipeline
         }
 
         public bool IsConnected => _producer != null;
+
+        public void Connect(PipelineSource source) => Connect(source.Source);
 
         public void Connect(IPipelineSource source)
         {

@@ -70,6 +70,16 @@ namespace TemApp.Core.Utilities.Extensions
             return value;
         }
 
+        /// <summary>
+        /// Disposes when there is something to dispose; false when it was null.
+        /// </summary>
+        public static bool TryDispose(this IDisposable disposable)
+        {
+            if (disposable == null) return false;
+            disposable.Dispose();
+            return true;
+        }
+
         public static IList<T> ToReadOnlyCopy<T>(this IEnumerable<T> values) => new System.Collections.ObjectModel.ReadOnlyCollection<T>(values.ToList());
 
         public static bool IsNullOrEmpty<T>(this IEnumerable<T> values) => values == null || !values.Any();

@@ -7,6 +7,9 @@ namespace Rendario.Applications.Common.Omp.Interface.Interface
         Opening,
         Closed,
         Closing,
-        Busy
+        Busy,
+        OPEN,
+        CLOSED,
+        ERROR
     }
 }
