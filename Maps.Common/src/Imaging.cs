@@ -24,6 +24,55 @@ namespace Maps.Common.Pyramid
         public Size FullSize { get; }
 
         public IReadOnlyList<Size> Levels { get; }
+
+        /// <summary>
+        /// Reads a pyramid's definition file: an XML "ImagePyramid" element with the attributes
+        /// ImageWidth, ImageHeight, TileWidth, TileHeight (pixels) and PixelWidthMeters, PixelHeightMeters.
+        /// </summary>
+        public static PyramidParameters ReadDefinitionFile(string definitionFilePath)
+        {
+            var root = System.Xml.Linq.XDocument.Load(definitionFilePath).Root;
+            Func<string, double> read = name => double.Parse((string)root.Attribute(name), System.Globalization.CultureInfo.InvariantCulture);
+            return new PyramidParameters(
+                new Size((int)read("ImageWidth"), (int)read("ImageHeight")),
+                new Size((int)read("TileWidth"), (int)read("TileHeight")),
+                read("PixelWidthMeters"), read("PixelHeightMeters"));
+        }
+
+        /// <summary>
+        /// Size of the full image and of its tiles in pixels, and of a pixel and of the image in lengths.
+        /// </summary>
+        public class PyramidParameters
+        {
+            public PyramidParameters(Size imageSize, Size tileSize, double pixelWidthMeters, double pixelHeightMeters)
+            {
+                ImageSize = imageSize;
+                TileSize = tileSize;
+                PixelSize = new LengthSize(pixelWidthMeters, pixelHeightMeters);
+                PhysicalSize = new LengthSize(pixelWidthMeters * imageSize.Width, pixelHeightMeters * imageSize.Height);
+            }
+
+            public Size ImageSize { get; }
+
+            public Size TileSize { get; }
+
+            public LengthSize PixelSize { get; }
+
+            public LengthSize PhysicalSize { get; }
+        }
+
+        public class LengthSize
+        {
+            public LengthSize(double widthMeters, double heightMeters)
+            {
+                Width = new Rendario.Types.Length(widthMeters, Rendario.Types.LinearUnit.Meters);
+                Height = new Rendario.Types.Length(heightMeters, Rendario.Types.LinearUnit.Meters);
+            }
+
+            public Rendario.Types.Length Width { get; }
+
+            public Rendario.Types.Length Height { get; }
+        }
     }
 }
 
