@@ -11,5 +11,10 @@ namespace Maps.Plugins.Services
         {
             Maps.LoggingService.Log.Error(typeof(Log), message, exception);
         }
+
+        public static void Info(string message)
+        {
+            Maps.LoggingService.Log.Info(typeof(Log), message);
+        }
     }
 }
