@@ -12,7 +12,17 @@ namespace Rendario.Infra.InspectableData
     {
         private static readonly ConcurrentDictionary<(string Publisher, string Key), object> Values = new ConcurrentDictionary<(string, string), object>();
 
-        internal static void Publish(string publisher, string key, object value) => Values[(publisher, key)] = value;
+        /// <summary>
+        /// Raised with publisher, key and value each time a value is published, for a monitor that
+        /// collects them.
+        /// </summary>
+        public static event Action<string, string, object> Published;
+
+        internal static void Publish(string publisher, string key, object value)
+        {
+            Values[(publisher, key)] = value;
+            Published?.Invoke(publisher, key, value);
+        }
 
         public static IDictionary<string, object> GetPublished(string publisher) =>
             Values.Where(x => x.Key.Publisher == publisher).ToDictionary(x => x.Key.Key, x => x.Value);
