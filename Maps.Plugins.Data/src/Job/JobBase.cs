@@ -33,7 +33,7 @@ namespace Maps.Plugins.Data.Job
         public bool UsesMicroscope { get; protected set; } = true;
 
         [DataMember]
-        public string DisplayName
+        public virtual string DisplayName
         {
             get => displayName;
             set { displayName = value; OnPropertyChanged(nameof(DisplayName)); }
