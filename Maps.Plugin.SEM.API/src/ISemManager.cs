@@ -11,6 +11,8 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Interoperability
     {
         ISemStage Stage { get; }
 
+        ISemImaging Imaging { get; }
+
         void MoveTo(object sender, Position stagePosition);
     }
 }
