@@ -13,6 +13,16 @@ namespace Plugin.Cryo.AutoTemBridge.Interfaces
         [EnumMember(Value = "InProgress")] InProgress,
         [EnumMember(Value = "Failed")] Failed,
         [EnumMember(Value = "Success")] Success,
-        [EnumMember(Value = "Reset")] Reset
+        [EnumMember(Value = "Reset")] Reset,
+        [EnumMember(Value = "NotInProgress")] NotInProgress,
+        [EnumMember(Value = "Far_from_target")] Far_from_target,
+        [EnumMember(Value = "Near_target")] Near_target,
+        [EnumMember(Value = "In_target")] In_target,
+        [EnumMember(Value = "Out_of_target")] Out_of_target,
+        [EnumMember(Value = "Target_may_have_changed")] Target_may_have_changed,
+        [EnumMember(Value = "Ready")] Ready,
+        [EnumMember(Value = "Milling")] Milling,
+        [EnumMember(Value = "Milled")] Milled,
+        [EnumMember(Value = "Succeeded")] Succeeded
     }
 }

@@ -17,12 +17,12 @@ using Maps.Plugins.Interfaces.Workflow;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
-using Maps.Plugins.Interfaces.Services.TaskList;
 using Maps.Plugins.Interfaces.Services.ViewLookupService;
 using Rendario.Types;
 using System;
 using System.ComponentModel;
 using System.ServiceModel;
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 
 namespace Plugin.Cryo
 {

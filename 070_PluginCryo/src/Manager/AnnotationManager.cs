@@ -4,15 +4,13 @@ using Rendario.Applications.Perseus.Base.Types;
 using Maps.Plugins;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
-using Maps.Plugins.ViewModels.Layers;
 using Maps.Plugins.DataTypes;
 using Maps.Plugins.Services.Layers.DataCache;
 using Rendario.Applications.Perseus.Plugin.SEM.Interoperability;
 
-using Plugin.Cryo.Manager.Annotations;
 using System.Configuration;
-using Maps.Plugins.Interfaces.Micros;
 using Maps.Common.Utils;
+using Welteren.Utils.Common.System;
 
 namespace Plugin.Cryo.Manager
 {

@@ -11,7 +11,9 @@ namespace Plugin.Cryo.Manager
         Unknown,
         Lamella,
         Roi,
-        Fiducial
+        Fiducial,
+        Cryo,
+        FibCryo
     }
 
     public interface ICryoLayerManager : IPluginInteroperability, IPluginDescriptor

@@ -12,6 +12,8 @@ namespace Plugin.Cryo.Manager
     [DataContract(IsReference = true, Namespace = "http://schemas.datacontract.org/2004/07/Rendario.Applications.Perseus.Plugin.Cryo.Manager")]
     public class CryoLayerParameters : INotifyPropertyChanged
     {
+        public virtual Guid PluginGuid => PluginGuidHolder.Guid;
+
         #region Events
         /// <summary>
         /// The field attribute keeps subscribers out of binary serialization, since handlers are

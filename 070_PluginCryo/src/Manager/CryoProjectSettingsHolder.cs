@@ -2,7 +2,6 @@ using System;
 using System.Security.Permissions;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
-using Maps.Plugins.Services.Project.Ploss;
 using System.Linq;
 
 namespace Plugin.Cryo.Manager

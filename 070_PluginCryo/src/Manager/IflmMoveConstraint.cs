@@ -1,5 +1,4 @@
 using Rendario.Applications.Perseus.Base.Types;
-using Rendario.Applications.Perseus.Base.Types.Logging;
 using Rendario.Applications.Perseus.Plugin.SEM.Interoperability;
 using Rendario.Applications.Perseus.Plugin.TEM.Util;
 

@@ -4,6 +4,7 @@ using Maps.Plugins.Interfaces;
 
 using Rendario.Applications.Perseus.Base.Types;
 using Rendario.Applications.Perseus.Plugin.SEM.Interoperability;
+using Rendario.Applications.Perseus.Plugin.TEM.Util;
 
 namespace Plugin.Cryo.Manager
 {

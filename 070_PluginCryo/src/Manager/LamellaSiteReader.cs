@@ -6,17 +6,13 @@ using Rendario.Applications.Perseus.Base.Types;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Services.ZenvetoDataReaderService;
-using Maps.Plugins.Services.Layers.DataCache.Decorators;
 
 using Maps.Common.Services;
-using Maps.Common.Utils.SimpleZenvetoPropAccessEnhancements;
-using Maps.Plugins.Interfaces.Services.DataStorage;
 using Maps.Plugins.Interfaces.Services.DialogService;
-using Maps.Plugins.Interfaces.Experiment;
 using Maps.Plugins.Services.Layers.DataCache;
 
 using Plugin.Cryo.AutoTemBridge.Interfaces;
-using Maps.Common.Utils.ZenvetoImageMatrix;
+using static Maps.Common.Utils.ZenvetoImageMatrix;
 
 namespace Plugin.Cryo.Manager
 {

@@ -4,11 +4,9 @@ using Rendario.Applications.Perseus.Base.Types;
 using Maps.Plugins;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
-using Maps.Plugins.ViewModels.Layers;
 using Maps.Plugins.DataTypes;
 using Maps.Plugins.Services.Layers.DataCache;
 
-using Plugin.Cryo.Manager.Annotations;
 using Plugin.Cryo.AutoTemBridge.Interfaces;
 
 namespace Plugin.Cryo.Manager

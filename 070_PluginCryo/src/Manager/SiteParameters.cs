@@ -3,7 +3,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Runtime.Serialization;
 using System.Collections.Specialized;
-using Maps.Plugins.Interfaces.Micros;
 using Rendario.Applications.Perseus.Base.Types;
 using Plugin.Cryo.AutoTemBridge.Interfaces;
 

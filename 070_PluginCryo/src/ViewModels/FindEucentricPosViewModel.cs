@@ -10,6 +10,7 @@ using Maps.LoggingService;
 using Maps.Plugins.ViewModels;
 using Rendario.Applications.Perseus.Base.Types;
 using Rendario.Applications.Perseus.Plugin.SEM.Interoperability;
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 
 namespace Plugin.Cryo.ViewModels
 {

@@ -10,6 +10,7 @@ using Plugin.Cryo.Manager;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 
 namespace Plugin.Cryo.ViewModels
 {

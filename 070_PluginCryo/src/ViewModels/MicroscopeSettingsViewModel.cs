@@ -2,13 +2,13 @@ using System.Collections.Generic;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Services.DialogService;
-using Maps.Plugins.ViewModels.Interfaces;
 using Maps.Plugins.ViewModels;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs;
 using Plugin.Cryo.Manager;
 using System.Windows.Media;
 using System;
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 
 namespace Plugin.Cryo.ViewModels
 {

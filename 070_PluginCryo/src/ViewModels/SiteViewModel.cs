@@ -17,6 +17,7 @@ using Maps.Plugins.Interfaces.Services.DialogService;
 using Maps.Plugins.ViewModels;
 using Plugin.Cryo.AutoTemBridge.Interfaces;
 using Plugin.Cryo.Manager;
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 
 #endregion /Using Directives
 

@@ -2,6 +2,7 @@ using System;
 using Rendario.Applications.Perseus.Base.Types;
 using Rendario.Applications.Perseus.Plugin.SEM.Interoperability;
 using Rendario.Types;
+using Length = Rendario.Applications.Perseus.Base.Types.Length;
 using Maps.LoggingService;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
@@ -13,6 +14,7 @@ using Angle = Rendario.Applications.Perseus.Base.Types.Angle;
 using System.Drawing;
 using System.Linq;
 using System.Windows;
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 
 namespace Plugin.Cryo.ViewModels
 {

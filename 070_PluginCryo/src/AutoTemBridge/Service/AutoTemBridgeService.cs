@@ -10,6 +10,7 @@ using Rendario.Applications.Perseus.Plugin.SEM.Interoperability;
 using Rendario.Applications.SAL;
 using Rendario.Common.Metadata;
 using Rendario.Types;
+using Length = Rendario.Applications.Perseus.Base.Types.Length;
 using Maps.Common.Extensions;
 using Maps.Common.Services.Metadata.Interfaces;
 using Maps.LoggingService;
