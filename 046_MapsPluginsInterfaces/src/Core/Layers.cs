@@ -49,6 +49,18 @@ namespace Maps.Plugins.Interfaces
     public interface IMultiChannelVisibleLayer : IVisibleLayer
     {
         IList<IChannelDefinition> ChannelDefinitions { get; }
+
+        IList<IChannelGroup> ChannelGroups { get; }
+
+        IChannelGroup CreateChannelGroup();
+
+        void AddChannelGroup(IChannelGroup channelGroup);
+
+        void RemoveChannelGroup(IChannelGroup channelGroup);
+
+        IChannelDefinition CreateChannel(ushort minValue, ushort maxValue);
+
+        void AddChannel(IChannelDefinition channel);
     }
 
     /// <summary>
@@ -87,6 +99,14 @@ namespace Maps.Plugins.Interfaces
         bool HasAcquiredTiles { get; }
 
         bool AllTilesAreAcquired { get; }
+
+        System.Windows.Media.PixelFormat PixelFormat { get; }
+
+        bool IsDestroyed { get; }
+
+        uint Planes { get; }
+
+        int TimeFrames { get; }
     }
 
     /// <summary>
@@ -102,6 +122,8 @@ namespace Maps.Plugins.Interfaces
 
         bool Queued { get; set; }
 
+        bool InProgress { get; }
+
         object PluginParametersObject { get; set; }
     }
 
@@ -115,6 +137,28 @@ namespace Maps.Plugins.Interfaces
         string Name { get; set; }
 
         System.Drawing.Color Color { get; set; }
+
+        Guid Guid { get; }
+
+        Guid? GroupGuid { get; set; }
+
+        string DisplayName { get; set; }
+
+        bool DisplayNameLocked { get; set; }
+
+        int DisplayOrder { get; set; }
+
+        System.Windows.Media.Color IntensityColor { get; set; }
+
+        bool IsAdditive { get; set; }
+
+        bool CanBeStitched { get; set; }
+
+        IReadOnlyDictionary<string, string> Metadata { get; }
+
+        void SetMetadata(string key, string value);
+
+        void ApplyChanges();
     }
 
     /// <summary>
@@ -125,6 +169,14 @@ namespace Maps.Plugins.Interfaces
         string Name { get; }
 
         IList<IChannelDefinition> Channels { get; }
+
+        Guid Guid { get; }
+
+        string DisplayName { get; set; }
+
+        bool IsVisible { get; set; }
+
+        IDictionary<string, string> MetaData { get; }
     }
 
     /// <summary>
@@ -156,6 +208,11 @@ namespace Maps.Plugins.Interfaces
         public long OtherBytes { get; }
 
         public long TotalBytes => CoreBytes + PyramidBytes + OtherBytes;
+
+        public long Total => TotalBytes;
+
+        // A pyramid estimate made for one channel.
+        public long PerChannel => PyramidBytes;
 
         public static DataSize operator +(DataSize a, DataSize b) => new DataSize(a.CoreBytes + b.CoreBytes, a.PyramidBytes + b.PyramidBytes, a.OtherBytes + b.OtherBytes);
     }
