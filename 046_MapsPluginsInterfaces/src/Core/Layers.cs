@@ -61,6 +61,10 @@ namespace Maps.Plugins.Interfaces
         IChannelDefinition CreateChannel(ushort minValue, ushort maxValue);
 
         void AddChannel(IChannelDefinition channel);
+
+        void ClearChannels();
+
+        double AdditiveOpacity { get; set; }
     }
 
     /// <summary>
@@ -76,17 +80,17 @@ namespace Maps.Plugins.Interfaces
     /// </summary>
     public interface ITileLayer : IImageLayer, ILayerPluginInfo
     {
-        int Columns { get; }
+        int Columns { get; set; }
 
-        int Rows { get; }
+        int Rows { get; set; }
 
-        IList<ITile> Tiles { get; }
+        ITileCollection Tiles { get; }
 
         int TilePixelWidth { get; }
 
         int TilePixelHeight { get; }
 
-        Length TileHfw { get; }
+        Length TileHfw { get; set; }
 
         Length TileVfw { get; }
 
@@ -100,13 +104,35 @@ namespace Maps.Plugins.Interfaces
 
         bool AllTilesAreAcquired { get; }
 
-        System.Windows.Media.PixelFormat PixelFormat { get; }
+        System.Windows.Media.PixelFormat PixelFormat { get; set; }
 
         bool IsDestroyed { get; }
 
         uint Planes { get; }
 
         int TimeFrames { get; }
+
+        /// <summary>
+        /// Overlap of neighbouring tiles as a fraction of the tile width and height.
+        /// </summary>
+        double HorizontalOverlap { get; }
+
+        double VerticalOverlap { get; }
+
+        Length TotalHfw { get; }
+
+        Maps.Plugins.DataTypes.TileAcquisitionOrder TileAcquisitionOrder { get; }
+
+        bool IsSelected { get; }
+
+        int DisplayPlaneIndex { get; }
+
+        /// <summary>
+        /// Raised when a parameter that changes the layer's data size changed.
+        /// </summary>
+        event EventHandler DataSizeParameterChanged;
+
+        void SetScanResolution(int width, int height);
     }
 
     /// <summary>
@@ -153,6 +179,12 @@ namespace Maps.Plugins.Interfaces
         bool IsAdditive { get; set; }
 
         bool CanBeStitched { get; set; }
+
+        bool IsVisible { get; set; }
+
+        ushort UserMinPixelIntensity { get; set; }
+
+        ushort UserMaxPixelIntensity { get; set; }
 
         IReadOnlyDictionary<string, string> Metadata { get; }
 
