@@ -12,6 +12,6 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Interoperability
 
         void SetCurrentScanSettings(BeamType beamType, ScanSettings scanSettings);
 
-        void GrabImage(BeamType beamType, ScanResolution scanResolution, Dwell dwellTime, int numberOfFrames);
+        void GrabImage(BeamType beamType, ScanResolution scanResolution, Dwell dwellTime, uint numberOfFrames);
     }
 }
