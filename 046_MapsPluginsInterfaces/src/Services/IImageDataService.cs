@@ -58,6 +58,16 @@ namespace Maps.Plugins.Interfaces.Services
                           string pluginInfo, bool keepSource, double? acquisitionProgress = null);
 
         /// <summary>
+        /// Overload for the first time frame, with no plug-in information; the source file is taken over.
+        /// </summary>
+        void TileAcquired(string fullImagePath, Guid tileLayerGuid, int row, int column, int plane, int channel);
+
+        /// <summary>
+        /// Overload for a given time frame, with no plug-in information; the source file is taken over.
+        /// </summary>
+        void TileAcquired(string fullImagePath, Guid tileLayerGuid, int row, int column, int plane, int channel, int timeFrame);
+
+        /// <summary>
         /// Overload with the pixel range of the image; null means the range is not given.
         /// </summary>
         void TileAcquired(string fullImagePath, Guid tileLayerGuid, int row, int column, int plane, int channel, int timeFrame,
@@ -122,6 +132,11 @@ namespace Maps.Plugins.Interfaces.Services
         /// Short form for a single plane and time frame.
         /// </summary>
         string GetTileFilePath(Guid tileLayerGuid, int row, int col, int channel);
+
+        /// <summary>
+        /// The path of a tile image of the first time frame.
+        /// </summary>
+        string GetTileFilePath(Guid tileLayerGuid, int row, int col, int channel, int plane);
 
         /// <summary>
         /// Adds a raw tile image to the image management.		
