@@ -1,3 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.Windows;
+using Rendario.Applications.Perseus.Base.Types;
+using Rendario.Applications.Perseus.Plugin.TEM.Manager.MicroscopeAbstraction;
+
 namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
 {
     /// <summary>
@@ -5,5 +12,32 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
     /// </summary>
     public interface ITemMicroscopeManager
     {
+        bool IsConnected { get; }
+
+        event EventHandler IsConnectedChanged;
+
+        /// <summary>
+        /// The instrument mode, optics and field of view the microscope is in now.
+        /// </summary>
+        FovContext GetCurrentFovContext();
+
+        /// <summary>
+        /// The beam shift in metres (X, Y) that the microscope applies in the given context.
+        /// </summary>
+        Point GetBeamShift(FovContext fovContext);
+
+        /// <summary>
+        /// The stored alignment correction of the given field of view context, Empty when none.
+        /// </summary>
+        AlignmentCorrection GetAlignmentCorrection(FovContext fovContext);
+
+        IMicroscope GetInnerMicroscopeImplementation();
+
+        List<InstrumentMode> GetSupportedModes();
+
+        /// <summary>
+        /// Moves the stage to the position; axes left null are not moved.
+        /// </summary>
+        Task MoveToAsync(object sender, Position position);
     }
 }
