@@ -13,6 +13,7 @@ using Maps.Mineralogy.Plugin.Common.ScanMapping;
 using Maps.Mineralogy.Plugin.Common.TileSetParameters.Interfaces;
 using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Plugins.Interfaces;
+using Element = Maps.Mineralogy.Plugin.Common.Element;
 
 namespace Maps.Mineralogy.Plugin.Services
 {

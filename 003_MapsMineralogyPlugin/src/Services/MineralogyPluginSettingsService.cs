@@ -8,6 +8,7 @@ namespace Maps.Mineralogy.Plugin.Services
     using System.Reflection;
     using Common;
     using Common.Interfaces;
+    using Interfaces;
     using Plugins.Interfaces.Services;
 
     /// <summary>

@@ -9,7 +9,7 @@ using Maps.Mineralogy.Plugin.Common.Interfaces;
 using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
-using Size = Rendario.Types.Size;
+using Length = Rendario.Applications.Perseus.Base.Types.Length;
 
 namespace Maps.Mineralogy.Plugin.Services
 {

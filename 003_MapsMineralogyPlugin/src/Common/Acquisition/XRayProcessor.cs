@@ -1,6 +1,7 @@
 using BaseCountDetection.Interface;
 using BrukerService.Interface;
 using BrukerService.Interface.Types;
+using XRaySpectrum = BrukerService.Interface.Types.XRaySpectrum;
 using ClassifiedResult.Interface.Particles;
 using Rendario.Applications.SelveLix.BasicTypes;
 using Rendario.Applications.SelveLix.BasicTypes.Models;

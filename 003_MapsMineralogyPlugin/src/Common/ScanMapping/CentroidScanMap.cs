@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 using Rendario.Applications.SelveLix.Database.ParticleReading;
-using Rendario.Applications.SelveLix.ImageProcessing.SampleSegmentation;
+using ImageProcessing.SampleSegmentation;
 
 namespace Maps.Mineralogy.Plugin.Common.ScanMapping
 {

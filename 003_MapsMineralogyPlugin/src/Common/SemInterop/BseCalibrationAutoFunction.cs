@@ -154,7 +154,7 @@ namespace Maps.Mineralogy.Plugin.Common.SemInterop
                             measuredBsePercent = reference.CalibratedBsePercent + 10;
                         }
 
-                        calibrationCurve.Add(new BseCalibrationMapping(measuredBsePercent, reference.CalibratedBsePercent));
+                        calibrationCurve.Add(new BseCalibrationMapping(reference.CalibratedBsePercent, measuredBsePercent));
                     }
 
                     // The curve is computed before SaveChanges. If computing it throws, the new

@@ -1,5 +1,6 @@
 using Maps.Mineralogy.Plugin.Common;
 using Maps.Plugins.Interfaces;
+using Element = Maps.Mineralogy.Plugin.Common.Element;
 using Maps.Plugins.ViewModels;
 using System;
 using System.Collections.Generic;

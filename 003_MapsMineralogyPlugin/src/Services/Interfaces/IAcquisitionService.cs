@@ -3,6 +3,7 @@ using System.Threading;
 using Maps.Mineralogy.Plugin.Common;
 using Maps.Mineralogy.Plugin.Common.Acquisition;
 using Maps.Plugins.Interfaces;
+using Element = Maps.Mineralogy.Plugin.Common.Element;
 
 namespace Maps.Mineralogy.Plugin.Services.Interfaces
 {

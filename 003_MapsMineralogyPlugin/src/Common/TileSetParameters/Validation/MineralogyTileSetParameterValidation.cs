@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Maps.Common.Extensions;
 using Maps.Mineralogy.Plugin.Common.TileSetParameters.Interfaces;
 using Maps.Plugins.Interfaces;
-using static Maps.Mineralogy.Plugin.Common.Enums;
+using Maps.Mineralogy.Plugin.Common.Enums;
 
 namespace Maps.Mineralogy.Plugin.Common.TileSetParameters.Validation
 {

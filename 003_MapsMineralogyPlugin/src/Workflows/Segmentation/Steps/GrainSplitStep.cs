@@ -6,8 +6,8 @@ namespace Maps.Mineralogy.Plugin.Workflows.Segmentation.Steps
     using System.Windows.Media.Imaging;
 
     using Common;
-    using Rendario.Applications.SelveLix.ImageProcessing.ParticleProcessing.Drawing;
-    using Rendario.Applications.SelveLix.ImageProcessing.SampleSegmentation;
+    using ImageProcessing.ParticleProcessing.Drawing;
+    using ImageProcessing.SampleSegmentation;
     using Rendario.Applications.SelveLix.Report.Types;
     using Maps.Mineralogy.Plugin.Common;
     using Services.Interfaces;

@@ -6,7 +6,7 @@ namespace Maps.Mineralogy.Plugin.Workflows.Segmentation.Steps
     using System.Windows.Media.Imaging;
 
     using Common;
-    using Rendario.Applications.SelveLix.ImageProcessing.ParticleProcessing.Drawing;
+    using ImageProcessing.ParticleProcessing.Drawing;
 
     /// <summary>
     /// Wizard step that tunes particle splitting; the strength slider drives the split settings and

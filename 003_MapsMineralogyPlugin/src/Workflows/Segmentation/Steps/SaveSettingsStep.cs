@@ -4,7 +4,7 @@ namespace Maps.Mineralogy.Plugin.Workflows.Segmentation.Steps
     using System.Windows.Media.Imaging;
 
     using Common;
-    using Rendario.Applications.SelveLix.ImageProcessing.SampleSegmentation;
+    using ImageProcessing.SampleSegmentation;
     using Maps.Mineralogy.Plugin.Common;
     using Services.Interfaces;
 

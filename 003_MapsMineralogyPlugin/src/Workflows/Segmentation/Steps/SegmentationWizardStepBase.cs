@@ -86,6 +86,8 @@ namespace Maps.Mineralogy.Plugin.Workflows.Segmentation.Steps
             InitializationRequested?.Invoke();
         }
 
+        public void InitializeStep() => Initialize();
+
         public void OnNextStepChanged()
         {
             NextStepChanged?.Invoke(this, EventArgs.Empty);
