@@ -10,6 +10,8 @@ namespace Maps.Plugins.Interfaces
         Connected = 2,
         ConnectingInProgress = 3,
         Reconnecting = 4,
-        ConnectedReadOnly = 5
+        ConnectedReadOnly = 5,
+        Initializing = 6,
+        ExternallyLocked = 7
     }
 }

@@ -130,7 +130,7 @@ namespace Maps.Plugins.Interfaces
         /// <summary>
         /// Raised when a parameter that changes the layer's data size changed.
         /// </summary>
-        event EventHandler DataSizeParameterChanged;
+        event EventHandler<string> DataSizeParameterChanged;
 
         void SetScanResolution(int width, int height);
     }

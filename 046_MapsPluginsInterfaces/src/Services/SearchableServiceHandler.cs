@@ -948,7 +948,8 @@ namespace Maps.Plugins.Interfaces
 	public enum AlignmentType
 	{
 		LayerAlign,
-		MagnificationAlign
+		MagnificationAlign,
+		BrightnessContrast
 	}
 
 	public enum ApplySettingsResult
