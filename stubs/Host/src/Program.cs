@@ -80,6 +80,8 @@ namespace Maps.Host
                 var locator = new HostServiceLocator();
                 locator.Add<ILicenseService>(licenseService);
                 locator.Add<IMixedLoggingService>(logging);
+                locator.Add<Rendario.Applications.Perseus.Plugin.SEM.Interoperability.ISemManager>(new SemMicroscope());
+                MapsServices.Current.AddService(locator.GetService<Maps.Plugins.Interfaces.Services.ViewLookupService.IViewLookupService>());
                 MapsServices.Current.AddService(licenseService);
                 MapsServices.Current.AddService(logging);
                 IPluginFactory plugin = null;

@@ -1,5 +1,6 @@
 // Stands in for WPF's PresentationCore, which Mono does not have: the named colour and the 3-D
-// matrix that the Cryo plug-in's settings and sample-plane records hold (values kept, no maths).
+// matrix that the Cryo plug-in's settings and sample-plane records hold (values kept, no maths),
+// and the bitmap type of the image data service it asks the host for.
 namespace System.Windows.Media
 {
     public static class Colors
@@ -11,6 +12,16 @@ namespace System.Windows.Media
 namespace System.Windows.Media.Media3D
 {
     public struct Matrix3D
+    {
+    }
+}
+
+namespace System.Windows.Media.Imaging
+{
+    /// <summary>
+    /// The bitmap type the host's image data service names; nothing is drawn here.
+    /// </summary>
+    public abstract class BitmapSource
     {
     }
 }
