@@ -435,6 +435,7 @@ namespace DaldeFen
         enAutoloaderFeatureStatus_Completed = 1,
         
         enAutoloaderFeatureStatus_Busy = 2,
+        enAutoloaderFeatureStatus_InProgress = 3
     }
     
     /// <summary>
@@ -510,6 +511,22 @@ namespace DaldeFen
         enAutoloaderState_PerformingBufferCycle = 14,
         
         enAutoloaderState_TurningVacuumOn = 15,
+        enSampleExchangeAborted = 16,
+        enSampleExchangeAirStable = 17,
+        enSampleExchangeCancelled = 18,
+        enSampleExchangeDone = 19,
+        enSampleExchangeEmpty = 20,
+        enSampleExchangeFailed = 21,
+        enSampleExchangeGasFlowIn = 22,
+        enSampleExchangeNoExchange = 23,
+        enSampleExchangeParked = 24,
+        enSampleExchangePendingContinue = 25,
+        enSampleExchangeReady = 26,
+        enSampleExchangeRemoved = 27,
+        enSampleExchangeRetracted = 28,
+        enSampleExchangeStable = 29,
+        enSampleExchangeUnknown = 30,
+        enSampleExchangeWaitToPressurize = 31
     }
     
     public enum enAutoloaderVacuumActions
@@ -533,6 +550,10 @@ namespace DaldeFen
         enCassetteSlotState_Empty = 2,
         
         enCassetteSlotState_Error = 3,
+        enCassetteSlotEmpty = enCassetteSlotState_Empty,
+        enCassetteSlotFull = 4,
+        enCassetteSlotNotPresent = 5,
+        enCassetteSlotUnknown = enCassetteSlotState_Unknown
     }
     
     public enum enSampleManagerActions
@@ -651,6 +672,36 @@ namespace DaldeFen
         enStatusDetails_CleaningCartridgeSensor = 46,
         
         enStatusDetails_MappingStage = 47,
+        eSTATUS_DETAIL_CARTRIDGE_INTO_POSITION = 48,
+        eSTATUS_DETAIL_CARTRIDGE_TO_POSITION = 49,
+        eSTATUS_DETAIL_DOCKING = 50,
+        eSTATUS_DETAIL_END_ACCESS_OCTAGON = enStatusDetails_EndAccessOctagon,
+        eSTATUS_DETAIL_INITIALIZING = enStatusDetails_Initializing,
+        eSTATUS_DETAIL_LOADING_CLOSE_GRIPPER = 51,
+        eSTATUS_DETAIL_LOADING_GRIPPER_CLOSE_FIRST = 52,
+        eSTATUS_DETAIL_LOADING_GRIPPER_OPEN = 53,
+        eSTATUS_DETAIL_LOADING_INTO_CARTRIDGE = 54,
+        eSTATUS_DETAIL_LOADING_INTO_POSITION = 55,
+        eSTATUS_DETAIL_LOADING_LIFT_ARM = 56,
+        eSTATUS_DETAIL_LOADING_MOVE_TO_POSITION = 57,
+        eSTATUS_DETAIL_LOADING_PICK_UP_SAMPLE = 58,
+        eSTATUS_DETAIL_LOADING_PREPARE_ARM = 59,
+        eSTATUS_DETAIL_LOADING_RETRACT_ARM = 60,
+        eSTATUS_DETAIL_MAPPING_SLOT = 61,
+        eSTATUS_DETAIL_OK = 62,
+        eSTATUS_DETAIL_UNDOCKING = 63,
+        eSTATUS_DETAIL_UNLOADING_ARM_GRAB_SAMPLE = 64,
+        eSTATUS_DETAIL_UNLOADING_ARM_INTO_POSITION = 65,
+        eSTATUS_DETAIL_UNLOADING_ARM_TO_GRAB = 66,
+        eSTATUS_DETAIL_UNLOADING_CLOSE_GRIPPER = 67,
+        eSTATUS_DETAIL_UNLOADING_GRIPPER_OPEN_FIRST = 68,
+        eSTATUS_DETAIL_UNLOADING_INTO_CARTRIDGE = 69,
+        eSTATUS_DETAIL_UNLOADING_INTO_POSITION = 70,
+        eSTATUS_DETAIL_UNLOADING_LIFT_ARM = 71,
+        eSTATUS_DETAIL_UNLOADING_PICK_UP_SAMPLE = 72,
+        eSTATUS_DETAIL_UNLOADING_RETRACT_ARM = 73,
+        eSTATUS_DETAIL_UNLOADING_ROTATE_ARM = 74,
+        eSTATUS_DETAIL_UNLOADING_TO_CARTRIDGE = 75
     }
     
     public enum enTemperatureControlActions
@@ -683,5 +734,6 @@ namespace DaldeFen
         enTemperatureStateID_AutoloaderWarm_ColumnCold = 9,
         
         enTemperatureStateID_AutoloaderCold_ColumnWarm = 10,
+        TS_Idle_LN2_Cycle = 11
     }
 }

@@ -284,7 +284,10 @@ namespace Iom4AcquisitionRCW
     {
         AcquisitionState_NotReady = 0,
         AcquisitionState_Idle = 1,
-        AcquisitionState_Active = 2
+        AcquisitionState_Active = 2,
+        AcquisitionStateInactive = 3,
+        AcquisitionStateProcessing = 4,
+        AcquisitionStateWaiting = 5
     }
 
     /// <summary>
@@ -353,14 +356,21 @@ namespace Iom4AcquisitionRCW
         DetectorLocation_WideAngle = 1,
         DetectorLocation_FluorescentScreen = 2,
         DetectorLocation_BottomMounted = 3,
-        DetectorLocation_EnergyFilter = 4
+        DetectorLocation_EnergyFilter = 4,
+        DetectorLocationEFTEM = 5,
+        DetectorLocationScreen = 6,
+        DetectorLocationTechnoscan = 7,
+        DetectorLocationVistascan = 8
     }
 
     public enum DoseFractionPreviewState
     {
         DoseFractionPreview_Waiting,
         DoseFractionPreview_Previewing,
-        DoseFractionPreview_Completed
+        DoseFractionPreview_Completed,
+        DoseFractionPreviewStateAvailable = 3,
+        DoseFractionPreviewStatePreviewNotDefined = 4,
+        DoseFractionPreviewStateStopped = 5
     }
 
     /// <summary>
@@ -380,7 +390,10 @@ namespace Iom4AcquisitionRCW
     {
         DynamicRangeOptions_Low = 0,
         DynamicRangeOptions_Normal = 1,
-        DynamicRangeOptions_High = 2
+        DynamicRangeOptions_High = 2,
+        DynamicRangeOptionsHigh = DynamicRangeOptions_High,
+        DynamicRangeOptionsLow = DynamicRangeOptions_Low,
+        DynamicRangeOptionsNormal = DynamicRangeOptions_Normal
     }
 
     [Guid("9C477A7E-4475-4257-9FCA-8B4C47855B18"), StructLayout(LayoutKind.Sequential, Pack=8)]
@@ -446,7 +459,10 @@ namespace Iom4AcquisitionRCW
         FixedReadoutArea_Full,
         FixedReadoutArea_Half,
         FixedReadoutArea_Quarter,
-        FixedReadoutArea_Eighth
+        FixedReadoutArea_Eighth,
+        FixedReadoutAreaFull = FixedReadoutArea_Full,
+        FixedReadoutAreaHalf = FixedReadoutArea_Half,
+        FixedReadoutAreaQuarter = FixedReadoutArea_Quarter
     }
 
     /// <summary>

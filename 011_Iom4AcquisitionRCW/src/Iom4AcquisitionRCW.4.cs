@@ -382,6 +382,9 @@ namespace Iom4AcquisitionRCW
 		ImageCorrectionMode_None = 0,
 		ImageCorrectionMode_Dark = 1,
 		ImageCorrectionMode_DarkAndGain = 2,
+		ImageCorrectionModeDefects = 3,
+		ImageCorrectionModeGainRef = 4,
+		ImageCorrectionModeNone = ImageCorrectionMode_None
 	}
 	public enum ImageQualityOptions
 	{
@@ -400,6 +403,11 @@ namespace Iom4AcquisitionRCW
 		InsertionState_Inserting = 2,
 		InsertionState_Inserted = 3,
 		InsertionState_Retracting = 4,
+		InsertionStateInserted = InsertionState_Inserted,
+		InsertionStateIntermediate = 5,
+		InsertionStateMoving = 6,
+		InsertionStateNotOperational = 7,
+		InsertionStateRetracted = InsertionState_Retracted
 	}
 	public enum JobState
 	{
@@ -409,6 +417,9 @@ namespace Iom4AcquisitionRCW
 		JobState_Completed = 3,
 		JobState_Cancelled = 4,
 		JobState_Failed = 5,
+		jsCancelled = 6,
+		jsCompleted = 7,
+		jsError = 8
 	}
 	public enum NotOperationalCause
 	{
@@ -431,6 +442,17 @@ namespace Iom4AcquisitionRCW
 		NotOperationalCause_MissingLicense = 13,
 		NotOperationalCause_UnderExternalControl = 14,
 		NotOperationalCause_DisabledForHeatingCycle = 15,
+		NotOperationalCauseBeamTimeout = 16,
+		NotOperationalCauseNoMagnification = 17,
+		NotOperationalCauseNoPower = 18,
+		NotOperationalCauseNoPressure = 19,
+		NotOperationalCauseNoSource = 20,
+		NotOperationalCauseNone = 21,
+		NotOperationalCauseNotAvailable = 22,
+		NotOperationalCauseThreadTerminated = 23,
+		NotOperationalCauseTimedOut = 24,
+		NotOperationalCauseVacuumNotSafe = 25,
+		NotOperationalCauseWrongEnergyLadder = 26
 	}
 	public enum OutputFileFormat
 	{
@@ -440,6 +462,12 @@ namespace Iom4AcquisitionRCW
 		OutputFileFormat_TIFF_LZW = 3,
 		OutputFileFormat_TIFF_EER = 4,
 		OutputFileFormat_DM4 = 5,
+		OutputFileFormatDM4 = OutputFileFormat_DM4,
+		OutputFileFormatMRC = OutputFileFormat_MRC,
+		OutputFileFormatMRCPacked = OutputFileFormat_MRCPacked,
+		OutputFileFormatTIFF = OutputFileFormat_TIFF,
+		OutputFileFormatTIFFEER = OutputFileFormat_TIFF_EER,
+		OutputFileFormatTIFFLZW = OutputFileFormat_TIFF_LZW
 	}
 	public enum ProtectionCause
 	{
@@ -450,6 +478,13 @@ namespace Iom4AcquisitionRCW
 		ProtectionCause_DeviceSafetyFailure = 4,
 		ProtectionCause_TooHighDose = 5,
 		ProtectionCause_DeviceCollision = 6,
+		ProtectionCauseDangerOfCollision = 7,
+		ProtectionCauseDeviceIsNotSafe = 8,
+		ProtectionCauseNone = ProtectionCause_None,
+		ProtectionCauseTooHighDose = ProtectionCause_TooHighDose,
+		ProtectionCauseUnsupportedEnergyFilterSettings = ProtectionCause_UnsupportedEnergyFilterSettings,
+		ProtectionCauseUnsupportedOpticalSettings = ProtectionCause_UnsupportedOpticalSettings,
+		ProtectionCauseUnsupportedSourceSettings = ProtectionCause_UnsupportedSourceSettings
 	}
 	public enum ProtectionEffect
 	{
@@ -458,6 +493,11 @@ namespace Iom4AcquisitionRCW
 		ProtectionEffect_CloseColumnValves = 2,
 		ProtectionEffect_DeviceRetract = 3,
 		ProtectionEffect_OperationFailed = 4,
+		ProtectionEffectCloseColumnValves = ProtectionEffect_CloseColumnValves,
+		ProtectionEffectDeviceRetract = ProtectionEffect_DeviceRetract,
+		ProtectionEffectForcedBlank = ProtectionEffect_ForcedBlank,
+		ProtectionEffectNone = ProtectionEffect_None,
+		ProtectionEffectOperationFailed = ProtectionEffect_OperationFailed
 	}
 	public enum ProtectionMechanism
 	{
@@ -469,6 +509,10 @@ namespace Iom4AcquisitionRCW
 		ProtectionMechanism_OverdoseDetection = 2,
 		ProtectionMechanism_DosePrediction = 3,
 		ProtectionMechanism_CollisionPrevention = 4,
+		ProtectionMechanismCollisionPrevention = ProtectionMechanism_CollisionPrevention,
+		ProtectionMechanismDosePrediction = ProtectionMechanism_DosePrediction,
+		ProtectionMechanismOverdoseDetection = ProtectionMechanism_OverdoseDetection,
+		ProtectionMechanismSystemStateCheck = ProtectionMechanism_SystemStateCheck
 	}
 	public enum RecordingState
 	{

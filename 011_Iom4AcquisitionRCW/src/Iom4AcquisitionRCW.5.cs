@@ -70,7 +70,9 @@ namespace Iom4AcquisitionRCW
     public enum SystemBlankerShutters
     {
         SystemBlankerShutters_PreSpecimen,
-        SystemBlankerShutters_PostSpecimen
+        SystemBlankerShutters_PostSpecimen,
+        PostOnly = 2,
+        PreAndPost = 3
     }
 
     public enum SystemHeatingSupportState

@@ -408,7 +408,9 @@ namespace IOM
 	public enum EnergyFilterMode
 	{
 		EnergyFilterMode_Imaging,
-		EnergyFilterMode_Spectroscopy
+		EnergyFilterMode_Spectroscopy,
+		EfmEnergyFilter = 2,
+		EfmZhanWithGIF = 3
 	}
 
 	/// <summary>

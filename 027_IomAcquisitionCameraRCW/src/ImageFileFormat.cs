@@ -9,6 +9,11 @@ namespace IomAcquisitionCameraRCW
         ImageFileFormat_TIFF = 1,
         ImageFileFormat_DM4 = 2,
         ImageFileFormat_MRC_STACKED = 3,
-        ImageFileFormat_TIFF_LZW = 4
+        ImageFileFormat_TIFF_LZW = 4,
+        enImageFileFormat_MRC = ImageFileFormat_MRC,
+        enImageFileFormat_RawBinary = 5,
+        enImageFileFormat_TiffIndividual = 6,
+        enImageFileFormat_TiffIndividualWithCompression = 7,
+        enImageFileFormat_TiffStacked = 8
     }
 }

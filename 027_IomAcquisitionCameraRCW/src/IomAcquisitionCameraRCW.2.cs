@@ -1037,6 +1037,8 @@ namespace IomAcquisitionCameraRCW {
         CameraAcquisitionMode_Single = 0,
         
         CameraAcquisitionMode_Continuous = 1,
+        enCameraAcquisitionMode_ElectronCountingMode = 2,
+        enCameraAcquisitionMode_RawCcdMode = 3
     }
 }
 
@@ -1065,6 +1067,9 @@ namespace IomAcquisitionCameraRCW {
         ///   Dark and gain correction.
         /// </summary>
         CameraCorrectionMode_DarkAndGain = 2,
+        enCameraCorrectionMode_Dark = CameraCorrectionMode_Dark,
+        enCameraCorrectionMode_DarkGain = 3,
+        enCameraCorrectionMode_NoCorrection = 4
     }
 }
 

@@ -50,6 +50,10 @@ namespace IomAcquisitionCameraRCW
 		///<para>The microscope opens and closes the shutter during every single exposure.</para>
 		///</summary>
 		CameraShutter_PreAndPostSpecimen = 0x3,
+		enCameraShutter_Fast = 4,
+		enCameraShutter_FastIfAvailable = 5,
+		enCameraShutter_Normal = 6,
+		enCameraShutter_Slow = 7
 	}
 
 

@@ -144,6 +144,10 @@ namespace IomAcquisitionCameraRCW {
         enCameraLocation_EnergyFilter = 2,
 
         enCameraLocation_FluorescentScreen = 3,
+        enCameraLocation_BottomMount = 4,
+        enCameraLocation_DirectDetector = 5,
+        enCameraLocation_EntryLens = 6,
+        enCameraLocation_TopMount = 7
     }
 
     /// <summary>
@@ -160,6 +164,10 @@ namespace IomAcquisitionCameraRCW {
         enCmosProtState_ForcedBlankOn = 2,
 
         enCmosProtState_Error = 3,
+        enCmosProtectorState_Closed = 4,
+        enCmosProtectorState_Diagnostics = 5,
+        enCmosProtectorState_Moving = 6,
+        enCmosProtectorState_Opened = 7
     }
 
     public enum enObjectModelCameraErrorCodes

@@ -165,6 +165,19 @@ namespace IomMonochromatorRCW {
         enMonochromatorState_Aligning = 11,
         
         enMonochromatorState_Busy = 12,
+        MonochromatorStateEmissionOff = 13,
+        MonochromatorStateEmissionOn = 14,
+        MonochromatorStateEmissionStandby = 15,
+        MonochromatorStateEmissionStandbyDewarTemperatureError = 16,
+        MonochromatorStateEmissionStandbyEmergency = 17,
+        MonochromatorStateEmissionStandbyHighVoltageOffByUser = 18,
+        MonochromatorStateEmissionStandbyVentError = 19,
+        MonochromatorStateEmissionSwitchingOff = 20,
+        MonochromatorStateEmissionSwitchingOn = 21,
+        MonochromatorStateInitialized = 22,
+        MonochromatorStateSystemError = 23,
+        MonochromatorStateUndefined = 24,
+        MonochromatorStateUpgradeRequired = 25
     }
     
     /// <summary>

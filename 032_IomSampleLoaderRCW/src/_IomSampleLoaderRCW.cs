@@ -429,7 +429,11 @@ namespace IomSampleLoaderRCW
         enControlActionResult_Success = 1,
         enControlActionResult_Aborted = 2,
         enControlActionResult_WaitTimedOut = 3,
-        enControlActionResult_Failed = 4
+        enControlActionResult_Failed = 4,
+        controlActionResultAborted = enControlActionResult_Aborted,
+        controlActionResultCompleted = 5,
+        controlActionResultFailed = enControlActionResult_Failed,
+        controlActionResultWaitingTimedOut = 6
     }
 
     [Guid("CB762718-3F11-41D0-9BE8-AD1035FEE7B4")]
@@ -441,7 +445,11 @@ namespace IomSampleLoaderRCW
         enSampleLoaderSlotState_Unknown = 0,
         enSampleLoaderSlotState_Empty = 1,
         enSampleLoaderSlotState_Occupied = 2,
-        enSampleLoaderSlotState_Disabled = 3
+        enSampleLoaderSlotState_Disabled = 3,
+        sampleLoaderSlotStateBad = 4,
+        sampleLoaderSlotStateEmpty = enSampleLoaderSlotState_Empty,
+        sampleLoaderSlotStateOK = 5,
+        sampleLoaderSlotStateUnknown = enSampleLoaderSlotState_Unknown
     }
 
     [Guid("992A24E8-EE6E-4C7B-B735-26BB695A9778")]
@@ -454,7 +462,12 @@ namespace IomSampleLoaderRCW
         enDockingState_Docked = 1,
         enDockingState_Undocked = 2,
         enDockingState_Docking = 3,
-        enDockingState_Undocking = 4
+        enDockingState_Undocking = 4,
+        eDockingDocked = enDockingState_Docked,
+        eDockingPrepareForDocking = 5,
+        eDockingUndefined = 6,
+        eDockingUndocked = enDockingState_Undocked,
+        eDockingWithoutSampleLoader = 7
     }
 
     [Guid("160360AC-5927-4D59-8807-B652168DFA18")]

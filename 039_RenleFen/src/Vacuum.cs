@@ -392,7 +392,12 @@ namespace RenleFen
         enAirlockTMPState_Stopped = enAirlockTMPState_NotAllowed + 1,
         enAirlockTMPState_Starting = enAirlockTMPState_Stopped + 1,
         enAirlockTMPState_Running = enAirlockTMPState_Starting + 1,
-        enAirlockTMPState_Stopping = enAirlockTMPState_Running + 1
+        enAirlockTMPState_Stopping = enAirlockTMPState_Running + 1,
+        airlockTMPStateDuplicate = 5,
+        airlockTMPStateInvalid = 6,
+        airlockTMPStateNotAvailable = 7,
+        airlockTMPStateValid = 8,
+        eAirlockTMPStateUnknown = 9
     }
 
     public enum enAutoCryoCycleState
@@ -409,14 +414,22 @@ namespace RenleFen
         enBufferCycleState_Idle = enBufferCycleState_NotAllowed + 1,
         enBufferCycleState_Running = enBufferCycleState_Idle + 1,
         enBufferCycleState_Postponed = enBufferCycleState_Running + 1,
-        enBufferCycleState_Aborting = enBufferCycleState_Postponed + 1
+        enBufferCycleState_Aborting = enBufferCycleState_Postponed + 1,
+        bufferCycleStateBlocked = 5,
+        bufferCycleStateNotAvailable = 6,
+        bufferCycleStateNotUpdated = 7,
+        bufferCycleStateRunning = enBufferCycleState_Running,
+        bufferCycleStateStandby = 8
     }
 
     public enum enColumnValvesState
     {
         enColumnValvesState_NotAllowed = 0,
         enColumnValvesState_Closed = enColumnValvesState_NotAllowed + 1,
-        enColumnValvesState_Opened = enColumnValvesState_Closed + 1
+        enColumnValvesState_Opened = enColumnValvesState_Closed + 1,
+        allOpen = 3,
+        eAllClosed = 4,
+        eColumnClosureParallelOpen = 5
     }
 
     public enum enCryoCycleState
@@ -438,7 +451,13 @@ namespace RenleFen
         enDewar_Column = enDewar_Autoloader + 1,
         enDewar_Helium = enDewar_Column + 1,
         enDewar_ColdTrap = enDewar_Helium + 1,
-        enDewar_Edx = enDewar_ColdTrap + 1
+        enDewar_Edx = enDewar_ColdTrap + 1,
+        dewarColumn = enDewar_Column,
+        dewarLeftGun = 5,
+        dewarLowerDipstick = 6,
+        dewarRightGun = 7,
+        dewarUpperDipstick = 8,
+        enDewarId_ColdTrap = enDewar_ColdTrap
     }
 
     public enum enDewarLevelStatus
@@ -461,14 +480,20 @@ namespace RenleFen
         enGaugeState_Disabled = enGaugeState_NotConnected + 1,
         enGaugeState_Enabling = enGaugeState_Disabled + 1,
         enGaugeState_Measuring = enGaugeState_Enabling + 1,
-        enGaugeState_Disabling = enGaugeState_Measuring + 1
+        enGaugeState_Disabling = enGaugeState_Measuring + 1,
+        eGaugeStateOn = 5,
+        eGaugeStateStarting = 6,
+        eGaugeStateUnknown = 7,
+        gaugeStateNotInstalled = 8,
+        gaugeStateOff = 9
     }
 
     public enum enHolderInsertionState
     {
         enHolderInsertionState_NotAllowed = 0,
         enHolderInsertionState_Available = enHolderInsertionState_NotAllowed + 1,
-        enHolderInsertionState_Running = enHolderInsertionState_Available + 1
+        enHolderInsertionState_Running = enHolderInsertionState_Available + 1,
+        vacuumStateInsertionCycle_acknowledged = 3
     }
 
     public enum enHolderInsertionType
@@ -483,7 +508,12 @@ namespace RenleFen
         enTripInterval_Low = enTripInterval_Undefined + 1,
         enTripInterval_LowMedium = enTripInterval_Low + 1,
         enTripInterval_MediumHigh = enTripInterval_LowMedium + 1,
-        enTripInterval_High = enTripInterval_MediumHigh + 1
+        enTripInterval_High = enTripInterval_MediumHigh + 1,
+        eTripIntervalAllowed = 5,
+        eTripIntervalNotAvailable = 6,
+        eTripIntervalTripped = 7,
+        eTripIntervalUnknown = 8,
+        tripIntervalNotInstalled = 9
     }
 
     /// <summary>
@@ -502,7 +532,8 @@ namespace RenleFen
         enVacuumChamberState_Evacuated = enVacuumChamberState_Evacuating + 1,
         enVacuumChamberState_Venting = enVacuumChamberState_Evacuated + 1,
         enVacuumChamberState_Vented = enVacuumChamberState_Venting + 1,
-        enVacuumChamberState_VentRequested = enVacuumChamberState_Vented + 1
+        enVacuumChamberState_VentRequested = enVacuumChamberState_Vented + 1,
+        enVacuumChamberState_Stable = 6
     }
 
     /// <summary>
@@ -531,6 +562,13 @@ namespace RenleFen
         enVacuumState_Ready = enVacuumState_Stopping + 1,
         enVacuumState_Venting = enVacuumState_Ready + 1,
         enVacuumState_Vented = enVacuumState_Venting + 1,
-        enVacuumState_Error = enVacuumState_Vented + 1
+        enVacuumState_Error = enVacuumState_Vented + 1,
+        eVacuumStateUnknown = 7,
+        vacuumStateNotAvailable = 8,
+        vacuumStateOff = enVacuumState_Off,
+        vacuumStatePreparingHighMag = 9,
+        vacuumStatePreparingMedMag = 10,
+        vacuumStateReady = enVacuumState_Ready,
+        vacuumStateRough = 11
     }
 }

@@ -10,6 +10,13 @@ namespace IomAcquisitionCoreRCW
 		DetectorInsertionState_Inserted,
 		DetectorInsertionState_Retracting,
 		DetectorInsertionState_Retracted,
-		DetectorInsertionState_Error
+		DetectorInsertionState_Error,
+		DISPLAY_IN = 5,
+		DISPLAY_OUT = 6,
+		Inserted = DetectorInsertionState_Inserted,
+		Intermediate = 7,
+		Moving = 8,
+		NotOperational = 9,
+		Retracted = DetectorInsertionState_Retracted
 	}
 }

@@ -7,6 +7,9 @@ namespace IomAcquisitionCoreRCW
     {
         TaskState_Active = 1,
         TaskState_Idle = 0,
-        TaskState_Stopping = 2
+        TaskState_Stopping = 2,
+        BusyState = TaskState_Active,
+        FinishedState = 3,
+        IdleState = TaskState_Idle
     }
 }

@@ -537,6 +537,14 @@ namespace IomOpticsAlignmentsRCW {
 		///enAcDeflector_LowerYFrame Field
 		///</summary>
 		enAcDeflector_LowerYFrame = 7,
+		eAstigmatismX = 8,
+		eAstigmatismY = 9,
+		eBsScan2X = 10,
+		eBsScan2Y = 11,
+		eBsScanX = 12,
+		eBsScanY = 13,
+		eScanX = 14,
+		eScanY = 15
 	}
 	
 	/// <summary>

@@ -145,7 +145,13 @@ public enum SuperXShutterState
     SuperXShutterState_Opened,
     SuperXShutterState_Closing,
     SuperXShutterState_Opening,
-    SuperXShutterState_Error
+    SuperXShutterState_Error,
+    SuperxShutterBusy = 6,
+    SuperxShutterClosed = 7,
+    SuperxShutterClosing = 8,
+    SuperxShutterOpen = 9,
+    SuperxShutterOpening = 10,
+    SuperxShutterUnknown = 11
 }
 }
 

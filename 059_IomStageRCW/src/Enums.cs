@@ -212,6 +212,9 @@ namespace IomStageRCW
 		/// There was no detection possible.
 		/// </summary>
 		enDetectionResult_NoDetection,
+		eDetected = 3,
+		eNotAvailable = 4,
+		eNotDetected = 5
 	}
 	
 	/// <summary>
@@ -263,6 +266,11 @@ namespace IomStageRCW
 		/// The holder supports the actual axis; this axis is driven by the stage.
 		/// </summary>
 		enHolderAxisType_Motorized,
+		enHolderAxisTypeBeta = 4,
+		holderAxisTypeNone = enHolderAxisType_None,
+		holderAxisTypeX = 5,
+		holderAxisTypeY = 6,
+		holderAxisTypeZ = 7
 	}
 	
 	/// <summary>
@@ -303,6 +311,12 @@ namespace IomStageRCW
 		/// interface-definition enum. Inserting a member above it would shift this value.
 		/// </summary>
 		enHolderType_RotationAxis,
+		holderTypeDiscreteAlpha = 6,
+		holderTypeDoubleTilt = enHolderType_DoubleTilt,
+		holderTypeSideEntryCryoHolder = 7,
+		holderTypeSideEntryHeatingHolder = 8,
+		holderTypeSingleTilt = enHolderType_SingleTilt,
+		holderTypeVacuumTransferCryoHolder = 9
 	}
 	
 	/// <summary>
@@ -344,6 +358,11 @@ namespace IomStageRCW
 		/// reordering them would break the mapping across COM.
 		/// </summary>
 		enHolderAxisMovement_Rotation,
+		holderAxisMovementTilt1 = 5,
+		holderAxisMovementTilt2 = 6,
+		holderAxisMovementX = 7,
+		holderAxisMovementY = 8,
+		holderAxisMovementZ = 9
 	}
 	
 	/// <summary>
@@ -393,6 +412,14 @@ namespace IomStageRCW
 		/// existing numbers stay the same.
 		/// </summary>
 		enSpecimenHolderExchangeWarningId_ClientRequest,
+		specimenHolderExchangeWarningHolderNotRetractable = 8,
+		specimenHolderExchangeWarningHolderTypeNotSupported = 9,
+		specimenHolderExchangeWarningRaisedSideEntryCryoHolder = 10,
+		specimenHolderExchangeWarningRaisedSideEntryHeatingHolder = 11,
+		specimenHolderExchangeWarningRaisedStagePositionA = 12,
+		specimenHolderExchangeWarningRaisedTilt = 13,
+		specimenHolderExchangeWarningRaisedVacuumTransferCryoHolder = 14,
+		specimenHolderExchangeWarningWaitingForTipRetraction = 15
 	}
 	
 	/// <summary>
@@ -434,6 +461,12 @@ namespace IomStageRCW
 		///         
 		/// </summary>
 		enStageState_NotReady,
+		eStageAborting = 5,
+		eStageError = 6,
+		eStageMoving = enStageState_Moving,
+		eStageReady = enStageState_Ready,
+		eStageWaitingForDeviceReady = 7,
+		enStageStateDisabled = enStageState_Disabled
 	}
 	
 	/// <summary>
@@ -468,6 +501,16 @@ namespace IomStageRCW
 		/// Beta axis selector bit
 		/// </summary>
 		enStageAxis_b = 0x10,
+		eAxisA = enStageAxis_a,
+		eAxisB = enStageAxis_b,
+		eAxisX = enStageAxis_x,
+		eAxisY = enStageAxis_y,
+		eAxisZ = enStageAxis_z,
+		enStageAxisA = enStageAxis_a,
+		enStageAxisB = enStageAxis_b,
+		enStageAxisX = enStageAxis_x,
+		enStageAxisY = enStageAxis_y,
+		enStageAxisZ = enStageAxis_z
 	}
 	
 	/// <summary>
@@ -532,5 +575,16 @@ namespace IomStageRCW
 		/// Venting valve open / close.
 		/// </summary>
 		StageServiceAxis_bv = 0x400,
+	}
+	/// <summary>
+	/// Axis selector bits of the piezo stage, one per axis; the same bits as enStageAxis.
+	/// </summary>
+	public enum enAxisBits
+	{
+		X = 0x1,
+		Y = 0x2,
+		Z = 0x4,
+		A = 0x8,
+		B = 0x10,
 	}
 }

@@ -37,6 +37,11 @@ namespace IomStageRCW
 		/// The specimen holder is inserting.
 		/// </summary>
 		SpecimenHolderState_Inserting = 4,
+		specimenExchangeStateActivatingClipper = 5,
+		specimenExchangeStateError = 6,
+		specimenExchangeStateIdle = 7,
+		specimenExchangeStateLoadingHolder = 8,
+		specimenExchangeStateUnloadingHolder = 9
 	}
 	
 	/// <summary>

@@ -29,7 +29,9 @@ namespace IomGunRCW
 	{
 		enFegFlashingType_None,
 		enFegFlashingType_HighTemperature,
-		enFegFlashingType_LowTemperature
+		enFegFlashingType_LowTemperature,
+		FegFlashingHigh = 3,
+		FegFlashingLow = 4
 	}
 
 	public enum enFieldEmissionGunState
@@ -41,14 +43,26 @@ namespace IomGunRCW
 		enFieldEmissionGunState_RampingUp,
 		enFieldEmissionGunState_RampingDown,
 		enFieldEmissionGunState_Operate,
-		enFieldEmissionGunState_Error
+		enFieldEmissionGunState_Error,
+		FieldEmissionGunStateInitialized = 8,
+		FieldEmissionGunStateRampingDown = enFieldEmissionGunState_RampingDown,
+		FieldEmissionGunStateRampingUp = enFieldEmissionGunState_RampingUp,
+		FieldEmissionGunStateSystemError = 9,
+		FieldEmissionGunStateUndefined = 10,
+		FieldEmissionGunStateVGunOff = 11,
+		FieldEmissionGunStateVGunOn = 12,
+		FieldEmissionGunStateVGunStandby = 13
 	}
 
 	public enum enFieldEmissionGunTipType
 	{
 		enFieldEmissionGunTipType_CFEG,
 		enFieldEmissionGunTipType_SFEG,
-		enFieldEmissionGunTipType_XFEG
+		enFieldEmissionGunTipType_XFEG,
+		TipType_ZrO12KwireType = 3,
+		TipType_ZrO12kDisc = 4,
+		TipType_ZrO1SingleCrystal = 5,
+		enCFEG = enFieldEmissionGunTipType_CFEG
 	}
 
 	public enum enFieldEmissionSourceAlignmentsState
@@ -61,7 +75,16 @@ namespace IomGunRCW
 		enFieldEmissionSourceAlignmentsState_ColdStart,
 		enFieldEmissionSourceAlignmentsState_Operate,
 		enFieldEmissionSourceAlignmentsState_Standby,
-		enFieldEmissionSourceAlignmentsState_Shutdown
+		enFieldEmissionSourceAlignmentsState_Shutdown,
+		FieldEmissionSourceAlignmentsStateEmissionOff = 16,
+		FieldEmissionSourceAlignmentsStateEmissionOn = 9,
+		FieldEmissionSourceAlignmentsStateEmissionOnRequest = 10,
+		FieldEmissionSourceAlignmentsStateEmissionOnSwitchingSupplies = 11,
+		FieldEmissionSourceAlignmentsStateError = 12,
+		FieldEmissionSourceAlignmentsStateHighVoltageOff = 13,
+		FieldEmissionSourceAlignmentsStateHighVoltageOn = 14,
+		FieldEmissionSourceAlignmentsStateOff = enFieldEmissionSourceAlignmentsState_Off,
+		FieldEmissionSourceAlignmentsStateSwitchingPower = 15
 	}
 
 	/// <summary>
@@ -87,7 +110,12 @@ namespace IomGunRCW
 		enFieldEmissionSourceState_Starting,
 		enFieldEmissionSourceState_Stopping,
 		enFieldEmissionSourceState_Ready,
-		enFieldEmissionSourceState_Standby
+		enFieldEmissionSourceState_Standby,
+		FieldEmissionSourceInTransition = 5,
+		FieldEmissionSourceStateError = 6,
+		FieldEmissionSourceStateHighVoltageOff = 7,
+		FieldEmissionSourceStateHighVoltageOn = 8,
+		FieldEmissionSourceStateOff = enFieldEmissionSourceState_Off
 	}
 
 	/// <summary>
@@ -146,7 +174,10 @@ namespace IomGunRCW
 	public enum enHighVoltageState
 	{
 		enHighVoltageState_Off,
-		enHighVoltageState_On
+		enHighVoltageState_On,
+		HighVoltageStateOff = enHighVoltageState_Off,
+		HighVoltageStateOn = enHighVoltageState_On,
+		enHighVoltageOff = enHighVoltageState_Off
 	}
 
 	public enum __MIDL___MIDL_itf_IomGun_0001_0110_0002
@@ -204,7 +235,13 @@ namespace IomGunRCW
 	public enum enSourceType
 	{
 		enSourceType_Thermionic,
-		enSourceType_FieldEmission
+		enSourceType_FieldEmission,
+		SourceTypeFieldEmission = enSourceType_FieldEmission,
+		SourceTypeThermionic = enSourceType_Thermionic,
+		enFieldEmissionGun = 2,
+		enGun = 3,
+		enThermionicGun = 4,
+		fe = 5
 	}
 
 	public enum enSourceWobblerState

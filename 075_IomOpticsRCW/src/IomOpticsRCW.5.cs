@@ -398,7 +398,12 @@ namespace IomOpticsRCW {
         BeamStopperState_Out = 1,
         BeamStopperState_In = 2,
         BeamStopperState_HalfIn = 3,
-        BeamStopperState_Busy = 4
+        BeamStopperState_Busy = 4,
+        eBeamStopperAbortMove = 5,
+        eBeamStopperAbortMovePending = 6,
+        eBeamStopperIn = BeamStopperState_In,
+        eBeamStopperMoving = 7,
+        eBeamStopperOut = BeamStopperState_Out
     }
 
     /// <summary>
@@ -421,7 +426,11 @@ namespace IomOpticsRCW {
         enBiprismRotationState_Disabled = 0,
         enBiprismRotationState_Idle = 1,
         enBiprismRotationState_Rotating = 2,
-        enBiprismRotationState_CancellingRotation = 3
+        enBiprismRotationState_CancellingRotation = 3,
+        eBiprismRotationStateNonLineMode = 4,
+        eBiprismRotationStateNotAligned = 5,
+        eBiprismRotationStateRotated = 6,
+        eBiprismRotationStateWithoutAlignment = 7
     }
 
     public enum enBiprismState {
@@ -432,13 +441,24 @@ namespace IomOpticsRCW {
         enBiprismState_Enabled = 4,
         enBiprismState_TADService = 5,
         enBiprismState_Error = 6,
-        enBiprismState_ShuttingDown = 7
+        enBiprismState_ShuttingDown = 7,
+        eBiprismStateAlignedIn = 8,
+        eBiprismStateAlignmentFailed = 9,
+        eBiprismStateCloseToBlocking = 10,
+        eBiprismStateIn = 11,
+        eBiprismStateMoving = 12,
+        eBiprismStateNotAligned = 13,
+        eBiprismStateOut = 14,
+        eBiprismStateUnknown = 15
     }
 
     public enum enBiprismVoltageState {
         enBiprismVoltageState_Disabled = 0,
         enBiprismVoltageState_Idle = 1,
-        enBiprismVoltageState_SettingVoltage = 2
+        enBiprismVoltageState_SettingVoltage = 2,
+        eBiprismVoltageSateEqualOrLessThanZero = 3,
+        eBiprismVoltageSateSettable = 4,
+        eBiprismVoltageSateUnknown = 5
     }
 
     /// <summary>
@@ -458,7 +478,12 @@ namespace IomOpticsRCW {
 
     public enum enColumnOperatingMode {
         enColumnOperatingMode_Tem = 0,
-        enColumnOperatingMode_Stem = 1
+        enColumnOperatingMode_Stem = 1,
+        eColModeDiffraction = 2,
+        eColModeImaging = 3,
+        enColumnOperatingModeAnalytical = 4,
+        enColumnOperatingMode_Imaging = 5,
+        enColumnOperatingMode_NanoProbe = 6
     }
 
     public enum enDarkFieldMode {
@@ -476,12 +501,20 @@ namespace IomOpticsRCW {
         enDeflector_CondenserDcDeflector = 3,
         enDeflector_BeamAcDeflector = 4,
         enDeflector_ImageAcDeflector = 5,
-        enDeflector_XDcDeflector = 6
+        enDeflector_XDcDeflector = 6,
+        BEAM = 7,
+        BEAM_ACSHIFT = 8,
+        COND_DCSHIFT = 9,
+        GUN = 10,
+        enImage = 11,
+        enImageDcDeflector = enDeflector_ImageDcDeflector
     }
 
     public enum enEftemMode {
         enEftemMode_Off = 0,
-        enEftemMode_On = 1
+        enEftemMode_On = 1,
+        eEftemModeOff = enEftemMode_Off,
+        eEftemModeOn = enEftemMode_On
     }
 
     /// <summary>
@@ -490,7 +523,10 @@ namespace IomOpticsRCW {
     public enum enForcedBlankState {
         ForcedBlankState_OFF = 0,
         ForcedBlankState_ON = 1,
-        ForcedBlankState_Undefined = 2
+        ForcedBlankState_Undefined = 2,
+        eForcedBlankExternal = 3,
+        eForcedBlankOff = ForcedBlankState_OFF,
+        eForcedBlankOn = ForcedBlankState_ON
     }
 
     public enum enFreeOfeControlMode {
@@ -500,26 +536,44 @@ namespace IomOpticsRCW {
 
     public enum enHolographyMode {
         enHolographyMode_Off = 0,
-        enHolographyMode_On = 1
+        enHolographyMode_On = 1,
+        eHolographyModeOff = enHolographyMode_Off,
+        eHolographyModeon = 2
     }
 
     public enum enIlluminationFreeSubMode {
         enIlluminationFreeSubMode_None = 0,
         enIlluminationFreeSubMode_C2Off = 1,
-        enIlluminationFreeSubMode_C3Off = 2
+        enIlluminationFreeSubMode_C3Off = 2,
+        TECNAI_FREE_MODE_OFF = 3,
+        eIlluminationFreeSubModePostSample = 4,
+        eIlluminationFreeSubModePreSample = 5,
+        eIlluminationFreeSubModeUnknown = 6
     }
 
     public enum enIlluminationMode_e {
         enIlluminationMode_None = 0,
         enIlluminationMode_Parallel = 1,
         enIlluminationMode_Probe = 2,
-        enIlluminationMode_Free = 3
+        enIlluminationMode_Free = 3,
+        TECNAI_PROBE_MODE = 4,
+        eIlluminationModeFree = enIlluminationMode_Free,
+        eIlluminationModeMicroProbe = 5,
+        eIlluminationModeNanoProbe = 6,
+        eIlluminationModeUnKnown = 7,
+        enIlluminationMode_NoMode = 8,
+        enIlluminationMode_SEM = 9
     }
 
     public enum enIlluminationProbeSubMode {
         enIlluminationProbeSubMode_None = 0,
         enIlluminationProbeSubMode_NormalAngle = 1,
-        enIlluminationProbeSubMode_LargeAngle = 2
+        enIlluminationProbeSubMode_LargeAngle = 2,
+        eIlluminationProbeSubModePostCrossOver = 3,
+        eIlluminationProbeSubModePreCrossOver = 4,
+        eIlluminationProbeSubModePreCrossOverIllusion = 5,
+        enIlluminationProbeSubMode_DiffractionProbe = 6,
+        enIlluminationProbeSubMode_Probe = 7
     }
 
     public enum enLens {
@@ -538,14 +592,26 @@ namespace IomOpticsRCW {
         enLens_ImageCorrectorTL11Lens = 12,
         enLens_ImageCorrectorTL12Lens = 13,
         enLens_ImageCorrectorTL21Lens = 14,
-        enLens_ImageCorrectorTL22Lens = 15
+        enLens_ImageCorrectorTL22Lens = 15,
+        C2 = 16,
+        C3 = 17,
+        LENS_C3 = C3,
+        LENS_OBJ = 18,
+        MINICONDENSOR = 19,
+        enLens5 = 20
     }
 
     public enum enMagnificationSubMode {
         enMagnificationSubMode_None = 0,
         enMagnificationSubMode_Ml = 1,
         enMagnificationSubMode_SA = 2,
-        enMagnificationSubMode_Mh = 3
+        enMagnificationSubMode_Mh = 3,
+        eMagnificationSubModeLowMag = 4,
+        eMagnificationSubModeMax = 5,
+        eMagnificationSubModeOutLens = 6,
+        eMagnificationSubModeSTEM = 7,
+        enMagnificationSubModeTEMDiffraction = 8,
+        enMagnificationSubModeTEMLowMag = 9
     }
 
     public enum enMonochromatorMode {
@@ -561,13 +627,21 @@ namespace IomOpticsRCW {
         enNormalization_Projector = 3,
         enNormalization_BeamBlanker = 4,
         enNormalization_ImageCorrector = 5,
-        enNormalization_ProbeCorrector = 6
+        enNormalization_ProbeCorrector = 6,
+        NORMALIZATION_DF_DM_FIL = 7,
+        NORMALIZATION_DM_FIL = 8,
+        NORMALIZATION_IS_PRE_FIL = 9,
+        NORMALIZATION_PLUNGER_FIL = 10,
+        NORMALIZATION_STIG_FIL = 11
     }
 
     public enum enObjectiveHmSubMode {
         enObjectiveModeHmSubMode_Ml = 0,
         enObjectiveModeHmSubMode_SA = 1,
-        enObjectiveModeHmSubMode_Mh = 2
+        enObjectiveModeHmSubMode_Mh = 2,
+        eObjectiveHmSubModeInHm = 3,
+        eObjectiveHmSubModeOutHm = 4,
+        eObjectiveHmSubModeOutHmEOS = 5
     }
 
     public enum enObjectiveLensType {
@@ -576,13 +650,22 @@ namespace IomOpticsRCW {
         enObjectiveLensType_CryoTwin = 2,
         enObjectiveLensType_UltraTwin = 3,
         enObjectiveLensType_SPTwin = 4,
-        enObjectiveLensType_SuperTwin_Prime = 5
+        enObjectiveLensType_SuperTwin_Prime = 5,
+        eObjectiveLensTypeAdvancedASTEM = 6,
+        eObjectiveLensTypeAdvancedSTEM = 7,
+        eObjectiveLensTypeLTA = 8,
+        eObjectiveLensTypeSFA = 9,
+        eObjectiveLensTypeSTA = 10,
+        eObjectiveLensTypeSTD = 11
     }
 
     public enum enObjectiveMode {
         enObjectiveMode_LM = 0,
         enObjectiveMode_HM = 1,
-        enObjectiveMode_Lorentz = 2
+        enObjectiveMode_Lorentz = 2,
+        eObjModeLowMag = 3,
+        eObjModeMax = 4,
+        eObjModeOutLens = 5
     }
 
     public enum enOpticsDegradationState {
@@ -619,12 +702,22 @@ namespace IomOpticsRCW {
 
     public enum enProbeMode {
         enProbeMode_Micro = 0,
-        enProbeMode_Nano = 1
+        enProbeMode_Nano = 1,
+        eProbeModeNonParallel = 2,
+        eProbeModeParallel = 3,
+        enProbeMode_Imaging = 4,
+        enProbeMode_NanoProbe = 5
     }
 
     public enum enProjectorMode {
         enProjectorMode_Imaging = 0,
-        enProjectorMode_Diffraction = 1
+        enProjectorMode_Diffraction = 1,
+        ProjectorModeDiffraction = enProjectorMode_Diffraction,
+        ProjectorModeImaging = enProjectorMode_Imaging,
+        TECNAI_HIGHMAG_MODE = 2,
+        TECNAI_LOWMAG_MODE = 3,
+        enProjectorModeImaging = enProjectorMode_Imaging,
+        enProjectorMode_Projector = 4
     }
 
     /// <summary>
@@ -634,14 +727,21 @@ namespace IomOpticsRCW {
     public enum enSafetyBlankerState {
         enSafetyBlankerState_Undefined = 0,
         enSafetyBlankerState_Off = 1,
-        enSafetyBlankerState_On = 2
+        enSafetyBlankerState_On = 2,
+        eSafetyBlankerStateBlank = 3,
+        eSafetyBlankerStateOff = enSafetyBlankerState_Off,
+        eSafetyBlankerStateUnblank = 4
     }
 
     public enum enStemFocusStrategy {
         enStemFocusStrategy_Int = 0,
         enStemFocusStrategy_OL = 1,
         enStemFocusStrategy_Stepsizedependent = 2,
-        enStemFocusStrategy_Int_OL = 3
+        enStemFocusStrategy_Int_OL = 3,
+        eStemFocusStrategyAll = 4,
+        eStemFocusStrategyC1C2 = 5,
+        eStemFocusStrategyC1C2Obj_R = 6,
+        eStemFocusStrategyObjOnly = 7
     }
 
     public enum enStigmator {
@@ -654,16 +754,28 @@ namespace IomOpticsRCW {
         enStigmator_ProbeCorrectorB2Stigmator = 6,
         enStigmator_ImageCorrectorAstigmatismStigmator = 7,
         enStigmator_ProbeCorrectorAstigmatismStigmator = 8,
-        enStigmator_XStigmator = 9
+        enStigmator_XStigmator = 9,
+        CONDENSER = 10,
+        GUN = 11,
+        STIG_C3_3FOLD = 12,
+        STIG_C3_COARSE = 13,
+        STIG_C3_COMA = 14,
+        enStigmator_Diffraction = 15,
+        enStigmator_Objective = 16,
+        enStigmator_Swap = 17
     }
 
     public enum enXLMode {
         enXLMode_Off = 0,
-        enXLMode_On = 1
+        enXLMode_On = 1,
+        eXLModeOff = enXLMode_Off,
+        eXLModeOn = enXLMode_On
     }
 
     public enum enZoomMode {
         enZoomMode_Off = 0,
-        enZoomMode_On = 1
+        enZoomMode_On = 1,
+        TECNAI_BEAM_ZOOM = 2,
+        TECNAI_NONE = 3
     }
 }

@@ -99,7 +99,13 @@ namespace IomApertureMechanismRCW
         enApertureMechanism_C2,
         enApertureMechanism_C3,
         enApertureMechanism_OBJ,
-        enApertureMechanism_SA
+        enApertureMechanism_SA,
+        enApertureMechanismC1 = enApertureMechanism_C1,
+        enApertureMechanismC2 = enApertureMechanism_C2,
+        enApertureMechanismC3 = enApertureMechanism_C3,
+        enApertureMechanismOBJ = enApertureMechanism_OBJ,
+        enApertureMechanismSA = enApertureMechanism_SA,
+        enApertureMechanismUnknown = enApertureMechanism_Unknown
     }
 
     public enum enApertureMechanismState
@@ -115,7 +121,15 @@ namespace IomApertureMechanismRCW
         enApertureMechanismState_Arbitrary,
         enApertureMechanismState_Homing,
         enApertureMechanismState_Aligning,
-        enApertureMechanismState_Error
+        enApertureMechanismState_Error,
+        enApertureMechanismStateAlignmentPosition = 8,
+        enApertureMechanismStateFocusingPosition = 9,
+        enApertureMechanismStateInvalid = 10,
+        enApertureMechanismStatePSAApertureInserted = 11,
+        enApertureMechanismStatePSACondenserLensInserted = 12,
+        enApertureMechanismStatePSANoApertureInserted = 13,
+        enApertureMechanismStateSetApertureBusy = 14,
+        enApertureMechanismStateUnknown = 15
     }
 
     public enum enApertureMechanismTemperatureState
@@ -131,7 +145,10 @@ namespace IomApertureMechanismRCW
     {
         enApertureMechanismType_Unknown,
         enApertureMechanismType_Manual,
-        enApertureMechanismType_Motorized
+        enApertureMechanismType_Motorized,
+        enApertureMechanismTypeCondenser = 3,
+        enApertureMechanismTypeObjective = 4,
+        enApertureMechanismTypeUnknown = enApertureMechanismType_Unknown
     }
 
     public enum enApertureType
@@ -141,6 +158,12 @@ namespace IomApertureMechanismRCW
         enApertureType_Biprism,
         enApertureType_EnergySlit,
         enApertureType_FaradayCup,
-        enApertureType_PhasePlate
+        enApertureType_PhasePlate,
+        enApertureTypeCondenser1 = 6,
+        enApertureTypeCondenser2 = 7,
+        enApertureTypeCondenser3 = 8,
+        enApertureTypeObjective = 9,
+        enApertureTypeSelectedArea = 10,
+        enApertureTypeUnknown = enApertureType_Unknown
     }
 }

@@ -6,6 +6,11 @@ namespace Rendario.Applications.Common.Omp.Interface
         Out,
         Moving,
         AbortMove,
-        AbortMovePending
+        AbortMovePending,
+        eBeamStopperAbortMove = AbortMove,
+        eBeamStopperAbortMovePending = AbortMovePending,
+        eBeamStopperIn = In,
+        eBeamStopperMoving = Moving,
+        eBeamStopperOut = Out
     }
 }

@@ -8,6 +8,7 @@ namespace Rendario.Applications.Common.Omp.Interface
         Moving,
         NotOperational,
         Retracted,
-        Unknown
+        Unknown,
+        DetectorInsertionState_UnknownError = 7
     }
 }

@@ -17,7 +17,8 @@ namespace Rendario.SharedObjects
         Tem,
         Stem,
         ImagingMode,
-        DiffractionMode
+        DiffractionMode,
+        ColumnOperatingModeAnalytical = 4
     }
 
     /// <summary>

@@ -117,7 +117,9 @@ namespace Rendario.Applications.Common.Types
         TIFF_EER,
         Tiff3D,
         TiffIndividual,
-        TiffStacked
+        TiffStacked,
+        DM4 = Dm4,
+        EER = Eer
     }
 }
 

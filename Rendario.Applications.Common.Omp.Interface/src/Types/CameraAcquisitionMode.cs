@@ -7,6 +7,8 @@ namespace Rendario.Applications.Common.Omp.Interface.Types
         ChannelsRecording,
         ElectronCountingMode,
         RawCcdMode,
-        SingleRecording
+        SingleRecording,
+        CONTINUOUS_ACQUISITION = ContinuousAcquisition,
+        SINGLE_ACQUISITION = SingleAcquisition
     }
 }
