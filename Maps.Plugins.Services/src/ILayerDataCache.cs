@@ -15,5 +15,15 @@ namespace Maps.Plugins.Services.Layers.DataCache
         T GetOrCreateParameters(ILayer layer);
 
         ILayer GetLayerForParameters(T parameters);
+
+        /// <summary>
+        /// Stores the parameters of a layer, replacing any it had.
+        /// </summary>
+        void SetParameters(ILayer layer, T parameters);
+
+        /// <summary>
+        /// A property of cached parameters changed; the sender is the parameters object.
+        /// </summary>
+        event System.ComponentModel.PropertyChangedEventHandler ParametersChanged;
     }
 }

@@ -48,9 +48,42 @@ namespace Maps.Plugins.Services.Layers.DataCache
                 {
                     entry = (layer, new T());
                     parameters[layer.Guid] = entry;
+                    Watch(entry.Parameters);
                 }
                 return entry.Parameters;
             }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler ParametersChanged;
+
+        public void SetParameters(ILayer layer, T layerParameters)
+        {
+            if (layer == null || !IsCached(layer))
+            {
+                return;
+            }
+            lock (parameters)
+            {
+                if (parameters.TryGetValue(layer.Guid, out var old) && old.Parameters is System.ComponentModel.INotifyPropertyChanged oldNotifying)
+                {
+                    oldNotifying.PropertyChanged -= OnParametersPropertyChanged;
+                }
+                parameters[layer.Guid] = (layer, layerParameters);
+                Watch(layerParameters);
+            }
+        }
+
+        private void Watch(T layerParameters)
+        {
+            if (layerParameters is System.ComponentModel.INotifyPropertyChanged notifying)
+            {
+                notifying.PropertyChanged += OnParametersPropertyChanged;
+            }
+        }
+
+        private void OnParametersPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            ParametersChanged?.Invoke(sender, e);
         }
 
         public ILayer GetLayerForParameters(T layerParameters)
