@@ -9,6 +9,16 @@ namespace Maps.Common.Utils
     /// </summary>
     public static class DataContractSerializer
     {
+        public static T Deserialize<T>(Stream stream) where T : class
+        {
+            return new System.Runtime.Serialization.DataContractSerializer(typeof(T)).ReadObject(stream) as T;
+        }
+
+        public static void Serialize<T>(Stream stream, T value) where T : class
+        {
+            new System.Runtime.Serialization.DataContractSerializer(typeof(T)).WriteObject(stream, value);
+        }
+
         public static T Deserialize<T>(Stream stream, IEnumerable<Type> knownTypes) where T : class
         {
             return new System.Runtime.Serialization.DataContractSerializer(typeof(T), knownTypes).ReadObject(stream) as T;

@@ -17,6 +17,11 @@ namespace Maps.Common.Types
             return a.HasValue && b.HasValue && Math.Abs(a.Value - b.Value) < delta;
         }
 
+        public static bool DoubleEqualsWithDelta(this double a, double b, double delta = DefaultDelta)
+        {
+            return Math.Abs(a - b) < delta;
+        }
+
         /// <summary>
         /// True when both values are equal when rounded to the given number of decimals.
         /// </summary>

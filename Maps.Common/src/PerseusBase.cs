@@ -152,6 +152,16 @@ namespace Maps.Common.PerseusBase
     public interface IAcquisitionJobDirector : IJobDirector
     {
         bool IsAcquisitionRunning { get; }
+
+        /// <summary>
+        /// Raised when the acquisition queue has run all its jobs.
+        /// </summary>
+        event EventHandler AcquisitionCompleted;
+
+        /// <summary>
+        /// Raised when the acquisition queue stopped after a job failed.
+        /// </summary>
+        event EventHandler AcqusitionIdleAfterError;
     }
 
     public interface IProcessingJobDirector : IJobDirector

@@ -74,6 +74,16 @@ namespace Rendario.Applications.Perseus.Base.Types
         /// <summary>
         /// Reads a number with an optional unit: "12.5 um", "3mm", "0.002" (meters).
         /// </summary>
+        /// <summary>
+        /// Reads a number in the given unit; null when the text is no number.
+        /// </summary>
+        public static bool TryParse(string text, LengthUnit unit, out Length? length)
+        {
+            length = double.TryParse(text, System.Globalization.NumberStyles.Float, CultureInfo.InvariantCulture, out var value)
+                ? new Length(value, unit) : (Length?)null;
+            return length.HasValue;
+        }
+
         public static bool TryParse(string text, out Length length)
         {
             length = Empty;

@@ -155,6 +155,17 @@ namespace Rendario.Types
 
         public double MicroSeconds => Seconds * 1e6;
 
+        public double GetValue(TimeUnit unit)
+        {
+            switch (unit)
+            {
+                case TimeUnit.MilliSeconds: return Seconds * 1e3;
+                case TimeUnit.MicroSeconds: return Seconds * 1e6;
+                case TimeUnit.NanoSeconds: return Seconds * 1e9;
+                default: return Seconds;
+            }
+        }
+
         public override string ToString() => MicroSeconds + " us";
     }
 }
