@@ -178,6 +178,11 @@ namespace Rendario.Types
     [DataContract]
     public class Length
     {
+        public static readonly Length Zero = new Length(0, LinearUnit.Meters);
+
+        /// <summary>No length given.</summary>
+        public static readonly Length Empty = new Length(double.NaN, LinearUnit.Meters);
+
         public Length(double value, LinearUnit unit)
         {
             Value = value;
