@@ -23,6 +23,11 @@ namespace Maps.Plugins.Data.Job
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>
+        /// Raised when the disk space the job needs may have changed.
+        /// </summary>
+        public event EventHandler DataSpaceNeededChanged;
+
         [DataMember]
         public Guid Guid { get; protected set; } = Guid.NewGuid();
 
@@ -75,6 +80,11 @@ namespace Maps.Plugins.Data.Job
         public virtual Task EstimateTimeNeededAsync() => Task.CompletedTask;
 
         public virtual Task<DataSize> EstimateDataSpaceNeededAsync(CancellationToken cancellationToken) => Task.FromResult(default(DataSize));
+
+        protected void OnDataSpaceNeededChanged()
+        {
+            DataSpaceNeededChanged?.Invoke(this, EventArgs.Empty);
+        }
 
         protected void OnPropertyChanged(string propertyName)
         {
