@@ -10,6 +10,8 @@ namespace SystemInterface.IO
     public interface IFileStream : System.IDisposable
     {
         FileStream StreamInstance { get; }
+
+        void SetLength(long value);
     }
 
     public interface IFileInfo
@@ -78,6 +80,8 @@ namespace SystemWrapper.IO
         }
 
         public FileStream StreamInstance { get; }
+
+        public void SetLength(long value) => StreamInstance.SetLength(value);
 
         public void Dispose() => StreamInstance.Dispose();
     }
