@@ -23,5 +23,11 @@ namespace Maps.Common.Utils
         {
             return new System.Runtime.Serialization.DataContractSerializer(typeof(T), knownTypes).ReadObject(stream) as T;
         }
+
+        public static void Serialize(Stream stream, object value, bool preserveObjectReferences, IEnumerable<Type> knownTypes)
+        {
+            var settings = new System.Runtime.Serialization.DataContractSerializerSettings { KnownTypes = knownTypes, PreserveObjectReferences = preserveObjectReferences };
+            new System.Runtime.Serialization.DataContractSerializer(value.GetType(), settings).WriteObject(stream, value);
+        }
     }
 }

@@ -25,7 +25,7 @@ namespace Maps.Common.Types
         /// <summary>
         /// True when both values are equal when rounded to the given number of decimals.
         /// </summary>
-        public static bool DoubleEqualsWithPrecision(double a, double b, int decimals)
+        public static bool DoubleEqualsWithPrecision(this double a, double b, int decimals)
         {
             return Math.Round(a, decimals) == Math.Round(b, decimals);
         }
