@@ -19,6 +19,11 @@ namespace Maps.Plugin.SEM.API.Services.Interfaces
     public interface ISemTileSetInfo
     {
         double GetDwellTimeInMicroSeconds(System.Guid tileSetId);
+
+        /// <summary>
+        /// A copy of a template's SEM acquisition parameters: the parameters object to hand on, and its acquisition parameters to change.
+        /// </summary>
+        (object, Maps.Plugin.SEM.API.DataServices.ISemApiAcquisitionParameters) GetCopyOfTemplateAcquisitionParameters(ITileSetTemplate template);
     }
 
     /// <summary>What a plug-in asks of the SEM plug-in when it creates a factory template.</summary>
