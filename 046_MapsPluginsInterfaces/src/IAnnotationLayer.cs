@@ -35,6 +35,9 @@ namespace Maps.Plugins.Interfaces
         event System.EventHandler<LayerDraggedEventArgs> DragFinished;
         System.Windows.Media.Matrix Transform { get; }
 
+        /// <summary>The layer's transform combined with those of the groups above it.</summary>
+        System.Windows.Media.Matrix AggregatedTransform { get; }
+
         IAnnotationLayerMicroscopeData MicroscopeData { get; }
         /// <summary>
         /// Returns the origin after Transform is applied, which can differ from Origin when the

@@ -14,6 +14,15 @@ namespace Maps.Plugins.Interfaces
 
         bool PaintOverChildren { get; set; }
 
+        /// <summary>Stage position of the layer's centre.</summary>
+        PositionValue StagePosition { get; }
+
+        /// <summary>Rotation of the layer itself, on top of the stage rotation.</summary>
+        AngleValue LayerRotation { get; }
+
+        /// <summary>The layer's transform combined with those of the groups above it.</summary>
+        System.Windows.Media.Matrix AggregatedTransform { get; }
+
         /// <summary>
         /// Width of bitmap if known, otherwise throw InvalidOperationException
         /// </summary>

@@ -80,6 +80,8 @@ namespace Maps.Plugins.Interfaces
     /// </summary>
     public interface ITileLayer : IImageLayer, ILayerPluginInfo
     {
+        event EventHandler DisplayNameChanged;
+
         int Columns { get; set; }
 
         int Rows { get; set; }
@@ -181,6 +183,10 @@ namespace Maps.Plugins.Interfaces
         bool CanBeStitched { get; set; }
 
         bool IsVisible { get; set; }
+
+        bool ZeroIsTransparent { get; set; }
+
+        System.Windows.Media.Color DisplayColor { get; set; }
 
         ushort UserMinPixelIntensity { get; set; }
 

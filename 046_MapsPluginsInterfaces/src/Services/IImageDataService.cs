@@ -68,6 +68,11 @@ namespace Maps.Plugins.Interfaces.Services
         void TileAcquired(string fullImagePath, Guid tileLayerGuid, int row, int column, int plane, int channel, int timeFrame);
 
         /// <summary>
+        /// Overload with plug-in information; the source file is taken over.
+        /// </summary>
+        void TileAcquired(string fullImagePath, Guid tileLayerGuid, int row, int column, int plane, int channel, int timeFrame, string pluginInfo);
+
+        /// <summary>
         /// Overload with the pixel range of the image; null means the range is not given.
         /// </summary>
         void TileAcquired(string fullImagePath, Guid tileLayerGuid, int row, int column, int plane, int channel, int timeFrame,

@@ -47,7 +47,8 @@ public interface IDialogService
     /// </summary>
     Result ShowUnexpectedError(string message,
                                Exception? exception = null,
-                               bool generateBugReport = true);
+                               bool generateBugReport = true,
+                               bool evalHresults = false);
 
     /// <summary>
     /// Returns the open dialog; the caller closes or disposes it when the work ends.

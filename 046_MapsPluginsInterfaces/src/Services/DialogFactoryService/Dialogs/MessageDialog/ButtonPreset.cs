@@ -13,4 +13,5 @@ public enum ButtonPreset
     None,
     OK = Ok,
     OKCancel = OkCancel,
+    OkAndCancel = OkCancel,
 }

@@ -11,4 +11,5 @@ public enum Result
     No,
     Custom,
     OK = Ok,
+    YES = Yes,
 }
