@@ -8,6 +8,7 @@ using Rendario.Types;
 using Maps.LoggingService;
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
 using Maps.Plugin.SEM.API.Injectables;
+using Maps.Plugin.SEM.API.Types;
 using Maps.Plugins.Interfaces;
 using BaseTypesConversions = Maps.Common.Extensions.BaseTypesConversions;
 using Maps.Plugins.Interfaces.Services;

@@ -1,11 +1,9 @@
 using Maps.LoggingService;
-using Maps.MapsDomainTypes;
 using Maps.Plugin.ChemiSem.Manager.Eds_statistics;
 using Maps.Plugin.ChemiSem.Manager.Eds_statistics_implementations;
 using Maps.Plugin.ChemiSem.Manager.Eds_statistics_interfaces;
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
 using Maps.Plugins.Interfaces;
-using Maps.Plugins.Interfaces.Implementation;
 using Maps.Plugins.Interfaces.Services;
 using System;
 using System.Collections.Generic;
@@ -14,7 +12,7 @@ using YamlDotNet.Serialization;
 using System.Xml;
 using SystemInterface.IO;
 using SystemWrapper.IO;
-using Element = Maps.MapsDomainTypes.Element;
+using Element = Maps.Plugins.Interfaces.Element;
 
 namespace Maps.Plugin.ChemiSem.Manager
 {
@@ -240,7 +238,7 @@ namespace Maps.Plugin.ChemiSem.Manager
                     // is order-sensitive, so the same elements in a different order count as a
                     // mismatch and clear all three flags.
                     int[] tokenElements = tokenXmlDoc.DocumentElement.SelectSingleNode(ElementsNodeName).InnerText.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
-                    int[] requestedElements = edsAnalysisParameters.Elements;
+                    int[] requestedElements = edsAnalysisParameters.Elements.ToArray();
                     // A changed element list invalidates every map kind at once, before any
                     // per-map setting is compared.
                     if (!tokenElements.SequenceEqual(requestedElements))

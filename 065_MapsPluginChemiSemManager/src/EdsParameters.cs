@@ -166,7 +166,7 @@ namespace Maps.Plugin.ChemiSem.Manager
 
         public double DwellTimeInSeconds
         {
-            get => Get<bool>();
+            get => Get<double>();
             set => Set(value);
         }
 

@@ -243,7 +243,7 @@ Parameters:" + edsParameters.GetParametersLog(), "ReProcessing");
 							CurrentActivityDescription = $"Finalizing tile ({tile.Row + 1}, {tile.Column + 1})";
 							// The whole-layer normalization data is read after every tile has been
 							// processed, so this pass must follow the first loop.
-							edsTileProcessing.NormalizeAndProcessTile(tileLayer, tile, edsParameters, tileSetNormalizationData, analysisParameters.NormalizeMaps ? NormalizationAction.Normalization : NormalizationAction.DenormalizationChange, cancellationTokenSource.Token);
+							edsTileProcessing.NormalizeAndProcessTile(tileLayer, tile, edsParameters, tileSetNormalizationData, analysisParameters.NormalizeMaps ? NormalizationAction.Normalize : NormalizationAction.Denormalize, cancellationTokenSource.Token);
 
 							progress += progressIncrease;
 							Progress = progress > Progress ? progress : Progress;

@@ -119,7 +119,7 @@ namespace Maps.Plugin.ChemiSem.Manager
         {
             try
             {
-                var statistics = new EdsCountStatistics(tileLayer);
+                IEdsCountStatistics statistics = new EdsCountStatistics(tileLayer);
                 if (tileLayer.Tiles.Any(t => t.Acquired))
                 {
                     var layerParameters = tileLayerDataCache.GetParameters(tileLayer);

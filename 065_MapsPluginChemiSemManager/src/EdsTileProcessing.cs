@@ -4,14 +4,12 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using ChemiSemSal.EdsAnalysis;
+using Interface = ChemiSemSal.EdsAnalysis.Interface;
 using Maps.LoggingService;
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
-using Maps.Plugins.DataTypes.ImageData;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
-using Maps.Plugins.Services.ImageData;
 using SystemInterface.IO;
-using Maps.Plugin.SEM.Interfaces;
 
 namespace Maps.Plugin.ChemiSem.Manager
 {
@@ -98,7 +96,7 @@ namespace Maps.Plugin.ChemiSem.Manager
                 // Only quantification with adorned-image segmentation needs the grayscale tile
                 // image, loaded at the EDS resolution so it lines up pixel for pixel with the EDS
                 // data.
-                if (processQuantMap && segmentationType == SegmentationType.AdornedImage)
+                if (processQuantMap && segmentationType == SegmentationType.ObjectBased)
                 {
                     var imageHeight = edsResolution.Height;
                     var imageWidth = edsResolution.Width;

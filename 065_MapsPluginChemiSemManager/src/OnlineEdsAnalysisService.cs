@@ -6,6 +6,7 @@ using ChemiSemSal.EdsAnalysis.Interface;
 using Rendario.Applications.Perseus.Base.Types;
 using Maps.LoggingService;
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
+using QuantMapsType = Maps.Plugin.ChemiSem.Manager.Interfaces.QuantMapsType;
 
 namespace Maps.Plugin.ChemiSem.Manager
 {

@@ -15,14 +15,14 @@ namespace Maps.Plugin.ChemiSem.Manager
 	[DataContract(IsReference = true)]
 	public abstract class SerializablePropertiesBase : INotifyPropertyChanged
 	{
-		protected object Get<T>([CallerMemberName] string propertyName = null)
+		protected T Get<T>([CallerMemberName] string propertyName = null)
 		{
 			// A key that was never set yields the type's default: a zeroed value type or null.
 			if (properties.TryGetValue(propertyName, out var value))
-				return value;
+				return (T)value;
 
 			var type = typeof(T);
-			return type.IsValueType ? Activator.CreateInstance(type) : (object)null;
+			return (T)(type.IsValueType ? Activator.CreateInstance(type) : (object)null);
 		}
 
 		protected bool Set<T>(T newValue, [CallerMemberName] string propertyName = null)

@@ -1,6 +1,7 @@
 using Rendario.Applications.Perseus.Base.Types;
 using Maps.LoggingService;
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
+using Maps.Plugins.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -8,7 +8,6 @@ using Maps.Plugin.ChemiSem.Manager.Interfaces;
 using Maps.LoggingService;
 using Maps.Plugins.Interfaces;
 using SystemInterface.IO;
-using static Maps.Plugins.DataTypes.TileLayerExtensions;
 
 namespace Maps.Plugin.ChemiSem.Manager
 {

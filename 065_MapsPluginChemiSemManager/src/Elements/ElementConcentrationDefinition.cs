@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Media;
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
+using Maps.Plugins.Interfaces;
 
 namespace Maps.Plugin.ChemiSem.Manager.Elements
 {

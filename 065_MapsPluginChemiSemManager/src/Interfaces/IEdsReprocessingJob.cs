@@ -1,5 +1,6 @@
 using Maps.Common.PerseusBase;
 using Maps.Plugins.Interfaces;
+using Rendario.Applications.Perseus.Project;
 
 namespace Maps.Plugin.ChemiSem.Manager.Interfaces
 {

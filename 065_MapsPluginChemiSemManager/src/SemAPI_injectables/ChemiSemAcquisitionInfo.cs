@@ -30,10 +30,10 @@ namespace Maps.Plugin.ChemiSem.Manager.SemAPI_injectables
         {
             // Only these properties change the image count; other property changes raise no event.
             if (e.PropertyName == nameof(EdsParameters.PerformEdsAcquisition) ||
-                e.PropertyName == nameof(EdsParameters.Elements) ||
-                e.PropertyName == nameof(EdsParameters.ProcessQuantMap) ||
-                e.PropertyName == nameof(EdsParameters.ProcessCountMap) ||
-                e.PropertyName == nameof(EdsParameters.ProcessPhaseMap))
+                e.PropertyName == nameof(EdsAnalysisParameters.Elements) ||
+                e.PropertyName == nameof(EdsAnalysisParameters.ProcessQuantMap) ||
+                e.PropertyName == nameof(EdsAnalysisParameters.ProcessCountMap) ||
+                e.PropertyName == nameof(EdsAnalysisParameters.ProcessPhaseMap))
             {
                 this.ExternalAcquisitionInfoChanged?.Invoke(this, EventArgs.Empty);
             }

@@ -6,6 +6,7 @@ using Maps.Plugin.ChemiSem.Manager.Utils;
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
 using Maps.Plugin.SEM.API.Injectables;
 using Maps.Plugins.Interfaces;
+using Rendario.Applications.Perseus.Project;
 using Maps.Plugin.ChemiSem.Manager.Elements;
 using Maps.Plugin.ChemiSem.Manager.Eds_parameters;
 

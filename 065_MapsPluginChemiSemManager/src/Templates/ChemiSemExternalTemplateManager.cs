@@ -166,7 +166,7 @@ namespace Maps.Plugin.ChemiSem.Manager.Templates
           
             // Mapping dwell and frames match the scan values set above.
             newTemplate.AddOrUpdateExternallParameters(ChemiSemGuid, new EdsParameters() { PerformEdsAcquisition = true, DwellTimeInSeconds = factoryDwell, NumberOfFrames = factoryFrames });
-            newTemplate.TileLayer.TileHfw = new LengthValue(factoryHfw);
+            newTemplate.TileLayer.TileHfw = new Length(factoryHfw, Length.LengthUnit.Meter);
 
         }
 

@@ -57,13 +57,13 @@ namespace Maps.Plugin.ChemiSem.Manager.Utils
             }
 
             // Raised even when there are no elements, then reporting zero sizes.
-            this.OnMapsEstimatesChanged?.Invoke(this, new SizeEstimationEventArgs(tileLayer.Guid, new Rendario.Applications.Perseus.Base.Types.DataSize(edsMapsAcquiredDataSize, mapSizes.SizeOfAllMaps, 0)));
+            this.OnMapsEstimatesChanged?.Invoke(this, new SizeEstimationEventArgs(tileLayer.Guid, new Maps.Plugins.Interfaces.DataSize(edsMapsAcquiredDataSize, mapSizes.SizeOfAllMaps, 0)));
             return mapSizes;
         }
 
         public long EstimateSpaceForRawEdsData(ITileLayer tileLayer, IEdsParameters edsParameters)
         {
-            var size = new Rendario.Applications.Perseus.Base.Types.DataSize(0, 0, 0);
+            var size = new Maps.Plugins.Interfaces.DataSize(0, 0, 0);
             if (edsParameters.EdsAnalysisParameters.StoreEdsData)
             {
                 var statistics = edsStatisticsService.GetSpaceEstimatesForTileLayer(tileLayer);
@@ -72,11 +72,11 @@ namespace Maps.Plugin.ChemiSem.Manager.Utils
                 // with zero acquired.
                 if (rawDataStatistics.CompleteSizeEstimate == 0)
                 {
-                    size = new Rendario.Applications.Perseus.Base.Types.DataSize(0, estimateCalculator.CalculateRawEdsSpaceEstimate(tileLayer, edsParameters), 0);
+                    size = new Maps.Plugins.Interfaces.DataSize(0, estimateCalculator.CalculateRawEdsSpaceEstimate(tileLayer, edsParameters), 0);
                 }
                 else
                 {
-                    size = new Rendario.Applications.Perseus.Base.Types.DataSize(rawDataStatistics.AcquiredDataSize, rawDataStatistics.CompleteSizeEstimate, 0);
+                    size = new Maps.Plugins.Interfaces.DataSize(rawDataStatistics.AcquiredDataSize, rawDataStatistics.CompleteSizeEstimate, 0);
                 }
                
                           
@@ -94,7 +94,7 @@ namespace Maps.Plugin.ChemiSem.Manager.Utils
 
     public class SizeEstimationEventArgs : EventArgs
     {
-        public SizeEstimationEventArgs(Guid layerGuid, Rendario.Applications.Perseus.Base.Types.DataSize dataSize)
+        public SizeEstimationEventArgs(Guid layerGuid, Maps.Plugins.Interfaces.DataSize dataSize)
         {
             this.layerGuid = layerGuid;
             this.dataSize = dataSize;
@@ -102,6 +102,6 @@ namespace Maps.Plugin.ChemiSem.Manager.Utils
 
         public Guid layerGuid { get; set; }
 
-        public Rendario.Applications.Perseus.Base.Types.DataSize dataSize { get; set; }
+        public Maps.Plugins.Interfaces.DataSize dataSize { get; set; }
     }
 }

@@ -41,5 +41,6 @@ namespace ChemiSemSal.EdsAnalysis.Interface
     {
         AtomicPercentage,
         WeightPercentage,
+        WeightPercent = WeightPercentage,
     }
 }
