@@ -25,11 +25,21 @@ namespace Rendario.Applications.Common.Omp.Interface
     {
         public bool Enabled { get; set; } = true;
 
-        public List<IDoseFractionDefinition> DoseFractions { get; } = new List<IDoseFractionDefinition>();
+        public List<IDoseFractionDefinition> DoseFractions { get; set; } = new List<IDoseFractionDefinition>();
+
+        public int NumberOfFractions => DoseFractions.Count;
+
+        public IVaridistantFractionation Clone() =>
+            new VaridistantFractionation { Enabled = Enabled, DoseFractions = new List<IDoseFractionDefinition>(DoseFractions) };
     }
 
     public class EerFractionation : IEerFractionation
     {
         public bool Enabled { get; set; } = true;
+
+        /// <summary>
+        /// EER keeps every frame; the count is known only once the frames are written.
+        /// </summary>
+        public int NumberOfFractions => 0;
     }
 }

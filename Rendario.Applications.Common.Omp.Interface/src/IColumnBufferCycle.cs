@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IColumnBufferCycle
+    public interface IColumnBufferCycle : ILongTask
     {
         BufferCycleState BufferCycleState { get; }
     }

@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IFluCamDetector
+    public interface IFluCamDetector : ICameraDetector, IContinuousAcquisition
     {
         double ExposureTime { get; set; }
         double ExposureTimeMin { get; }

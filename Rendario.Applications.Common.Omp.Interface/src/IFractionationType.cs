@@ -2,6 +2,7 @@ namespace Rendario.Applications.Common.Omp.Interface
 {
     public interface IFractionationType
     {
+        int NumberOfFractions { get; }
         bool Enabled { get; set; }
     }
 }

@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IMultiSegmentStemDetectorContext
+    public interface IMultiSegmentStemDetectorContext : IStemDetectorContext
     {
         IEnumerable<IStemDetectorSegmentContext> SegmentContexts { get; }
     }

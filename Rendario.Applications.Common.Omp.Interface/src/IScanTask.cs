@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public partial interface IScanTask
+    public partial interface IScanTask : IServerTask, System.IDisposable
     {
         event EventHandler<Rendario.EventArgs<ScanState>> ScanStateChanged;
         IScanningDetectorContexts ScanningDetectorContexts { get; }

@@ -1,6 +1,6 @@
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IScanningDetectorContext
+    public interface IScanningDetectorContext : IDetectorContext, System.IDisposable
     {
     }
 }

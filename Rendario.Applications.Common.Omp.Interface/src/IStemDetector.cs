@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IStemDetector : IDetector
+    public interface IStemDetector : IDetector, IScanningDetector
     {
         IStemDetectorContext CreateContext();
     }

@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface
 {
-    public interface IStemDetectorContext
+    public interface IStemDetectorContext : IScanningDetectorContext
     {
         StemDetectorBitDepth BitDepth { get; set; }
     }

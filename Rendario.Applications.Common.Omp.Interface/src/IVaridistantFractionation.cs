@@ -4,5 +4,6 @@ namespace Rendario.Applications.Common.Omp.Interface
     public interface IVaridistantFractionation : IFractionationType
     {
         List<IDoseFractionDefinition> DoseFractions { get; }
+        IVaridistantFractionation Clone();
     }
 }

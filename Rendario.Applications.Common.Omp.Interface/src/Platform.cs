@@ -38,6 +38,7 @@ namespace Rendario.Applications.Common.Omp.Interface
 
     public interface IFileSystemProvider
     {
+        IEnumerable<string> EnumerateFileSystemEntries(string folder);
         bool FileExists(string fileName);
         bool DirectoryExists(string folder);
         void DeleteFileSafe(string fileName);
@@ -73,6 +74,8 @@ namespace Rendario.Applications.Common.Omp.Interface
         public void DeleteDirectory(string folder, bool recursive) => Directory.Delete(folder, recursive);
 
         public IEnumerable<string> GetFilesFromDirectory(string folder, string searchPattern) => Directory.GetFiles(folder, searchPattern);
+
+        public IEnumerable<string> EnumerateFileSystemEntries(string folder) => Directory.EnumerateFileSystemEntries(folder);
 
         public bool IsFileLocked(string fileName)
         {

@@ -301,6 +301,8 @@ namespace TemApp.Core.Utilities.Dispose
 {
     public static class DisposeUtils
     {
+        public static IDisposable<T> ToDisposable<T>(this T value) => new DisposableObject<T>(value);
+
         /// <summary>
         /// Disposes an object through the dispose stack when it is disposable; false when it is not.
         /// </summary>

@@ -24,8 +24,6 @@ namespace TemApp.Core.Utilities.Extensions
 
         public static T As<T>(this object value) where T : class => value as T;
 
-        public static IDisposable<T> ToDisposable<T>(this T value) => new DisposableObject<T>(value);
-
         public static ISharedDisposable<T> ToSharedDisposable<T>(this IDisposable<T> value) => new SharedDisposable<T>(value);
 
         /// <summary>

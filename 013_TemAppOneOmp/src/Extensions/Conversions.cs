@@ -1,4 +1,4 @@
-using Rendario.Applications.Common.Omp.Interface;
+﻿using Rendario.Applications.Common.Omp.Interface;
 using Rendario.Applications.Common.Types;
 using Rendario.Common.gen;
 using Rendario.Types;
@@ -110,5 +110,8 @@ namespace TemApp.OneOmp.Extensions
         /// </summary>
         public static RangeData<int> ToRangeData(this RangeInt range, bool releaseCOMInstance = true) =>
             range.ReleaseCOMInstance(comInstance => new RangeData<int>(comInstance.begin, comInstance.end), releaseCOMInstance);
+
+        public static RangeData<double> ToRangeData(this RangeFloat range, bool releaseCOMInstance = true) =>
+            range.ReleaseCOMInstance(comInstance => new RangeData<double>(comInstance.begin, comInstance.end), releaseCOMInstance);
     }
 }

@@ -45,5 +45,16 @@ namespace Rendario.Applications.Common.Omp.Interface.HelperClasses
         protected IInstrument Instrument { get; }
 
         protected IConfigHelper ConfigHelper { get; }
+
+        /// <summary>
+        /// Adds the instrument values the metadata does not hold yet: the high tension of the
+        /// source when the instrument has one.
+        /// </summary>
+        public virtual void AddMissingParameters(Rendario.Common.gen.Metadata.MetadataQuantified metadata)
+        {
+            var source = Instrument?.Column?.Source;
+            if (source != null && !metadata.Contains("HighTension"))
+                metadata.Set("HighTension", source.HighVoltage, "V");
+        }
     }
 }

@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface.Interface
 {
-    public interface ICameraAcquisitionAndPreviewTask
+    public interface ICameraAcquisitionAndPreviewTask : ICameraTask
     {
         IDisposable<ICameraPreviewContext> PreviewContext { get; set; }
         void WaitForPreview();

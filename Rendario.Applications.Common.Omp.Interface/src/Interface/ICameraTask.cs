@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface.Interface
 {
-    public interface ICameraTask
+    public interface ICameraTask : IServerTask
     {
         event Action ExposureFinished;
         ServerTaskState State { get; }

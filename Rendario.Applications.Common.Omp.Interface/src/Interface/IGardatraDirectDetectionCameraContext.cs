@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface.Interface
 {
-    public interface IGardatraDirectDetectionCameraContext : IFractionatingCameraContext
+    public interface IGardatraDirectDetectionCameraContext : IFractionatingCameraContext, ICountingCameraContext
     {
         event Action<string> DataAvailable;
         int StoredSuperResolutionFactor { get; set; }

@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface.SampleLoading
 {
-    public interface ICassetteSlot
+    public interface ICassetteSlot : ISlot
     {
         string CassetteId { get; }
     }

@@ -17,7 +17,7 @@ using TemApp.Core.Utilities.Tasks;
 
 namespace Rendario.Applications.Common.Omp.Interface.SampleLoading
 {
-    public interface IStageSlot
+    public interface IStageSlot : ISlot
     {
         string SampleOriginCassetteSlotId { get; }
     }
