@@ -86,6 +86,22 @@ namespace Maps.Plugins.Services.Layers.DataCache
             ParametersChanged?.Invoke(sender, e);
         }
 
+        public void RemoveParameters(ILayer layer)
+        {
+            if (layer == null)
+            {
+                return;
+            }
+            lock (parameters)
+            {
+                if (parameters.TryGetValue(layer.Guid, out var old) && old.Parameters is System.ComponentModel.INotifyPropertyChanged oldNotifying)
+                {
+                    oldNotifying.PropertyChanged -= OnParametersPropertyChanged;
+                }
+                parameters.Remove(layer.Guid);
+            }
+        }
+
         public ILayer GetLayerForParameters(T layerParameters)
         {
             lock (parameters)

@@ -80,6 +80,8 @@ namespace Maps.Plugins.ViewModels
 
         public bool MiddleHistogramPercentageVisible { get => Get<bool>(); set => Set(value); }
 
+        public bool CanAdjustUpperSlider { get => Get<bool>(); set => Set(value); }
+
         public void UpdateHistogram(IHistogram histogram)
         {
             Histogram = histogram;
@@ -92,5 +94,18 @@ namespace Maps.Plugins.ViewModels.Validation
     /// <summary>A view model whose inputs are validated and that reports its errors.</summary>
     public interface IMapsValidationBody : INotifyDataErrorInfo
     {
+    }
+
+    public class ValidationError : Maps.Plugins.Interfaces.IValidationError
+    {
+        public ValidationError(string message, bool isBlocking)
+        {
+            Message = message;
+            IsBlocking = isBlocking;
+        }
+
+        public string Message { get; }
+
+        public bool IsBlocking { get; }
     }
 }

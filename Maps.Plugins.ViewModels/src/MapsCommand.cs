@@ -82,6 +82,17 @@ namespace Maps.Plugins.ViewModels
             LogExecution = logExecution;
         }
 
+        /// <summary>A synchronous action run on a worker thread.</summary>
+        public MapsAsyncCommand(Action<object> execute, Func<bool> canExecute = null, string name = null, bool logExecution = true)
+            : this(parameter => Task.Run(() => execute(parameter)), canExecute, name, logExecution)
+        {
+        }
+
+        public MapsAsyncCommand(Action execute, Func<bool> canExecute = null, string name = null, bool logExecution = true)
+            : this(_ => Task.Run(execute), canExecute, name, logExecution)
+        {
+        }
+
         public MapsAsyncCommand(Func<Task> execute, Func<bool> canExecute = null)
             : this(_ => execute(), canExecute)
         {

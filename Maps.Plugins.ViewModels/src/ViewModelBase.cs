@@ -34,6 +34,17 @@ namespace Maps.Plugins.ViewModels
         {
         }
 
+        /// <summary>
+        /// Reads the stage point a viewer context menu passes as its command parameter: "x;y" (or
+        /// "x,y" / "x y"), numbers in the invariant culture.
+        /// </summary>
+        protected Rendario.Types.PointD ParseCommandParameter(string parameter)
+        {
+            var parts = parameter.Split(new[] { ';', ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            return new Rendario.Types.PointD(double.Parse(parts[0], System.Globalization.CultureInfo.InvariantCulture),
+                                             double.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture));
+        }
+
         private readonly System.Collections.Generic.Dictionary<string, object> values = new System.Collections.Generic.Dictionary<string, object>();
 
         /// <summary>
