@@ -20,11 +20,17 @@ namespace Maps.Plugins.DataTypes
         Export = 128,
         Edit = 256,
         Rotate = 512,
+        ReadWriteLayerDescription = 1024,
+        ImportExport = 2048,
+        ReadWritePosition = 4096,
+        ReadWriteRotation = 8192,
+        ReadWriteRelativePosition = 16384,
+        Selectable = 32768,
         Editing = Edit,
         /// <summary>
         /// Combines every single permission; a new flag must also be added here to be included.
         /// </summary>
-        All = Delete | Reorder | Rename | Resize | Move | Align | Copy | Export | Edit | Rotate,
+        All = Delete | Reorder | Rename | Resize | Move | Align | Copy | Export | Edit | Rotate | ReadWriteLayerDescription | ImportExport | ReadWritePosition | ReadWriteRotation | ReadWriteRelativePosition | Selectable,
         CannotDelete = All & ~Delete
     }
 }
