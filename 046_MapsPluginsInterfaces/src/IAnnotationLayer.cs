@@ -12,6 +12,11 @@ namespace Maps.Plugins.Interfaces
     /// </summary>
     public interface IAnnotationLayer : IVisibleLayer, INotifyPropertyChanged, ILayerPluginInfo, ILayerGroup
     {
+        /// <summary>
+        /// The one plug-in id of the layer, as a visible layer and as a group.
+        /// </summary>
+        new System.Guid PluginGuid { get; set; }
+
         Color Color { get; set; }
         Length Width { get; set; }
         Length Height { get; set; }

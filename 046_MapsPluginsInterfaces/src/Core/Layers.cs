@@ -25,6 +25,10 @@ namespace Maps.Plugins.Interfaces
     public interface ILayerGroup : ILayer
     {
         IList<ILayer> Layers { get; }
+
+        Guid PluginGuid { get; set; }
+
+        bool IsExpanded { get; set; }
     }
 
     /// <summary>
@@ -33,6 +37,10 @@ namespace Maps.Plugins.Interfaces
     public interface IVisibleLayer : ILayer, ILayerPluginInfo
     {
         new Guid PluginGuid { get; set; }
+
+        PositionValue StagePosition { get; }
+
+        System.Windows.Media.Matrix AggregatedTransform { get; }
 
         bool HiddenInTreeview { get; }
 

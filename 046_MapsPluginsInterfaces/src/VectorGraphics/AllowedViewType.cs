@@ -7,6 +7,8 @@ namespace Maps.Plugins.Interfaces.VectorGraphics
     {
         Any,
         Rough,
-        Detailed
+        Detailed,
+        PrecisionView,
+        Viewport
     }
 }
