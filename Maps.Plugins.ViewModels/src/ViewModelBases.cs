@@ -21,6 +21,8 @@ namespace Maps.Plugins.ViewModels
 
         protected IMicroscopeManager MicroscopeManager { get; }
 
+        protected IAnnotationLayer CurrentAnnotationLayer => CurrentLayer;
+
         public IAnnotationLayer CurrentLayer
         {
             get => currentLayer;
