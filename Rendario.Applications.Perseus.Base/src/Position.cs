@@ -24,6 +24,24 @@ namespace Rendario.Applications.Perseus.Base.Types
         {
         }
 
+        /// <summary>Meters and radians; a null axis stays unset.</summary>
+        public Position(double x, double y, double? z, double? r, double? at, double? bt)
+            : this(Length.FromMeters(x), Length.FromMeters(y), z.HasValue ? Length.FromMeters(z.Value) : (Length?)null,
+                   r.HasValue ? Angle.FromRadians(r.Value) : (Angle?)null, at.HasValue ? Angle.FromRadians(at.Value) : (Angle?)null,
+                   bt.HasValue ? Angle.FromRadians(bt.Value) : (Angle?)null)
+        {
+        }
+
+        /// <summary>
+        /// Lengths in metres and angles in radians; an axis given as null is not set.
+        /// </summary>
+        public Position(double? x, double? y, double? z = null, double? r = null, double? at = null, double? bt = null)
+            : this(x.HasValue ? Length.FromMeters(x.Value) : (Length?)null, y.HasValue ? Length.FromMeters(y.Value) : (Length?)null,
+                   z.HasValue ? Length.FromMeters(z.Value) : (Length?)null, r.HasValue ? Angle.FromRadians(r.Value) : (Angle?)null,
+                   at.HasValue ? Angle.FromRadians(at.Value) : (Angle?)null, bt.HasValue ? Angle.FromRadians(bt.Value) : (Angle?)null)
+        {
+        }
+
         [DataMember] public Length? X { get; set; }
         [DataMember] public Length? Y { get; set; }
         [DataMember] public Length? Z { get; set; }
@@ -68,6 +86,10 @@ namespace Rendario.Applications.Perseus.Base.Types
         [DataMember] public Length Width { get; private set; }
         [DataMember] public Length Height { get; private set; }
         [DataMember] public Angle Rotation { get; private set; }
+
+        public Angle Angle => Rotation;
+
+        public Angle RotationAngle => Rotation;
 
         public Length Right => Left + Width;
 
