@@ -20,6 +20,15 @@ namespace Maps.Common.Extensions
                 position.BT.HasValue ? Angle.FromRadians(position.BT.Value.Radians) : (Angle?)null);
         }
 
+        public static Angle ToBaseType(this AngleValue angle) => Angle.FromRadians(angle.Radians);
+
+        /// <summary>Values that are already base types stay as they are.</summary>
+        public static Length ToBaseType(this Length length) => length;
+
+        public static Angle ToBaseType(this Angle angle) => angle;
+
+        public static Position ToBaseType(this Position position) => position;
+
         public static Rendario.Applications.SAL.Position ToSal(this Position position)
         {
             return new Rendario.Applications.SAL.Position(position.X?.Meters, position.Y?.Meters, position.Z?.Meters,
