@@ -14,4 +14,5 @@ public enum ButtonPreset
     OK = Ok,
     OKCancel = OkCancel,
     OkAndCancel = OkCancel,
+    AskYesNo = YesNo,
 }
