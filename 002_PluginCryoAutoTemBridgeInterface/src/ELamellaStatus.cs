@@ -23,6 +23,12 @@ namespace Plugin.Cryo.AutoTemBridge.Interfaces
         [EnumMember(Value = "Ready")] Ready,
         [EnumMember(Value = "Milling")] Milling,
         [EnumMember(Value = "Milled")] Milled,
-        [EnumMember(Value = "Succeeded")] Succeeded
+        [EnumMember(Value = "Succeeded")] Succeeded,
+        [EnumMember(Value = "Excluded")] Excluded,
+
+        // The names the tomography data exchange gives the same statuses.
+        ToDo = New,
+        Completed = Success,
+        Failure = Failed
     }
 }
