@@ -276,8 +276,8 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
 		{
 			// Pushing the unsubscribe onto the dispose stack detaches both handlers when the
 			// detector is disposed.
-			DisposeStack.Push(operationalStatusEvents.Associate(x => x.OperationalChanged += OnIsOperationalChanged,
-				x => x.OperationalChanged -= OnIsOperationalChanged));
+			DisposeStack.Push(operationalStatusEvents.Associate(x => x.IsOperationalChanged += OnIsOperationalChanged,
+				x => x.IsOperationalChanged -= OnIsOperationalChanged));
 			DisposeStack.Push(CapInsertableDevice.Events.Associate(x => x.InsertionStateChanged += OnInsertionStateChanged,
 				x => x.InsertionStateChanged -= OnInsertionStateChanged));
 		}

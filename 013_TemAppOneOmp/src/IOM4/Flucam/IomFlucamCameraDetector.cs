@@ -4,6 +4,7 @@ using Rendario.Applications.Common.Types;
 using TemApp.Core.Utilities;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.OneOmp.IOM4.Camera;
+using TemApp.OneOmp.Extensions;
 using TemApp.OneOmp.IOM4.Extensions;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.Interfaces.CameraCapabilities;

@@ -158,12 +158,12 @@ namespace TemApp.OneOmp.IOM4.Pillar
                     hostEvents: x =>
                         {
                             x.SelectedApertureChanged += OnSelectedApertureChanged;
-                            x.ApertureMechanismStateChanged += OnStateChanged;
+                            x.StateChanged += OnStateChanged;
                         },
                     hostEventHandlers: x =>
                         {
                             x.SelectedApertureChanged -= OnSelectedApertureChanged;
-                            x.ApertureMechanismStateChanged -= OnStateChanged;
+                            x.StateChanged -= OnStateChanged;
                         }));
         }
 

@@ -156,7 +156,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
         {
             // The pushed association removes the handler when the dispose stack unwinds, so the
             // hardware object holds no reference to this adapter after disposal.
-            DisposeStack.Push(iomSpecimenHolderExchangeEvents.Associate(v => v.OnStateChanged += OnStateChanged, v => v.OnStateChanged -= OnStateChanged));
+            DisposeStack.Push(iomSpecimenHolderExchangeEvents.Associate(v => v.StateChanged += OnStateChanged, v => v.StateChanged -= OnStateChanged));
         }
 
         //------ Event Handler ---------------------------------------------------------------------------------------------

@@ -182,9 +182,9 @@ namespace TemApp.OneOmp.IOM4.Pillar
             var iomBiprismEvents = IOMBiprism.As<IBiprismEvents_Event>().ThrowWhenNull("IOMIBiprismEvents");
             // Each handler pair is pushed separately, so disposal detaches all three
             // subscriptions, in reverse order of attachment.
-            DisposeStack.Push(iomBiprismEvents.Associate(o => o.OnStateChanged += OnBiprismStateChanged, o => o.OnStateChanged -= OnBiprismStateChanged));
-            DisposeStack.Push(iomBiprismEvents.Associate(o => o.OnRotationStateChanged += OnBiprismRotationStateChanged, o => o.OnRotationStateChanged -= OnBiprismRotationStateChanged));
-            DisposeStack.Push(iomBiprismEvents.Associate(o => o.OnVoltageStateChanged += OnBiprismVoltageStateChanged, o => o.OnVoltageStateChanged -= OnBiprismVoltageStateChanged));
+            DisposeStack.Push(iomBiprismEvents.Associate(o => o.BiprismStateChanged += OnBiprismStateChanged, o => o.BiprismStateChanged -= OnBiprismStateChanged));
+            DisposeStack.Push(iomBiprismEvents.Associate(o => o.BiprismRotationStateChanged += OnBiprismRotationStateChanged, o => o.BiprismRotationStateChanged -= OnBiprismRotationStateChanged));
+            DisposeStack.Push(iomBiprismEvents.Associate(o => o.BiprismVoltageStateChanged += OnBiprismVoltageStateChanged, o => o.BiprismVoltageStateChanged -= OnBiprismVoltageStateChanged));
         }
 
         /// <summary>

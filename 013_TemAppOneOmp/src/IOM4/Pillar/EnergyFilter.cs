@@ -4,6 +4,7 @@ using System.Linq;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Base;
+using TemApp.OneOmp.Extensions;
 using TemApp.OneOmp.IOM4.Extensions;
 using TemApp.OneOmp.Interfaces;
 using Rendario.Applications.Common.Omp.Interface;

@@ -329,7 +329,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
             // Associate registers the matching unsubscribe on DisposeStack, so handlers are
             // detached when the stack is disposed rather than kept alive by the COM event source.
             fieldEmissionGunStateEvents.Associate(DisposeStack, events => events.StateChanged += OnStateChanged, events => events.StateChanged -= OnStateChanged);
-            fieldEmissionSourceEvents.Associate(DisposeStack, events => events.GunLensSettingChanged += OnGunLensSettingChanged, events => events.GunLensSettingChanged -= OnGunLensSettingChanged);
+            fieldEmissionSourceEvents.Associate(DisposeStack, events => events.GunlensSettingChanged += OnGunLensSettingChanged, events => events.GunlensSettingChanged -= OnGunLensSettingChanged);
         }
 
         private void OnStateChanged(enFieldEmissionGunState val)

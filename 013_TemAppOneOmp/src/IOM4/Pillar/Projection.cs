@@ -1201,11 +1201,11 @@ namespace TemApp.OneOmp.IOM4.Pillar
             // Each subscription is pushed with its unsubscribe, so disposing the stack detaches
             // the COM event handlers.
             DisposeStack.Push(events.Associate(
-                @event => @event.OnMagnificationChanged += OnMagnificationChanged,
-                @event => @event.OnMagnificationChanged -= OnMagnificationChanged));
+                @event => @event.MagnificationChanged += OnMagnificationChanged,
+                @event => @event.MagnificationChanged -= OnMagnificationChanged));
             DisposeStack.Push(events.Associate(
-                @event => @event.OnFullScanFieldOfViewChanged += OnFullScanFieldOfViewChanged,
-                @event => @event.OnFullScanFieldOfViewChanged -= OnFullScanFieldOfViewChanged));
+                @event => @event.FullScanFieldOfViewChanged += OnFullScanFieldOfViewChanged,
+                @event => @event.FullScanFieldOfViewChanged -= OnFullScanFieldOfViewChanged));
         }
         private void OnMagnificationChanged(IomOpticsRCW.IMagnification value)
         {

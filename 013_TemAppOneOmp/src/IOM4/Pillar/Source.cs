@@ -197,8 +197,8 @@ namespace TemApp.OneOmp.IOM4.Pillar
 					// Pushing the unsubscribe onto the dispose stack ties the event handler's
 					// lifetime to this object.
 					DisposeStack.Push(thermionicEvents.Associate(
-						                  e => e.RecoveringFromFlashOverChanged += OnRecoveringFromFlashOverChanged,
-						                  e => e.RecoveringFromFlashOverChanged -= OnRecoveringFromFlashOverChanged));
+						                  e => e.RecoveringFromFlashoverChanged += OnRecoveringFromFlashOverChanged,
+						                  e => e.RecoveringFromFlashoverChanged -= OnRecoveringFromFlashOverChanged));
 					break;
 				// For field emission guns only high voltage changes are forwarded; flashover
 				// events exist only for thermionic guns.

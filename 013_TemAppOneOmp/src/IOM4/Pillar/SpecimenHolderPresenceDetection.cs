@@ -23,8 +23,8 @@ namespace TemApp.OneOmp.IOM4.Pillar
 
         private void SubscribeToEvents()
         {
-            DisposeStack.Push(IOMSpecimenHolderPresenceDetectionEvents.Associate(i => i.DetectionResult += OnDetectionResult,
-                                                                                 i => i.DetectionResult -= OnDetectionResult));
+            DisposeStack.Push(IOMSpecimenHolderPresenceDetectionEvents.Associate(i => i.detectionResult += OnDetectionResult,
+                                                                                 i => i.detectionResult -= OnDetectionResult));
         }
 
         /// <summary>

@@ -44,8 +44,8 @@ namespace TemApp.OneOmp.IOM4.Pillar
 
         private void SubscribeToEvents()
         {
-            DisposeStack.Push(IOMSpecimenHolderSafetyEvents.Associate(i => i.SafetyChanged += OnSafetyChanged,
-                                                                      i => i.SafetyChanged -= OnSafetyChanged));
+            DisposeStack.Push(IOMSpecimenHolderSafetyEvents.Associate(i => i.ExchangeSafetyChanged += OnSafetyChanged,
+                                                                      i => i.ExchangeSafetyChanged -= OnSafetyChanged));
         }
 
         /// <summary>

@@ -339,8 +339,8 @@ namespace TemApp.OneOmp.IOM4.Pillar
          );
          DisposeStack.Push(
             IOMStageEvents.Associate(
-               x => x.OnStateChanged += OnStateChanged,
-               x => x.OnStateChanged -= OnStateChanged
+               x => x.StateChanged += OnStateChanged,
+               x => x.StateChanged -= OnStateChanged
             )
          );
       }

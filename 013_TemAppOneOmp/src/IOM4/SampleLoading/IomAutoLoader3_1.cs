@@ -97,15 +97,15 @@ namespace TemApp.OneOmp.IOM4.SampleLoading
             this.DisposeStack.Push(sampleManagerEvents.Associate(
                 e =>
                 {
-                    e.StateChanged += this.OnStateChanged;
-                    e.ProgressChanged += this.OnProgressChanged;
-                    e.CassetteInDockerChanged += this.OnCassetteInDockerChanged;
+                    e.OnAutoloaderStateChanged += this.OnStateChanged;
+                    e.OnProgressChanged += this.OnProgressChanged;
+                    e.OnCassetteInDockerChanged += this.OnCassetteInDockerChanged;
                 },
                 e =>
                 {
-                    e.StateChanged -= this.OnStateChanged;
-                    e.ProgressChanged -= this.OnProgressChanged;
-                    e.CassetteInDockerChanged -= this.OnCassetteInDockerChanged;
+                    e.OnAutoloaderStateChanged -= this.OnStateChanged;
+                    e.OnProgressChanged -= this.OnProgressChanged;
+                    e.OnCassetteInDockerChanged -= this.OnCassetteInDockerChanged;
                 }));
             // Pushed separately onto the stack, so on disposal the vacuum handler is detached
             // before the sample manager handlers.

@@ -1,5 +1,6 @@
 using TemApp.OneOmp.Base;
 using TemApp.OneOmp.Interfaces;
+using TemApp.OneOmp.Extensions;
 using TemApp.OneOmp.IOM4.Extensions;
 using Rendario.Applications.Common.Omp.Interface;
 using Rendario.Applications.Common.Types;

@@ -50,8 +50,8 @@ namespace TemApp.OneOmp.IOM4.Vacuum
             // so the handler is removed on disposal instead of keeping this object alive through
             // the hardware's event source.
             DisposeStack.Push(events.Associate(
-                e => e.RefrigerantLevelChanged += OnRefrigerantLevelChanged,
-                e => e.RefrigerantLevelChanged -= OnRefrigerantLevelChanged));
+                e => e.OnRefrigerantLevelChanged += OnRefrigerantLevelChanged,
+                e => e.OnRefrigerantLevelChanged -= OnRefrigerantLevelChanged));
         }
 
         #region IOMClient.IDewarEvents_Event Event Handlers
