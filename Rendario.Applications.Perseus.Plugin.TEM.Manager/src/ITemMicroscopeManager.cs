@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows;
+using Maps.Plugins.Interfaces;
 using Rendario.Applications.Perseus.Base.Types;
 using Rendario.Applications.Perseus.Plugin.TEM.Manager.MicroscopeAbstraction;
 
@@ -10,12 +11,8 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
     /// <summary>
     /// The host's TEM microscope manager; the host hands it out only where a TEM is present.
     /// </summary>
-    public interface ITemMicroscopeManager
+    public interface ITemMicroscopeManager : IMicroscopeManager
     {
-        bool IsConnected { get; }
-
-        event EventHandler IsConnectedChanged;
-
         /// <summary>
         /// The instrument mode, optics and field of view the microscope is in now.
         /// </summary>

@@ -4,9 +4,11 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
 {
     /// <summary>
     /// The role of a preset template; Factory marks the templates shipped with the application.
+    /// Template, the default, is a template with no preset role given.
     /// </summary>
     public enum PresetType
     {
+        [Description("Template")] Template,
         [Description("None")] None,
         [Description("Factory")] Factory,
         [Description("Search")] Search,

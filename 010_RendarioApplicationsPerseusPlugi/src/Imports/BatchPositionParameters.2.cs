@@ -1,5 +1,4 @@
 using Applications.SciencesAppsShared.Types;
-using Rendario.Applications.Common.Services.IRiSystemService.IRis;
 using System.Collections.Generic;
 
 namespace Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Imports

@@ -1,5 +1,4 @@
 using System.Windows.Markup;
-using Rendario.Applications.Common.Services.IRiSystemService.IRis;
 using Rendario.Applications.Perseus.Plugin.TEM.Manager.MicroscopeAbstraction;
 
 namespace Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Imports

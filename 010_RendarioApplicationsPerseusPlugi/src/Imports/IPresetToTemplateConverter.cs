@@ -1,6 +1,5 @@
 using Applications.SciencesAppsShared.Types;
 using Rendario.Applications.Common.Services;
-using Rendario.Applications.Common.Services.IRiSystemService.IRis;
 using Rendario.Applications.Perseus.Plugin.TEM.Manager;
 using Rendario.Applications.Perseus.Plugin.TEM.Manager.MicroscopeAbstraction;
 using Maps.Plugins.Interfaces;

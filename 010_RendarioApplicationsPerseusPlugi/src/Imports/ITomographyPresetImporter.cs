@@ -1,9 +1,6 @@
 using System.ComponentModel.Composition;
 using System.ComponentModel.Composition.Hosting;
 using Rendario.Applications.Common.Services;
-using Rendario.Applications.Common.Services.IRiSystemService.IRis;
-using Rendario.Applications.Common.Services.TemSystemService.Tem;
-using Rendario.Applications.Common.Services.TemSystemService.Types;
 using Rendario.Applications.Common.Types;
 using Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Exports;
 using Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Properties;

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.ComponentModel.Composition.Hosting;
 using System.Windows;
-using Rendario.Applications.Common.Services.TemSystemService.Tem;
-using Rendario.Applications.Common.Services.TemSystemService.Types;
 using Rendario.Applications.Common.Types;
 using Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Exports;
 using Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Properties;
@@ -12,10 +10,8 @@ using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Services;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService;
-using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.ConfirmationDialog;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.ProgressDialog;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.ProgressDialog.Contents;
-using Maps.Plugins.Services.ClosePlugin.Manager;
 
 namespace Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Imports
 {

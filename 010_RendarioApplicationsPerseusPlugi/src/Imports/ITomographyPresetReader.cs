@@ -5,8 +5,6 @@ using System.ComponentModel.Composition.Hosting;
 using System.Xml.Serialization;
 using Applications.SciencesAppsShared.Types;
 using Rendario.Applications.Common.Services;
-using Rendario.Applications.Common.Services.IRiSystemService.IRis;
-using Rendario.Applications.Common.Services.TemSystemService.Tem;
 using Rendario.Applications.Common.Types;
 using Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Exports;
 using Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Manager;
@@ -15,7 +13,6 @@ using Rendario.Applications.Perseus.Plugin.TEM.Manager;
 using Rendario.Applications.Perseus.Plugin.TEM.Manager.MicroscopeAbstraction;
 using Maps.Plugins.Services;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService;
-using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.CommonOptionsDialog;
 
 namespace Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Imports
 {

@@ -1,4 +1,3 @@
-using Rendario.Applications.Common.Services.TemSystemService.Tem;
 using Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Exports;
 using Rendario.Applications.Perseus.Plugin.TEM.Manager;
 using Maps.Plugins.Interfaces.Services;

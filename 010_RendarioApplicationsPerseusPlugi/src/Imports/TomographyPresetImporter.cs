@@ -13,6 +13,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using Rendario.Applications.Common.Omp.Interface;
 using Rendario.Applications.Common.Services;
+using MicroscopeAbstraction = Rendario.Applications.Perseus.Plugin.TEM.Manager.MicroscopeAbstraction;
 
 namespace Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Imports
 {

@@ -8,6 +8,7 @@ using Rendario.Applications.Common.Services;
 using Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Properties;
 using Rendario.Applications.Perseus.Plugin.TEM.Manager.MicroscopeAbstraction;
 using Rendario.SharedObjects;
+using InstrumentMode = Rendario.Applications.Perseus.Plugin.TEM.Manager.MicroscopeAbstraction.InstrumentMode;
 using Maps.LoggingService;
 using Maps.Plugins.Interfaces.Services;
 

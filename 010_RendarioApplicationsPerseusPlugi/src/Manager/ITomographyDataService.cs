@@ -7,9 +7,7 @@ using Maps.LoggingService;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService;
-using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.ExportDialog;
 using Applications.SciencesAppsShared.Types;
-using Rendario.Applications.Common.Services.IRiSystemService.IRis;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
 

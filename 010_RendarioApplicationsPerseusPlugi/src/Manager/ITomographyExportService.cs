@@ -10,8 +10,6 @@ using Maps.LoggingService;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService;
-using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.ConfirmationDialog;
-using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.ExportDialog;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.ProgressDialog;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.ProgressDialog.Contents;
 using Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Manager;

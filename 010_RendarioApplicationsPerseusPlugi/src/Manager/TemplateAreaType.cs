@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Properties;
-using Applications.SciencesAppsShared.Types.Exports;
 
 namespace Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Manager
 {

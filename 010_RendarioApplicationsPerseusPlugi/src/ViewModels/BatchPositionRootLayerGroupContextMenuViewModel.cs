@@ -1,3 +1,4 @@
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 using System;
 using System.Linq;
 using System.Windows.Input;

@@ -114,7 +114,7 @@ namespace Rendario.Applications.Perseus.Plugin.Tomography.Plugin.ViewModels
             {
                 // The checks are independent, so one layer matching several types is added to
                 // every matching list.
-                if (cryoLayerManager.IsLayerOfType(layer, LayerType.LamellaSite))
+                if (cryoLayerManager.IsLayerOfType(layer, LayerType.Lamella))
                 {
                     selectedLamellaLayers.Add(layer);
                 }

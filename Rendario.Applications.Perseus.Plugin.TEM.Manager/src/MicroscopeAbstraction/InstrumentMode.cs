@@ -12,6 +12,7 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Manager.MicroscopeAbstraction
         [Description("TEM")] TEM,
         [Description("EFTEM")] EFTEM,
         [Description("STEM")] STEM,
+        [Description("Diffraction")] Diffraction,
         Tem = TEM,
         Eftem = EFTEM,
         Stem = STEM
