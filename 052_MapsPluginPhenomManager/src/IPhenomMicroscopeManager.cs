@@ -19,6 +19,21 @@ namespace Maps.Plugin.Phenom.Manager
         bool IsLockedByExternalProcess { get; }
 
         /// <summary>
+        /// Gets the scan rotation angle.
+        /// </summary>
+        Angle ScanRotationAngle { get; set; }
+
+        /// <summary>
+        /// Gets the stage limits; null while unknown.
+        /// </summary>
+        Limits<Position> StageLimits { get; }
+
+        /// <summary>
+        /// Raised when the stage limits changed.
+        /// </summary>
+        event EventHandler StageGeometryChanged;
+
+        /// <summary>
         /// Gets a value that tells if MAPS is locking the instrument at the moment.
         /// </summary>
         bool IsLockedByThisMaps { get; }

@@ -75,8 +75,8 @@ namespace Maps.Plugin.Phenom.Manager
                 var height = image.Metadata.PixelSize.Height * image.FullImage.Height;
 
                 // Add the image to project.
-                imageDataService.AddNavigationImageToProject(tempPath, "NavCam", new Position(image.Metadata.Position.X,
-                    image.Metadata.Position.Y), Length.FromMeters(width), Length.FromMeters(height));
+                imageDataService.AddNavigationImageToProject(tempPath, "NavCam", new Position(Length.FromMeters(image.Metadata.Position.X),
+                    Length.FromMeters(image.Metadata.Position.Y)), Length.FromMeters(width), Length.FromMeters(height));
             }
             finally
             {

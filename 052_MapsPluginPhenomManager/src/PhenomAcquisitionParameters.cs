@@ -182,7 +182,7 @@ namespace Maps.Plugin.Phenom.Manager
             AutoFunctionsSettings.Add(newAutoFunctionSettings);
         }
 
-        public ScanParams CopyToScanParams(ScanParams scanParams, bool copyDetector)
+        public ScanParams CopyToScanParams(ScanParams scanParams, bool applyDetector)
         {
             // Resolution must be set before this call, since its width and height become the scan
             // size.
@@ -191,9 +191,9 @@ namespace Maps.Plugin.Phenom.Manager
             scanParams.Hdr = Hdr;
             // When copyDetector is false, the scanner keeps whatever detector scanParams already
             // holds.
-            if (copyDetector)
+            if (applyDetector)
             {
-                scanParams.Detector = Detector;
+                scanParams.Detector = (PhenomWorld.Net.DetectorMode)Detector;
             }                
 
             return scanParams;
@@ -203,7 +203,7 @@ namespace Maps.Plugin.Phenom.Manager
         {
             // Unlike CopyToScanParams, the detector is always taken from the scan parameters.
             Resolution = new ScanResolution(scanParams.Size.Width, scanParams.Size.Height);
-            Detector = scanParams.Detector;
+            Detector = (DetectorMode)scanParams.Detector;
             FrameCount = scanParams.FrameCount;
             Hdr = scanParams.Hdr;
         }

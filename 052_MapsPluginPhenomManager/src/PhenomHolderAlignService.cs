@@ -56,7 +56,7 @@ namespace Maps.Plugin.Phenom.Manager
         /// <summary>
         /// Start position of the fiducial
         /// </summary>
-        private Position fiducialPosition = null;
+        private Position fiducialPosition;
 
         private string currentActivityDescription = String.Empty;
 
@@ -235,7 +235,7 @@ namespace Maps.Plugin.Phenom.Manager
                         // The tile is placed by the stage position the image reports, not by the
                         // requested tile position, so positioning error of the stage is taken into
                         // the stitch.
-                        Position diffPosition = new Position(phenomImage.Metadata.Position.X, phenomImage.Metadata.Position.Y);
+                        Position diffPosition = new Position(Length.FromMeters(phenomImage.Metadata.Position.X), Length.FromMeters(phenomImage.Metadata.Position.Y));
                         Position imageFromOriginPosition = new Position(diffPosition.X - fiducialPosition.X,
                          diffPosition.Y - fiducialPosition.Y);
 
@@ -328,7 +328,7 @@ namespace Maps.Plugin.Phenom.Manager
             double hfwXspace = hfw * (1 - grid.OverlapPercentage / 100.0);
             // The height of a tile follows from the HFW and the resolution aspect ratio; 100 µm at
             // 1024x768 gives 75 µm, stepped 60 µm at 20% overlap.
-            double hfwYspace = hfw * fiducialParams.Resolution.Value.Height / fiducialParams.Resolution.Value.Width * (1 - (grid.OverlapPercentage / 100.0));
+            double hfwYspace = hfw * fiducialParams.Resolution.Height / fiducialParams.Resolution.Width * (1 - (grid.OverlapPercentage / 100.0));
 
             // Span from the first to the last tile centre; half of it is taken off so the grid
             // centres on the fiducial.

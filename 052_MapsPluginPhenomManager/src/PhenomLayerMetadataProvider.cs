@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Xml;
-using Maps.Common.Services.Metadata.Helpers;
 using Maps.Common.Services.Metadata.Interfaces;
 using Maps.LoggingService;
 using Maps.Plugins.Interfaces;

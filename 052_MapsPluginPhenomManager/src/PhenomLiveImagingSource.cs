@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
-using EventArgs = Rendario.Applications.Perseus.Base.Types.EventArgs;
+using EventArgs = System.EventArgs;
 
 namespace Maps.Plugin.Phenom.Manager
 {

@@ -9,17 +9,21 @@ using System.Threading;
 using System.Threading.Tasks;
 using Rendario.Applications.Perseus.Base.Types;
 using Rendario.Types;
+using Length = Rendario.Applications.Perseus.Base.Types.Length;
+using Angle = Rendario.Applications.Perseus.Base.Types.Angle;
+using PointD = PhenomWorld.Net.PointD;
 using Maps.Common.Extensions;
 using Maps.LoggingService;
 using Maps.Plugin.Phenom.Manager.Interfaces;
 using Maps.Plugins.DataTypes;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
-using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs;
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 using Maps.Plugins.Interfaces.Services.DialogService;
 using Maps.Plugins.Interfaces.Services.NotificationPopupService;
 using Maps.Plugins.Services.Layers.DataCache;
 using PhenomWorld.Net;
+using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs;
 using Decimal = Maps.Common.Types.Decimal;
 
 namespace Maps.Plugin.Phenom.Manager
@@ -72,7 +76,7 @@ namespace Maps.Plugin.Phenom.Manager
         #region Status variables
 
         /// <summary> The current stage position. </summary>
-        private Position currentStagePosition = new Position(0, 0, null, null, null, null);
+        private Position currentStagePosition = new Position(Length.Zero, Length.Zero, null, null, null, null);
 
         /// <summary> Gets or sets the current stage position. </summary>
         /// <value> The current position. </value>
@@ -381,7 +385,7 @@ namespace Maps.Plugin.Phenom.Manager
 
         /// <summary> Gets the stage limits. </summary>
         /// <value> The stage limits. </value>
-        public Limits<Position>? StageLimits
+        public Limits<Position> StageLimits
         {
             get => stageLimits;
             private set
@@ -524,8 +528,8 @@ namespace Maps.Plugin.Phenom.Manager
         public bool IsScanRotationSupported => true;
         public Limits<Angle> ScanRotationLimits => new Limits<Angle>
         {
-            Min = new Angle(-180.0, Angle.AngleUnit.Degrees),
-            Max = new Angle(180.0, Angle.AngleUnit.Degrees)
+            Min = new Angle(-180.0, Angle.AngleUnit.Degree),
+            Max = new Angle(180.0, Angle.AngleUnit.Degree)
         };
 
         public bool CanSetScanRotation => CurrentOperationalMode == OperationalMode.Sem;
@@ -536,7 +540,7 @@ namespace Maps.Plugin.Phenom.Manager
 
         public event EventHandler CanSetScanRotationChanged;
 
-        public Angle ScanRotationAnglePrecision => new Angle(0.01, Angle.AngleUnit.Degrees);
+        public Angle ScanRotationAnglePrecision => new Angle(0.01, Angle.AngleUnit.Degree);
 
         private readonly object updateConnectionLockKey = new object();
         private readonly object externalSystemLockKey = new object();
@@ -834,7 +838,7 @@ namespace Maps.Plugin.Phenom.Manager
                         DisableSedIfNeeded();
 
                     var semViewingMode = GetSemViewingMode();
-                    semViewingMode.ScanParams.Detector = acquisitionParameters.Detector;
+                    semViewingMode.ScanParams.Detector = (PhenomWorld.Net.DetectorMode)acquisitionParameters.Detector;
                     // Note this fails if the vacuum is not in HighVacuum state!
                     SafePhenomRequest(() => Phenom.SetSemViewingMode(semViewingMode));
                 }
@@ -913,10 +917,10 @@ namespace Maps.Plugin.Phenom.Manager
                     MessageDialog.ButtonPreset.Ok, MessageDialog.DialogIcon.Exclamation);
                 return;
             }
-            tileLayer.Columns = (uint)newColumnSize;
-            tileLayer.Rows = (uint)newRowSize;
+            tileLayer.Columns = (int)newColumnSize;
+            tileLayer.Rows = (int)newRowSize;
             acqParams.Hfw = newTileHfw;
-            tileLayer.TileHfw = new LengthValue(newTileHfw);
+            tileLayer.TileHfw = Length.FromMeters(newTileHfw);
         }
 
         public void ApplyMicroscopeSettings(PhenomAcquisitionParameters acquisitionParameters)
@@ -1397,7 +1401,7 @@ namespace Maps.Plugin.Phenom.Manager
             {
                 // Disconnected or unknown viewing mode yields an empty rectangle.
                 if (!IsConnected || CurrentSemViewingMode == null)
-                    return new FovRectangle();
+                    return new FovRectangleInfo(new FovRectangle(Length.Zero, Length.Zero, Length.Zero, Length.Zero));
 
                 // Height follows the scan aspect ratio. For example, 1200/1920 × 1 mm HFW gives a
                 // height of 0.625 mm. The position's X and Y are assumed to have values.
@@ -1407,15 +1411,12 @@ namespace Maps.Plugin.Phenom.Manager
 
                 double width = Hfw.Meters;
                 double height = aspectRatio * width;
-                return new FovRectangle
-                {
-                    X = new LengthValue(CurrentStagePosition.X.Value.Meters),
-                    Y = new LengthValue(CurrentStagePosition.Y.Value.Meters),
-                    Width = new LengthValue(width),
-                    Height = new LengthValue(height),
-                    Angle = new AngleValue(0),
-                    RotationAngle = new AngleValue(ScanRotationAngle.Radians)
-                };
+                return new FovRectangleInfo(new FovRectangle(
+                    Length.FromMeters(CurrentStagePosition.X.Value.Meters - width / 2),
+                    Length.FromMeters(CurrentStagePosition.Y.Value.Meters - height / 2),
+                    Length.FromMeters(width),
+                    Length.FromMeters(height),
+                    Angle.FromRadians(ScanRotationAngle.Radians)));
             }
         }
 
@@ -1594,7 +1595,7 @@ namespace Maps.Plugin.Phenom.Manager
                     // IsStageMoving is set only when limits are known; the finally block always
                     // clears it.
                     IsStageMoving = true;
-                    var limits = StageLimits.Value;
+                    var limits = StageLimits;
 
                     var maxPosition = limits.Max;
                     var minPosition = limits.Min;
@@ -1868,7 +1869,7 @@ namespace Maps.Plugin.Phenom.Manager
                 var rot = value ?? SafePhenomGet(() => Phenom.GetSemRotation());
                 // Converts the instrument's sign into this class's; the backing field is set
                 // directly so the instrument is not written back.
-                scanRotation = new Angle(-rot); // Negating here...
+                scanRotation = Angle.FromRadians(-rot); // Negating here...
             } 
             else
                 scanRotation = Angle.Empty;
@@ -2009,9 +2010,9 @@ namespace Maps.Plugin.Phenom.Manager
 
             if (stage != null)
             {
-                Position min = new Position(stage.Value.SemX.Min, stage.Value.SemY.Min,
+                Position min = new Position(Length.FromMeters(stage.Value.SemX.Min), Length.FromMeters(stage.Value.SemY.Min),
                    null, null, null, null);
-                Position max = new Position(stage.Value.SemX.Max, stage.Value.SemY.Max,
+                Position max = new Position(Length.FromMeters(stage.Value.SemX.Max), Length.FromMeters(stage.Value.SemY.Max),
                    null, null, null, null);
                 StageLimits = new Limits<Position> { Min = min, Max = max };
             }
@@ -2071,7 +2072,7 @@ namespace Maps.Plugin.Phenom.Manager
                     //ignore...
                 }
             else
-                CurrentStagePosition = new Position(0, 0, null, null, null, null);
+                CurrentStagePosition = new Position(Length.Zero, Length.Zero, null, null, null, null);
         }
 
         /// <summary> Updates the brightness. </summary>

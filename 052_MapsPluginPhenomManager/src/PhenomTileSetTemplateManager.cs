@@ -85,7 +85,7 @@ namespace Maps.Plugin.Phenom.Manager
             var parameters = tileLayerDataCache.GetOrCreateParameters(tileLayer);
             ApplyTemplateToParameters(template, parameters);
             tileLayer.SetScanResolution(parameters.Resolution.Width, parameters.Resolution.Height);
-            tileLayer.TileHfw = new LengthValue(parameters.Hfw);
+            tileLayer.TileHfw = Rendario.Applications.Perseus.Base.Types.Length.FromMeters(parameters.Hfw);
             // HDR acquisitions are stored as 16-bit grey, others as 8-bit grey.
             tileLayer.PixelFormat = parameters.Hdr ? PixelFormats.Gray16 : PixelFormats.Gray8;
             return true;
@@ -174,10 +174,10 @@ namespace Maps.Plugin.Phenom.Manager
             var imageFieldStageWidth = new Length(parameters.Hfw, LinearUnit.Meters);
             // Field height keeps the scan aspect ratio, e.g. Hfw 500 µm at 1024x768 gives a height
             // of 375 µm.
-            var imageFieldStageHeight = imageFieldStageWidth *(double) parameters.Resolution.Height / (double)parameters.Resolution.Width;
-            var totalStageWidth = StagePositioning.GetTotalSize(targetLayer.Columns, imageFieldStageWidth, targetLayer.HorizontalOverlap.ToRendarioType());
-            var totalStageHeight = StagePositioning.GetTotalSize(targetLayer.Rows, imageFieldStageHeight, targetLayer.VerticalOverlap.ToRendarioType());
-            return new SizeLength(totalStageWidth.ToBaseType(), totalStageHeight.ToBaseType());
+            var imageFieldStageHeight = new Length(parameters.Hfw * (double)parameters.Resolution.Height / (double)parameters.Resolution.Width, LinearUnit.Meters);
+            var totalStageWidth = StagePositioning.GetTotalSize(targetLayer.Columns, imageFieldStageWidth, targetLayer.HorizontalOverlap);
+            var totalStageHeight = StagePositioning.GetTotalSize(targetLayer.Rows, imageFieldStageHeight, targetLayer.VerticalOverlap);
+            return new SizeLength(totalStageWidth.GetValue(LinearUnit.Meters), totalStageHeight.GetValue(LinearUnit.Meters), LinearUnit.Meters);
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace Maps.Plugin.Phenom.Manager
 
             // The layer tile width (1 mm) differs from the parameter Hfw below (500 µm); both
             // values are kept as set.
-            factoryTemplate.TileLayer.TileHfw = new LengthValue(1e-3);
+            factoryTemplate.TileLayer.TileHfw = Rendario.Applications.Perseus.Base.Types.Length.FromMeters(1e-3);
 
             var factoryTemplateParameters = new PhenomTemplateAcquisitionParameters
             {

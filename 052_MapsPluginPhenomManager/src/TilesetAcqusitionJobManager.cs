@@ -1,6 +1,7 @@
 using Maps.Common.PerseusBase;
 using Maps.Plugin.Phenom.Manager.Interfaces;
 using Maps.Plugin.Phenom.Manager.Jobs;
+using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Services.JobControl;
 using Maps.Plugins.Services.JobEngine;

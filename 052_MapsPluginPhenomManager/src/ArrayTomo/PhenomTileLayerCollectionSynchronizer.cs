@@ -1,4 +1,5 @@
 using Maps.Plugin.Phenom.Manager.Types;
+using Maps.Plugin.Phenom.Manager.Acq_parameters;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Services;
 using Maps.Plugins.Services.Layers.DataCache;
@@ -125,16 +126,16 @@ namespace Maps.Plugin.Phenom.Manager.ArrayTomo
         {
             switch (propertyChanged)
             {
-                case nameof(EdsAcquisitionParameters.PerformEdsAcquisition):
+                case nameof(EdsParameters.PerformEdsAcquisition):
                     targetParams.EdsParameters.PerformEdsAcquisition = sourceParams.EdsParameters.PerformEdsAcquisition;
                     break;
-                case nameof(EdsAcquisitionParameters.EdsResolutionOption):
+                case nameof(EdsParameters.EdsResolutionOption):
                     targetParams.EdsParameters.EdsResolutionOption = sourceParams.EdsParameters.EdsResolutionOption;
                     break;
-                case nameof(EdsAcquisitionParameters.Elements):
+                case nameof(EdsParameters.Elements):
                     targetParams.EdsParameters.Elements = sourceParams.EdsParameters.Elements;
                     break;
-                case nameof(EdsAcquisitionParameters.EdsDwellTimeInMilliseconds):
+                case nameof(EdsParameters.EdsDwellTimeInMilliseconds):
                     targetParams.EdsParameters.EdsDwellTimeInMilliseconds = sourceParams.EdsParameters.EdsDwellTimeInMilliseconds;
                     break;
                 default:
@@ -179,22 +180,22 @@ namespace Maps.Plugin.Phenom.Manager.ArrayTomo
         {
             switch (propertyChanged)
             {
-                case nameof(InterpolatedFocusSettings.StageLocation1):
+                case nameof(FocusInterpolationData.StageLocation1):
                     targetParams.FocusSettings.InterpolationData.StageLocation1 = sourceParams.FocusSettings.InterpolationData.StageLocation1;
                     break;
-                case nameof(InterpolatedFocusSettings.StageLocation2):
+                case nameof(FocusInterpolationData.StageLocation2):
                     targetParams.FocusSettings.InterpolationData.StageLocation2 = sourceParams.FocusSettings.InterpolationData.StageLocation2;
                     break;
-                case nameof(InterpolatedFocusSettings.StageLocation3):
+                case nameof(FocusInterpolationData.StageLocation3):
                     targetParams.FocusSettings.InterpolationData.StageLocation3 = sourceParams.FocusSettings.InterpolationData.StageLocation3;
                     break;
-                case nameof(InterpolatedFocusSettings.WorkingDistance1):
+                case nameof(FocusInterpolationData.WorkingDistance1):
                     targetParams.FocusSettings.InterpolationData.WorkingDistance1 = sourceParams.FocusSettings.InterpolationData.WorkingDistance1;
                     break;
-                case nameof(InterpolatedFocusSettings.WorkingDistance2):
+                case nameof(FocusInterpolationData.WorkingDistance2):
                     targetParams.FocusSettings.InterpolationData.WorkingDistance2 = sourceParams.FocusSettings.InterpolationData.WorkingDistance2;
                     break;
-                case nameof(InterpolatedFocusSettings.WorkingDistance3):
+                case nameof(FocusInterpolationData.WorkingDistance3):
                     targetParams.FocusSettings.InterpolationData.WorkingDistance3 = sourceParams.FocusSettings.InterpolationData.WorkingDistance3;
                     break;
                 default:
@@ -209,9 +210,9 @@ namespace Maps.Plugin.Phenom.Manager.ArrayTomo
         /// </summary>
         private void PopulateBlackList()
         {
-            PropertyBlackOutList.Add(nameof(PhenomAcquisitionParameters.DisplayPlaneIndex));
-            PropertyBlackOutList.Add(nameof(PhenomAcquisitionParameters.ReferencePlaneIndex));
-            PropertyBlackOutList.Add(nameof(PhenomAcquisitionParameters.Planes));
+            PropertyBlackOutList.Add("DisplayPlaneIndex");
+            PropertyBlackOutList.Add("ReferencePlaneIndex");
+            PropertyBlackOutList.Add("Planes");
             PropertyBlackOutList.Add(nameof(PhenomAcquisitionParameters.FocusSettings));
             PropertyBlackOutList.Add(nameof(PhenomAcquisitionParameters.EdsParameters));
             PropertyBlackOutList.Add(nameof(PhenomAcquisitionParameters.AutoFunctionsSettings));

@@ -2,7 +2,6 @@ using Maps.Common.OpenCV;
 using Maps.Common.PerseusBase;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
-using Maps.Plugins.Utilities;
 using PhenomWorld.Net;
 using PhenomWorld.Net.Edx;
 using SystemInterface.IO;

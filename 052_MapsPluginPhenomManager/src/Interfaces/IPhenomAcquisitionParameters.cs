@@ -92,7 +92,7 @@ namespace Maps.Plugin.Phenom.Manager.Interfaces
         /// </summary>
         /// <param name="scanParams"> The scan param instance. </param>
         /// <param name="copyDetector"> Indicates whether the detector must be copied or not. </param>
-        ScanParams CopyToScanParams(ScanParams scanParams, bool copyDetector);
+        ScanParams CopyToScanParams(ScanParams scanParams, bool applyDetector);
 
         /// <summary>
         /// Convert all values to string and return a single string with tag and the values.

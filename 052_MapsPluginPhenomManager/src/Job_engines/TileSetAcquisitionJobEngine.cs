@@ -1,4 +1,3 @@
-using Maps.Common.Logging;
 using Maps.Common.PerseusBase;
 using Maps.Plugin.Phenom.Manager.Job_engines.Base;
 using Maps.Plugin.Phenom.Manager.Job_engines.JobExecutions.Factory;

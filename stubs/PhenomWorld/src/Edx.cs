@@ -12,6 +12,8 @@ namespace PhenomWorld.Net.Edx
 {
     public enum EdxTimeType { LiveTime, RealTime }
 
+
+
     /// <summary>Characteristic line energies (K-alpha, L-alpha above 12 keV) by Moseley's law.</summary>
     public static class ElementLines
     {

@@ -1,4 +1,8 @@
-// Stand-in for the PhenomWorld.Net.Extensions namespace of the microscope SDK (no members are called).
+// Stand-in for the PhenomWorld.Net.Extensions namespace of the microscope SDK.
 namespace PhenomWorld.Net.Extensions
 {
+    /// <summary>Marks the extension namespace; no member of it is called.</summary>
+    internal static class ExtensionsNamespace
+    {
+    }
 }

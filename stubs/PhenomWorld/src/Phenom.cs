@@ -31,7 +31,11 @@ namespace PhenomWorld.Net
         event Action<bool, string> ExclusiveAccessStatusChanged;
         event Action<bool> ConnectedChanged;
 
+        bool Connected();
         void WakeUp();
+        void Load();
+        void Activate();
+        double GetSemAcquisitionTimeEstimate(ScanParams scanParams, bool includeOverhead);
         void Standby();
         void MoveToSem();
         void MoveToNavCam();
@@ -76,7 +80,7 @@ namespace PhenomWorld.Net
         bool SemHasSed();
         bool SemHasDetectorMixing();
         SedState SemGetSedState();
-        TimeSpan SemGetRemainingTimeToEnableSed();
+        double SemGetRemainingTimeToEnableSed();
         void SemEnableSed();
         void SemDisableSed();
         void SemWaitForSedEnabled();
@@ -96,14 +100,14 @@ namespace PhenomWorld.Net
         public Phenom(string address, string user, string password)
         {
             instrument = PhenomStandInInstrument.Find(address)
-                ?? throw new PhenomException($"No Phenom instrument answers at {address}.");
+                ?? throw new PhenomException($"No Phenom instrument answers at {address}.", PhenomErrorCode.Unreachable);
             if (instrument.User != null && (instrument.User != user || instrument.Password != password))
-                throw new PhenomException("Access denied.");
+                throw new PhenomException("Access denied.", PhenomErrorCode.AccessDenied);
             Address = address;
             instrument.Connections.Add(this);
         }
 
-        internal PhenomStandInInstrument Instrument => instrument ?? throw new PhenomException("Not connected.");
+        internal PhenomStandInInstrument Instrument => instrument ?? throw new PhenomException("Not connected.", PhenomErrorCode.CommunicationError);
 
         public string InstrumentID => Instrument.InstrumentID;
         public string Address { get; }
@@ -134,6 +138,26 @@ namespace PhenomWorld.Net
                 instrument = null;
                 ConnectedChanged?.Invoke(false);
             }
+        }
+
+        public bool Connected() => instrument != null && instrument.Connections.Contains(this);
+
+        /// <summary>Loads the sample: from standby the instrument wakes up at the load position.</summary>
+        public void Load() => WakeUp();
+
+        /// <summary>Activates the instrument and brings it into SEM mode.</summary>
+        public void Activate()
+        {
+            WakeUp();
+            MoveToSem();
+        }
+
+        /// <summary>Seconds a SEM image takes: 1 microsecond per pixel per frame, plus 0.5 s overhead when asked.</summary>
+        public double GetSemAcquisitionTimeEstimate(ScanParams scanParams, bool includeOverhead)
+        {
+            Validate(scanParams);
+            double seconds = 1e-6 * scanParams.Size.Width * scanParams.Size.Height * scanParams.FrameCount * (scanParams.Hdr ? 2 : 1);
+            return includeOverhead ? seconds + 0.5 : seconds;
         }
 
         public void WakeUp()
@@ -271,7 +295,7 @@ namespace PhenomWorld.Net
             StageModeAndPositionChanged?.Invoke(GetStageModeAndPosition());
         }
 
-        public VacuumChargeReductionState SemGetVacuumChargeReductionState() => new VacuumChargeReductionState { Target = Instrument.Vacuum, IsStable = true };
+        public VacuumChargeReductionState SemGetVacuumChargeReductionState() => new VacuumChargeReductionState { Target = Instrument.Vacuum, IsStable = true, PressureEstimate = Instrument.Vacuum == VacuumChargeReduction.VACUUM_HIGH ? 0.1 : Instrument.Vacuum == VacuumChargeReduction.VACUUM_MEDIUM ? 10 : 60 };
 
         public void SemSetTargetVacuumChargeReduction(VacuumChargeReduction target)
         {
@@ -284,7 +308,7 @@ namespace PhenomWorld.Net
         public bool SemHasSed() => Instrument.HasSed;
         public bool SemHasDetectorMixing() => Instrument.HasSed;
         public SedState SemGetSedState() => Instrument.SedState;
-        public TimeSpan SemGetRemainingTimeToEnableSed() => TimeSpan.Zero;
+        public double SemGetRemainingTimeToEnableSed() => 0;
 
         public void SemEnableSed()
         {
@@ -300,6 +324,8 @@ namespace PhenomWorld.Net
         /// <summary>A spectrum of the whole field of view.</summary>
         public Edx.Spectrum AcquireSpectrum(double time, Edx.EdxTimeType timeType)
         {
+            if (!Instrument.HasEdx)
+                throw new EdxException("No EDS detector attached.");
             CheckSem();
             return Instrument.SpectrumOfRegion(new RectangleD(-0.5, -0.5, 1, 1), Math.Max(time, 0.1), 8);
         }
@@ -329,6 +355,12 @@ namespace PhenomWorld.Net
         }
 
         private static double Clamp(double value, RangeD range) => Math.Min(range.Max, Math.Max(range.Min, value));
+    }
+
+    /// <summary>Writes image pixels to a file (TIFF) without metadata.</summary>
+    public static class ImageIO
+    {
+        public static void Save(ImageData image, string path) => PhenomImageIO.SaveAsTiff(new PhenomImage(image, null), path);
     }
 
     /// <summary>Finds instruments on the network: here, the stand-in instruments started on this machine.</summary>

@@ -92,6 +92,7 @@ namespace PhenomWorld.Net
         public double StageY { get; set; }
         public VacuumChargeReduction Vacuum { get; set; } = VacuumChargeReduction.VACUUM_HIGH;
         public bool HasSed { get; set; } = true;
+        public bool HasEdx { get; set; } = true;
         public SedState SedState { get; set; } = SedState.Stopped;
         public PhenomImage NavCamImage { get; set; }
 

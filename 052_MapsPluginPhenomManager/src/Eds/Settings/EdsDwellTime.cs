@@ -1,6 +1,7 @@
 using Rendario.Types;
 using Maps.Plugin.Phenom.Manager.Interfaces;
 using Maps.Plugins.Interfaces;
+using Maps.Plugins.Interfaces.Eds;
 using System;
 
 namespace Maps.Plugin.Phenom.Manager.Eds.Settings

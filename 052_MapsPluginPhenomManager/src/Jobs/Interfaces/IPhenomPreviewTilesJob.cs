@@ -14,5 +14,7 @@ namespace Maps.Plugin.Phenom.Manager.Jobs.Interfaces
         /// The tiles that need to be processed.
         /// </summary>
         IEnumerable<ITile> Tiles { get; }
+
+        System.Guid TileLayerGuid { get; }
     }
 }

@@ -8,6 +8,7 @@ using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Services.Layers.DataCache;
 using PhenomWorld.Net.Edx;
+using Element = PhenomWorld.Net.Edx.Element;
 using SystemInterface.IO;
 
 namespace Maps.Plugin.Phenom.Manager.Job_engines.JobExecutions.TileExecutions

@@ -45,7 +45,7 @@ namespace Maps.Plugin.Phenom.Manager.Job_engines.JobExecutions.TileExecutions
             PhenomAcquisitionParameters parameters = tileLayerDataCache.GetParameters(parentTileLayer);
             // Unspecified, and any strategy other than Fixed or Interpolated, leaves the working
             // distance untouched.
-            if (parameters.FocusSettings.CurrentFocusStrategy != FocusStrategy.Unspecified)
+            if (parameters.FocusSettings.CurrentFocusStrategy != FocusStrategy.None)
             {
                 if (parameters.FocusSettings.CurrentFocusStrategy == FocusStrategy.Fixed)
                 {

@@ -79,7 +79,7 @@ namespace Maps.Plugin.Phenom.Manager.Job_engines.JobExecutions.TileExecutions
                 // Vacuum and acquisition-parameter phases share one status; other phases leave the
                 // status unchanged.
                 case ApplyPhase.Vacuum:
-                case ApplyPhase.AcquParams:
+                case ApplyPhase.AcquisitionParameters:
                     ChangeStatus("Setting acquisition parameters...");
                     break;
                 case ApplyPhase.WD:

@@ -41,7 +41,7 @@ namespace Maps.Plugin.Phenom.Manager.Job_engines.JobExecutions.TileExecutions
             string imageFile = AcquireImage();
             Position tilePosition = tileStagePositionCalculator.Calculate(associatedTile, parentTileLayer);
 
-            imageDataService.AddPreviewTileToProject(imageFile, parentTileLayer, tilePosition, parentTileLayer.TileHfw.ToBaseType(), parentTileLayer.ScanRotation.ToBaseType());
+            imageDataService.AddPreviewTileToProject(imageFile, parentTileLayer, tilePosition, parentTileLayer.TileHfw, parentTileLayer.ScanRotation);
         }
     }
 }

@@ -7,6 +7,7 @@ using Maps.Plugin.Phenom.Manager.Utils.Interfaces;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Services.Layers.DataCache;
 using PhenomWorld.Net.Edx;
+using Element = PhenomWorld.Net.Edx.Element;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading.Tasks;
 
-using Maps.Plugin.Aldalix.Manager.Interfaces;
+using Maps.Plugin.Phenom.Manager.Interfaces;
 using Maps.Plugins.DataTypes;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
@@ -13,41 +13,41 @@ using Maps.Licensing.Interfaces;
 using Rendario.Applications.Perseus.Base.Types;
 
 
-using Maps.Plugin.Aldalix.Manager;
+
 using System.Threading;
 
 using Maps.Licensing;
 
-namespace Maps.Plugin.Aldalix.Manager
+namespace Maps.Plugin.Phenom.Manager
 {
     /// <summary>
     /// Plugin entry point for Aldalix tile sets. Each operation answers only for layers whose
     /// PluginGuid matches this plugin.
     /// </summary>
-    public class AldalixTileLayerManager : IAldalixTileLayerManager
+    public class PhenomTileLayerManager : IPhenomTileLayerManager
     {
         /// <summary>
         /// Keyed by layer Guid and never pruned. The cached limits keep their event subscriptions
         /// until they are disposed.
         /// </summary>
-        private readonly Dictionary<Guid, IAldalixTileLayerLimits> limitsCache = new Dictionary<Guid, IAldalixTileLayerLimits>();
+        private readonly Dictionary<Guid, IPhenomTileLayerLimits> limitsCache = new Dictionary<Guid, IPhenomTileLayerLimits>();
 
-        private readonly IAldalixMicroscopeManager microscopeManager;
+        private readonly IPhenomMicroscopeManager microscopeManager;
 
         private readonly IAcquisitionTimeEstimator acquisitionTimeEstimator;
 
-        private readonly ITileLayerDataCache<AldalixAcquisitionParameters> tileLayerDataCache;
+        private readonly ITileLayerDataCache<PhenomAcquisitionParameters> tileLayerDataCache;
 
         private readonly ILayersManagerService layersManagerService;
         private readonly ILicenseService licenseService;
 
         public Guid PluginGuid => PluginGuidHolder.Guid;
 
-        public AldalixTileLayerManager(
-            IAldalixMicroscopeManager microscopeManager,
+        public PhenomTileLayerManager(
+            IPhenomMicroscopeManager microscopeManager,
             IAcquisitionTimeEstimator acquisitionTimeEstimator,
             ILayersManagerService layersManagerService,
-            ITileLayerDataCache<AldalixAcquisitionParameters> tileLayerDataCache,
+            ITileLayerDataCache<PhenomAcquisitionParameters> tileLayerDataCache,
             ILicenseService licenseService)
         {
             this.microscopeManager = microscopeManager;
@@ -170,10 +170,10 @@ namespace Maps.Plugin.Aldalix.Manager
         {
             // The first call fixes the acquisition parameters tied to the limits. Later calls for
             // the same Guid return that same object.
-            if (!limitsCache.TryGetValue(layer.Guid, out IAldalixTileLayerLimits limits))
+            if (!limitsCache.TryGetValue(layer.Guid, out IPhenomTileLayerLimits limits))
             {
                 var acquisitionParameters = tileLayerDataCache.GetOrCreateParameters(layer);
-                limits = new AldalixTileLayerLimits(layer, microscopeManager, acquisitionParameters);
+                limits = new PhenomTileLayerLimits(layer, microscopeManager, acquisitionParameters);
                 limitsCache.Add(layer.Guid, limits);
             }
 
@@ -238,7 +238,7 @@ namespace Maps.Plugin.Aldalix.Manager
             // After the parameter copy, the destination layer's own resolution and tile field
             // width are set to match, so the layer and its parameters agree.
             destLayer.SetScanResolution(srcStitchingParams.Resolution.Width, srcStitchingParams.Resolution.Height);
-            destLayer.TileHfw = new LengthValue(srcStitchingParams.Hfw);
+            destLayer.TileHfw = Length.FromMeters(srcStitchingParams.Hfw);
 
             return true;
         }
@@ -258,9 +258,9 @@ namespace Maps.Plugin.Aldalix.Manager
             return layer.IsSelected ? Color.Lime : Color.Yellow;
         }
 
-        public string DisplayName => "Aldalix Tile Set";
+        public string DisplayName => "Phenom Tile Set";
 
-        public string TileLayerDefaultName => "AldalixTileSet";
+        public string TileLayerDefaultName => "PhenomTileSet";
 
         public bool IsScanRotationSupported => true;
 
@@ -313,6 +313,8 @@ namespace Maps.Plugin.Aldalix.Manager
             return dataSize;
         }
 
+        public Task EstimateTimeNeededAsync(ITileLayer layer) => EstimateAcquisitionTimeNeededAsync(layer);
+
         public async Task<TimeSpan?> EstimateAcquisitionTimeNeededAsync(ITileLayer layer, bool force = false)
         {
             if (layer == null)
@@ -322,7 +324,7 @@ namespace Maps.Plugin.Aldalix.Manager
 
             if (!CanServe(layer))
             {
-                throw new NotSupportedException("Only supports Aldalix layers.");
+                throw new NotSupportedException("Only supports Phenom layers.");
             }
 
             double? time = await Task.Run(
@@ -344,7 +346,7 @@ namespace Maps.Plugin.Aldalix.Manager
 
             if (!CanServe(layer))
             {
-                throw new NotSupportedException("Only supports Aldalix layers.");
+                throw new NotSupportedException("Only supports Phenom layers.");
             }
 
             double? time = await Task.Run(
@@ -357,14 +359,14 @@ namespace Maps.Plugin.Aldalix.Manager
             return null;
         }
 
-        public IAldalixTileLayerLimits GetLimits(ITileSetTemplate template)
+        public IPhenomTileLayerLimits GetLimits(ITileSetTemplate template)
         {
-            if (!limitsCache.TryGetValue(template.TileLayer.Guid, out IAldalixTileLayerLimits limits))
+            if (!limitsCache.TryGetValue(template.TileLayer.Guid, out IPhenomTileLayerLimits limits))
             {
                 // If the template carries no Aldalix parameters, the cast gives null and the
                 // limits constructor throws ArgumentNullException.
-                var acquisitionParameters = template.PluginParametersObject as AldalixAcquisitionParameters;
-                limits = new AldalixTileLayerLimits(template.TileLayer, microscopeManager, acquisitionParameters);
+                var acquisitionParameters = template.PluginParametersObject as PhenomAcquisitionParameters;
+                limits = new PhenomTileLayerLimits(template.TileLayer, microscopeManager, acquisitionParameters);
                 limitsCache.Add(template.TileLayer.Guid, limits);
             }
 

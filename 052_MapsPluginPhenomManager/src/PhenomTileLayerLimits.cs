@@ -3,7 +3,7 @@ using System.ComponentModel;
 
 using Rendario.Applications.Common;
 using Rendario.Applications.Perseus.Base.Types;
-using Maps.Plugin.Aldalix.Manager.Interfaces;
+using Maps.Plugin.Phenom.Manager.Interfaces;
 using Maps.Plugins.Interfaces;
 
 using SystemInterface.Configuration;
@@ -11,18 +11,20 @@ using SystemInterface.Configuration;
 using SystemWrapper.Configuration;
 
 using Rendario.Types;
+using Length = Rendario.Applications.Perseus.Base.Types.Length;
+using Angle = Rendario.Applications.Perseus.Base.Types.Angle;
 
-namespace Maps.Plugin.Aldalix.Manager
+namespace Maps.Plugin.Phenom.Manager
 {
     /// <summary>
     /// Computes the allowed ranges for one tile set's rows, columns, tile field width and stage
     /// origin, and raises change events as the layer or the microscope changes.
     /// </summary>
-    public class AldalixTileLayerLimits : NotifyPropertyChanged, IAldalixTileLayerLimits
+    public class PhenomTileLayerLimits : NotifyPropertyChanged, IPhenomTileLayerLimits
     {
         private readonly ITileLayer layer;
-        private readonly IAldalixAcquisitionParameters acquisitionParameters;
-        private readonly IAldalixMicroscopeManager microscopeManager;
+        private readonly IPhenomAcquisitionParameters acquisitionParameters;
+        private readonly IPhenomMicroscopeManager microscopeManager;
 
         private uint columnsMax;
         private uint rowsMax;
@@ -32,15 +34,15 @@ namespace Maps.Plugin.Aldalix.Manager
         private Length originMin;
         private bool disposed;
 
-        public AldalixTileLayerLimits(ITileLayer layer, IAldalixMicroscopeManager microscopeManager, IAldalixAcquisitionParameters acquisitionParameters)
+        public PhenomTileLayerLimits(ITileLayer layer, IPhenomMicroscopeManager microscopeManager, IPhenomAcquisitionParameters acquisitionParameters)
             : this(layer, microscopeManager, acquisitionParameters, new ConfigurationManagerWrap())
         {
         }
 
-        public AldalixTileLayerLimits(
+        public PhenomTileLayerLimits(
             ITileLayer layer,
-            IAldalixMicroscopeManager microscopeManager,
-            IAldalixAcquisitionParameters acquisitionParameters,
+            IPhenomMicroscopeManager microscopeManager,
+            IPhenomAcquisitionParameters acquisitionParameters,
             IConfigurationManager configurationManager)
         {
             // A null configuration manager falls back to the application config, so this
@@ -261,8 +263,8 @@ namespace Maps.Plugin.Aldalix.Manager
             if (microscopeManager?.StageLimits != null)
             {
                 // Only the X axis of the stage limits is used, for both X and Y of the origin.
-                OriginMin = microscopeManager.StageLimits.Value.Min.X.Value;
-                OriginMax = microscopeManager.StageLimits.Value.Max.X.Value;
+                OriginMin = microscopeManager.StageLimits.Min.X.Value;
+                OriginMax = microscopeManager.StageLimits.Max.X.Value;
             }
             else
             {
@@ -294,12 +296,12 @@ namespace Maps.Plugin.Aldalix.Manager
         {
             // Integer division rounds down, so rows times columns never goes over TilesMax. A
             // column count of zero would throw DivideByZeroException.
-            RowsMax = TilesMax / layer.Columns;
+            RowsMax = TilesMax / (uint)layer.Columns;
         }
 
         private void UpdateColumnsLimits()
         {
-            ColumnsMax = TilesMax / layer.Rows;
+            ColumnsMax = TilesMax / (uint)layer.Rows;
         }        
 
         private void OnOriginLimitsChanged()
