@@ -72,7 +72,8 @@ namespace Maps.Plugins.Interfaces
 
         void ClearChannels();
 
-        double AdditiveOpacity { get; set; }
+        /// <summary>Opacity of additive channels; null leaves the host default.</summary>
+        double? AdditiveOpacity { get; set; }
     }
 
     /// <summary>
