@@ -25,5 +25,26 @@ namespace Maps.Plugins.Services.Layers.DataCache
         /// A property of cached parameters changed; the sender is the parameters object.
         /// </summary>
         event System.ComponentModel.PropertyChangedEventHandler ParametersChanged;
+
+        /// <summary>
+        /// Parameters were created or set for a layer.
+        /// </summary>
+        event System.EventHandler<LayerDataArgs<T>> LayerDataCreated;
+    }
+
+    /// <summary>
+    /// A layer and the parameters the cache holds for it.
+    /// </summary>
+    public class LayerDataArgs<T> : System.EventArgs
+    {
+        public LayerDataArgs(ILayer layer, T data)
+        {
+            Layer = layer;
+            Data = data;
+        }
+
+        public ILayer Layer { get; }
+
+        public T Data { get; }
     }
 }

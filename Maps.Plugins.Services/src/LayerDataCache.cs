@@ -49,12 +49,15 @@ namespace Maps.Plugins.Services.Layers.DataCache
                     entry = (layer, new T());
                     parameters[layer.Guid] = entry;
                     Watch(entry.Parameters);
+                    LayerDataCreated?.Invoke(this, new LayerDataArgs<T>(layer, entry.Parameters));
                 }
                 return entry.Parameters;
             }
         }
 
         public event System.ComponentModel.PropertyChangedEventHandler ParametersChanged;
+
+        public event EventHandler<LayerDataArgs<T>> LayerDataCreated;
 
         public void SetParameters(ILayer layer, T layerParameters)
         {
@@ -71,6 +74,7 @@ namespace Maps.Plugins.Services.Layers.DataCache
                 parameters[layer.Guid] = (layer, layerParameters);
                 Watch(layerParameters);
             }
+            LayerDataCreated?.Invoke(this, new LayerDataArgs<T>(layer, layerParameters));
         }
 
         private void Watch(T layerParameters)
