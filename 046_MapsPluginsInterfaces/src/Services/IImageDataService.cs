@@ -216,10 +216,11 @@ namespace Maps.Plugins.Interfaces.Services
         /// <param name="hfw">The hfw.</param>
         /// <param name="rotation">The rotation.</param>
         /// <param name="addAsBackground">The parameter will add the snapshot at the background.</param>
+        /// <param name="userSelectedFilePath">False when the file is a temporary one the plug-in wrote.</param>
         /// <returns></returns>
         FovRectangle AddSnapshotToProject(string fullImagePath, string prefixSnapshotLayerName,
             Position stagePosition, Length hfw,
-            Angle? rotation = null, bool addAsBackground = false);
+            Angle? rotation = null, bool addAsBackground = false, bool userSelectedFilePath = true);
 
         /// <summary>
         /// Adds the snapshot and returns its FOV Rectangle as in bitmap pixels.

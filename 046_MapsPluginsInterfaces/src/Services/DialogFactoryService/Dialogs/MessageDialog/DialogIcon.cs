@@ -13,5 +13,6 @@ public enum DialogIcon
     Info,
     Information = Info,
     Exclamation = Warning,
+    Ok = Info,
     WARNING = Warning,
 }
