@@ -25,3 +25,13 @@ namespace System.Windows.Media.Imaging
     {
     }
 }
+
+namespace System.Windows.Media
+{
+    /// <summary>
+    /// The pixel format tile layers name; nothing is drawn here.
+    /// </summary>
+    public struct PixelFormat
+    {
+    }
+}
