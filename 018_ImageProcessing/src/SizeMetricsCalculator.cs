@@ -23,8 +23,8 @@ namespace ImageProcessing
         }
 
         public static SizeMetricsBase CalculateSizeMetrics(
-            MicronsPerPixel pixelResolution, Point[] perimeter,
-            AreaMicronsSquared totalPixelArea)
+            MicronsPerPixel pixelPitch, Point[] perimeter,
+            AreaMicronsSquared area)
         {
             if (perimeter == null || perimeter.Length == 0)
             {
@@ -36,17 +36,17 @@ namespace ImageProcessing
             CircleF minEnclosingCircle = CvInvoke.MinEnclosingCircle(hull);
             // The 1 adds the pixel width, so a circle of radius 4 gives a long axis of 9 pixels.
             double longAxisInPixels = 1 + minEnclosingCircle.Radius * 2;
-            LengthMicrons longAxis = longAxisInPixels * pixelResolution;
+            LengthMicrons longAxis = longAxisInPixels * pixelPitch;
 
             // equivalent circle diameter
-            LengthMicrons equivalentCircleDiameter = CalculateEquivalentCircleDiameter(totalPixelArea);
+            LengthMicrons equivalentCircleDiameter = CalculateEquivalentCircleDiameter(area);
 
             // equivalent ellipse minor axis
-            double areaPixels = totalPixelArea.Value / pixelResolution.Value / pixelResolution.Value;
+            double areaPixels = area.Value / pixelPitch.Value / pixelPitch.Value;
             // Minor axis of an ellipse whose area equals the particle area and whose major axis is
             // the long axis: 4A/(πL).
             LengthMicrons equivalentEllipseMinorAxis = (4.0 * areaPixels) / (System.Math.PI * longAxisInPixels)
-                                                       * pixelResolution;
+                                                       * pixelPitch;
 
             return new SizeMetricsBase(longAxis, equivalentCircleDiameter, equivalentEllipseMinorAxis, hull);
         }

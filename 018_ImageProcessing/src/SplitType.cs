@@ -9,5 +9,6 @@ public enum SplitType
     E,
     T,
     F,
-    FirstPass
+    FirstPass,
+    NONE
 }

@@ -33,7 +33,7 @@ namespace Rendario.Applications.SelveLix.Database
         /// </summary>
         /// <param name="connectMode">Desired connection mode required</param>
         /// <returns>Acquisition database context. This context should be disposed of when finished with.</returns>
-        IXRayDbContext Connect(DbConnectMode connectMode);
+        IXRayDbContext Connect(DbConnectMode connectMode = DbConnectMode.Normal);
 
         /// <summary>
         /// Migration start and end are raised as separate events. Listeners can bracket a long

@@ -5,7 +5,7 @@ namespace Maps.Common.SystemWrappers.Timer
     /// <summary>
     /// A timer that raises Elapsed every interval while enabled.
     /// </summary>
-    public interface ITimer
+    public interface ITimer : System.IDisposable
     {
         event ElapsedEventHandler Elapsed;
 
@@ -40,5 +40,7 @@ namespace Maps.Common.SystemWrappers.Timer
         public void Start() => timer.Start();
 
         public void Stop() => timer.Stop();
+
+        public void Dispose() => timer.Dispose();
     }
 }

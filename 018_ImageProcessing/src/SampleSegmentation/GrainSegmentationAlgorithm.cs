@@ -3,4 +3,4 @@ namespace ImageProcessing.SampleSegmentation;
 /// <summary>
 /// Selects the clustering used for grain segmentation.
 /// </summary>
-public enum GrainSegmentationAlgorithm { ClassicKMeans, HybridKMeans, DBScan };
+public enum GrainSegmentationAlgorithm { ClassicKMeans, HybridKMeans, DBScan, Thresholding };

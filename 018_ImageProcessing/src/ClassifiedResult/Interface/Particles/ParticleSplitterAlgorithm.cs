@@ -10,5 +10,7 @@ public enum ParticleSplitterAlgorithm
 
     Watershed,
 
-    MLA
+    MLA,
+
+    CommonBoundary
 }

@@ -159,7 +159,9 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
             Grid = 0,
             Centroid,
             Hybrid,
-            Unknown
+            Unknown,
+            FullImage = Grid,
+            Particle = Centroid
         }
 
         [NotMapped]
