@@ -167,7 +167,7 @@ namespace Maps.Plugins.Interfaces
     /// <summary>
     /// One image channel of a layer.
     /// </summary>
-    public interface IChannelDefinition
+    public interface IChannelDefinition : INotifyPropertyChanged
     {
         int Index { get; }
 
