@@ -24,6 +24,12 @@ namespace Maps.Plugin.SEM.API.Services.Interfaces
         /// A copy of a template's SEM acquisition parameters: the parameters object to hand on, and its acquisition parameters to change.
         /// </summary>
         (object, Maps.Plugin.SEM.API.DataServices.ISemApiAcquisitionParameters) GetCopyOfTemplateAcquisitionParameters(ITileSetTemplate template);
+
+        Maps.Plugin.SEM.API.DataServices.ISemApiAcquisitionParameters GetAcquisitionParameters(System.Guid tileSetId);
+
+        Maps.Plugin.SEM.API.DataServices.ISemApiAcquisitionParameters GetTemplateAcquisitionParameters(ITileSetTemplate template);
+
+        ISemTileLayerLimits GetTileLayerLimits(System.Guid tileSetId);
     }
 
     /// <summary>What a plug-in asks of the SEM plug-in when it creates a factory template.</summary>
