@@ -22,5 +22,10 @@ namespace Rendario.Applications.Perseus.Base.Types
         {
             return value >= limits.Min && value <= limits.Max;
         }
+
+        public static bool ValueIsInLimits(this Limits<uint> limits, uint value)
+        {
+            return value >= limits.Min && value <= limits.Max;
+        }
     }
 }
