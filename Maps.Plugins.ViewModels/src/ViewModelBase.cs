@@ -13,7 +13,7 @@ namespace Maps.Plugins.ViewModels
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
-        protected bool IsDisposed { get; private set; }
+        public bool IsDisposed { get; private set; }
 
         protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
@@ -55,13 +55,15 @@ namespace Maps.Plugins.ViewModels
             return values.TryGetValue(propertyName, out var value) ? (T)value : default(T);
         }
 
-        protected void Set<T>(T value, [CallerMemberName] string propertyName = null)
+        protected bool Set<T>(T value, [CallerMemberName] string propertyName = null)
         {
             if (!values.TryGetValue(propertyName, out var old) || !Equals(old, value))
             {
                 values[propertyName] = value;
                 OnPropertyChanged(propertyName);
+                return true;
             }
+            return false;
         }
     }
 }
