@@ -55,5 +55,7 @@ namespace IomAcquisitionEdxRCW
     public partial class EdxTaskClass
     {
         public virtual extern IEdxStopCriterion StopCriterion { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.Interface)] set; }
+
+        public virtual extern IEdxDetectorContextCollection DetectorContexts { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -43,5 +43,8 @@ namespace IomAcquisitionEdxRCW
     
         // The stop criterion of the task, set before it starts.
         IEdxStopCriterion StopCriterion { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+
+        // The detector contexts the task acquires from.
+        IEdxDetectorContextCollection DetectorContexts { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 } 

@@ -22,7 +22,7 @@ namespace Rendario.Applications.Common.Omp.Interface
     {
         void SetParametersAndReviseContextForSingleAcquisition( TCameraAcqParams acqParameters, TCameraContext context );
         void SetParametersAndReviseContextForContinuousAcquisition( TCameraAcqParams acqParameters, TCameraContext context );
-        void ReviseParameters( TCameraAcqParams acqParameters, TCameraContext context, bool isContinuousAcquisition );
+        void ReviseParameters( TCameraAcqParams acqParameters, TCameraContext context, bool isContinuousAcquisition = false );
         void VerifyFractionationType( ICameraDetector cameraDetector, IFractionationType fractionationType, string additionalCameraDescription );
     }
 }

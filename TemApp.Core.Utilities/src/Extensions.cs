@@ -50,6 +50,38 @@ namespace TemApp.Core.Utilities.Extensions
             disposeStack.Push(value.Associate(hostEvents, hostEventHandlers));
         }
 
+        /// <summary>
+        /// Attaches each handler to the event of the source that takes the same arguments (the
+        /// event named after the handler without its "On" when several do) and returns a
+        /// disposable that detaches them again.
+        /// </summary>
+        public static IDisposable Associate<T>(this T value, params Delegate[] handlers)
+        {
+            var type = typeof(T);
+            var events = type.GetEvents().Concat(type.GetInterfaces().SelectMany(i => i.GetEvents())).ToList();
+            var attached = new List<KeyValuePair<System.Reflection.EventInfo, Delegate>>();
+            foreach (var handler in handlers)
+            {
+                var parameters = handler.Method.GetParameters().Select(p => p.ParameterType).ToList();
+                var matching = events.Where(e => e.EventHandlerType.GetMethod("Invoke").GetParameters().Select(p => p.ParameterType).SequenceEqual(parameters)).ToList();
+                var name = handler.Method.Name.StartsWith("On", StringComparison.Ordinal) ? handler.Method.Name.Substring(2) : handler.Method.Name;
+                var eventInfo = matching.Count == 1 ? matching[0] : matching.FirstOrDefault(e => string.Equals(e.Name, name, StringComparison.OrdinalIgnoreCase));
+                if (eventInfo == null) throw new ArgumentException($"{type.Name} has no single event for {handler.Method.Name}.", nameof(handlers));
+                var eventHandler = Delegate.CreateDelegate(eventInfo.EventHandlerType, handler.Target, handler.Method);
+                eventInfo.AddEventHandler(value, eventHandler);
+                attached.Add(new KeyValuePair<System.Reflection.EventInfo, Delegate>(eventInfo, eventHandler));
+            }
+            return new DisposableAction(() => attached.ForEach(x => x.Key.RemoveEventHandler(value, x.Value)));
+        }
+
+        /// <summary>
+        /// Attaches the handlers now and detaches them when the dispose stack is disposed.
+        /// </summary>
+        public static void Associate<T>(this T value, IDisposeStack disposeStack, params Delegate[] handlers)
+        {
+            disposeStack.Push(value.Associate(handlers));
+        }
+
         public static int ThrowWhenOutOfRange(this int value, int minimum, int maximum, string name = null)
         {
             if (value < minimum || value > maximum) throw new ArgumentOutOfRangeException(name, value, $"Value must be between {minimum} and {maximum}.");

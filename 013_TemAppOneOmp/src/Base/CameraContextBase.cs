@@ -28,6 +28,15 @@ namespace TemApp.OneOmp.Base
 		where TIomCameraDetector : class, IIomCameraDetector
 		where TIOMICameraContext : class
 	{
+		protected CameraContextBase(IPlatformAccess platformAccess, TIomCameraDetector iomCameraDetector, TIOMICameraContext iomCameraContext, bool releaseContext)
+		{
+			PlatformAccess = platformAccess;
+			IomCameraDetector = iomCameraDetector.ThrowWhenNull(nameof(iomCameraDetector));
+			IOMCameraContext = iomCameraContext.ThrowWhenNull(nameof(iomCameraContext));
+			Log = new LogMessage(Constants.LogOriginator, GetType());
+			if (releaseContext) DisposeStack.Push(new DisposableAction(() => COMUtils.ReleaseCOMInstance(iomCameraContext)));
+		}
+
 		#region Properties
 
 		/// <summary>

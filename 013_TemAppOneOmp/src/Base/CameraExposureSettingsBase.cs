@@ -1,3 +1,4 @@
+using TemApp.Core.Utilities.Dispose;
 using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Models;
 using TemApp.OneOmp.IOM4;
@@ -30,6 +31,12 @@ namespace TemApp.OneOmp.Base
 			// The IOM instance is stored without a null check, so a null argument only shows up
 			// later when a derived member uses it.
 			IOMCameraExposureSettings = iomCameraExposureSettings;
+		}
+
+		protected CameraExposureSettingsBase(TIOMICameraExposureSettings iomCameraExposureSettings, bool releaseExposureSettings)
+			: this(iomCameraExposureSettings)
+		{
+			if (releaseExposureSettings) DisposeStack.Push(new DisposableAction(() => COMUtils.ReleaseCOMInstance(iomCameraExposureSettings)));
 		}
 
 		#endregion

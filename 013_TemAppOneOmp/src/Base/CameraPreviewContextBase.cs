@@ -32,6 +32,12 @@ namespace TemApp.OneOmp.Base
 			// derived member first touches it.
 			IOMCameraPreviewContext = iomCameraPreviewContext;
 		}
+
+		protected CameraPreviewContextBase(TIOMICameraPreviewContext iomCameraPreviewContext, bool releaseContext)
+			: this(iomCameraPreviewContext)
+		{
+			if (releaseContext) DisposeStack.Push(new DisposableAction(() => COMUtils.ReleaseCOMInstance(iomCameraPreviewContext)));
+		}
 		#endregion
 
 		#region Properties

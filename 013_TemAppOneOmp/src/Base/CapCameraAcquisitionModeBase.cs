@@ -1,3 +1,4 @@
+using TemApp.Core.Utilities.Dispose;
 using TemApp.Core.Utilities.Models;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.Interfaces.CameraCapabilities;
@@ -10,6 +11,15 @@ namespace TemApp.OneOmp.Base
 	/// </summary>
 	public abstract class CapCameraAcquisitionModeBase : CacheableModel, ICapCameraAcquisitionMode
 	{
+		protected CapCameraAcquisitionModeBase(IPlatformAccess platformAccess, string cameraName, CapAcquisitionMode acquisitionMode, object iomAcquisitionMode, bool releaseAcquisitionMode)
+		{
+			PlatformAccess = platformAccess;
+			CameraName = cameraName;
+			AcquisitionMode = acquisitionMode;
+			IOMAcquisitionMode = iomAcquisitionMode.ThrowWhenNull(nameof(iomAcquisitionMode));
+			if (releaseAcquisitionMode) DisposeStack.Push(new DisposableAction(() => COMUtils.ReleaseCOMInstance(iomAcquisitionMode)));
+		}
+
 		#region Internal properties
 		/// <summary>
 		/// These are read-only, and this class never assigns them, so they stay at their default

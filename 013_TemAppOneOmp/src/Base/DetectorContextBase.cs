@@ -14,6 +14,12 @@ namespace TemApp.OneOmp.Base
     /// </summary>
     public abstract class DetectorContextBase<TIOMIDetectorContext> : CacheableModel, IDetectorContext where TIOMIDetectorContext : class
     {
+        protected DetectorContextBase(TIOMIDetectorContext iomDetectorContext, bool releaseContext)
+        {
+            IOMDetectorContext = iomDetectorContext.ThrowWhenNull(nameof(iomDetectorContext));
+            if (releaseContext) DisposeStack.Push(new DisposableAction(() => COMUtils.ReleaseCOMInstance(iomDetectorContext)));
+        }
+
         #region Protected Properties
         /// <summary>
         /// Gets the <see cref="TIOMIDetectorContext"/> object.

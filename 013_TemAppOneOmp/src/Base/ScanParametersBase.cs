@@ -18,6 +18,12 @@ namespace TemApp.OneOmp.Base
 	/// </summary>
 	public abstract class ScanParametersBase<TIOMIScanParameters> : DisposableObjectBase, IScanParameters where TIOMIScanParameters : class
 	{
+		protected ScanParametersBase(IDisposeStack disposeStack, IPlatformAccess platformAccess, TIOMIScanParameters iomScanParameters) : base(disposeStack)
+		{
+			PlatformAccess = platformAccess;
+			IOMScanParameters = iomScanParameters.ThrowWhenNull(nameof(iomScanParameters));
+		}
+
 		protected IPlatformAccess PlatformAccess { get; }
 
 		internal TIOMIScanParameters IOMScanParameters { get; }

@@ -1,3 +1,4 @@
+using TemApp.Core.Utilities.Dispose;
 using Rendario.Applications.Common.Logging;
 using Rendario.Applications.Common.Omp.Interface;
 
@@ -16,6 +17,17 @@ namespace TemApp.OneOmp.Base
 	/// </summary>
 	public abstract class ServerTaskBase<TIOMIServerTask> : CacheableModel, IServerTask where TIOMIServerTask : class
 	{
+		/// <summary>
+		/// The task is released with this instance when releaseTask is set.
+		/// </summary>
+		protected ServerTaskBase(IPlatformAccess platformAccess, TIOMIServerTask iomServerTask, bool releaseTask)
+		{
+			PlatformAccess = platformAccess;
+			IOMServerTask = iomServerTask.ThrowWhenNull(nameof(iomServerTask));
+			Log = new LogMessage(Constants.LogOriginator, GetType());
+			if (releaseTask) DisposeStack.Push(new DisposableAction(() => COMUtils.ReleaseCOMInstance(iomServerTask)));
+		}
+
 		protected ILogMessage Log { get; }
 		protected IPlatformAccess PlatformAccess { get; }
 		protected TIOMIServerTask IOMServerTask { get; }

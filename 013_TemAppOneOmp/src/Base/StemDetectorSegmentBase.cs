@@ -10,6 +10,13 @@ namespace TemApp.OneOmp.Base
       where TIOMStemDetectorSegment : class
       where TIOMStemDetector : class
    {
+      protected StemDetectorSegmentBase(TIOMStemDetectorSegment iomStemDetectorSegment, TIOMStemDetector iomStemDetector, bool releaseSegment)
+      {
+         IOMStemDetectorSegment = iomStemDetectorSegment.ThrowWhenNull(nameof(iomStemDetectorSegment));
+         IOMStemDetector = iomStemDetector.ThrowWhenNull(nameof(iomStemDetector));
+         if (releaseSegment) DisposeStack.Push(new DisposableAction(() => COMUtils.ReleaseCOMInstance(iomStemDetectorSegment)));
+      }
+
       /// <summary>
       /// Never assigned in the code shown; there is no constructor here, so any value must come
       /// from elsewhere.

@@ -9,6 +9,12 @@ namespace TemApp.OneOmp.Base
    public abstract class StemDetectorSegmentContextBase<TIOMStemDetectorSegmentContext> : DisposableObjectBase, IStemDetectorSegmentContext
       where TIOMStemDetectorSegmentContext : class
    {
+      protected StemDetectorSegmentContextBase(TIOMStemDetectorSegmentContext iomSegmentContext, bool releaseContext)
+      {
+         IOMSegmentContext = iomSegmentContext.ThrowWhenNull(nameof(iomSegmentContext));
+         if (releaseContext) DisposeStack.Push(new DisposableAction(() => COMUtils.ReleaseCOMInstance(iomSegmentContext)));
+      }
+
       /// <summary>
       /// Public, unlike the detector segment's handles, yet never assigned here.
       /// </summary>

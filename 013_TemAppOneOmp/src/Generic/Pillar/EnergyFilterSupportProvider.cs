@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Rendario.Applications.Common.Omp.Interface;
 using TemApp.OneOmp.Interfaces;
 

@@ -7,6 +7,12 @@ namespace TemApp.OneOmp.IOM4.Camera
 {
     public class CameraExposureSettings : CameraExposureSettingsBase<ICameraExposureSettings>
     {
+        public CameraExposureSettings(ICameraExposureSettings iomCameraExposureSettings, bool releaseExposureSettings = true)
+            : base(iomCameraExposureSettings, releaseExposureSettings)
+        {
+        }
+
+
         protected override double ExposureTime { get => IOMCameraExposureSettings.ExposureTime; set => IOMCameraExposureSettings.ExposureTime = value; }
         /// <summary>
         /// The supported range is only available on CAP cameras; the context's ExposureTimeRange is

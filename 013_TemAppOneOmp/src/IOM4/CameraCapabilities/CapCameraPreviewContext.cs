@@ -18,7 +18,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
         protected override string CameraName => this.IomCameraDetector.Name;
 
         public CapCameraPreviewContext(IIomCameraDetector iomCameraDetector, ICapCameraAcquisitionMode cameraAcquisitionMode)
-            : base(cameraAcquisitionMode, releaseAcquisitionMode: false)
+            : base(cameraAcquisitionMode, releaseContext: false)
         {
             IomCameraDetector = iomCameraDetector.ThrowWhenNull(nameof(iomCameraDetector));
         }

@@ -19,7 +19,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
         protected override ServerTaskState State => this.CameraAcquisitionMode.AcquisitionControl.State;
 
         public CapCameraTask(IPlatformAccess platformAccess, ICapCameraAcquisitionMode cameraAcquisitionMode)
-            : base(platformAccess, cameraAcquisitionMode, releaseServerTask: false)
+            : base(platformAccess, cameraAcquisitionMode, releaseTask: false)
         {
             this.SubscribeToEvents(this.CameraAcquisitionMode.AcquisitionControl.Events);
         }

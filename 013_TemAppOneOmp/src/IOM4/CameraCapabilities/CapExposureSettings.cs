@@ -13,6 +13,13 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
 	/// </summary>
 	public abstract class CapExposureSettings<TIOMIExposureSettings> : CameraExposureSettingsBase<TIOMIExposureSettings>, ICapExposureSettings where TIOMIExposureSettings : class
 	{
+		protected CapExposureSettings(TIOMIExposureSettings iomExposureSettings, ICapCameraAcquisitionMode cameraAcquisitionMode, bool releaseExposureSettings)
+			: base(iomExposureSettings, releaseExposureSettings)
+		{
+			CameraAcquisitionMode = cameraAcquisitionMode;
+		}
+
+
 		/// <summary>
 		/// Re-queries the interface on each access; null means the vendor settings object lacks
 		/// acquisition exposure control.

@@ -1,3 +1,4 @@
+using TemApp.Core.Utilities.Dispose;
 using System;
 using System.Linq;
 using Rendario.Applications.Common.Omp.Interface;
@@ -23,6 +24,15 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
         private readonly Iom4AcquisitionRCW.IDoseFractionTypeLimits _iomDoseFractionTypeLimits;
         private readonly Iom4AcquisitionRCW.IRecordingFile _iomRecordingFile;
         private readonly Iom4AcquisitionRCW.IRecordingDataCorrection _iomRecordingDataCorrection;
+
+        protected CapFractionationSettings(TIOMIFractionationType iomFractionationType, bool releaseDoseFractionType)
+            : base(iomFractionationType)
+        {
+            _iomDoseFractionTypeLimits = iomFractionationType.As<Iom4AcquisitionRCW.IDoseFractionTypeLimits>();
+            _iomRecordingFile = iomFractionationType.As<Iom4AcquisitionRCW.IRecordingFile>();
+            _iomRecordingDataCorrection = iomFractionationType.As<Iom4AcquisitionRCW.IRecordingDataCorrection>();
+            if (releaseDoseFractionType) DisposeStack.Push(new DisposableAction(() => COMUtils.ReleaseCOMInstance(iomFractionationType)));
+        }
 
         /// <summary>
         /// Each Supports flag reports whether the matching interface is present; the IOM accessors

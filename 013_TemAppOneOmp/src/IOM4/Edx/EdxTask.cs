@@ -14,6 +14,13 @@ namespace TemApp.OneOmp.IOM4.Edx
 {
     public class EdxTask : EdxTaskBase<IomAcquisitionEdxRCW.IEdxTask>
     {
+        public EdxTask(IPlatformAccess platformAccess, IomAcquisitionEdxRCW.IEdxTask iomEdxTask, bool releaseTask = true)
+            : base(platformAccess, iomEdxTask, releaseTask)
+        {
+            EdxDetectorContexts = new EdxDetectorContexts(DisposeStack, iomEdxTask.DetectorContexts);
+        }
+
+
         protected override Rendario.Applications.Common.Omp.Interface.IEdxDetectorContexts EdxDetectorContexts { get; }
 
         protected override Rendario.Applications.Common.Omp.Interface.IEdxStopCriterion StopCriterion { get; set; }

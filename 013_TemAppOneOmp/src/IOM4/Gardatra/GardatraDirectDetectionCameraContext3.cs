@@ -108,6 +108,10 @@ namespace TemApp.OneOmp.IOM4.Gardatra
             PlatformAccess.EventDispatcher.Post(() => DataAvailable?.Invoke(fileName));
         }
 
+        private void OnIDataStorageEvents_Event(IDataStorageEvents_Event events) => events.DataAvailable += OnDataAvailable;
+
+        private void OnIDataStorageEvents_EventUnregister(IDataStorageEvents_Event events) => events.DataAvailable -= OnDataAvailable;
+
         private void OnDataAvailable(string fileName)
         {
             RaiseDataAvailable(fileName);

@@ -143,11 +143,11 @@ namespace TemApp.OneOmp.IOM4.Pillar
 		{
 			// The order of these delegates must match the parameter order Associate expects for
 			// the stage event set.
-			DisposeStack.Push(iomStageEvents.Associate(x => OnHolderDetected(x.HolderDetected),
-			                                           x => OnCableDetected(x.CableDetected),
-			                                           x => OnConnectCable(),
-			                                           x => OnSelectHolder(x.SelectHolder),
-			                                           x => OnRemoveHolder()));
+			DisposeStack.Push(iomStageEvents.Associate(OnHolderDetected,
+			                                           OnCableDetected,
+			                                           OnConnectCable,
+			                                           OnSelectHolder,
+			                                           OnRemoveHolder));
 		}
 
 		private void OnHolderDetected(bool value)

@@ -57,7 +57,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
 		{
 			// The association sits on the dispose stack, so the state subscription ends when that
 			// stack is disposed.
-			DisposeStack.Push(events.Associate(x => OnStateChanged(x.StateChanged)));
+			DisposeStack.Push(events.Associate(OnStateChanged));
 		}
 
 		private void OnStateChanged(enMonochromatorState state)

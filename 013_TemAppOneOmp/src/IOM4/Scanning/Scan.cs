@@ -82,7 +82,7 @@ namespace TemApp.OneOmp.IOM4.Scanning
 
         protected override IScanTask CreateTask()
         {
-            return new ScanTask(PlatformAccess, IOMScan.CreateTask());
+            return new ScanTask(PlatformAccess, IOMScan.CreateTask(), true);
         }
 
         protected override bool IsAlternatingScanSupported

@@ -16,6 +16,11 @@ namespace TemApp.OneOmp.IOM4.Scanning
     public partial class ScanningDetectorContext<TIOMIScanningDetectorContext> : DetectorContextBase<TIOMIScanningDetectorContext>, IScanningDetectorContext
         where TIOMIScanningDetectorContext : class, IomAcquisitionScanRCW.IScanningDetectorContext
     {
+        public ScanningDetectorContext(TIOMIScanningDetectorContext iomScanningDetectorContext, bool releaseContext = true)
+            : base(iomScanningDetectorContext, releaseContext)
+        {
+        }
+
         /// <summary>
         /// Source exposes the raw COM context so collections can hand it back to IOM.
         /// </summary>
