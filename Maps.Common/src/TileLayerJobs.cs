@@ -9,6 +9,8 @@ namespace Rendario.Applications.Perseus.Project
     public interface ITileLayerJob : IJob
     {
         Guid TileLayerGuid { get; }
+
+        bool Contains(Guid layerGuid);
     }
 
     /// <summary>
