@@ -81,6 +81,7 @@ namespace Maps.Host
                 locator.Add<ILicenseService>(licenseService);
                 locator.Add<IMixedLoggingService>(logging);
                 locator.Add<Rendario.Applications.Perseus.Plugin.SEM.Interoperability.ISemManager>(new SemMicroscope());
+                locator.Add<Rendario.Applications.Perseus.Plugin.TEM.Manager.ITemMicroscopeManager>(new TemMicroscope());
                 MapsServices.Current.AddService(locator.GetService<Maps.Plugins.Interfaces.Services.ViewLookupService.IViewLookupService>());
                 MapsServices.Current.AddService(licenseService);
                 MapsServices.Current.AddService(logging);
