@@ -1,9 +1,6 @@
-using System;
 using System.Collections.Generic;
-using System.Threading.Tasks;
 using System.Windows;
 using Maps.Plugins.Interfaces;
-using Rendario.Applications.Perseus.Base.Types;
 using Rendario.Applications.Perseus.Plugin.TEM.Manager.MicroscopeAbstraction;
 
 namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
@@ -31,10 +28,5 @@ namespace Rendario.Applications.Perseus.Plugin.TEM.Manager
         IMicroscope GetInnerMicroscopeImplementation();
 
         List<InstrumentMode> GetSupportedModes();
-
-        /// <summary>
-        /// Moves the stage to the position; axes left null are not moved.
-        /// </summary>
-        Task MoveToAsync(object sender, Position position);
     }
 }
