@@ -18,8 +18,6 @@ namespace Rendario.Applications.Perseus.Project
     /// </summary>
     public interface IQueryTileLayerJob
     {
-        bool Contains(Guid layerGuid);
-
         bool ContainsAnotherLayerExcept(Guid layerGuid);
     }
 }
