@@ -17,6 +17,15 @@ namespace BrukerService.Interface.Types
         [DataMember] public int LifeTime { get; set; }
         [DataMember] public int[] ChannelData { get; set; }
         [DataMember] public int ChannelOffset { get; set; }
+
+        /// <summary>Energy width of one channel (keV).</summary>
+        public double ChannelEnergyKeV => CalibrationLin;
+
+        /// <summary>
+        /// Peak width (FWHM, keV) at Mn K-alpha (5.8988 keV) from the width calibration
+        /// sigma^2 = SigmaAbs + SigmaLin * E.
+        /// </summary>
+        public double MnFWHMKeV => 2.3548 * System.Math.Sqrt(SigmaAbs + SigmaLin * 5.8988);
     }
 
     /// <summary>A beam position in scan pixels.</summary>
