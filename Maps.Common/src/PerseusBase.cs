@@ -50,6 +50,11 @@ namespace Maps.Common.PerseusBase
     public interface IAcquisitionJob : IJob
     {
         Guid TileLayerGuid { get; }
+
+        /// <summary>
+        /// True when the job acquires the layer.
+        /// </summary>
+        bool Contains(Guid layerGuid);
     }
 
     /// <summary>
