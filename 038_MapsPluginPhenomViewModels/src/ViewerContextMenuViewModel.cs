@@ -9,6 +9,7 @@ using Maps.Plugin.Phenom.Manager.Jobs;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs;
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 using Maps.Plugins.Interfaces.Services.DialogService;
 using Maps.Plugins.ViewModels;
 using PhenomWorld.Net;
@@ -171,7 +172,7 @@ namespace Maps.Plugin.Phenom.ViewModels
             jobDirector.State == JobState.Idle &&
             jobDirector.CanQueueJob(new SnapshotJob()) &&
             jobDirector.State == JobState.Idle &&
-            microscopeManager.CurrentOperationalMode == OperationalMode.High &&
+            microscopeManager.CurrentOperationalMode == OperationalMode.Sem &&
             applicationService.CurrentProject != null;
 
         /// <summary>

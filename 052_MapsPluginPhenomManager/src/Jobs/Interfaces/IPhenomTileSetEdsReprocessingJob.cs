@@ -9,5 +9,7 @@ namespace Maps.Plugin.Phenom.Manager.Jobs.Interfaces
     public interface IPhenomTileSetEdsReprocessingJob : IJob
     {
         Guid TileLayerGuid { get; }
+
+        bool Contains(Guid layerGuid);
     }
 }
