@@ -1,7 +1,6 @@
 using Maps.Plugin.ChemiSem.Manager;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.ViewModels;
-using Maps.Plugins.ViewModels.Interfaces;
 using System;
 
 namespace Maps.Plugin.ChemiSem.ViewModels

@@ -1,4 +1,5 @@
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
+using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Eds;
 using Maps.Plugins.Interfaces.Services.AnalyticsService.AnalyticsProvider.VisibleLayerData;
 using System;

@@ -5,7 +5,6 @@ using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService;
 using Maps.Plugins.Interfaces.Services.DialogService;
-using Maps.Plugins.Interfaces.Services.TileSetService;
 
 namespace Maps.Plugin.ChemiSem.ViewModels
 {

@@ -4,7 +4,8 @@ using System.Linq;
 using System.Timers;
 
 using Rendario.Applications.Perseus.Base.Types;
-using Rendario.Applications.Perseus.Interfaces.Core;
+using Maps.Plugin.SEM.API.DataServices;
+using Maps.Plugins.ViewModels.EdsAcquisitionsParameters;
 
 using Maps.Common.Extensions;
 using Maps.Common.PerseusBase;
@@ -343,7 +344,7 @@ namespace Maps.Plugin.ChemiSem.ViewModels
             // Tile HFW is the pixel size times the EDS resolution width. For example, 1e-7 m per
             // pixel at a width of 512 gives 5.12e-5 m.
             double hfw = ((value * edsParameters.GetEdsResolution(SemApiAcquisitionParameters.ScanResolution.Width, SemApiAcquisitionParameters.ScanResolution.Height).Width));
-            CurrentTileLayer.TileHfw = new LengthValue(hfw);
+            CurrentTileLayer.TileHfw = new Length(hfw, Length.LengthUnit.Meter);
         }
 
         protected virtual void UpdateState()
@@ -504,7 +505,7 @@ namespace Maps.Plugin.ChemiSem.ViewModels
             // passes while EDS acquisition is off. The same applies to the other validators.
             if (PerformEdsAcquisition && tileHfwLimits?.ValueIsInLimits(hfw) == false)
             {
-                reason = $"This value would result in unsupported Tile HFW, which must be between {new Length(tileHfwLimits.Value.Min, Length.LengthUnit.Meter)} and {new Length(tileHfwLimits.Value.Max, Length.LengthUnit.Meter)}";
+                reason = $"This value would result in unsupported Tile HFW, which must be between {new Length(tileHfwLimits.Min, Length.LengthUnit.Meter)} and {new Length(tileHfwLimits.Max, Length.LengthUnit.Meter)}";
                 return false;
             }
 

@@ -3,6 +3,7 @@ using Maps.LoggingService;
 using Maps.Plugin.ChemiSem.Manager;
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
 using Maps.Plugins.Interfaces;
+using Rendario.Applications.Perseus.Project;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService;
 using Maps.Plugins.Interfaces.Services.DialogService;
@@ -17,6 +18,7 @@ using System.Threading.Tasks;
 using System.Windows.Media;
 using ChemiSemSal.EdsAnalysis.Interface;
 using ChemiSemSal.Utilities;
+using QuantMapsType = Maps.Plugin.ChemiSem.Manager.Interfaces.QuantMapsType;
 using Color = System.Windows.Media.Color;
 using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 

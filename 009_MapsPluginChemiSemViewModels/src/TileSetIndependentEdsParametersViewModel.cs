@@ -2,6 +2,7 @@ using Maps.Common.PerseusBase;
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
 using Maps.Plugin.SEM.API.Services.Interfaces;
 using Maps.Common.Extensions;
+using Rendario.Applications.Perseus.Base.Types;
 using Maps.LoggingService;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService;

@@ -8,6 +8,7 @@ using Maps.LoggingService;
 using Maps.Plugin.ChemiSem.Manager;
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
 using Maps.Plugins.Interfaces;
+using Rendario.Applications.Perseus.Project;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Services.Layers.DataCache;
 using Maps.Plugins.ViewModels;
@@ -44,7 +45,7 @@ namespace Maps.Plugin.ChemiSem.ViewModels.AnalyticsPopUp
         private readonly object lockDebounceTimer = new object();
         public List<IElementConcentrationDefinition> ElementConcentrationDefinitions
         {
-            get => Get<IElementConcentrationDefinition>(nameof(ElementConcentrationDefinitions));
+            get => Get<List<IElementConcentrationDefinition>>(nameof(ElementConcentrationDefinitions));
             set => Set(value, nameof(ElementConcentrationDefinitions));
         }
 
@@ -61,8 +62,8 @@ namespace Maps.Plugin.ChemiSem.ViewModels.AnalyticsPopUp
         public ObservableCollection<Parameter<QuantMapsType>> QuantMapsTypes { get; } =
             new ObservableCollection<Parameter<QuantMapsType>>
             {
-                new Parameter<QuantMapsType>(QuantMapsType.WeightPercent, "Wt%"),
-                new Parameter<QuantMapsType>(QuantMapsType.AtomPercent, "At%")
+                new Parameter<QuantMapsType>(QuantMapsType.WeightPercentage, "Wt%"),
+                new Parameter<QuantMapsType>(QuantMapsType.AtomicPercentage, "At%")
             };
 
         public string ErrorMessage
@@ -355,7 +356,7 @@ namespace Maps.Plugin.ChemiSem.ViewModels.AnalyticsPopUp
                 else if (layer is IImageLayer imageLayer)
                 {
                     var quantChannels =
-                        channelsManager.GetElementChannelsForMap(imageLayer, EdsMapType.QuantMap);
+                        channelsManager.GetElementChannelsForMap(imageLayer, EdsMapType.Quant);
 
                     // The quant type of an image layer is read from the first quant channel's
                     // metadata; when that key is absent the type stays empty.
@@ -492,7 +493,7 @@ namespace Maps.Plugin.ChemiSem.ViewModels.AnalyticsPopUp
                     ||
                     !((IMultiChannelVisibleLayer)imageLayer).ChannelDefinitions.Any(c => c.Metadata.ContainsKey(MaxValueKey))
                     ||
-                    !channelsManager.GetElementChannelsForMap(imageLayer, EdsMapType.QuantMap).Any())
+                    !channelsManager.GetElementChannelsForMap(imageLayer, EdsMapType.Quant).Any())
                 {
                     ErrorMessage = translationService.Translate("ChemiSem.ElementConcentrationView.NoDataAvailable");
                     return false;

@@ -9,7 +9,6 @@ using Maps.LoggingService;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService;
 using Maps.Plugins.Interfaces.Services.DialogService;
-using Perseus.Base.Types;
 using System;
 using Maps.Plugins.Interfaces.Services;
 

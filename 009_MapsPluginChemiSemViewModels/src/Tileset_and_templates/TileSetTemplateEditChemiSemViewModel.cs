@@ -4,7 +4,6 @@ using Maps.Common.PerseusBase;
 using Maps.LoggingService;
 using Maps.Plugin.ChemiSem.Manager;
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
-using Maps.Plugin.ChemiSem.ViewModels.ViewModels;
 using Maps.Plugin.SEM.API;
 using Maps.Plugin.SEM.API.DataServices;
 using Maps.Plugin.SEM.API.Services.Interfaces;
@@ -42,14 +41,14 @@ namespace Maps.Plugin.ChemiSem.ViewModels.Tileset_and_templates
 
         public ObservableCollection<Parameter<QuantMapsType>> QuantMapsTypes { get; } = new ObservableCollection<Parameter<QuantMapsType>>
         {
-            new Parameter<QuantMapsType>(QuantMapsType.Atomic, "Atomic Percentage"),
-            new Parameter<QuantMapsType>(QuantMapsType.Weight, "Weight Percentage"),
+            new Parameter<QuantMapsType>(Maps.Plugin.ChemiSem.Manager.Interfaces.QuantMapsType.AtomicPercentage, "Atomic Percentage"),
+            new Parameter<QuantMapsType>(Maps.Plugin.ChemiSem.Manager.Interfaces.QuantMapsType.WeightPercentage, "Weight Percentage"),
         };
 
         public ObservableCollection<Parameter<SegmentationType>> SegmentationTypes { get; } = new ObservableCollection<Parameter<SegmentationType>>
         {
-            new Parameter<SegmentationType>(SegmentationType.Object, "Object-based"),
-            new Parameter<SegmentationType>(SegmentationType.Regular, "Regular"),
+            new Parameter<SegmentationType>(Maps.Plugin.ChemiSem.Manager.Interfaces.SegmentationType.ObjectBased, "Object-based"),
+            new Parameter<SegmentationType>(Maps.Plugin.ChemiSem.Manager.Interfaces.SegmentationType.Regular, "Regular"),
         };
 
         public TileSetTemplateEditChemiSemViewModel(ITileSetTemplate semTemplateData,
@@ -132,7 +131,7 @@ namespace Maps.Plugin.ChemiSem.ViewModels.Tileset_and_templates
                 {
                     // Without layer settings the template gets default parameters, but they are
                     // not added to the template's external parameters here.
-                    EdsParameters = new();
+                    EdsParameters = new EdsParameters();
                 }
             }
             SetOtherParameters();
