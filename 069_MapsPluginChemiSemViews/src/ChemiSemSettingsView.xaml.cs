@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Rendario.Applications.Perseus.Base.Types;
 using Maps.Plugins.Views;
-using Maps.Common.DataBindings;
 using Maps.Common;
 using Maps.Plugins.DataTypes;
 using System.Text.RegularExpressions;
