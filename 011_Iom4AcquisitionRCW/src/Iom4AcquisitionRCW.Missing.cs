@@ -93,6 +93,16 @@ namespace Iom4AcquisitionRCW
 	}
 
 	/// <summary>
+	/// Single acquisition of an acquisition mode. The capability is looked up by this interface;
+	/// no caller uses a member of it.
+	/// </summary>
+	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface ISingleAcquisition
+	{
+	}
+
+	/// <summary>
 	/// Continuous acquisition of an acquisition mode. The capability is looked up by this
 	/// interface; no caller uses a member of it.
 	/// </summary>

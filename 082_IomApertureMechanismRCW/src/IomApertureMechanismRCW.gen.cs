@@ -196,6 +196,8 @@ namespace IomApertureMechanismRCW {
     
         enApertureMechanism Id { get; }
         enApertureMechanismState State { get; }
+        string Name { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
+        enApertureMechanismType Type { get; }
         IApertureCollection Apertures { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         IAperture SelectedAperture { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         bool IsRetractable { get; }

@@ -1,3 +1,4 @@
+using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Dispose;
 using TemApp.Core.Utilities.Models;
 using TemApp.OneOmp.Interfaces;

@@ -131,7 +131,7 @@ namespace TemApp.OneOmp.Base
 
 			// The log originator is the runtime type, so entries name the concrete subclass rather
 			// than this base.
-			Log = new LogMessage(Base.Constants.LogOriginator, GetType());
+			Log = new LogMessage(Constants.LogOriginator, GetType());
 		}
 
 		/// <summary>

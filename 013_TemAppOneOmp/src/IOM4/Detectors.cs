@@ -16,6 +16,7 @@ using TemApp.Core.Utilities.Extensions;
 using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Generic;
 using TemApp.OneOmp.Interfaces;
+using ISuperXDetector = IomAcquisitionEdxRCW.ISuperXDetector;
 
 namespace TemApp.OneOmp.IOM4
 {

@@ -108,7 +108,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
                             throw new ArgumentException(
                                 $"{nameof(iomFractionationType)} is not a {nameof(IOMIEquidistantFractions)} instance, it is: {iomFractionationType}.");
                         }
-                        var capFractionationSettings = new CapFractionationSettingsEquidistant(iomEquidistantFractions, true);
+                        ICapFractionationSettingsEquidistant capFractionationSettings = new CapFractionationSettingsEquidistant(iomEquidistantFractions, true);
                         // The fraction count is copied only when fractionation is enabled;
                         // otherwise the wrapped COM object keeps its own count.
                         if (equidistantFractionation.Enabled)
@@ -127,7 +127,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
                             throw new ArgumentException(
                                 $"{nameof(iomFractionationType)} is not a {nameof(IOMIVaridistantFractions)} instance, it is: {iomFractionationType}.");
                         }
-                        var capFractionationSettings = new CapFractionationSettingsVaridistant(iomVaridistantFractions, true);
+                        ICapFractionationSettingsVaridistant capFractionationSettings = new CapFractionationSettingsVaridistant(iomVaridistantFractions, true);
                         // Dose fractions are copied only when enabled; ToArray passes the wrapper
                         // its own copy, so later changes to the source sequence are not seen.
                         if (varidistantFractionation.Enabled)
@@ -183,7 +183,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
                     {
                         var ret = new OmpInterface.VaridistantFractionation()
                         {
-                            DoseFractions = ((ICapFractionationSettingsVaridistant)capFractionationSettings).DoseFractions
+                            DoseFractions = ((ICapFractionationSettingsVaridistant)capFractionationSettings).DoseFractions.ToList()
                         };
                         return ret;
                     }

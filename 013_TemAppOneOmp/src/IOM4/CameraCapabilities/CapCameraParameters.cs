@@ -40,7 +40,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
                 Enum.GetValues(typeof(CameraReadoutArea))
                     .Cast<CameraReadoutArea>()
                     .Where(cameraReadoutArea =>
-                        IOMCameraParameters.get_SupportsFixedReadoutArea((int)cameraReadoutArea.ToIomFixedReadoutArea()))
+                        IOMCameraParameters[(int)cameraReadoutArea.ToIomFixedReadoutArea()])
                     .ToArray()
             );
         protected override CameraReadoutArea FixedReadoutArea

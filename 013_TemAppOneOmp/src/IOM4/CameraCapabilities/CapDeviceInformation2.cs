@@ -21,13 +21,13 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
 		public CapDeviceInformation2(IDisposeStack disposeStack, IDeviceInformation2 iomDeviceInformation) : base(disposeStack, iomDeviceInformation) {}
 
 		/// <inheritdoc />
-		protected override Detector Id => CacheProperty(() => IOMDeviceInformation.Location.ToOmpDetector());
+		protected override Detector Id => CacheProperty(() => ((IomAcquisitionCameraRCW.enCameraLocation)IOMDeviceInformation.Location).ToOmpDetector());
 
 		/// <inheritdoc />
 		protected override Guid PhysicalDeviceId => CacheProperty(() => IOMDeviceInformation.PhysicalDeviceId);
 
 		/// <inheritdoc />
-		protected override Rendario.SharedObjects.CameraLocation Location => CacheProperty(() => IOMDeviceInformation.Location.ToOmpCameraLocation());
+		protected override Rendario.SharedObjects.CameraLocation Location => CacheProperty(() => ((IomAcquisitionCameraRCW.enCameraLocation)IOMDeviceInformation.Location).ToOmpCameraLocation());
 
 		/// <inheritdoc />
 		protected override string CommercialName => CacheProperty(() => IOMDeviceInformation.CommercialName);

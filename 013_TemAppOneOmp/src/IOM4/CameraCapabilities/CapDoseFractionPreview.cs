@@ -59,7 +59,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
 			// The vendor state is read once so the logged value and the switch act on the same
 			// snapshot.
 			IOMDoseFractionPreviewState iomDoseFractionPreviewState = IOMDoseFractionPreview.PreviewState;
-			Log.Developer2.Information($"{nameof(WaitForPreview)}: {nameof(PreviewState)}({iomDoseFractionPreviewState})");
+			Log.Developer2.Information($"{nameof(WaitForPreview)}: {nameof(IOMDoseFractionPreview.PreviewState)}({iomDoseFractionPreviewState})");
 	
 			switch (iomDoseFractionPreviewState)
 			{						
@@ -100,7 +100,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
 				
 				default:
 					throw new ArgumentOutOfRangeException(
-						nameof(PreviewState),
+						nameof(IOMDoseFractionPreview.PreviewState),
 						IOMDoseFractionPreview.PreviewState,
 						null);
 			}

@@ -6,6 +6,7 @@ using TemApp.Core.Utilities.Interfaces;
 using TemApp.OneOmp.Base;
 using Iom4AcquisitionRCW;
 using TemApp.OneOmp.Interfaces;
+using TemApp.OneOmp.IOM4.Extensions;
 using TemApp.OneOmp.Interfaces.CameraCapabilities;
 
 namespace TemApp.OneOmp.IOM4.CameraCapabilities

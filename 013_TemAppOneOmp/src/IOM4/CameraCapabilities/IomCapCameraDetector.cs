@@ -18,6 +18,8 @@ using TemApp.OneOmp.IOM4.Interfaces;
 using Rendario.SharedObjects;
 using CorrectionMode = Rendario.Applications.Common.Omp.Interface.CorrectionMode;
 using IProtectionStatus = TemApp.OneOmp.Interfaces.IProtectionStatus;
+using ProtectionMechanism = TemApp.OneOmp.Interfaces.ProtectionMechanism;
+using OutputFileFormat = TemApp.OneOmp.Interfaces.CameraCapabilities.OutputFileFormat;
 
 namespace TemApp.OneOmp.IOM4.CameraCapabilities
 {

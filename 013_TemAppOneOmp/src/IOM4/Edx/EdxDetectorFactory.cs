@@ -6,6 +6,8 @@ using TemApp.OneOmp.Base;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.IOM4.SuperX;
 using TemApp.Core.Utilities.Interfaces;
+using ISuperXDetector = IomAcquisitionEdxRCW.ISuperXDetector;
+using SuperXDetector = TemApp.OneOmp.IOM4.SuperX.SuperXDetector;
 #endregion
 
 namespace TemApp.OneOmp.IOM4.Edx

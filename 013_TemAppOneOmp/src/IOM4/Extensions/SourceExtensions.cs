@@ -17,17 +17,17 @@ namespace TemApp.OneOmp.IOM4.Extensions
 	    {
 		    if (iomSource is not IomGunRCW.ISource2_1 source2_1)
 		    {
-			    return Result.Failed("IOMISource2_1 is not supported");
+			    return Result.Failed<IomGunRCW.IFieldEmissionGunInfo>("IOMISource2_1 is not supported");
 		    }
 
 		    if (source2_1.Gun is not IomGunRCW.IFieldEmissionGun2 fieldEmissionGun2)
 		    {
-			    return Result.Failed("IOMIFieldEmissionGun2 is not supported");
+			    return Result.Failed<IomGunRCW.IFieldEmissionGunInfo>("IOMIFieldEmissionGun2 is not supported");
 		    }
 
 		    if (fieldEmissionGun2.GunInfo is not IomGunRCW.IFieldEmissionGunInfo fieldEmissionGunInfo)
 		    {
-			    return Result.Failed("IOMIFieldEmissionGunInfo is not supported");
+			    return Result.Failed<IomGunRCW.IFieldEmissionGunInfo>("IOMIFieldEmissionGunInfo is not supported");
 		    }
 		    
 			return Result.Ok(fieldEmissionGunInfo);

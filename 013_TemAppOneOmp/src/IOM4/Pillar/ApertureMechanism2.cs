@@ -9,6 +9,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
     using Rendario.Applications.Common.Types;
     using Rendario.Common.gen;
     using IomApertureMechanismRCW;
+    using IApertureMechanism = IomApertureMechanismRCW.IApertureMechanism;
 
     using TemApp.Core.Utilities.Extensions;
     using TemApp.Core.Utilities.Interfaces;

@@ -77,7 +77,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
                 throw new ArgumentException($"Biprism '{name}' not found.");
             }
             // Throws with the biprism name when the returned object is not an IBiprism.
-            var iomBiprism = IOMBiprisms.get_Biprism(name).As<IomOpticsRCW.IBiprism>().ThrowWhenNull(name);
+            var iomBiprism = IOMBiprisms[name].As<IomOpticsRCW.IBiprism>().ThrowWhenNull(name);
             biprism = new Biprism(DisposeStack, PlatformAccess, iomBiprism);
             // Add cannot meet a duplicate key here, because the TryGetValue check above already
             // returned for names that are cached. This holds only while calls are not concurrent.

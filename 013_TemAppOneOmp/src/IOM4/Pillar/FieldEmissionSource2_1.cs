@@ -8,6 +8,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
     using Interfaces;
     using Core.Utilities.Extensions;
     using IomGunRCW;
+    using ISource = IomGunRCW.ISource;
     using TemApp.Core.Utilities.Interfaces;
     using TemApp.OneOmp.Interfaces;
     using IFieldEmissionSource = IomGunRCW.IFieldEmissionSource;

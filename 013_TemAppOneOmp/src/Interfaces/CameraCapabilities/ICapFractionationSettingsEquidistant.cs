@@ -17,7 +17,7 @@ using TemApp.OneOmp.Interfaces;
 
 namespace TemApp.OneOmp.Interfaces.CameraCapabilities
 {
-    public interface ICapFractionationSettingsEquidistant
+    public interface ICapFractionationSettingsEquidistant : ICapFractionationSettings
     {
         int NumberOfFractions { get; set; }
     }

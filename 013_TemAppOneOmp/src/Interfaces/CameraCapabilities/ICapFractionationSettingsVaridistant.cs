@@ -17,7 +17,7 @@ using TemApp.OneOmp.Interfaces;
 
 namespace TemApp.OneOmp.Interfaces.CameraCapabilities
 {
-    public interface ICapFractionationSettingsVaridistant
+    public interface ICapFractionationSettingsVaridistant : ICapFractionationSettings
     {
         IDoseFractionDefinition[] DoseFractions { get; set; }
     }
