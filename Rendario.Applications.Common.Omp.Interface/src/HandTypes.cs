@@ -37,20 +37,6 @@ namespace Rendario.Applications.Common.Omp.Interface
         public int FineIndex { get; set; }
     }
 
-    public enum ProjectorMode
-    {
-        Imaging,
-        Diffraction,
-        ProjectorModeDiffraction,
-        ProjectorModeImaging
-    }
-
-    public enum IlluminationProbeSubMode
-    {
-        PreCrossOver,
-        PostCrossOver
-    }
-
     /// <summary>
     /// The modes the column runs in.
     /// </summary>

@@ -6,6 +6,9 @@ namespace Rendario.Applications.Common.Omp.Interface
         StemImaging,
         StemMagnified,
         TemDiffraction,
-        TemMagnification
+        TemMagnification,
+        OpticalModeUndefined,
+        OpticalModeLowMag,
+        OpticalModeLorentz
     }
 }

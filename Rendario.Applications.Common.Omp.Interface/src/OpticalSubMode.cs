@@ -6,6 +6,7 @@ namespace Rendario.Applications.Common.Omp.Interface
         SubModeB,
         SubModeC,
         SubModeD,
-        SubModeE
+        SubModeE,
+        OpticalSubModeUndefined
     }
 }

@@ -27,6 +27,35 @@ namespace Rendario.SharedObjects
     public class Optics
     {
         public ColumnOperatingMode ColumnOperatingMode { get; set; }
+
+        public Rendario.Applications.Common.Omp.Interface.ObjectiveLensMode ObjectiveLensMode { get; set; }
+
+        public Rendario.Applications.Common.Omp.Interface.ProbeMode? ProbeMode { get; set; }
+
+        public Rendario.Applications.Common.Omp.Interface.ProjectorMode ProjectorMode { get; set; }
+
+        public IlluminationMode? IlluminationMode { get; set; }
+
+        public Rendario.Applications.Common.Omp.Interface.IlluminationProbeSubMode? IlluminationProbeSubMode { get; set; }
+
+        public bool EFTEMOn { get; set; }
+
+        public double? Intensity { get; set; }
+
+        public Apertures Apertures { get; set; }
+    }
+
+    /// <summary>
+    /// The apertures of the optics settings; only the condenser 2 aperture is read.
+    /// </summary>
+    public class Apertures
+    {
+        public Aperture C2Aperture { get; set; }
+    }
+
+    public class Aperture
+    {
+        public double Diameter { get; set; }
     }
 
     public enum FixedReadoutArea

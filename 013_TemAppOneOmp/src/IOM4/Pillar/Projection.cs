@@ -222,7 +222,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
         }
         protected virtual void SetMagnification(IMagnification magnification)
         {
-            IOMOptics3.SetMagnification(magnification.IOMSource);
+            IOMOptics3.SetMagnification((IomOpticsRCW.IMagnification)magnification.IOMSource);
         }
 
         /// <summary>
@@ -908,7 +908,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
             var iomColumnMode = IOMColumn2_5.GetMode().As<IColumnMode2>().ThrowWhenNull("IOMIColumnMode2");
             iomColumnMode.UpdateIomColumnMode(columnMode);
 
-            foreach (var iomMagnification in IOMOptics3.GetMagnifications(iomColumnMode))
+            foreach (IomOpticsRCW.IMagnification iomMagnification in IOMOptics3.GetMagnifications(iomColumnMode))
             {
                 // Indices are given only to accepted magnifications, so the numbering stays
                 // contiguous after filtering.
@@ -948,7 +948,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
             var iomColumnMode = IOMColumn2_5.GetMode().As<IColumnMode2>().ThrowWhenNull("IOMIColumnMode2");
             iomColumnMode.UpdateIomColumnMode(columnMode);
 
-            foreach (var iomCameraLength in IOMOptics3.GetCameraLengths(iomColumnMode))
+            foreach (IomOpticsRCW.ICameraLength iomCameraLength in IOMOptics3.GetCameraLengths(iomColumnMode))
             {
                 yield return iomCameraLength.ToOmpCameraLength(objectiveLensMode)
                     .Set(x => x.Index = (uint)startIndex++);
@@ -961,7 +961,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
         /// <param name="cameraLength">The camera length.</param>
         protected virtual void SetCameraLength(ICameraLength cameraLength)
         {
-            IOMOptics3.SetCameraLength(cameraLength.IOMSource);
+            IOMOptics3.SetCameraLength((IomOpticsRCW.ICameraLength)cameraLength.IOMSource);
         }
 
         protected static bool IsMagnificationValid(enColumnOperatingMode columnOperatingMode, 
