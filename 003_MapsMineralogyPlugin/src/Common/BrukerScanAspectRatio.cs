@@ -8,6 +8,7 @@ namespace Maps.Mineralogy.Plugin.Common
     public enum BrukerScanAspectRatio
     {
         [Description("Enum_BrukerScanAspectRatio_8x7")] EightBySeven,
-        [Description("Enum_BrukerScanAspectRatio_3x2")] ThreeByTwo
+        [Description("Enum_BrukerScanAspectRatio_3x2")] ThreeByTwo,
+        [Description("Enum_BrukerScanAspectRatio_1x1")] OneByOne
     }
 }

@@ -2,7 +2,6 @@ using Rendario.Applications.SelveLix.BasicTypes;
 using Maps.Mineralogy.Plugin.Common.Interfaces;
 using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Plugins.Interfaces.Services;
-using Maps.Services;
 using Welteren.Utils.Common.Collections;
 using Welteren.Utils.Common.System;
 using System;

@@ -3,6 +3,7 @@ using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Licensing.Interfaces;
 using SystemInterface.IO;
+using Maps.Mineralogy.Plugin.Common.Interfaces;
 
 namespace Maps.Mineralogy.Plugin.Common
 {

@@ -8,6 +8,7 @@ namespace Maps.Mineralogy.Plugin.Common
     public enum ScanningStrategy
     {
         [Description("Enum_ScanningStrategy_Grid")] Grid,
-        [Description("Enum_ScanningStrategy_Centroid")] Centroid
+        [Description("Enum_ScanningStrategy_Centroid")] Centroid,
+        Gridded = Grid
     }
 }

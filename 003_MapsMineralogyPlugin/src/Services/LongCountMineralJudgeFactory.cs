@@ -1,14 +1,11 @@
-using Rendario.Applications.EDX.Analysis;
 using Rendario.Applications.SelveLix.BasicTypes;
 using Rendario.Applications.SelveLix.BasicTypes.MineralDatabase;
 using Rendario.Applications.SelveLix.BasicTypes.SolidSolutions;
 using Rendario.Applications.SelveLix.Database.MineralReferenceData;
 using Rendario.Applications.SelveLix.Utils;
-using Rendario.Types.MineralSample.BasicTypes;
 using Maps.Mineralogy.Plugin.Common;
 using Maps.Mineralogy.Plugin.Common.Interfaces;
 using Maps.Mineralogy.Plugin.Services.Interfaces;
-using NanoMin.MineralSampleSuite.SampleDataModels;
 using SelveLixModel.SampleProperties;
 
 

@@ -6,7 +6,6 @@ using Maps.Mineralogy.Plugin.Common.Interfaces;
 using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
-using NanoMin.MineralSampleSuite.SampleTemplateImplementation;
 using System.Threading;
 using Maps.Common.Extensions;
 

@@ -1,10 +1,9 @@
 using Maps.Common.PerseusBase;
 using Maps.Mineralogy.Plugin.Jobs.TileSetExport;
-using Maps.Mineralogy.Plugin.Jobs.TileSetImport;
-using Maps.Mineralogy.Plugin.Jobs.TileSetPreview;
 using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
+using Rendario.Applications.Perseus.Project;
 
 namespace Maps.Mineralogy.Plugin.Services
 {

@@ -10,6 +10,8 @@ using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Length = Rendario.Applications.Perseus.Base.Types.Length;
+using Angle = Rendario.Applications.Perseus.Base.Types.Angle;
+using Maps.Common.Utils;
 
 namespace Maps.Mineralogy.Plugin.Services
 {

@@ -8,6 +8,7 @@ using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 using Maps.Plugins.Interfaces.Services.DialogService;
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 
 namespace Maps.Mineralogy.Plugin.Services
 {

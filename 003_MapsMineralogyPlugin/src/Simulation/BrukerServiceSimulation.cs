@@ -5,7 +5,6 @@ using System.ServiceModel;
 using System.Threading;
 using BrukerService.Interface;
 using BrukerService.Interface.Types;
-using Rendario.Applications.SelveLix.BasicTypes.Extensions;
 using Maps.Common.Extensions;
 using Maps.Mineralogy.Plugin.Services.Interfaces;
 

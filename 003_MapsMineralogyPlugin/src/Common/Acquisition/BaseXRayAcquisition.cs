@@ -1,7 +1,5 @@
 using BrukerService.Interface.Types;
-using Maps.Mineralogy.Plugin.Common.Acquisition.Dto;
 using Maps.Mineralogy.Plugin.Common.Interfaces;
-using Maps.Mineralogy.Plugin.Common.ParticleProcessing.ProcessingTypes;
 using Maps.Mineralogy.Plugin.Common.ScanMapping;
 using Maps.Mineralogy.Plugin.Services;
 using System;

@@ -1,6 +1,5 @@
 using BrukerService.Interface.Types;
 using Maps.Mineralogy.Plugin.Common.Interfaces;
-using Maps.Mineralogy.Plugin.Common.ParticleProcessing.ProcessingTypes;
 using Maps.Mineralogy.Plugin.Common.ScanMapping;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using BaseCountDetection.Interface;
 using BrukerService.Interface;
 using BrukerService.Interface.Types;
 using XRaySpectrum = BrukerService.Interface.Types.XRaySpectrum;

@@ -1,6 +1,7 @@
 using Maps.Common.Pyramid;
 using Maps.Common.Utils;
 using Maps.Mineralogy.Plugin.Common.Interfaces;
+using Welteren.Utils.Common.System;
 
 namespace Maps.Mineralogy.Plugin.Common.Interfaces
 {

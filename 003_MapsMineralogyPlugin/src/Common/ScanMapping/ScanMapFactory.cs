@@ -10,7 +10,6 @@ using ImageProcessing.SampleSegmentation;
 using Maps.Mineralogy.Plugin.Common.Enums;
 using Maps.Mineralogy.Plugin.Common.ScanMapping.ScanMapTypes;
 using Maps.Mineralogy.Plugin.Common.TileSetParameters.Interfaces;
-using Maps.Mineralogy.Plugin.Enums;
 using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Plugins.Interfaces;
 

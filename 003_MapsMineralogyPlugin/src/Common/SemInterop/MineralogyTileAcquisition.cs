@@ -4,12 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Maps.Mineralogy.Plugin.Common.Acquisition;
-using Maps.Mineralogy.Plugin.Common.BSEImageProcessing;
-using Maps.Mineralogy.Plugin.Common.SaveResults;
-using Maps.Mineralogy.Plugin.Common.SpectrumLibrary;
 using Maps.Mineralogy.Plugin.Common.TileSetParameters;
-using Maps.Mineralogy.Plugin.Database.Entities;
-using Maps.Mineralogy.Plugin.ParticleDetection;
 using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Mineralogy.Plugin.Simulation;
 using Maps.Plugin.SEM.API.Injectables;
@@ -17,10 +12,9 @@ using Maps.Plugin.SEM.API.Types;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Nano.MathLib;
-using Nano.Reporting.Excel.Util.Cells;
-using NanominService.Interface.Models;
 using OpenCvSharp;
 using SystemInterface.IO;
+using Maps.Plugin.SEM.API;
 
 namespace Maps.Mineralogy.Plugin.Common.SemInterop
 {

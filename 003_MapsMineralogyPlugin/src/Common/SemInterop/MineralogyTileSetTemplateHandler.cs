@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Maps.Mineralogy.Plugin.Common.Interfaces;
 using Maps.Mineralogy.Plugin.Common.TileSetParameters;
 using Maps.Mineralogy.Plugin.Common.TileSetParameters.Template;
-using Maps.Mineralogy.Plugin.Database.Entities;
 using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Plugin.SEM.API.Injectables;
 using Maps.Plugin.SEM.API.Services.Interfaces;

@@ -8,8 +8,6 @@ using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Plugin.SEM.API.Injectables;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
-using BrukerService.Interface.Video.Acquire;
-using Maps.Mineralogy.Plugin.Common.Acquisition.Errors;
 
 namespace Maps.Mineralogy.Plugin.Common.SemInterop
 {

@@ -1,10 +1,10 @@
 using System.Windows.Input;
-using Rendario.Applications.Perseus.Base.Serialization.TransferObjects;
 using Rendario.Types;
 using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs;
 using Maps.Plugins.Interfaces.Services.DialogService;
 using Maps.Plugins.ViewModels;
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 
 namespace Maps.Mineralogy.Plugin.Controls.ContextMenus
 {

@@ -9,6 +9,7 @@ using Maps.Plugins.ViewModels;
 using System;
 using System.IO;
 using System.Threading.Tasks;
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 
 namespace Maps.Mineralogy.Plugin.Controls.Menus;
 

@@ -6,7 +6,6 @@ using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 using Maps.Plugins.Interfaces.Services.DialogService;
 using Maps.Plugins.ViewModels;
-using Maps.Plugins.ViewModels.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -14,6 +13,7 @@ using System.Reflection;
 using System.Windows.Input;
 using Maps.Common.Types;
 using Maps.Mineralogy.Plugin.Plugin;
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 
 namespace Maps.Mineralogy.Plugin.Controls.PluginSettingsTab;
 

@@ -10,6 +10,7 @@ using System.IO;
 using Maps.Plugins.Interfaces;
 using Maps.Mineralogy.Plugin.Plugin;
 using System.Runtime.Serialization;
+using MessageDialog = Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog;
 
 namespace Maps.Mineralogy.Plugin.Jobs.TileSetExport
 {

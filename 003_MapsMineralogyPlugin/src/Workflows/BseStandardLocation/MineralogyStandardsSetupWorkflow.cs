@@ -11,6 +11,7 @@ using Maps.Mineralogy.Plugin.Workflows.BseStandardLocation.Steps;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Workflow;
+using Rendario.Applications.Perseus.Project;
 
 namespace Maps.Mineralogy.Plugin.Workflows.BseStandardLocation
 {

@@ -5,7 +5,6 @@ using Maps.Mineralogy.Plugin.Common;
 using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Mineralogy.Plugin.Workflows.Segmentation.Common;
 using Maps.Mineralogy.Plugin.Workflows.Segmentation.Steps;
-using Maps.Plugin.SEM.Interfaces.Services.BeamStatus;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Workflow;

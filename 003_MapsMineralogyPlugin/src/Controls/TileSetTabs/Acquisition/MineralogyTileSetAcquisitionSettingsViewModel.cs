@@ -3,10 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using Rendario.Applications.MAPS.Utils.Extensions;
 using Maps.Common.PerseusBase;
 using Maps.Mineralogy.Plugin.Common;
-using Maps.Mineralogy.Plugin.Common.TileSetParameters.DataTypes;
 using Maps.Mineralogy.Plugin.Common.TileSetParameters.Interfaces;
 using Maps.Mineralogy.Plugin.Common.TileSetParameters.Validation;
 using Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition.AcquisitionMode;
@@ -29,7 +27,7 @@ using Maps.Plugins.Interfaces.Services.DialogFactoryService;
 using Maps.Plugins.Interfaces.Services.DialogService;
 using Maps.Plugins.ViewModels;
 using Maps.Plugins.ViewModels.Validation;
-using Welteren.Report.Utils;
+using Rendario.Applications.Perseus.Project;
 
 namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition
 {

@@ -10,6 +10,7 @@ using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Services.DialogService;
 using Maps.Plugins.ViewModels;
 using Maps.Plugins.ViewModels.Validation.Base;
+using Rendario.Applications.Perseus.Project;
 using MineralogyTileSetParameters = Maps.Mineralogy.Plugin.Common.TileSetParameters.Interfaces.IMineralogyTileSetParameters;
 
 

@@ -7,6 +7,8 @@ namespace Maps.Mineralogy.Plugin.Workflows.Segmentation.Common
     {
         Grid,
         Centroid,
-        BseThresholdOnly
+        BseThresholdOnly,
+        Full = Grid,
+        Hybrid = Centroid
     }
 }

@@ -8,7 +8,6 @@ using Maps.Common.Extensions;
 using Maps.Mineralogy.Plugin.Simulation;
 using Maps.Mineralogy.Plugin.Services;
 using Maps.Mineralogy.Plugin.Services.Interfaces;
-using Maps.Mineralogy.Plugin.Utils;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.ProgressDialog.Contents;
 using Maps.Plugins.Interfaces.Services.DialogService;

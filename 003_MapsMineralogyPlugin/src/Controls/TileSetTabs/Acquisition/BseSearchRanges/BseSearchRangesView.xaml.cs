@@ -1,4 +1,3 @@
-using Maps.Mineralogy.Plugin.Log;
 
 using System.Text.RegularExpressions;
 using System.Windows.Controls;

@@ -7,7 +7,6 @@ using Maps.Mineralogy.Plugin.Common.TileSetParameters;
 using Maps.Mineralogy.Plugin.Common.TileSetParameters.Interfaces;
 using Maps.Mineralogy.Plugin.Controls.AddBseSearchRange;
 using Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition.Common;
-using Maps.Mineralogy.Plugin.Model;
 using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services.DialogService;

@@ -1,7 +1,6 @@
 using Maps.Mineralogy.Plugin.Common;
 using Maps.Mineralogy.Plugin.Common.TileSetParameters.Interfaces;
 using Maps.Mineralogy.Plugin.Common.TileSetParameters.Validation;
-using Maps.Mineralogy.Plugin.Log;
 
 using System;
 using System.Collections;

@@ -1,7 +1,6 @@
 using Rendario.Types;
 using Maps.Mineralogy.Plugin.Common;
 using Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition.Common;
-using Maps.Mineralogy.Plugin.Log;
 using Maps.Mineralogy.Plugin.Common.TileSetParameters.Validation;
 
 

@@ -1,4 +1,3 @@
-using Rendario.Applications.MAPS.Utils.Extensions;
 using Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition.Common;
 
 namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition.UseBseSearchRanges

@@ -3,7 +3,6 @@ using Rendario.Types;
 using Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition.Common;
 using Maps.Mineralogy.Plugin.Common.TileSetParameters.Interfaces;
 using Maps.Mineralogy.Plugin.Common.TileSetParameters.Validation;
-using Maps.Mineralogy.Plugin.Common.TileSetParameters.DataTypes;
 using Maps.Plugins.Interfaces;
 
 namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition.XRaySpacing

@@ -6,6 +6,7 @@ using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.ViewModels;
+using System.ComponentModel.DataAnnotations;
 
 
 namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.MiningTags.TagViewModels {
