@@ -305,6 +305,18 @@ namespace TemApp.OneOmp.IOM4.Camera
             DisposeStack.Push(events.Associate(AttachEventHandlers, DetachEventHandlers));
         }
 
+        private void AttachEventHandlers(IomAcquisitionCameraRCW.ICameraDetector2Events_Event events)
+        {
+            events.IsAvailableChanged += OnIsAvailableChanged;
+            events.InsertionStateChanged += OnInsertionStateChanged;
+        }
+
+        private void DetachEventHandlers(IomAcquisitionCameraRCW.ICameraDetector2Events_Event events)
+        {
+            events.IsAvailableChanged -= OnIsAvailableChanged;
+            events.InsertionStateChanged -= OnInsertionStateChanged;
+        }
+
         private void OnIsAvailableChanged(bool isAvailable)
         {
             RaiseStateChanged(isAvailable ? CameraState.Ready : CameraState.NotAvailable);

@@ -415,6 +415,10 @@ namespace TemApp.OneOmp.IOM4.Pillar
             DisposeStack.Push(events.Associate(OnSavedColumnStateChanged, OnSavedColumnStateChangeFailed));;
         }
 
+        private void OnSavedColumnStateChanged(IColumn2Events_Event events) => events.ColumnModeChanged += OnColumnModeChanged;
+
+        private void OnSavedColumnStateChangeFailed(IColumn2Events_Event events) => events.ColumnModeChanged -= OnColumnModeChanged;
+
         private void OnColumnModeChanged(IColumnMode2 mode)
         {
             RaiseColumnModeChanged(mode.ToOmpColumnMode());

@@ -359,6 +359,29 @@ namespace TemApp.OneOmp.IOM4.Pillar
          RaiseStateChanged(state.ToOmpStageState());
       }
 
+      /// <summary>
+      /// The server's position events are listened to only while someone listens here: attached
+      /// with the first handler and detached with the last.
+      /// </summary>
+      private void OnPositionChangedHandlersCountChanged(int count)
+      {
+         lock (PositionChanged)
+         {
+            if (count > 0 && !isAttachedToPositionChanged)
+            {
+               IOMStageEvents.PositionChanged += OnPositionChanged;
+               isAttachedToPositionChanged = true;
+            }
+            else if (count == 0 && isAttachedToPositionChanged)
+            {
+               IOMStageEvents.PositionChanged -= OnPositionChanged;
+               isAttachedToPositionChanged = false;
+            }
+         }
+      }
+
+      private bool isAttachedToPositionChanged;
+
       private void OnPositionChanged(IomStageRCW.StagePosition position)
       {
          RaisePositionChanged(position.ToOmpStagePosition());

@@ -72,6 +72,19 @@ namespace TemApp.OneOmp.IOM4.SampleLoading
             OnDescriptionChanged(Description);
         }
 
+        /// <summary>
+        /// A sample without the event interface (null) is left alone.
+        /// </summary>
+        private void SubscribeToEvents(ISampleEvents_Event events)
+        {
+            if (events != null) events.DescriptionChanged += OnDescriptionChanged;
+        }
+
+        private void UnSubscribeFromEvents(ISampleEvents_Event events)
+        {
+            if (events != null) events.DescriptionChanged -= OnDescriptionChanged;
+        }
+
         private void OnDescriptionChanged(string description)
         {
             Log.Developer2.Information($"OnDescriptionChanged: Id({Id}), SlotId({SlotId}), Description({description}).");

@@ -233,6 +233,22 @@ namespace TemApp.OneOmp.IOM4.SuperX
         /// <remarks>
         /// This event is only valid when using a G2 detector type in a 4.x build.
         /// </remarks>
+        private void AttachDetectorEvents(IomAcquisitionEdxRCW.ISuperXDetectorEvents_Event events) => events.InsertionStateChanged += OnInsertionStateChanged;
+
+        private void DetachDetectorEvents(IomAcquisitionEdxRCW.ISuperXDetectorEvents_Event events) => events.InsertionStateChanged -= OnInsertionStateChanged;
+
+        private void AttachSourceEvents(_IFieldEmissionSourcePrototypeEvents_Event events)
+        {
+            events.BeginMaximizeGunlensIntensity += OnBeginMaximizeGunLensIntensity;
+            events.MaximizeGunlensIntensityCompleted += OnMaximizeGunLensIntensityCompleted;
+        }
+
+        private void DetachSourceEvents(_IFieldEmissionSourcePrototypeEvents_Event events)
+        {
+            events.BeginMaximizeGunlensIntensity -= OnBeginMaximizeGunLensIntensity;
+            events.MaximizeGunlensIntensityCompleted -= OnMaximizeGunLensIntensityCompleted;
+        }
+
         private void OnMaximizeGunLensIntensityCompleted(double gunLensValue)
         {
             this.RaiseProtectorEndingGunLens(gunLensValue);
