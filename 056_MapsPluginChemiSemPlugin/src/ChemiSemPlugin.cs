@@ -4,11 +4,8 @@ using Maps.Common.PerseusBase;
 using Maps.Licensing.Interfaces;
 using Maps.LoggingService;
 using Maps.Plugin.ChemiSem.Manager;
-using Maps.Plugin.ChemiSem.Manager.AnalyticsPopUp.Interfaces;
-using Maps.Plugin.ChemiSem.Manager.Catalogue;
 using Maps.Plugin.ChemiSem.Manager.Estimations;
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
-using Maps.Plugin.ChemiSem.Manager.Providers;
 using Maps.Plugin.ChemiSem.Manager.SemAPI_injectables;
 using Maps.Plugin.ChemiSem.Manager.Templates;
 using Maps.Plugin.ChemiSem.Manager.Utils;
@@ -19,6 +16,7 @@ using Maps.Plugin.ChemiSem.ViewModels.Utils.Implementations;
 using Maps.Plugin.ChemiSem.Views;
 using Maps.Plugin.ChemiSem.Views.AnalyticsPopUp;
 using Maps.Plugin.SEM.API;
+using Maps.Plugin.SEM.API.Injectables;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Controls;
 using Maps.Plugins.Interfaces.Services;
@@ -28,7 +26,6 @@ using Maps.Plugins.Interfaces.Services.ViewLookupService;
 using Maps.Plugins.Interfaces.Workflow;
 using Maps.Plugins.Services.Layers.DataCache;
 using Maps.Plugins.ViewModels;
-using Maps.Plugins.ViewModels.Interfaces;
 using SystemInterface.IO;
 using SystemWrapper.IO;
 using System;
@@ -58,7 +55,7 @@ namespace Maps.Plugin.ChemiSem.Plugin
         private IProcessingJobDirector processingJobDirector;
         private IDialogFactoryService dialogFactoryService;
         private IDialogService dialogService;
-        private IConfigurationService configurationService;
+        private IConfigurationProvider configurationService;
         private ITileLayerDataCache<EdsParameters> tileLayerDataCache;
 
         private ILayersManagerService layersManagerService;
@@ -151,7 +148,7 @@ namespace Maps.Plugin.ChemiSem.Plugin
             layersManagerService = serviceFactory.GetService<ILayersManagerService>();
             translationService = serviceFactory.GetService<ITranslationService>();
 
-            configurationService = serviceFactory.GetService<IConfigurationService>();
+            configurationService = serviceFactory.GetService<IConfigurationProvider>();
 
             projectService = serviceFactory.GetService<IProjectService>();
             projectManagerService = serviceFactory.GetService<IProjectManagerService>();

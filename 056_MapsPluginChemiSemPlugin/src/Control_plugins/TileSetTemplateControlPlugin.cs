@@ -67,7 +67,7 @@ namespace Maps.Plugin.ChemiSem.Plugin.Control_plugins
             // one is held at a time; on the first call the field is null and nothing is disposed.
             viewModel?.Dispose();
             viewModel = new TileSetTemplateEditChemiSemViewModel(
-                template: template,
+                semTemplateData: template,
                 processingJobDirector: processingJobDirector,
                 dialogService: dialogService,
                 dialogFactoryService: dialogFactoryService,
@@ -75,7 +75,7 @@ namespace Maps.Plugin.ChemiSem.Plugin.Control_plugins
                 loggingService: loggingService,
                 dispatcherService: dispatcherService,
                 selectionService: selectionService,
-                templateIsNew: TemplateIsNew)
+                TemplateIsNew: TemplateIsNew)
             {
 
             };
