@@ -10,6 +10,7 @@ namespace System.Windows
     {
         public static void LoadComponent(object component, Uri resourceLocator)
         {
+            NamedElements.Create(component);
         }
     }
 
