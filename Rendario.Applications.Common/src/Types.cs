@@ -53,6 +53,14 @@ namespace Rendario.SharedObjects
     /// Compares floating point values with a relative tolerance, so that values read back from
     /// hardware compare equal to what was set.
     /// </summary>
+    /// <summary>
+    /// Compares floating point values with the relative tolerance of <see cref="RangeComparer"/>.
+    /// </summary>
+    public static class Compare
+    {
+        public static int Double(double a, double b) => RangeComparer.Compare(a, b);
+    }
+
     public static class RangeComparer
     {
         public const double RelativeTolerance = 1e-9;
@@ -137,5 +145,27 @@ namespace Rendario.Uec.NotificationContextTEMAPPCOMMON
         Acquisition_exposure_failure,
         Add_scan_channel_failure,
         Remote_Call_failure
+    }
+}
+
+namespace Rendario.Applications.Common.Types
+{
+    public static class ImageFileFormatExtensions
+    {
+        /// <summary>
+        /// The file name extension, with its dot, that files of the format are written with.
+        /// </summary>
+        public static string ToFileExtension(this ImageFileFormat fileFormat)
+        {
+            switch (fileFormat)
+            {
+                case ImageFileFormat.Dm4: return ".dm4";
+                case ImageFileFormat.Eer:
+                case ImageFileFormat.TIFF_EER: return ".eer";
+                case ImageFileFormat.Hdf5: return ".h5";
+                case ImageFileFormat.MRC: return ".mrc";
+                default: return ".tiff";
+            }
+        }
     }
 }

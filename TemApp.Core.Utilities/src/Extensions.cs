@@ -24,6 +24,17 @@ namespace TemApp.Core.Utilities.Extensions
 
         public static T As<T>(this object value) where T : class => value as T;
 
+        /// <summary>
+        /// Whether the object implements the interface, with the object as that interface when it does.
+        /// </summary>
+        public static TemApp.Core.Utilities.Tasks.Result<T> Supports<T>(this object value) where T : class =>
+            value is T supported
+                ? TemApp.Core.Utilities.Tasks.Result.Ok(supported)
+                : TemApp.Core.Utilities.Tasks.Result.Failed<T>($"{typeof(T).Name} is not supported.");
+
+        public static TemApp.Core.Utilities.Tasks.Result ToResult(this TemApp.Core.Utilities.Tasks.Result result) =>
+            new TemApp.Core.Utilities.Tasks.Result(result.Succeeded, result.Message);
+
         public static ISharedDisposable<T> ToSharedDisposable<T>(this IDisposable<T> value) => new SharedDisposable<T>(value);
 
         /// <summary>

@@ -4,6 +4,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
     using Rendario.Applications.Common.Logging;
     using Rendario.Applications.Common.Omp.Interface;
     using Rendario.Common.gen;
+    using Rendario.SharedObjects;
     using IomOpticsAlignmentsRCW;
     using IomOpticsRCW;
     using TemApp.Core.Utilities.Extensions;
