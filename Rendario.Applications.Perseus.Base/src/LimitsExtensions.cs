@@ -16,11 +16,11 @@ namespace Rendario.Applications.Perseus.Base.Types
         }
 
         /// <summary>
-        /// True when the value lies within the bounds, bounds included.
+        /// True when the value lies within the bounds, bounds included; false when the limits are unknown.
         /// </summary>
         public static bool ValueIsInLimits(this Limits<double> limits, double value)
         {
-            return value >= limits.Min && value <= limits.Max;
+            return limits != null && value >= limits.Min && value <= limits.Max;
         }
 
         public static bool ValueIsInLimits(this Limits<uint> limits, uint value)
