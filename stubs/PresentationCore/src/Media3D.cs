@@ -6,6 +6,8 @@ namespace System.Windows.Media
     public static class Colors
     {
         public static Color Cyan => new Color { A = 255, R = 0, G = 255, B = 255 };
+
+        public static Color White => new Color { A = 255, R = 255, G = 255, B = 255 };
     }
 }
 
@@ -33,5 +35,11 @@ namespace System.Windows.Media
     /// </summary>
     public struct PixelFormat
     {
+        public PixelFormat(int bitsPerPixel)
+        {
+            BitsPerPixel = bitsPerPixel;
+        }
+
+        public int BitsPerPixel { get; }
     }
 }
