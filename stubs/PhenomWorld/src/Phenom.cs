@@ -179,8 +179,8 @@ namespace PhenomWorld.Net
         {
             CheckAwake();
             SetOperationalMode(OperationalMode.Sem);
-            Instrument.SemMode = SemMode.Live;
-            SemDeviceModeChanged?.Invoke(SemMode.Live);
+            Instrument.SemMode = SemMode.EbicDigital;
+            SemDeviceModeChanged?.Invoke(SemMode.EbicDigital);
         }
 
         public void MoveToNavCam()

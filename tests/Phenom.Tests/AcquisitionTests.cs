@@ -1,0 +1,40 @@
+using System.IO;
+using System.Linq;
+using Maps.Common.PerseusBase;
+using Maps.Plugin.Phenom.Manager;
+using Maps.Plugin.Phenom.Manager.Job_engines;
+using Moq;
+using Xunit;
+
+namespace Phenom.Tests
+{
+    public class AcquisitionTests
+    {
+        [Fact]
+        public void TileSetAcquisitionMovesTheStageAndStoresEveryTile()
+        {
+            var world = new TestWorld();
+            using (var instrument = world.ConnectToRunningSem())
+            {
+                var layer = world.TileLayer(2, 1, 32, 100e-6);
+                var tileLayerManager = new PhenomTileLayerManager(world.Microscope, null, world.Layers.Object, world.DataCache, world.License.Object);
+                var creator = new TileLayerJobCreator(new Mock<IAcquisitionJobDirector>().Object,
+                    world.Layers.Object, null, world.DataCache, world.Microscope, tileLayerManager);
+                var job = creator.CreateJobForTileLayer(layer.Object);
+                var engine = new TileSetAcquisitionJobEngine(world.Microscope, world.Executions, world.Layers.Object, world.SameThread);
+                JobErrorEventArgs error = null;
+                engine.Error += (s, e) => error = e;
+
+                engine.Start(job);
+
+                Assert.True(error == null, error == null ? "" : error.Exception.ToString());
+                Assert.Equal(JobState.CompletedOk, engine.State);
+                Assert.True(File.Exists(Path.Combine(world.ProjectFolder, "tile_0_0_0.tiff")));
+                Assert.True(File.Exists(Path.Combine(world.ProjectFolder, "tile_0_1_0.tiff")));
+                // The tiles lie around the layer origin: the stage ended on the second tile, half a field right of it.
+                Assert.Equal(50e-6, instrument.StageX, 9);
+                Assert.True(layer.Object.Tiles.All(t => t.Acquired));
+            }
+        }
+    }
+}
