@@ -74,6 +74,9 @@ namespace Maps.Host
             }
             Console.WriteLine("Plug-ins found: " + factories.Count);
 
+            var semApiStandIn = new SemApiStandIn(new SemMicroscope());
+            Maps.Plugin.SEM.API.SemApi.Current = new Maps.Plugin.SEM.API.SemApi(semApiStandIn, semApiStandIn, semApiStandIn);
+
             var started = new List<IPluginFactory>();
             foreach (var export in factories)
             {
@@ -97,6 +100,10 @@ namespace Maps.Host
                     foreach (var call in locator.Calls)
                     {
                         Console.WriteLine("  registered: " + call);
+                    }
+                    foreach (var registration in SemApiRegistrations())
+                    {
+                        Console.WriteLine("  registered with the SEM API: " + registration);
                     }
                 }
                 catch (Exception e)
@@ -124,6 +131,32 @@ namespace Maps.Host
         /// <summary>
         /// The plug-in factory classes of an assembly that uses the plug-in contract.
         /// </summary>
+        private static IEnumerable<string> SemApiRegistrations()
+        {
+            var api = Maps.Plugin.SEM.API.SemApi.Current;
+            var injected = new List<object>();
+            injected.AddRange(api.ExternalActionService.ExternalAcquisitions);
+            injected.AddRange(api.ExternalActionService.ExternalAcquisitionActions);
+            injected.AddRange(api.ExternalActionService.ExternalTileSetCopyHandlers);
+            injected.AddRange(api.ExternalAutoFunctionsService.ExternalAutoFunctions);
+            injected.AddRange(api.ExternalTileSetTemplateService.ExternalTileSetTemplateHandlers);
+            injected.AddRange(api.ExternalTileSetValidationService.ExternalTileSetValidations);
+            injected.AddRange(api.ExternalTimeEstimationService.ExternalTileTimeEstimations);
+            injected.AddRange(api.ExternalDiskSpaceEstimationService.ExternalDiskSpaceEstimations);
+            injected.AddRange(api.ExternalAcquisitionInfoService.ExternalAcquisitionInfos);
+            var names = injected.Select(i => i.GetType().FullName).ToList();
+            api.ExternalActionService.ExternalAcquisitions.Clear();
+            api.ExternalActionService.ExternalAcquisitionActions.Clear();
+            api.ExternalActionService.ExternalTileSetCopyHandlers.Clear();
+            api.ExternalAutoFunctionsService.ExternalAutoFunctions.Clear();
+            api.ExternalTileSetTemplateService.ExternalTileSetTemplateHandlers.Clear();
+            api.ExternalTileSetValidationService.ExternalTileSetValidations.Clear();
+            api.ExternalTimeEstimationService.ExternalTileTimeEstimations.Clear();
+            api.ExternalDiskSpaceEstimationService.ExternalDiskSpaceEstimations.Clear();
+            api.ExternalAcquisitionInfoService.ExternalAcquisitionInfos.Clear();
+            return names;
+        }
+
         private static IEnumerable<Type> PluginTypes(string file)
         {
             try
