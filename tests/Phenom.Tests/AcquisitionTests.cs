@@ -33,7 +33,7 @@ namespace Phenom.Tests
                 Assert.True(File.Exists(Path.Combine(world.ProjectFolder, "tile_0_1_0.tiff")));
                 // The tiles lie around the layer origin: the stage ended on the second tile, half a field right of it.
                 Assert.Equal(50e-6, instrument.StageX, 9);
-                Assert.True(layer.Object.Tiles.All(t => t.Acquired));
+                world.ImageData.Verify(d => d.TileAcquired(It.IsAny<string>(), layer.Object.Guid, 0, It.IsAny<int>(), 0, 0, 0), Times.Exactly(2));
             }
         }
     }
