@@ -157,6 +157,22 @@ namespace Maps.Host
             return names;
         }
 
+        /// <summary>
+        /// A type whose fields need WPF types that Mono's stand-ins lack cannot be loaded; it is not
+        /// a plug-in factory.
+        /// </summary>
+        private static bool IsPluginFactory(Type type)
+        {
+            try
+            {
+                return type.IsClass && !type.IsAbstract && typeof(IPluginFactory).IsAssignableFrom(type);
+            }
+            catch (TypeLoadException)
+            {
+                return false;
+            }
+        }
+
         private static IEnumerable<Type> PluginTypes(string file)
         {
             try
@@ -175,7 +191,7 @@ namespace Maps.Host
                 {
                     types = e.Types.Where(t => t != null).ToArray();
                 }
-                return types.Where(t => t.IsClass && !t.IsAbstract && typeof(IPluginFactory).IsAssignableFrom(t)).ToList();
+                return types.Where(t => IsPluginFactory(t)).ToList();
             }
             catch (Exception e) when (e is BadImageFormatException || e is FileLoadException || e is FileNotFoundException)
             {
