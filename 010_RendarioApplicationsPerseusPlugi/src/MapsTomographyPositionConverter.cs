@@ -176,7 +176,7 @@ namespace Rendario.Applications.Perseus.Plugin.Tomography.Plugin
 
                 notificationsService.NotifyInfo(notificationPipeline, $"Alignment Recalculation: Source point: {sourcePosition.X.ToMicro()}; {sourcePosition.Y.ToMicro()}");
                 var transformPosition = layerParams.AggregatedTransform.Transform(sourcePosition);
-                var rotateMatrix = new Matrix();
+                var rotateMatrix = Matrix.Identity;
                 // Matrix.Rotate takes degrees and rotates about the origin. A missing R means no
                 // rotation.
                 rotateMatrix.Rotate(layerParams.StagePosition.R == null ? 0 : layerParams.StagePosition.R.Value.Degrees);
