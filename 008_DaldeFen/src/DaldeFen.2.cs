@@ -431,6 +431,8 @@ public interface IAutoloaderMeasurements
 [Guid("DAEFDE3B-4337-41D7-8A39-EF67CDE2B585")]
 public interface IAutoloaderVacuum
 {
+        RenleFen.IBufferCycle BufferCycle { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+
     [MethodImpl(MethodImplOptions.InternalCall)]
     void StartEvacuate();
 

@@ -254,6 +254,9 @@ namespace DaldeFen
 	[ComSourceInterfaces("DaldeFen.ISampleManagerEvents\0\0")]
 	public partial class coSampleManager2Class : ISampleManager2, coSampleManager2, ISampleManagerEvents_Event
 	{
+        public virtual extern System.Collections.Generic.IReadOnlyDictionary<enAutoloaderSlotInfo, bool> IsLoadCartridgeAvailable { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern System.Collections.Generic.IReadOnlyDictionary<enAutoloaderSlotInfo, string> CassetteSlotDescription { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void StartInitialize();
 		[MethodImpl(MethodImplOptions.InternalCall)]

@@ -12,6 +12,10 @@ namespace DaldeFen
     [ComImport, Guid("64ADD335-CB51-423E-A8AC-BCD6160FEC90"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation)]
     public interface ISampleManager2
     {
+        // Whether a cartridge can be loaded from each slot, and each slot's description, by slot.
+        System.Collections.Generic.IReadOnlyDictionary<enAutoloaderSlotInfo, bool> IsLoadCartridgeAvailable { get; }
+        System.Collections.Generic.IReadOnlyDictionary<enAutoloaderSlotInfo, string> CassetteSlotDescription { get; }
+
         /// <summary>
         /// Starts initialisation and returns; pair it with WaitForInitialize, which takes the
         /// timeout in seconds.

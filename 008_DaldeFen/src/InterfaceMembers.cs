@@ -14,6 +14,8 @@ namespace DaldeFen
 {
 	public partial class coAutoloaderVacuumClass
 	{
+        public virtual extern RenleFen.IBufferCycle BufferCycle { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		extern bool global::DaldeFen.IAutoloaderVacuum.VacuumTurboAutoOff { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 

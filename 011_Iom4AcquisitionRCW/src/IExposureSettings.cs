@@ -41,6 +41,8 @@ namespace Iom4AcquisitionRCW
     [InterfaceType((ComInterfaceType.InterfaceIsIUnknown))]
     public interface IExposureSettings
     {
+        bool SupportsExposureSetting([System.Runtime.InteropServices.In] ref System.Guid interfaceId);
+
         /// <summary>
         /// Indicates if the exposure object supports exposure settings using the
         /// identifyer.

@@ -452,6 +452,8 @@ namespace IOM
 	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("7D50F14E-FF20-47C8-83EE-BF2FB8ADC331"), ComSourceInterfaces("IOM.IEnergyFilterSlitEvents3\0IOM.IEnergyFilterSlitEvents2\0\0")]
 	public partial class EnergyFilterSlit2Class : IEnergyFilterSlit4, EnergyFilterSlit2, IEnergyFilterSlitEvents3_Event, IEnergyFilterSlit2, IEnergyFilterSlit3 // IEnergyFilterSlitEvents2_Event left out: its events carry the names of IEnergyFilterSlitEvents3_Event with other delegate types
 	{
+        public virtual extern Rendario.Common.gen.RangeFloat WidthRange { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern bool IsAvailable();
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -389,6 +389,8 @@ namespace IOM
     [TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation)]
     public interface IEnergyFilterSlit4
     {
+        Rendario.Common.gen.RangeFloat WidthRange { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         bool IsAvailable();

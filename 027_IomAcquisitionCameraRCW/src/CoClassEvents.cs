@@ -74,6 +74,8 @@ namespace IomAcquisitionCameraRCW
 
 	public partial class FalconEC2Class
 	{
+        extern System.Collections.Generic.IReadOnlyList<CameraAcquisitionMode> ICameraDetector3.SupportedAcquisitionModes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		public virtual extern event ICameraDetector2Events_IsAvailableChangedEventHandler IsAvailableChanged;
 		public virtual extern event ICameraDetector2Events_IsEnabledChangedEventHandler IsEnabledChanged;
 		public virtual extern event ICameraDetector2Events_InsertionStateChangedEventHandler InsertionStateChanged;
@@ -109,6 +111,8 @@ namespace IomAcquisitionCameraRCW
 
 	public partial class Ceta3Class
 	{
+        extern System.Collections.Generic.IReadOnlyList<CameraAcquisitionMode> ICameraDetector3.SupportedAcquisitionModes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		public virtual extern event ICameraDetector2Events_IsAvailableChangedEventHandler IsAvailableChanged;
 		public virtual extern event ICameraDetector2Events_IsEnabledChangedEventHandler IsEnabledChanged;
 		public virtual extern event ICameraDetector2Events_InsertionStateChangedEventHandler InsertionStateChanged;
@@ -136,6 +140,8 @@ namespace IomAcquisitionCameraRCW
 
 	public partial class Falcon2Class
 	{
+        extern System.Collections.Generic.IReadOnlyList<CameraAcquisitionMode> ICameraDetector3.SupportedAcquisitionModes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		public virtual extern event ICameraDetector2Events_IsAvailableChangedEventHandler IsAvailableChanged;
 		public virtual extern event ICameraDetector2Events_IsEnabledChangedEventHandler IsEnabledChanged;
 		public virtual extern event ICameraDetector2Events_InsertionStateChangedEventHandler InsertionStateChanged;
@@ -158,6 +164,8 @@ namespace IomAcquisitionCameraRCW
 
 	public partial class GardatraDirectDetectionCamera3Class
 	{
+        extern System.Collections.Generic.IReadOnlyList<CameraAcquisitionMode> ICameraDetector3.SupportedAcquisitionModes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		public virtual extern event ICameraDetector2Events_IsAvailableChangedEventHandler IsAvailableChanged;
 		public virtual extern event ICameraDetector2Events_IsEnabledChangedEventHandler IsEnabledChanged;
 		public virtual extern event ICameraDetector2Events_InsertionStateChangedEventHandler InsertionStateChanged;
@@ -169,6 +177,8 @@ namespace IomAcquisitionCameraRCW
 
 	public partial class GardatraDirectDetectionCamera2Class
 	{
+        extern System.Collections.Generic.IReadOnlyList<CameraAcquisitionMode> ICameraDetector3.SupportedAcquisitionModes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		public virtual extern event ICameraDetector2Events_IsAvailableChangedEventHandler IsAvailableChanged;
 		public virtual extern event ICameraDetector2Events_IsEnabledChangedEventHandler IsEnabledChanged;
 		public virtual extern event ICameraDetector2Events_InsertionStateChangedEventHandler InsertionStateChanged;
@@ -180,6 +190,8 @@ namespace IomAcquisitionCameraRCW
 
 	public partial class Flucam2Class
 	{
+        extern System.Collections.Generic.IReadOnlyList<CameraAcquisitionMode> ICameraDetector3.SupportedAcquisitionModes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		public virtual extern event ICameraDetector2Events_IsAvailableChangedEventHandler IsAvailableChanged;
 		public virtual extern event ICameraDetector2Events_IsEnabledChangedEventHandler IsEnabledChanged;
 		public virtual extern event ICameraDetector2Events_InsertionStateChangedEventHandler InsertionStateChanged;

@@ -16,6 +16,8 @@ namespace IomAcquisitionCameraRCW
     [ComSourceInterfaces("IomAcquisitionCameraRCW.ICameraDetector2Events\0\0")]
     public partial class Flucam3Class : IFlucam2, Flucam3, ICameraDetector2Events_Event, IFlucamReferenceImageCalibration2
     {
+        extern System.Collections.Generic.IReadOnlyList<CameraAcquisitionMode> ICameraDetector3.SupportedAcquisitionModes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
         /// <summary>
         /// The members down to SetReferenceImage repeat the Flucam2Class signatures; a change to
         /// the shared interfaces must be made in both wrappers.

@@ -11,6 +11,8 @@ namespace IomAcquisitionCameraRCW
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
     public interface ICameraDetector3 : global::IomAcquisitionCoreRCW.IDetector2
     {
+        System.Collections.Generic.IReadOnlyList<CameraAcquisitionMode> SupportedAcquisitionModes { get; }
+
         /// <summary>
         /// This is the first slot after the inherited detector members. .NET interop does not lay
         /// out base interface members in a derived vtable, so adding, removing or reordering

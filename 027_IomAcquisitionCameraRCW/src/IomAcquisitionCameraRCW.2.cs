@@ -942,6 +942,8 @@ namespace IomAcquisitionCameraRCW {
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.Guid("25223DEE-E209-49E9-A652-72BEE0A3766D")]
     public partial class CameraDetector3Class : ICameraDetector3, CameraDetector3, ICameraDetector2Events_Event {
+        public virtual extern System.Collections.Generic.IReadOnlyList<CameraAcquisitionMode> SupportedAcquisitionModes { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 
         /// <summary>
         /// The members up to CreateContext have the same signatures as on CameraDetector2Class, and

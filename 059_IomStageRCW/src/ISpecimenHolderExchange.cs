@@ -14,6 +14,8 @@ using System.Runtime.InteropServices;
 [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 public interface ISpecimenHolderExchange
 {
+        SpecimenHolderExchangeState State { get; }
+
     [MethodImpl(MethodImplOptions.InternalCall)]
     void BeginInsert();
 

@@ -60,6 +60,8 @@ namespace IomStageRCW
 	[ComSourceInterfaces("IomStageRCW.ISpecimenHolderExchangeEvents\0\0")]
 	public partial class SpecimenHolderExchangeClass : ISpecimenHolderExchange, SpecimenHolderExchange, ISpecimenHolderExchangeEvents_Event
 	{
+        public virtual extern SpecimenHolderExchangeState State { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		
 		/// <summary>
 		/// 

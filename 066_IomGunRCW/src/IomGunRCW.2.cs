@@ -441,6 +441,10 @@ namespace IomGunRCW
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class Feg1SourceClass : IomGunRCW.IFieldEmissionSource, IomGunRCW.Feg1Source, IomGunRCW.IFieldEmissionSourceEvents_Event, IomGunRCW.IFeg1SourceAlignments, ISource2
     {
+        public virtual extern enHighVoltageState HighVoltageState { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern object Gun { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern object Monochromator { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetHighVoltageAsync([System.Runtime.InteropServices.In()] double val);
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -548,6 +552,10 @@ namespace IomGunRCW
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("IomGunRCW.IFieldEmissionSourceEvents\0\0")]
     public partial class FieldEmissionSourceClass : IomGunRCW.IFieldEmissionSource, IomGunRCW.FieldEmissionSource, IomGunRCW.IFieldEmissionSourceEvents_Event, IomGunRCW.IFieldEmissionSourceAlignments, ISource2
     {
+        public virtual extern enHighVoltageState HighVoltageState { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern object Gun { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern object Monochromator { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetHighVoltageAsync([System.Runtime.InteropServices.In()] double val);
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

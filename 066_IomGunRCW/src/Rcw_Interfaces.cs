@@ -14,6 +14,9 @@ namespace IomGunRCW
 	[ComSourceInterfaces("IomGunRCW.IThermionicSourceEvents\0\0")]
 	public partial class ThermionicSourceClass : IThermionicSource, ThermionicSource, IThermionicSourceEvents_Event, ISourceAlignments
 	{
+		extern enHighVoltageState ISourceAlignments.HighVoltageState { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+		extern object ISource.Monochromator { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		/// <summary>
 		/// Every extern InternalCall member here is routed by the runtime to the COM object's
 		/// vtable. The declaration order and signatures must match the native interface, or calls

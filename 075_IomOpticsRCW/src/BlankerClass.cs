@@ -14,6 +14,8 @@ namespace IomOpticsRCW
 	[ClassInterface(ClassInterfaceType.None), Guid("9C69B86A-6964-41E0-AFA2-BDFD20544B68"), ComImport, ComSourceInterfaces("IomOpticsRCW.IBlankerEvents\x0\x0")]
 	public partial class BlankerClass : IBlanker, Blanker, IBlankerEvents_Event
 	{
+        public virtual extern bool IsBeamBlanked { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
 		// Methods
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void BlankBeam();

@@ -9,6 +9,8 @@ namespace IomOpticsRCW
     [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IBlanker
     {
+        bool IsBeamBlanked { get; }
+
         /// <summary>
         /// Two calls with no state getter; IBlankerEvents reports changes.
         /// </summary>

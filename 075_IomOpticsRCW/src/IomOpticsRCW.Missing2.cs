@@ -10,6 +10,8 @@ namespace IomOpticsRCW
     [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IImageDcDeflector3
     {
+        IImageDcDeflectorAlignments2 Alignments { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+
         Rendario.Common.gen.CoordinateFloat RawShift { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
 
         Rendario.Common.gen.CoordinateFloat Tilt { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }

@@ -62,6 +62,8 @@ namespace IomCoreRCW
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IInstrument4_4 : IInstrument4_3
     {
+        object SampleLoader { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] get; }
+
         object UserDoorHatch { [return: MarshalAs(UnmanagedType.IUnknown)] get; }
     }
 

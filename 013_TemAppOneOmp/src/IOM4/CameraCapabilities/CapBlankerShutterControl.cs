@@ -63,7 +63,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
 		private void AddShutterModeWhenSupported(ICollection<ShutteringMode> supportedShutteringModes,
 			ShutteringMode shutteringMode)
 		{
-			if (IOMBlankerShutterControl.SupportsSystemShutter[shutteringMode.ToIomSystemBlankerShutters()])
+			if (IOMBlankerShutterControl[shutteringMode.ToIomSystemBlankerShutters()])
 			{
 				supportedShutteringModes.Add(shutteringMode);
 			}

@@ -35,7 +35,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
 			type.ThrowWhenUnknown(nameof(type), FractionationType.Unknown);
 
 			Guid iomInterfaceId = type.ToIomInterfaceId();
-			return IOMDoseFractionation.SupportsFractionType(ref iomInterfaceId);
+			return IOMDoseFractionation[iomInterfaceId];
 		}
 
 		/// <inheritdoc />

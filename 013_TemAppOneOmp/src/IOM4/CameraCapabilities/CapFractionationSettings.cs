@@ -91,7 +91,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
         /// <summary>
         /// None is excluded because it has no entry in the device's support table.
         /// </summary>
-        private bool IsSupportedFileFormat(OutputFileFormat outputFileFormat) => outputFileFormat != OutputFileFormat.None && IOMRecordingFile.SupportsFileFormat[(int) outputFileFormat.ToIomOutputFileFormat()];
+        private bool IsSupportedFileFormat(OutputFileFormat outputFileFormat) => outputFileFormat != OutputFileFormat.None && IOMRecordingFile[(int) outputFileFormat.ToIomOutputFileFormat()];
 
         protected override OutputFileFormat FileFormat
         {
