@@ -25,6 +25,26 @@ namespace TemApp.Core.Utilities.Extensions
         public static T As<T>(this object value) where T : class => value as T;
 
         /// <summary>
+        /// Applies the change to the value and hands the value on.
+        /// </summary>
+        public static T Set<T>(this T value, Action<T> change)
+        {
+            change(value);
+            return value;
+        }
+
+        /// <summary>
+        /// Whether both hold the same items, in any order (null only equals null).
+        /// </summary>
+        public static bool ContentIsSameAs<T>(this IEnumerable<T> items, IEnumerable<T> other)
+        {
+            if (items == null || other == null) return items == null && other == null;
+            var left = items.ToList();
+            var right = other.ToList();
+            return left.Count == right.Count && left.All(x => left.Count(y => Equals(x, y)) == right.Count(y => Equals(x, y)));
+        }
+
+        /// <summary>
         /// Whether the object implements the interface, with the object as that interface when it does.
         /// </summary>
         public static TemApp.Core.Utilities.Tasks.Result<T> Supports<T>(this object value) where T : class =>

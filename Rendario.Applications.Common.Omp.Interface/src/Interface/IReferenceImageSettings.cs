@@ -8,3 +8,17 @@ namespace Rendario.Applications.Common.Omp.Interface.Interface
         bool StoreGainReferenceImage { get; set; }
     }
 }
+
+namespace Rendario.Applications.Common.Omp.Interface.Types
+{
+    /// <summary>
+    /// Which dark and gain reference images a camera takes and stores.
+    /// </summary>
+    public class ReferenceImageSettings : Rendario.Applications.Common.Omp.Interface.Interface.IReferenceImageSettings
+    {
+        public bool AcquireDarkReferenceImage { get; set; }
+        public bool AcquireGainReferenceImage { get; set; }
+        public bool StoreDarkReferenceImage { get; set; }
+        public bool StoreGainReferenceImage { get; set; }
+    }
+}

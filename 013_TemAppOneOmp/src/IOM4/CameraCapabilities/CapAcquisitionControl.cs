@@ -117,13 +117,13 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
 					// Byte counts are appended so a failure shows how far the offload got.
 					errorMessage += $", TotalBytesToOffload({SizeFormatter.Format(iomJobProgress.TotalBytesToTransfer)}), BytesOffloaded({SizeFormatter.Format(iomJobProgress.TotalBytesTransferred)}).";
 					Log.Developer1.Error(errorMessage);
-					return Result.Failed(errorMessage);
+					return Result.Failed<string[]>(errorMessage);
 				}
 				catch (Exception exception)
 				{
 					// Any exception from polling or reading the job is reported as a failed result
 					// rather than faulting the task.
-					return Result.Failed("Can not determine IOM JobProgress " + exception.Message);
+					return Result.Failed<string[]>("Can not determine IOM JobProgress " + exception.Message);
 				}
 			});
 		}

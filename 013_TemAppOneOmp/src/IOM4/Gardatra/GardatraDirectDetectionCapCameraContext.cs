@@ -25,6 +25,10 @@ namespace TemApp.OneOmp.IOM4.Gardatra
         /// </summary>
         protected virtual string RootStoragePath { get; set; }
 
+        protected virtual int StoredSuperResolutionFactor { get; set; } = 1;
+
+        protected virtual Rendario.Applications.Common.Omp.Interface.Interface.IReferenceImageSettings ReferenceImageSettings { get; set; }
+
         /// <summary>
         /// Counting, fractionation, super-resolution and reference settings come from the base
         /// class; this type adds the storage path and data event.

@@ -136,9 +136,9 @@ namespace TemApp.OneOmp.IOM4.SampleLoading
                 // Both states are read on every access; the getter is true if either docking or
                 // undocking is in progress.
                 enAutoloaderFeatureStatus dockCassetteState = default;
-                this.IOMSampleManager.GetDockCassetteState(ref dockCassetteState);
+                this.IOMSampleManager.GetDockCassetteState(out dockCassetteState);
                 enAutoloaderFeatureStatus undockCassetteState = default;
-                this.IOMSampleManager.GetUndockCassetteState(ref undockCassetteState);
+                this.IOMSampleManager.GetUndockCassetteState(out undockCassetteState);
                 return dockCassetteState == enAutoloaderFeatureStatus.enAutoloaderFeatureStatus_InProgress ||
                        undockCassetteState == enAutoloaderFeatureStatus.enAutoloaderFeatureStatus_InProgress;
             }

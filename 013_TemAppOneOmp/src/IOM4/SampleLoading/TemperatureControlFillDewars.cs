@@ -19,7 +19,7 @@ namespace TemApp.OneOmp.IOM4.SampleLoading
         /// The fill action counts as available only when the dewar collection holds a cold trap
         /// dewar.
         /// </summary>
-        protected override bool IsAvailable => IOMTemperatureControl.DewarCollection[RenleFen.enDewarId.enDewarId_ColdTrap] != null;
+        protected override bool IsAvailable => IOMTemperatureControl.DewarCollection[(uint)RenleFen.enDewarId.enDewarId_ColdTrap] != null;
         protected override bool DewarsBusyFilling => IOMTemperatureControl.DewarsAreBusyFilling();
         /// <summary>
         /// This reports the same server flag as DewarsBusyFilling and starts no thread of its own,

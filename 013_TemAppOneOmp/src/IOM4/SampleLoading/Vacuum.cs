@@ -7,6 +7,7 @@ using TemApp.Core.Utilities.Tasks;
 using TemApp.OneOmp.Base;
 using TemApp.OneOmp.Interfaces;
 using TemApp.OneOmp.IOM4.Extensions;
+using TemApp.OneOmp.IOM4.Vacuum;
 
 namespace TemApp.OneOmp.IOM4.SampleLoading
 {
@@ -210,7 +211,7 @@ namespace TemApp.OneOmp.IOM4.SampleLoading
             }
             catch (Exception exception)
             {
-                Log.Developer2.Exception(exception, nameof(GetColumnChamberPressureIfStable));
+                Log.Developer2.Exception(nameof(GetColumnChamberPressureIfStable), exception);
                 throw new Rendario.Applications.Common.Omp.Interface.VacuumException("Error while measuring pressure.", exception);
             }
 
