@@ -48,6 +48,8 @@ namespace Phenom.Tests
             Configuration.Setup(c => c.GetTileLayerDataFolder(It.IsAny<ITileLayer>())).Returns(ProjectFolder);
             Configuration.Setup(c => c.GetLayerMetaDataFolder(It.IsAny<ILayerPluginInfo>())).Returns(ProjectFolder);
             Logging = new Mock<IMixedLoggingService>().Object;
+            // The host registers its logging service where code without a locator finds it.
+            Maps.Common.Services.MapsServices.Current.AddService(Logging);
 
             Instruments = new PhenomInstrumentsManager(Settings, License.Object);
             Microscope = new PhenomMicroscopeManager(SystemLock.Object, DataCache,
@@ -131,7 +133,16 @@ namespace Phenom.Tests
             layer.SetupGet(l => l.ScanRotation).Returns(Angle.FromRadians(0));
             layer.SetupGet(l => l.DisplayName).Returns("Tile set");
             layer.SetupGet(l => l.TileAcquisitionOrder).Returns(TileAcquisitionOrder.Raster);
-            layer.SetupGet(l => l.ChannelDefinitions).Returns(new List<IChannelDefinition>());
+            var channels = new List<IChannelDefinition>();
+            layer.SetupGet(l => l.ChannelDefinitions).Returns(channels);
+            layer.Setup(l => l.CreateChannel(It.IsAny<ushort>(), It.IsAny<ushort>())).Returns(() =>
+            {
+                var channel = new Mock<IChannelDefinition>();
+                channel.SetupAllProperties();
+                return channel.Object;
+            });
+            layer.Setup(l => l.AddChannel(It.IsAny<IChannelDefinition>())).Callback((IChannelDefinition c) => channels.Add(c));
+            layer.Setup(l => l.ClearChannels()).Callback(() => channels.Clear());
             Layers.Setup(s => s.FindLayer(guid)).Returns(layer.Object);
 
             var parameters = DataCache.GetOrCreateParameters(layer.Object);
