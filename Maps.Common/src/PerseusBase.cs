@@ -167,6 +167,11 @@ namespace Maps.Common.PerseusBase
         /// Raised when the acquisition queue stopped after a job failed.
         /// </summary>
         event EventHandler AcqusitionIdleAfterError;
+
+        /// <summary>
+        /// Stops the acquisition queue: the current job is stopped and no queued job starts.
+        /// </summary>
+        void Stop();
     }
 
     public interface IProcessingJobDirector : IJobDirector
