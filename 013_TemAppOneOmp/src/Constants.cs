@@ -355,5 +355,19 @@ namespace TemApp.OneOmp
         /// <summary> The default aperture name</summary>
         public static string DefaultApertureName => "None";
         #endregion
+
+        /// <summary>
+        /// The column capabilities of the illumination modes, by the names of the server's
+        /// configuration capabilities.
+        /// </summary>
+        public static class IlluminationMode
+        {
+            /// <summary> Microprobe (D mode) </summary>
+            public const string D = "D";
+            /// <summary> Fringe-free illumination </summary>
+            public const string FF = "FF";
+            /// <summary> XL mode </summary>
+            public const string XL = "XL";
+        }
     }
 }

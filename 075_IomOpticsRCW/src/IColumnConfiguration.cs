@@ -22,3 +22,13 @@ public interface IColumnConfiguration
         get;
     }
 }
+
+/// <summary>
+/// The configuration capabilities the column answers IsSupported for, by number.
+/// </summary>
+public enum EnConfigurationCaps
+{
+    D = 0,
+    FF = 1,
+    XL = 2
+}

@@ -100,7 +100,7 @@ namespace Rendario.Applications.Common.Omp.Interface
             ExtraMetadata = extraMetadata;
         }
 
-        public RawImage RawImage { get; }
+        public RawImage RawImage { get; set; }
         public double? Dose { get; set; }
         public object RawMetadata => Metadata;
         public object PreviewImages { get; }

@@ -25,6 +25,12 @@ namespace TemApp.Core.Utilities.Extensions
         public static T As<T>(this object value) where T : class => value as T;
 
         /// <summary>
+        /// The number of the enumeration value with this name.
+        /// </summary>
+        public static int AsEnumerationId<TEnum>(this string name) where TEnum : struct =>
+            Convert.ToInt32((TEnum)Enum.Parse(typeof(TEnum), name));
+
+        /// <summary>
         /// Applies the change to the value and hands the value on.
         /// </summary>
         public static T Set<T>(this T value, Action<T> change)

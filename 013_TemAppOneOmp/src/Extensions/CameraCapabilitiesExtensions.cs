@@ -255,8 +255,8 @@ namespace TemApp.OneOmp.Extensions
                                 cameraId,
                                 imageType,
                                 fileToRegister,
-                                registeredFileName: fileNameResult.Value, // for fraction file requires
-                                registerAtDmp: registerAtDMP);
+                                targetRelativeFileName: fileNameResult.Value, // for fraction file requires
+                                registerAtDMP: registerAtDMP);
                     }
                 });
         }

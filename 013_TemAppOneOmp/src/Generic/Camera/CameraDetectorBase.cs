@@ -728,6 +728,23 @@ namespace TemApp.OneOmp.Generic.Camera
         }
 
         /// <summary>
+        /// Revises the parameters to what the camera can do and tells whether that changed the
+        /// exposure, binning or readout area.
+        /// </summary>
+        protected virtual SetupVerResult VerifySetup(TCameraAcqParams acqParams)
+        {
+            string Setup()
+            {
+                var camera = acqParams.ToSharedAcquisition()?.Camera;
+                return camera == null ? string.Empty : $"{camera.ExposureTime}|{camera.Binning}|{camera.ReadoutArea}|{camera.FixedReadoutArea}|{camera.PreExposureTime}|{camera.PreExposurePauseTime}";
+            }
+
+            var before = Setup();
+            ReviseParameters(acqParams);
+            return Setup() == before ? SetupVerResult.Unchanged : SetupVerResult.Modified;
+        }
+
+        /// <summary>
         /// The cast throws InvalidCastException if the parameters were not created for this
         /// detector type.
         /// </summary>

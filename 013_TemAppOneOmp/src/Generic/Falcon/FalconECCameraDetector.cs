@@ -457,7 +457,7 @@ namespace TemApp.OneOmp.Generic.Falcon
                         {
                             // The result is discarded on purpose. Awaiting here could deadlock
                             // with the DMP, as explained in RegisterGainReferenceFileAsync.
-                            _ = RegisterGainReferenceFileAsync(acqParams, acquisitionTag, rawImage.RawMetadata);
+                            _ = RegisterGainReferenceFileAsync(acqParams, acquisitionTag, (Rendario.Common.gen.Metadata.IMetadata)rawImage.RawMetadata);
                         }
                     }
 

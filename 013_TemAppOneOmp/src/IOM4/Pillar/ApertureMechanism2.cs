@@ -31,7 +31,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
             () =>
             {
                 string name = IOMApertureMechanism.Name;
-                var id = name.ToOmpApertureMechanismId();
+                var id = ApertureMechanismConversions.ToOmpApertureMechanismId(name);
                 if (id == ApertureMechanismId.Unknown)
                 {
                     Log.Developer1.Information($"{nameof(ApertureMechanism)} with {nameof(IApertureMechanism.Name)}({name}) is not recognized and has been mapped to {nameof(ApertureMechanismId.Unknown)}");

@@ -27,12 +27,12 @@ namespace TemApp.OneOmp.IOM4.Pillar
         /// <summary>
         /// Gets the lower correction shift for the coma free alignment.
         /// </summary>
-        protected override PointD LowerCorrection => IOMBeamAcDeflectorAlignments.LowerCorrection.ToPointD(tFlip:true);
+        protected override PointD LowerCorrection => IOMBeamAcDeflectorAlignments.LowerCorrection.ToPointD(true);
 
         /// <summary>
         /// Gets the value describing its coordinate system in reference to the beam pivot point.
         /// </summary>
-        protected override PointD ShiftPivotPoint => IOMBeamAcDeflectorAlignments.ShiftPivotPoint.ToPointD(tFlip: true);
+        protected override PointD ShiftPivotPoint => IOMBeamAcDeflectorAlignments.ShiftPivotPoint.ToPointD(true);
 
         /// <summary>
         /// Gets the scan rotation correction of the Beam.

@@ -150,7 +150,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
                 // The capability table is indexed by the illumination mode converted to its IOM
                 // enumeration id; the result is cached, so a later configuration change is not
                 // seen.
-                return CacheProperty(() => IOMColumnConfiguration.IsSupported[Constants.IlluminationMode.D.AsEnumerationId<EnConfigurationCaps>()], nameof(IsMicroProbeAvailable));
+                return CacheProperty(() => IOMColumnConfiguration[Constants.IlluminationMode.D.AsEnumerationId<EnConfigurationCaps>()], nameof(IsMicroProbeAvailable));
             }
         }
 
@@ -158,7 +158,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
         {
             get
             {
-                return CacheProperty(() => IOMColumnConfiguration.IsSupported[Constants.IlluminationMode.FF.AsEnumerationId<EnConfigurationCaps>()], nameof(IsFringeFreeIlluminationModeAvailable));
+                return CacheProperty(() => IOMColumnConfiguration[Constants.IlluminationMode.FF.AsEnumerationId<EnConfigurationCaps>()], nameof(IsFringeFreeIlluminationModeAvailable));
             }
         }
 
@@ -462,7 +462,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
             {
                 // Reads the same capability table as the base class but actually reports XL
                 // support; the result is cached for the instance.
-                return CacheProperty(() => IOMColumnConfiguration.IsSupported[Constants.IlluminationMode.XL.AsEnumerationId<EnConfigurationCaps>()], nameof(IsXLModeAvailable));
+                return CacheProperty(() => IOMColumnConfiguration[Constants.IlluminationMode.XL.AsEnumerationId<EnConfigurationCaps>()], nameof(IsXLModeAvailable));
             }
         }
 

@@ -73,7 +73,7 @@ namespace TemApp.OneOmp.IOM4.Pixelating
             Iom4AcquisitionRCW.ISynchronizedAcquisitionFactory factory = IOMScanSynchronizable.As<Iom4AcquisitionRCW.ISynchronizedAcquisitionFactory>();
             var context = factory.CreateAcquisitionMode(AcquisitionMode);
             // Each context is created with flatfield initialization turned on.
-            return new ScanningDetectorContext(context.As<IomAcquisitionScanRCW.IScanningDetectorContext>(), initializeFlatfield: true);
+            return new ScanningDetectorContext(context.As<IomAcquisitionScanRCW.IScanningDetectorContext>(), true);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace TemApp.OneOmp.IOM4.Scanning
                 // Raster sizes above MaxSupportedScanResolution in either dimension are left out
                 // of the list.
                 if (it.width <= Constants.MaxSupportedScanResolution && it.height <= Constants.MaxSupportedScanResolution)
-                    result.Add(it.ToResolution(alignValue: true));
+                    result.Add(it.ToResolution(true));
             }
 
             return result;
@@ -77,7 +77,7 @@ namespace TemApp.OneOmp.IOM4.Scanning
             if (!(pattern is IPatternSpot spot))
                 throw new AcquisitionException("Cannot get beam idle position.");
 
-            return spot.Position.ToSizeF(alignValue: true);
+            return spot.Position.ToSizeF(true);
         }
 
         protected override IScanTask CreateTask()

@@ -112,7 +112,7 @@ namespace Omp.Shared.DMP
         /// <param name="targetRelativeFileName">Path relative to the root of the acquisition storage.</param>
         /// <param name="cameraId">calling code should prepend "Detectors[" and append "].ImageFilePath"</param>
         /// <param name="offloadImageType">the type of entities the delta row will map the generic 'file path' to</param>
-        public static Task<OffloadResult> RegisterFile(IOffloadingHandler handler,             string     id,              string acquisitionId, string acquisitionRunId,
+        public static Task<OffloadResult> RegisterFile(this IOffloadingHandler handler,             string     id,              string acquisitionId, string acquisitionRunId,
                                                        string            cameraId,
                                                        OffloadImageType  offloadImageType, string     source, string targetRelativeFileName,
                                                        bool              registerAtDMP)
