@@ -1,0 +1,110 @@
+// Stand-in for the TEM instrument server (the IOM4 COM server the TEM layer connects to):
+// managed objects implementing the interop interfaces 013 calls, handed to 013 through
+// TemApp.OneOmp.IOM4.Instrument.ConnectionFactory in place of Instrument4ConnectionClass.
+// Parts of the instrument it does not stand in for answer null, which 013 answers with its
+// UnAvailable* objects.
+using System;
+using IomComercialInfoRCW;
+using IomCoreRCW;
+
+namespace TemServer
+{
+    /// <summary>
+    /// The server's state: its version and what is installed.
+    /// </summary>
+    public class TemServerState
+    {
+        public string ServerVersion { get; set; } = "7.17";
+
+        public enProductFamily ProductFamily { get; set; } = enProductFamily.enPFGlacios;
+
+        public string InstrumentSerial { get; set; } = "9950001";
+
+        public bool AutoloaderAvailable { get; set; }
+
+        public bool StemAvailable { get; set; } = true;
+
+        /// <summary>Number of connections the server has accepted.</summary>
+        public int Connections { get; internal set; }
+    }
+
+    /// <summary>
+    /// The connection a client opens to the server; the instrument is there once connected.
+    /// </summary>
+    public class TemServerConnection : IInstrument4Connection
+    {
+        private readonly TemServerState state;
+        private TemServerInstrument instrument;
+
+        public TemServerConnection(TemServerState state)
+        {
+            this.state = state ?? throw new ArgumentNullException(nameof(state));
+        }
+
+        public void Connect()
+        {
+            instrument = new TemServerInstrument(state);
+            state.Connections++;
+        }
+
+        public IInstrument4 Instrument => instrument ?? throw new InvalidOperationException("Not connected to the TEM server.");
+    }
+
+    public class TemServerInstrument : IInstrument4_4
+    {
+        private readonly TemServerState state;
+
+        public TemServerInstrument(TemServerState state)
+        {
+            this.state = state;
+            CommercialInfo = new TemServerConfiguration(state);
+        }
+
+        public IColumn3 Column => null;
+        public IDetectors Detectors => null;
+        public IFluScreens FluScreens => null;
+        public object EnergyFilter => null;
+        public object Acquisition => null;
+        public object AutoLoader => null;
+        public object Vacuum => null;
+        public object IntegratedVibrationIsolationSystem => null;
+        public object CommercialInfo { get; }
+        public object CmosProtector => null;
+        public object Scan => null;
+        public object SampleLoader => null;
+        public object UserDoorHatch => null;
+    }
+
+    /// <summary>
+    /// The configuration the server reports: its version and the installed options.
+    /// </summary>
+    public class TemServerConfiguration : IConfiguration
+    {
+        private readonly TemServerState state;
+
+        public TemServerConfiguration(TemServerState state)
+        {
+            this.state = state;
+        }
+
+        public string ServerVersion => state.ServerVersion;
+        public string BuildVersion => state.ServerVersion + ".0";
+        public enProductFamily ProductFamily => state.ProductFamily;
+        public string ProductId => state.ProductFamily.ToString();
+        public string InstrumentSerial => state.InstrumentSerial;
+        public enFieldEmissionSourceType FieldEmissionSourceType => enFieldEmissionSourceType.enFieldEmissionSourceType_X_FEG;
+        public enCondenserLensSystem CondenserLensSystem => enCondenserLensSystem.enCondenserLensSystem_Astigmatism_AddOn;
+        public enCompuStagePiezoConfiguration CompuStagePiezoConfiguration => enCompuStagePiezoConfiguration.enCompuStagePiezoConfigConventional;
+        public bool StemAvailable => state.StemAvailable;
+        public bool ProbeCorrectorAvailable => false;
+        public bool ImageCorrectorAvailable => false;
+        public bool FluCamAvailable => false;
+        public bool PhasePlateAvailable => false;
+        public bool AutomaticAperturesAvailable => false;
+        public bool MonochromatorAvailable => false;
+        public bool AutomatedCryoBoxAvailable => false;
+        public bool AutoloaderAvailable => state.AutoloaderAvailable;
+        public bool LorentzModeAvailable => false;
+        public bool EftemAvailable => false;
+    }
+}
