@@ -119,8 +119,8 @@ namespace Tomography.Tests
                     ExposureTemplateAreaParameters = new TemplateAreaParameters { PositionX = 1e-6, PositionY = 0, TemplateAreaType = Maps.Grpc.Common.TemplateAreaType.ExposureArea } };
                 server.SelectChannel("Channel A", "positions-1", new[] { grpcPosition });
 
-                Assert.True(WaitFor(() => host.Layers.Any(l => l.DisplayName == "Channel A")));
-                var root = host.Layers.OfType<ILayerGroup>().First(l => l.DisplayName == "Channel A");
+                Assert.True(WaitFor(() => host.LayersNow().Any(l => l.DisplayName == "Pos_7")));
+                var root = host.LayersNow().OfType<ILayerGroup>().First(l => l.DisplayName == "Channel A");
                 Assert.Equal("Pos_7", Assert.Single(root.Layers).DisplayName);
                 Assert.True(autoSync.AutoSyncEnabled);
             }

@@ -51,7 +51,7 @@ namespace Tomography.Tests
             dialogs.Setup(d => d.CreateProgressDialog(It.IsAny<string>(), It.IsAny<string>())).Returns(new Mock<IProgressDialogViewModel<IProgressContentViewModel>>().Object);
 
             var layers = Of<ILayersManagerService>();
-            layers.Setup(l => l.GetAllLayers()).Returns(() => Layers.ToList());
+            layers.Setup(l => l.GetAllLayers()).Returns(() => LayersNow());
             layers.Setup(l => l.DeleteLayer(It.IsAny<ILayer>())).Callback<ILayer>(Delete);
             layers.Setup(l => l.CreateLayerGroup(It.IsAny<string>(), It.IsAny<ILayerGroup>(), It.IsAny<bool>(), It.IsAny<LayerGroupCallback>()))
                 .Returns<string, ILayerGroup, bool, LayerGroupCallback>((name, parent, hidden, callback) =>
@@ -122,17 +122,35 @@ namespace Tomography.Tests
             }
 
             layer.Object.DisplayName = name;
-            Layers.Add(layer.Object);
-            parent?.Layers.Add(layer.Object);
+            lock (Layers)
+            {
+                Layers.Add(layer.Object);
+                parent?.Layers.Add(layer.Object);
+            }
+
             return layer.Object;
+        }
+
+        /// <summary>
+        /// The layers as they are now, while a timer thread may be adding some.
+        /// </summary>
+        public List<ILayer> LayersNow()
+        {
+            lock (Layers)
+            {
+                return Layers.ToList();
+            }
         }
 
         private void Delete(ILayer layer)
         {
-            Layers.Remove(layer);
-            foreach (var group in Layers.OfType<ILayerGroup>())
+            lock (Layers)
             {
-                group.Layers.Remove(layer);
+                Layers.Remove(layer);
+                foreach (var group in Layers.OfType<ILayerGroup>())
+                {
+                    group.Layers.Remove(layer);
+                }
             }
         }
 
