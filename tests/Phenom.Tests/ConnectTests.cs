@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Maps.Licensing.Interfaces;
 using Maps.Plugin.Phenom.Manager;
 using Maps.Plugins.Interfaces;
@@ -25,6 +26,30 @@ namespace Phenom.Tests
                 Assert.Equal(MicroscopeConnectionState.Connected, world.Microscope.ConnectionState);
                 Assert.Equal(instrument.InstrumentID, world.Microscope.Phenom.InstrumentID);
                 Assert.Equal(new Version(6, 8, 1), world.Microscope.MicroscopeVersion);
+            }
+        }
+
+        [Fact]
+        public void WithNoMicroscopeAtTheConfiguredAddressTheUserPicksAFoundOneAndItIsRemembered()
+        {
+            using (var instrument = PhenomStandInInstrument.Start("127.0.0.2"))
+            {
+                var world = new TestWorld();
+                world.Instruments.ConnectToConfiguredPhenom();
+                world.Instruments.ConnectToDefaultPhenom();
+                Assert.Null(world.Instruments.ConnectedPhenom);
+
+                // As PhenomPlugin.ConnectToPhenom: the instruments on the network are looked up and the connect dialog shown.
+                world.Instruments.FindPhenomInstruments().Wait();
+                var dialog = new Maps.Plugin.Phenom.ViewModels.PhenomConnectViewModel(world.Instruments, world.Settings);
+                dialog.SelectedInstrument = dialog.Instruments.Single(i => i.IP == "127.0.0.2");
+                dialog.RememberConnection = true;
+                dialog.ConnectCommand.Execute(null);
+                world.Microscope.SetPhenom(world.Instruments.ConnectedPhenom);
+
+                Assert.True(world.Microscope.IsConnected);
+                Assert.Equal(instrument.InstrumentID, world.Settings.LastPhenomInstrument.InstrumentID);
+                Assert.True(dialog.IsKnownInstrument(dialog.SelectedInstrument));
             }
         }
 
