@@ -37,6 +37,26 @@ namespace Tem.Tests
         }
 
         [Fact]
+        public void The_column_valves_open()
+        {
+            var instrument = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false);
+
+            instrument.Vacuum.OpenColumnValves();
+
+            Assert.Equal(ValveState.AllOpen, instrument.Vacuum.ColumnValvesState);
+        }
+
+        [Fact]
+        public void The_column_valves_stay_closed_while_the_vacuum_is_not_ready()
+        {
+            server.VacuumState = RenleFen.enVacuumState.vacuumStateRough;
+            var instrument = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false);
+
+            Assert.Throws<VacuumException>(() => instrument.Vacuum.OpenColumnValves());
+            Assert.Equal(ValveState.AllClosed, instrument.Vacuum.ColumnValvesState);
+        }
+
+        [Fact]
         public void A_server_older_than_7_17_is_refused()
         {
             server.ServerVersion = "7.16";

@@ -24,6 +24,10 @@ namespace TemServer
 
         public bool StemAvailable { get; set; } = true;
 
+        public RenleFen.enVacuumState VacuumState { get; set; } = RenleFen.enVacuumState.vacuumStateReady;
+
+        public RenleFen.enColumnValvesState ColumnValvesState { get; set; } = RenleFen.enColumnValvesState.eAllClosed;
+
         /// <summary>Number of connections the server has accepted.</summary>
         public int Connections { get; internal set; }
     }
@@ -58,6 +62,7 @@ namespace TemServer
         {
             this.state = state;
             CommercialInfo = new TemServerConfiguration(state);
+            Vacuum = new TemServerVacuum(state);
         }
 
         public IColumn3 Column => null;
@@ -66,7 +71,7 @@ namespace TemServer
         public object EnergyFilter => null;
         public object Acquisition => null;
         public object AutoLoader => null;
-        public object Vacuum => null;
+        public object Vacuum { get; }
         public object IntegratedVibrationIsolationSystem => null;
         public object CommercialInfo { get; }
         public object CmosProtector => null;
