@@ -7,7 +7,7 @@ namespace Rendario.Applications.Common.Omp.Interface
         Error,
         MovingStage,
         Ready,
-        StageReady,
+        StageReady = Ready,
         WaitingForDeviceReady
     }
 }

@@ -57,6 +57,28 @@ namespace Tem.Tests
         }
 
         [Fact]
+        public void The_stage_moves_and_safe_moves_to_the_position()
+        {
+            var stage = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false).Column.Stage;
+
+            stage.Move(new Rendario.SharedObjects.StagePosition(1e-4, -2e-4, 0), false, StageAxisMask.XAndYStageAxes);
+            stage.SafeMove(new Rendario.SharedObjects.StagePosition(0, 0, 5e-5), true, StageAxisMask.Z);
+
+            Assert.Equal(1e-4, stage.Position.X, 12);
+            Assert.Equal(-2e-4, stage.Position.Y, 12);
+            Assert.Equal(5e-5, stage.Position.Z, 12);
+        }
+
+        [Fact]
+        public void A_move_outside_the_stage_limits_is_refused_and_the_stage_stays()
+        {
+            var stage = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false).Column.Stage;
+
+            Assert.Throws<StageException>(() => stage.Move(new Rendario.SharedObjects.StagePosition(5e-3, 0, 0), false, StageAxisMask.X));
+            Assert.Equal(0, stage.Position.X);
+        }
+
+        [Fact]
         public void A_server_older_than_7_17_is_refused()
         {
             server.ServerVersion = "7.16";

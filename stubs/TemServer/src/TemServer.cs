@@ -28,6 +28,18 @@ namespace TemServer
 
         public RenleFen.enColumnValvesState ColumnValvesState { get; set; } = RenleFen.enColumnValvesState.eAllClosed;
 
+        public IomStageRCW.StagePosition StagePosition { get; set; } = new IomStageRCW.StagePositionClass();
+
+        /// <summary>Limits of X, Y, Z (metres, 1 mm) and of the A and B tilts (radians, 70 degrees).</summary>
+        public System.Collections.Generic.KeyValuePair<double, double> AxisLimits(IomStageRCW.enStageAxis axis) =>
+            axis == IomStageRCW.enStageAxis.enStageAxis_a || axis == IomStageRCW.enStageAxis.enStageAxis_b
+                ? new System.Collections.Generic.KeyValuePair<double, double>(-1.2217, 1.2217)
+                : new System.Collections.Generic.KeyValuePair<double, double>(-1e-3, 1e-3);
+
+        public bool BeamBlanked { get; set; }
+
+        public double ScanRotation { get; set; }
+
         /// <summary>Number of connections the server has accepted.</summary>
         public int Connections { get; internal set; }
     }
@@ -63,9 +75,10 @@ namespace TemServer
             this.state = state;
             CommercialInfo = new TemServerConfiguration(state);
             Vacuum = new TemServerVacuum(state);
+            Column = new TemServerColumn(state);
         }
 
-        public IColumn3 Column => null;
+        public IColumn3 Column { get; }
         public IDetectors Detectors => null;
         public IFluScreens FluScreens => null;
         public object EnergyFilter => null;
