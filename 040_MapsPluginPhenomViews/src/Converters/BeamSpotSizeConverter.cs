@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 using Maps.Plugin.Phenom.ViewModels;
+using Maps.Plugins.ViewModels;
 
 namespace Maps.Plugin.Phenom.Views.Converters
 {
