@@ -79,6 +79,17 @@ namespace Tem.Tests
         }
 
         [Fact]
+        public void The_beam_is_blanked_through_the_optics()
+        {
+            var optics = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false).Column.Optics;
+
+            optics.BlankBeam();
+
+            Assert.True(optics.IsBeamBlanked());
+            Assert.True(server.BeamBlanked);
+        }
+
+        [Fact]
         public void A_server_older_than_7_17_is_refused()
         {
             server.ServerVersion = "7.16";

@@ -18,10 +18,25 @@ namespace TemServer
         {
             Column = new TemServerColumnControl(state);
             Stage = new TemServerStage(state);
+            // The optics are stood in for the parts the TEM layer reads when it starts them; the
+            // beam is blanked through the column.
+            Optics = PartialStandIn<IOptics3>.Create(new Dictionary<string, Func<object[], object>>
+            {
+                // Uncalibrated: no astigmatism correction conversion, so the aberration-free image
+                // beam shift stays off.
+                ["get_Alignments"] = _ => PartialStandIn<IomOpticsAlignmentsRCW.IOpticsAlignments3>.Create(new Dictionary<string, Func<object[], object>>
+                {
+                    ["get_AstigmatismCorrectionConversionMatrix"] = __ => new Rendario.Common.gen.TransformationMatrix2DClass(),
+                }),
+                ["get_Deflectors"] = _ => null,
+                ["get_Lenses"] = _ => null,
+                ["get_Stigmators"] = _ => null,
+                ["get_AberrationFreeImageBeamShift"] = _ => null,
+            });
         }
 
         public object Column { get; }
-        public object Optics => null;
+        public object Optics { get; }
         public object Source => null;
         public object Stage { get; }
         public IObjectCollection ApertureMechanisms => null;
