@@ -6,7 +6,7 @@ namespace Rendario.Applications.Common.Omp.Interface
         On,
         Disabled,
         Unknown,
-        HighVoltageStateOff,
-        HighVoltageStateOn
+        HighVoltageStateOff = Off,
+        HighVoltageStateOn = On
     }
 }

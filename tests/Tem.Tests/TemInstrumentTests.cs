@@ -90,6 +90,17 @@ namespace Tem.Tests
         }
 
         [Fact]
+        public void The_gun_high_tension_is_switched_on()
+        {
+            var source = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false).Column.Source;
+
+            source.HighVoltageOn();
+
+            Assert.Equal(HighVoltageState.On, source.HVState);
+            Assert.Equal(200e3, source.MeasureHighVoltage());
+        }
+
+        [Fact]
         public void A_server_older_than_7_17_is_refused()
         {
             server.ServerVersion = "7.16";

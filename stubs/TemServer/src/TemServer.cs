@@ -38,6 +38,10 @@ namespace TemServer
 
         public bool BeamBlanked { get; set; }
 
+        public bool HighVoltageOn { get; set; }
+
+        public double HighVoltage { get; set; } = 200e3;
+
         public double ScanRotation { get; set; }
 
         /// <summary>Number of connections the server has accepted.</summary>

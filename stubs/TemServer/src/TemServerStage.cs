@@ -18,6 +18,7 @@ namespace TemServer
         {
             Column = new TemServerColumnControl(state);
             Stage = new TemServerStage(state);
+            Source = new TemServerSource(state);
             // The optics are stood in for the parts the TEM layer reads when it starts them; the
             // beam is blanked through the column.
             Optics = PartialStandIn<IOptics3>.Create(new Dictionary<string, Func<object[], object>>
@@ -37,7 +38,7 @@ namespace TemServer
 
         public object Column { get; }
         public object Optics { get; }
-        public object Source => null;
+        public object Source { get; }
         public object Stage { get; }
         public IObjectCollection ApertureMechanisms => null;
     }
