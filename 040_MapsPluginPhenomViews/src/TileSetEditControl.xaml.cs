@@ -1,10 +1,8 @@
-using Maps.Plugin.Phenom.Utilities;
 using Maps.Plugin.Phenom.ViewModels;
 using Maps.Plugin.Phenom.Views.Behaviors;
 using Maps.Plugin.Phenom.Views.Converters;
 using Maps.Plugins.Commands;
 using Maps.Plugins.Views;
-using Microsoft.Xaml.Behaviors.Core;
 using System.Windows;
 using System.Windows.Controls;
 

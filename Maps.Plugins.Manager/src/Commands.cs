@@ -137,15 +137,18 @@ namespace Maps.Plugins.Commands
         }
     }
 
+}
+
+namespace Maps.Plugins.Commands.PluginCommands
+{
+    using System.Windows.Input;
+
     /// <summary>
-    /// Commands plug-ins share with the host.
+    /// Commands of the acquisition extension that plug-ins share with the host.
     /// </summary>
-    public static class PluginCommands
+    public static class AcqExtension
     {
-        public static class AcqExtension
-        {
-            public static readonly RoutedUICommand SelectOrCreateTileSubset =
-                new RoutedUICommand("Select or create tile subset", nameof(SelectOrCreateTileSubset), typeof(AcqExtension));
-        }
+        public static readonly RoutedUICommand SelectOrCreateTileSubset =
+            new RoutedUICommand("Select or create tile subset", nameof(SelectOrCreateTileSubset), typeof(AcqExtension));
     }
 }
