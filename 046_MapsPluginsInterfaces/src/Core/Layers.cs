@@ -105,7 +105,9 @@ namespace Maps.Plugins.Interfaces
 
         Length TileVfw { get; }
 
-        Angle ScanRotation { get; }
+        Angle ScanRotation { get; set; }
+
+        bool AutoHistogramEqualization { get; set; }
 
         Position Origin { get; }
 
