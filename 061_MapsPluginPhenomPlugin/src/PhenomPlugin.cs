@@ -29,7 +29,6 @@ using Maps.Plugins.Interfaces.Services.NotificationPopupService;
 using Maps.Plugins.Interfaces.Services.ViewLookupService;
 using Maps.Plugins.Interfaces.Workflow;
 using Maps.Plugins.ViewModels;
-using Maps.Plugins.ViewModels.Interfaces;
 using Maps.Plugins.Services.Layers.DataCache;
 using Maps.LoggingService;
 using SystemInterface.IO;
