@@ -19,6 +19,7 @@ namespace Tem.Tests
         public TemInstrumentTests()
         {
             TemApp.OneOmp.IOM4.Instrument.ConnectionFactory = () => new TemServerConnection(server);
+            TemApp.OneOmp.Misc.FegRegister.FegRegFactory = () => new TemServerFegRegisters(server);
         }
 
         public void Dispose() => OneOmpFactory.DestroyOneOMP();
@@ -98,6 +99,23 @@ namespace Tem.Tests
 
             Assert.Equal(HighVoltageState.On, source.HVState);
             Assert.Equal(200e3, source.MeasureHighVoltage());
+        }
+
+        [Fact]
+        public void A_FEG_register_saved_to_a_file_is_loaded_again()
+        {
+            var instrument = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false);
+            var registers = (TemApp.OneOmp.Misc.FegRegister)instrument.FegRegister;
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".reg");
+
+            registers.AddRegister("Imaging");
+            registers.SaveFile(file);
+            registers.DeleteRegister("Imaging");
+            registers.OpenFile(file);
+            registers.InitializeRegistryValues("Imaging");
+
+            Assert.Equal(200e3, registers.HighTension);
+            File.Delete(file);
         }
 
         [Fact]

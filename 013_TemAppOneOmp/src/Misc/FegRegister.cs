@@ -70,8 +70,13 @@ namespace TemApp.OneOmp.Misc
         private object[] _registers;
         private IFileSystemProvider FileSystemProvider { get; }
 
+        /// <summary>
+        /// Creates the server's FEG register object; a stand-in server hands in its own.
+        /// </summary>
+        public static Func<FegReg> FegRegFactory { get; set; } = () => new FegReg();
+
         public FegRegister(IDisposeStack disposeStack, ISource source, IFileSystemProvider fileSystemProvider)
-            : this(disposeStack, source, fileSystemProvider, new FegReg())
+            : this(disposeStack, source, fileSystemProvider, FegRegFactory())
         {
         }
 

@@ -42,6 +42,11 @@ namespace TemServer
 
         public double HighVoltage { get; set; } = 200e3;
 
+        /// <summary>The FEG registers by name: the values of each, in the order of the register settings.</summary>
+        public System.Collections.Generic.Dictionary<string, object[]> FegRegisters { get; } = new System.Collections.Generic.Dictionary<string, object[]>();
+
+        public object FegRegisterOptions { get; set; }
+
         public double ScanRotation { get; set; }
 
         /// <summary>Number of connections the server has accepted.</summary>
