@@ -41,6 +41,12 @@ namespace System.Windows
         {
             foreach (var field in component.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
             {
+                // A name on the view's root element names the view itself.
+                if (field.FieldType.IsInstanceOfType(component) && field.GetValue(component) == null)
+                {
+                    field.SetValue(component, component);
+                    continue;
+                }
                 if (typeof(FrameworkElement).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract
                     && field.GetValue(component) == null && field.FieldType.GetConstructor(Type.EmptyTypes) != null)
                 {
