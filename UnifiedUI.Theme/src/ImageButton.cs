@@ -1,6 +1,4 @@
-using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media;
 
 namespace UnifiedUI.Controls
 {
@@ -9,13 +7,5 @@ namespace UnifiedUI.Controls
     /// </summary>
     public class ImageButton : Button
     {
-        public static readonly DependencyProperty ImageSourceProperty =
-            DependencyProperty.Register(nameof(ImageSource), typeof(ImageSource), typeof(ImageButton), new PropertyMetadata(null));
-
-        public ImageSource ImageSource
-        {
-            get => (ImageSource)GetValue(ImageSourceProperty);
-            set => SetValue(ImageSourceProperty, value);
-        }
     }
 }
