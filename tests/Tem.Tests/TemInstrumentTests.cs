@@ -80,6 +80,17 @@ namespace Tem.Tests
         }
 
         [Fact]
+        public void A_move_at_no_speed_is_refused_before_the_stage_moves()
+        {
+            var stage = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false).Column.Stage;
+
+            var exception = Assert.Throws<StageException>(() => stage.Move(new Rendario.SharedObjects.StagePosition(1e-4, 0, 0), StageAxisMask.X, 0));
+
+            Assert.Contains("speed", exception.ToString());
+            Assert.Equal(0, stage.Position.X);
+        }
+
+        [Fact]
         public void The_beam_is_blanked_through_the_optics()
         {
             var optics = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false).Column.Optics;
