@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using Maps.Common.PerseusBase;
+using Maps.LoggingService;
+using Maps.Plugin.ChemiSem.Manager;
+using Maps.Plugin.ChemiSem.Manager.Interfaces;
+using Maps.Plugin.ChemiSem.ViewModels;
+using Maps.Plugin.ChemiSem.ViewModels.AnalyticsPopUp;
+using Maps.Plugins.Interfaces;
+using Maps.Plugins.Interfaces.Services;
+using Moq;
+using Xunit;
+
+namespace ChemiSem.Tests
+{
+    public class ViewModelTests
+    {
+        [Fact]
+        public void SettingsAreDirtyOnlyWhenChangedAndEnablingAsksForARestart()
+        {
+            var settings = new ChemiSemSettings(false);
+            var viewModel = new ChemiSemSettingsViewModel(settings);
+
+            viewModel.ImportSettings();
+            Assert.False(viewModel.IsDirty);
+            viewModel.ChemiSemIsEnabled = true;
+            Assert.True(viewModel.IsDirty);
+
+            Assert.Equal(ApplySettingsResult.RequiresPluginRestart, viewModel.Apply());
+            Assert.True(settings.Enabled);
+            Assert.False(viewModel.IsDirty);
+            Assert.Equal(ApplySettingsResult.Success, viewModel.Apply());
+        }
+
+        private static (EdsStatusViewModel, Mock<ISelectionService>) Status()
+        {
+            var selection = new Mock<ISelectionService>();
+            var translation = new Mock<ITranslationService>();
+            translation.Setup(t => t.Translate(It.IsAny<string>(), It.IsAny<object[]>())).Returns<string, object[]>((key, args) => "text of " + key);
+            var viewModel = new EdsStatusViewModel(Mock.Of<IElementConcentrationService>(), new Maps.Plugins.Services.Layers.DataCache.TileLayerDataCache<EdsParameters>(PluginGuidsHolder.Guid),
+                Mock.Of<IProcessingJobDirector>(), Mock.Of<ILayersManagerService>(), Mock.Of<IEdsAcquisitionService>(), Mock.Of<IEdsStatisticsService>(),
+                translation.Object, Mock.Of<IEdsTileProcessing>(), Mock.Of<IDispatcherService>(), Mock.Of<IEdsChannelsManager>(), Mock.Of<IMixedLoggingService>(),
+                selection.Object, Mock.Of<IJobDirector>(), Mock.Of<IDebouncer>(), false);
+            return (viewModel, selection);
+        }
+
+        [Fact]
+        public void TheStatusNamesTheSelectedTileSetAndItsLastSelectedTile()
+        {
+            var rig = new Rig();
+            var (viewModel, selection) = Status();
+            var selected = new Mock<ITile>();
+            selected.SetupGet(t => t.Row).Returns(1);
+            selected.SetupGet(t => t.Column).Returns(2);
+            selection.SetupGet(s => s.CurrentLayer).Returns(rig.Layer.Object);
+            selection.SetupGet(s => s.SelectedTiles).Returns(new List<ITile> { rig.Tile.Object, selected.Object });
+
+            selection.Raise(s => s.CurrentLayerChanged += null, EventArgs.Empty);
+
+            Assert.Equal("Tile set", viewModel.LayerName);
+            Assert.Equal("Tile[2,3]", viewModel.SelectedTile);
+        }
+
+        [Fact]
+        public void ALayerThatIsNoTileSetShowsNoTile()
+        {
+            var (viewModel, selection) = Status();
+            selection.SetupGet(s => s.CurrentLayer).Returns(Mock.Of<ILayer>());
+
+            selection.Raise(s => s.CurrentLayerChanged += null, EventArgs.Empty);
+
+            Assert.Equal("text of ChemiSem.ElementConcentrationView.TileSetNameNotAvailable", viewModel.LayerName);
+            Assert.Equal(string.Empty, viewModel.SelectedTile);
+        }
+    }
+}
