@@ -36,5 +36,49 @@ namespace Phenom.Tests
                 world.ImageData.Verify(d => d.TileAcquired(It.IsAny<string>(), layer.Object.Guid, 0, It.IsAny<int>(), 0, 0, 0), Times.Exactly(2));
             }
         }
+
+        [Fact]
+        public void TileSetWithAFieldWidthTheMicroscopeCannotSetIsSkipped()
+        {
+            var world = new TestWorld();
+            using (world.ConnectToRunningSem())
+            {
+                var layer = world.TileLayer(1, 1, 32, 5e-3);
+                var tileLayerManager = new PhenomTileLayerManager(world.Microscope, null, world.Layers.Object, world.DataCache, world.License.Object);
+                var creator = new TileLayerJobCreator(new Mock<IAcquisitionJobDirector>().Object, world.Layers.Object, null, world.DataCache, world.Microscope, tileLayerManager);
+                var job = (Maps.Plugin.Phenom.Manager.Jobs.AcquisitionJob)creator.CreateJobForTileLayer(layer.Object);
+                var engine = new TileSetAcquisitionJobEngine(world.Microscope, world.Executions, world.Layers.Object, world.SameThread);
+                JobErrorEventArgs error = null;
+                engine.Error += (s, e) => error = e;
+
+                engine.Start(job);
+
+                Assert.True(error.SkipJob);
+                Assert.Contains("HFW could not be set", job.AcquisitionErrorMessage);
+                world.ImageData.Verify(d => d.TileAcquired(It.IsAny<string>(), It.IsAny<System.Guid>(), It.IsAny<int>(), It.IsAny<int>(), It.IsAny<int>(), It.IsAny<int>(), It.IsAny<int>()), Times.Never);
+            }
+        }
+
+        [Fact]
+        public void EdsTileSetOnAMicroscopeWithoutEdsDetectorIsRefusedBeforeAnyTile()
+        {
+            var world = new TestWorld();
+            using (var instrument = world.ConnectToRunningSem())
+            {
+                instrument.HasEdx = false;
+                var layer = world.TileLayer(1, 1, 32, 100e-6);
+                world.DataCache.GetParameters(layer.Object).EdsParameters.PerformEdsAcquisition = true;
+                var tileLayerManager = new PhenomTileLayerManager(world.Microscope, null, world.Layers.Object, world.DataCache, world.License.Object);
+                var creator = new TileLayerJobCreator(new Mock<IAcquisitionJobDirector>().Object, world.Layers.Object, null, world.DataCache, world.Microscope, tileLayerManager);
+                var engine = new TileSetAcquisitionJobEngine(world.Microscope, world.Executions, world.Layers.Object, world.SameThread);
+                JobErrorEventArgs error = null;
+                engine.Error += (s, e) => error = e;
+
+                engine.Start(creator.CreateJobForTileLayer(layer.Object));
+
+                Assert.IsType<JobExecutionException>(error.Exception);
+                Assert.Equal(0, instrument.StageX);
+            }
+        }
     }
 }
