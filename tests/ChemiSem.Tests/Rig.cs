@@ -31,6 +31,9 @@ namespace ChemiSem.Tests
         public readonly Mock<IConfigurationProvider> Configuration = new Mock<IConfigurationProvider> { DefaultValue = DefaultValue.Mock };
         public readonly Mock<IImageDataService> ImageData = new Mock<IImageDataService>();
         public readonly Mock<IMixedLoggingService> Logging = new Mock<IMixedLoggingService>();
+        public readonly Mock<IEdsAnalysisService> Analysis = new Mock<IEdsAnalysisService>();
+        public readonly List<IChannelGroup> ChannelGroups = new List<IChannelGroup>();
+        public readonly List<IChannelDefinition> ChannelDefinitions = new List<IChannelDefinition>();
         public readonly Mock<ITileLayer> Layer = new Mock<ITileLayer> { DefaultValue = DefaultValue.Mock };
         public readonly Mock<ITile> Tile = new Mock<ITile>();
         public readonly TileLayerDataCache<EdsParameters> Cache;
@@ -47,8 +50,31 @@ namespace ChemiSem.Tests
             var guid = Guid.NewGuid();
             Tile.SetupAllProperties();
             Tile.Object.Acquired = true;
-            Layer.As<IMultiChannelVisibleLayer>();
             Layer.SetupAllProperties();
+            var channels = Layer.As<IMultiChannelVisibleLayer>();
+            channels.SetupGet(l => l.ChannelGroups).Returns(ChannelGroups);
+            channels.SetupGet(l => l.ChannelDefinitions).Returns(ChannelDefinitions);
+            channels.Setup(l => l.CreateChannelGroup()).Returns(() =>
+            {
+                var group = new Mock<IChannelGroup>();
+                group.SetupAllProperties();
+                group.SetupGet(g => g.Guid).Returns(Guid.NewGuid());
+                group.SetupGet(g => g.MetaData).Returns(new Dictionary<string, string>());
+                return group.Object;
+            });
+            channels.Setup(l => l.AddChannelGroup(It.IsAny<IChannelGroup>())).Callback<IChannelGroup>(ChannelGroups.Add);
+            channels.Setup(l => l.RemoveChannelGroup(It.IsAny<IChannelGroup>())).Callback<IChannelGroup>(g => ChannelGroups.Remove(g));
+            channels.Setup(l => l.CreateChannel(It.IsAny<ushort>(), It.IsAny<ushort>())).Returns(() =>
+            {
+                var channel = new Mock<IChannelDefinition>();
+                var metadata = new Dictionary<string, string>();
+                channel.SetupAllProperties();
+                channel.SetupGet(c => c.Guid).Returns(Guid.NewGuid());
+                channel.SetupGet(c => c.Metadata).Returns(metadata);
+                channel.Setup(c => c.SetMetadata(It.IsAny<string>(), It.IsAny<string>())).Callback<string, string>((k, v) => metadata[k] = v);
+                return channel.Object;
+            });
+            channels.Setup(l => l.AddChannel(It.IsAny<IChannelDefinition>())).Callback<IChannelDefinition>(ChannelDefinitions.Add);
             Layer.SetupGet(l => l.Guid).Returns(guid);
             Layer.SetupGet(l => l.DisplayName).Returns("Tile set");
             Layer.SetupGet(l => l.PluginGuid).Returns(PluginGuidsHolder.Guid);
@@ -61,6 +87,8 @@ namespace ChemiSem.Tests
             LayersManager.Setup(m => m.FindLayer(guid)).Returns(Layer.Object);
             LayersManager.Setup(m => m.GetTilesLocation(It.IsAny<ITileLayer>())).Returns(ProjectFolder);
             Configuration.Setup(c => c.GetTileLayerDataFolder(It.IsAny<ITileLayer>())).Returns(ProjectFolder);
+            ImageData.Setup(i => i.GetTileFilename(It.IsAny<int>(), It.IsAny<int>(), It.IsAny<int>(), It.IsAny<int>(), It.IsAny<int>(), It.IsAny<string>(), It.IsAny<string>()))
+                .Returns<int, int, int, int, int, string, string>((row, column, plane, channel, timeFrame, info, extension) => $"Tile_{row}_{column}_{channel}{extension}");
             Parameters.EdsAnalysisParameters.Elements = new List<int> { 26, 14 };
             Parameters.EdsAnalysisParameters.SegmentationType = SegmentationType.Regular;
 
@@ -73,7 +101,7 @@ namespace ChemiSem.Tests
             Statistics = new EdsStatisticsService(Cache, Storage, new EdsPyramidEstimator(LayersManager.Object, Cache), Mock.Of<Maps.Common.PerseusBase.IJobDirector>(), Logging.Object, LayersManager.Object);
             Channels = new EdsChannelsManager(new ElementColorProvider(), LayersManager.Object, Logging.Object);
             Normalization = new TileSetNormalizationDataService(Storage, file, path, Channels, Logging.Object);
-            TileProcessing = new EdsTileProcessing(Storage, Normalization, new SimulatedEdsAnalysisService(Logging.Object), Channels, ImageData.Object,
+            TileProcessing = new EdsTileProcessing(Storage, Normalization, Analysis.Object, Channels, ImageData.Object,
                 new OpenCVUtils(Logging.Object), Statistics, path, file, Logging.Object);
         }
 
