@@ -240,7 +240,7 @@ namespace Rendario.Applications.Common.Omp.Interface.HelperClasses
 
 namespace Rendario.Applications.Common
 {
-    public static class Conversions
+    public static partial class Conversions
     {
         /// <summary>
         /// STEM binning of a scan resolution: how many pixels of the 4096 full-frame scan one pixel
