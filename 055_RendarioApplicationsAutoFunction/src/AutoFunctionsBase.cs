@@ -1,4 +1,3 @@
-using Rendario.Applications.Common.Omp.Base;
 using Rendario.Applications.Common.Omp.Interface;
 using TemApp.OneOmp;
 
