@@ -41,6 +41,8 @@ namespace Maps.Plugin.SEM.API.Injectables
 
         void PerformTileSetPostAcquisitionAction(Guid tileLayerGuid, SemAcquisitionResult semAcquisitionResult, CancellationToken cancellationToken);
 
+        void PerformTilePreAcquisitionAction(Guid tileLayerGuid, int column, int row, CancellationToken cancellationToken);
+
         void PerformTilePostAcquisitionAction(Guid tileLayerGuid, int column, int row, SemAcquisitionResult semAcquisitionResult, CancellationToken cancellationToken);
     }
 
