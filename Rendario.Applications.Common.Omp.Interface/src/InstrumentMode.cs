@@ -5,9 +5,9 @@ namespace Rendario.Applications.Common.Omp.Interface
         Imaging,
         NanoProbe,
         STEM,
-        Stem,
+        Stem = STEM,
         TEM,
-        Tem,
-        InstrumentModeTEM
+        Tem = TEM,
+        InstrumentModeTEM = TEM
     }
 }
