@@ -49,6 +49,17 @@ namespace TemServer
 
         public double ScanRotation { get; set; }
 
+        /// <summary>The cameras installed (server camera objects).</summary>
+        public System.Collections.Generic.List<object> Cameras { get; } = new System.Collections.Generic.List<object>();
+
+        /// <summary>The STEM detectors installed (server STEM detector objects).</summary>
+        public System.Collections.Generic.List<object> StemDetectors { get; } = new System.Collections.Generic.List<object>();
+
+        public TemServerColumnMode ColumnMode { get; set; } = new TemServerColumnMode();
+
+        /// <summary>TEM defocus (metres) set through the objective lens focus.</summary>
+        public double Defocus { get; set; }
+
         /// <summary>Number of connections the server has accepted.</summary>
         public int Connections { get; internal set; }
     }
@@ -85,10 +96,11 @@ namespace TemServer
             CommercialInfo = new TemServerConfiguration(state);
             Vacuum = new TemServerVacuum(state);
             Column = new TemServerColumn(state);
+            Detectors = new TemServerDetectors(state);
         }
 
         public IColumn3 Column { get; }
-        public IDetectors Detectors => null;
+        public IDetectors Detectors { get; }
         public IFluScreens FluScreens => null;
         public object EnergyFilter => null;
         public object Acquisition => null;

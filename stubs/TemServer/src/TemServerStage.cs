@@ -33,7 +33,12 @@ namespace TemServer
                 ["get_Lenses"] = _ => null,
                 ["get_Stigmators"] = _ => null,
                 ["get_AberrationFreeImageBeamShift"] = _ => null,
-            });
+                ["get_TemFocus"] = _ => PartialStandIn<ITemFocus3>.Create(new Dictionary<string, Func<object[], object>>
+                {
+                    ["GetDefocus"] = __ => state.Defocus,
+                    ["SetDefocus"] = a => { state.Defocus = (double)a[0]; return null; },
+                }),
+            }, typeof(IOptics2Events_Event), typeof(IOptics5));
         }
 
         public object Column { get; }
@@ -46,7 +51,7 @@ namespace TemServer
     /// <summary>
     /// The column's own controls: beam blanking and scan rotation.
     /// </summary>
-    public class TemServerColumnControl : IColumn2_5, IColumn2Events_Event
+    public class TemServerColumnControl : IColumn2_5, IColumn2_6, IColumn2Events_Event
     {
         private readonly TemServerState state;
 
@@ -61,8 +66,13 @@ namespace TemServer
         public event IColumn2Events_GunBlankerBlankingChangedEventHandler GunBlankerBlankingChanged;
         public event IColumn2Events_ObjectiveModeAllowedChangedEventHandler ObjectiveModeAllowedChanged;
 
-        public object GetMode() => throw new NotSupportedException("Column modes are not stood in.");
-        public void SetMode(object pVal) => throw new NotSupportedException("Column modes are not stood in.");
+        public object GetMode() => TemServerColumnMode.Copy(state.ColumnMode);
+
+        public void SetMode(object pVal)
+        {
+            state.ColumnMode = TemServerColumnMode.Copy((TemServerColumnMode)pVal);
+            ColumnModeChanged?.Invoke(TemServerColumnMode.Copy(state.ColumnMode));
+        }
         public double GetScanRotation() => state.ScanRotation;
 
         public void SetScanRotation(double Angle)
@@ -80,6 +90,29 @@ namespace TemServer
         public bool ShutterOverrideOn { get; set; }
         public bool ZoomModeAvailable => false;
         public enStemFocusStrategy StemFocusStrategy { get; set; }
+    }
+
+    /// <summary>
+    /// The column's operating, lens and projector modes, as the server hands them out and takes them back.
+    /// </summary>
+    public class TemServerColumnMode : IColumnMode2, IColumnMode3
+    {
+        public enColumnOperatingMode ColumnOperatingMode { get; set; } = enColumnOperatingMode.eColModeImaging;
+        public enDarkFieldMode DarkFieldMode { get; set; }
+        public enObjectiveMode ObjectiveMode { get; set; }
+        public enProjectorMode ProjectorMode { get; set; }
+        public enProbeMode ProbeMode { get; set; }
+        public enEftemMode EftemMode { get; set; }
+        public enIlluminationMode_e IlluminationMode { get; set; }
+        public enIlluminationProbeSubMode IlluminationProbeSubMode { get; set; }
+        public enMonochromatorMode MonochromatorMode { get; set; }
+        public enIlluminationFreeSubMode IlluminationFreeSubMode { get; set; }
+        public enZoomMode ZoomMode { get; set; }
+        public enHolographyMode HolographyMode { get; set; }
+        public enXLMode XLMode { get; set; }
+        public enFreeOfeControlMode FreeOfeControlMode { get; set; }
+
+        internal static TemServerColumnMode Copy(TemServerColumnMode m) => (TemServerColumnMode)m.MemberwiseClone();
     }
 
     public class TemServerStage : IStage, IConnectionPointContainer
