@@ -14,6 +14,7 @@ namespace Rendario.Applications.Common
             acquisition.Camera.Name = settings.Camera;
             acquisition.Camera.Binning = new System.Drawing.Point(settings.Binning, settings.Binning);
             acquisition.Camera.ExposureTime = settings.ExposureTime;
+            acquisition.Camera.CameraSpecificInput = new System.Collections.Generic.Dictionary<string, object>();
             return acquisition;
         }
     }

@@ -5,8 +5,9 @@ namespace Rendario.Applications.Common.Omp.Interface
         None,
         Off,
         Dark,
-        Gain,
         DarkGain,
+        /// <summary>Gain correction, which the server applies together with the dark correction.</summary>
+        Gain = DarkGain,
         Defects,
         Full,
         GainRef,

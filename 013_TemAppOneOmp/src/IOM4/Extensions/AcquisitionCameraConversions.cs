@@ -102,6 +102,12 @@ namespace TemApp.OneOmp.IOM4.Extensions
         {
             switch (cameraAcquisitionMode)
             {
+                case IomAcquisitionCameraRCW.CameraAcquisitionMode.CameraAcquisitionMode_Single:
+                    return Rendario.Applications.Common.Omp.Interface.Types.CameraAcquisitionMode.SingleAcquisition;
+
+                case IomAcquisitionCameraRCW.CameraAcquisitionMode.CameraAcquisitionMode_Continuous:
+                    return Rendario.Applications.Common.Omp.Interface.Types.CameraAcquisitionMode.ContinuousAcquisition;
+
                 case IomAcquisitionCameraRCW.CameraAcquisitionMode.enCameraAcquisitionMode_RawCcdMode:
                 {
                     return Rendario.Applications.Common.Omp.Interface.Types.CameraAcquisitionMode.RawCcdMode;
@@ -124,6 +130,12 @@ namespace TemApp.OneOmp.IOM4.Extensions
         {
             switch (cameraAcquisitionMode)
             {
+                case Rendario.Applications.Common.Omp.Interface.Types.CameraAcquisitionMode.SingleAcquisition:
+                    return IomAcquisitionCameraRCW.CameraAcquisitionMode.CameraAcquisitionMode_Single;
+
+                case Rendario.Applications.Common.Omp.Interface.Types.CameraAcquisitionMode.ContinuousAcquisition:
+                    return IomAcquisitionCameraRCW.CameraAcquisitionMode.CameraAcquisitionMode_Continuous;
+
                 case Rendario.Applications.Common.Omp.Interface.Types.CameraAcquisitionMode.RawCcdMode:
                 {
                     return IomAcquisitionCameraRCW.CameraAcquisitionMode.enCameraAcquisitionMode_RawCcdMode;
