@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using Rendario.Applications.Common.Omp.Interface;
 using Rendario.Imaging;
@@ -36,6 +37,14 @@ namespace Rendario.Applications.Common.Tasks
                 ICameraDetector camera = OmpFactory.Instrument.Detectors.Cameras.FirstOrDefault(c => c.Name == acquisition.Camera.Name);
                 if (camera == null) throw new TaskFailedException("Camera " + acquisition.Camera.Name + " is not available.");
                 ICameraAcqParams acqParams = camera.GetDefaultAcqParams();
+                if (acquisition.Camera.ReadoutArea.IsEmpty)
+                {
+                    // No readout area given: the camera's default area, in pixels of the binning asked for.
+                    Rectangle area = acqParams.Readout.Area;
+                    int scale = acqParams.Readout.Binning.X;
+                    int binning = Math.Max(1, acquisition.Camera.Binning.X);
+                    acquisition.Camera.ReadoutArea = new Rectangle(area.X * scale / binning, area.Y * scale / binning, area.Width * scale / binning, area.Height * scale / binning);
+                }
                 acqParams.FromSharedAcquisition(acquisition);
                 return camera.AcquireImage(acqParams).RawImage;
             });

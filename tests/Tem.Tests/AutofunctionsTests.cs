@@ -23,6 +23,7 @@ namespace Tem.Tests
         public AutofunctionsTests()
         {
             TemApp.OneOmp.IOM4.Instrument.ConnectionFactory = () => new TemServerConnection(server);
+            server.Cameras.Add(TemServerCamera.Create(server, "TemCam"));
             autofunctions = new AutofunctionsInterface();
             autofunctions.ExecutionStateChanged += (s, e) => events.Add(e);
         }
@@ -31,6 +32,7 @@ namespace Tem.Tests
         {
             autofunctions.Dispose();
             OneOmpFactory.DestroyOneOMP();
+            Rendario.Applications.Common.Omp.Interface.OmpFactory.SetInstrument(null);
         }
 
         private ExecutionStateChangedEventArgs WaitForEnd()
@@ -42,6 +44,32 @@ namespace Tem.Tests
             }
             while (e.ExecutionState == ExecutionState.Started || e.ExecutionState == ExecutionState.Running);
             return e;
+        }
+
+        [Fact]
+        public void A_TEM_autofocus_brings_the_image_into_focus()
+        {
+            server.Defocus = 1e-7;
+
+            autofunctions.StartTemAutoFocus(new TemAcquisitionSettings { Camera = "TemCam", ExposureTime = 0.01 });
+
+            Assert.Equal(ExecutionState.Succeeded, WaitForEnd().ExecutionState);
+            Assert.InRange(server.Defocus, -5e-8, 5e-8);
+        }
+
+        [Fact]
+        public void An_aborted_TEM_autofocus_stops_and_restores_the_defocus()
+        {
+            server.Defocus = 1e-7;
+            autofunctions.ExecutionStateChanged += (s, e) =>
+            {
+                if (e.ExecutionState == ExecutionState.Running) autofunctions.AbortRunningAutofunction();
+            };
+
+            autofunctions.StartTemAutoFocus(new TemAcquisitionSettings { Camera = "TemCam", ExposureTime = 0.05 });
+
+            Assert.Equal(ExecutionState.Stopped, WaitForEnd().ExecutionState);
+            Assert.Equal(1e-7, server.Defocus);
         }
 
         [Fact]
