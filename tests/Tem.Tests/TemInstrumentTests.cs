@@ -130,6 +130,21 @@ namespace Tem.Tests
         }
 
         [Fact]
+        public void A_camera_acquires_an_image_of_its_readout_area()
+        {
+            server.Cameras.Add(TemServerCamera.Create(server, "TemCam"));
+            var camera = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false).Detectors.Cameras[0];
+            var acqParams = camera.GetDefaultAcqParams();
+            acqParams.Exposure.ExposureTime = 0.01;
+
+            var image = camera.AcquireImage(acqParams).RawImage;
+
+            Assert.Equal(new System.Drawing.Size(TemServerCamera.SensorSize, TemServerCamera.SensorSize), image.Descriptor.Size);
+            Assert.Equal(16, image.Descriptor.Bits);
+            Assert.Contains(image.Data, b => b != 0);
+        }
+
+        [Fact]
         public void A_server_older_than_7_17_is_refused()
         {
             server.ServerVersion = "7.16";
