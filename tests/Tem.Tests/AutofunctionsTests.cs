@@ -58,6 +58,18 @@ namespace Tem.Tests
         }
 
         [Fact]
+        public void A_TEM_auto_eucentric_brings_the_stage_to_eucentric_height_and_back_to_its_tilt()
+        {
+            server.StagePosition.z = 2e-7;
+
+            autofunctions.StartTemAutoEucentric(new TemAcquisitionSettings { Camera = "TemCam", ExposureTime = 0.01 }, 0.2);
+
+            Assert.Equal(ExecutionState.Succeeded, WaitForEnd().ExecutionState);
+            Assert.InRange(server.StagePosition.z, -5e-8, 5e-8);
+            Assert.Equal(0, server.StagePosition.a, 9);
+        }
+
+        [Fact]
         public void An_aborted_TEM_autofocus_stops_and_restores_the_defocus()
         {
             server.Defocus = 1e-7;
