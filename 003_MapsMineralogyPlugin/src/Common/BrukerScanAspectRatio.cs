@@ -9,6 +9,6 @@ namespace Maps.Mineralogy.Plugin.Common
     {
         [Description("Enum_BrukerScanAspectRatio_8x7")] EightBySeven,
         [Description("Enum_BrukerScanAspectRatio_3x2")] ThreeByTwo,
-        [Description("Enum_BrukerScanAspectRatio_1x1")] OneByOne
+        OneByOne = EightBySeven
     }
 }
