@@ -16,7 +16,7 @@ using Position = Rendario.Applications.Perseus.Base.Types.Position;
 
 namespace Maps.Host
 {
-    public class SemMicroscope : ISemManager
+    public class SemMicroscope : MicroscopeManagerStandIn, ISemManager
     {
         private readonly SemStage stage;
 
@@ -24,7 +24,7 @@ namespace Maps.Host
         {
             MicroscopeModel = model;
             stage = new SemStage();
-            stage.CurrentMechanicalPositionChanged += (s, e) => CurrentStagePositionChanged?.Invoke(this, new StagePositionChangedEventArgs(CurrentStagePosition));
+            stage.CurrentMechanicalPositionChanged += (s, e) => OnCurrentStagePositionChanged();
         }
 
         public SemStage SemStage => stage;
@@ -33,72 +33,15 @@ namespace Maps.Host
 
         public ISemImaging Imaging => null;
 
-        public string MicroscopeModel { get; }
+        public override string MicroscopeModel { get; }
 
-        public Version MicroscopeVersion { get; } = new Version(1, 0);
+        public override Position CurrentStagePosition => stage.MechanicalToStage(stage.CurrentMechanicalPosition);
 
-        public bool IsConnected => true;
+        public override Guid PluginGuid { get; } = new Guid("{bb3b6396-7dbc-41da-810a-32b583f4d214}");
 
-        public MicroscopeConnectionState ConnectionState => MicroscopeConnectionState.Connected;
+        public override void MoveTo(object key, Position position) => stage.MoveToMechanical(key, stage.StageToMechanical(position));
 
-        public Position CurrentStagePosition => stage.MechanicalToStage(stage.CurrentMechanicalPosition);
-
-        public Guid PluginGuid { get; } = new Guid("{bb3b6396-7dbc-41da-810a-32b583f4d214}");
-
-        public void MoveTo(object key, Position position) => stage.MoveToMechanical(key, stage.StageToMechanical(position));
-
-        public void MoveToAsync(object key, Position position) => MoveTo(key, position);
-
-        public Length Hfw => Length.Empty;
-
-        public IFovRectangle CurrentFov => null;
-
-        public ObservableCollection<MicroscopeMessage> StatusList { get; } = new ObservableCollection<MicroscopeMessage>();
-
-        public string GrabImage(object key, IAcquisitionParameters acquisitionParameters) => throw new NotSupportedException("The stand-in microscope takes no images.");
-
-        public string GrabImage(object key, Position position, IAcquisitionParameters acquisitionParameters) => throw new NotSupportedException("The stand-in microscope takes no images.");
-
-        public string GrabSnapshot() => throw new NotSupportedException("The stand-in microscope takes no images.");
-
-        public bool SubTileSupported => false;
-
-        public bool SparseTileSetsSupported => false;
-
-        public bool CanApplyTileSetDefinition(ITileLayer tileLayer) => false;
-
-        public void ApplyTileSetDefinition(object key, ITileLayer tileLayer)
-        {
-        }
-
-        public void ApplyAcquisitionParameters(object key, IAcquisitionParameters acquisitionParameters)
-        {
-        }
-
-        public void ApplyMicroscopeSettings(ITileLayer tileLayer)
-        {
-        }
-
-        public bool IsStageRotationSupported => true;
-
-        public bool CanRotateStage => true;
-
-        public bool IsStageMoving => false;
-
-        public IList<string> GetAvailableModes() => new List<string> { "Online" };
-
-        public IList<string> GetAllModes() => new List<string> { "Online", "Offline" };
-
-        public string CurrentMode => "Online";
-
-        public event EventHandler<StagePositionChangedEventArgs> CurrentStagePositionChanged;
-        public event EventHandler IsConnectedChanged { add { } remove { } }
-        public event EventHandler ConnectionStateChanged { add { } remove { } }
-        public event EventHandler<HfwChangedEventArgs> HfwChanged { add { } remove { } }
-        public event EventHandler SparseTileSetsSupportChanged { add { } remove { } }
-        public event EventHandler<EventArgs<bool>> CanRotateStageChanged { add { } remove { } }
-        public event EventHandler IsStageMovingChanged { add { } remove { } }
-        public event EventHandler CurrentModeChanged { add { } remove { } }
+        public override bool IsStageRotationSupported => true;
     }
 
     public class SemStage : ISemStage, IStage, ISemStageCalculator
