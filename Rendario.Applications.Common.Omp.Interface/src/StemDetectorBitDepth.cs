@@ -4,7 +4,7 @@ namespace Rendario.Applications.Common.Omp.Interface
     {
         Bpp16,
         Bpp8,
-        Eight,
-        Sixteen
+        Eight = Bpp8,
+        Sixteen = Bpp16
     }
 }

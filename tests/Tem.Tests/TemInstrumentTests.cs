@@ -145,6 +145,20 @@ namespace Tem.Tests
         }
 
         [Fact]
+        public void A_STEM_detector_acquires_an_image_of_the_scan_resolution_over_the_selected_area()
+        {
+            server.StemDetectors.Add(TemServerScan.CreateDetector(server, "HAADF"));
+            var instrument = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false);
+            var scanParams = new RasterScanParams { DwellTime = 1e-6, Size = RasterScanImageSize.Half, SelectedScanArea = new System.Drawing.RectangleF(0, 0, 0.5f, 1) };
+
+            var image = instrument.Acquisition.AcquireImage(instrument.Detectors.StemDetectors[0], scanParams);
+
+            Assert.Equal(new System.Drawing.Size(TemServerScan.FullRaster / 4, TemServerScan.FullRaster / 2), image.Descriptor.Size);
+            Assert.Equal(16, image.Descriptor.Bits);
+            Assert.Contains(image.Data, b => b != 0);
+        }
+
+        [Fact]
         public void A_server_older_than_7_17_is_refused()
         {
             server.ServerVersion = "7.16";

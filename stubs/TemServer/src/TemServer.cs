@@ -97,19 +97,21 @@ namespace TemServer
             Vacuum = new TemServerVacuum(state);
             Column = new TemServerColumn(state);
             Detectors = new TemServerDetectors(state);
+            Acquisition = new TemServerAcquisition(state);
+            Scan = state.StemAvailable ? TemServerScan.Create(state) : null;
         }
 
         public IColumn3 Column { get; }
         public IDetectors Detectors { get; }
         public IFluScreens FluScreens => null;
         public object EnergyFilter => null;
-        public object Acquisition => null;
+        public object Acquisition { get; }
         public object AutoLoader => null;
         public object Vacuum { get; }
         public object IntegratedVibrationIsolationSystem => null;
         public object CommercialInfo { get; }
         public object CmosProtector => null;
-        public object Scan => null;
+        public object Scan { get; }
         public object SampleLoader => null;
         public object UserDoorHatch => null;
     }

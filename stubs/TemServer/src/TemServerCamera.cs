@@ -161,7 +161,7 @@ namespace TemServer
         /// A grid of 16-pixel squares; its contrast is 1 in focus at eucentric height and halves at 0.1 µm
         /// of defocus or height error.
         /// </summary>
-        private static RawImage Image(TemServerState state, int width, int height, int binning, double exposureTime)
+        internal static RawImage Image(TemServerState state, int width, int height, int binning, double exposureTime)
         {
             double blur = (state.Defocus * state.Defocus + state.StagePosition.z * state.StagePosition.z) / 1e-14;
             double contrast = 1 / (1 + blur);
