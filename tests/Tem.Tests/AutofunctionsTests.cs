@@ -70,6 +70,19 @@ namespace Tem.Tests
         }
 
         [Fact]
+        public void A_STEM_auto_eucentric_brings_the_stage_to_eucentric_height_and_back_to_its_tilt()
+        {
+            server.StemDetectors.Add(TemServerScan.CreateDetector(server, "HAADF"));
+            server.StagePosition.z = 2e-7;
+
+            autofunctions.StartStemAutoEucentric(new StemAcquisitionSettings { Detector = "HAADF", DwellTime = 1e-6 }, 0.2);
+
+            Assert.Equal(ExecutionState.Succeeded, WaitForEnd().ExecutionState);
+            Assert.InRange(server.StagePosition.z, -5e-8, 5e-8);
+            Assert.Equal(0, server.StagePosition.a, 9);
+        }
+
+        [Fact]
         public void An_aborted_TEM_autofocus_stops_and_restores_the_defocus()
         {
             server.Defocus = 1e-7;
