@@ -5,11 +5,21 @@ using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Common.Services.Logging;
 using Moq;
 
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
+
 namespace Mineralogy.Tests
 {
     /// <summary>A temporary folder and the plug-in's logging over a mocked host logger.</summary>
     internal static class TestKit
     {
+        /// <summary>Before any test touches OpenCV: it keeps its own libtiff apart from libgdiplus's (see the host).</summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void LoadNativeLibraries() => Maps.Host.NativeLibraries.LoadOpenCvWithOwnSymbols(AppDomain.CurrentDomain.BaseDirectory);
+
         public static string NewFolder(string name) =>
             Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "mineralogy-" + name + "-" + Guid.NewGuid())).FullName;
 

@@ -189,7 +189,7 @@ namespace Maps.Mineralogy.Plugin.Common
             // with no records the sum is 0.
             return context.AcquisitionPerformanceMetrics
                 .Where(tid => tid.TileSet_Id == tilesetId)
-                .Sum(pc => pc.ParticleCountForTermination);
+                .Sum(pc => (int?)pc.ParticleCountForTermination) ?? 0;
         }
 
         /// <inheritdoc />

@@ -30,6 +30,7 @@ namespace Maps.Host
         {
             Folders.AddRange(args.Length > 0 ? args.Select(Path.GetFullPath) : DefaultFolders());
             AppDomain.CurrentDomain.AssemblyResolve += ResolveFromPluginFolders;
+            NativeLibraries.LoadOpenCvWithOwnSymbols(Folders.Prepend(AppDomain.CurrentDomain.BaseDirectory).ToArray());
 
             var logFolder = Path.Combine(Path.GetTempPath(), "Maps.Host", "Logs");
             var logging = new MixedLoggingService(new HostLogConfigurator(logFolder));

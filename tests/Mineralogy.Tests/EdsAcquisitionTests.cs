@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Maps.Common.OpenCV;
+using Maps.Host;
+using Maps.Mineralogy.Plugin.Common;
+using Maps.Mineralogy.Plugin.Common.Acquisition;
+using Maps.Mineralogy.Plugin.Common.Interfaces;
+using Maps.Mineralogy.Plugin.Common.ScanMapping;
+using Maps.Mineralogy.Plugin.Common.SemInterop;
+using Maps.Mineralogy.Plugin.Simulation;
+using Maps.Mineralogy.Plugin.Common.TileSetParameters;
+using Maps.Mineralogy.Plugin.Services;
+using Maps.Mineralogy.Plugin.Services.Interfaces;
+using Maps.Plugin.SEM.API;
+using Maps.Plugin.SEM.API.Types;
+using Maps.Plugins.Interfaces;
+using Maps.Plugins.Interfaces.Services;
+using Moq;
+using Rendario.Applications.Perseus.Base.Types;
+using Rendario.Applications.SelveLix.BasicTypes.Models;
+using Rendario.Applications.SelveLix.Database;
+using Rendario.Applications.SelveLix.Database.MigratorService;
+using Rendario.Applications.SelveLix.Database.MineralReferenceData;
+using SelveLixModel.LogicMigrations;
+using SelveLixModel.MineralDatabase;
+using SystemWrapper.IO;
+using Welteren.Utils.Common.Databases;
+using Xunit;
+
+namespace Mineralogy.Tests
+{
+    /// <summary>
+    /// One tile's EDS acquisition with the simulated Bruker service: the reference database holds
+    /// Si, O and Fe spectra for the simulator's configuration, the X-ray batch over the simulated
+    /// BSE image's particles is classified into elements and lands in the tile's database.
+    /// </summary>
+    public class EdsAcquisitionTests
+    {
+        [Fact]
+        public void TheTilesXRayBatchIsClassifiedIntoItsDatabase()
+        {
+            var root = TestKit.NewFolder("eds");
+            Directory.CreateDirectory(Path.Combine(root, "Resources"));
+            var workingFolder = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(root);
+            try
+            {
+                Acquire(root);
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(workingFolder);
+            }
+        }
+
+        private static void Acquire(string root)
+        {
+            var logging = TestKit.Logging();
+            var migrator = new MigratorService(new MigratedDatabaseCacheManager());
+            migrator.AddProvider(new Rendario.Applications.SelveLix.Database.Fluent.Provider.MigratorProvider());
+            migrator.AddProvider(new Rendario.Applications.SelveLix.Database.Fluent3.Provider.MigratorProvider());
+            var liveTime = new MineralLiveTimeLogicMigration(new MineralService(new NearbyMineralFinderServiceAsNullOnly()));
+            var reference = new MineralReferenceDbContextFactory(migrator, liveTime);
+            reference.MigrateToLatest();
+            var configuration = new SystemConfiguration("Apreo 2", "XFlash 6 Series", 20.0);
+            using (var db = reference.Connect(DbConnectMode.Normal))
+            {
+                foreach (var (z, keV) in new[] { (8, 0.525), (14, 1.74), (26, 6.4) })
+                {
+                    var counts = Enumerable.Range(0, 2048).Select(c => 5 + (long)(2000 * Math.Exp(-Math.Pow((c - 96) * 0.01 - keV, 2) / 0.005))).ToList();
+                    db.ElementReferenceSpectra.Add(new ElementReferenceSpectrum(configuration, 0.01, 96, counts, z) { LiveTime = 1000, RealTime = 1000 });
+                }
+                db.SaveChanges();
+            }
+
+            var settings = new Mock<IMineralogyPluginSettingsService>();
+            settings.SetupGet(s => s.Settings).Returns(new MineralogyPluginSettings { UseSimulatedResults = true, SimulateBruker = true, BrukerServiceHostIPs = new List<string>() });
+            var tileSetId = Guid.NewGuid();
+            var tileFolder = TestKit.NewFolder("tile");
+            var tile = new Mock<ITileLayer> { DefaultValue = DefaultValue.Mock };
+            tile.SetupGet(t => t.Guid).Returns(tileSetId);
+            tile.SetupGet(t => t.Columns).Returns(1);
+            tile.SetupGet(t => t.Rows).Returns(1);
+            tile.SetupGet(t => t.TileHfw).Returns(Length.FromMeters(128e-6));
+            tile.SetupGet(t => t.ChannelDefinitions).Returns(new List<IChannelDefinition>());
+            var parameters = new MineralogyTileSetParameters { PerformEDSAcquisition = true };
+            parameters.AcquisitionParameters.XRaySpacingInUm = 4;
+            parameters.AcquisitionParameters.EDSDwellInMs = 5;
+            parameters.ProcessingParameters.ScanningStrategy = ScanningStrategy.Grid;
+            parameters.ProcessingParameters.NanominRecipe = "none";
+            var layerData = new Mock<IMineralogyLayerDataService>();
+            layerData.Setup(d => d.GetOrCreateParameters(tile.Object)).Returns(parameters);
+            var layers = new Mock<ILayersManagerService>();
+            layers.Setup(l => l.FindLayer(tileSetId)).Returns(tile.Object);
+            var location = new Mock<IMineralogyTileSetDataLocationService>();
+            location.Setup(l => l.GetDataLocationForTileLayer(tileSetId)).Returns(tileFolder);
+
+            // Joined as MineralogyPlugin joins them.
+            var loaderFactory = new MineralReferenceDataLoaderFactory(new ElementSpectraService(), new MineralCalculationService(), new NearbyMineralFinderServiceAsNullOnly(), null);
+            var snapShot = new MineralReferenceDbContextFactory(migrator, liveTime, Path.Combine(root, "Resources", "MineralReferenceStandardSnapShot.db"));
+            var meltetra = new MeltetraDatabaseService(true, logging, new MeltetraDatabaseAccessorFactory(loaderFactory, reference),
+                new MeltetraDatabaseAccessorFactory(loaderFactory, snapShot), new Mock<IMeltetraDatabaseSyncService>().Object);
+            var bruker = new BrukerConnectionService(logging, new BrukerServiceConnectionFactory(settings.Object, logging, meltetra), settings.Object);
+            var imageProperties = new ImageProperties();
+            var calibration = new BseCalibrationService(new OpenCV(), new FileWrap());
+            var segmentation = new SegmentationSettingsFileHandlerService(new ImageProcessing.SampleSegmentation.SampleSegmentationSettingsFileHandler(), null, null, TestKit.NewFolder("seg"));
+            var xrayDbs = new XRayDbContextFactoryFactory(liveTime, migrator);
+            var acquisition = new AcquisitionService(bruker, new ImageCreationService(logging, reference, new ElementImageDrawer(), true, false), settings.Object, logging,
+                new XRayAcquisitionFactory(logging, bruker, new LongAcquisitionDwellCalculator(), new LongAcquisitionBatchCalculator(), settings.Object),
+                new XRayProcessorFactory(logging, settings.Object, new AcquisitionDatabaseService(xrayDbs, logging), meltetra, new ElementClassifierFactory(),
+                    new MeasuredSpectrumFactoryBuilder(), new LongCountMineralJudgeFactory(loaderFactory, logging), location.Object, layerData.Object, segmentation, imageProperties),
+                meltetra, new BrukerDetectorPreparationFactory(logging, bruker, imageProperties),
+                new ScanMapFactory(logging, layerData.Object, new ParticlesFinder(), calibration, segmentation),
+                new SystemConfigurationValidation(logging, settings.Object, meltetra), new XRayAcquisitionProgressTrackerFactory(), imageProperties, layerData.Object);
+            var images = new Mock<IImageDataService>();
+            var tileAcquisition = new MineralogyTileAcquisition(logging, layerData.Object, images.Object, layers.Object, acquisition, settings.Object,
+                new BSEImageSimulator(new OpenCV()), new ElementColorService(logging, reference), new FileWrap(), calibration, imageProperties);
+            var sem = new SemApiStandIn(new SemMicroscope());
+            SemApi.Current = new SemApi(sem, sem, sem);
+            bruker.TestBrukerConnection().Wait();
+
+            var bse = Path.Combine(TestKit.NewFolder("bse"), "bse.tif");
+            new BSEImageSimulator(new OpenCV()).SaveSimulatorImage(new System.Drawing.Size(128, 128), bse);
+
+            tileAcquisition.Acquire(tileSetId, 0, 0, new List<ISemImage> { new SemImage(bse, 0) }, new CancellationTokenSource(TimeSpan.FromMinutes(2)).Token);
+
+            using (var db = xrayDbs.CreateFactoryForMeasurementDb(tileFolder).Connect(DbConnectMode.Normal))
+            {
+                Assert.NotEmpty(db.MeasuredPoints.ToList());
+                Assert.NotEmpty(db.QuantifiedElements.ToList());
+            }
+        }
+    }
+}
