@@ -102,6 +102,16 @@ namespace Tem.Tests
         }
 
         [Fact]
+        public void The_lenses_asked_for_are_normalised_through_the_optics()
+        {
+            var optics = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false).Column.Optics;
+
+            optics.NormalizeLenses(Lenses.C3C1);
+
+            Assert.Equal(new[] { IomOpticsRCW.enNormalization.NORMALIZATION_DM_FIL, IomOpticsRCW.enNormalization.NORMALIZATION_IS_PRE_FIL, IomOpticsRCW.enNormalization.NORMALIZATION_DF_DM_FIL }, server.NormalizedLenses.ToArray());
+        }
+
+        [Fact]
         public void The_gun_high_tension_is_switched_on()
         {
             var source = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false).Column.Source;

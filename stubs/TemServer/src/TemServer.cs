@@ -57,6 +57,11 @@ namespace TemServer
 
         public TemServerColumnMode ColumnMode { get; set; } = new TemServerColumnMode();
 
+        /// <summary>The lenses normalised, in the order asked for.</summary>
+        public System.Collections.Generic.List<IomOpticsRCW.enNormalization> NormalizedLenses { get; } = new System.Collections.Generic.List<IomOpticsRCW.enNormalization>();
+
+        public bool AutoNormalizeEnabled { get; set; }
+
         /// <summary>TEM defocus (metres) set through the objective lens focus.</summary>
         public double Defocus { get; set; }
 

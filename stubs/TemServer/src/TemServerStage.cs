@@ -1,7 +1,8 @@
 // Stand-in for the TEM instrument server's column and compustage (IomCoreRCW IColumn3, the
 // column object IColumn2_5 with its events, IomStageRCW IStage with its connection point).
 // The stage moves at once to targets within its axis limits and refuses targets outside them;
-// members the TEM layer does not call throw NotSupportedException.
+// the column's lens normalisation is in TemServerOptics.cs; members the TEM layer does not call
+// throw NotSupportedException.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -49,7 +50,7 @@ namespace TemServer
     }
 
     /// <summary>
-    /// The column's own controls: beam blanking and scan rotation.
+    /// The column's own controls: beam blanking, scan rotation and lens normalisation.
     /// </summary>
     public class TemServerColumnControl : IColumn2_5, IColumn2_6, IColumn2Events_Event
     {
@@ -85,7 +86,7 @@ namespace TemServer
         public void UnblankBeam() => state.BeamBlanked = false;
         public bool GetBeamBlanked() => state.BeamBlanked;
         public enForcedBlankState GetForcedBlankState() => enForcedBlankState.eForcedBlankOff;
-        public object Normalization => null;
+        public object Normalization => new TemServerNormalization(state);
         public object BeamStopper => null;
         public bool ShutterOverrideOn { get; set; }
         public bool ZoomModeAvailable => false;
