@@ -14,7 +14,6 @@ using Maps.Plugins.Interfaces.Services;
 using Moq;
 using Rendario.Applications.Perseus.Base.Types;
 using Rendario.Applications.SelveLix.Database;
-using Rendario.Applications.SelveLix.Database.MigratorService;
 using SelveLixModel.LogicMigrations;
 using SelveLixModel.MineralDatabase;
 using SystemWrapper.IO;
@@ -35,9 +34,7 @@ namespace Mineralogy.Tests
         {
             var tileSetId = Guid.NewGuid();
             var dataFolder = TestKit.NewFolder("calibration");
-            var migrator = new MigratorService(new MigratedDatabaseCacheManager());
-            migrator.AddProvider(new Rendario.Applications.SelveLix.Database.Fluent.Provider.MigratorProvider());
-            migrator.AddProvider(new Rendario.Applications.SelveLix.Database.Fluent3.Provider.MigratorProvider());
+            var migrator = TestKit.Migrator();
             var factories = new XRayDbContextFactoryFactory(new MineralLiveTimeLogicMigration(new MineralService(new NearbyMineralFinderServiceAsNullOnly())), migrator);
             var dbFactory = factories.CreateFactoryForEmptyMeasurementDb(dataFolder);
             dbFactory.MigrateToLatest();

@@ -22,7 +22,6 @@ using Moq;
 using Rendario.Applications.Perseus.Base.Types;
 using Rendario.Applications.SelveLix.BasicTypes.Models;
 using Rendario.Applications.SelveLix.Database;
-using Rendario.Applications.SelveLix.Database.MigratorService;
 using Rendario.Applications.SelveLix.Database.MineralReferenceData;
 using SelveLixModel.LogicMigrations;
 using SelveLixModel.MineralDatabase;
@@ -59,9 +58,7 @@ namespace Mineralogy.Tests
         private static void Acquire(string root)
         {
             var logging = TestKit.Logging();
-            var migrator = new MigratorService(new MigratedDatabaseCacheManager());
-            migrator.AddProvider(new Rendario.Applications.SelveLix.Database.Fluent.Provider.MigratorProvider());
-            migrator.AddProvider(new Rendario.Applications.SelveLix.Database.Fluent3.Provider.MigratorProvider());
+            var migrator = TestKit.Migrator();
             var liveTime = new MineralLiveTimeLogicMigration(new MineralService(new NearbyMineralFinderServiceAsNullOnly()));
             var reference = new MineralReferenceDbContextFactory(migrator, liveTime);
             reference.MigrateToLatest();

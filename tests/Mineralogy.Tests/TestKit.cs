@@ -23,6 +23,15 @@ namespace Mineralogy.Tests
         public static string NewFolder(string name) =>
             Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "mineralogy-" + name + "-" + Guid.NewGuid())).FullName;
 
+        /// <summary>The database migrator with both migration providers, as the plug-in joins it.</summary>
+        public static Rendario.Applications.SelveLix.Database.MigratorService.MigratorService Migrator()
+        {
+            var migrator = new Rendario.Applications.SelveLix.Database.MigratorService.MigratorService(new Welteren.Utils.Common.Databases.MigratedDatabaseCacheManager());
+            migrator.AddProvider(new Rendario.Applications.SelveLix.Database.Fluent.Provider.MigratorProvider());
+            migrator.AddProvider(new Rendario.Applications.SelveLix.Database.Fluent3.Provider.MigratorProvider());
+            return migrator;
+        }
+
         public static IMineralogyLoggingService Logging() => new MineralogyLoggingService(new Mock<ILoggingService>().Object);
 
         public static IMineralogySystemDataService SystemData(string folder)
