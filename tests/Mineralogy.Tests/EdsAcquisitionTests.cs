@@ -127,7 +127,9 @@ namespace Mineralogy.Tests
             using (var db = xrayDbs.CreateFactoryForMeasurementDb(tileFolder).Connect(DbConnectMode.Normal))
             {
                 Assert.NotEmpty(db.MeasuredPoints.ToList());
-                Assert.NotEmpty(db.QuantifiedElements.ToList());
+                var elements = db.QuantifiedElements.Select(e => e.Element).Distinct().ToList();
+                Assert.NotEmpty(elements);
+                Assert.Subset(new HashSet<int> { 8, 14, 26 }, new HashSet<int>(elements));
             }
         }
     }
