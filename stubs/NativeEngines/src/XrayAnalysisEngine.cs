@@ -180,7 +180,7 @@ namespace Rendario.iDiscover.XraySpectrumAnalysis
 
             int first = energyPerChannelKeV > 0 ? (int)Math.Ceiling(e.MinimumTemplateEnergyKv / energyPerChannelKeV) : 0;
             var columns = elements.Select(t => Normalise(t.Value.Counts)).ToList();
-            var amounts = NonNegativeLeastSquares(columns, counts, first);
+            var amounts = NativeEngines.LeastSquares.NonNegative(columns, counts, first, 1e-18);
             double total = amounts.Sum();
             double measured = 0, residual = 0;
             for (int i = first; i < counts.Length; i++)
@@ -221,57 +221,6 @@ namespace Rendario.iDiscover.XraySpectrumAnalysis
         {
             double sum = counts.Sum();
             return counts.Select(c => sum > 0 ? c / sum : 0).ToArray();
-        }
-
-        private static double[] NonNegativeLeastSquares(List<double[]> columns, double[] target, int first)
-        {
-            var active = Enumerable.Range(0, columns.Count).ToList();
-            var result = new double[columns.Count];
-            while (active.Count > 0)
-            {
-                int n = active.Count;
-                var a = new double[n, n];
-                var b = new double[n];
-                for (int i = first; i < target.Length; i++)
-                    for (int r = 0; r < n; r++)
-                    {
-                        b[r] += columns[active[r]][i] * target[i];
-                        for (int c = 0; c < n; c++) a[r, c] += columns[active[r]][i] * columns[active[c]][i];
-                    }
-                var x = Solve(a, b);
-                int negative = Array.FindIndex(x, v => v < 0 || double.IsNaN(v));
-                if (negative < 0)
-                {
-                    for (int r = 0; r < n; r++) result[active[r]] = x[r];
-                    return result;
-                }
-                active.RemoveAt(negative);
-            }
-            return result;
-        }
-
-        private static double[] Solve(double[,] a, double[] b)
-        {
-            int n = b.Length;
-            var m = (double[,])a.Clone();
-            var x = (double[])b.Clone();
-            for (int col = 0; col < n; col++)
-            {
-                int pivot = col;
-                for (int r = col + 1; r < n; r++) if (Math.Abs(m[r, col]) > Math.Abs(m[pivot, col])) pivot = r;
-                if (Math.Abs(m[pivot, col]) < 1e-18) return Enumerable.Repeat(double.NaN, n).ToArray();
-                for (int c = 0; c < n; c++) { var t = m[col, c]; m[col, c] = m[pivot, c]; m[pivot, c] = t; }
-                { var t = x[col]; x[col] = x[pivot]; x[pivot] = t; }
-                for (int r = 0; r < n; r++)
-                {
-                    if (r == col) continue;
-                    double f = m[r, col] / m[col, col];
-                    for (int c = col; c < n; c++) m[r, c] -= f * m[col, c];
-                    x[r] -= f * x[col];
-                }
-            }
-            for (int r = 0; r < n; r++) x[r] /= m[r, r];
-            return x;
         }
     }
 
