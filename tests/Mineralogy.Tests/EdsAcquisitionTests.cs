@@ -113,14 +113,15 @@ namespace Mineralogy.Tests
                 new ScanMapFactory(logging, layerData.Object, new ParticlesFinder(), calibration, segmentation),
                 new SystemConfigurationValidation(logging, settings.Object, meltetra), new XRayAcquisitionProgressTrackerFactory(), imageProperties, layerData.Object);
             var images = new Mock<IImageDataService>();
+            var simulator = new BSEImageSimulator(new OpenCV());
             var tileAcquisition = new MineralogyTileAcquisition(logging, layerData.Object, images.Object, layers.Object, acquisition, settings.Object,
-                new BSEImageSimulator(new OpenCV()), new ElementColorService(logging, reference), new FileWrap(), calibration, imageProperties);
+                simulator, new ElementColorService(logging, reference), new FileWrap(), calibration, imageProperties);
             var sem = new SemApiStandIn(new SemMicroscope());
             SemApi.Current = new SemApi(sem, sem, sem);
             bruker.TestBrukerConnection().Wait();
 
             var bse = Path.Combine(TestKit.NewFolder("bse"), "bse.tif");
-            new BSEImageSimulator(new OpenCV()).SaveSimulatorImage(new System.Drawing.Size(128, 128), bse);
+            simulator.SaveSimulatorImage(new System.Drawing.Size(128, 128), bse);
 
             tileAcquisition.Acquire(tileSetId, 0, 0, new List<ISemImage> { new SemImage(bse, 0) }, new CancellationTokenSource(TimeSpan.FromMinutes(2)).Token);
 
