@@ -72,8 +72,11 @@ namespace BraroTecEdsEngine
     {
     }
 
-    /// <summary>A promise the engine fulfils at once; its future reports the state.</summary>
-    internal class Promise : MaPromise, MaFuture
+    /// <summary>
+    /// A promise the engine fulfils at once; its future reports the state. Like a COM object it is reached by
+    /// reference from another AppDomain (the microscope's EDS plug-in fulfils the promise of a save).
+    /// </summary>
+    internal class Promise : MarshalByRefObject, MaPromise, MaFuture
     {
         public MaFuture Future => this;
 
@@ -108,7 +111,7 @@ namespace BraroTecEdsEngine
         public event IMaFutureEvents_MaFutureStateChangedEventHandler MaFutureStateChanged;
     }
 
-    internal static class PromiseExtensions
+    public static class PromiseExtensions
     {
         public static void Fulfil(this MaPromise promise) => ((Promise)promise).Fulfil();
     }
