@@ -173,7 +173,7 @@ namespace Plugin.Cryo
             zenvetoReader.RegisterRootReader(lamellaSiteReader);
 
             // It doesn't make sense to use CryoTemPrep without a connection.
-            Active = cryoSettings.Enabled && semManager != null || temManager != null;
+            Active = cryoSettings.Enabled && (semManager != null || temManager != null);
 
             // add settings panel (without valid connection)
             bool showSemSettings = Active || semManager != null;

@@ -60,6 +60,7 @@ namespace Cryo.Tests
             Assert.NotNull(plugin.GetService<SiteIconProvider>());
             locator.Of<IUIPopulationService>().Verify(u => u.AddControl(It.IsAny<IControl>()), Times.AtLeast(3));
             Assert.False(stored.Enabled);
+            Assert.False(plugin.Active);
             locator.Of<IConfigurationProvider>().Verify(c => c.StoreSettings(PluginGuidHolder.Guid, stored));
             plugin.Close();
         }
