@@ -198,7 +198,7 @@ namespace Rendario.Infra.LogWriter
 				this.Pattern = (String)key.GetValue("Pattern");
 				this.FlushAfterNPages = Convert.ToUInt32(key.GetValue("FlushAfterNPages", 1));
 				this.SeverityMask = (Severity)Convert.ToInt32(key.GetValue("Severity", 0x1F));
-				this.CategoryMask = (Category)Convert.ToUInt32(key.GetValue("Category", unchecked((int)Category.AllCategories)));
+				this.CategoryMask = (Category)unchecked((UInt32)Convert.ToInt32(key.GetValue("Category", unchecked((int)Category.AllCategories))));
 			}
 		}
 
