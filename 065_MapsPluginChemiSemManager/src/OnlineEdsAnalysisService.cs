@@ -129,13 +129,13 @@ namespace Maps.Plugin.ChemiSem.Manager
         }
 
         /// <summary>
-        /// Only RGBA32 images are accepted, so consumers can assume four bytes per pixel, e.g.
-        /// 512×512 gives 1,048,576 bytes.
+        /// Only Bgr24 images (the engine's colour maps) are accepted, so consumers can assume three
+        /// bytes per pixel in B,G,R order, e.g. 512×512 gives 786,432 bytes.
         /// </summary>
         private void AddEdsMapToResult(EdsResult edsResult, int atomicNumber, Image analysisImage, double maxIntenstity, double normalizationFactor,
             EdsMapType edsMapType)
         {
-            if (analysisImage.PixelFormat != PixelFormat.Rgba32)
+            if (analysisImage.PixelFormat != PixelFormat.Bgr24)
             {
                 throw new EdsProcessingException($"Unsupported pixel format {analysisImage.PixelFormat}.");
             }

@@ -49,7 +49,7 @@ namespace ChemiSem.Tests
                 var quant = result.Quant.Maps.ToDictionary(m => m.AtomicNumber);
                 Assert.Equal(75, quant[Fe].Intensity, 6);
                 Assert.Equal(100, quant[Si].Intensity, 6);
-                Assert.Equal(255, quant[Fe].Image.Data[0]);
+                Assert.Equal(new byte[] { 0, 0, 255 }, quant[Fe].Image.Data.Take(3));
             }
         }
 

@@ -1,12 +1,17 @@
-using System.Collections.Generic;
+using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using BraroTecEdsEngine;
+using ChemiSemSal.ComAdapters;
+using ChemiSemSal.EdsAnalysis;
+using ChemiSemSal.EdsAnalysis.Interface;
 using Maps.Common.PerseusBase;
 using Maps.Plugin.ChemiSem.Manager;
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
 using Moq;
-using Rendario.Applications.Perseus.Base.Types;
+using OpenCvSharp;
+using SystemWrapper.IO;
 using Xunit;
 
 namespace ChemiSem.Tests
@@ -14,36 +19,36 @@ namespace ChemiSem.Tests
     public class ReprocessingTests
     {
         /// <summary>
-        /// The reprocessing engine as ChemiSemPlugin adds it, over the rig's tile processing; the analysis
-        /// answers each element with a map whose pixels are the atomic number (BGR bytes).
+        /// The reprocessing engine as ChemiSemPlugin adds it, over tile processing with the online analysis on the EDS
+        /// engine stand-in; its analysis service refuses the engine licence, so tiles are loaded as it loads them.
         /// </summary>
         private static EdsReprocessingJobEngine Engine(Rig rig)
         {
-            rig.Analysis.Setup(a => a.Quantify(It.IsAny<string>(), It.IsAny<ScanResolution>(), It.IsAny<IList<IElementDefinition>>(), It.IsAny<ChemiSemSal.EdsAnalysis.Interface.Image>(),
-                    It.IsAny<bool>(), It.IsAny<bool>(), It.IsAny<bool>(), It.IsAny<int>(), It.IsAny<QuantMapsType>()))
-                .Returns<string, ScanResolution, IList<IElementDefinition>, ChemiSemSal.EdsAnalysis.Interface.Image, bool, bool, bool, int, QuantMapsType>(
-                    (path, resolution, elements, image, count, quant, phase, binning, type) =>
-                    {
-                        var result = new EdsResult();
-                        foreach (var element in elements)
-                        {
-                            var data = Enumerable.Repeat((byte)element.AtomicNumber, resolution.Width * resolution.Height * 3).ToArray();
-                            if (count) result.AddEdsMap(new EdsMap(data, resolution.Width, resolution.Height, element.AtomicNumber, 1, element.AtomicNumber, EdsMapType.Count));
-                            if (quant) result.AddEdsMap(new EdsMap(data, resolution.Width, resolution.Height, 50, 0.5, element.AtomicNumber, EdsMapType.Quant));
-                        }
-                        return result;
-                    });
+            ComClasses.Creator = EdsEngine.Create;
+            var tiles = new Mock<IAnalysisService>();
+            tiles.Setup(t => t.Load(It.IsAny<string>(), It.IsAny<Resolution>())).Returns<string, Resolution>((path, resolution) => new TileAnalysis(path, resolution));
+            var processing = new EdsTileProcessing(rig.Storage, rig.Normalization, new OnlineEdsAnalysisService(tiles.Object, rig.Logging.Object), rig.Channels,
+                rig.ImageData.Object, new OpenCVUtils(rig.Logging.Object), rig.Statistics, new PathWrap(), new FileWrap(), rig.Logging.Object);
             var threadPool = new Mock<IThreadPoolWrapper>();
             threadPool.Setup(t => t.RunJobFromThreadPool(It.IsAny<WaitCallback>())).Callback<WaitCallback>(w => w(null));
-            return new EdsReprocessingJobEngine(rig.TileProcessing, rig.Storage, rig.Normalization, rig.Channels, new ElementColorProvider(),
+            return new EdsReprocessingJobEngine(processing, rig.Storage, rig.Normalization, rig.Channels, new ElementColorProvider(),
                 rig.ParametersProvider, rig.LayersManager.Object, rig.Logging.Object, rig.Statistics, threadPool.Object);
+        }
+
+        /// <summary>The tile's EDS data as the engine stand-in reads it: two Fe counts at (0, 0), Si counts at (0, 0) and (10, 10).</summary>
+        private static void WriteTileData(Rig rig)
+        {
+            string folder = rig.Storage.CreateTileEdsDataFolder(rig.Layer.Object, rig.Tile.Object);
+            File.WriteAllText(Path.Combine(folder, "metadata.txt"), "BeamEnergy=20\nOverVoltage=1.5\n");
+            File.WriteAllBytes(Path.Combine(folder, "stream.ced"), new (ushort X, ushort Y, byte Z)[] { (0, 0, 26), (0, 0, 26), (0, 0, 14), (10, 10, 14) }
+                .SelectMany(c => BitConverter.GetBytes(c.X).Concat(BitConverter.GetBytes(c.Y)).Concat(new[] { c.Z })).ToArray());
         }
 
         [Fact]
         public void ReprocessingATileSetWritesItsElementMapsAndStatistics()
         {
             var rig = new Rig();
-            Directory.CreateDirectory(rig.Storage.CreateTileEdsDataFolder(rig.Layer.Object, rig.Tile.Object));
+            WriteTileData(rig);
             var engine = Engine(rig);
             var job = new EdsReprocessingJob(rig.Layer.Object);
             JobErrorEventArgs error = null;
@@ -57,6 +62,11 @@ namespace ChemiSem.Tests
             {
                 Assert.True(File.Exists(rig.Storage.GetTileElementMapImagePath(rig.Layer.Object, rig.Tile.Object, map.EndsWith("26") ? 26 : 14,
                     map.StartsWith("Count") ? EdsMapType.Count : EdsMapType.Quant)), map);
+            }
+            using (var ironCounts = Cv2.ImRead(rig.Storage.GetTileElementMapImagePath(rig.Layer.Object, rig.Tile.Object, 26, EdsMapType.Count), ImreadModes.Unchanged))
+            {
+                Assert.Equal(255 * 256, ironCounts.At<ushort>(0, 0));
+                Assert.Equal(0, ironCounts.At<ushort>(10, 10));
             }
             Assert.True(File.Exists(Path.Combine(rig.ProjectFolder, "ChemiSEM", "EdsTileSetSizeStatistics.xml")));
             Assert.Equal(4, rig.ChannelDefinitions.Count);
@@ -72,7 +82,7 @@ namespace ChemiSem.Tests
             engine.CurrentActivityDescriptionChanged += (s, e) => { if (engine.CurrentActivityDescription.StartsWith("Processing tile")) engine.Stop(); };
             rig.Layer.SetupGet(l => l.Columns).Returns(2);
             ((Tiles)rig.Layer.Object.Tiles).Add(Mock.Of<Maps.Plugins.Interfaces.ITile>(t => t.Column == 1 && t.Row == 0 && t.Acquired));
-            Directory.CreateDirectory(rig.Storage.CreateTileEdsDataFolder(rig.Layer.Object, rig.Tile.Object));
+            WriteTileData(rig);
 
             engine.Start(job);
 

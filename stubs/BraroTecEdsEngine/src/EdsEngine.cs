@@ -5,7 +5,8 @@
 //                   resolution, atomic number (byte) of the element the count belongs to;
 //   metadata.txt  - "BeamEnergy=<keV>" and "OverVoltage=<factor>" lines.
 // Gross-count maps are count sums per binned pixel; quant maps the element's share of the counts per
-// pixel (atomic: by counts, weight: counts weighted by atomic number). Images are 8-bit grey scaled to the map's maximum.
+// pixel (atomic: by counts, weight: counts weighted by atomic number). Images are 24-bit RGB (B, G, R bytes) in the
+// element's colour from the colouring configuration, scaled to the map's maximum.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -209,18 +209,19 @@ namespace BraroTecEdsEngine
 
         public IMaImage GetElementImage(uint AtomicNumber, EdsLineFamily LineFamily, out IGrossCountElementImageMetadata Metadata)
         {
-            var map = maps[AtomicNumber];
-            var image = new Image(map, Width, Height);
+            var image = new Image(maps[AtomicNumber], Width, Height, ColorOf(AtomicNumber));
             Metadata = new ImageMetadata { MaxValue = (uint)image.Max };
             return image;
         }
 
         public IMaImage GetElementImage(uint AtomicNumber, out IQuantElementImageMetadata Metadata)
         {
-            var image = new Image(maps[AtomicNumber], Width, Height);
+            var image = new Image(maps[AtomicNumber], Width, Height, ColorOf(AtomicNumber));
             Metadata = new ImageMetadata { Intensity = image.Max, NormalizationFactor = image.Max };
             return image;
         }
+
+        private MaColor ColorOf(uint atomicNumber) => Elements.First(e => e.AtomicNumber == atomicNumber).Color;
 
         public void SetColoringConfig(IGrossCountColoringConfig Configuration, MaPromise promise)
         {
@@ -274,21 +275,21 @@ namespace BraroTecEdsEngine
         public double NormalizationFactor { get; set; }
     }
 
-    /// <summary>An 8-bit grey map image, the map scaled to its maximum.</summary>
+    /// <summary>A 24-bit RGB map image (bytes B, G, R per pixel) in the element's colour, its brightness the map scaled to its maximum.</summary>
     internal class Image : IMaImage
     {
         private readonly byte[] data;
 
-        public Image(double[] map, int width, int height)
+        public Image(double[] map, int width, int height, MaColor color)
         {
             Max = map.Length == 0 ? 0 : map.Max();
-            data = map.Select(v => Max > 0 ? (byte)Math.Round(255 * v / Max) : (byte)0).ToArray();
+            data = map.SelectMany(v => new[] { color.B, color.G, color.R }.Select(c => Max > 0 ? (byte)Math.Round(c * v / Max) : (byte)0)).ToArray();
             Resolution = new MaResolution { Width = (ushort)width, Height = (ushort)height };
         }
 
         public double Max { get; }
 
-        public MaPixelFormat PixelFormat => MaPixelFormat.MaPixelFormatGray8;
+        public MaPixelFormat PixelFormat => MaPixelFormat.MaPixelFormatBgr24;
 
         public MaResolution Resolution { get; }
 

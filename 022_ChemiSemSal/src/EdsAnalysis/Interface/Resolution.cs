@@ -34,7 +34,6 @@ namespace ChemiSemSal.EdsAnalysis.Interface
         Gray8,
         Gray16,
         Bgr24,
-        Rgba32,
     }
 
     public enum QuantMapsType
