@@ -4,14 +4,14 @@ using Maps.Plugins.Interfaces;
 namespace Maps.Plugins.Services.Layers.DataCache
 {
     /// <summary>
-    /// A plug-in's parameters for each of its tile layers.
+    /// A plug-in's parameters for each tile layer it serves.
     /// </summary>
     public interface ITileLayerDataCache<T> : ILayerDataCache<T> where T : class
     {
     }
 
     /// <summary>
-    /// Parameters of the tile layers that belong to the plug-in.
+    /// Parameters of the tile layers a plug-in serves, whichever plug-in owns them.
     /// </summary>
     public class TileLayerDataCache<T> : LayerDataCache<T>, ITileLayerDataCache<T> where T : class, new()
     {
@@ -21,7 +21,7 @@ namespace Maps.Plugins.Services.Layers.DataCache
 
         protected override bool IsCached(ILayer layer)
         {
-            return layer is ITileLayer tileLayer && tileLayer.PluginGuid == PluginGuid;
+            return layer is ITileLayer;
         }
     }
 }
