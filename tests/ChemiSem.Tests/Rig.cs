@@ -21,8 +21,8 @@ namespace ChemiSem.Tests
     }
 
     /// <summary>
-    /// The ChemiSem services as ChemiSemPlugin joins them, over a one-tile layer in a temporary project
-    /// folder; host services are mocks.
+    /// The ChemiSem services as ChemiSemPlugin joins them, over a one-tile layer of the SEM plug-in in a
+    /// temporary project folder; host services are mocks.
     /// </summary>
     internal class Rig
     {
@@ -77,7 +77,7 @@ namespace ChemiSem.Tests
             channels.Setup(l => l.AddChannel(It.IsAny<IChannelDefinition>())).Callback<IChannelDefinition>(ChannelDefinitions.Add);
             Layer.SetupGet(l => l.Guid).Returns(guid);
             Layer.SetupGet(l => l.DisplayName).Returns("Tile set");
-            Layer.SetupGet(l => l.PluginGuid).Returns(PluginGuidsHolder.Guid);
+            Layer.SetupGet(l => l.PluginGuid).Returns(Maps.Plugin.SEM.API.SemApi.SemPluginGuid);
             Layer.SetupGet(l => l.Columns).Returns(1);
             Layer.SetupGet(l => l.Rows).Returns(1);
             Layer.SetupGet(l => l.TilePixelWidth).Returns(512);
