@@ -61,8 +61,9 @@ namespace Mineralogy.Tests
             var settings = new Mock<IMineralogyPluginSettingsService>();
             settings.SetupGet(s => s.Settings.UseSimulatedResults).Returns(false);
             var calibration = new BseCalibrationService(new OpenCV(), new FileWrap());
-            var autoFunction = new BseCalibrationAutoFunction(factories, location.Object, TestKit.Logging(), new Mock<ILayersManagerService>().Object,
-                new Mock<IMineralogyLayerDataService>().Object, standards, calibration, settings.Object, positioning.Object, new FileWrap());
+            var layers = new Mock<ILayersManagerService>().Object;
+            var autoFunction = new BseCalibrationAutoFunction(factories, location.Object, TestKit.Logging(), layers,
+                TestKit.LayerData(layers), standards, calibration, settings.Object, positioning.Object, new FileWrap());
             new SemApi(stage, stage, stage).ExternalAutoFunctionsService.RegisterExternalAutoFunction(autoFunction);
 
             autoFunction.Execute(tileSetId);

@@ -35,17 +35,12 @@ namespace Mineralogy.Tests
             var microscope = new Mock<IMicroscopeManager>();
             microscope.SetupGet(m => m.CurrentStagePosition).Returns(new Position(Length.Zero, Length.Zero, null, Angle.FromDegrees(0)));
             layers.Setup(l => l.GetAllLayers()).Returns(new List<ILayer>());
-            layers.Setup(l => l.CreateNewTileLayer(It.IsAny<TileLayerCreationParameters>())).Returns(() =>
-            {
-                var tileSet = new Mock<ITileLayer>().Object;
-                created[tileSet] = new MineralogyTileSetParameters();
-                return tileSet;
-            });
-            var layerData = new Mock<IMineralogyLayerDataService>();
-            layerData.Setup(d => d.GetOrCreateParameters(It.IsAny<ITileLayer>())).Returns<ITileLayer>(t => created[t]);
+            layers.Setup(l => l.CreateNewTileLayer(It.IsAny<TileLayerCreationParameters>())).Returns(() => TestKit.SemTileSet(Guid.NewGuid()).Object);
+            var layerData = TestKit.LayerData(out var tileSets, layers.Object);
+            tileSets.LayerDataCreated += (s, e) => created[(ITileLayer)e.Layer] = e.Data;
             var parser = new MeasurementSetupCsvParser();
             var validation = new MineralogyCsvImportValidation(holder.Object, parser, templates.Object, new MineralogyMiningTagValidation(), new Mock<ICoreDialogService>().Object);
-            service = new MineralogyCsvImportService(layers.Object, parser, holder.Object, templates.Object, layerData.Object, validation, microscope.Object);
+            service = new MineralogyCsvImportService(layers.Object, parser, holder.Object, templates.Object, layerData, validation, microscope.Object);
         }
 
         [Fact]

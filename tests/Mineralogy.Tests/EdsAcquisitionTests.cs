@@ -77,8 +77,7 @@ namespace Mineralogy.Tests
             settings.SetupGet(s => s.Settings).Returns(new MineralogyPluginSettings { UseSimulatedResults = true, SimulateBruker = true, BrukerServiceHostIPs = new List<string>() });
             var tileSetId = Guid.NewGuid();
             var tileFolder = TestKit.NewFolder("tile");
-            var tile = new Mock<ITileLayer> { DefaultValue = DefaultValue.Mock };
-            tile.SetupGet(t => t.Guid).Returns(tileSetId);
+            var tile = TestKit.SemTileSet(tileSetId, DefaultValue.Mock);
             tile.SetupGet(t => t.Columns).Returns(1);
             tile.SetupGet(t => t.Rows).Returns(1);
             tile.SetupGet(t => t.TileHfw).Returns(Length.FromMeters(128e-6));
@@ -88,8 +87,7 @@ namespace Mineralogy.Tests
             parameters.AcquisitionParameters.EDSDwellInMs = 5;
             parameters.ProcessingParameters.ScanningStrategy = ScanningStrategy.Grid;
             parameters.ProcessingParameters.NanominRecipe = "none";
-            var layerData = new Mock<IMineralogyLayerDataService>();
-            layerData.Setup(d => d.GetOrCreateParameters(tile.Object)).Returns(parameters);
+            var layerData = TestKit.LayerData(tile.Object, parameters);
             var layers = new Mock<ILayersManagerService>();
             layers.Setup(l => l.FindLayer(tileSetId)).Returns(tile.Object);
             var location = new Mock<IMineralogyTileSetDataLocationService>();
@@ -108,13 +106,13 @@ namespace Mineralogy.Tests
             var acquisition = new AcquisitionService(bruker, new ImageCreationService(logging, reference, new ElementImageDrawer(), true, false), settings.Object, logging,
                 new XRayAcquisitionFactory(logging, bruker, new LongAcquisitionDwellCalculator(), new LongAcquisitionBatchCalculator(), settings.Object),
                 new XRayProcessorFactory(logging, settings.Object, new AcquisitionDatabaseService(xrayDbs, logging), meltetra, new ElementClassifierFactory(),
-                    new MeasuredSpectrumFactoryBuilder(), new LongCountMineralJudgeFactory(loaderFactory, logging), location.Object, layerData.Object, segmentation, imageProperties),
+                    new MeasuredSpectrumFactoryBuilder(), new LongCountMineralJudgeFactory(loaderFactory, logging), location.Object, layerData, segmentation, imageProperties),
                 meltetra, new BrukerDetectorPreparationFactory(logging, bruker, imageProperties),
-                new ScanMapFactory(logging, layerData.Object, new ParticlesFinder(), calibration, segmentation),
-                new SystemConfigurationValidation(logging, settings.Object, meltetra), new XRayAcquisitionProgressTrackerFactory(), imageProperties, layerData.Object);
+                new ScanMapFactory(logging, layerData, new ParticlesFinder(), calibration, segmentation),
+                new SystemConfigurationValidation(logging, settings.Object, meltetra), new XRayAcquisitionProgressTrackerFactory(), imageProperties, layerData);
             var images = new Mock<IImageDataService>();
             var simulator = new BSEImageSimulator(new OpenCV());
-            var tileAcquisition = new MineralogyTileAcquisition(logging, layerData.Object, images.Object, layers.Object, acquisition, settings.Object,
+            var tileAcquisition = new MineralogyTileAcquisition(logging, layerData, images.Object, layers.Object, acquisition, settings.Object,
                 simulator, new ElementColorService(logging, reference), new FileWrap(), calibration, imageProperties);
             var sem = new SemApiStandIn(new SemMicroscope());
             SemApi.Current = new SemApi(sem, sem, sem);

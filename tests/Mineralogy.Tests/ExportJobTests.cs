@@ -36,11 +36,10 @@ namespace Mineralogy.Tests
             Directory.CreateDirectory(Path.Combine(source, "pyramid"));
             File.WriteAllText(Path.Combine(source, "pyramid", "level0.tif"), "tile");
 
-            var tileSet = new Mock<ITileLayer>();
+            var tileSet = TestKit.SemTileSet(Guid.NewGuid());
             tileSet.SetupGet(t => t.DisplayName).Returns("Ore A");
             var parameters = new MineralogyTileSetParameters { RelativePathToBseChannelPyramid = "pyramid" };
-            var layerData = new Mock<IMineralogyLayerDataService>();
-            layerData.Setup(d => d.GetOrCreateParameters(tileSet.Object)).Returns(parameters);
+            var layerData = TestKit.LayerData(tileSet.Object, parameters);
             var location = new Mock<IMineralogyTileSetDataLocationService>();
             location.Setup(l => l.GetDataLocationForTileLayer(tileSet.Object, It.IsAny<IConfigurationProvider>())).Returns(source);
             var database = new Mock<INanominDatabaseService>();
@@ -48,8 +47,8 @@ namespace Mineralogy.Tests
             pyramids.Setup(p => p.FindBsePyramidPath(tileSet.Object, "stitch")).Returns(Path.Combine(source, "pyramid"));
             var nanomin = new Mock<INanominAppService>();
             var directoryActions = new DirectoryActionFactory();
-            var exporter = new MineralogyDataExporter(location.Object, new DirectoryWrap(), new Mock<IConfigurationProvider>().Object, layerData.Object, new Mock<IMapsMineralogyDataFileHandler>().Object, directoryActions);
-            var processes = new MineralogyExportProcessFactory(TestKit.Logging(), layerData.Object, nanomin.Object, database.Object, pyramids.Object, new Mock<IPositionsCalculator>().Object, exporter, directoryActions);
+            var exporter = new MineralogyDataExporter(location.Object, new DirectoryWrap(), new Mock<IConfigurationProvider>().Object, layerData, new Mock<IMapsMineralogyDataFileHandler>().Object, directoryActions);
+            var processes = new MineralogyExportProcessFactory(TestKit.Logging(), layerData, nanomin.Object, database.Object, pyramids.Object, new Mock<IPositionsCalculator>().Object, exporter, directoryActions);
             var settings = new Mock<IMineralogyPluginSettingsService>();
             settings.SetupGet(s => s.Settings.MineralogyExportStagingArea).Returns(staging);
             settings.SetupGet(s => s.Settings.MineralogyTileSetExportLocation).Returns(export);

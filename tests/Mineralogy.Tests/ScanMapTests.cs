@@ -19,13 +19,12 @@ namespace Mineralogy.Tests
     /// <summary>Scan maps planned from the particles found in the simulated BSE image (five particles).</summary>
     public class ScanMapTests
     {
-        private readonly Mock<ITileLayer> tileSet = new Mock<ITileLayer>();
+        private readonly Mock<ITileLayer> tileSet = TestKit.SemTileSet(Guid.NewGuid());
         private readonly MineralogyTileSetParameters parameters = new MineralogyTileSetParameters { PerformEDSAcquisition = true };
         private readonly string image = Path.Combine(TestKit.NewFolder("bse"), "tile.tif");
 
         public ScanMapTests()
         {
-            tileSet.SetupGet(t => t.Guid).Returns(Guid.NewGuid());
             tileSet.SetupGet(t => t.Columns).Returns(1);
             tileSet.SetupGet(t => t.Rows).Returns(1);
             parameters.AcquisitionParameters.XRaySpacingInUm = 4;
@@ -75,10 +74,9 @@ namespace Mineralogy.Tests
 
         private System.Collections.Generic.List<IScanMap> CreateScanMaps()
         {
-            var layerData = new Mock<IMineralogyLayerDataService>();
-            layerData.Setup(d => d.GetOrCreateParameters(tileSet.Object)).Returns(parameters);
+            var layerData = TestKit.LayerData(tileSet.Object, parameters);
             var segmentation = new SegmentationSettingsFileHandlerService(new ImageProcessing.SampleSegmentation.SampleSegmentationSettingsFileHandler(), null, null, TestKit.NewFolder("seg"));
-            return new ScanMapFactory(TestKit.Logging(), layerData.Object, new ParticlesFinder(), new BseCalibrationService(new OpenCV(), new SystemWrapper.IO.FileWrap()), segmentation)
+            return new ScanMapFactory(TestKit.Logging(), layerData, new ParticlesFinder(), new BseCalibrationService(new OpenCV(), new SystemWrapper.IO.FileWrap()), segmentation)
                 .Create(tileSet.Object, image, 1.0, CancellationToken.None);
         }
     }

@@ -92,7 +92,7 @@ namespace Mineralogy.Tests
         [Fact]
         public void TheEdsTimeOfATileIsItsXRayPointsTimesTheDwell_NoneWithoutEds()
         {
-            var tileSet = new Mock<ITileLayer>();
+            var tileSet = TestKit.SemTileSet(Guid.NewGuid());
             tileSet.SetupGet(t => t.TileHfw).Returns(Length.FromMicrometers(100));
             tileSet.SetupGet(t => t.TileVfw).Returns(Length.FromMicrometers(50));
             var layers = new Mock<ILayersManagerService>();
@@ -100,9 +100,8 @@ namespace Mineralogy.Tests
             var parameters = new MineralogyTileSetParameters { PerformEDSAcquisition = true };
             parameters.AcquisitionParameters.XRaySpacingInUm = 5;
             parameters.AcquisitionParameters.EDSDwellInMs = 10;
-            var layerData = new Mock<IMineralogyLayerDataService>();
-            layerData.Setup(d => d.GetOrCreateParameters(tileSet.Object)).Returns(parameters);
-            var estimation = new MineralogyTileTimeEstimation(TestKit.Logging(), layers.Object, layerData.Object);
+            var layerData = TestKit.LayerData(tileSet.Object, parameters, layers.Object);
+            var estimation = new MineralogyTileTimeEstimation(TestKit.Logging(), layers.Object, layerData);
 
             // 20 x 10 points of 10 ms, 90% of the scan on EDS: 1.8 s.
             Assert.Equal(1.8, estimation.GetEstimatedTimeForTile(Guid.NewGuid()).TotalSeconds, 6);

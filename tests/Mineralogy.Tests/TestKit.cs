@@ -1,9 +1,17 @@
 using System;
 using System.IO;
+using Maps.Mineralogy.Plugin.Common;
+using Maps.Mineralogy.Plugin.Common.TileSetParameters;
+using Maps.Mineralogy.Plugin.Plugin;
 using Maps.Mineralogy.Plugin.Services;
 using Maps.Mineralogy.Plugin.Services.Interfaces;
 using Maps.Common.Services.Logging;
+using Maps.Plugin.SEM.API;
+using Maps.Plugins.Interfaces;
+using Maps.Plugins.Interfaces.Services;
+using Maps.Plugins.Services.Layers.DataCache;
 using Moq;
+using SystemWrapper.IO;
 
 namespace System.Runtime.CompilerServices
 {
@@ -13,7 +21,7 @@ namespace System.Runtime.CompilerServices
 
 namespace Mineralogy.Tests
 {
-    /// <summary>A temporary folder and the plug-in's logging over a mocked host logger.</summary>
+    /// <summary>A temporary folder, the plug-in's logging over a mocked host logger, and the plug-in's layer data on the SEM plug-in's tile sets.</summary>
     internal static class TestKit
     {
         /// <summary>Before any test touches OpenCV: it keeps its own libtiff apart from libgdiplus's (see the host).</summary>
@@ -39,6 +47,33 @@ namespace Mineralogy.Tests
             var systemData = new Mock<IMineralogySystemDataService>();
             systemData.SetupGet(s => s.MineralogySystemDirectory).Returns(folder);
             return systemData.Object;
+        }
+
+        /// <summary>A tile set of the SEM plug-in, whose tile sets the Mineralogy plug-in serves.</summary>
+        public static Mock<ITileLayer> SemTileSet(Guid id, DefaultValue defaultValue = DefaultValue.Empty)
+        {
+            var tileSet = new Mock<ITileLayer> { DefaultValue = defaultValue };
+            tileSet.SetupGet(t => t.Guid).Returns(id);
+            tileSet.SetupGet(t => t.PluginGuid).Returns(SemApi.SemPluginGuid);
+            return tileSet;
+        }
+
+        /// <summary>The plug-in's layer-data service over its tile-set and fiducial caches, as MineralogyPlugin joins them.</summary>
+        public static MineralogyLayerDataService LayerData(ILayersManagerService layers = null) => LayerData(out _, layers);
+
+        public static MineralogyLayerDataService LayerData(out TileLayerDataCache<MineralogyTileSetParameters> tileSets, ILayersManagerService layers = null)
+        {
+            tileSets = new TileLayerDataCache<MineralogyTileSetParameters>(MineralogyPlugin.PluginId);
+            return new MineralogyLayerDataService(tileSets, new AnnotationLayerDataCache<MineralogyFiducialLayerData>(MineralogyPlugin.PluginId),
+                new NanominLayerDataHelper(new Mock<IConfigurationProvider>().Object), layers ?? new Mock<ILayersManagerService>().Object, new DirectoryWrap());
+        }
+
+        /// <summary>The layer-data service with the tile set's parameters kept in its cache.</summary>
+        public static MineralogyLayerDataService LayerData(ITileLayer tileSet, MineralogyTileSetParameters parameters, ILayersManagerService layers = null)
+        {
+            var service = LayerData(out var tileSets, layers);
+            tileSets.SetParameters(tileSet, parameters);
+            return service;
         }
     }
 }

@@ -23,14 +23,13 @@ namespace Mineralogy.Tests
 
         private MineralogyTileSetValidation Validation(bool licensed)
         {
-            var tileSet = new Mock<ITileLayer>();
+            var tileSet = TestKit.SemTileSet(Guid.NewGuid());
             var layers = new Mock<ILayersManagerService>();
             layers.Setup(l => l.FindLayer(It.IsAny<Guid>())).Returns(tileSet.Object);
-            var layerData = new Mock<IMineralogyLayerDataService>();
-            layerData.Setup(d => d.GetOrCreateParameters(tileSet.Object)).Returns(parameters);
+            var layerData = TestKit.LayerData(tileSet.Object, parameters, layers.Object);
             var export = new Mock<IMineralogyTileSetExportService>();
             export.Setup(e => e.CurrentExportLocationIsValid()).Returns(true);
-            return new MineralogyTileSetValidation(licensed, new Mock<ISelectionService>().Object, layerData.Object, layers.Object,
+            return new MineralogyTileSetValidation(licensed, new Mock<ISelectionService>().Object, layerData, layers.Object,
                 new MineralogyTileSetParameterValidation(), new MineralogyMiningTagValidation(), export.Object, settings.Object, new Mock<IStandardsService>().Object);
         }
 

@@ -24,7 +24,8 @@ namespace Mineralogy.Tests
         {
             var sem = new SemMicroscope();
             var standards = new StandardsService(new StandardLocationsFileHandler(TestKit.SystemData(TestKit.NewFolder("standards")), new PathWrap(), new FileWrap(), new DataContractSerializerWrapperFactory()));
-            var workflow = new MineralogyStandardsSetupWorkflow(new Mock<IAcquisitionJobDirector>().Object, new Mock<IMineralogyLayerDataService>().Object, new Mock<ILayersManagerService>().Object);
+            var layers = new Mock<ILayersManagerService>().Object;
+            var workflow = new MineralogyStandardsSetupWorkflow(new Mock<IAcquisitionJobDirector>().Object, TestKit.LayerData(layers), layers);
             var step = new MineralogyStandardsSetupStep(workflow, sem, new StandardPositioningService(sem), standards);
             var viewModel = new MineralogyStandardsSetupStepViewModel(step);
 
