@@ -31,7 +31,6 @@ namespace ChemiSem.Tests
         public readonly Mock<IConfigurationProvider> Configuration = new Mock<IConfigurationProvider> { DefaultValue = DefaultValue.Mock };
         public readonly Mock<IImageDataService> ImageData = new Mock<IImageDataService>();
         public readonly Mock<IMixedLoggingService> Logging = new Mock<IMixedLoggingService>();
-        public readonly Mock<IEdsAnalysisService> Analysis = new Mock<IEdsAnalysisService>();
         public readonly List<IChannelGroup> ChannelGroups = new List<IChannelGroup>();
         public readonly List<IChannelDefinition> ChannelDefinitions = new List<IChannelDefinition>();
         public readonly Mock<ITileLayer> Layer = new Mock<ITileLayer> { DefaultValue = DefaultValue.Mock };
@@ -43,7 +42,6 @@ namespace ChemiSem.Tests
         public readonly EdsStatisticsService Statistics;
         public readonly EdsChannelsManager Channels;
         public readonly TileSetNormalizationDataService Normalization;
-        public readonly EdsTileProcessing TileProcessing;
 
         public Rig()
         {
@@ -101,8 +99,6 @@ namespace ChemiSem.Tests
             Statistics = new EdsStatisticsService(Cache, Storage, new EdsPyramidEstimator(LayersManager.Object, Cache), Mock.Of<Maps.Common.PerseusBase.IJobDirector>(), Logging.Object, LayersManager.Object);
             Channels = new EdsChannelsManager(new ElementColorProvider(), LayersManager.Object, Logging.Object);
             Normalization = new TileSetNormalizationDataService(Storage, file, path, Channels, Logging.Object);
-            TileProcessing = new EdsTileProcessing(Storage, Normalization, Analysis.Object, Channels, ImageData.Object,
-                new OpenCVUtils(Logging.Object), Statistics, path, file, Logging.Object);
         }
 
         public Guid LayerGuid => Layer.Object.Guid;
