@@ -86,7 +86,7 @@ namespace Tem.Tests
 
             var exception = Assert.Throws<StageException>(() => stage.Move(new Rendario.SharedObjects.StagePosition(1e-4, 0, 0), StageAxisMask.X, 0));
 
-            Assert.Contains("speed", exception.ToString());
+            Assert.StartsWith("Move with speed <= 0 not allowed.", exception.Message);
             Assert.Equal(0, stage.Position.X);
         }
 
