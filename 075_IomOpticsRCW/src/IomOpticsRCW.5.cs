@@ -663,8 +663,8 @@ namespace IomOpticsRCW {
         enObjectiveMode_LM = 0,
         enObjectiveMode_HM = 1,
         enObjectiveMode_Lorentz = 2,
-        eObjModeLowMag = 3,
-        eObjModeMax = 4,
+        eObjModeLowMag = enObjectiveMode_LM,
+        eObjModeMax = enObjectiveMode_HM,
         eObjModeOutLens = 5
     }
 

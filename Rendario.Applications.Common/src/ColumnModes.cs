@@ -4,8 +4,8 @@ namespace Rendario.Applications.Common.Omp.Interface
     {
         Imaging,
         Diffraction,
-        ProjectorModeDiffraction,
-        ProjectorModeImaging
+        ProjectorModeDiffraction = Diffraction,
+        ProjectorModeImaging = Imaging
     }
 
     public enum IlluminationProbeSubMode

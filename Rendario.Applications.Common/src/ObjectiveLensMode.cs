@@ -9,8 +9,8 @@ namespace Rendario.Applications.Common.Omp.Interface
         Off,
         STEM,
         TEM,
-        ObjectiveLensModeLM,
         ObjectiveLensModeLorentz,
-        ObjectiveLensModeTEM
+        ObjectiveLensModeLM = LowMagnification,
+        ObjectiveLensModeTEM = Normal
     }
 }

@@ -4,6 +4,6 @@ namespace Rendario.Applications.Common.Omp.Interface
     {
         Microprobe,
         Nanoprobe,
-        ProbeModeMicroprobe
+        ProbeModeMicroprobe = Microprobe
     }
 }

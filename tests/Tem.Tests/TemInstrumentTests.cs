@@ -91,6 +91,23 @@ namespace Tem.Tests
         }
 
         [Fact]
+        public void The_magnification_set_in_imaging_is_read_back_by_index_and_value()
+        {
+            var projection = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false).Column.Optics.Projection;
+
+            projection.Mode = ProjectionMode.Imaging;
+            projection.Magnification = 19000;
+
+            Assert.Equal(ProjectionMode.Imaging, projection.Mode);
+            Assert.Equal(20000, projection.Magnification);
+            Assert.Equal(9u, projection.MagnificationIndex);
+
+            projection.MagnificationIndex = 2;
+
+            Assert.Equal(100, projection.Magnification);
+        }
+
+        [Fact]
         public void The_beam_is_blanked_through_the_optics()
         {
             var optics = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false).Column.Optics;

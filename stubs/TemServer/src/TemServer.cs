@@ -57,6 +57,27 @@ namespace TemServer
 
         public TemServerColumnMode ColumnMode { get; set; } = new TemServerColumnMode();
 
+        /// <summary>The imaging magnifications (nominal) of each objective lens mode, ascending.</summary>
+        public System.Collections.Generic.Dictionary<IomOpticsRCW.enObjectiveMode, double[]> Magnifications { get; } = new System.Collections.Generic.Dictionary<IomOpticsRCW.enObjectiveMode, double[]>
+        {
+            [IomOpticsRCW.enObjectiveMode.eObjModeLowMag] = new double[] { 50, 100, 200, 500, 1000, 2000 },
+            [IomOpticsRCW.enObjectiveMode.eObjModeMax] = new double[] { 5000, 10000, 20000, 50000, 100000, 200000 },
+        };
+
+        /// <summary>The diffraction camera lengths (nominal, metres) of each objective lens mode, ascending.</summary>
+        public System.Collections.Generic.Dictionary<IomOpticsRCW.enObjectiveMode, double[]> CameraLengths { get; } = new System.Collections.Generic.Dictionary<IomOpticsRCW.enObjectiveMode, double[]>
+        {
+            [IomOpticsRCW.enObjectiveMode.eObjModeLowMag] = new double[] { 5, 10, 20 },
+            [IomOpticsRCW.enObjectiveMode.eObjModeMax] = new double[] { 0.1, 0.2, 0.5, 1 },
+        };
+
+        /// <summary>The place in its table of the magnification selected in each objective lens mode.</summary>
+        public System.Collections.Generic.Dictionary<IomOpticsRCW.enObjectiveMode, int> SelectedMagnification { get; } = new System.Collections.Generic.Dictionary<IomOpticsRCW.enObjectiveMode, int>
+        {
+            [IomOpticsRCW.enObjectiveMode.eObjModeLowMag] = 0,
+            [IomOpticsRCW.enObjectiveMode.eObjModeMax] = 0,
+        };
+
         /// <summary>The lenses normalised, in the order asked for.</summary>
         public System.Collections.Generic.List<IomOpticsRCW.enNormalization> NormalizedLenses { get; } = new System.Collections.Generic.List<IomOpticsRCW.enNormalization>();
 

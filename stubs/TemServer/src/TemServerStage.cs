@@ -1,8 +1,8 @@
 // Stand-in for the TEM instrument server's column and compustage (IomCoreRCW IColumn3, the
 // column object IColumn2_5 with its events, IomStageRCW IStage with its connection point).
 // The stage moves at once to targets within its axis limits and refuses targets outside them;
-// the column's lens normalisation is in TemServerOptics.cs; members the TEM layer does not call
-// throw NotSupportedException.
+// the column's lens normalisation, magnification and camera length tables are in
+// TemServerOptics.cs; members the TEM layer does not call throw NotSupportedException.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -39,6 +39,10 @@ namespace TemServer
                     ["GetDefocus"] = __ => state.Defocus,
                     ["SetDefocus"] = a => { state.Defocus = (double)a[0]; return null; },
                 }),
+                ["GetMagnifications"] = a => new TemServerMagnifications(state, (IColumnMode2)a[0]),
+                ["GetMagnification"] = _ => TemServerMagnifications.Selected(state),
+                ["SetMagnification"] = a => { TemServerMagnifications.Select(state, (IomOpticsRCW.IMagnification)a[0]); return null; },
+                ["GetCameraLengths"] = a => new TemServerCameraLengths(state, (IColumnMode2)a[0]),
             }, typeof(IOptics2Events_Event), typeof(IOptics5));
         }
 
@@ -102,12 +106,12 @@ namespace TemServer
         public enDarkFieldMode DarkFieldMode { get; set; }
         public enObjectiveMode ObjectiveMode { get; set; }
         public enProjectorMode ProjectorMode { get; set; }
-        public enProbeMode ProbeMode { get; set; }
+        public enProbeMode ProbeMode { get; set; } = enProbeMode.eProbeModeParallel;
         public enEftemMode EftemMode { get; set; }
-        public enIlluminationMode_e IlluminationMode { get; set; }
-        public enIlluminationProbeSubMode IlluminationProbeSubMode { get; set; }
+        public enIlluminationMode_e IlluminationMode { get; set; } = enIlluminationMode_e.eIlluminationModeMicroProbe;
+        public enIlluminationProbeSubMode IlluminationProbeSubMode { get; set; } = enIlluminationProbeSubMode.eIlluminationProbeSubModePreCrossOverIllusion;
         public enMonochromatorMode MonochromatorMode { get; set; }
-        public enIlluminationFreeSubMode IlluminationFreeSubMode { get; set; }
+        public enIlluminationFreeSubMode IlluminationFreeSubMode { get; set; } = enIlluminationFreeSubMode.eIlluminationFreeSubModeUnknown;
         public enZoomMode ZoomMode { get; set; }
         public enHolographyMode HolographyMode { get; set; }
         public enXLMode XLMode { get; set; }

@@ -50,6 +50,8 @@ namespace TemApp.OneOmp.IOM4.Extensions
                     return ColumnOperatingMode.ImagingMode;
                 case IomOpt.enColumnOperatingMode.eColModeDiffraction:
                     return ColumnOperatingMode.DiffractionMode;
+                case IomOpt.enColumnOperatingMode.enColumnOperatingModeAnalytical:
+                    return ColumnOperatingMode.ColumnOperatingModeAnalytical;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(columnOperatingMode), columnOperatingMode, null); ;
             }
@@ -70,6 +72,8 @@ namespace TemApp.OneOmp.IOM4.Extensions
                     return IomOpt.enColumnOperatingMode.eColModeImaging;
                 case ColumnOperatingMode.DiffractionMode:
                     return IomOpt.enColumnOperatingMode.eColModeDiffraction;
+                case ColumnOperatingMode.ColumnOperatingModeAnalytical:
+                    return IomOpt.enColumnOperatingMode.enColumnOperatingModeAnalytical;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(columnOperatingMode), columnOperatingMode, null); ;
             }
@@ -134,9 +138,9 @@ namespace TemApp.OneOmp.IOM4.Extensions
             switch (projectorMode)
             {
                 case IomOpt.enProjectorMode.ProjectorModeImaging:
-                    return ProjectorMode.Diffraction;
-                case IomOpt.enProjectorMode.ProjectorModeDiffraction:
                     return ProjectorMode.Imaging;
+                case IomOpt.enProjectorMode.ProjectorModeDiffraction:
+                    return ProjectorMode.Diffraction;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(projectorMode), projectorMode, null); ;
             }
@@ -152,9 +156,9 @@ namespace TemApp.OneOmp.IOM4.Extensions
             switch (projectorMode)
             {
                 case ProjectorMode.Imaging:
-                    return IomOpt.enProjectorMode.ProjectorModeDiffraction;
-                case ProjectorMode.Diffraction:
                     return IomOpt.enProjectorMode.ProjectorModeImaging;
+                case ProjectorMode.Diffraction:
+                    return IomOpt.enProjectorMode.ProjectorModeDiffraction;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(projectorMode), projectorMode, null); ;
             }
@@ -571,7 +575,7 @@ namespace TemApp.OneOmp.IOM4.Extensions
             switch (projectorMode)
             {
 
-                case ProjectorMode.Diffraction: // Page Diffr
+                case ProjectorMode.Imaging: // Page Image
 
                     switch (objectiveLensMode)
                     {
@@ -586,7 +590,7 @@ namespace TemApp.OneOmp.IOM4.Extensions
                             throw new ArgumentOutOfRangeException(nameof(projectorMode), projectorMode, null);
                     }
 
-                case ProjectorMode.Imaging: // Page Image
+                case ProjectorMode.Diffraction: // Page Diffr
 
                     switch (objectiveLensMode)
                     {
