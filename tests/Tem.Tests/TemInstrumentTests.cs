@@ -86,8 +86,25 @@ namespace Tem.Tests
 
             var exception = Assert.Throws<StageException>(() => stage.Move(new Rendario.SharedObjects.StagePosition(1e-4, 0, 0), StageAxisMask.X, 0));
 
-            Assert.Contains("speed", exception.ToString());
+            Assert.StartsWith("Move with speed <= 0 not allowed.", exception.Message);
             Assert.Equal(0, stage.Position.X);
+        }
+
+        [Fact]
+        public void The_magnification_set_in_imaging_is_read_back_by_index_and_value()
+        {
+            var projection = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false).Column.Optics.Projection;
+
+            projection.Mode = ProjectionMode.Imaging;
+            projection.Magnification = 19000;
+
+            Assert.Equal(ProjectionMode.Imaging, projection.Mode);
+            Assert.Equal(20000, projection.Magnification);
+            Assert.Equal(9u, projection.MagnificationIndex);
+
+            projection.MagnificationIndex = 2;
+
+            Assert.Equal(100, projection.Magnification);
         }
 
         [Fact]
