@@ -29,6 +29,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
             _subCategories = new List<Category>();
             _minerals = new List<Mineral>();
             _colorsPalettesList = new List<ColorPaletteCategoryAssociation>();
+            _solidSolutions = new List<SolidSolution>();
         }
 
         public Category(string name, Category parent, GroupingLevel level)
@@ -126,9 +127,6 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
 
         public virtual List<ColorPaletteCategoryAssociation> ColorsPalettesList => _colorsPalettesList;
 
-        /// <summary>
-        /// This list is never set in the constructors, so it stays null unless loaded.
-        /// </summary>
         public virtual List<SolidSolution> SolidSolutionsList => _solidSolutions;
 
         [NotMapped]
