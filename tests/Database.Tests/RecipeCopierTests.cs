@@ -20,7 +20,6 @@ namespace Database.Tests
                 Recipe recipe;
                 using (var business = new MeltetraBusiness(referencePath, temp.MigratorService, temp.LogicMigration))
                 {
-                    RecipeTests.AddDefaultPalettes(business);
                     recipe = business.Recipe.CreateRecipe("Gold ore", business.CategoryPalette.GetDefault(), business.ElementPalette.GetDefault());
                     RecipeBusiness.CreateRuleSet(recipe, RecipeTests.Gold());
                     business.SaveChanges();

@@ -16,7 +16,6 @@ namespace Database.Tests
             using (var temp = new TempDatabaseFolder())
             using (var business = new MeltetraBusiness(Path.Combine(temp.Folder, "reference.db"), temp.MigratorService, temp.LogicMigration))
             {
-                AddDefaultPalettes(business);
                 var palette = business.CategoryPalette.GetDefault();
                 var recipe = business.Recipe.CreateRecipe("Gold ore", palette, business.ElementPalette.GetDefault());
                 recipe.MineralsPerPixel = 3;
@@ -45,7 +44,6 @@ namespace Database.Tests
             using (var temp = new TempDatabaseFolder())
             using (var business = new MeltetraBusiness(Path.Combine(temp.Folder, "reference.db"), temp.MigratorService, temp.LogicMigration))
             {
-                AddDefaultPalettes(business);
                 var ownPalette = new Palette { Name = "Own" };
                 business.CategoryPalette.GetAll().Add(ownPalette);
                 var recipe = business.Recipe.CreateRecipe("Copper ore", ownPalette, business.ElementPalette.GetDefault());
@@ -68,14 +66,6 @@ namespace Database.Tests
             gold.AddNewProperty(new PropertyDescriptor { Name = "Density", DataType = TypeEnum.Numeric, ParentType = ParentTypeEnum.Mineral }, false);
             gold.ListProperties.Single().Value = 19.3;
             return gold;
-        }
-
-        /// <summary>The reference data ships no palettes; a library has its defaults.</summary>
-        internal static void AddDefaultPalettes(IMeltetraBusiness business)
-        {
-            business.CategoryPalette.GetAll().Add(new Palette { Name = "Default" });
-            business.ElementPalette.GetAll().Add(new ElementPalette("Default"));
-            business.SaveChanges();
         }
     }
 }
