@@ -267,7 +267,8 @@ namespace Rendario.Applications.SelveLix.Database.MineralReferenceData
                     var name = mineral.Name;
                     var entry = new MineralDatabaseEntry(mineral.Id, mineral.Position, mineral.DanaClassCategory?.Name ?? name, mineral.DanaGroupCategory?.Name ?? name,
                         mineral.DanaMineralCategory?.Name ?? name, name, Color.White, Color.White, Color.White, Color.White,
-                        new Dictionary<string, CustomMineralProperty>(),
+                        mineral.ListProperties.Where(p => p.PropertyDescriptor.Name == DensityMineralProperty.PropertyDescriptor && p.ValueDouble.HasValue)
+                            .ToDictionary(p => p.PropertyDescriptor.Name, p => (CustomMineralProperty)new DensityMineralProperty(p.ValueDouble.Value)),
                         mineral.ListComponents.Where(c => c.Percentage > 0).GroupBy(c => c.ElementSymbol)
                             .ToDictionary(g => Welteren.Utils.Common.QSUtils.QSPeriodicTable.GetElement(g.Key), g => (double)g.Sum(c => c.Percentage.Value)),
                         spectrum, mineralAndSpectrum.Item2 == null, recipe.RuleSets.First(r => r.MineralId == mineral.Guid).LongAcquisition);
@@ -279,13 +280,15 @@ namespace Rendario.Applications.SelveLix.Database.MineralReferenceData
                     data.ValidationError = $"Recipe {recipe.Name} has no mineral with a reference spectrum for {semConfiguration}.";
                 }
 
-                var recipeSolidSolutions = recipe.GetRecipeSolidSolutions(databaseContex.SolidSolutionsList.ToList()).Values
+                // Callers read the solid solutions and ranges after the context is gone (the
+                // long-count judge asks each end member's rule sets for their recipe): loaded here.
+                var recipeSolidSolutions = recipe.GetRecipeSolidSolutions(databaseContex.SolidSolutionsList.Include("ListEndMembers.ListRuleSets.Recipe").ToList()).Values
                     .Where(s => s.SolidSolution.NameTypeSafe != SolidSolutionName.Unclassified).ToList();
                 data.SolidSolutions = recipeSolidSolutions.Select(s => (ISolidSolution)s.SolidSolution).ToList();
                 data.SolidSolutionsForAnalyser = recipeSolidSolutions.Select(s => new SolidSolutionSpecification(s.SolidSolution.NameTypeSafe, true, s.IsTrace,
                     s.Minerals.Where(m => idsByMineral.ContainsKey(m.Guid)).Select(m => idsByMineral[m.Guid]).ToList())).ToList();
                 var names = new HashSet<Guid>(recipeSolidSolutions.Select(s => s.SolidSolution.Guid));
-                data.CompositionalRanges = databaseContex.SolidSolutionCompositionalRangeList.ToList().Where(d => d.SolidSolution != null && names.Contains(d.SolidSolution.Guid)).ToList();
+                data.CompositionalRanges = databaseContex.SolidSolutionCompositionalRangeList.Include("SolidSolution").Include("CompositionalRanges").ToList().Where(d => d.SolidSolution != null && names.Contains(d.SolidSolution.Guid)).ToList();
                 return data;
             }
         }

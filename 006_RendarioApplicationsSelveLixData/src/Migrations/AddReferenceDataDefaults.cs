@@ -43,7 +43,7 @@ public sealed class AddReferenceDataDefaults : Migration
             Insert(connection, transaction, "INSERT INTO PropertyDescriptor (Id, Name, DataType, Unit, IsCustom, IsOptional, ParentType, IsMetadata, DefaultValue, MinRange, MaxRange) " +
                     "SELECT @Id, @Name, @DataType, @Unit, 0, 0, @ParentType, 0, '0', 0, 23 WHERE NOT EXISTS (SELECT 1 FROM PropertyDescriptor WHERE Name = @Name)",
                 ("@Id", GuidUtility.Create(GuidNamespaces.Category, "DensityPropertyDescriptor")), ("@Name", "Density"), ("@DataType", (int)TypeEnum.Numeric),
-                ("@Unit", "g/cm³"), ("@ParentType", (int)ParentTypeEnum.Mineral));
+                ("@Unit", "g/cm^3"), ("@ParentType", (int)ParentTypeEnum.Mineral));
 
             // The Unclassified solid solution has no category and no end members.
             Insert(connection, transaction, "INSERT INTO SolidSolution (Id, Name, Category_Id, Series) SELECT @Id, @Name, NULL, 0 WHERE NOT EXISTS (SELECT 1 FROM SolidSolution WHERE Name = @Name)",
