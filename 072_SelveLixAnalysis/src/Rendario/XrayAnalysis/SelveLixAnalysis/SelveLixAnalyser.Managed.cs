@@ -23,6 +23,7 @@ namespace Rendario.XrayAnalysis.SelveLixAnalysis
         private List<ElementExchangeGroupVariation> _elementExchangeGroups = new List<ElementExchangeGroupVariation>();
         private ISemConfiguration _semConfiguration;
         private IEdsSystemCalibration _edsCalibration;
+        private readonly object _analyseLock = new object();
 
         public unsafe SelveLixAnalyser()
         {
@@ -184,31 +185,36 @@ namespace Rendario.XrayAnalysis.SelveLixAnalysis
         {
             var excluded = (disallowedSolidSolutions ?? Enumerable.Empty<SolidSolutionName>()).Select(n => n.Id.ToString()).ToArray();
             long total = spectrum.Points.Sum();
-            int found = 0;
-            WithNativeStrings(excluded, excludedNames =>
-            {
-                fixed (long* counts = spectrum.Points)
-                    found = m_pImpl->Analyse(counts, spectrum.Points.Length, excludedNames, excluded.Length,
-                        Math.Max(1, Settings.MaxNumMineralsPerSpectrum));
-            });
-
             var matches = new List<IMineralCombinationMatch>();
-            for (int i = 0; i < found && matches.Count < maxResults; i++)
+            // The engine keeps one result list per analyser: one spectrum at a time, as the
+            // long-count judge shares its analyser between threads.
+            lock (_analyseLock)
             {
-                var solution = m_pImpl->GetResult(i);
-                var compositions = new Dictionary<MineralVariationId, double>();
-                for (int r = 0; r < solution.GetReferenceCount(); r++)
+                int found = 0;
+                WithNativeStrings(excluded, excludedNames =>
                 {
-                    var amount = solution.GetReferenceAmount(r);
-                    if (amount > Settings.MinimumMineralConcentrationPerSpectrum)
-                        compositions[_managedIdLookup.Lookup<MineralVariationId>(solution.GetReferenceId(r))] = amount;
+                    fixed (long* counts = spectrum.Points)
+                        found = m_pImpl->Analyse(counts, spectrum.Points.Length, excludedNames, excluded.Length,
+                            Math.Max(1, Settings.MaxNumMineralsPerSpectrum));
+                });
+
+                for (int i = 0; i < found && matches.Count < maxResults; i++)
+                {
+                    var solution = m_pImpl->GetResult(i);
+                    var compositions = new Dictionary<MineralVariationId, double>();
+                    for (int r = 0; r < solution.GetReferenceCount(); r++)
+                    {
+                        var amount = solution.GetReferenceAmount(r);
+                        if (amount > Settings.MinimumMineralConcentrationPerSpectrum)
+                            compositions[_managedIdLookup.Lookup<MineralVariationId>(solution.GetReferenceId(r))] = amount;
+                    }
+                    if (compositions.Count == 0)
+                        continue;
+                    var names = Enumerable.Range(0, solution.GetCombinationSize())
+                        .Select(n => _managedIdLookup.Lookup<SolidSolutionName>(solution.GetCandidateName(n)).AsString).ToList();
+                    matches.Add(new MineralCombinationMatch(compositions, solution.GetPosteriorProbability(), solution.GetError(),
+                        compositions.Values.Sum(), compositions.Count, names, Math.Max(1, total)));
                 }
-                if (compositions.Count == 0)
-                    continue;
-                var names = Enumerable.Range(0, solution.GetCombinationSize())
-                    .Select(n => _managedIdLookup.Lookup<SolidSolutionName>(solution.GetCandidateName(n)).AsString).ToList();
-                matches.Add(new MineralCombinationMatch(compositions, solution.GetPosteriorProbability(), solution.GetError(),
-                    compositions.Values.Sum(), compositions.Count, names, Math.Max(1, total)));
             }
             return matches;
         }
