@@ -72,6 +72,7 @@ namespace Mineralogy.Tests
                 }
                 db.SaveChanges();
             }
+            var recipeName = WriteRecipe(reference, configuration);
 
             var settings = new Mock<IMineralogyPluginSettingsService>();
             settings.SetupGet(s => s.Settings).Returns(new MineralogyPluginSettings { UseSimulatedResults = true, SimulateBruker = true, BrukerServiceHostIPs = new List<string>() });
@@ -87,7 +88,7 @@ namespace Mineralogy.Tests
             parameters.AcquisitionParameters.XRaySpacingInUm = 4;
             parameters.AcquisitionParameters.EDSDwellInMs = 5;
             parameters.ProcessingParameters.ScanningStrategy = ScanningStrategy.Grid;
-            parameters.ProcessingParameters.NanominRecipe = "none";
+            parameters.ProcessingParameters.NanominRecipe = recipeName;
             var layerData = new Mock<IMineralogyLayerDataService>();
             layerData.Setup(d => d.GetOrCreateParameters(tile.Object)).Returns(parameters);
             var layers = new Mock<ILayersManagerService>();
@@ -131,6 +132,70 @@ namespace Mineralogy.Tests
                 var elements = db.QuantifiedElements.Select(e => e.Element).Distinct().ToList();
                 Assert.NotEmpty(elements);
                 Assert.Subset(new HashSet<int> { 8, 14, 26 }, new HashSet<int>(elements));
+
+                // The simulated detector answers one element's spectrum per point: iron's matches
+                // native iron, whose rule set asks for long counts; silicon's matches quartz.
+                int MainElement(MeasuredPoint p) => p.QuantifiedElements.OrderByDescending(e => e.Concentration).Select(e => e.Element).FirstOrDefault();
+                var points = db.MeasuredPoints.ToList();
+                Assert.Contains(points, p => p.IsLongAcquisition);
+                Assert.All(points.Where(p => MainElement(p) == 26), p => Assert.True(p.IsLongAcquisition));
+                Assert.All(points.Where(p => MainElement(p) == 14), p => Assert.False(p.IsLongAcquisition));
+            }
+        }
+
+        /// <summary>
+        /// A recipe as a user writes it into the reference database: quartz with a measured
+        /// reference spectrum, native iron synthesised from the element spectra and marked for long
+        /// counts, each a Dana variety with its own solid solution.
+        /// </summary>
+        private static string WriteRecipe(MineralReferenceDbContextFactory reference, SystemConfiguration configuration)
+        {
+            long[] Peaks(params (double KeV, double Weight)[] peaks) => Enumerable.Range(0, 2048)
+                .Select(c => 5 + (long)peaks.Sum(p => p.Weight * 2000 * Math.Exp(-Math.Pow((c - 96) * 0.01 - p.KeV, 2) / 0.005))).ToArray();
+            using (var db = reference.Connect(DbConnectMode.Normal))
+            {
+                var levels = db.MineralGroupingsList.Single(g => g.Name == "Dana classification").GroupingLevels.OrderBy(l => l.Order).ToList();
+                var palette = db.PalettesList.Single(p => p.Name == "Default");
+                var density = db.PropertyDescriptorsList.Single(d => d.Name == "Density");
+                var recipe = db.RecipesList.Add(new Recipe("Quartz and iron", palette, db.ElementPalettes.Single(p => p.Name == "Default")));
+                var minerals = new[]
+                {
+                    (Name: "Quartz", Density: 2.65, Components: new[] { ("Si", 46.7f), ("O", 53.3f) }, Spectrum: Peaks((1.74, 0.467), (0.525, 0.533)), LongCount: false),
+                    (Name: "Iron", Density: 7.87, Components: new[] { ("Fe", 100f) }, Spectrum: (long[])null, LongCount: true),
+                };
+                foreach (var m in minerals)
+                {
+                    var mineral = db.MineralsList.Add(new Mineral { Position = db.MineralsList.Local.Count });
+                    var categories = new List<Category>();
+                    foreach (var level in levels)
+                    {
+                        var category = new Category(m.Name, categories.LastOrDefault(), level);
+                        category.ColorsPalettesList.Add(new ColorPaletteCategoryAssociation { Palette = palette, Category = category, Color = "#808080" });
+                        categories.Add(category);
+                    }
+                    mineral.ListCategories.Add(categories.Last());
+                    mineral.ListProperties.Add(new MineralProperty(density) { Value = m.Density });
+                    foreach (var (symbol, percentage) in m.Components)
+                    {
+                        mineral.ListComponents.Add(new MineralComponent { ElementSymbol = symbol, Percentage = percentage });
+                    }
+                    if (m.Spectrum != null)
+                    {
+                        mineral.ListSpectrum.Add(new MineralReferenceSpectrum(configuration, 0.01, 96, m.Spectrum, null) { Mineral = mineral, LiveTime = 1000, RealTime = 1000 });
+                    }
+                    var solidSolution = new SolidSolution(m.Name, categories[1]) { Series = false };
+                    solidSolution.ListEndMembers.Add(mineral);
+                    var ranges = new SolidSolutionCompositionalRangeDefinition(solidSolution);
+                    ranges.CompositionalRanges.Add(new CompositionalRange(ranges, "All", new Welteren.Utils.Common.ColorHelpers.Color(128, 128, 128, 255), true));
+                    db.SolidSolutionCompositionalRangeList.Add(ranges);
+                    db.SolidSolutionsList.Add(solidSolution);
+                    var ruleSet = RuleSet.Create(recipe, mineral);
+                    ruleSet.LongAcquisition = m.LongCount;
+                    recipe.RuleSets.Add(ruleSet);
+                    mineral.ListRuleSets.Add(ruleSet);
+                }
+                db.SaveChanges();
+                return recipe.Name;
             }
         }
     }
