@@ -36,9 +36,12 @@ namespace ImageProcessing.ParticleProcessing.MLA
                     case SplitType.F:
                         splitResults = splitters.FSplitter.Deagglomerate(particleToSplit, iterationSettings, cancellationToken, produceTestingResults);
                         break;
+                    case SplitType.NONE:
+                        splitResults = null;
+                        break;
                     default:
-                        // Each type is covered by its own case. A new SplitType value must be
-                        // added here as well as in SplitterFactory.
+                        // Each type is covered by its own case; NONE splits nothing (no split). A new
+                        // SplitType value must be added here as well as in SplitterFactory.
                         throw new InvalidOperationException($"Missing implementation for splitter type {splitter}");
                 }
 
