@@ -1,5 +1,6 @@
 // Stands in for System.Windows.Media.Color from WPF's PresentationCore, which Mono does not have:
-// the members Welteren.Csv's mineral-variety import uses (FromRgb and the channel values).
+// the members Welteren.Csv's mineral-variety import uses (FromRgb and the channel values) and the
+// Mineralogy element colours (FromArgb).
 namespace System.Windows.Media
 {
     public struct Color
@@ -12,6 +13,11 @@ namespace System.Windows.Media
         public static Color FromRgb(byte r, byte g, byte b)
         {
             return new Color { A = 255, R = r, G = g, B = b };
+        }
+
+        public static Color FromArgb(byte a, byte r, byte g, byte b)
+        {
+            return new Color { A = a, R = r, G = g, B = b };
         }
     }
 }
