@@ -21,6 +21,7 @@ using Maps.Plugins.Interfaces.Services;
 using Moq;
 using Rendario.Applications.Perseus.Base.Types;
 using Rendario.Applications.SelveLix.BasicTypes.Models;
+using Rendario.Applications.SelveLix.BasicTypes.Models.BseCalibration;
 using Rendario.Applications.SelveLix.Database;
 using Rendario.Applications.SelveLix.Database.MineralReferenceData;
 using SelveLixModel.LogicMigrations;
@@ -28,6 +29,7 @@ using SelveLixModel.MineralDatabase;
 using SystemWrapper.IO;
 using Welteren.Utils.Common.Databases;
 using Xunit;
+using Element = Maps.Mineralogy.Plugin.Common.Element;
 
 namespace Mineralogy.Tests
 {
@@ -103,6 +105,12 @@ namespace Mineralogy.Tests
             var bruker = new BrukerConnectionService(logging, new BrukerServiceConnectionFactory(settings.Object, logging, meltetra), settings.Object);
             var imageProperties = new ImageProperties();
             var calibration = new BseCalibrationService(new OpenCV(), new FileWrap());
+            // BSE search ranges over the curve of the calibration before the tile, and Fe and Si maps to render.
+            calibration.ComputeBseCalibrationCurve(tileSetId, new List<BseCalibrationMapping> { new BseCalibrationMapping(20, 10), new BseCalibrationMapping(90, 80) });
+            parameters.ProcessingParameters.BSESearchParameters.UseBSESearchRanges = true;
+            parameters.ProcessingParameters.BSESearchParameters.AddBSESearchRange(new BSESearchRange(0.5, 1, "Bright"));
+            parameters.ProcessingParameters.RenderElements = new List<Element> { Element.Fe, Element.Si };
+            tile.Object.ChannelDefinitions.Add(Mock.Of<IChannelDefinition>(c => c.DisplayName == "BSE"));
             var segmentation = new SegmentationSettingsFileHandlerService(new ImageProcessing.SampleSegmentation.SampleSegmentationSettingsFileHandler(), null, null, TestKit.NewFolder("seg"));
             var xrayDbs = new XRayDbContextFactoryFactory(liveTime, migrator);
             var acquisition = new AcquisitionService(bruker, new ImageCreationService(logging, reference, new ElementImageDrawer(), true, false), settings.Object, logging,
@@ -132,6 +140,9 @@ namespace Mineralogy.Tests
                 Assert.NotEmpty(elements);
                 Assert.Subset(new HashSet<int> { 8, 14, 26 }, new HashSet<int>(elements));
             }
+            images.Verify(i => i.TileAcquired(It.Is<string>(f => f.EndsWith("_calibrated.tiff")), tileSetId, 0, 0, 0, 1, 0, ""));
+            images.Verify(i => i.TileAcquired(It.Is<string>(f => f.Contains(" element Iron-")), tileSetId, 0, 0, 0, It.IsAny<int>(), 0, ""));
+            images.Verify(i => i.TileAcquired(It.Is<string>(f => f.Contains(" element Silicon-")), tileSetId, 0, 0, 0, It.IsAny<int>(), 0, ""));
         }
     }
 }
