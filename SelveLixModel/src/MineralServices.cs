@@ -22,12 +22,12 @@ namespace SelveLixModel
 
 namespace SelveLixModel.Measurements.Maps
 {
-    /// <summary>Where the measurement data of a tile layer lives inside a plug-in's project folder.</summary>
+    /// <summary>Where the measurement data of a tile layer lives inside a plug-in's project folder: a folder named after the first 8 characters of its Guid.</summary>
     public static class MapsDataSource
     {
         public static string GetDataPath(string pluginProjectFolder, string tileLayerGuid)
         {
-            return Path.Combine(pluginProjectFolder, tileLayerGuid);
+            return Path.Combine(pluginProjectFolder, tileLayerGuid.Substring(0, 8));
         }
     }
 }
