@@ -28,9 +28,12 @@ namespace Maps.Common.Pyramid
         /// <summary>
         /// Reads a pyramid's definition file: an XML "ImagePyramid" element with the attributes
         /// ImageWidth, ImageHeight, TileWidth, TileHeight (pixels) and PixelWidthMeters, PixelHeightMeters.
+        /// Given the pyramid's folder, as a stitched channel's pyramid is found, it reads the XML file in it.
         /// </summary>
         public static PyramidParameters ReadDefinitionFile(string definitionFilePath)
         {
+            if (System.IO.Directory.Exists(definitionFilePath))
+                definitionFilePath = System.IO.Directory.GetFiles(definitionFilePath, "*.xml")[0];
             var root = System.Xml.Linq.XDocument.Load(definitionFilePath).Root;
             Func<string, double> read = name => double.Parse((string)root.Attribute(name), System.Globalization.CultureInfo.InvariantCulture);
             return new PyramidParameters(
