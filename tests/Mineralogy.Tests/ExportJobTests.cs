@@ -16,6 +16,14 @@ using Rendario.Applications.SelveLix.BasicTypes;
 using Rendario.Applications.SelveLix.BasicTypes.MapsAcquisitionData;
 using SystemWrapper.IO;
 using Xunit;
+using Maps.Mineralogy.Plugin.Common.Interfaces;
+using Maps.Mineralogy.Plugin.Plugin;
+using Rendario.Applications.SelveLix.BasicTypes.Models;
+using Rendario.Applications.SelveLix.Database;
+using SelveLixModel.LogicMigrations;
+using SelveLixModel.MineralDatabase;
+using System.Linq;
+using Welteren.Utils.Common.Databases;
 
 namespace Mineralogy.Tests
 {
@@ -28,28 +36,42 @@ namespace Mineralogy.Tests
         [Fact]
         public void TheJobSavesTheStitchedDataCopiesThroughTheStagingAreaAndCleansItUp()
         {
-            var source = TestKit.NewFolder("data");
+            // The tile set's entry where its acquisition writes it: in the project, a folder named after the guid's first 8 characters.
+            var project = TestKit.NewFolder("project");
+            var tileSetId = Guid.NewGuid();
+            var source = Directory.CreateDirectory(Path.Combine(project, tileSetId.ToString().Substring(0, 8))).FullName;
+            var xrayDbs = new XRayDbContextFactoryFactory(new MineralLiveTimeLogicMigration(new MineralService(new NearbyMineralFinderServiceAsNullOnly())), TestKit.Migrator());
+            var acquired = new AcquisitionDatabase(source, xrayDbs, TestKit.Logging());
+            acquired.Initialize();
+            acquired.CreateOrUpdateTileSetEntry(tileSetId, new SystemConfiguration("Apreo 2", "XFlash 6 Series", 20.0), 0.5, 0.13, 4, new BSEThresholdValue(), 1, 5, ScanningStrategy.Grid);
+            acquired.CloseAndSave();
             var staging = TestKit.NewFolder("staging");
             var export = TestKit.NewFolder("export");
             File.WriteAllText(Path.Combine(source, "measurement.db"), "rows");
             File.WriteAllText(Path.Combine(source, MapsBsePyramidInfo.SavedFileName), "pyramid info");
-            Directory.CreateDirectory(Path.Combine(source, "pyramid"));
-            File.WriteAllText(Path.Combine(source, "pyramid", "level0.tif"), "tile");
+            // The stitched BSE pyramid the host's stitching leaves in the project.
+            var pyramid = Directory.CreateDirectory(Path.Combine(project, "stitch", "CH0")).FullName;
+            File.WriteAllText(Path.Combine(pyramid, "level0.tif"), "tile");
+            File.WriteAllText(Path.Combine(pyramid, "pyramid.xml"), "<ImagePyramid ImageWidth='1024' ImageHeight='512' TileWidth='512' TileHeight='512' PixelWidthMeters='1e-7' PixelHeightMeters='1e-7'/>");
 
             var tileSet = new Mock<ITileLayer>();
             tileSet.SetupGet(t => t.DisplayName).Returns("Ore A");
-            var parameters = new MineralogyTileSetParameters { RelativePathToBseChannelPyramid = "pyramid" };
+            tileSet.SetupGet(t => t.Guid).Returns(tileSetId);
+            var parameters = new MineralogyTileSetParameters();
             var layerData = new Mock<IMineralogyLayerDataService>();
             layerData.Setup(d => d.GetOrCreateParameters(tileSet.Object)).Returns(parameters);
             var location = new Mock<IMineralogyTileSetDataLocationService>();
             location.Setup(l => l.GetDataLocationForTileLayer(tileSet.Object, It.IsAny<IConfigurationProvider>())).Returns(source);
-            var database = new Mock<INanominDatabaseService>();
+            var configuration = new Mock<IConfigurationProvider>();
+            configuration.Setup(c => c.GetPluginProjectFolder(MineralogyPlugin.PluginId)).Returns(project);
+            var database = new NanominDatabaseService(new StitchingCalculator(new Mock<IStitchingService>().Object), new NanominLayerDataHelper(configuration.Object),
+                new NanominDatabaseFactory(xrayDbs), new ImagePyramidReader(), new NanominBsePyramidInfo(), layerData.Object);
             var pyramids = new Mock<IBseStitchedPyramidFinder>();
-            pyramids.Setup(p => p.FindBsePyramidPath(tileSet.Object, "stitch")).Returns(Path.Combine(source, "pyramid"));
+            pyramids.Setup(p => p.FindBsePyramidPath(tileSet.Object, "stitch")).Returns(pyramid);
             var nanomin = new Mock<INanominAppService>();
             var directoryActions = new DirectoryActionFactory();
             var exporter = new MineralogyDataExporter(location.Object, new DirectoryWrap(), new Mock<IConfigurationProvider>().Object, layerData.Object, new Mock<IMapsMineralogyDataFileHandler>().Object, directoryActions);
-            var processes = new MineralogyExportProcessFactory(TestKit.Logging(), layerData.Object, nanomin.Object, database.Object, pyramids.Object, new Mock<IPositionsCalculator>().Object, exporter, directoryActions);
+            var processes = new MineralogyExportProcessFactory(TestKit.Logging(), layerData.Object, nanomin.Object, database, pyramids.Object, new Mock<IPositionsCalculator>().Object, exporter, directoryActions);
             var settings = new Mock<IMineralogyPluginSettingsService>();
             settings.SetupGet(s => s.Settings.MineralogyExportStagingArea).Returns(staging);
             settings.SetupGet(s => s.Settings.MineralogyTileSetExportLocation).Returns(export);
@@ -69,7 +91,10 @@ namespace Mineralogy.Tests
             Assert.True(File.Exists(Path.Combine(export, "Ore A", MineralogyDataExporter.DataDirectoryName, MapsBsePyramidInfo.BsePyramidFolder, "level0.tif")));
             Assert.False(File.Exists(Path.Combine(export, "Ore A", MineralogyDataExporter.DataDirectoryName, MapsBsePyramidInfo.SavedFileName)));
             Assert.Empty(Directory.GetFileSystemEntries(staging));
-            database.Verify(d => d.UpdateTileLayerEntryWithFinalResult(tileSet.Object, Path.Combine(source, "pyramid"), It.IsAny<CornerStagePosition[]>(), It.IsAny<FiducialPosition[]>()), Times.Once);
+            using (var db = xrayDbs.CreateFactoryForMeasurementDb(Path.Combine(export, "Ore A", MineralogyDataExporter.DataDirectoryName)).Connect(DbConnectMode.Normal))
+            {
+                Assert.Equal("Ore A", db.TileSets.Single().Description);
+            }
             // No recipe chosen: no classification is started.
             nanomin.Verify(n => n.TriggerClassification(It.IsAny<string>(), It.IsAny<string>(), It.IsAny<string>()), Times.Never);
         }
