@@ -1,6 +1,7 @@
 // Stand-in for the Maps host application (not in this tree): its service locator. Licence and
-// logging are the project's real services; every other host service a plug-in asks for is a plain
-// stand-in that records the calls made on it and answers with empty values.
+// logging are the project's real services, the microscopes and data services the host's stand-ins;
+// every other host service a plug-in asks for is a plain stand-in that records the calls made on it
+// and answers with empty values.
 using System;
 using System.Collections.Generic;
 using System.Linq;

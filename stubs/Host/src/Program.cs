@@ -38,6 +38,8 @@ namespace Maps.Host
             var licenseService = new LicenseService(logging);
             Console.WriteLine("Licence: " + (licenseService.IsValid ? "valid" : "not valid (" + licenseService.NotValidErrorMessage + ")"));
             Console.WriteLine("Logs: " + logFolder);
+            var projectFolder = Path.Combine(Path.GetTempPath(), "Maps.Host", "Project");
+            Console.WriteLine("Project: " + projectFolder);
 
             var catalog = new AggregateCatalog();
             foreach (var folder in Folders.Where(Directory.Exists))
@@ -75,8 +77,12 @@ namespace Maps.Host
             }
             Console.WriteLine("Plug-ins found: " + factories.Count);
 
-            var semApiStandIn = new SemApiStandIn(new SemMicroscope());
+            var sem = new SemMicroscope();
+            var semApiStandIn = new SemApiStandIn(sem);
             Maps.Plugin.SEM.API.SemApi.Current = new Maps.Plugin.SEM.API.SemApi(semApiStandIn, semApiStandIn, semApiStandIn);
+
+            var dataReader = new ZenvetoDataReaderService();
+            var dataStorage = new DataStorageService(() => projectFolder);
 
             var started = new List<IPluginFactory>();
             foreach (var export in factories)
@@ -84,12 +90,15 @@ namespace Maps.Host
                 var locator = new HostServiceLocator();
                 locator.Add<ILicenseService>(licenseService);
                 locator.Add<IMixedLoggingService>(logging);
-                locator.Add<Rendario.Applications.Perseus.Plugin.SEM.Interoperability.ISemManager>(new SemMicroscope());
+                locator.Add<Rendario.Applications.Perseus.Plugin.SEM.Interoperability.ISemManager>(sem);
+                locator.Add<Maps.Plugins.Interfaces.Services.ZenvetoDataReaderService.IZenvetoDataReaderService>(dataReader);
+                locator.Add<Maps.Plugins.Interfaces.Services.IDataStorageService>(dataStorage);
                 locator.Add<Rendario.Applications.Perseus.Plugin.TEM.Manager.ITemMicroscopeManager>(new TemMicroscope());
                 MapsServices.Current.AddService(locator.GetService<Maps.Plugins.Interfaces.Services.ViewLookupService.IViewLookupService>());
                 MapsServices.Current.AddService(licenseService);
                 MapsServices.Current.AddService(logging);
                 IPluginFactory plugin = null;
+                int readers = dataReader.RootReaders.Count;
                 try
                 {
                     plugin = export.Value;
@@ -101,6 +110,10 @@ namespace Maps.Host
                     foreach (var call in locator.Calls)
                     {
                         Console.WriteLine("  registered: " + call);
+                    }
+                    foreach (var reader in dataReader.RootReaders.Skip(readers))
+                    {
+                        Console.WriteLine("  registered with the data reader: " + reader.GetType().FullName);
                     }
                     foreach (var registration in SemApiRegistrations())
                     {
