@@ -22,10 +22,7 @@ namespace ChemiSem.Tests
         {
             ComClasses.Creator = EdsEngine.Create;
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "chemisem-tile-" + Guid.NewGuid())).FullName;
-            File.WriteAllText(Path.Combine(folder, "metadata.txt"), "BeamEnergy=20\nOverVoltage=1.5\n");
-            var bytes = counts.SelectMany(c => BitConverter.GetBytes(c.X).Concat(BitConverter.GetBytes(c.Y)).Concat(new[] { c.Z })).ToArray();
-            // The data file is named as TileAnalysis names it.
-            File.WriteAllBytes(folder + "\\" + "stream.ced", bytes);
+            Rig.WriteEdsData(folder, counts);
             return folder;
         }
 

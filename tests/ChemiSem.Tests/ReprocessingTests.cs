@@ -38,10 +38,7 @@ namespace ChemiSem.Tests
         /// <summary>The tile's EDS data as the engine stand-in reads it: two Fe counts at (0, 0), Si counts at (0, 0) and (10, 10).</summary>
         private static void WriteTileData(Rig rig)
         {
-            string folder = rig.Storage.CreateTileEdsDataFolder(rig.Layer.Object, rig.Tile.Object);
-            File.WriteAllText(Path.Combine(folder, "metadata.txt"), "BeamEnergy=20\nOverVoltage=1.5\n");
-            File.WriteAllBytes(Path.Combine(folder, "stream.ced"), new (ushort X, ushort Y, byte Z)[] { (0, 0, 26), (0, 0, 26), (0, 0, 14), (10, 10, 14) }
-                .SelectMany(c => BitConverter.GetBytes(c.X).Concat(BitConverter.GetBytes(c.Y)).Concat(new[] { c.Z })).ToArray());
+            Rig.WriteEdsData(rig.Storage.CreateTileEdsDataFolder(rig.Layer.Object, rig.Tile.Object), (0, 0, 26), (0, 0, 26), (0, 0, 14), (10, 10, 14));
         }
 
         [Fact]

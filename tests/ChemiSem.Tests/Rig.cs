@@ -102,5 +102,14 @@ namespace ChemiSem.Tests
         }
 
         public Guid LayerGuid => Layer.Object.Guid;
+
+        /// <summary>A tile's EDS data as the engine reads it: its counts (x, y, atomic number) and the beam's metadata.</summary>
+        public static void WriteEdsData(string folder, params (ushort X, ushort Y, byte Z)[] counts)
+        {
+            File.WriteAllText(Path.Combine(folder, "metadata.txt"), "BeamEnergy=20\nOverVoltage=1.5\n");
+            var bytes = counts.SelectMany(c => BitConverter.GetBytes(c.X).Concat(BitConverter.GetBytes(c.Y)).Concat(new[] { c.Z })).ToArray();
+            // The data file is named as TileAnalysis names it.
+            File.WriteAllBytes(folder + "\\" + "stream.ced", bytes);
+        }
     }
 }
