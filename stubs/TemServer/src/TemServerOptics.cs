@@ -65,12 +65,13 @@ namespace TemServer
 
         public TemServerMagnifications(TemServerState state, IColumnMode2 mode)
         {
-            if (mode.ProjectorMode == enProjectorMode.ProjectorModeImaging && state.Magnifications.TryGetValue(mode.ObjectiveMode, out var table))
-            {
-                foreach (var value in table)
-                    magnifications.Add(new TemServerMagnification(mode.ObjectiveMode, value));
-            }
+            foreach (var value in TableOf(state, mode) ?? new double[0])
+                magnifications.Add(new TemServerMagnification(mode.ObjectiveMode, value));
         }
+
+        /// <summary>The magnifications of a column mode: its objective lens mode's in imaging, none otherwise.</summary>
+        private static double[] TableOf(TemServerState state, IColumnMode2 mode) =>
+            mode.ProjectorMode == enProjectorMode.ProjectorModeImaging && state.Magnifications.TryGetValue(mode.ObjectiveMode, out var table) ? table : null;
 
         public uint Count => (uint)magnifications.Count;
         public IMagnification this[uint index] => magnifications[(int)index];
@@ -89,9 +90,8 @@ namespace TemServer
         public static void Select(TemServerState state, IMagnification magnification)
         {
             var mode = state.ColumnMode;
-            var index = mode.ProjectorMode == enProjectorMode.ProjectorModeImaging && state.Magnifications.TryGetValue(mode.ObjectiveMode, out var table)
-                ? Array.IndexOf(table, magnification.NominalMagnification)
-                : -1;
+            var table = TableOf(state, mode);
+            var index = table == null ? -1 : Array.IndexOf(table, magnification.NominalMagnification);
             if (index < 0)
                 throw new COMException($"Magnification {magnification.NominalMagnification} is not one of objective lens mode {mode.ObjectiveMode} in {mode.ProjectorMode}.", E_INVALIDARG);
             state.SelectedMagnification[mode.ObjectiveMode] = index;
