@@ -69,8 +69,7 @@ namespace Mineralogy.Tests
             {
                 foreach (var (z, keV) in new[] { (8, 0.525), (14, 1.74), (26, 6.4) })
                 {
-                    var counts = Enumerable.Range(0, 2048).Select(c => 5 + (long)(2000 * Math.Exp(-Math.Pow((c - 96) * 0.01 - keV, 2) / 0.005))).ToList();
-                    db.ElementReferenceSpectra.Add(new ElementReferenceSpectrum(configuration, 0.01, 96, counts, z) { LiveTime = 1000, RealTime = 1000 });
+                    db.ElementReferenceSpectra.Add(new ElementReferenceSpectrum(configuration, 0.01, 96, Peaks((keV, 1)).ToList(), z) { LiveTime = 1000, RealTime = 1000 });
                 }
                 db.SaveChanges();
             }
@@ -152,6 +151,10 @@ namespace Mineralogy.Tests
             images.Verify(i => i.TileAcquired(It.Is<string>(f => f.Contains(" element Silicon-")), tileSetId, 0, 0, 0, It.IsAny<int>(), 0, ""));
         }
 
+        /// <summary>A spectrum of 2048 channels of 10 eV: Gaussian peaks at the given energies over a background of 5 counts.</summary>
+        private static long[] Peaks(params (double KeV, double Weight)[] peaks) => Enumerable.Range(0, 2048)
+            .Select(c => 5 + (long)peaks.Sum(p => p.Weight * 2000 * Math.Exp(-Math.Pow((c - 96) * 0.01 - p.KeV, 2) / 0.005))).ToArray();
+
         /// <summary>
         /// A recipe as a user writes it into the reference database: quartz with a measured
         /// reference spectrum, native iron synthesised from the element spectra and marked for long
@@ -159,8 +162,6 @@ namespace Mineralogy.Tests
         /// </summary>
         private static string WriteRecipe(MineralReferenceDbContextFactory reference, SystemConfiguration configuration)
         {
-            long[] Peaks(params (double KeV, double Weight)[] peaks) => Enumerable.Range(0, 2048)
-                .Select(c => 5 + (long)peaks.Sum(p => p.Weight * 2000 * Math.Exp(-Math.Pow((c - 96) * 0.01 - p.KeV, 2) / 0.005))).ToArray();
             using (var db = reference.Connect(DbConnectMode.Normal))
             {
                 var levels = db.MineralGroupingsList.Single(g => g.Name == "Dana classification").GroupingLevels.OrderBy(l => l.Order).ToList();
