@@ -91,7 +91,7 @@ namespace Tem.Tests
         }
 
         [Fact]
-        public void The_magnification_set_in_imaging_is_read_back_by_index_and_value()
+        public void The_magnification_set_in_imaging_and_the_camera_length_set_in_diffraction_are_read_back_by_index_and_value()
         {
             var projection = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false).Column.Optics.Projection;
 
@@ -105,6 +105,12 @@ namespace Tem.Tests
             projection.MagnificationIndex = 2;
 
             Assert.Equal(100, projection.Magnification);
+
+            projection.Mode = ProjectionMode.Diffraction;
+            projection.CameraLengthIndex = 2;
+
+            Assert.Equal(2, projection.CameraLengthIndex);
+            Assert.Equal(10, projection.CameraLength);
         }
 
         [Fact]

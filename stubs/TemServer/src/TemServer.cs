@@ -78,6 +78,13 @@ namespace TemServer
             [IomOpticsRCW.enObjectiveMode.eObjModeMax] = 0,
         };
 
+        /// <summary>The place in its table of the camera length selected in each objective lens mode.</summary>
+        public System.Collections.Generic.Dictionary<IomOpticsRCW.enObjectiveMode, int> SelectedCameraLength { get; } = new System.Collections.Generic.Dictionary<IomOpticsRCW.enObjectiveMode, int>
+        {
+            [IomOpticsRCW.enObjectiveMode.eObjModeLowMag] = 0,
+            [IomOpticsRCW.enObjectiveMode.eObjModeMax] = 0,
+        };
+
         /// <summary>The lenses normalised, in the order asked for.</summary>
         public System.Collections.Generic.List<IomOpticsRCW.enNormalization> NormalizedLenses { get; } = new System.Collections.Generic.List<IomOpticsRCW.enNormalization>();
 

@@ -2,7 +2,7 @@
 // records the lenses normalised, in the order asked for, and holds whether it normalises on its own.
 // Also stands in for the server's imaging magnification table (IomOpticsRCW IMagnification and
 // IMagnificationCollection): the magnifications of each objective lens mode, and the one selected;
-// and for its diffraction camera length table (ICameraLength, ICameraLengthCollection).
+// and for its diffraction camera length table (ICameraLength, ICameraLengthCollection), and the one selected.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -65,13 +65,13 @@ namespace TemServer
 
         public TemServerMagnifications(TemServerState state, IColumnMode2 mode)
         {
-            foreach (var value in TableOf(state, mode) ?? new double[0])
+            foreach (var value in TableOf(state.Magnifications, enProjectorMode.ProjectorModeImaging, mode) ?? new double[0])
                 magnifications.Add(new TemServerMagnification(mode.ObjectiveMode, value));
         }
 
-        /// <summary>The magnifications of a column mode: its objective lens mode's in imaging, none otherwise.</summary>
-        private static double[] TableOf(TemServerState state, IColumnMode2 mode) =>
-            mode.ProjectorMode == enProjectorMode.ProjectorModeImaging && state.Magnifications.TryGetValue(mode.ObjectiveMode, out var table) ? table : null;
+        /// <summary>The table of a column mode: its objective lens mode's in the table's projector mode, none otherwise.</summary>
+        internal static double[] TableOf(Dictionary<enObjectiveMode, double[]> tables, enProjectorMode projectorMode, IColumnMode2 mode) =>
+            mode.ProjectorMode == projectorMode && tables.TryGetValue(mode.ObjectiveMode, out var table) ? table : null;
 
         public uint Count => (uint)magnifications.Count;
         public IMagnification this[uint index] => magnifications[(int)index];
@@ -90,7 +90,7 @@ namespace TemServer
         public static void Select(TemServerState state, IMagnification magnification)
         {
             var mode = state.ColumnMode;
-            var table = TableOf(state, mode);
+            var table = TableOf(state.Magnifications, enProjectorMode.ProjectorModeImaging, mode);
             var index = table == null ? -1 : Array.IndexOf(table, magnification.NominalMagnification);
             if (index < 0)
                 throw new COMException($"Magnification {magnification.NominalMagnification} is not one of objective lens mode {mode.ObjectiveMode} in {mode.ProjectorMode}.", E_INVALIDARG);
@@ -122,19 +122,38 @@ namespace TemServer
     /// </summary>
     public class TemServerCameraLengths : ICameraLengthCollection
     {
+        private const int E_FAIL = unchecked((int)0x80004005);
+        private const int E_INVALIDARG = unchecked((int)0x80070057);
         private readonly List<ICameraLength> cameraLengths = new List<ICameraLength>();
 
         public TemServerCameraLengths(TemServerState state, IColumnMode2 mode)
         {
-            if (mode.ProjectorMode == enProjectorMode.ProjectorModeDiffraction && state.CameraLengths.TryGetValue(mode.ObjectiveMode, out var table))
-            {
-                foreach (var value in table)
-                    cameraLengths.Add(new TemServerCameraLength(value));
-            }
+            foreach (var value in TemServerMagnifications.TableOf(state.CameraLengths, enProjectorMode.ProjectorModeDiffraction, mode) ?? new double[0])
+                cameraLengths.Add(new TemServerCameraLength(value));
         }
 
         public uint Count => (uint)cameraLengths.Count;
         public ICameraLength this[uint index] => cameraLengths[(int)index];
         public IEnumerator GetEnumerator() => cameraLengths.GetEnumerator();
+
+        /// <summary>The camera length selected in the column's present objective lens mode.</summary>
+        public static ICameraLength Selected(TemServerState state)
+        {
+            var mode = state.ColumnMode.ObjectiveMode;
+            if (!state.CameraLengths.TryGetValue(mode, out var table))
+                throw new COMException($"Objective lens mode {mode} has no camera length.", E_FAIL);
+            return new TemServerCameraLength(table[state.SelectedCameraLength[mode]]);
+        }
+
+        /// <summary>Selects a camera length of the column's present mode; one of another mode is refused.</summary>
+        public static void Select(TemServerState state, ICameraLength cameraLength)
+        {
+            var mode = state.ColumnMode;
+            var table = TemServerMagnifications.TableOf(state.CameraLengths, enProjectorMode.ProjectorModeDiffraction, mode);
+            var index = table == null ? -1 : Array.IndexOf(table, cameraLength.NominalCameraLength);
+            if (index < 0)
+                throw new COMException($"Camera length {cameraLength.NominalCameraLength} is not one of objective lens mode {mode.ObjectiveMode} in {mode.ProjectorMode}.", E_INVALIDARG);
+            state.SelectedCameraLength[mode.ObjectiveMode] = index;
+        }
     }
 }

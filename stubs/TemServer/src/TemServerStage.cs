@@ -43,6 +43,8 @@ namespace TemServer
                 ["GetMagnification"] = _ => TemServerMagnifications.Selected(state),
                 ["SetMagnification"] = a => { TemServerMagnifications.Select(state, (IomOpticsRCW.IMagnification)a[0]); return null; },
                 ["GetCameraLengths"] = a => new TemServerCameraLengths(state, (IColumnMode2)a[0]),
+                ["GetCameraLength"] = _ => TemServerCameraLengths.Selected(state),
+                ["SetCameraLength"] = a => { TemServerCameraLengths.Select(state, (IomOpticsRCW.ICameraLength)a[0]); return null; },
             }, typeof(IOptics2Events_Event), typeof(IOptics5));
         }
 
