@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Maps.Host;
 using Maps.LoggingService;
 using Maps.Plugin.ChemiSem.Manager;
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
 using Maps.Plugin.ChemiSem.Manager.Utils;
+using Maps.Plugin.SEM.API;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Services.Layers.DataCache;
@@ -22,10 +24,17 @@ namespace ChemiSem.Tests
 
     /// <summary>
     /// The ChemiSem services as ChemiSemPlugin joins them, over a one-tile layer of the SEM plug-in in a
-    /// temporary project folder; host services are mocks.
+    /// temporary project folder; host services are mocks. The host's SEM plug-in stand-in is behind SemApi.Current.
     /// </summary>
     internal class Rig
     {
+        public static readonly SemApiStandIn Sem = new SemApiStandIn(new SemMicroscope());
+
+        static Rig()
+        {
+            SemApi.Current = new SemApi(Sem, Sem, Sem);
+        }
+
         public readonly string ProjectFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "chemisem-project-" + Guid.NewGuid())).FullName;
         public readonly Mock<ILayersManagerService> LayersManager = new Mock<ILayersManagerService> { DefaultValue = DefaultValue.Mock };
         public readonly Mock<IConfigurationProvider> Configuration = new Mock<IConfigurationProvider> { DefaultValue = DefaultValue.Mock };

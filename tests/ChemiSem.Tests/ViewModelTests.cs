@@ -3,12 +3,18 @@ using System.Collections.Generic;
 using Maps.Common.PerseusBase;
 using Maps.LoggingService;
 using Maps.Plugin.ChemiSem.Manager;
+using Maps.Plugin.ChemiSem.Manager.Estimations;
 using Maps.Plugin.ChemiSem.Manager.Interfaces;
+using Maps.Plugin.ChemiSem.Manager.Utils;
 using Maps.Plugin.ChemiSem.ViewModels;
 using Maps.Plugin.ChemiSem.ViewModels.AnalyticsPopUp;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
+using Maps.Plugins.Interfaces.Services.DialogFactoryService;
+using Maps.Plugins.Interfaces.Services.DialogService;
+using Maps.Plugin.SEM.API;
 using Moq;
+using SystemWrapper.IO;
 using Xunit;
 
 namespace ChemiSem.Tests
@@ -71,6 +77,27 @@ namespace ChemiSem.Tests
 
             Assert.Equal("text of ChemiSem.ElementConcentrationView.TileSetNameNotAvailable", viewModel.LayerName);
             Assert.Equal(string.Empty, viewModel.SelectedTile);
+        }
+
+        [Fact]
+        public void TheEdsTabOfASemTileSetSetsDwellAndFramesOnTheSemAndComputesTheAcquisitionTimeFromThem()
+        {
+            var rig = new Rig();
+            var manager = new ChemiSemTileLayerManager(rig.LayersManager.Object, Mock.Of<IEdsAcquisitionService>(), rig.Channels, rig.Storage, rig.ParametersProvider, new DirectoryWrap(), new PathWrap(), rig.Logging.Object);
+            var spaceEstimator = new EdsSpaceEstimateProvider(rig.Statistics, new EdsSpaceEstimateCalculator(new EdsPyramidEstimator(rig.LayersManager.Object, rig.Cache), 400000));
+            var tab = new TileSetEdsTabViewModel(rig.Layer.Object, Mock.Of<IAcquisitionJobDirector>(), Mock.Of<IProcessingJobDirector>(), rig.Channels,
+                new ChemiSemTileLayerValidation(manager, rig.ParametersProvider), new Mock<ILayerLockService> { DefaultValue = DefaultValue.Mock }.Object, rig.Logging.Object,
+                Mock.Of<IDialogService>(), Mock.Of<IDialogFactoryService>(), Mock.Of<IDispatcherService>(), Mock.Of<ITranslationService>(), manager, rig.ParametersProvider,
+                rig.Statistics, spaceEstimator, Mock.Of<IJobDirector>(), Mock.Of<IDebouncer>(), true, true);
+            var parameters = Assert.IsType<TileSetCombinedEdsParametersViewModel>(tab.TileSetEdsParametersViewModel);
+
+            parameters.NumberOfFrames = 4;
+            parameters.DwellTime = 2e-5;
+
+            var sem = SemApi.Current.SemTileSetInfo.GetAcquisitionParameters(rig.LayerGuid);
+            Assert.Equal((2e-5, 4u), (sem.DwellTimeInSeconds, sem.NumberOfFrames));
+            Assert.Equal(2e-5 * 4 * sem.ScanResolution.Width * sem.ScanResolution.Height, parameters.AcquisitionTime, 9);
+            tab.Dispose();
         }
     }
 }

@@ -1,8 +1,11 @@
 // Stand-in for what the Maps host's SEM plug-in (not in this tree) puts behind SemApi.Current: the
-// microscope state, tile-set acquisition settings, and the common actions of auto functions (stage
-// drives on the stand-in SEM, reduced-area scans written as 8-bit greyscale TIFF files).
+// microscope state, tile-set acquisition settings (the acquisition parameters of each tile set and
+// template), and the common actions of auto functions (stage drives on the stand-in SEM, reduced-area
+// scans written as 8-bit greyscale TIFF files).
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using Maps.Plugin.SEM.API;
@@ -17,6 +20,7 @@ namespace Maps.Host
     public class SemApiStandIn : ISemState, ISemTileSetInfo, ICommonActions
     {
         private readonly SemMicroscope microscope;
+        private readonly ConcurrentDictionary<Guid, AcquisitionParameters> tileSetParameters = new ConcurrentDictionary<Guid, AcquisitionParameters>();
 
         public SemApiStandIn(SemMicroscope microscope)
         {
@@ -27,6 +31,9 @@ namespace Maps.Host
 
         /// <summary>Dwell time of every tile set's SEM scan.</summary>
         public double DwellTimeInMicroSeconds { get; set; } = 3;
+
+        /// <summary>Scan resolution (one the SEM offers) a tile set or template starts with.</summary>
+        public ScanResolution ScanResolution { get; set; } = new ScanResolution(1536, 1024);
 
         /// <summary>Grey level (0..255) the stand-in detector sees at a stage position.</summary>
         public Func<Position, byte> Brightness { get; set; } = position => 128;
@@ -39,11 +46,27 @@ namespace Maps.Host
 
         public double GetDwellTimeInMicroSeconds(Guid tileSetId) => DwellTimeInMicroSeconds;
 
-        public (object, ISemApiAcquisitionParameters) GetCopyOfTemplateAcquisitionParameters(ITileSetTemplate template) => (null, null);
+        /// <summary>The copy is both the parameters object a template takes and its acquisition parameters.</summary>
+        public (object, ISemApiAcquisitionParameters) GetCopyOfTemplateAcquisitionParameters(ITileSetTemplate template)
+        {
+            var copy = ((AcquisitionParameters)GetTemplateAcquisitionParameters(template)).Copy();
+            return (copy, copy);
+        }
 
-        public ISemApiAcquisitionParameters GetAcquisitionParameters(Guid tileSetId) => null;
+        public ISemApiAcquisitionParameters GetAcquisitionParameters(Guid tileSetId) => tileSetParameters.GetOrAdd(tileSetId, id => NewParameters());
 
-        public ISemApiAcquisitionParameters GetTemplateAcquisitionParameters(ITileSetTemplate template) => null;
+        /// <summary>A SEM template's parameters object is its acquisition parameters.</summary>
+        public ISemApiAcquisitionParameters GetTemplateAcquisitionParameters(ITileSetTemplate template)
+        {
+            if (!(template.PluginParametersObject is AcquisitionParameters parameters))
+            {
+                template.PluginParametersObject = parameters = NewParameters();
+            }
+            return parameters;
+        }
+
+        private AcquisitionParameters NewParameters() =>
+            new AcquisitionParameters { DwellTimeInSeconds = DwellTimeInMicroSeconds * 1e-6, NumberOfFrames = 1, ScanResolution = ScanResolution };
 
         public ISemTileLayerLimits GetTileLayerLimits(Guid tileSetId) => null;
 
@@ -90,6 +113,50 @@ namespace Maps.Host
                 for (var i = 0; i < width * height; i++)
                 {
                     writer.Write(grey);
+                }
+            }
+        }
+
+        /// <summary>Dwell, frames and scan resolution of a tile set or template; kept for it, so disposing releases nothing.</summary>
+        private class AcquisitionParameters : ISemApiAcquisitionParameters
+        {
+            private uint numberOfFrames;
+            private double dwellTimeInSeconds;
+            private ScanResolution scanResolution;
+
+            public event PropertyChangedEventHandler PropertyChanged;
+
+            public uint NumberOfFrames
+            {
+                get => numberOfFrames;
+                set => Set(ref numberOfFrames, value, nameof(NumberOfFrames));
+            }
+
+            public double DwellTimeInSeconds
+            {
+                get => dwellTimeInSeconds;
+                set => Set(ref dwellTimeInSeconds, value, nameof(DwellTimeInSeconds));
+            }
+
+            public ScanResolution ScanResolution
+            {
+                get => scanResolution;
+                set => Set(ref scanResolution, value, nameof(ScanResolution));
+            }
+
+            public AcquisitionParameters Copy() =>
+                new AcquisitionParameters { numberOfFrames = numberOfFrames, dwellTimeInSeconds = dwellTimeInSeconds, scanResolution = scanResolution };
+
+            public void Dispose()
+            {
+            }
+
+            private void Set<T>(ref T field, T value, string name)
+            {
+                if (!Equals(field, value))
+                {
+                    field = value;
+                    PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
                 }
             }
         }
