@@ -1,6 +1,15 @@
+using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
+using System.IO;
 using System.Linq;
+using System.Windows.Media;
+using Rendario.Applications.SelveLix.BasicTypes.Models;
 using Rendario.Applications.SelveLix.Database;
+using Rendario.Meltetra.Business;
+using Rendario.Meltetra.Business.Factory;
+using Rendario.Meltetra.Business.Services;
+using Welteren.Csv;
 using Welteren.Utils.Common.Databases;
 using Xunit;
 
@@ -52,6 +61,37 @@ namespace Database.Tests
                 Assert.Contains("has not been upgraded", refused.Message);
             }
         }
+
+        [Fact]
+        public void NewReferenceDatabaseHoldsPorosityAndTakesTheFirstMineralsAfterIt()
+        {
+            using (var temp = new TempDatabaseFolder())
+            using (var business = new MeltetraBusiness(Path.Combine(temp.Folder, "reference.db"), temp.MigratorService, temp.LogicMigration))
+            {
+                var porosity = Assert.Single(business.Mineral.GetAll());
+                Assert.True(porosity.IsBuiltIn);
+                var porositySolution = Assert.Single(business.SolidSolution.GetAll(), s => s.Id == BusinessConstants.Porosity_SolidSolutionId);
+                Assert.Same(porosity, Assert.Single(porositySolution.ListEndMembers));
+
+                var creation = new MineralVarietyCreationService(business.MineralGrouping, business.SolidSolution, business.CategoryPalette,
+                    new PropertyDescriptorService(((IContextProvider)business).Context));
+                var forsterite = creation.CreateMineralVariety(Olivine("Forsterite", 12));
+                var fayalite = creation.CreateMineralVariety(Olivine("Fayalite", 26));
+                business.SaveChanges();
+
+                Assert.Equal(new[] { porosity, forsterite, fayalite }, business.Mineral.GetAll().OrderBy(m => m.Position));
+                Assert.Equal(new[] { 0, 1, 2 }, business.Mineral.GetAll().Select(m => m.Position).OrderBy(p => p));
+                Assert.Equal(new[] { "Density", "Hardness" }, fayalite.ListProperties.Select(p => p.PropertyDescriptor.Name).OrderBy(n => n));
+                Assert.Throws<InvalidOperationException>(() => creation.CreateMineralVariety(Olivine(" ", 25)));
+            }
+        }
+
+        private static MineralVarietyDto Olivine(string name, int metal) => new MineralVarietyDto
+        {
+            ClassName = "Silicates", GroupName = "Olivine group", MineralName = name, VarietyName = name,
+            Color = Color.FromRgb(120, 160, 60), DensityProperty = 3.3, HardnessProperty = 6.5,
+            Chemistry = new List<(int, float)> { (metal, 0.3f), (14, 0.2f), (8, 0.5f) },
+        };
 
         internal static void ExecuteOnFile(string databaseFile, string sql)
         {

@@ -11,10 +11,11 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations;
 /// <summary>
 /// Seeds the rows the code looks up by name whatever a recipe holds: the "Default" category and
 /// element palettes, the "Dana classification" grouping with its four levels (class, group,
-/// mineral, variety), the "Density" property descriptor and the "Unclassified" solid solution.
-/// A row whose name is already present is left as it is. No mineral, recipe or spectrum is added.
+/// mineral, variety), the "Density" and "Hardness" property descriptors and the "Unclassified"
+/// solid solution. A row whose name is already present is left as it is. No mineral, recipe or
+/// spectrum is added. It runs just before <see cref="AddPorosityAsMineral"/>, which needs these rows.
 /// </summary>
-[Migration(202501201200)]
+[Migration(202404120730)]
 public sealed class AddReferenceDataDefaults : Migration
 {
     private const string DanaClassification = "Dana classification";
@@ -32,7 +33,7 @@ public sealed class AddReferenceDataDefaults : Migration
             if (Insert(connection, transaction, "INSERT INTO MineralGrouping (Id, Name) SELECT @Id, @Name WHERE NOT EXISTS (SELECT 1 FROM MineralGrouping WHERE Name = @Name)",
                     ("@Id", groupingId), ("@Name", DanaClassification)) == 1)
             {
-                var levels = new[] { "Class", "Group", "Mineral", "Variety" };
+                var levels = new[] { "Class", "Group", "Mineral", "Mineral Variety" };
                 for (var order = 0; order < levels.Length; order++)
                 {
                     Insert(connection, transaction, "INSERT INTO GroupingLevel (Id, Name, \"Order\", MineralGrouping_Id) VALUES (@Id, @Name, @Order, @GroupingId)",
@@ -40,10 +41,13 @@ public sealed class AddReferenceDataDefaults : Migration
                 }
             }
 
-            Insert(connection, transaction, "INSERT INTO PropertyDescriptor (Id, Name, DataType, Unit, IsCustom, IsOptional, ParentType, IsMetadata, DefaultValue, MinRange, MaxRange) " +
-                    "SELECT @Id, @Name, @DataType, @Unit, 0, 0, @ParentType, 0, '0', 0, 23 WHERE NOT EXISTS (SELECT 1 FROM PropertyDescriptor WHERE Name = @Name)",
-                ("@Id", GuidUtility.Create(GuidNamespaces.Category, "DensityPropertyDescriptor")), ("@Name", "Density"), ("@DataType", (int)TypeEnum.Numeric),
-                ("@Unit", "g/cm^3"), ("@ParentType", (int)ParentTypeEnum.Mineral));
+            foreach (var (name, unit, maxRange) in new[] { ("Density", (object)"g/cm^3", 23), ("Hardness", DBNull.Value, 10) })
+            {
+                Insert(connection, transaction, "INSERT INTO PropertyDescriptor (Id, Name, DataType, Unit, IsCustom, IsOptional, ParentType, IsMetadata, DefaultValue, MinRange, MaxRange) " +
+                        "SELECT @Id, @Name, @DataType, @Unit, 0, 0, @ParentType, 0, '0', 0, @MaxRange WHERE NOT EXISTS (SELECT 1 FROM PropertyDescriptor WHERE Name = @Name)",
+                    ("@Id", GuidUtility.Create(GuidNamespaces.Category, name + "PropertyDescriptor")), ("@Name", name), ("@DataType", (int)TypeEnum.Numeric),
+                    ("@Unit", unit), ("@ParentType", (int)ParentTypeEnum.Mineral), ("@MaxRange", maxRange));
+            }
 
             // The Unclassified solid solution has no category and no end members.
             Insert(connection, transaction, "INSERT INTO SolidSolution (Id, Name, Category_Id, Series) SELECT @Id, @Name, NULL, 0 WHERE NOT EXISTS (SELECT 1 FROM SolidSolution WHERE Name = @Name)",

@@ -1,6 +1,6 @@
 // Stands in for System.Windows.Media.Color from WPF's PresentationCore, which Mono does not have:
 // the members Welteren.Csv's mineral-variety import uses (FromRgb and the channel values) and the
-// Mineralogy element colours (FromArgb).
+// Mineralogy element colours (FromArgb), and its text form "#AARRGGBB" that 068 stores for a new category.
 namespace System.Windows.Media
 {
     public struct Color
@@ -18,6 +18,11 @@ namespace System.Windows.Media
         public static Color FromArgb(byte a, byte r, byte g, byte b)
         {
             return new Color { A = a, R = r, G = g, B = b };
+        }
+
+        public override string ToString()
+        {
+            return $"#{A:X2}{R:X2}{G:X2}{B:X2}";
         }
     }
 }
