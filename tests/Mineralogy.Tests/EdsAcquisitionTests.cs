@@ -22,6 +22,7 @@ using Moq;
 using Rendario.Applications.Perseus.Base.Types;
 using Rendario.Applications.SelveLix.BasicTypes.Models;
 using Rendario.Applications.SelveLix.BasicTypes.Models.BseCalibration;
+using Rendario.Applications.SelveLix.BasicTypes.Models.Colour;
 using Rendario.Applications.SelveLix.Database;
 using Rendario.Applications.SelveLix.Database.MineralReferenceData;
 using SelveLixModel.LogicMigrations;
@@ -36,7 +37,8 @@ namespace Mineralogy.Tests
     /// <summary>
     /// One tile's EDS acquisition with the simulated Bruker service: the reference database holds
     /// Si, O and Fe spectra for the simulator's configuration, the X-ray batch over the simulated
-    /// BSE image's particles is classified into elements and lands in the tile's database.
+    /// BSE image's particles is classified into elements and lands in the tile's database, for
+    /// each of three new tile sets in one project.
     /// </summary>
     public class EdsAcquisitionTests
     {
@@ -77,23 +79,9 @@ namespace Mineralogy.Tests
 
             var settings = new Mock<IMineralogyPluginSettingsService>();
             settings.SetupGet(s => s.Settings).Returns(new MineralogyPluginSettings { UseSimulatedResults = true, SimulateBruker = true, BrukerServiceHostIPs = new List<string>() });
-            var tileSetId = Guid.NewGuid();
-            var tileFolder = TestKit.NewFolder("tile");
-            var tile = TestKit.SemTileSet(tileSetId, DefaultValue.Mock);
-            tile.SetupGet(t => t.Columns).Returns(1);
-            tile.SetupGet(t => t.Rows).Returns(1);
-            tile.SetupGet(t => t.TileHfw).Returns(Length.FromMeters(128e-6));
-            tile.SetupGet(t => t.ChannelDefinitions).Returns(new List<IChannelDefinition>());
-            var parameters = new MineralogyTileSetParameters { PerformEDSAcquisition = true };
-            parameters.AcquisitionParameters.XRaySpacingInUm = 4;
-            parameters.AcquisitionParameters.EDSDwellInMs = 5;
-            parameters.ProcessingParameters.ScanningStrategy = ScanningStrategy.Grid;
-            parameters.ProcessingParameters.NanominRecipe = recipeName;
-            var layerData = TestKit.LayerData(tile.Object, parameters);
+            var layerData = TestKit.LayerData(out var tileSets);
             var layers = new Mock<ILayersManagerService>();
-            layers.Setup(l => l.FindLayer(tileSetId)).Returns(tile.Object);
             var location = new Mock<IMineralogyTileSetDataLocationService>();
-            location.Setup(l => l.GetDataLocationForTileLayer(tileSetId)).Returns(tileFolder);
 
             // Joined as MineralogyPlugin joins them.
             var loaderFactory = new MineralReferenceDataLoaderFactory(new ElementSpectraService(), new MineralCalculationService(), new NearbyMineralFinderServiceAsNullOnly(), null);
@@ -103,12 +91,6 @@ namespace Mineralogy.Tests
             var bruker = new BrukerConnectionService(logging, new BrukerServiceConnectionFactory(settings.Object, logging, meltetra), settings.Object);
             var imageProperties = new ImageProperties();
             var calibration = new BseCalibrationService(new OpenCV(), new FileWrap());
-            // BSE search ranges over the curve of the calibration before the tile, and Fe and Si maps to render.
-            calibration.ComputeBseCalibrationCurve(tileSetId, new List<BseCalibrationMapping> { new BseCalibrationMapping(20, 10), new BseCalibrationMapping(90, 80) });
-            parameters.ProcessingParameters.BSESearchParameters.UseBSESearchRanges = true;
-            parameters.ProcessingParameters.BSESearchParameters.AddBSESearchRange(new BSESearchRange(0.5, 1, "Bright"));
-            parameters.ProcessingParameters.RenderElements = new List<Element> { Element.Fe, Element.Si };
-            tile.Object.ChannelDefinitions.Add(Mock.Of<IChannelDefinition>(c => c.DisplayName == "BSE"));
             var segmentation = new SegmentationSettingsFileHandlerService(new ImageProcessing.SampleSegmentation.SampleSegmentationSettingsFileHandler(), null, null, TestKit.NewFolder("seg"));
             var xrayDbs = new XRayDbContextFactoryFactory(liveTime, migrator);
             var acquisition = new AcquisitionService(bruker, new ImageCreationService(logging, reference, new ElementImageDrawer(), true, false), settings.Object, logging,
@@ -126,29 +108,54 @@ namespace Mineralogy.Tests
             SemApi.Current = new SemApi(sem, sem, sem);
             bruker.TestBrukerConnection().Wait();
 
-            var bse = Path.Combine(TestKit.NewFolder("bse"), "bse.tif");
-            simulator.SaveSimulatorImage(new System.Drawing.Size(128, 128), bse);
-
-            tileAcquisition.Acquire(tileSetId, 0, 0, new List<ISemImage> { new SemImage(bse, 0) }, new CancellationTokenSource(TimeSpan.FromMinutes(2)).Token);
-
-            using (var db = xrayDbs.CreateFactoryForMeasurementDb(tileFolder).Connect(DbConnectMode.Normal))
+            // Three new tile sets in one project: each takes its own reference snapshot at its first tile.
+            for (var n = 0; n < 3; n++)
             {
-                Assert.NotEmpty(db.MeasuredPoints.ToList());
-                var elements = db.QuantifiedElements.Select(e => e.Element).Distinct().ToList();
-                Assert.NotEmpty(elements);
-                Assert.Subset(new HashSet<int> { 8, 14, 26 }, new HashSet<int>(elements));
+                var tileSetId = Guid.NewGuid();
+                var tileFolder = TestKit.NewFolder("tile");
+                var tile = TestKit.SemTileSet(tileSetId, DefaultValue.Mock);
+                tile.SetupGet(t => t.Columns).Returns(1);
+                tile.SetupGet(t => t.Rows).Returns(1);
+                tile.SetupGet(t => t.TileHfw).Returns(Length.FromMeters(128e-6));
+                tile.SetupGet(t => t.ChannelDefinitions).Returns(new List<IChannelDefinition>());
+                var parameters = new MineralogyTileSetParameters { PerformEDSAcquisition = true };
+                parameters.AcquisitionParameters.XRaySpacingInUm = 4;
+                parameters.AcquisitionParameters.EDSDwellInMs = 5;
+                parameters.ProcessingParameters.ScanningStrategy = ScanningStrategy.Grid;
+                parameters.ProcessingParameters.NanominRecipe = recipeName;
+                tileSets.SetParameters(tile.Object, parameters);
+                layers.Setup(l => l.FindLayer(tileSetId)).Returns(tile.Object);
+                location.Setup(l => l.GetDataLocationForTileLayer(tileSetId)).Returns(tileFolder);
+                // BSE search ranges over the curve of the calibration before the tile, and Fe and Si maps to render.
+                calibration.ComputeBseCalibrationCurve(tileSetId, new List<BseCalibrationMapping> { new BseCalibrationMapping(20, 10), new BseCalibrationMapping(90, 80) });
+                parameters.ProcessingParameters.BSESearchParameters.UseBSESearchRanges = true;
+                parameters.ProcessingParameters.BSESearchParameters.AddBSESearchRange(new BSESearchRange(0.5, 1, "Bright"));
+                parameters.ProcessingParameters.RenderElements = new List<Element> { Element.Fe, Element.Si };
+                tile.Object.ChannelDefinitions.Add(Mock.Of<IChannelDefinition>(c => c.DisplayName == "BSE"));
+                var bse = Path.Combine(TestKit.NewFolder("bse"), "bse.tif");
+                simulator.SaveSimulatorImage(new System.Drawing.Size(128, 128), bse);
 
-                // The simulated detector answers one element's spectrum per point: iron's matches
-                // native iron, whose rule set asks for long counts; silicon's matches quartz.
-                int MainElement(MeasuredPoint p) => p.QuantifiedElements.OrderByDescending(e => e.Concentration).Select(e => e.Element).FirstOrDefault();
-                var points = db.MeasuredPoints.ToList();
-                Assert.Contains(points, p => p.IsLongAcquisition);
-                Assert.All(points.Where(p => MainElement(p) == 26), p => Assert.True(p.IsLongAcquisition));
-                Assert.All(points.Where(p => MainElement(p) == 14), p => Assert.False(p.IsLongAcquisition));
+                tileAcquisition.Acquire(tileSetId, 0, 0, new List<ISemImage> { new SemImage(bse, 0) }, new CancellationTokenSource(TimeSpan.FromMinutes(2)).Token);
+
+                using (var db = xrayDbs.CreateFactoryForMeasurementDb(tileFolder).Connect(DbConnectMode.Normal))
+                {
+                    Assert.NotEmpty(db.MeasuredPoints.ToList());
+                    var elements = db.QuantifiedElements.Select(e => e.Element).Distinct().ToList();
+                    Assert.NotEmpty(elements);
+                    Assert.Subset(new HashSet<int> { 8, 14, 26 }, new HashSet<int>(elements));
+
+                    // The simulated detector answers one element's spectrum per point: iron's matches
+                    // native iron, whose rule set asks for long counts; silicon's matches quartz.
+                    int MainElement(MeasuredPoint p) => p.QuantifiedElements.OrderByDescending(e => e.Concentration).Select(e => e.Element).FirstOrDefault();
+                    var points = db.MeasuredPoints.ToList();
+                    Assert.Contains(points, p => p.IsLongAcquisition);
+                    Assert.All(points.Where(p => MainElement(p) == 26), p => Assert.True(p.IsLongAcquisition));
+                    Assert.All(points.Where(p => MainElement(p) == 14), p => Assert.False(p.IsLongAcquisition));
+                }
+                images.Verify(i => i.TileAcquired(It.Is<string>(f => f.EndsWith("_calibrated.tiff")), tileSetId, 0, 0, 0, 1, 0, ""));
+                images.Verify(i => i.TileAcquired(It.Is<string>(f => f.Contains(" element Iron-")), tileSetId, 0, 0, 0, It.IsAny<int>(), 0, ""));
+                images.Verify(i => i.TileAcquired(It.Is<string>(f => f.Contains(" element Silicon-")), tileSetId, 0, 0, 0, It.IsAny<int>(), 0, ""));
             }
-            images.Verify(i => i.TileAcquired(It.Is<string>(f => f.EndsWith("_calibrated.tiff")), tileSetId, 0, 0, 0, 1, 0, ""));
-            images.Verify(i => i.TileAcquired(It.Is<string>(f => f.Contains(" element Iron-")), tileSetId, 0, 0, 0, It.IsAny<int>(), 0, ""));
-            images.Verify(i => i.TileAcquired(It.Is<string>(f => f.Contains(" element Silicon-")), tileSetId, 0, 0, 0, It.IsAny<int>(), 0, ""));
         }
 
         /// <summary>A spectrum of 2048 channels of 10 eV: Gaussian peaks at the given energies over a background of 5 counts.</summary>
@@ -167,7 +174,10 @@ namespace Mineralogy.Tests
                 var levels = db.MineralGroupingsList.Single(g => g.Name == "Dana classification").GroupingLevels.OrderBy(l => l.Order).ToList();
                 var palette = db.PalettesList.Single(p => p.Name == "Default");
                 var density = db.PropertyDescriptorsList.Single(d => d.Name == "Density");
-                var recipe = db.RecipesList.Add(new Recipe("Quartz and iron", palette, db.ElementPalettes.Single(p => p.Name == "Default")));
+                // The element maps' colours, read once from the first recipe's element palette.
+                var elementPalette = db.ElementPalettes.Single(p => p.Name == "Default");
+                elementPalette.ElementColours.AddRange(new[] { 14, 26 }.Select(z => new ElementColour(z, new Welteren.Utils.Common.ColorHelpers.Color(200, 160, 40, 255))));
+                var recipe = db.RecipesList.Add(new Recipe("Quartz and iron", palette, elementPalette));
                 var minerals = new[]
                 {
                     (Name: "Quartz", Density: 2.65, Components: new[] { ("Si", 46.7f), ("O", 53.3f) }, Spectrum: Peaks((1.74, 0.467), (0.525, 0.533)), LongCount: false),

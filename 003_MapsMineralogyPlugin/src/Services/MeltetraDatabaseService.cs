@@ -150,8 +150,12 @@ namespace Maps.Mineralogy.Plugin.Services
                 //Get File path
                 string mapMELTETRADbFilePath = this.MeltetraSnapShotDBFullPath;
 
-                //Copy File
-                File.Copy(DataLocation.GetReferenceDbFilePath(), mapMELTETRADbFilePath, true);
+                //Copy File, through streams that share the handle the database locking may hold on the snapshot
+                using (var reference = new FileStream(DataLocation.GetReferenceDbFilePath(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (var snapShot = new FileStream(mapMELTETRADbFilePath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+                {
+                    reference.CopyTo(snapShot);
+                }
 
                 //Override Data Source to the new SnapShot
                 this.currentDatabaseAccessor = this.meltetraSnapShotDatabaseAccessorFactory.Create();
