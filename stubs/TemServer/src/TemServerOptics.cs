@@ -59,43 +59,28 @@ namespace TemServer
     /// </summary>
     public class TemServerMagnifications : IMagnificationCollection
     {
-        private const int E_FAIL = unchecked((int)0x80004005);
-        private const int E_INVALIDARG = unchecked((int)0x80070057);
         private readonly List<IMagnification> magnifications = new List<IMagnification>();
 
         public TemServerMagnifications(TemServerState state, IColumnMode2 mode)
         {
-            foreach (var value in TableOf(state.Magnifications, enProjectorMode.ProjectorModeImaging, mode) ?? new double[0])
+            foreach (var value in Table(state).Of(mode))
                 magnifications.Add(new TemServerMagnification(mode.ObjectiveMode, value));
         }
 
-        /// <summary>The table of a column mode: its objective lens mode's in the table's projector mode, none otherwise.</summary>
-        internal static double[] TableOf(Dictionary<enObjectiveMode, double[]> tables, enProjectorMode projectorMode, IColumnMode2 mode) =>
-            mode.ProjectorMode == projectorMode && tables.TryGetValue(mode.ObjectiveMode, out var table) ? table : null;
+        private static TemServerTable Table(TemServerState state) =>
+            new TemServerTable("Magnification", enProjectorMode.ProjectorModeImaging, state.Magnifications, state.SelectedMagnification);
 
         public uint Count => (uint)magnifications.Count;
         public IMagnification this[uint index] => magnifications[(int)index];
         public IEnumerator GetEnumerator() => magnifications.GetEnumerator();
 
         /// <summary>The magnification selected in the column's present objective lens mode.</summary>
-        public static IMagnification Selected(TemServerState state)
-        {
-            var mode = state.ColumnMode.ObjectiveMode;
-            if (!state.Magnifications.TryGetValue(mode, out var table))
-                throw new COMException($"Objective lens mode {mode} has no magnification.", E_FAIL);
-            return new TemServerMagnification(mode, table[state.SelectedMagnification[mode]]);
-        }
+        public static IMagnification Selected(TemServerState state) =>
+            new TemServerMagnification(state.ColumnMode.ObjectiveMode, Table(state).Selected(state.ColumnMode));
 
         /// <summary>Selects a magnification of the column's present mode; one of another mode is refused.</summary>
-        public static void Select(TemServerState state, IMagnification magnification)
-        {
-            var mode = state.ColumnMode;
-            var table = TableOf(state.Magnifications, enProjectorMode.ProjectorModeImaging, mode);
-            var index = table == null ? -1 : Array.IndexOf(table, magnification.NominalMagnification);
-            if (index < 0)
-                throw new COMException($"Magnification {magnification.NominalMagnification} is not one of objective lens mode {mode.ObjectiveMode} in {mode.ProjectorMode}.", E_INVALIDARG);
-            state.SelectedMagnification[mode.ObjectiveMode] = index;
-        }
+        public static void Select(TemServerState state, IMagnification magnification) =>
+            Table(state).Select(state.ColumnMode, magnification.NominalMagnification);
     }
 
     /// <summary>
@@ -122,38 +107,70 @@ namespace TemServer
     /// </summary>
     public class TemServerCameraLengths : ICameraLengthCollection
     {
-        private const int E_FAIL = unchecked((int)0x80004005);
-        private const int E_INVALIDARG = unchecked((int)0x80070057);
         private readonly List<ICameraLength> cameraLengths = new List<ICameraLength>();
 
         public TemServerCameraLengths(TemServerState state, IColumnMode2 mode)
         {
-            foreach (var value in TemServerMagnifications.TableOf(state.CameraLengths, enProjectorMode.ProjectorModeDiffraction, mode) ?? new double[0])
+            foreach (var value in Table(state).Of(mode))
                 cameraLengths.Add(new TemServerCameraLength(value));
         }
+
+        private static TemServerTable Table(TemServerState state) =>
+            new TemServerTable("Camera length", enProjectorMode.ProjectorModeDiffraction, state.CameraLengths, state.SelectedCameraLength);
 
         public uint Count => (uint)cameraLengths.Count;
         public ICameraLength this[uint index] => cameraLengths[(int)index];
         public IEnumerator GetEnumerator() => cameraLengths.GetEnumerator();
 
         /// <summary>The camera length selected in the column's present objective lens mode.</summary>
-        public static ICameraLength Selected(TemServerState state)
-        {
-            var mode = state.ColumnMode.ObjectiveMode;
-            if (!state.CameraLengths.TryGetValue(mode, out var table))
-                throw new COMException($"Objective lens mode {mode} has no camera length.", E_FAIL);
-            return new TemServerCameraLength(table[state.SelectedCameraLength[mode]]);
-        }
+        public static ICameraLength Selected(TemServerState state) =>
+            new TemServerCameraLength(Table(state).Selected(state.ColumnMode));
 
         /// <summary>Selects a camera length of the column's present mode; one of another mode is refused.</summary>
-        public static void Select(TemServerState state, ICameraLength cameraLength)
+        public static void Select(TemServerState state, ICameraLength cameraLength) =>
+            Table(state).Select(state.ColumnMode, cameraLength.NominalCameraLength);
+    }
+
+    /// <summary>
+    /// One of the server's tables of nominal values (magnifications, camera lengths): the values of
+    /// each objective lens mode, offered in one projector mode, and the place of the one selected in each.
+    /// </summary>
+    internal class TemServerTable
+    {
+        private const int E_FAIL = unchecked((int)0x80004005);
+        private const int E_INVALIDARG = unchecked((int)0x80070057);
+        private readonly string name;
+        private readonly enProjectorMode projectorMode;
+        private readonly Dictionary<enObjectiveMode, double[]> values;
+        private readonly Dictionary<enObjectiveMode, int> selected;
+
+        public TemServerTable(string name, enProjectorMode projectorMode, Dictionary<enObjectiveMode, double[]> values, Dictionary<enObjectiveMode, int> selected)
         {
-            var mode = state.ColumnMode;
-            var table = TemServerMagnifications.TableOf(state.CameraLengths, enProjectorMode.ProjectorModeDiffraction, mode);
-            var index = table == null ? -1 : Array.IndexOf(table, cameraLength.NominalCameraLength);
+            this.name = name;
+            this.projectorMode = projectorMode;
+            this.values = values;
+            this.selected = selected;
+        }
+
+        /// <summary>The values offered in a column mode: its objective lens mode's in the table's projector mode, none otherwise.</summary>
+        public double[] Of(IColumnMode2 mode) =>
+            mode.ProjectorMode == projectorMode && values.TryGetValue(mode.ObjectiveMode, out var table) ? table : new double[0];
+
+        /// <summary>The value selected in the column's present objective lens mode.</summary>
+        public double Selected(IColumnMode2 mode)
+        {
+            if (!values.TryGetValue(mode.ObjectiveMode, out var table))
+                throw new COMException($"Objective lens mode {mode.ObjectiveMode} has no {name.ToLowerInvariant()}.", E_FAIL);
+            return table[selected[mode.ObjectiveMode]];
+        }
+
+        /// <summary>Selects a value offered in the column's present mode; one of another mode is refused.</summary>
+        public void Select(IColumnMode2 mode, double value)
+        {
+            var index = Array.IndexOf(Of(mode), value);
             if (index < 0)
-                throw new COMException($"Camera length {cameraLength.NominalCameraLength} is not one of objective lens mode {mode.ObjectiveMode} in {mode.ProjectorMode}.", E_INVALIDARG);
-            state.SelectedCameraLength[mode.ObjectiveMode] = index;
+                throw new COMException($"{name} {value} is not one of objective lens mode {mode.ObjectiveMode} in {mode.ProjectorMode}.", E_INVALIDARG);
+            selected[mode.ObjectiveMode] = index;
         }
     }
 }
