@@ -117,7 +117,9 @@ namespace Plugin.Cryo.AutoTemBridge.Interfaces
             }
 
             // Return true if the fields match:
-            return (guid == p.guid) && (name == p.name) && (sampleId == p.sampleId) && (stagePosition == p.stagePosition) && (coordinateSystem == p.coordinateSystem) && (isEnabled == p.isEnabled) && (status == p.status) && (listOfRois.Equals(p.listOfRois)) && (listOfFiducias.Equals(p.listOfFiducias));
+            return (guid == p.guid) && (name == p.name) && (sampleId == p.sampleId) && (stagePosition == p.stagePosition) && (coordinateSystem == p.coordinateSystem) && (isEnabled == p.isEnabled) && (status == p.status) && (planeSpacing == p.planeSpacing)
+                && (listOfRois == p.listOfRois || (listOfRois != null && p.listOfRois != null && listOfRois.SequenceEqual(p.listOfRois)))
+                && (listOfFiducias == p.listOfFiducias || (listOfFiducias != null && p.listOfFiducias != null && listOfFiducias.SequenceEqual(p.listOfFiducias)));
         }
 
         /// <summary>
