@@ -49,7 +49,7 @@ namespace Maps.Mineralogy.Plugin.Common.Acquisition
             }
 
             //With the most common exception, provide a more verbose message to Operator.
-            string detector = DeviceNameMangler.GetSemName(brukerDetectorType.GetDescription());
+            string detector = DeviceNameMangler.GetXrayDetectorName(brukerDetectorType.GetDescription());
             // Names on both sides pass through the same mangling so they compare equal regardless
             // of raw naming.
             List<SystemConfiguration> systemConfigurationsForSystem = systemConfigurations.Where(c => DeviceNameMangler.GetSemName(c.SEMModel) == systemName).ToList();
