@@ -399,7 +399,10 @@ namespace Maps.Mineralogy.Plugin.Common.Acquisition
             }
             catch (Exception e)
             {
-                throw new InvalidOperationException("Unable to initialize database", e);
+                innerProcessException = new InvalidOperationException("Unable to initialize database", e);
+                IsStillProcessing = false;
+                IsBaseCountStillProcessing = false;
+                throw innerProcessException;
             }
 
             IXrayIO xRayIO = null;
@@ -614,8 +617,11 @@ namespace Maps.Mineralogy.Plugin.Common.Acquisition
         {
             try
             {
-                // This reads the queue without the lock, so the logged count may be out of date.
-                mineralogyLoggingService.Info($"{logName} Queue state:  {processingLongCountBatchQueue.Count} batches of {processingLongCountBatchQueue.Sum(i => i.Count)} spectra");
+                // This reads the queue under the lock, so producers cannot change it while it is counted.
+                lock (processingQueueLock)
+                {
+                    mineralogyLoggingService.Info($"{logName} Queue state:  {processingLongCountBatchQueue.Count} batches of {processingLongCountBatchQueue.Sum(i => i.Count)} spectra");
+                }
                 // Overwritten by each batch, so the time saved is the one from the last batch
                 // processed.
                 totalAcquisitionTime = processingBatch.TileAcquisitionTime;
