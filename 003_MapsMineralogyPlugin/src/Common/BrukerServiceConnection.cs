@@ -108,10 +108,10 @@ namespace Maps.Mineralogy.Plugin.Common
 
                 channel.Open();
 
-                // IsConnected is set before BrukerService is assigned, so change handlers may
-                // still see the previous service.
-                this.IsConnected = true;
+                // BrukerService is assigned before IsConnected is set, so change handlers see
+                // the new service.
                 this.BrukerService = brukerService;
+                this.IsConnected = true;
             }
             catch (Exception)
             {
@@ -157,7 +157,10 @@ namespace Maps.Mineralogy.Plugin.Common
             // The flag is cleared first so listeners see the disconnect before the channel is
             // disposed.
             this.IsConnected = false;
-            ((IDisposable)BrukerService)?.Dispose();
+            if (BrukerService is ICommunicationObject communicationObject && communicationObject.State == CommunicationState.Faulted)
+                communicationObject.Abort();
+            else
+                ((IDisposable)BrukerService)?.Dispose();
         }
     }
 }
