@@ -138,6 +138,7 @@ namespace Maps.Mineralogy.Plugin.Common
             {
                 result.ShiftTile(tileOffsetX, tileOffsetY);
             }
+            db.SaveChanges();
             GenerateMeasuredPointIndex();
         }
 
