@@ -16,7 +16,7 @@ namespace Maps.Mineralogy.Plugin.Common.ScanMapping
         {
             var path = Path.Combine(Path.GetTempPath() + "scanMapDemo.tif");
             using (var gBsePic = new Bitmap(bseImage))
-            using (var gCloneBsePic = gBsePic.Clone() as Bitmap)
+            using (var gCloneBsePic = new Bitmap(gBsePic))
             {
                 // Keeps polling until generation has finished and the queue is empty; this loop
                 // busy-waits without sleeping.
