@@ -196,7 +196,7 @@ namespace Maps.Mineralogy.Plugin.Common.ScanMapping
 
         /// <summary>
         /// Each fragment is tested on its own and yields its parent when it passes. A particle with
-        /// several passing fragments appears once per passing fragment, and one with no fragments
+        /// several passing fragments appears once, and one with no fragments
         /// is dropped.
         /// </summary>
         private static List<ParticleData> FilterParticlesByMetric(List<ParticleData> particles, double bseImagePixelSizeInUm, SizeMetricSettings sizeMetricSettings)
@@ -235,7 +235,8 @@ namespace Maps.Mineralogy.Plugin.Common.ScanMapping
 
                 return IsSizeValid(sizeMetricCompare, sizeMetricSettings) ? particle : null;
             })
-                .Where(particle => particle != null);
+                .Where(particle => particle != null)
+                .Distinct();
 
             return filteredParticles.ToList();
         }
