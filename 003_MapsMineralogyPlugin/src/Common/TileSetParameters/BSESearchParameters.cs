@@ -169,11 +169,17 @@ namespace Maps.Mineralogy.Plugin.Common.TileSetParameters
             // settings before they are copied.
             UseBSESearchRanges = otherParameters.UseBSESearchRanges;
 
+            foreach (IBSESearchRange oldRange in bseSearchRanges)
+            {
+                oldRange.PropertyChanged -= OnChildParameterChanged;
+            }
+            bseSearchRanges.Clear();
+
             // clone each search range rather than using a ref copy (needs to have unique reference until it is explicitly copied)
             foreach (IBSESearchRange searchRange in otherParameters.BSESearchRanges)
             {
-                // Ranges are appended to the current ones, not replacing them, and added straight
-                // to the list so no Add event or change notice is raised per range.
+                // Ranges replace the current ones and are added straight to the list so no Add
+                // event or change notice is raised per range.
                 BSESearchRanges.Add(new BSESearchRange(searchRange.LowerThreshold.RawValue, searchRange.UpperThreshold.RawValue, searchRange.Name));
             }
 
@@ -184,8 +190,8 @@ namespace Maps.Mineralogy.Plugin.Common.TileSetParameters
                 NonTargetParticleParameters.CopyFrom(otherParameters.NonTargetParticleParameters);
             }
 
-            // This reattaches every range, so ranges already present before the copy end up
-            // subscribed more than once and report each change repeatedly.
+            // This reattaches every child, so a non-target object kept from before the copy ends
+            // up subscribed more than once and reports each change repeatedly.
             AttachToChildParameterChangeEvents();
         }
     }
