@@ -288,25 +288,25 @@ namespace Maps.Mineralogy.Plugin.Common.TileSetParameters
         
         public void CopyFrom(IMineralogyProcessingParameters otherParameters)
         {
-            // The search parameters are copied into the existing object, so its ranges are
-            // appended rather than replaced.
+            // The search parameters are copied into the existing object, whose ranges are
+            // replaced by copies of the source's.
             bseSearchParameters.CopyFrom(otherParameters.BSESearchParameters);
-            // Fields are assigned directly, so none of these copied values raises a change notice.
-            nanominRecipe = otherParameters.NanominRecipe;
-            scanningStrategy = otherParameters.ScanningStrategy;
-            minimumGrainSizeInUm = otherParameters.MinimumGrainSizeInUm;
-            particleAcquisitionThresholdEnabled = otherParameters.ParticleAcquisitionThresholdEnabled;
-            particleAcquisitionThreshold = otherParameters.ParticleAcquisitionThreshold;
-            sizeMetric = otherParameters.SizeMetric;
-            isMinFilterSizeEnabled = otherParameters.IsMinFilterSizeEnabled;
-            minFilterSizeInUm = otherParameters.MinFilterSizeInUm;
-            isMaxFilterSizeEnabled = otherParameters.IsMaxFilterSizeEnabled;
-            maxFilterSizeInUm = otherParameters.MaxFilterSizeInUm;
+            // Values are assigned through the properties, so each changed value raises a change notice.
+            NanominRecipe = otherParameters.NanominRecipe;
+            ScanningStrategy = otherParameters.ScanningStrategy;
+            MinimumGrainSizeInUm = otherParameters.MinimumGrainSizeInUm;
+            ParticleAcquisitionThresholdEnabled = otherParameters.ParticleAcquisitionThresholdEnabled;
+            ParticleAcquisitionThreshold = otherParameters.ParticleAcquisitionThreshold;
+            SizeMetric = otherParameters.SizeMetric;
+            IsMinFilterSizeEnabled = otherParameters.IsMinFilterSizeEnabled;
+            MinFilterSizeInUm = otherParameters.MinFilterSizeInUm;
+            IsMaxFilterSizeEnabled = otherParameters.IsMaxFilterSizeEnabled;
+            MaxFilterSizeInUm = otherParameters.MaxFilterSizeInUm;
             // The list is copied, so later edits to either list do not affect the other; the
             // Element items themselves are shared. A null source list throws here.
-            renderElements = otherParameters.RenderElements.ToList();
-            skipEdgeParticles = otherParameters.SkipEdgeParticles;
-            segmentationSettingsName = otherParameters.SegmentationSettingsName;
+            RenderElements = otherParameters.RenderElements.ToList();
+            SkipEdgeParticles = otherParameters.SkipEdgeParticles;
+            SegmentationSettingsName = otherParameters.SegmentationSettingsName;
 
             // create a new instance of the objects contained within
             backgroundThreshold.PropertyChanged -= OnChildParameterChanged;
