@@ -102,10 +102,7 @@ namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition.BseSearchRange
       
       public override void UpdateUI()
       {
-         if (CurrentMineralogyTileSetParameters != null && CurrentMineralogyTileSetParameters.ProcessingParameters.BSESearchParameters.UseBSESearchRanges)
-         {
-            OnPropertyChanged(nameof(BseRangesControlVisible));
-         }
+         OnPropertyChanged(nameof(BseRangesControlVisible));
       }
 
       private void RegisterHistogramChanged()
