@@ -117,10 +117,9 @@ namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition.XRaySpacing
             bool isValid = true;
             string errorMessage = string.Empty;
 
-            if (propertyName == nameof(XRaySpacing))
+            if (propertyName == nameof(XRaySpacing) && CurrentMineralogyTileSetParameters != null)
             {
-                // Reads the parameters without a null check, so validating XRaySpacing requires
-                // parameters to be loaded.
+                // With no parameters loaded, XRaySpacing is not validated.
                 isValid = MineralogyTileSetParameterValidation.IsXRaySpacingValid(this.latestTileSet, CurrentMineralogyTileSetParameters.AcquisitionParameters.XRaySpacingInUm, out errorMessage);
             }
 
