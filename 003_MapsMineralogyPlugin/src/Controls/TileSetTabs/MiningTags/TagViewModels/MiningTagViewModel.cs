@@ -40,6 +40,7 @@ namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.MiningTags.TagViewModels {
                 if (CurrentMineralogyTileSetParameters == null) {
                     return;
                 }
+                ValidateNewValue(value);
                 Setter(value);
                 // Suggestions are refreshed before the change notification, so that the list
                 // matches the new value when the view updates.
@@ -70,6 +71,8 @@ namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.MiningTags.TagViewModels {
 
         private void SelectionService_CurrentLayerChanged(object sender, EventArgs e) {
             UpdateParameters();
+            UpdateSuggestions();
+            OnPropertyChanged("TagValue");
         }
 
         private void UpdateParameters() {
@@ -78,6 +81,8 @@ namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.MiningTags.TagViewModels {
             if (tileSet != null) 
             {
                 CurrentMineralogyTileSetParameters = mineralogyLayerDataService.GetOrCreateParameters(tileSet);
+            } else {
+                CurrentMineralogyTileSetParameters = null;
             }
         }
         
