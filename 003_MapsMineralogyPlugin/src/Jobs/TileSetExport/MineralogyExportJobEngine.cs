@@ -381,9 +381,10 @@ namespace Maps.Mineralogy.Plugin.Jobs.TileSetExport
         {
             // A changed location is checked again only while idle, so a job that was paused for a
             // bad location can be started again.
-            if (currentMineralogyJob != null && State == JobState.NotStarted)
+            if (currentMineralogyJob != null && State == JobState.NotStarted && mineralogyTileSetExportService.CurrentExportLocationIsValid())
             {
-                CheckExportLocationIsValid();
+                currentMineralogyJob.CanBeStarted = true;
+                currentMineralogyJob.ErrorMessage = null;
             }
         }
 
