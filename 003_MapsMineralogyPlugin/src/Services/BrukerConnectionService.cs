@@ -34,6 +34,7 @@ namespace Maps.Mineralogy.Plugin.Services
         private bool isConnected;
         private bool canConnect;
         private bool connectionTimedOut;
+        private bool isDisposed;
 
         private readonly object connectionCheckLock = new object();
 
@@ -144,7 +145,7 @@ namespace Maps.Mineralogy.Plugin.Services
             var task = Task.Run(() => this.ConnectOrTest(isTest: false))
                         .ContinueWith(_ =>
                         {
-                            if (!this.connectionVerificationTimer.Enabled)
+                            if (!this.isDisposed && !this.IsConnected && !this.ConnectionTimedOut && !this.connectionVerificationTimer.Enabled)
                             {
                                 this.connectionVerificationTimer.Start();
                             }
@@ -173,8 +174,10 @@ namespace Maps.Mineralogy.Plugin.Services
         /// </summary>
         public void Dispose()
         {
-            this.currentServiceConnection?.BrukerService?.Dispose();
+            this.isDisposed = true;
+            this.currentServiceConnection?.Disconnect();
             this.Disconnect();
+            this.connectionVerificationTimer.Dispose();
         }
 
         public void Disconnect()
@@ -280,6 +283,7 @@ namespace Maps.Mineralogy.Plugin.Services
                 var waitAnyIndex = Task.WaitAny(connectionTasks);
                 if (connectionChecks[waitAnyIndex].Result.Item1)
                 {
+                    this.ReleaseCurrentConnection();
                     this.currentServiceConnection = connectionChecks[waitAnyIndex].Result.Item2;
                     this.ConnectionStatusMessage = "Connected to Bruker at " + this.currentServiceConnection.ConnectionPoint;
                     // Lets a channel drop be noticed between timer ticks. The handler unsubscribes
@@ -293,6 +297,7 @@ namespace Maps.Mineralogy.Plugin.Services
 
             }
 
+            this.ReleaseCurrentConnection();
             this.currentServiceConnection = null;
             this.ConnectionStatusMessage = "Cannot connect to Bruker service";
             return false;
@@ -376,12 +381,31 @@ namespace Maps.Mineralogy.Plugin.Services
             // OnIsConnectedChanged.
             if (!connection.IsConnected)
             {
-                if (currentServiceConnection != null)
+                connection.IsConnectedChanged -= this.BrukerServiceConnection_IsConnectedChanged;
+                if (connection == this.currentServiceConnection)
                 {
-                    this.currentServiceConnection.IsConnectedChanged -= this.BrukerServiceConnection_IsConnectedChanged;
+                    this.CanConnect = false;
+                    this.IsConnected = false;
                 }
-                this.CanConnect = false;
-                this.IsConnected = false;
+            }
+        }
+
+        private void ReleaseCurrentConnection()
+        {
+            var previousConnection = this.currentServiceConnection;
+            if (previousConnection == null)
+            {
+                return;
+            }
+
+            previousConnection.IsConnectedChanged -= this.BrukerServiceConnection_IsConnectedChanged;
+            try
+            {
+                previousConnection.Disconnect();
+            }
+            catch (Exception e)
+            {
+                this.mineralogyLoggingService.Error("<ReleaseCurrentConnection> Caught exception disposing the previous bruker connection - swallowing", e);
             }
         }
 
@@ -417,7 +441,10 @@ namespace Maps.Mineralogy.Plugin.Services
                 this.mineralogyLoggingService.Info($"Connection to Bruker service at {connectionPoint} disconnected.");
                 // A drop starts a retest right away and restarts polling, rather than waiting for
                 // the next tick.
-                this.TestBrukerConnection();
+                if (!this.isDisposed)
+                {
+                    this.TestBrukerConnection();
+                }
             }
 
             this.IsConnectedChanged?.Invoke(this, EventArgs.Empty);
@@ -440,7 +467,7 @@ namespace Maps.Mineralogy.Plugin.Services
                 int localcollectionTimeMilliseconds = collectionTimeMilliseconds;
                 List<XRaySpectrum> localresult = null;
                 // Declared null by default. The ?. call also leaves it null when no channel is
-                // held after a retry.
+                // held on the first attempt.
                 localresult = this.currentServiceConnection?.BrukerService.StartPointListMeasurementEx(localSPU, localSegmentCount, localxrayCoordinates, localcollectionTimeMilliseconds);
                 result = localresult;
             });
@@ -782,6 +809,10 @@ namespace Maps.Mineralogy.Plugin.Services
                         Thread.Sleep(this.retryInterval);
                     }
                     CancellationToken.ThrowIfCancellationRequested();
+                    if (attempted > 0 && this.currentServiceConnection == null)
+                    {
+                        throw new CommunicationException("No Bruker service channel is available");
+                    }
                     // If the token fires while the call is in progress, the channel is torn down
                     // so a blocked WCF call fails instead of hanging.
                     using (CancellationToken.Register(() =>
@@ -825,10 +856,9 @@ namespace Maps.Mineralogy.Plugin.Services
                         this.mineralogyLoggingService.Warn($"<Retry.Do> Disconnecting...");
                         this.Disconnect();
                         this.mineralogyLoggingService.Warn($"<Retry.Do> Reconnecting...");
-                        // Connect is not awaited, so the next attempt may run before a channel
-                        // exists. The calls use ?., so that attempt then returns without reaching
-                        // the service.
-                        this.Connect();
+                        // Connect is waited on, and an attempt that still finds no channel fails
+                        // and is retried.
+                        this.Connect().Wait(this.CancellationToken);
                         this.mineralogyLoggingService.Warn($"<Retry.Do> Ready to retry...");
                     }
                     catch (Exception e)
