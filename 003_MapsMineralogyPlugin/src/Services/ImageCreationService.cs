@@ -22,6 +22,8 @@ namespace Maps.Mineralogy.Plugin.Services
 
 		private bool isInitialized = false;
 		private readonly ManualResetEvent initalized = new ManualResetEvent(false);
+		private int initializationStarted;
+		private Exception initializationError;
 
 		/// <summary>
 		/// With shouldInitialize false no migration starts here; CreateImages starts it on first
@@ -38,6 +40,7 @@ namespace Maps.Mineralogy.Plugin.Services
 				return;
 			}
 
+			initializationStarted = 1;
 			if (initializeSynchornously)
 			{
 				Initialize();
@@ -52,27 +55,40 @@ namespace Maps.Mineralogy.Plugin.Services
 
 		private void Initialize()
 		{
-			mineralogyLoggingService.Info("Migrating MELTETRA database...");
-			meltetraDbFactory.MigrateToLatest();
-			mineralogyLoggingService.Info("Migrating MELTETRA database done");
+			try
+			{
+				mineralogyLoggingService.Info("Migrating MELTETRA database...");
+				meltetraDbFactory.MigrateToLatest();
+				mineralogyLoggingService.Info("Migrating MELTETRA database done");
 
-			isInitialized = true;
-			initalized.Set();
+				isInitialized = true;
+			}
+			catch (Exception ex)
+			{
+				initializationError = ex;
+				throw;
+			}
+			finally
+			{
+				initalized.Set();
+			}
 		}
 
 		public Dictionary<Element, string> CreateImages(IEnumerable<QuantifiedElement> quantifiedElements, int tileX, int tileY, string bseImageFile, List<Element> renderElements)
 		{
-			// Each call made before initialisation finishes starts another Initialize task, so the
-			// migration can run more than once.
-			if (!isInitialized)
+			// Starts the migration only if neither the constructor nor an earlier call started it.
+			if (Interlocked.CompareExchange(ref initializationStarted, 1, 0) == 0)
 			{
 				Task.Factory.StartNew(Initialize);
 			}
 
 			var resultImages = new Dictionary<Element, string>();
-			// Waits without a timeout. If the migration throws, the event is never set and this
-			// call never returns.
+			// Waits without a timeout until the migration has finished or failed.
 			initalized.WaitOne();
+			if (initializationError != null)
+			{
+				throw new InvalidOperationException("Migrating MELTETRA database failed", initializationError);
+			}
 			// Deletes the shared temp folder on every call, so files returned by an earlier call
 			// are gone after the next one.
 			var tmpDir = CreateImageDirectory();
@@ -114,25 +130,25 @@ namespace Maps.Mineralogy.Plugin.Services
 			}
 			mineralogyLoggingService.Info("Converting result image for element " + element.Name + " to 16bit...");
 
-			var tmpBitmap = BitmapConverter.ToMat(bitmap);
-
-			var bitdepthCorrected = new OpenCvSharp.Mat(tmpBitmap.Width, tmpBitmap.Height, OpenCvSharp.MatType.CV_16UC1);
-
-			// Scaling by 257 maps 8-bit onto the full 16-bit range: 255 * 257 = 65535, and 0 stays
-			// 0.
-			tmpBitmap.ConvertTo(bitdepthCorrected, OpenCvSharp.MatType.CV_16UC1, 257, 0);
-
-			// The GUID keeps names unique, since CreateNew fails if the file already exists.
-			var tmpFileName = Path.Combine(dir, String.Format("Tile ({0} {1}) element {2}-{3}.tif", tileX, tileY, element.Name, Guid.NewGuid()));
-
-			Directory.CreateDirectory(dir);
-			using (var stream = new FileStream(tmpFileName, FileMode.CreateNew))
+			using (var tmpBitmap = BitmapConverter.ToMat(bitmap))
+			using (var bitdepthCorrected = new OpenCvSharp.Mat(tmpBitmap.Width, tmpBitmap.Height, OpenCvSharp.MatType.CV_16UC1))
 			{
-				bitdepthCorrected.WriteToStream(stream, ".tif");
-				mineralogyLoggingService.Info("Processed image saved at " + tmpFileName);
-			}
+				// Scaling by 257 maps 8-bit onto the full 16-bit range: 255 * 257 = 65535, and 0 stays
+				// 0.
+				tmpBitmap.ConvertTo(bitdepthCorrected, OpenCvSharp.MatType.CV_16UC1, 257, 0);
 
-			return tmpFileName;
+				// The GUID keeps names unique, since CreateNew fails if the file already exists.
+				var tmpFileName = Path.Combine(dir, String.Format("Tile ({0} {1}) element {2}-{3}.tif", tileX, tileY, element.Name, Guid.NewGuid()));
+
+				Directory.CreateDirectory(dir);
+				using (var stream = new FileStream(tmpFileName, FileMode.CreateNew))
+				{
+					bitdepthCorrected.WriteToStream(stream, ".tif");
+					mineralogyLoggingService.Info("Processed image saved at " + tmpFileName);
+				}
+
+				return tmpFileName;
+			}
 		}
 
 		private static string CreateImageDirectory()
