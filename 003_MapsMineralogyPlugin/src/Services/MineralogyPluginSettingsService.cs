@@ -109,9 +109,8 @@ namespace Maps.Mineralogy.Plugin.Services
 
         private IEnumerable<string> GetIPsFromConfigurationByKey(Configuration config, string key)
         {
-            // A missing key gives a null value, and Split on null would throw, so each key read
-            // this way must be present in the config file.
-            return Read(config, key).
+            // A missing key gives a null value, which is read as an empty list of addresses.
+            return (Read(config, key) ?? string.Empty).
                 Split(';').
                 Where(isValidIP).
                 ToArray();
