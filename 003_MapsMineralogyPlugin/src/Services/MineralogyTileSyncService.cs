@@ -53,8 +53,8 @@ namespace Maps.Mineralogy.Plugin.Services
             }
             // New size minus old size gives the shift: 5 columns growing to 7 on the left gives
             // +2, and shrinking gives a negative value.
-            int columnDif = (int)(e.TileLayer.Columns - e.OldColumns);
-            int rowsDif = (int)(e.TileLayer.Rows - e.OldRows);
+            int columnDif = e.Left ? (int)(e.TileLayer.Columns - e.OldColumns) : 0;
+            int rowsDif = e.Up ? (int)(e.TileLayer.Rows - e.OldRows) : 0;
             using (dialogService.ShowWaitingDialog("Updating acquired mineralogy data from tile set size shift.\n\nPlease Wait...", "Adjusting Mineralogy Database"))
             {
                 nanominDatabaseService.UpdateSavedTileDataWithOffset(tileLayer, columnDif, rowsDif);
