@@ -70,11 +70,12 @@ namespace Maps.Mineralogy.Plugin.Services
             if (string.IsNullOrEmpty(suggestion)) return;
             lock (this.miningTagSuggestionLUTLock)
             {
-                // Assumes the tag already has a list; a tag never read or loaded throws
-                // KeyNotFoundException here. The duplicate check is case-sensitive.
-                if (!this.miningTagSuggestionLUT[tag].Contains(suggestion))
+                // A tag with no list yet gets an empty one first. The duplicate check is
+                // case-sensitive.
+                var suggestions = this.GetAllSuggestionsForTag(tag);
+                if (!suggestions.Contains(suggestion))
                 {
-                    this.miningTagSuggestionLUT[tag].Add(suggestion);
+                    suggestions.Add(suggestion);
                 }
             }
         }
