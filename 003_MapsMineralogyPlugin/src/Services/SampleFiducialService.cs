@@ -186,9 +186,9 @@ namespace Maps.Mineralogy.Plugin.Services
             var holderCenterInStageLocation = holderService.HolderToStageTransformation.Transform(center);
             if (sampleArea.IsCircular)
             {
-                // The distance from the centre is compared with Width, not half of it.
+                // The distance from the centre is compared with half of Width, the radius.
                 var isInCircleSampleArea = Math.Sqrt(Math.Pow(stageLocation.X - holderCenterInStageLocation.X, 2) +
-                           Math.Pow(stageLocation.Y - holderCenterInStageLocation.Y, 2)) <= sampleArea.Width.Meters;
+                           Math.Pow(stageLocation.Y - holderCenterInStageLocation.Y, 2)) <= sampleArea.Width.Meters / 2;
                 return isInCircleSampleArea;
             }
             var halfWidth = sampleArea.Width.Meters / 2;
