@@ -111,8 +111,8 @@ namespace Maps.Mineralogy.Plugin.Services
                 Directory.CreateDirectory(mineralogySystemDataDir);
             }
 
-            // "Default" goes in first. A file named Default.xml would then make Add throw a
-            // duplicate-key exception.
+            // "Default" goes in first. A file named Default.xml is skipped below, so the built-in
+            // entry stays.
             cachedSegmentationSettings.Clear();
             cachedSegmentationSettings.Add(DefaultSettingsName, CreateDefaultSegmentationSettings());
 
@@ -122,6 +122,7 @@ namespace Maps.Mineralogy.Plugin.Services
             foreach (var filePath in segmentationSettingsFilePaths)
             {
                 string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(filePath);
+                if (fileNameWithoutExtension == DefaultSettingsName) continue;
                 // Keys are the file names without extension, matching how SaveSettings names the
                 // files.
                 cachedSegmentationSettings.Add(fileNameWithoutExtension,ReadSettingsFromFile(filePath));
