@@ -101,10 +101,19 @@ namespace Maps.Mineralogy.Plugin.Workflows.Segmentation.Steps
                 }
                 // Awaited so the microscope is in the tile set's state before the snapshot is
                 // grabbed.
-                await ApplyTileSetSettingsToMicroscope();
+                try
+                {
+                    await ApplyTileSetSettingsToMicroscope();
+                }
+                catch (Exception)
+                {
+                    AcquisitionRequestFinished?.Invoke(false);
+                    return;
+                }
                 promptForTileSetSettingsRequired = false;
             }
 
+            var succeeded = false;
             try
             {
                 this.StepIsBusy = true;                    
@@ -137,12 +146,17 @@ namespace Maps.Mineralogy.Plugin.Workflows.Segmentation.Steps
                 workflow.GrainSegmentationSettings.BsePixelSizeInMicrons = imagePixelSizeInMeters;
 
                 IsCompleted = true;
+                succeeded = true;
+            }
+            catch (Exception)
+            {
+                // The outcome is reported through AcquisitionRequestFinished below.
             }
             finally
             {
-                // Reports true even when the acquisition threw, so listeners can always leave the
+                // Reports the outcome even when the acquisition threw, so listeners can always leave the
                 // busy state.
-                AcquisitionRequestFinished?.Invoke(true);
+                AcquisitionRequestFinished?.Invoke(succeeded);
                 this.StepIsBusy = false;
             }
         }
