@@ -210,6 +210,7 @@ namespace Maps.Mineralogy.Plugin.Workflows.Segmentation.ViewModels
             OnPropertyChanged(nameof(TStepSize));
             OnPropertyChanged(nameof(FStepSize));
             OnPropertyChanged(nameof(Iterations));
+            OnPropertyChanged(nameof(Strength));
         }
         private void SplitParticles()
         {
@@ -256,6 +257,7 @@ namespace Maps.Mineralogy.Plugin.Workflows.Segmentation.ViewModels
                     IsSplitting = false;
                     RunSplitCommand.RaiseCanExecuteChanged();
                     OnPropertyChanged(nameof(BseImage));
+                    OnPropertyChanged(nameof(ParticlesImage));
                     ShowHideResultsCommand.RaiseCanExecuteChanged();
                 });
             }
