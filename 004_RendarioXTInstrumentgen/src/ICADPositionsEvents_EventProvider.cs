@@ -111,11 +111,30 @@ namespace Rendario.XT.Instrument.gen {
         }
 
         /// <summary>
-        /// Invokes the finalizer directly, then suppresses it so it does not run again.
+        /// Unadvises every sink and releases the connection point, then suppresses finalization.
         /// </summary>
         public void Dispose() {
-            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
+            this.ReleaseSinks();
             System.GC.SuppressFinalize(this);
+        }
+
+        private void ReleaseSinks() {
+            try {
+                System.Threading.Monitor.Enter(this);
+                if ((this.m_ConnectionPoint != null)) {
+                    if ((this.m_aEventSinkHelpers != null)) {
+                        foreach (Rendario.XT.Instrument.gen.ICADPositionsEvents_SinkHelper tmp_EventSink in this.m_aEventSinkHelpers) {
+                            this.m_ConnectionPoint.Unadvise(tmp_EventSink.m_dwCookie);
+                        }
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
         }
     }
 }
