@@ -298,11 +298,29 @@ namespace Rendario.XT.Instrument.gen
 		 #region IDisposable Members
 
 		/// <summary>
-		/// Only suppresses finalisation. Advisories still registered are left in place; each one
-		/// has to be removed through its event.
+		/// Unadvises every advisory still registered, releases the connection point and
+		/// suppresses finalisation.
 		/// </summary>
 		public void Dispose()
 		{
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IColorSemSettingsEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
 			System.GC.SuppressFinalize(this);
 		}
 
