@@ -489,10 +489,25 @@ namespace Rendario.XT.Instrument.gen
 		
 		// --
 		// -- Dispose:
-		// --   Suppresses finalization of this provider.
+		// --   Unadvises every sink, releases the connection point and suppresses finalization
+		// --   of this provider.
 		// --
 		public void Dispose()
 		{
+			lock(this)
+			{
+				if(m_ConnectionPoint != null)
+				{
+					if(m_aEventSinkHelpers != null)
+					{
+						foreach(IControlItemHolderPresenceStateEvents_SinkHelper aEventSinkHelper in m_aEventSinkHelpers)
+							m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
+						m_aEventSinkHelpers = null;
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+				}
+			}
 			GC.SuppressFinalize (this);
 		}
 	}
