@@ -782,11 +782,31 @@ namespace Rendario.XT.Instrument.gen
         }
         
         /// <summary>
-        /// Only suppresses finalization; advised sinks stay connected and the connection point is
-        /// not released here.
+        /// Unadvises every remaining sink, releases the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose()
         {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if ((this.m_ConnectionPoint != null))
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index = (index + 1))
+                    {
+                        Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
             System.GC.SuppressFinalize(this);
         }
     }
