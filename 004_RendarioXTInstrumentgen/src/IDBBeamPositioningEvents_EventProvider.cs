@@ -87,10 +87,25 @@ namespace Rendario.XT.Instrument.gen {
             this.m_ConnectionPointContainer = ((IConnectionPointContainer)(container));
         }
         /// <summary>
-        /// Only finalization is suppressed. Active subscriptions remain until their handlers are
-        /// removed.
+        /// Every sink is unadvised and the connection point is released, then finalization is
+        /// suppressed.
         /// </summary>
         public void Dispose() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    for (int index = 0; (index < this.m_aEventSinkHelpers.Count); index = (index + 1)) {
+                        IDBBeamPositioningEvents_SinkHelper helper = ((IDBBeamPositioningEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
             System.GC.SuppressFinalize(this);
         }
     }
