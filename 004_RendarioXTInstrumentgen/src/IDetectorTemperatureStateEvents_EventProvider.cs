@@ -115,7 +115,19 @@ namespace  Rendario.XT.Instrument.gen
 		// IDisposable interface
 		public void Dispose()
 		{
-			// Only suppresses finalization; active advises are not undone here.
+			// Undoes any active advises and releases the connection point before suppressing finalization.
+			lock(this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					if (m_aEventSinkHelpers != null)
+						foreach (IDetectorTemperatureStateEvents_SinkHelper aSinkHelper in m_aEventSinkHelpers)
+							m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 
