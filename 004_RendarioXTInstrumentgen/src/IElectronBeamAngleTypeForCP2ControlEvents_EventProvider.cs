@@ -528,10 +528,26 @@ namespace Rendario.XT.Instrument.gen {
             this.m_ConnectionPointContainer = ((IConnectionPointContainer)(container));
         }
         /// <summary>
-        /// This only suppresses finalization. Attached sinks stay advised and the connection point
-        /// is not released.
+        /// Unadvises every attached sink, releases the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    int helperCount = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < helperCount); index = (index + 1)) {
+                        IElectronBeamAngleTypeForCP2ControlEvents_SinkHelper helper = ((IElectronBeamAngleTypeForCP2ControlEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
             System.GC.SuppressFinalize(this);
         }
     }
