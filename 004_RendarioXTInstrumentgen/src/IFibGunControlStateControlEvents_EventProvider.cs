@@ -707,11 +707,37 @@ namespace Rendario.XT.Instrument.gen
         #region IDisposable Members
 
         /// <summary>
-        /// Only suppresses finalization; it does not unadvise remaining helpers or release the
-        /// connection point.
+        /// Unadvises every remaining helper, releases the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose()
         {
+            Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    try
+                    {
+                        int count = m_aEventSinkHelpers.Count;
+                        for (int index = 0; index < count; index++)
+                        {
+                            IFibGunControlStateControlEvents_SinkHelper tmpEventSink = (IFibGunControlStateControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+                            m_ConnectionPoint.Unadvise(tmpEventSink.m_dwCookie);
+                        }
+                    }
+                    finally
+                    {
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
 
