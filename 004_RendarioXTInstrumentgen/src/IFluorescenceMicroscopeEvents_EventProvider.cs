@@ -158,10 +158,30 @@ namespace Rendario.XT.Instrument.gen
         }
         
         /// <summary>
-        /// Does not unadvise or release anything; handlers stay connected until they are removed.
+        /// Unadvises every remaining sink and releases the connection point.
         /// </summary>
         public void Dispose()
         {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if ((this.m_ConnectionPoint != null))
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index++)
+                    {
+                        Rendario.XT.Instrument.gen.IFluorescenceMicroscopeEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IFluorescenceMicroscopeEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
             System.GC.SuppressFinalize(this);
         }
     }
