@@ -122,11 +122,27 @@ namespace Rendario.XT.Instrument.gen
         }
 
         /// <summary>
-        /// Only suppresses finalization; it neither unadvises helpers nor releases the connection
-        /// point. Subscribers must remove their handlers.
+        /// Unadvises every remaining helper and releases the connection point, then suppresses
+        /// finalization.
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        foreach (ILeakCurrentPredictorEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                        {
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        this.m_aEventSinkHelpers = null;
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
