@@ -195,10 +195,26 @@ namespace Rendario.XT.Instrument.gen
 		
 		// --
 		// -- Dispose:
-		// --   Suppresses finalization of this provider.
+		// --   Unadvises every sink, releases the connection point and suppresses finalization
+		// --   of this provider.
 		// --
 		public void Dispose()
 		{
+			lock(this)
+			{
+				if(m_ConnectionPoint != null)
+				{
+					Int32 nNbrOfSinks = m_aEventSinkHelpers.Count;
+					for(Int32 nCookie = 0; nCookie < nNbrOfSinks; nCookie++)
+					{
+						IMessageListEvents_SinkHelper aEventSinkHelper = (IMessageListEvents_SinkHelper)m_aEventSinkHelpers[nCookie];
+						m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize (this);
 		}
 	}
