@@ -46,7 +46,13 @@ namespace Rendario.XT.Instrument.gen
     /// </summary>
     ~IMultiGisGasEvents_EventProvider()
     {
-      Cleanup();
+      try
+      {
+        Cleanup();
+      }
+      catch (Exception)
+      {
+      }
     }
 
     /// <summary>
@@ -61,9 +67,15 @@ namespace Rendario.XT.Instrument.gen
         for (int i = 0; i < nCount; i++)
         {
           IMultiGisGasEvents_SinkHelper sinkhelper = (IMultiGisGasEvents_SinkHelper)m_aEventSinkHelpers[i];
-          // If one Unadvise throws, the remaining sinks stay connected and the point is not
-          // released.
-          m_ConnectionPoint.Unadvise(sinkhelper.m_dwCookie);
+          // A failed Unadvise is skipped so the remaining sinks are still disconnected and the
+          // point is still released.
+          try
+          {
+            m_ConnectionPoint.Unadvise(sinkhelper.m_dwCookie);
+          }
+          catch (Exception)
+          {
+          }
         }
         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
       }
