@@ -65,11 +65,23 @@ namespace Rendario.XT.Instrument.gen
         for (int i = 0; i < nCount; i++)
         {
           IMultiGisGasesEvents_SinkHelper sinkhelper = (IMultiGisGasesEvents_SinkHelper)m_aEventSinkHelpers[i];
-          // A COM failure here stops the loop, so the later sinks stay connected and the point is
-          // not released.
-          m_ConnectionPoint.Unadvise(sinkhelper.m_dwCookie);
+          // A COM failure here is ignored, so the later sinks are still unadvised and the point is
+          // still released.
+          try
+          {
+            m_ConnectionPoint.Unadvise(sinkhelper.m_dwCookie);
+          }
+          catch (Exception)
+          {
+          }
         }
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+        try
+        {
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+        }
+        catch (Exception)
+        {
+        }
       }
     }
 
