@@ -124,10 +124,30 @@ namespace Rendario.XT.Instrument.gen
         #region IDisposable Members
 
         /// <summary>
-        /// Leaves any live connections in place; only finalization is suppressed.
+        /// Unadvises any live connections and releases the connection point, then suppresses finalization.
         /// </summary>
         public void Dispose()
         {
+            Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        INavigationRestrictionsEvents_SinkHelper eventSink = (INavigationRestrictionsEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
 
