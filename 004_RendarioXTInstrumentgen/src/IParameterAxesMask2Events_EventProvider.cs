@@ -115,7 +115,21 @@ namespace  Rendario.XT.Instrument.gen
 		// IDisposable interface
 		public void Dispose()
 		{
-			// Does not unadvise or release anything; registered sinks remain connected.
+			// Unadvises every registered sink and releases the connection point.
+			lock(this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					if (m_aEventSinkHelpers != null)
+					{
+						foreach (IParameterAxesMask2Events_SinkHelper aSinkHelper in m_aEventSinkHelpers)
+							m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
+						m_aEventSinkHelpers = null;
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 
