@@ -194,10 +194,20 @@ namespace Rendario.XT.Instrument.gen {
         }
         
         /// <summary>
-        /// Dispose only suppresses finalization. It neither unadvises sinks nor releases the
-        /// connection point; that happens only when the last handler is removed.
+        /// Dispose unadvises every remaining sink, releases the connection point and suppresses
+        /// finalization. A later add runs Init again.
         /// </summary>
         public void Dispose() {
+            lock(this) {
+                if ((this.m_ConnectionPoint != null)) {
+                    foreach (IPatternStreamFileEvents_SinkHelper helper in this.m_aEventSinkHelpers) {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -810,9 +820,20 @@ namespace Rendario.XT.Instrument.gen {
         }
         
         /// <summary>
-        /// Only finalization is suppressed. Sinks stay advised until their handlers are removed.
+        /// Remaining sinks are unadvised, the connection point is released and finalization is
+        /// suppressed.
         /// </summary>
         public void Dispose() {
+            lock(this) {
+                if ((this.m_ConnectionPoint != null)) {
+                    foreach (ITemperatureStageHeatShieldCodeControlEvents_SinkHelper helper in this.m_aEventSinkHelpers) {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
