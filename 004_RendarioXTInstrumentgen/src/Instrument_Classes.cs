@@ -707,11 +707,29 @@ namespace Rendario.XT.Instrument.gen
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)source;
         }
         /// <summary>
-        /// Only finalization is suppressed here. Subscriptions still live stay advised until their
-        /// handlers are removed.
+        /// Ends every subscription still live, releases the connection point and suppresses
+        /// finalization. A later add looks up the connection point again.
         /// </summary>
         public void Dispose()
         {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (null != m_ConnectionPoint)
+                {
+                    foreach (gen.IActiveStageStateControlEvents_SinkHelper tmp_SinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(tmp_SinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }
@@ -905,6 +923,24 @@ namespace Rendario.XT.Instrument.gen
         }
         public void Dispose()
         {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (null != m_ConnectionPoint)
+                {
+                    foreach (gen.ISystemStatusEvents_SinkHelper tmp_SinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(tmp_SinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }
