@@ -224,11 +224,22 @@ namespace Rendario.XT.Instrument.gen
 		}
 
 		/// <summary>
-		/// This only suppresses finalization. Sinks stay advised until their handlers are removed
-		/// through the remove accessors.
+		/// Unadvises any sinks still advised, releases the connection point and suppresses
+		/// finalization.
 		/// </summary>
 		public void Dispose ()
 		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IScanningEvents_SinkHelper tmpSinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise (tmpSinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize (this);
 		}
 
@@ -379,10 +390,21 @@ namespace Rendario.XT.Instrument.gen
 		}
 
 		/// <summary>
-		/// Leaves any advised sinks connected.
+		/// Unadvises any sinks still advised and releases the connection point.
 		/// </summary>
 		public void Dispose ()
 		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IManualLoaderEvents_SinkHelper tmpSinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise (tmpSinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize (this);
 		}
 
@@ -496,7 +518,18 @@ namespace Rendario.XT.Instrument.gen
 
 		public void Dispose ()
 		{
-			// Does not Unadvise; handlers must be removed first to disconnect.
+			// Unadvises any sinks still advised and releases the connection point.
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IChargeNeutralizerEvents_SinkHelper tmpSinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise (tmpSinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize (this);
 		}
 
@@ -609,7 +642,18 @@ namespace Rendario.XT.Instrument.gen
 
 		public void Dispose ()
 		{
-			// Leaves advised sinks in place.
+			// Unadvises any sinks still advised and releases the connection point.
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IRetractableMinipixStateEvents_SinkHelper tmpSinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise (tmpSinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize (this);
 		}
 
@@ -720,6 +764,17 @@ namespace Rendario.XT.Instrument.gen
 
 		public void Dispose ()
 		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (ISimultaneousPortsApplicationsEvents_SinkHelper tmpSinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise (tmpSinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize (this);
 		}
 
@@ -831,6 +886,17 @@ namespace Rendario.XT.Instrument.gen
 
 		public void Dispose ()
 		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IMultiGisUnitEvents_SinkHelper tmpSinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise (tmpSinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize (this);
 		}
 
