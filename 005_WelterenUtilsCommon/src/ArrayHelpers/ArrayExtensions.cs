@@ -251,11 +251,11 @@ namespace Welteren.Utils.Common.ArrayHelpers
 			{
 				var inputLength = input.Length;
 
-				// The fast path reads four channels per bin, which assumes the input after
-				// startChannel is a multiple of four long.
+				// The fast path reads four channels per bin and skips trailing channels that do
+				// not fill a whole group of four.
 				if (downsampleRate == 4)
 				{
-					for (int inputIndex = startChannel, processedIndex = 0; inputIndex < inputLength; inputIndex += 4, processedIndex++)
+					for (int inputIndex = startChannel, processedIndex = 0; inputIndex + 3 < inputLength; inputIndex += 4, processedIndex++)
 					{
 						// unroll the aggregation by four
 						pSpectrum[processedIndex] += (pInput[inputIndex]
@@ -270,7 +270,7 @@ namespace Welteren.Utils.Common.ArrayHelpers
 					// rate 3, bin 0 gets input 0, 1 and 2.
 					for (var currentDownsamplePoint = 0; currentDownsamplePoint < downsampleRate; currentDownsamplePoint++)
 					{
-						for (int inputIndex = startChannel + currentDownsamplePoint, processedIndex = 0; inputIndex < inputLength; inputIndex += downsampleRate, processedIndex++)
+						for (int inputIndex = startChannel + currentDownsamplePoint, processedIndex = 0; inputIndex - currentDownsamplePoint + downsampleRate <= inputLength; inputIndex += downsampleRate, processedIndex++)
 						{
 							pSpectrum[processedIndex] += pInput[inputIndex];
 						}
