@@ -187,11 +187,11 @@ namespace Welteren.Utils.Common.ArrayHelpers
 			{
 				var inputLength = input.Length;
 
-				// The fast path reads inputIndex+3, which relies on the length after startChannel
-				// being a multiple of four.
+				// The fast path reads inputIndex+3, so it stops at the last whole group of
+				// four after startChannel.
 				if (downsampleRate == 4)
 				{
-					for (int inputIndex = startChannel, processedIndex = 0; inputIndex < inputLength; inputIndex += 4, processedIndex++)
+					for (int inputIndex = startChannel, processedIndex = 0; inputIndex + 3 < inputLength; inputIndex += 4, processedIndex++)
 					{
 						// unroll the aggregation by four
 						pSpectrum[processedIndex] += (pInput[inputIndex]
@@ -207,7 +207,7 @@ namespace Welteren.Utils.Common.ArrayHelpers
 					// odd ones.
 					for (var currentDownsamplePoint = 0; currentDownsamplePoint < downsampleRate; currentDownsamplePoint++)
 					{
-						for (int inputIndex = startChannel + currentDownsamplePoint, processedIndex = 0; inputIndex < inputLength; inputIndex += downsampleRate, processedIndex++)
+						for (int inputIndex = startChannel + currentDownsamplePoint, processedIndex = 0; inputIndex - currentDownsamplePoint + downsampleRate <= inputLength; inputIndex += downsampleRate, processedIndex++)
 						{
 							pSpectrum[processedIndex] += pInput[inputIndex];
 						}
