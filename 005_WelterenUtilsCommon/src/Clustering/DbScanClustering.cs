@@ -256,7 +256,7 @@ namespace Welteren.Utils.Common.Clustering
 			for (var j = 0; j < numRealPoints; j++)
 			{
 				// Points added later at a higher index than j are still reached by this same pass.
-				// Points added at a lower index are not revisited.
+				// Points added at a lower index make the pass step back to them.
 				var p = region.Points[j];
 
 				if (p == null)
@@ -266,7 +266,8 @@ namespace Welteren.Utils.Common.Clustering
 				}
 
 				// Find the points near the one we are testing and see if enough are near it to class it as a core point
-				var neighbours = GetRegion(points, numRealPoints, j, eps, true);
+				var neighbours = GetRegion(points, numRealPoints, j, eps, false);
+				var lowestAdded = j;
 
 				// Only core points pull their neighbours in. Non-core points stay as border points
 				// of the cluster.
@@ -290,6 +291,11 @@ namespace Welteren.Utils.Common.Clustering
 						{
 							// Only neighbour points can be added to the region
 							region.AddToRegion(neighbour, k);
+
+							if (k < lowestAdded)
+							{
+								lowestAdded = k;
+							}
 						}
 
 						// Noise points (-1) are relabelled into the cluster but are not queued for
@@ -300,6 +306,11 @@ namespace Welteren.Utils.Common.Clustering
 
 				// Remove our neighbour from the region so we don't expand it again
 				region.RemoveFromRegion(j);
+
+				if (lowestAdded < j)
+				{
+					j = lowestAdded - 1;
+				}
 			}
 
 			return true;
