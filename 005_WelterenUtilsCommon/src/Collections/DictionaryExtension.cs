@@ -256,9 +256,8 @@ namespace Welteren.Utils.Common.Collections
                     value = _valueSelector(existingValue);
                     return true;
                 }
-                // On a miss, the selector is still called with default(TValue), so it must handle
-                // that input.
-                value = _valueSelector(default(TValue));
+                // On a miss, the selector is not called and value is default(TNewValue).
+                value = default(TNewValue);
                 return false;
             }
         }
