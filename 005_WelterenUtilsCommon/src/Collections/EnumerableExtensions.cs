@@ -257,7 +257,7 @@ namespace Welteren.Utils.Common.Collections
                 while (enumeratorEnumeration.All(e => e.MoveNext()))
                 {
                     // Yield the most-recently enumerated value from each of the lists.
-                    yield return enumeratorEnumeration.Select(e => e.Current);
+                    yield return enumeratorEnumeration.Select(e => e.Current).ToList();
                 }
             }
             finally
