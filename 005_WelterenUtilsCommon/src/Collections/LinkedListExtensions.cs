@@ -13,8 +13,9 @@ namespace Welteren.Utils.Common.Collections
             var node = list.First;
             while (node != null)
             {
+                var next = node.Next;
                 yield return node;
-                node = node.Next;
+                node = next;
             }
         }
     }
