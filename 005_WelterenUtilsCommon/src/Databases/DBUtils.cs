@@ -166,7 +166,7 @@ namespace Welteren.Utils.Common.Databases
 				var connectionString = GetSQLiteConnectionString(dbFile);
 				// Migration runs before this connection exists. The migrator gets only the
 				// connection string and opens the file itself.
-				migrationCache.RunDatabaseMigrationAtLeastOnce(dbFile, connectionString, migrator);
+				(migrationCache ?? new DatabaseMigrationManager(new NullMigratedDatabaseCache())).RunDatabaseMigrationAtLeastOnce(dbFile, connectionString, migrator);
 
 				// Resolved by invariant name, so System.Data.SQLite must be registered as an
 				// ADO.NET provider, otherwise GetFactory throws.
