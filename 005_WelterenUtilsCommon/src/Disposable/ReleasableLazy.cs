@@ -11,8 +11,8 @@ namespace Welteren.Utils.Common.Disposable
 	public sealed class ReleasableLazy<T> : IDisposable where T : class
 	{
 		/// <summary>
-		/// This lock only covers generation and Dispose. The fast paths in Value read both
-		/// reference fields without taking it.
+		/// This lock covers generation, the weak reference lookup and Dispose. The fast path in
+		/// Value reads only the strong reference field without taking it.
 		/// </summary>
 		private readonly object _objLock = new object();
 
@@ -59,24 +59,24 @@ namespace Welteren.Utils.Common.Disposable
 					return _strongReference;
 				}
 
-				if (_weakReference != null)
-				{
-					// On success, TryGetTarget writes straight into _strongReference, which puts
-					// the object back into strong mode.
-					if (_weakReference.TryGetTarget(out _strongReference))
-					{
-						return _strongReference;
-					}
-					else
-					{
-						// The target has been collected, so drop the weak reference and let the
-						// generator build a new value.
-						_weakReference = null;
-					}
-				}
-
 				lock (_objLock)
 				{
+					if (_strongReference == null && _weakReference != null)
+					{
+						// On success, TryGetTarget writes straight into _strongReference, which puts
+						// the object back into strong mode.
+						if (_weakReference.TryGetTarget(out _strongReference))
+						{
+							return _strongReference;
+						}
+						else
+						{
+							// The target has been collected, so drop the weak reference and let the
+							// generator build a new value.
+							_weakReference = null;
+						}
+					}
+
 					// Checked again under the lock so that two callers who both missed the fast
 					// path do not both run the generator. A generator that returns null leaves
 					// IsValueCreated false, and the generator runs again on the next read.
