@@ -46,15 +46,14 @@ namespace Welteren.Utils.Common
                 // being emitted; it starts the next batch after the reset below.
                 if (_maxBatchSizeBytes < currentBatchSizeBytes)
                 {
-                    // The running total includes the new item, so a single item larger than the
-                    // theoretical size throws here.
-                    if (currentBatchSizeBytes > MaxTheoreticalPublishSizeMB)
+                    // A single item larger than the theoretical size throws here.
+                    if (sizeBytes > MaxTheoreticalPublishSizeMB)
                     {
-                        throw new OverflowException($"The size of the objects being split {currentBatchSizeBytes / 1024d}kb exceeds the maximum theoretical size {MaxTheoreticalPublishSizeMB / 1024d}kb");
+                        throw new OverflowException($"The size of the objects being split {sizeBytes / 1024d}kb exceeds the maximum theoretical size {MaxTheoreticalPublishSizeMB / 1024d}kb");
                     }
                     CurrentBatchSizeMB = currentBatchSizeBytes / 1024 / 1024;
                     yield return JsonConvert.SerializeObject(currentBatch);
-                    currentBatchSizeBytes = 0;
+                    currentBatchSizeBytes = sizeBytes;
                     if (recycleListBetweenIterations)
                     {
                         currentBatch.Clear();
