@@ -15,7 +15,7 @@ namespace Welteren.Utils.Common.FileHelpers
         {
             var folder = Path.GetDirectoryName(filename);
 
-            if (!Directory.Exists(folder))
+            if (!string.IsNullOrEmpty(folder) && !Directory.Exists(folder))
             {
                 CreateDirectoryAndAllRequiredParentDirectoriesForFile(Directory.GetParent(folder).FullName + "\\");
                 Directory.CreateDirectory(folder);
