@@ -177,15 +177,14 @@ namespace Welteren.Utils.Common
         /// <returns>A UUID derived from the namespace and name.</returns>
         public static Guid Create(Guid namespaceId, string name, UuidVersionMethod version)
         {
-            // The name is lower-cased with the current culture, so "Quartz" and "quartz" give the
-            // same GUID. Under some cultures, such as Turkish, letters like 'I' can lower-case
-            // differently and change the result.
+            // The name is lower-cased with the invariant culture, so "Quartz" and "quartz" give the
+            // same GUID, whatever the current culture of the machine.
             if (name == null)
                 throw new ArgumentNullException("name");
 
             // convert the lower-cased name to a sequence of octets (step 3)
             // ASSUME: UTF-8 encoding is always appropriate
-            var nameBytes = Encoding.UTF8.GetBytes(name.ToLower());
+            var nameBytes = Encoding.UTF8.GetBytes(name.ToLowerInvariant());
 
             return Create(namespaceId, nameBytes, version);
         }
