@@ -46,6 +46,7 @@ public class JsonObjectSizeCalculator : IObjectSizeCalculator
             case double:
             case Guid:
             case DateTime:
+            case Enum:
                 // Every primitive is counted as if quoted, even numbers and bools, which JSON
                 // writes without quotes.
                 return EnclosingQuotesLength + o.ToString().Length;
@@ -73,9 +74,15 @@ public class JsonObjectSizeCalculator : IObjectSizeCalculator
         foreach (var property in properties)
         {
             var propNameLength = property.Name.Length + EnclosingQuotesAndNameSeparatorLength;
-            // Every public property is read, including indexers, so getters with side effects or
-            // parameters run here.
-            var propValue = property.GetGetMethod().Invoke(o, null);
+            // Every public property with a public getter is read, except indexers, so getters with
+            // side effects run here.
+            var getter = property.GetGetMethod();
+            if (getter == null || property.GetIndexParameters().Length > 0)
+            {
+                continue;
+            }
+
+            var propValue = getter.Invoke(o, null);
             if (propValue != null)
             {
                 // Null members add nothing, including their names.
