@@ -37,8 +37,9 @@ namespace Welteren.Utils.Common.MathHelpers
                 return 1;
 
             // Example: 5 gives log2 about 2.32, ceiling 3, result 8. Exact powers can gain an
-            // extra doubling if the log ratio lands just above the integer.
-            return (long)Math.Pow(2, Math.Ceiling(Math.Log(x) / Math.Log(2)));
+            // extra doubling if the log ratio lands just above the integer; that doubling is undone.
+            long result = (long)Math.Pow(2, Math.Ceiling(Math.Log(x) / Math.Log(2)));
+            return result / 2 >= x ? result / 2 : result;
         }
 
         /// <summary>
