@@ -103,6 +103,10 @@ namespace Welteren.Utils.Common.QSUtils
             {
                 throw;
             }
+            catch (TokenException) when (failOnError)
+            {
+                throw;
+            }
             catch (Exception x)
             {
                 // Other errors turn into a null result unless they are fatal.
@@ -147,9 +151,7 @@ namespace Welteren.Utils.Common.QSUtils
                 {
                     if (failOnError)
                     {
-                        // TokenException is not InvalidFormulaException, so in
-                        // ParseChemicalFormula it falls into the general catch and becomes a null
-                        // result.
+                        // ParseChemicalFormula passes this TokenException on to the caller.
                         throw new TokenException(string.Format("Unknown element: {0}", word.ToString()));
                     }
                     sb.Append(word);
@@ -191,14 +193,9 @@ namespace Welteren.Utils.Common.QSUtils
             if (input.Length >= 2 && char.IsLower(input[1]))
             {
                 var twoLetterSymbol = QSPeriodicTable.GetElement(new string(new[] { Char.ToUpper(input[0]), input[1] }));
-                if (twoLetterSymbol == null)
-                {
-                    // An unknown two-letter symbol rejects the whole run, with no one-letter
-                    // fallback.
-                    return null; //aborts here, invalid element!
-                }
+                // An unknown two-letter symbol leaves only the one-letter reading below.
                 // Symbols with atomic number 0 or lower are not accepted as elements.
-                if (twoLetterSymbol.AtomicNumber > 0)
+                if (twoLetterSymbol != null && twoLetterSymbol.AtomicNumber > 0)
                 {
                     twoLetterOnly = twoLetterSymbol.Symbol;
                     // Recursion can branch both ways at every letter, so the cost grows quickly
