@@ -66,7 +66,7 @@ namespace Welteren.Utils.Common.QSUtils
 
                     var ans = ((xi2 - xi1) * t) + xi1;
 
-                    resized[i] = ans;
+                    resized[i] = ans * (newBinSize / binSize);
                 }
 
                 workingHist = resized;
