@@ -372,7 +372,7 @@ namespace Welteren.Utils.Common.QSUtils
         /// </summary>
         public override bool Equals(object obj)
         {
-            return CompareTo(obj) == 0;
+            return obj is QSElement && CompareTo(obj) == 0;
         }
 
         public override int GetHashCode()
@@ -385,10 +385,11 @@ namespace Welteren.Utils.Common.QSUtils
 
         public int CompareTo(object obj)
         {
-            // Other QSElement instances take the typed path. Anything else, including null, goes
-            // to Comparer.Default.
+            // Other QSElement instances take the typed path. Null goes to Comparer.Default, and
+            // any other type is rejected.
             if (obj is QSElement) return CompareTo(obj as QSElement);
-            return Comparer.Default.Compare(this, obj);
+            if (obj == null) return Comparer.Default.Compare(this, obj);
+            throw new ArgumentException("Object is not a QSElement.", "obj");
         }
 
         public int CompareTo(QSElement other)
