@@ -20,8 +20,8 @@ namespace Welteren.Utils.Common
     public class RetryStrategy : IRetryStrategy
     {
         /// <summary>
-        /// Retry state lives in the instance, so one instance reused across calls shares interval
-        /// changes made by subclasses.
+        /// Retry state lives in the instance; the interval changed by subclasses is restored at the
+        /// start of every Run.
         /// </summary>
         private readonly int _retryCount;
 
@@ -31,6 +31,8 @@ namespace Welteren.Utils.Common
         /// </summary>
         protected TimeSpan _retryInterval;
 
+        private readonly TimeSpan _initialRetryInterval;
+
         private readonly Func<Exception, bool> _transientExceptionTest;
         private readonly Action<TimeSpan> _retryNotification;
 
@@ -38,6 +40,7 @@ namespace Welteren.Utils.Common
         {
             _retryCount = retryStrategySettings.RetryCount;
             _retryInterval = retryStrategySettings.RetryInterval;
+            _initialRetryInterval = retryStrategySettings.RetryInterval;
             _transientExceptionTest = transientExceptionTest;
             _retryNotification = retryNotification;
         }
@@ -45,6 +48,7 @@ namespace Welteren.Utils.Common
         public T Run<T>(Func<T> action)
         {
             T result;
+            _retryInterval = _initialRetryInterval;
             // Runs the action once plus _retryCount retries; a negative count never runs it and
             // falls through to the final throw.
             for (var retryCount = 0; retryCount <= _retryCount; retryCount++)
@@ -107,8 +111,8 @@ namespace Welteren.Utils.Common
         protected override void WaitBeforeRetry()
         {
             Thread.Sleep(_retryInterval);
-            // The growth is stored in the shared field and never reset, so a later Run starts from
-            // the last, longer interval.
+            // The growth is stored in the shared field, which Run resets to the configured interval
+            // at its start.
             _retryInterval = TimeSpan.FromTicks(_retryInterval.Ticks * _factor);
         }
     }
