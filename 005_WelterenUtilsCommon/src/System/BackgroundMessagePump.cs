@@ -49,11 +49,17 @@ namespace Welteren.Utils.Common.System
         {
             while (!_finished)
             {
-                // The count is read outside the lock; the event wait below covers the case where
+                // The count is read inside the lock; the event wait below covers the case where
                 // work arrives after this check.
-                if (_actions.Count == 0)
+                bool empty;
+                lock (_lockObj)
                 {
-                    _doingNothing.Set();
+                    empty = _actions.Count == 0;
+                    if (empty)
+                        _doingNothing.Set();
+                }
+                if (empty)
+                {
                     _wakeUp.WaitOne();
                 }
                 if (!_finished)
@@ -87,13 +93,14 @@ namespace Welteren.Utils.Common.System
             lock (_lockObj)
             {
                 _actions.Enqueue(action);
+                _doingNothing.Reset();
+                _wakeUp.Set();
             }
-            _wakeUp.Set();
         }
 
         public void BlockUntilEmpty()
         {
-            // Returns immediately if the worker has never taken any work, because the event starts
+            // Returns immediately if no work has ever been added, because the event starts
             // signalled.
             _doingNothing.WaitOne();
         }
