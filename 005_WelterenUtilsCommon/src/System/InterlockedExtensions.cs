@@ -17,9 +17,9 @@ namespace Welteren.Utils.Common.System
                 // Retries until no other thread changed the value between the read and the swap;
                 // the value returned on failure seeds the next try.
                 newCurrentValue = Interlocked.CompareExchange(ref location1, newValue, currentValue);
-                // Compares with ==, so a stored NaN never matches itself and the loop would not
-                // end.
-                if (newCurrentValue == currentValue)
+                // Compares the bit patterns, so a stored NaN still matches itself and the loop
+                // ends.
+                if (global::System.BitConverter.DoubleToInt64Bits(newCurrentValue) == global::System.BitConverter.DoubleToInt64Bits(currentValue))
                     return newValue;
             }
         }
