@@ -23,11 +23,10 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations
             { new Point(0, 0), new Point(100, 0) };
 
         /// <summary>
-        /// The third vertex is (87, 0), on the same line as the other two, not the apex of an
-        /// equilateral triangle; distances to it are measured along the x axis only.
+        /// The third vertex is (50, 87), the apex of an equilateral triangle on the other two.
         /// </summary>
         private static readonly List<Point> ThreeEndMemberCoordinates = new List<Point>
-            { new Point(0, 0), new Point(100, 0), new Point((int)Math.Round((Math.Sqrt(3) / 2) * 100, 0), 0) };
+            { new Point(0, 0), new Point(100, 0), new Point(50, (int)Math.Round((Math.Sqrt(3) / 2) * 100, 0)) };
 
         private static readonly List<Point> FourEndMemberCoordinates = new List<Point>
             { new Point(0, 0), new Point(100, 0), new Point(100, 100), new Point(0, 100) };
@@ -65,7 +64,7 @@ from mineral m
 join MineralCategories mc on m.Id = mc.Mineral_Id
 join Category c on mc.Category_Id = c.Id
 join ColorPaletteCategoryAssociation cpca on c.Id = cpca.Category_Id
-join ColorPaletteCategoryAssociation cpcaParent on c.CategoryParent_Id = cpcaParent.Category_Id
+join ColorPaletteCategoryAssociation cpcaParent on c.CategoryParent_Id = cpcaParent.Category_Id and cpcaParent.Palette_id = cpca.Palette_id
 join Palette p on cpca.Palette_id = p.Id
 where p.Name = 'Default'
 order by c.Name";
@@ -92,8 +91,8 @@ order by c.Name";
         }
 
         /// <summary>
-        /// Returns null for any end-member count other than 2, 3 or 4, and GetWeightedColour then
-        /// reads Count on that null list.
+        /// Returns an empty list for any end-member count other than 2, 3 or 4, and GetWeightedColour
+        /// then returns the red flag colour.
         /// </summary>
         private static List<Point> GetEndMemberVertices(int vertexCount)
         {
@@ -106,7 +105,7 @@ order by c.Name";
                 case 4:
                     return FourEndMemberCoordinates;
                 default:
-                    return null;
+                    return new List<Point>();
             }
         }
 
