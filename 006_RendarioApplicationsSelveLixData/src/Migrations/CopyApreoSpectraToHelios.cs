@@ -146,7 +146,8 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations
                             RealTime = dr.GetDouble(7),
                             LiveTime = dr.GetDouble(8),
                             ZeroPeakEnergyOffsetKeV = dr.GetDouble(10),
-                            AtomicNumber = dr.GetInt32(13)
+                            AtomicNumber = dr.GetInt32(13),
+                            MnFWHMKv = dr.GetNullableDouble(dr.GetOrdinal("MnFWHMKv"))
                         };
                         
                         spectraToBeMigrated.Add(spectrumToBeMigrated);
@@ -173,7 +174,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations
                     dc.Parameters.Add(new SQLiteParameter("@c8", DbType.Decimal) { Value = sr.LiveTime});
                     dc.Parameters.Add(new SQLiteParameter("@c9", DbType.Decimal) { Value = sr.ZeroPeakEnergyOffsetKeV});
                     dc.Parameters.Add(new SQLiteParameter("@c10", DbType.Int32) { Value = sr.AtomicNumber});
-                    dc.Parameters.Add(new SQLiteParameter("@c11", DbType.Int32) { Value = sr.MnFWHMKv});
+                    dc.Parameters.Add(new SQLiteParameter("@c11", DbType.Double) { Value = sr.MnFWHMKv});
                     dc.ExecuteNonQuery();
                 }
             }
@@ -317,6 +318,8 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations
 
                         // Hack - FluentMigrator rejects inserting directly from a select statement
                         // We replace the mineral variety name with the values from the current row's mineralguid
+                        // LiveTime stays NULL, as in the other reference spectrum copies: a mineral's live
+                        // time is filled in for its own configuration (MineralLiveTimeLogicMigration).
                         dc.CommandText = $@"INSERT INTO MineralReferenceSpectra  
                                             (Id, 
                                             SystemConfig_SEMModel, 
