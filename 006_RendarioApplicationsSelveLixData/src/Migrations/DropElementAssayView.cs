@@ -20,12 +20,12 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations
                     var dropViewSql = $"DROP VIEW ElementalAssay";
                     ExecuteSqlCommand(c, t, dropViewSql);
                 }
-                // Each row's percentages are shares of totals over the whole table, e.g. area 50
+                // Each row's percentages are shares of totals over its own tile set, e.g. area 50
                 // of total 200 gives 25.
-                ExecuteSqlCommand(c, t, "CREATE VIEW BulkColorModalMassPercent AS\r\nSELECT bcmm.*,bcmm.PixelArea / TotalPixelArea * 100 as AreaPercent, bcmm.MineralWeight / TotalMineralMass * 100 as MassPercent from BulkColorModalMass bcmm\r\nCROSS JOIN(select sum(PixelArea) as TotalPixelArea, sum(MineralWeight) as TotalMineralMass from BulkColorModalMass)");
+                ExecuteSqlCommand(c, t, "CREATE VIEW BulkColorModalMassPercent AS\r\nSELECT bcmm.*,bcmm.PixelArea / tot.TotalPixelArea * 100 as AreaPercent, bcmm.MineralWeight / tot.TotalMineralMass * 100 as MassPercent from BulkColorModalMass bcmm\r\nINNER JOIN(select TilesetId, sum(PixelArea) as TotalPixelArea, sum(MineralWeight) as TotalMineralMass from BulkColorModalMass group by TilesetId) tot on tot.TilesetId IS bcmm.TilesetId");
                 // The elemental assay is the mass-weighted composition, grouped per tile set and
                 // atomic number.
-                ExecuteSqlCommand(c, t, "CREATE VIEW ElementalAssay AS\r\nselect cra.AtomicNumber, sum(bcmmp.MassPercent * cra.Percentage) / 100 AS Percentage from BulkColorModalMassPercent bcmmp\r\ninner join CompositionalRangeAssay cra on cra.[CompositionalRangeId] = bcmmp.[CompositionalRangeId]\r\ngroup by bcmmp.TilesetId, AtomicNumber");
+                ExecuteSqlCommand(c, t, "CREATE VIEW ElementalAssay AS\r\nselect bcmmp.TilesetId, cra.AtomicNumber, sum(bcmmp.MassPercent * cra.Percentage) / 100 AS Percentage from BulkColorModalMassPercent bcmmp\r\ninner join CompositionalRangeAssay cra on cra.[CompositionalRangeId] = bcmmp.[CompositionalRangeId]\r\ngroup by bcmmp.TilesetId, AtomicNumber");
                 
             });
         }
