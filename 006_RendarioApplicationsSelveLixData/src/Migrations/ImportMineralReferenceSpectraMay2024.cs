@@ -38,16 +38,15 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations
         private static bool DoesMineralSpectrumAlreadyExistAtConfig(IDbConnection connection, 
             string mineralName, string semModel, string xrayDetector, double beamVoltageKv)
         {
-            // The detector model and mineral name are matched with LIKE against '%' wrappers, so a
-            // stored value that merely contains the given text counts as a match. The SEM model
-            // and beam voltage must match exactly.
+            // The detector model and mineral name must match whole, ignoring case (and trailing
+            // spaces for the mineral name). The SEM model and beam voltage must match exactly.
             string checkExistenceQuery = @"
 select count(*) from mineralreferencespectra mrs
 join MineralEndMemberSummaryView mesv on mrs.MIneral_Id = mesv.MineralId
 where mrs.SystemConfig_SEMModel = @SEMModel
 and mrs.SystemConfig_BeamVoltageKeV = @BeamVoltageKeV
-and mrs.SystemConfig_XRayDetectorModel like '%' || @XRayDetector || '%'
-and mesv.EndMemberName like '%' || @MineralName || '%'";
+and mrs.SystemConfig_XRayDetectorModel = @XRayDetector COLLATE NOCASE
+and RTRIM(mesv.EndMemberName) = RTRIM(@MineralName) COLLATE NOCASE";
 
             using (IDbCommand cmd = connection.CreateCommand())
             {
