@@ -26,7 +26,7 @@ namespace MapsPlugin.XPS.ViewModels
             {
                 SpectrumChartPath = Path.Combine(projectService.CurrentProject.FileSystemLocation, pathInProject);
             }
-            else
+            else if (!string.IsNullOrWhiteSpace(pathInProject))
             {
                 // The file is decoded and then copied into a new Bitmap. The image from FromFile
                 // is never disposed here, so the file may stay open until it is collected.
