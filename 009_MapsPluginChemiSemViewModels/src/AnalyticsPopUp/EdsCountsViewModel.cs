@@ -91,6 +91,7 @@ namespace Maps.Plugin.ChemiSem.ViewModels.AnalyticsPopUp
             updateTimer = new Timer(200);
             updateTimer.Elapsed += UpdateTimer_Elapsed;
 
+            CurrentTileLayer = selectionService.CurrentLayer as ITileLayer;
             CurrentStatistics = new EdsCountStatistics(selectionService.CurrentLayer as ITileLayer);
 
             selectionService.CurrentLayerChanged += SelectionService_CurrentLayerChanged;
@@ -260,12 +261,11 @@ namespace Maps.Plugin.ChemiSem.ViewModels.AnalyticsPopUp
             loggingService.LogInfo(typeof(EdsCountsViewModel), "Updated counts for CountsViewModel: " + CurrentStatistics.EdsCounts.TileSet.CountSum);
 
             // The tile on display is the last selected tile. With no selection it is the first
-            // acquired or queued tile on the layer. First throws if the layer has no such tile,
-            // and the result is null if no tile layer was ever set.
+            // acquired or queued tile on the layer, or null if it has none.
             ITile lastQueriedTile = 
                 selectionService.SelectedTiles.Any() ?
                 selectionService.SelectedTiles.Last() :
-                CurrentTileLayer?.Tiles.First(t => t.Acquired || t.Queued);
+                CurrentTileLayer?.Tiles.FirstOrDefault(t => t.Acquired || t.Queued);
 
             // Tile counts are redrawn only when the changed tile is the one on display. Updates
             // for other tiles change only the tile-set totals.
@@ -282,8 +282,8 @@ namespace Maps.Plugin.ChemiSem.ViewModels.AnalyticsPopUp
             CurrentStatistics = new EdsCountStatistics(null);
             UpdateAllCounts();
 
-            // This dereferences CurrentLayer, so a reset is expected while a layer is selected.
-            loggingService.LogInfo(typeof(EdsCountsViewModel), "Counts were reset on TileLayer " + selectionService.CurrentLayer.DisplayName);
+            // The layer name is left empty when no layer is selected.
+            loggingService.LogInfo(typeof(EdsCountsViewModel), "Counts were reset on TileLayer " + selectionService.CurrentLayer?.DisplayName);
         }
 
         private void UpdateAllCounts()
