@@ -26,6 +26,7 @@ namespace Maps.Plugin.ChemiSem.ViewModels
             dwellTime = SemApiAcquisitionParameters.DwellTimeInSeconds;
             numberOfFrames = SemApiAcquisitionParameters.NumberOfFrames;
             OnPropertyChanged(nameof(DwellTime));
+            OnPropertyChanged(nameof(NumberOfFrames));
             OnPropertyChanged(nameof(FrameTime));
             // Recomputes the derived times from the freshly loaded dwell time, since the property
             // setters were bypassed.
