@@ -643,7 +643,7 @@ namespace Maps.Plugin.ChemiSem.ViewModels
 
                     debounceTimer?.Stop();
                 }
-                UpdateEdsParameters();
+                dispatcherService.Invoke(new Action(() => { UpdateEdsParameters(); }));
             }
             catch (Exception ex)
             {
