@@ -559,7 +559,7 @@ namespace Maps.Plugin.ChemiSem.ViewModels
         /// <summary>
         /// Nothing happens when the settings already match a completed processing run. Any
         /// difference needs the user's confirmation first. A reprocess, a delete or a
-        /// never-processed layer queues a job; a change limited to colors recolors in place.
+        /// never-processed or unfinished layer queues a job; a change limited to colors recolors in place.
         /// </summary>
         private void ProcessTileLayer()
         {
@@ -607,7 +607,7 @@ namespace Maps.Plugin.ChemiSem.ViewModels
                         icon)) return;
             }
 
-            if (difResult.AnyReprocessRequested || difResult.DeleteEdsDataRequested || difResult.NotProcessed)
+            if (difResult.AnyReprocessRequested || difResult.DeleteEdsDataRequested || difResult.NotProcessed || !EdsParameters.EdsProcessingCompleted)
             {
                 // A matching job that is still initial and startable is replaced rather than
                 // duplicated, so only the newest settings get processed.
