@@ -139,6 +139,7 @@ namespace Maps.Plugin.ChemiSem.ViewModels.Tileset_and_templates
 
         private void SetOtherParameters()
         {
+            if (EdsParameters is null) { return; }
             ProcessCountMap = EdsParameters.EdsAnalysisParameters.ProcessCountMap;
             ProcessQuantMap = EdsParameters.EdsAnalysisParameters.ProcessQuantMap;
             StoreEdsData = EdsParameters.EdsAnalysisParameters.StoreEdsData;
