@@ -424,7 +424,7 @@ namespace Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Manager
 		/// <returns>Batch positions</returns>
 		private List<BatchPositionParameters> GetBatchPositionsFromFile(string filePath)
 		{
-			using (var fileStream = new FileStream(filePath, FileMode.Open))
+			using (var fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 			{
 				var batchPositionParameters = Maps.Common.Utils.DataContractSerializer.Deserialize<BatchPositionsList>(fileStream);
 
@@ -562,10 +562,9 @@ namespace Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Manager
 				return true;
 			}
 
-			// Only the first position's operating mode is checked; the import assumes all
-			// positions share it.
-			var currentMode = TomographyConverter.ConvertInstrumentMode(importedPositions.First().OperatingMode);
-			return IsPresetImported(currentMode, PresetType.Exposure) && IsPresetImported(currentMode, PresetType.Search);
+			// Every operating mode used by the positions is checked.
+			var modes = importedPositions.Select(x => TomographyConverter.ConvertInstrumentMode(x.OperatingMode)).Distinct();
+			return modes.All(currentMode => IsPresetImported(currentMode, PresetType.Exposure) && IsPresetImported(currentMode, PresetType.Search));
 		}
 
 		/// <summary>
@@ -587,10 +586,9 @@ namespace Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Manager
 		/// <returns>Tilese set template</returns>
 		private ITileSetTemplate GetPresetTemplate(InstrumentMode mode, PresetType presetType)
 		{
-			// Templates whose plugin parameters are not IPresetParameters make the cast null and
-			// throw on PresetType.
+			// Templates whose plugin parameters are not IPresetParameters are skipped.
 			return tileSetTemplatesService.Templates.FirstOrDefault(x =>
-				InstrumentModeConverter.StringToInstrumentMode(x.Mode) == mode && (x.PluginParametersObject as IPresetParameters).PresetType == presetType);
+				InstrumentModeConverter.StringToInstrumentMode(x.Mode) == mode && x.PluginParametersObject is IPresetParameters presetParameters && presetParameters.PresetType == presetType);
 		}
 
 		/// <summary>
@@ -615,8 +613,7 @@ namespace Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Manager
 			}
 
 			// exposureTemplate must not be null here; CheckCanImportPositions confirms the presets
-			// exist for the first position's mode only, so positions in another mode may find no
-			// template.
+			// exist for every position's mode.
 			var templateParameters = exposureTemplate.PluginParametersObject as ITemAcquisitionParameters;
 
 			// Calculate batch position area coordinates with relative shifts
