@@ -189,6 +189,8 @@ namespace Rendario.Applications.Perseus.Plugin.Tomography.Plugin.ViewModels
             // The old parameters and sync state are kept here; the Can* properties still return
             // false because IsBatchPositionRootGroup is false.
             IsBatchPositionRootGroup = false;
+            OnPropertyChanged(nameof(CanSyncFromFile));
+            OnPropertyChanged(nameof(CanSyncFromService));
         }
     }
 }
