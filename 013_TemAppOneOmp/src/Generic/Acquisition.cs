@@ -165,9 +165,9 @@ namespace TemApp.OneOmp.Generic
         {
             IStemAcquisition<SnapshotFilter, RawImageResult> stemAcquisition = null;
 
-            // The finally block disposes the acquisition and clears CurrentStemAcquisition on
-            // every exit, including when Prepare, Start or Wait throws, so a failed snapshot never
-            // blocks the next acquisition.
+            // The finally block disposes the acquisition and clears CurrentStemAcquisition while it
+            // still holds that acquisition, on every exit, including when Prepare, Start or Wait
+            // throws, so a failed snapshot never blocks the next acquisition.
             try
             {
                 // Checking for a running acquisition, creating the new one and publishing it all
@@ -222,7 +222,10 @@ namespace TemApp.OneOmp.Generic
                 lock (Synchronization)
                 {
                     DisposeStack.DisposeItem(stemAcquisition as IDisposable);
-                    CurrentStemAcquisition = null;
+                    if (ReferenceEquals(CurrentStemAcquisition, stemAcquisition))
+                    {
+                        CurrentStemAcquisition = null;
+                    }
                 }
             }
         }
@@ -297,10 +300,12 @@ namespace TemApp.OneOmp.Generic
             long averageCount)
         {
             IStemAcquisition<IDisposable<IImagePipeline>, RawImage> stemAcquisition;
+            Func<TemApp.OneOmp.HelperClasses.LiveImageUpdater> createLiveImageUpdater;
 
             lock (Synchronization)
             {
                 CheckPreviousStemAcquisition();
+                _cancellationTokenSource?.Cancel();
 
                 // The release callback is empty: the pipeline object is kept in _imagingPipeline
                 // and read by the frame loop, so it is not disposed here.
@@ -322,12 +327,14 @@ namespace TemApp.OneOmp.Generic
                     StemDetectorBitDepth.Eight);
 
                 // The future is requested before Start so the first frame from the pipeline is not
-                // missed; blocking on Result inside the lock holds Synchronization until that
-                // first frame arrives.
+                // missed; Result is read after the lock is released, so the acquisition can still
+                // be aborted while the first frame is awaited.
                 var future = _imagingPipeline.Object.GetFutureImageResultAsync();
                 stemAcquisition.Start();
-                LiveImageUpdater = new TemApp.OneOmp.HelperClasses.LiveImageUpdater(future.Result.Item1);
+                createLiveImageUpdater = () => new TemApp.OneOmp.HelperClasses.LiveImageUpdater(future.Result.Item1);
             }
+
+            LiveImageUpdater = createLiveImageUpdater();
 
             // The frame loop starts only after LiveImageUpdater holds the first frame, so every
             // update has an existing target.
@@ -340,8 +347,8 @@ namespace TemApp.OneOmp.Generic
         }
 
         /// <summary>
-        /// Each pass blocks until the pipeline delivers the next frame, so cancellation takes
-        /// effect only after the frame being waited on arrives. The returned task is not awaited,
+        /// Each pass waits until the pipeline delivers the next frame; cancellation also ends that
+        /// wait. The returned task is not awaited,
         /// so exceptions from the loop are not seen by the caller.
         /// </summary>
         private Task UpdateFramesAsync(CancellationToken cancellationToken)
@@ -351,6 +358,7 @@ namespace TemApp.OneOmp.Generic
                 while (!cancellationToken.IsCancellationRequested)
                 {
                     var future = _imagingPipeline.Object.GetFutureImageResultAsync();
+                    future.Wait(cancellationToken);
                     var img = future.Result.Item1;
                     LiveImageUpdater.UpdateLiveImage(img);
                 }
@@ -405,7 +413,10 @@ namespace TemApp.OneOmp.Generic
                 lock (Synchronization)
                 {
                     DisposeStack.DisposeItem(stemAcquisition as IDisposable);
-                    CurrentStemAcquisition = null;
+                    if (ReferenceEquals(CurrentStemAcquisition, stemAcquisition))
+                    {
+                        CurrentStemAcquisition = null;
+                    }
                 }
                 throw;
             }
@@ -468,6 +479,7 @@ namespace TemApp.OneOmp.Generic
         {
             lock (Synchronization)
             {
+                _cancellationTokenSource?.Cancel();
                 if (CurrentStemAcquisition == null)
                 {
                     return;
