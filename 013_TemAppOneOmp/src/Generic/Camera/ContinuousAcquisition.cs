@@ -106,15 +106,24 @@ namespace TemApp.OneOmp.Generic.Camera
                 return;
             }
 
-            if (disposing)
+            try
             {
-                // Stopping comes before releasing, so the frame loop is cancelled and the camera
-                // task is stopped while the task object is still alive.
-                StopContinuousAcquisition();
-                DisposeResources();
+                if (disposing)
+                {
+                    // Stopping comes before releasing, so the frame loop is cancelled and the camera
+                    // task is stopped while the task object is still alive.
+                    StopContinuousAcquisition();
+                }
             }
+            finally
+            {
+                if (disposing)
+                {
+                    DisposeResources();
+                }
 
-            base.Dispose(disposing);
+                base.Dispose(disposing);
+            }
         }
 
         /// <summary>
@@ -141,7 +150,7 @@ namespace TemApp.OneOmp.Generic.Camera
             try
             {
                 // The state event goes out before any check. If a check throws, the catch block
-                // releases the camera objects, but no state-changed event is raised from there.
+                // releases the camera objects and sets the state back to Idle.
                 InternalCameraDetector.RaiseAcquisitionStateChanged(CameraAcquisitionState.StartingAcquisition);
                 InternalCameraDetector.CheckAcqParametersPrerequisites(acqParams);
 
@@ -165,6 +174,7 @@ namespace TemApp.OneOmp.Generic.Camera
                 // context were being prepared. Unlike the first check, an unrecoverable error is
                 // refused here.
                 ThrowWhenNotIdle(continuousAcquisitionCameraTask.Object.State);
+                ImagingPipeline.TryDispose();
                 ImagingPipeline = InternalCameraDetector.GetImagePipeline(context);
 
                 // The first frame is requested before the task starts, so that frame cannot be
@@ -194,6 +204,7 @@ namespace TemApp.OneOmp.Generic.Camera
                 // The mode, task and context are released so the next start builds new ones. Only
                 // the dose-protector check or the converted exception reaches the caller.
                 DisposeResources();
+                InternalCameraDetector.RaiseAcquisitionStateChanged(CameraAcquisitionState.Idle);
                 InternalCameraDetector.ThrowWhenDoseProtectorActive(exception);
                 throw exception.OverrideCOMException<AcquisitionException>();
             }
@@ -409,6 +420,8 @@ namespace TemApp.OneOmp.Generic.Camera
         {
             // The mode, task and context are released in that order, and each field is set to null
             // so the Get methods create new objects on the next start.
+            ImagingPipeline.TryDispose();
+            ImagingPipeline = null;
             ContinuousAcquisitionMode.TryDispose();
             ContinuousAcquisitionMode = null;
             ContinuousAcquisitionTask.TryDispose();
