@@ -81,11 +81,11 @@ namespace TemApp.OneOmp.Generic.Camera
             // Get current acq config.
             IDictionary<string, object> camSpecific = acquisitionSettings.Camera.CameraSpecificInput;
 
-            // A value already in the dictionary wins; a missing one is filled from the
-            // configuration section, not from ElectronCounting.
+            // A value already in the dictionary wins; a missing one is filled from
+            // ElectronCounting.
             if (!camSpecific.ContainsKey("ElectronCountingEnabled"))
             {
-                bool value = AcquisitionConfigurationSection.ElectronCountingEnabled;
+                bool value = ElectronCounting;
                 camSpecific["ElectronCountingEnabled"] = value;
             }
 
