@@ -66,7 +66,8 @@ namespace TemApp.OneOmp.Generic.Camera
             readoutArea.Height = (int)((context.ReadoutArea.Bottom - context.ReadoutArea.Top) / context.PixelBinning.Y);
             readoutArea.Width = (int)((context.ReadoutArea.Right - context.ReadoutArea.Left) / context.PixelBinning.X);
             // Area is a Rectangle struct, so the height and width changed above go to this local
-            // copy only and never reach acqParams.Readout.Area.
+            // copy, which is then written back to acqParams.Readout.Area.
+            acqParams.Readout.Area = readoutArea;
             acqParams.Readout.FixedReadoutArea = context.FixedReadoutArea;
         }
 
