@@ -99,19 +99,19 @@ namespace TemApp.OneOmp.Generic.Ceta
             var acquisitionSettings = base.ToSharedAcquisition();
 
             // If the value is not already set by a UR elsewhere than where it is taken (UI for example),
-            // set the values with ones from the acquisition parameters (taken here from application config file)
+            // set the values with ones from the acquisition parameters
             var cameraInput = acquisitionSettings.Camera.CameraSpecificInput;
-            // Keys already present win; only missing keys are filled from configuration, not from
-            // this object's current values.
+            // Keys already present win; only missing keys are filled from this object's
+            // current values.
             if (!cameraInput.ContainsKey("CetaFramesSummed"))
             {
-                var framesSummed = AcquisitionConfigurationSection.FramesSummed;
+                var framesSummed = this.FramesSummed;
                 cameraInput["CetaFramesSummed"] = framesSummed;
             }
 
             if (!cameraInput.ContainsKey("CetaNoiseReductionEnabled"))
             {
-                var noiseReduction = AcquisitionConfigurationSection.NoiseReduction;
+                var noiseReduction = this.NoiseReduction;
                 cameraInput["CetaNoiseReductionEnabled"] = noiseReduction;
             }
 
