@@ -28,7 +28,16 @@ namespace TemApp.OneOmp.Generic.Flucam
             // the constructor throws and acquisition never starts.
             FluCamHandle = new FlucamHandle();
 
-            return base.StartContinuousAcquisition(acqParams, integrationCount);
+            try
+            {
+                return base.StartContinuousAcquisition(acqParams, integrationCount);
+            }
+            catch
+            {
+                FluCamHandle.Dispose();
+                FluCamHandle = null;
+                throw;
+            }
         }
 
         protected override void StopContinuousAcquisition()
