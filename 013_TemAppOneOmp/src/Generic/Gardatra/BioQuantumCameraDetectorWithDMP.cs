@@ -62,7 +62,7 @@ namespace TemApp.OneOmp.Generic.Gardatra
             // event subscribed until all gainfiles are transfered to the camera context.
             sharedCameraAcquisitionMode.AddMe();
             // Each AddMe here is balanced by exactly one Dispose in OnDataAvailable; when the
-            // context is disposed first, the entry is dropped without those Dispose calls.
+            // context is disposed first, the entry is dropped and only the acquisition mode is disposed.
             sharedContext.AddMe();
             SubscribeToEvents(sharedContext);
 
@@ -148,7 +148,7 @@ namespace TemApp.OneOmp.Generic.Gardatra
 
         /// <summary>
         /// The context went away before any data arrived, so the pending entry is dropped without
-        /// offloading and without disposing its references.
+        /// offloading, and its acquisition mode reference is released.
         /// </summary>
         private void OnContextDisposed(ISharedDisposable<IGardatraDirectDetectionCameraContext> sharedContext)
         {
@@ -169,6 +169,7 @@ namespace TemApp.OneOmp.Generic.Gardatra
                 }
 
                 this.PendingOffloads.Remove(offloadDetails.FileNamePrefix);
+                offloadDetails.SharedCameraAcquisitionMode.Dispose();
             }
         }
 
