@@ -147,8 +147,8 @@ namespace TemApp.OneOmp.Generic.Scanning
         }
 
         /// <summary>
-        /// Filters are disconnected before the task is disposed. RasterScan is not null-checked, so
-        /// this expects Prepare to have run.
+        /// Filters are disconnected before the task is disposed. Safe to call before Prepare or
+        /// more than once.
         /// </summary>
         public void Release()
         {
@@ -166,7 +166,7 @@ namespace TemApp.OneOmp.Generic.Scanning
             StemDetectors.Clear();
             PixelatingDetectors.Clear();
 
-            RasterScan.ReleaseCOMInstance();
+            RasterScan?.ReleaseCOMInstance();
             RasterScan = null;
             FrameTime = 0;
         }
