@@ -38,6 +38,11 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
       // when the current settings support none of the steps.
       FractionStorageParameters = fractionStorageParameters;
 
+      if (FractionationSettings == null)
+      {
+        return;
+      }
+
       // Each setter checks its own capability flags and silently skips what the current
       // fractionation settings cannot do.
       SetFileLocation(fractionStorageParameters);
@@ -52,8 +57,8 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
     /// <param name="fractionStorageParameters">fractionStorageParameters</param>
     protected virtual void SetFileLocation(IImageStorageParameters fractionStorageParameters)
     {
-      // This also dereferences FractionationSettings, so calling it with no fractionation type set
-      // throws a null reference exception.
+      // FractionationSettings is not checked here; SetFractionStorageParameters calls this only
+      // when a fractionation type is set.
       if (!FractionationSettings.SupportsRecordingFile)
       {
         return;
@@ -81,7 +86,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
       // Compression and the packed MRC variant both depend on device capabilities, so the same
       // storage parameters can map to different formats on different cameras.
       FractionationSettings.FileFormat = ToOutputFileFormat(fractionStorageParameters.FileFormat,
-                                                            FractionationSettings.SupportsSaveCorrectedDataChoice, 
+                                                            FractionationSettings.SupportsRecordingDataCorrection && FractionationSettings.SupportsSaveCorrectedDataChoice, 
                                                             fractionStorageParameters.DoseFractionationOutputFormat, 
                                                             FractionationSettings.SupportedFileFormats, 
                                                             fractionStorageParameters.EnableCompression);
@@ -249,6 +254,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
         var cachedFractionationSettings = FractionationSettings;
 
         return (cachedFractionationSettings != null) &&
+               cachedFractionationSettings.SupportsRecordingFile &&
                (cachedFractionationSettings.FileFormat == OutputFileFormat.TIFF_LZW);
       }
     }
