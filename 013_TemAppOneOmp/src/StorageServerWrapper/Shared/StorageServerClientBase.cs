@@ -288,7 +288,10 @@ namespace StorageServerWrapper.Shared
             RemoveStaleStorageJobs();
 
             // Re-armed only if the client is not disposed or disconnected during this poll.
-            if (!IsDisposed && PollTimerStarted) StartPollTimer();
+            lock (Synchronization)
+            {
+                if (!IsDisposed && PollTimerStarted) StartPollTimer();
+            }
         }
     }
 }
