@@ -236,10 +236,37 @@ namespace IOMPrototypeRCW
         }
 
         /// <summary>
-        /// Only suppresses finalization. Connections are dropped through the remove methods.
+        /// Drops any remaining connections, releases the connection point and suppresses finalization.
         /// </summary>
         public void Dispose()
         {
+            bool flag = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref flag);
+                if (this.m_ConnectionPoint != null)
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        for (int index = 0; index < count; index++)
+                        {
+                            _IFieldEmissionSourcePrototypeEvents_SinkHelper _IFieldEmissionSourcePrototypeEvents_SinkHelper = (_IFieldEmissionSourcePrototypeEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                            this.m_ConnectionPoint.Unadvise(_IFieldEmissionSourcePrototypeEvents_SinkHelper.m_dwCookie);
+                        }
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                if (flag)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
