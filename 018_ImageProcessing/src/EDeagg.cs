@@ -82,9 +82,9 @@ namespace ImageProcessing
                                     dt = DateTime.Now;
 
                                 // The label image returned here is the same object Subside
-                                // produced, changed in place, so it stays alive as MaskResultImage
-                                // after the using block disposes its reference.
-                                MaskResultImage = FixSpuriousBreakages(labeledInvertedSubmergedImg, binaryThresholdedImg, originalBseImageCopy);
+                                // produced, changed in place, so MaskResultImage keeps a copy of it
+                                // that outlives the using block disposing the original.
+                                MaskResultImage = FixSpuriousBreakages(labeledInvertedSubmergedImg, binaryThresholdedImg, originalBseImageCopy).Copy();
 
                                 if (produceTestingResults)
                                     TestingResults.AddResult("Fixed spurious breakages", DateTime.Now - dt.Value, MaskResultImage.Mat);
