@@ -188,12 +188,12 @@ namespace ImageProcessing
                     {
                         // The label count includes the background as label 0.
                         num_labels = CvInvoke.ConnectedComponents(cracksImg, lables, LineType.EightConnected);
-                        if(num_labels != 1)
+                        if(num_labels > 2)
                             break;
                     }
                     cutThresh -= 1;
                 }
-                return num_labels > 1;
+                return num_labels > 2;
             }
         }
 
