@@ -148,8 +148,8 @@ namespace ImageProcessing.MaskProcessing
             }
 
             // For example, with avg 120, sd 10 and k 3, pixels in [90,150) are kept. The lower
-            // bound is clamped at 0.
-            var lowerThreshold = Math.Max(0, avg.Intensity - StandardDeviationsToReject * standardDeviation);
+            // bound is clamped at 1, so background pixels (0) never fall inside the range.
+            var lowerThreshold = Math.Max(1, avg.Intensity - StandardDeviationsToReject * standardDeviation);
             var higherThreshold = avg.Intensity + StandardDeviationsToReject * standardDeviation;
 
             ThresholdRange(
