@@ -211,7 +211,7 @@ namespace ImageProcessing.ParticleProcessing
                     if (ApplyMedianBlurToImageBeforeSegmentation)
                     {
                         // Smooth the image by jituring the pixel values so that a hard black line within the mask is not seen as a hole
-                        CvInvoke.MedianBlur(src, nlmTarget, medianKernelSize);
+                        CvInvoke.MedianBlur(preMedian, nlmTarget, medianKernelSize);
                     }
 
                     if (NonLocalMeansBeforeSegmentation.Enabled)
