@@ -126,10 +126,10 @@ namespace ImageProcessing.ParticleProcessing.Drawing
                     perimetersToTrace.Add(this._perimters[index]);
             }
 
-            // Index -1 draws every contour; thickness -1 fills each contour's interior rather than
-            // drawing only its outline.
+            // Index -1 draws every contour; thickness 1 draws only each contour's outline rather than
+            // filling its interior.
             using (var vecPerimeters = new VectorOfVectorOfPoint(perimetersToTrace.ToArray()))
-                CvInvoke.DrawContours(destination, vecPerimeters, -1, MCvWhite, -1, LineType.EightConnected);
+                CvInvoke.DrawContours(destination, vecPerimeters, -1, MCvWhite, 1, LineType.EightConnected);
         }
     }
 }
