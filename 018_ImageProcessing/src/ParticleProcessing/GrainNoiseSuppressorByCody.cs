@@ -36,13 +36,14 @@ namespace ImageProcessing.ParticleProcessing
                 return largeEnoughGrains; 
 
             // Noise merges first into small grains, and the small grains (now enlarged) then merge
-            // into large ones. Noise that merges nowhere goes no further.
-            MergeSmallGrains(
-                MergeSmallGrains(noiseGrains, ref smallGrains, ref grainLut),
-                ref largeEnoughGrains, ref grainLut);
+            // into large ones, followed by the noise left over. Noise that merges nowhere goes no
+            // further.
+            var remainingNoiseGrains = MergeSmallGrains(noiseGrains, ref smallGrains, ref grainLut);
+            var remainingSmallGrains = MergeSmallGrains(smallGrains, ref largeEnoughGrains, ref grainLut);
+            MergeSmallGrains(remainingNoiseGrains, ref largeEnoughGrains, ref grainLut);
 
             // Small grains that could not be merged are kept in the result rather than discarded.
-            largeEnoughGrains.AddRange(smallGrains);
+            largeEnoughGrains.AddRange(remainingSmallGrains);
 
             return largeEnoughGrains;
         }
