@@ -30,6 +30,7 @@ namespace ImageProcessing.ParticleProcessing
             Pixels = grainMask;
             this.Bounds = boundary;
             this.ScanlineStride = boundary.Width;
+            this.initialPixelWidth = boundary.Width;
             this.TopLeftPixelOffset = 0;
             this.Width = boundary.Width;
             this.Height = boundary.Height;
@@ -54,8 +55,10 @@ namespace ImageProcessing.ParticleProcessing
         /// </summary>
         public MicronsPerPixel ImageResolution
         {
-            get => StronglyTypedDouble<MicronsPerPixel>.Create(WidthInMicrons / Bounds.Width);
+            get => StronglyTypedDouble<MicronsPerPixel>.Create(WidthInMicrons / initialPixelWidth);
         }
+
+        private readonly int initialPixelWidth;
 
         public double WidthInMicrons { get; }
 
@@ -179,6 +182,7 @@ namespace ImageProcessing.ParticleProcessing
             }
 
             this.Bounds = newBounds;
+            this.ScanlineStride = newBounds.Width;
             this.Width = Bounds.Width;
             this.Height = Bounds.Height;
             this.Pixels = newPixels;
