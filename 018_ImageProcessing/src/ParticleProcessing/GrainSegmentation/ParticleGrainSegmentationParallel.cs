@@ -60,6 +60,8 @@ namespace ImageProcessing.ParticleProcessing.GrainSegmentation
                 // serialises creation of the copies.
                 using (var tlsImages = new ThreadLocal<ThreadLocalImageList>(() => { lock(bseTile) { return new ThreadLocalImageList(bseTile); }}, trackAllValues: true))
                 { 
+                    try
+                    {
                     particleMasks.RunForEachInParallelInReleaseModeButSequentiallyInDebugMode(particle =>
                     {
                         // Checked per particle, so cancellation stops before the next particle
@@ -91,10 +93,14 @@ namespace ImageProcessing.ParticleProcessing.GrainSegmentation
                         grainSegmentationResultCallback(grainsFoundWithOffset);
                     
                     }, cancellationToken, tasks);
+                    }
+                    finally
+                    {
                     
                     // trackAllValues lets every thread's copies be reached here so they are all
                     // disposed once the parallel loop returns.
                     tlsImages.Values.ForEach(im => im.Dispose());
+                    }
                 }
 
                 return elapsedGrainSegmentationTime;
