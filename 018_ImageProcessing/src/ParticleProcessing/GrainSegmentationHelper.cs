@@ -523,7 +523,7 @@ namespace ImageProcessing.ParticleProcessing
 					List<Point> largeGrainPixelsTouched = new List<Point>();
 					// A merge grows largeGrain at once, and the lookup is updated straight after.
 					// Later small grains in the same pass are tested against the grown grain.
-					if (IsGrainMergable(largeGrain, smallGrain, lut, ref largeGrainPixelsTouched))
+					if (IsGrainMergable(largeGrain, smallGrain, lut, ref largeGrainPixelsTouched) && largeGrainPixelsTouched.Count > 0)
 					{
 						// merge the grains
 						largeGrain.Merge(smallGrain);
