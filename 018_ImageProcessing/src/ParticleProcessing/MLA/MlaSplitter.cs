@@ -60,15 +60,6 @@ namespace ImageProcessing.ParticleProcessing.MLA
 					// lookups into it are only reached under the same flag.
 					var resultDictionary = StorePerformanceTimingForFirstPass(image, produceTestingResults, firstPassStart, splitParticles, firstPassEnd);
 
-					// Any three-entry sequence is overwritten in the shared settings object with
-					// the fixed E, T, F order, so a configured order of length three never takes
-					// effect and the caller sees the change. Sequences of other lengths are used
-					// as given.
-					if (splitterSettings.MlaSplitSettings.SplitSequence?.Length == 3)
-					{
-						splitterSettings.MlaSplitSettings.SplitSequence = new SplitType[] { SplitType.E, SplitType.T, SplitType.F };
-					}
-
 					MlaSplitterSettings settings = splitterSettings.MlaSplitSettings;
 
 					int loopIterations = settings.LoopIterations;
