@@ -574,7 +574,7 @@ namespace ImageProcessing.ParticleProcessing
                         // binary mask above was made, so the mask keeps ridges as 0.
                         if (watershedImageData[r, c, 0] == -1)
                         {
-                            watershedImageData[r, c, 0] = 255;
+                            watershedImageData[r, c, 0] = 0;
                         }
                     }
                 }
