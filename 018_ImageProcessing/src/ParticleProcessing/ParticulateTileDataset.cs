@@ -222,6 +222,13 @@ namespace ImageProcessing.ParticleProcessing
                                 // Because it was removed from the list, it is not added to the
                                 // results a second time.
                                 JoinParticles(particle, existingParticle);
+                                foreach (var joinedIds in joinedPartialParticles.Values)
+                                {
+                                    if (joinedIds.Contains(existingParticle.Id) && !joinedIds.Contains(particle.Id))
+                                    {
+                                        joinedIds.Add(particle.Id);
+                                    }
+                                }
                             }
                         }
                         else
