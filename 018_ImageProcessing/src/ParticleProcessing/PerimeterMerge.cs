@@ -78,9 +78,9 @@ namespace ImageProcessing.ParticleProcessing
         {
             var downscaleFactor = 1d;
             var divFactor = 2;
-            // The loop ignores MaximumImagePixelCount and only checks against int.MaxValue / 2. A
+            // The loop halves both sides until width times height fits MaximumImagePixelCount. A
             // height halved to 0 would make this division throw.
-            while (width > int.MaxValue / 2 / height)
+            while (width > MaximumImagePixelCount / height)
             {
                 width /= divFactor;
                 height /= divFactor;
@@ -138,7 +138,20 @@ namespace ImageProcessing.ParticleProcessing
                 perimeter[i] = ScalePoint(perimeter[i], scalingFactor);
             }
             //Does the scaling create duplicate entries next to each other? if so remove them
-            return perimeter.Distinct().ToArray();
+            return RemoveAdjacentDuplicates(perimeter);
+        }
+
+        private static Point[] RemoveAdjacentDuplicates(Point[] points)
+        {
+            var result = new List<Point>(points.Length);
+            foreach (var point in points)
+            {
+                if (result.Count == 0 || result[result.Count - 1] != point)
+                {
+                    result.Add(point);
+                }
+            }
+            return result.ToArray();
         }
 
         private Point ScalePoint(Point originalPoint, double scalingFactor)
