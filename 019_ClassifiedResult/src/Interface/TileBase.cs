@@ -95,9 +95,8 @@ namespace ClassifiedResult.Interface
         protected override void Dispose(bool disposing)
         {
             base.Dispose(disposing);
-            // Throws NullReferenceException when the tile was built without a pixel factory, since
-            // the loader is then null.
-            _releaseableLazyPixels.Dispose();
+            // The loader is null when the tile was built without a pixel factory.
+            _releaseableLazyPixels?.Dispose();
         }
 
         public override string ToString()
