@@ -133,7 +133,7 @@ namespace ClassifiedResult.MapsSource
 
         /// <summary>
         /// Returns null when the pyramid base is missing or has no "l_" folder. The names are
-        /// sorted as strings, not numbers, so "l_9" sorts above "l_10".
+        /// sorted by length and then as strings, so "l_10" sorts above "l_9".
         /// </summary>
         private static string GetHighestResolutionBaseFolder(string pyramidBase)
         {
@@ -141,7 +141,7 @@ namespace ClassifiedResult.MapsSource
                 return null;
 
             return Directory.EnumerateDirectories(pyramidBase)
-                .Where(directoryName => Path.GetFileName(directoryName).StartsWith("l_")).OrderByDescending(s => s).FirstOrDefault();
+                .Where(directoryName => Path.GetFileName(directoryName).StartsWith("l_")).OrderByDescending(s => Path.GetFileName(s).Length).ThenByDescending(s => s).FirstOrDefault();
         }
 
         /// <summary>
