@@ -35,7 +35,7 @@ namespace ChemiSemSal.ComAdapters
         public Task WaitAsync()
         {
             // Wait blocks, so it runs on a worker thread and the caller gets an awaitable task.
-            return _future.Call(f => Task.Run(f.Wait));
+            return Task.Run(() => _future.Call(f => f.Wait()));
         }
 
         public void Cancel()
