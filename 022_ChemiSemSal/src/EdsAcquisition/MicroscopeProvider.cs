@@ -117,7 +117,7 @@ namespace ChemiSemSal.EdsAcquisition
             {
                 _domainSetup = new AppDomainSetup
                 {
-                    ApplicationBase = _microscopeSubfolderName,
+                    ApplicationBase = Path.GetDirectoryName(_microscopeAssemblyFilePath),
                 };
 
                 _domain = AppDomain.CreateDomain("MicroscopeDomain", null, _domainSetup);
