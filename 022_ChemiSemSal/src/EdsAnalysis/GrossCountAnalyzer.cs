@@ -78,6 +78,7 @@ namespace ChemiSemSal.EdsAnalysis
             {
                 // By implementation engine settings can only be set via factory method, we need to recreate engine
                 _engine?.Dispose();
+                _engine = null;
                 _engine = await EngineFactory.CreateGrossCountEngineAsync(_dataFilePath, parameters, elements, _engineResolution);
             }
             else
