@@ -48,13 +48,13 @@ namespace Maps.Plugin.Velox.Manager.Models
                 }
                 else
                 {
-                    resultValue = (T)Convert.ChangeType(parseString, typeof(T));
+                    resultValue = (T)Convert.ChangeType(parseString, typeof(T), CultureInfo.InvariantCulture);
                 }
             }
             catch (FormatException)
             {
-                // The retry with en-US handles values such as "1.5" under a locale that uses a
-                // decimal comma. A failure here is not caught and reaches the caller.
+                // Values are first read with the invariant culture, so "1.5" is read the same under
+                // any locale; this retry uses en-US. A failure here is not caught and reaches the caller.
                 resultValue = (T)Convert.ChangeType(parseString, typeof(T), CultureInfo.CreateSpecificCulture("en-US"));
             }
             catch (Exception e)
