@@ -128,8 +128,10 @@ namespace Maps.Plugin.Velox.Manager.Models
                 if (disposing)
                 {
                     // The control is disconnected only on an explicit Dispose. The polling timer
-                    // is not stopped here.
+                    // is stopped and unhooked here.
                     this.disposed = true;
+                    this.healthPollingTimer.Stop();
+                    this.healthPollingTimer.Tick -= HealthCheck_Poll;
 
                     try
                     {
