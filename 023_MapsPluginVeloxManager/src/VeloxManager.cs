@@ -54,8 +54,8 @@ namespace Maps.Plugin.Velox.Manager
             get { return this.healthCheck; }
             set
             {
-                // The previous health check is disposed on replacement; Disconnect clears the
-                // field without disposing it.
+                // The previous health check is disposed on replacement; Disconnect disposes it
+                // and clears the field.
                 this.healthCheck?.Dispose();
                 this.healthCheck = value;
             }
@@ -245,6 +245,7 @@ namespace Maps.Plugin.Velox.Manager
             if (this.healthCheck != null)
             {
                 this.healthCheck.StatusChanged -= this.HealthCheck_StatusChanged;
+                this.healthCheck.Dispose();
             }
             this.healthCheck = null;
         }
@@ -256,7 +257,11 @@ namespace Maps.Plugin.Velox.Manager
             this.LoadPreviousData();
             // The history is loaded before the health check starts, so status events always see
             // the restored datasets.
-            this.healthCheck = new VeloxHealthCheck();
+            if (this.healthCheck != null)
+            {
+                this.healthCheck.StatusChanged -= this.HealthCheck_StatusChanged;
+            }
+            this.HealthCheck = new VeloxHealthCheck();
             this.healthCheck.StatusChanged += this.HealthCheck_StatusChanged;
 
             this.SubscribeToExternalControlEvents();
