@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -91,12 +92,12 @@ namespace Maps.Plugin.Velox.Manager
 
 
             // Missing or unparsable numbers become 0, so callers cannot tell "absent" from a real
-            // zero. Parsing uses the current culture.
+            // zero. Decimal values are parsed with the invariant culture.
             vmd.ImageWidth = int.TryParse(GetData(doc, "ScanSettings.ScanSize.Width", "Image Width"), out var x) ? x : 0;
             vmd.ImageHeight = int.TryParse(GetData(doc, "ScanSettings.ScanSize.Height", "Image Height"), out var y) ? y : 0;
-            vmd.PixelSizeX = double.TryParse(GetData(doc, "BinaryResult.PixelSize.X", "Pixel Size X"), out var px) ? px : 0;
-            vmd.PixelSizeY = double.TryParse(GetData(doc, "BinaryResult.PixelSize.Y", "Pixel Size Y"), out var py) ? py : 0;
-            vmd.Dwell = double.TryParse(GetData(doc, "ScanSettings.DwellTime", "Dwell"), out var dwell) ? dwell : 0;
+            vmd.PixelSizeX = double.TryParse(GetData(doc, "BinaryResult.PixelSize.X", "Pixel Size X"), NumberStyles.Float, CultureInfo.InvariantCulture, out var px) ? px : 0;
+            vmd.PixelSizeY = double.TryParse(GetData(doc, "BinaryResult.PixelSize.Y", "Pixel Size Y"), NumberStyles.Float, CultureInfo.InvariantCulture, out var py) ? py : 0;
+            vmd.Dwell = double.TryParse(GetData(doc, "ScanSettings.DwellTime", "Dwell"), NumberStyles.Float, CultureInfo.InvariantCulture, out var dwell) ? dwell : 0;
             vmd.Frames = int.TryParse(GetData(doc, "BinaryResult.FilterFrameCount", "Frames"), out var frames) ? frames : 0;
             vmd.Detector = GetData(doc, "BinaryResult.Detector", "Detector");
 
