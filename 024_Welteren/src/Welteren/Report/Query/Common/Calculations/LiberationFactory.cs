@@ -69,7 +69,7 @@ namespace Welteren.Report.Query.Common.Calculations
 
             var options = new ParallelOptions() { MaxDegreeOfParallelism = Threads };
 
-            Parallel.ForEach(_allParticles.Particles, options, (reportingParticle, loopState) =>
+            Parallel.ForEach(_allParticles.Particles.Skip(particlesToSkip).Take(maxParticles), options, (reportingParticle, loopState) =>
             {
                 // Records each visited particle; the concurrent dictionary works as a thread-safe
                 // set, and a repeated id just stays true.
