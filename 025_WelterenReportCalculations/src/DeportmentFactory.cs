@@ -18,7 +18,8 @@ namespace Welteren.Report.Calculations
             // The cast throws InvalidCastException unless the result derives from
             // BulkSampleResultBase<CompositionalRangeEntry>.
             var bulkMineralWeightPercentage = ((BulkSampleResultBase<CompositionalRangeEntry>)bulkMineralWeight).BulkValuePercent;
-            var elementMassPercentPerMineral = GetElementMassPercentPerMineral(desiredElement, bulkMineralWeightPercentage, bulkMineralWeight.MineralDatabase);
+            var elementMassPercentPerMineral = GetElementMassPercentPerMineral(desiredElement, bulkMineralWeightPercentage, bulkMineralWeight.MineralDatabase)
+                ?? new Dictionary<CompositionalRangeEntry, double>();
             return BuildDeportment(desiredElement, elementMassPercentPerMineral);
         }
 
@@ -63,6 +64,7 @@ namespace Welteren.Report.Calculations
             // The query is deferred, so each enumeration recomputes every element. Distinct makes
             // sure each element is worked out only once per enumeration.
             var toReturn = ((BulkSampleResultBase<CompositionalRangeEntry>)bulkMineralWeight).BulkValue.Keys
+                .Where(id => bulkMineralWeight.MineralDatabase.CompositionalRangesById.ContainsKey(id.Id))
                 .SelectMany(id => bulkMineralWeight.MineralDatabase.CompositionalRangesById[id.Id].ElementalAssay.Keys)
                 .Distinct()
                 .Select(element => CalculateForElement(bulkMineralWeight, element) );
