@@ -92,6 +92,6 @@ namespace Maps.LoggingService
         /// <summary>
         /// Indicates the type of the entry.
         /// </summary>
-        All = 0xFF0FFFFF
+        All = 0xFF2FFFFF
     }
 }
