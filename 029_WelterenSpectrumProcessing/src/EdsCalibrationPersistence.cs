@@ -35,10 +35,11 @@ namespace Welteren.SpectrumProcessing
         {
             if (edsDetectorCalibration == null) return false;
 
-            // This reads every calibration row, not only the rows for this tileset. So if any
-            // calibration exists at all, saving needs forceOverwriteIfPresent, and an overwrite
-            // then clears the calibrations of all tilesets.
-            var existingCalibrations = destinationContext.EdsCalibrationList.ToArray();
+            // This reads the calibration rows for this tileset. So if a calibration exists for
+            // it, saving needs forceOverwriteIfPresent, and an overwrite then clears that
+            // tileset's calibration.
+            var existingCalibrations = destinationContext.EdsCalibrationList
+                .Where(e => e.TileSet_Id == tilesetId).ToArray();
             if (existingCalibrations.Any())
             {
                 // No merging, this is a clean cut now, since we are now saving the full curve.
