@@ -193,7 +193,14 @@ namespace Welteren.SpectrumProcessing.PeakPositions
             }
 
             var resultArrayTask = resultTasks.ToArray();
-            Task.WaitAll(resultArrayTask);
+            try
+            {
+                Task.WaitAll(resultArrayTask);
+            }
+            catch (AggregateException)
+            {
+                // Faulted segments are skipped below.
+            }
             return resultArrayTask.Where((t) => !t.IsFaulted).Select((o) => o.Result).ToArray();
         }
 
@@ -415,7 +422,7 @@ namespace Welteren.SpectrumProcessing.PeakPositions
                 }
                 catch (NullReferenceException)
                 {
-                    continue;
+                    break;
                 }
                 break;
             }
