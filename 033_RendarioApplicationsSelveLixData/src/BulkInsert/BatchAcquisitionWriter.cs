@@ -84,13 +84,21 @@ namespace Rendario.Applications.SelveLix.Database.BulkInsert
             // Set before flushing so a second Dispose returns even if flushing or commit throws.
             _disposed = true;
 
-            // can't defer in class using statement...
-            _streamingMeasuredPoint.Dispose();
-            // Writers are flushed before Commit so their buffered rows are inside the transaction.
-            _streamingElementPoint.Dispose();
-
             try
             {
+                if (_transaction != null)
+                {
+                    // can't defer in class using statement...
+                    try
+                    {
+                        _streamingMeasuredPoint.Dispose();
+                    }
+                    finally
+                    {
+                        // Writers are flushed before Commit so their buffered rows are inside the transaction.
+                        _streamingElementPoint.Dispose();
+                    }
+                }
                 _transaction?.Commit();
             }
             catch (System.Exception e)
