@@ -28,10 +28,9 @@ namespace Rendario.Applications.SelveLix.Database.Copying
 
         public bool CopyFromMineralReferenceDatabase(RecipeId recipeId, IXRayDbContextFactory destinationContextFactory)
         {
-            // Recipe tables are emptied first so plain inserts do not collide with existing rows.
-            ClearAllRecipeData(destinationContextFactory);
-
-            return CopyIntoDestinationContext(destinationContextFactory, InsertOption.InsertOnly);
+            // Recipe tables are emptied in the same transaction as the copy so plain inserts do not
+            // collide with existing rows, and a failed copy leaves the existing rows in place.
+            return CopyIntoDestinationContext(destinationContextFactory, InsertOption.InsertOnly, true);
         }
 
         public void ClearAllRecipeData(IXRayDbContextFactory destinationContextFactory)
@@ -72,6 +71,11 @@ namespace Rendario.Applications.SelveLix.Database.Copying
 
         public bool CopyIntoDestinationContext(IXRayDbContextFactory destinationContextFactory, InsertOption insertOption = InsertOption.InsertOnly)
         {
+            return CopyIntoDestinationContext(destinationContextFactory, insertOption, false);
+        }
+
+        private bool CopyIntoDestinationContext(IXRayDbContextFactory destinationContextFactory, InsertOption insertOption, bool clearFirst)
+        {
             // The reference file is attached under the alias MELTETRA, which the copy SQL reads as
             // MELTETRA.<table>.
             using (var destination = destinationContextFactory.ConnectRaw(DbConnectMode.Write))
@@ -93,7 +97,8 @@ namespace Rendario.Applications.SelveLix.Database.Copying
 
                 using (var transaction = destination.BeginTransaction())
                 {
-                    var success = CopyTables(attachCommand, transaction, insertOption);
+                    var success = (!clearFirst || DeleteRecipeContents(attachCommand, transaction))
+                        && CopyTables(attachCommand, transaction, insertOption);
 
                     // With OverwriteExisting, partial failure is still committed; with InsertOnly,
                     // returning before Commit lets the transaction roll back on dispose.
