@@ -222,20 +222,19 @@ namespace Rendario.Applications.SelveLix.Database.ParticleReading
                 int index = readOffset;
                 foreach (var particle in batch)
                 {
-                    // A particle already cached by id, for example built earlier in the other
-                    // mode, is returned as it stands. Its index is not recorded, so later calls
-                    // keep reloading this position.
-                    if (particleDataCache.ContainsKey(particle.Id))
+                    // A particle already cached by id is returned as it stands, unless full data
+                    // is requested and the cached entry is not full data. Its index is not
+                    // recorded, so later calls keep reloading this position.
+                    if (particleDataCache.ContainsKey(particle.Id) && (onlyBse || particleIndexLoadedInCache_FullData.Contains(index)))
                     {
                         particles.Add(particleDataCache[particle.Id]);
                         index++;
                         continue;
                     }
                     var data = BuildParticleData(particle, context, onlyBse, cancellationToken);
-                    // Dictionary.Add throws on a duplicate key. Since the index was not cached
-                    // when this batch was read, each index here is new.
-                    particleDataCache.Add(particle.Id, data);
-                    particleIndexToIdCache.Add(index, particle.Id);
+                    // An entry cached earlier with BSE-only data is replaced by the full data.
+                    particleDataCache[particle.Id] = data;
+                    particleIndexToIdCache[index] = particle.Id;
                     particles.Add(data);
                     if (onlyBse)
                         particleIndexLoadedInCache_BseOnly.Add(index);
