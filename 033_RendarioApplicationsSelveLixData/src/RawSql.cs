@@ -190,7 +190,7 @@ DELETE FROM TileSetResults WHERE AtomicNumber is not NULL;";
         public static string ParticleLiberation => @"SELECT pl.TilesetId, ts.Description, pl.ParticleId, pl.MineralId, pl.MineralName, pl.LiberationArea, pl.ParticleWeight, ssm.Density AS MineralDensity, pp.PixelArea AS ParticleArea, pp.PerimeterLength AS ParticlePerimeter
 FROM ParticleLiberation pl
 JOIN TileSets ts ON ts.Id = pl.TilesetId
-JOIN SumSpectrumMetadata ssm on pl.MineralId = ssm.CompositionalRangeId
+JOIN SumSpectrumMetadata ssm on pl.MineralId = ssm.CompositionalRangeId AND ssm.Tileset_Id = pl.TilesetId
 JOIN ParticleProperty pp on pp.Id = pl.ParticleId
 ORDER BY TilesetId, ParticleId, MineralId, LiberationArea";
 
@@ -201,7 +201,7 @@ ORDER BY TilesetId, ParticleId, MineralId, LiberationArea";
             @"SELECT pl.TilesetId, ts.Description, pl.ParticleId, pl.MineralId, pl.MineralName, pl.LiberationArea, pl.LiberationPerimeter, pl.ParticleWeight, ssm.Density AS MineralDensity, pp.PixelArea AS ParticleAreaIncludingVoids, pp.PerimeterLength AS ParticlePerimeter, pl.ParticleArea, pl.ParticleWeight
 FROM ParticleLiberation pl
 JOIN TileSets ts ON ts.Id = pl.TilesetId
-JOIN SumSpectrumMetadata ssm on pl.MineralId = ssm.CompositionalRangeId
+JOIN SumSpectrumMetadata ssm on pl.MineralId = ssm.CompositionalRangeId AND ssm.Tileset_Id = pl.TilesetId
 JOIN ParticleProperty pp on pp.Id = pl.ParticleId
 ORDER BY TilesetId, ParticleAreaIncludingVoids DESC, ParticleId, MineralId";
 
@@ -287,7 +287,7 @@ WHERE sl.DisplayName= '{secondaryListGroupName?.Replace("'", "''")}'
 GROUP BY Survey, Sample, SizeFraction, rg.Id
 ORDER BY Survey, Sample, SizeFraction, ReportingGroup";
 
-        public static string ModalMineralogyBySizeFraction => @"SELECT Survey, Sample, SizeFraction, ss.Name + ' - ' + sscr.Name, sscr.Colour as MineralColour, Sum(MinParticleWeight) * ts.SizeFractionWeight AS MineralWeight FROM ColorModalParticleMass modalmass
+        public static string ModalMineralogyBySizeFraction => @"SELECT Survey, Sample, SizeFraction, ss.Name || ' - ' || sscr.Name, sscr.Colour as MineralColour, Sum(MinParticleWeight) * ts.SizeFractionWeight AS MineralWeight FROM ColorModalParticleMass modalmass
 JOIN SolidSolutionCompositionalRange sscr ON sscr.Id = MineralId
 JOIN SolidSolutionCompositionalRangeDefinition def ON def.Id = sscr.SolidSolutionCompositionalRangeDefinitionId
 JOIN SolidSolution ss ON ss.Id = def.SolidSolutionId
