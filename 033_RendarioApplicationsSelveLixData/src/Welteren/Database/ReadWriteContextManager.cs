@@ -366,8 +366,8 @@ namespace Welteren.Database
         /// Takes the write lock first, so every reader entering through this class waits here. Then
         /// it signals and waits for each per-thread context to shut down before the write runs.
         /// Once the write is done, the event is reset and a fresh ThreadLocal is built, so later
-        /// reads open new contexts instead of reusing ones that were shut down. If the write action
-        /// throws, the reset and recreation are skipped and the event stays set.
+        /// reads open new contexts instead of reusing ones that were shut down. The reset and
+        /// recreation also run if the write action throws.
         /// </summary>
         internal void ShutDownReadThreadsAndPerformWriteAction(Action databaseWriteAction)
         {
@@ -376,13 +376,18 @@ namespace Welteren.Database
                 _shutdownEvent.Set();
                 _threadContext.Values.ToList().ForEach(t => t.WaitToShutdown());
 
-                databaseWriteAction();
-
-                _shutdownEvent.Reset();
-                // The old ThreadLocal is replaced without being disposed. Threads that already
-                // hold a context from it do not reuse that context afterwards, because every read
-                // goes through the new instance.
-                _threadContext = CreateThreadLocalContexts();
+                try
+                {
+                    databaseWriteAction();
+                }
+                finally
+                {
+                    _shutdownEvent.Reset();
+                    // The old ThreadLocal is replaced without being disposed. Threads that already
+                    // hold a context from it do not reuse that context afterwards, because every read
+                    // goes through the new instance.
+                    _threadContext = CreateThreadLocalContexts();
+                }
             }
         }
 
