@@ -6,6 +6,7 @@ using System.Data.Entity;
 using System.Data.SQLite;
 using System.Drawing;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using Rendario.Applications.SelveLix.BasicTypes.Classification;
 using Rendario.Applications.SelveLix.BasicTypes.Models;
@@ -30,6 +31,7 @@ namespace Welteren.Database
         private IXRayDbContext _xrayDbContext;
         private readonly EventWaitHandle _shutdownEvent;
         private Thread _contextThread;
+        private Exception _setupException;
 
         public ThreadContextAccess(IXRayDbContextFactory contextFactory, EventWaitHandle shutdownEvent,
             int threadContextNumber)
@@ -42,6 +44,10 @@ namespace Welteren.Database
             // Blocks until the thread has opened and warmed the context, so no query can see a
             // null _xrayDbContext.
             _setupCompletedEvent.WaitOne();
+            if (_setupException != null)
+            {
+                ExceptionDispatchInfo.Capture(_setupException).Throw();
+            }
         }
 
         private Thread CreateBackgroundLocalThreadForContext(IXRayDbContextFactory contextFactory,
@@ -49,25 +55,33 @@ namespace Welteren.Database
         {
             var thread = new Thread(() =>
             {
-                // The using keeps the connection open only while the thread waits on the shutdown
-                // event; leaving it disposes the context before the field is cleared.
-                using (_xrayDbContext = contextFactory.Connect(DbConnectMode.ReadOnly))
+                try
                 {
-                    // performance improvements, based on lots of tests
-                    _xrayDbContext.Configuration.AutoDetectChangesEnabled = false;
-                    // These settings matter because the context is only ever read, never saved.
-                    _xrayDbContext.Configuration.EnsureTransactionsForFunctionsAndCommands = false;
-                    _xrayDbContext.Configuration.ValidateOnSaveEnabled = false;
+                    // The using keeps the connection open only while the thread waits on the shutdown
+                    // event; leaving it disposes the context before the field is cleared.
+                    using (_xrayDbContext = contextFactory.Connect(DbConnectMode.ReadOnly))
+                    {
+                        // performance improvements, based on lots of tests
+                        _xrayDbContext.Configuration.AutoDetectChangesEnabled = false;
+                        // These settings matter because the context is only ever read, never saved.
+                        _xrayDbContext.Configuration.EnsureTransactionsForFunctionsAndCommands = false;
+                        _xrayDbContext.Configuration.ValidateOnSaveEnabled = false;
 
-                    // warmup the database connection so that the first time you load a screen it does not take any longer
-                    var firstTileSet = _xrayDbContext.TileSets.FirstOrDefault();
+                        // warmup the database connection so that the first time you load a screen it does not take any longer
+                        var firstTileSet = _xrayDbContext.TileSets.FirstOrDefault();
 
-                    // Setup is signalled only after the warm-up query, so a failure in Connect or
-                    // the query leaves the constructor waiting forever.
+                        // Setup is signalled after the warm-up query; a failure in Connect or the
+                        // query is passed back to the constructor instead.
+                        _setupCompletedEvent.Set();
+                        // The shutdown event is shared, so setting it from one instance releases every
+                        // thread waiting on it.
+                        _shutdownEvent.WaitOne();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    _setupException = ex;
                     _setupCompletedEvent.Set();
-                    // The shutdown event is shared, so setting it from one instance releases every
-                    // thread waiting on it.
-                    _shutdownEvent.WaitOne();
                 }
 
                 _xrayDbContext = null;
