@@ -1039,12 +1039,16 @@ namespace Rendario.Applications.SelveLix.Database
 				tableName = typeof(T).Name;
 			}
 
-			if(optionalWhereClause == null)
+			if(string.IsNullOrWhiteSpace(optionalWhereClause))
             {
 				optionalWhereClause = string.Empty;
             }
-			// The where clause is inserted verbatim after the table name, so it may also carry a
-			// WHERE keyword or other SQL text.
+			else if (!optionalWhereClause.TrimStart().StartsWith("WHERE", StringComparison.OrdinalIgnoreCase))
+			{
+				optionalWhereClause = "WHERE " + optionalWhereClause;
+			}
+			// The where clause is inserted after the table name; the WHERE keyword is added when
+			// the caller did not include it.
 			var sqlQuery = $"SELECT COUNT(*) FROM {tableName} {optionalWhereClause}";
 
 			var connection = OpenConnectionIfClosed();
