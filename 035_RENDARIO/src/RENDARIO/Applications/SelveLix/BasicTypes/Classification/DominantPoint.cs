@@ -160,6 +160,11 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Classification
             return Id == other.Id;
         }
 
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as DominantPoint);
+        }
+
         // ReSharper disable once NonReadonlyMemberInGetHashCode
         public override int GetHashCode()
         {
