@@ -13,8 +13,8 @@ namespace Rendario.Applications.SelveLix.BasicTypes
             }
             AtomicNumber = atomicNumber;
 
-            // This checks the property, still 0 at this point, not the argument.
-            if (Concentration < 0.0 || Concentration > 1.0)
+            // This checks the argument before it is stored in the property.
+            if (concentration < 0.0 || concentration > 1.0)
             {
                 throw new ArgumentException(string.Format("Invalid concentration: {0}", concentration));
             }
