@@ -241,6 +241,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes
                 {
                     energyPerChannelKeV /= unitConversionFactor;
                     mnfwhm = mnfwhm/unitConversionFactor;	// KV value is stored in 'eV' headings
+                    zeroPeakEnergyOffsetKeV /= unitConversionFactor;
                 }
                 // The shift needs an offset inside the array; afterwards both offsets are zeroed
                 // because the spectrum now starts at 0 keV.
