@@ -105,9 +105,9 @@ namespace Rendario.Applications.SelveLix.BasicTypes {
 					return (byte)i;
 				}
 			}
-			// When every bin is zero this returns 0, the same answer as when only bin 0 is
-			// populated.
-			return 0;
+			// When every bin is zero this returns null, so an empty histogram is told apart
+			// from one with only bin 0 populated.
+			return null;
 		}
 
 		public static Histogram8Bit CreateAllWhiteBse(int frequency = 1) {
