@@ -35,8 +35,8 @@ namespace Rendario.Applications.SelveLix.BasicTypes {
 
 		private int GetUnboundedBin(float value) {
 			// For example, with a min of 0, a max of 255 and 256 labels, the value 127.5 maps to
-			// 0.5 * 256 = 128.
-			var rawBin = (int)Math.Round(((value - _minValue) / (_maxValue - _minValue)) * X.Count, MidpointRounding.AwayFromZero);
+			// 0.5 * 255 = 127.5, which rounds to 128.
+			var rawBin = (int)Math.Round(((value - _minValue) / (_maxValue - _minValue)) * (X.Count - 1), MidpointRounding.AwayFromZero);
 			return rawBin;
 		}
 	}
