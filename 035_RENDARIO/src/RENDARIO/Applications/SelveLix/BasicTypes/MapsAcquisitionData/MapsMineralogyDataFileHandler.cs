@@ -14,7 +14,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.MapsAcquisitionData
             {
                 throw new System.IO.FileNotFoundException("Could not find maps minearlogy data file at : " + file);
             }
-            using (var reader = new FileStream(file, FileMode.Open))
+            using (var reader = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 var serialiser = new DataContractSerializer(typeof(MapsMineralogyData));
                 // Default quotas bound how large the XML may be when reading.
