@@ -115,9 +115,9 @@ namespace Rendario.Applications.SelveLix.BasicTypes.MineralDatabase
                 return 0;
             }
 
-            // This hash is case-sensitive while equality ignores case, so "Quartz" and "quartz"
-            // are equal but may hash differently, which hashed collections do not expect.
-            return this.Name.GetHashCode();
+            // This hash ignores case like equality does, so "Quartz" and "quartz" are equal
+            // and hash the same, as hashed collections expect.
+            return StringComparer.InvariantCultureIgnoreCase.GetHashCode(this.Name);
         }
 
         /// <summary>
