@@ -381,9 +381,11 @@ namespace Rendario.Applications.SelveLix.BasicTypes.MineralDatabase
                                     // mineral, so a mineral in three solid solutions is divided by
                                     // 2 and then by 2 again, giving a quarter. Every variation of
                                     // the mineral is halved, not just the measured one, and a
-                                    // variation absent from the input makes the indexer throw
-                                    // KeyNotFoundException.
-                                    processedMineralVariations[x] /= 2;
+                                    // variation absent from the input is skipped.
+                                    if (processedMineralVariations.ContainsKey(x))
+                                    {
+                                        processedMineralVariations[x] /= 2;
+                                    }
                                 }
                             }
                         }
@@ -438,6 +440,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.MineralDatabase
             // Created before the lookups because MineralsBySolidSolutionName and the
             // compositional-range build both read UnclassifiedMineralDatabaseEntry.
             UnclassifiedMineralDatabaseEntry = CreateDatabaseEntryForUnknownMineral(unknownMineral, unclassifiedColor, unclassifiedDensity);
+            UnclassifiedDensity = unclassifiedDensity;
 
             MineralsById = BuildMineralDatabaseEntryLookup(variations);
             // Throws ArgumentException before any solid-solution state is replaced. The lookups
@@ -465,9 +468,8 @@ namespace Rendario.Applications.SelveLix.BasicTypes.MineralDatabase
             VariationsById = variations.ToDictionary(v => v.Id);
             MaxCustomPropertyValues = maxCustomPropertyValues;
             UnclassifiedColour = unclassifiedColor;
-            // Also assigned after the build, which reads UnclassifiedDensity for the unclassified
-            // range. On a first load that value is still 0; on a reload it is the previous load's
-            // density.
+            // Already assigned before the build, which reads UnclassifiedDensity for the
+            // unclassified range.
             UnclassifiedDensity = unclassifiedDensity;
             // Runs after the range ids exist, since the enabled set is derived from their Enabled
             // flags.
