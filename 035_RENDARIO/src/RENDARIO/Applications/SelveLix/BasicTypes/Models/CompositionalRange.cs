@@ -55,7 +55,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
         }
 
         public override string ToString() {
-            return "SSCR: " + this.SolidSolutionCompositionalRangeDefinition.SolidSolution.Name + " - " + this.Name;
+            return "SSCR: " + this.SolidSolutionCompositionalRangeDefinition?.SolidSolution?.Name + " - " + this.Name;
         }
 
         [Key]
