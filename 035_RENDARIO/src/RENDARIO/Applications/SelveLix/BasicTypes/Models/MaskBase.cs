@@ -26,7 +26,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
         {
             lock (_lockObject)
             {
-                return _maskData == null? null : _rawMaskData;
+                return _rawMaskData;
             }
         }
 
