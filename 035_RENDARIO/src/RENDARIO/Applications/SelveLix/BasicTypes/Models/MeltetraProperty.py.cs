@@ -145,9 +145,8 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models {
                                 this.ValueText = ((string)(value));
                                 break;
                             case TypeEnum.Bool:
-                                // Convert.ToBoolean(null) gives false, so a bool property cannot
-                                // be cleared to null by this path.
-                                this.ValueBoolean = Convert.ToBoolean(value);
+                                // A null value clears a bool property to null.
+                                this.ValueBoolean = ((value != null) ? new Nullable<bool>(Convert.ToBoolean(value)) : ((Nullable<bool>)(null)));
                                 break;
                             case TypeEnum.Numeric:
                                 this.ValueDouble = ((value != null) ? new Nullable<double>(Convert.ToDouble(value)) : ((Nullable<double>)(null)));
@@ -245,8 +244,8 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models {
                 }
             }
             // The lookup is cached on the first validation. A descriptor that changes afterwards
-            // keeps the old custom validator, and SetCustomValidation replaces it without
-            // resetting the flag.
+            // keeps the old custom validator, and SetCustomValidation replaces it and marks the
+            // cache as initialised.
             if ((instance.isCustomValidationInitialized == false)) {
                 instance.customValueValidation = GetCustomValidation(instance.PropertyDescriptor.Id);
                 instance.isCustomValidationInitialized = true;
@@ -355,6 +354,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models {
         
         public void SetCustomValidation(Func<object, string> validation) {
             customValueValidation = validation;
+            isCustomValidationInitialized = true;
         }
     }
 }
