@@ -282,14 +282,14 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
 		public Category GetCategory(GroupingLevel level)
 		{
 			// Single throws when no Dana level or several match; missing levels are null entries
-			// that c.Level would dereference.
+			// and are skipped.
 			return new List<Category>
 				{
 					this.DanaVarietyCategory,
 					this.DanaMineralCategory,
 					this.DanaGroupCategory,
 					this.DanaClassCategory
-				}.Single(c => c.Level == level);
+				}.Single(c => c != null && c.Level == level);
 		}
 
 		#endregion
