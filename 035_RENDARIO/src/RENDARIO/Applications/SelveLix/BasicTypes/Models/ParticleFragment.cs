@@ -20,6 +20,8 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
     public class ParticleFragment
     {
         private System.WeakReference<byte[,,]> _weakMask;
+        private double _weakMaskLowerThreshold;
+        private double _weakMaskUpperThreshold;
         private readonly object _maskLock = new object();
 
         public enum ParticleCoordinates
@@ -236,12 +238,11 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
                     switch (coordinateSystem)
                     {
                         case ParticleCoordinates.LocalToParticle:
-                            // Offsets by the fragment's own origin, so the result is relative to
-                            // the fragment's region bounds.
-                            point.Offset(-fragmentRegion.Left, -fragmentRegion.Top);
+                            // The fragment's region bounds are already relative to the particle.
                             yield return point;
                             break;
                         case ParticleCoordinates.Global:
+                            point.Offset(this.Particle.RegionBounds_MinX, this.Particle.RegionBounds_MinY);
                             yield return point;
                             break;
                         default:
@@ -263,13 +264,15 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
             lock (_maskLock)
             {
                 byte[,,] mask;
-                // A cached mask is returned whatever thresholds are passed, so changing thresholds
-                // may not rebuild it while the old mask survives.
-                if (_weakMask != null && _weakMask.TryGetTarget(out mask))
+                // A cached mask is returned only when it was built for the same thresholds.
+                if (_weakMask != null && _weakMaskLowerThreshold == lowerBseThreshold
+                    && _weakMaskUpperThreshold == upperBseThreshold && _weakMask.TryGetTarget(out mask))
                     return mask;
                 var resultTuple = BuildMask(lowerBseThreshold, upperBseThreshold);
 
                 _weakMask = resultTuple.Item1;
+                _weakMaskLowerThreshold = lowerBseThreshold;
+                _weakMaskUpperThreshold = upperBseThreshold;
                 return resultTuple.Item2;
             }
         }
@@ -297,11 +300,11 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
 
         private static Func<byte, bool> GenerateThresholdFunctor(double lowerThreshold, double upperThreshold)
         {
-            // Reversed thresholds select values below lower or at/above upper, wrapping around;
+            // Reversed thresholds select values below upper or at/above lower, wrapping around;
             // e.g. lower 200, upper 50 keeps 30 and 220.
             if (upperThreshold < lowerThreshold)
             {
-                return b => !(b < upperThreshold) && !(b >= lowerThreshold);
+                return b => b < upperThreshold || b >= lowerThreshold;
             }
 
             // Lower is exclusive and upper inclusive; e.g. (20, 255] keeps 21 through 255.
