@@ -571,7 +571,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
                 {
                     // A solution already marked for removal is not tested again, so with equal
                     // member sets the second one is not also dropped and one copy always remains.
-                    if (i == j || indicesOfSolutionsToRemove.Contains(j)) continue;
+                    if (i == j || indicesOfSolutionsToRemove.Contains(i) || indicesOfSolutionsToRemove.Contains(j)) continue;
                     if (AreAllSolidSolutionEndMembersPartOfOtherSolidSolution(initialSolidSolutions[j], possibleSubsetSolidSolution, solidSolutionsInRecipe))
                     {
                         indicesOfSolutionsToRemove.Add(j);
