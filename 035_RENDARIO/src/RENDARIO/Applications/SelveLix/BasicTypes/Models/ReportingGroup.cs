@@ -66,14 +66,16 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
         }
 
         /// <summary>
-        /// This constructor ignores both reportingSecondaryListId and secondaryList, so the foreign
-        /// key stays empty.
+        /// This constructor stores both reportingSecondaryListId and secondaryList, so the foreign
+        /// key is set.
         /// </summary>
         [Obsolete]
         public ReportingGroup(Guid id, Guid reportingSecondaryListId, ReportingSecondaryList secondaryList, string displayName, string colourStore,
             List<CompositionalRange> ranges)
         {
             Id = id;
+            ReportingSecondaryListId = reportingSecondaryListId;
+            SecondaryList = secondaryList;
             DisplayName = displayName;
             ColourStore = colourStore;
             ReportingGroupEntries = ranges.Select(re => new ReportingGroupEntry(Id, re)).ToList();
