@@ -38,12 +38,10 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
                     // Any thumbnail that is missing or cannot be decoded reads as null instead of
                     // throwing.
                     if (_thumbnail == null) return null;
-                    // Disposing the stream after Image.FromStream can make the returned image fail
+                    // The stream stays open, since the image returned by Image.FromStream reads it
                     // when used later.
-                    using (var ms = new MemoryStream(_thumbnail))
-                    {
-                        return Image.FromStream(ms);
-                    }
+                    var ms = new MemoryStream(_thumbnail);
+                    return Image.FromStream(ms);
                 }
                 catch (IOException)
                 {
