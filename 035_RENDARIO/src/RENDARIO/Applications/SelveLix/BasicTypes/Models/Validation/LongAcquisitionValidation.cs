@@ -24,7 +24,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models.Validation
 
             // The check runs only when long acquisition is on. The message reads Mineral.Name, so
             // a rule set with a null Mineral throws here instead of failing validation.
-            if (ruleset.LongAcquisition == true && ruleset.LongAcquisitionMinimumPhotons < 0)
+            if (ruleset.LongAcquisition == true && ruleset.LongAcquisitionMinimumPhotons <= 0)
             {
                 // An AggregateValidationResult carries a typed error message together with the
                 // owning object and member name, so callers can tell which rule set and field
