@@ -10,12 +10,12 @@ namespace Rendario.Applications.SelveLix.BasicTypes
         }
 
         /// <summary>
-        /// Equal configurations must share these three fields for Dictionary and HashSet use to
-        /// work; XOR means swapped equal values give the same hash.
+        /// Equal configurations may differ within tolerance or in naming, so one shared hash
+        /// keeps Dictionary and HashSet use consistent with Equals.
         /// </summary>
         public int GetHashCode(ISemConfiguration sc)
         {
-            return sc.BeamVoltageKV.GetHashCode() ^ sc.SemType.GetHashCode() ^ sc.XrayDetector.GetHashCode();
+            return 0;
         }
     }
 }
