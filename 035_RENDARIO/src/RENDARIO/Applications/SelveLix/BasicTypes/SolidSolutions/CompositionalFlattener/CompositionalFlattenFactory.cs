@@ -222,7 +222,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.SolidSolutions.Compositional
         {
             return new[]
                    {
-                       new PointSingle(0, 0), new PointSingle(MaximumExtent, 0)
+                       new PointSingle(MaximumExtent, 0), new PointSingle(0, 0)
                    };
         }
 
