@@ -73,7 +73,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.SolidSolutions
                     // Neighbouring edges share a vertex and always touch. Pairs (i, i+1) and the
                     // wrap-around pair (0, 3) are therefore exempt, leaving only the opposite
                     // edges 0-2 and 1-3.
-                    if (lines[i].IntersetsWithinSegment(lines[j]) && j != i + 1)
+                    if (lines[i].IntersetsWithinSegment(lines[j]) && lines[j].IntersetsWithinSegment(lines[i]) && j != i + 1)
                     {
                         if (i != 0 || j != 3)
                         {
