@@ -74,12 +74,12 @@ namespace Rendario.Applications.SelveLix.BasicTypes.SolidSolutions
             return obj.GetType() == GetType() && Equals((SolidSolutionCompositionalRangeId)obj);
         }
         /// <summary>
-        /// Hash uses the friendly name. Equal ids share a name pair, but for full-range ids the
+        /// Hash uses the friendly name, or the solid solution name when there is no range. Equal ids share a name pair, but for full-range ids the
         /// friendly name is just the solid solution name, so different ranges may share a hash.
         /// </summary>
         public override int GetHashCode()
         {
-            return AsFriendlyString()?.GetHashCode() ?? base.GetHashCode();
+            return CompositionalRange == null ? SolidSolutionName.GetHashCode() : AsFriendlyString()?.GetHashCode() ?? base.GetHashCode();
         }
 
         public static SolidSolutionCompositionalRangeId CreateAnonymous()
