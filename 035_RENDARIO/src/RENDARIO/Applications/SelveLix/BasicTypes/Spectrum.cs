@@ -66,8 +66,8 @@ namespace Rendario.Applications.SelveLix.BasicTypes
             AddSpectrum((long[])ChannelCounts, (long[])other.ChannelCounts);
             TotalCounts += other.TotalCounts;
             
-            // This only creates the lazy wrapper when none exists. A classification spectrum that
-            // was already built before this call keeps the old counts.
+            // The lazy wrapper is recreated so the classification spectrum reflects the new counts.
+            _spectrumForClassification = null;
             InitializeSpectrumForClassification();
             
             // A time that was never set stays null. When the other side has no time, the dwell
