@@ -47,7 +47,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes
                 return s.NumChannels - 1;
             
             // proportion of the way through the collection
-            return (int)Math.Floor((desiredEnergyKv - firstChannelEnergy) / (lastChannelEnergy - firstChannelEnergy) * s.NumChannels);
+            return (int)Math.Round((desiredEnergyKv - firstChannelEnergy) / (lastChannelEnergy - firstChannelEnergy) * (s.NumChannels - 1), MidpointRounding.AwayFromZero);
         }
 
         /// <summary>
