@@ -294,11 +294,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes
         {
             using (Welteren.Utils.Common.System.CultureScope.SetInvariantCulture())
             {
-                // try the default which is based on the current thread's culture
-                if (DateTime.TryParse(str, out var dt))
-                {
-                    return dt;
-                }
+                DateTime dt;
 
                 // The list contains repeated entries. Order only affects speed, because the first
                 // exact match wins.
@@ -317,7 +313,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes
                     "dd.MM.yyyy HH:m:s", "dd.MM.yyyy H:m:ss", "dd.MM.yyyy H:mm:s", "dd.MM.yyyy H:mm:ss",
                     "dd.MM.yyyy HH:m:s", "dd.MM.yyyy HH:m:ss", "dd.MM.yyyy HH:mm:s", "dd.MM.yyyy HH:mm:ss",
                     "d-MMM-yyyy H:m", "d-MMM-yyyy H:mm", "d-MMM-yyyy HH:m", "d-MMM-yyyy HH:mm",
-                    // can't parse 12 hour time format here since this misc string doesn't contain AM/PM indication. TryParse was used first since it does.
+                    // can't parse 12 hour time format here since this misc string doesn't contain AM/PM indication. TryParse is used afterwards since it does.
                     "dd-MMM-yyyy H:m", "dd-MMM-yyyy H:mm", "dd-MMM-yyyy HH:m", "dd-MMM-yyyy HH:mm"
                 };
 
@@ -328,6 +324,12 @@ namespace Rendario.Applications.SelveLix.BasicTypes
                     {
                         return dt;
                     }
+                }
+
+                // try the default which is based on the current thread's culture
+                if (DateTime.TryParse(str, out dt))
+                {
+                    return dt;
                 }
 
                 // This fallback cannot be told apart from a real timestamp by callers.
