@@ -83,7 +83,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.XrayAnalysis
             var verification = MineralCompositionsNormalized.Sum(kvp => kvp.Value);
             // This check throws if the normalized values stray more than 0.001 from 1, for example
             // when the scale was infinite.
-            if (Math.Abs(1 - verification) > .001)
+            if (!(Math.Abs(1 - verification) <= .001))
             {
                 throw new Exception("Mineral concentratrion normalized should be 1");
             }
