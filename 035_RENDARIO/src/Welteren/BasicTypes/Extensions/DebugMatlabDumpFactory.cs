@@ -31,8 +31,7 @@ namespace Welteren.BasicTypes.Extensions
 
             foreach (RegionSegment segment in xrayRegion.IncludedAreas)
             {
-                // Segment symbols wrap modulo the symbol count, but the ++ uses on lines 711 and
-                // 712 do not wrap and can run past the end of the array.
+                // Segment symbols wrap modulo the symbol count.
                 symbolIndex = (symbolIndex + 1) % symbols.Length;
                 commands.AddRange(ConvertRectangleToPlot(segment.Bounds, rand, symbols[symbolIndex], 0.5, true));
             }
@@ -40,8 +39,8 @@ namespace Welteren.BasicTypes.Extensions
             commands.Add("subplot(212);");
             var offset = measuredPointGlobalBounds.Location;
 
-            commands.AddRange(ConvertRectangleToPlot(measuredPointGlobalBounds, null, symbols[symbolIndex++], 3, false, offset));
-            commands.AddRange(ConvertRectangleToPlot(xrayRegion.Bounds, rand, symbols[symbolIndex++], 2, false, offset));
+            commands.AddRange(ConvertRectangleToPlot(measuredPointGlobalBounds, null, symbols[symbolIndex++ % symbols.Length], 3, false, offset));
+            commands.AddRange(ConvertRectangleToPlot(xrayRegion.Bounds, rand, symbols[symbolIndex++ % symbols.Length], 2, false, offset));
 
             foreach (RegionSegment segment in xrayRegion.IncludedAreas)
             {
