@@ -166,19 +166,19 @@ namespace Maps.Mineralogy.Plugin.Common.TileSetParameters
         }
 
         /// <summary>
-        /// Fields are assigned directly, so copying raises no change notice.
+        /// Values are assigned through the properties, so each changed value raises a change notice.
         /// </summary>
         public void CopyFrom(IMineralogyReportingParameters otherParameters)
         {
-            projectName = otherParameters.ProjectName;
-            surveyName = otherParameters.SurveyName;
-            surveyDescription = otherParameters.SurveyDescription;
-            sampleName = otherParameters.SampleName;
-            sampleDescription = otherParameters.SampleDescription;
-            sampleWeight = otherParameters.SampleWeight;
-            sizeFraction = otherParameters.SizeFraction;
-            sizeFractionWeightPercent = otherParameters.SizeFractionWeightPercent;
-            replicate = otherParameters.Replicate;
+            ProjectName = otherParameters.ProjectName;
+            SurveyName = otherParameters.SurveyName;
+            SurveyDescription = otherParameters.SurveyDescription;
+            SampleName = otherParameters.SampleName;
+            SampleDescription = otherParameters.SampleDescription;
+            SampleWeight = otherParameters.SampleWeight;
+            SizeFraction = otherParameters.SizeFraction;
+            SizeFractionWeightPercent = otherParameters.SizeFractionWeightPercent;
+            Replicate = otherParameters.Replicate;
         }
     }
 }
