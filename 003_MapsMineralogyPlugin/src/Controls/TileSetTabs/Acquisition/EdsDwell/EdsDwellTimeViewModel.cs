@@ -94,10 +94,9 @@ namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition.EdsDwell
             bool check = true;
             string errorMessage = string.Empty;
 
-            if (propertyName == "EDSDwellTime")
+            if (propertyName == "EDSDwellTime" && CurrentMineralogyTileSetParameters != null)
             {
-                // Reads the parameters without a null check, so parameters must be loaded before
-                // this runs.
+                // With no parameters loaded, EDSDwellTime is not validated.
                 check = MineralogyTileSetParameterValidation.IsEDSDwellTimeValid(CurrentMineralogyTileSetParameters.AcquisitionParameters.EDSDwellInMs, out errorMessage);
             }
 
