@@ -99,10 +99,9 @@ namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition.MinimumGrainSi
             bool check = true;
             string errorMessage = string.Empty;
 
-            if (propertyName == "MinimumGrainSize")
+            if (propertyName == "MinimumGrainSize" && CurrentMineralogyTileSetParameters != null)
             {
-                // This branch reads the parameters without a null check, so it expects UpdateModel
-                // to have supplied parameters.
+                // With no parameters loaded, MinimumGrainSize is not validated.
                 check = MineralogyTileSetParameterValidation.IsMinimumGrainSizeValid(CurrentMineralogyTileSetParameters.ProcessingParameters.MinimumGrainSizeInUm, out errorMessage);
             }
 
