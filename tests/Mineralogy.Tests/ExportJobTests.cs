@@ -19,6 +19,7 @@ using Xunit;
 using Maps.Mineralogy.Plugin.Plugin;
 using Rendario.Applications.SelveLix.BasicTypes.Models;
 using Rendario.Applications.SelveLix.Database;
+using Rendario.Applications.SelveLix.Database.BulkInsert;
 using SelveLixModel.LogicMigrations;
 using SelveLixModel.MineralDatabase;
 using System.Linq;
@@ -94,6 +95,47 @@ namespace Mineralogy.Tests
             }
             // No recipe chosen: no classification is started.
             nanomin.Verify(n => n.TriggerClassification(It.IsAny<string>(), It.IsAny<string>(), It.IsAny<string>()), Times.Never);
+        }
+    }
+
+    /// <summary>A tile set with acquired data grown by the host: its saved points follow the tiles.</summary>
+    public class TileSetResizeTests
+    {
+        [Fact]
+        public void GrowingTheTileSetLeftAndDownShiftsTheSavedPointsAndTheirLookupByTheNewLeftColumns()
+        {
+            var project = TestKit.NewFolder("project");
+            var tileSet = TestKit.SemTileSet(Guid.NewGuid());
+            tileSet.SetupGet(t => t.HasAcquiredTiles).Returns(true);
+            tileSet.SetupGet(t => t.Columns).Returns(3);
+            tileSet.SetupGet(t => t.Rows).Returns(2);
+            var configuration = new Mock<IConfigurationProvider>();
+            configuration.Setup(c => c.GetPluginProjectFolder(MineralogyPlugin.PluginId)).Returns(project);
+            var dataPath = new NanominLayerDataHelper(configuration.Object);
+            var xrayDbs = new XRayDbContextFactoryFactory(new MineralLiveTimeLogicMigration(new MineralService(new NearbyMineralFinderServiceAsNullOnly())), TestKit.Migrator());
+            var factory = xrayDbs.CreateFactoryForEmptyMeasurementDb(dataPath.GetDataPath(tileSet.Object));
+            factory.MigrateToLatest();
+            using (var context = factory.Connect(DbConnectMode.Write))
+            using (var writer = new BatchAcquisitionWriter(context))
+            {
+                var point = MeasuredPoint.CreateNew(new System.Drawing.Point(0, 0), new System.Drawing.Point(12, 21), new System.Drawing.Rectangle(10, 20, 4, 4), new byte[4, 4, 1], null, 7, 0.5, 0.6);
+                writer.EnqueueData(new[] { point }, new QuantifiedElement[0]);
+            }
+            var layers = new Mock<ILayersManagerService>();
+            var tasks = new Mock<ITaskWrapper>();
+            tasks.Setup(t => t.StartNew(It.IsAny<Action>())).Callback<Action>(a => a()).Returns(System.Threading.Tasks.Task.CompletedTask);
+            new MineralogyTileSyncService(new NanominDatabaseService(null, dataPath, new NanominDatabaseFactory(xrayDbs), null, null, null), layers.Object, new Mock<IDialogService>().Object, tasks.Object);
+
+            // Two columns added on the left, one row at the bottom.
+            layers.Raise(l => l.TileLayerResized += null, new TileLayerResizedEventArgs(tileSet.Object, true, false, 1, 1));
+
+            using (var context = factory.Connect(DbConnectMode.ReadOnly))
+            {
+                var point = context.MeasuredPoints.Single();
+                Assert.Equal((2, 0), (point.TileX, point.TileY));
+                var lookup = context.MeasuredPointsLookup.Single();
+                Assert.Equal((2, 0), (lookup.TileX, lookup.TileY));
+            }
         }
     }
 }
