@@ -80,6 +80,32 @@ namespace Mineralogy.Tests
             Assert.Equal(4, read.GrainSegmentationSettings.MinimumGrainSizeInMicrons);
         }
 
+        [Fact]
+        public void SettingsSavedUnderTheDefaultNameDoNotStopTheNextStart()
+        {
+            var dialog = new Mock<IDialogService>();
+            var service = new SegmentationSettingsFileHandlerService(new SampleSegmentationSettingsFileHandler(), null, dialog.Object, folder);
+            Assert.True(service.SaveSettings(SegmentationSettingsFileHandlerService.DefaultSettingsName, service.GetSettings(SegmentationSettingsFileHandlerService.DefaultSettingsName)));
+
+            var next = new SegmentationSettingsFileHandlerService(new SampleSegmentationSettingsFileHandler(), null, dialog.Object, folder);
+
+            Assert.Equal(1, next.AllSettingsNames.Count(n => n == SegmentationSettingsFileHandlerService.DefaultSettingsName));
+        }
+
+        [Fact]
+        public void ATemplateAppliedToATileSetReplacesItsBseSearchRanges()
+        {
+            var template = new MineralogyTileSetParameters();
+            template.ProcessingParameters.BSESearchParameters.AddBSESearchRange(new BSESearchRange(0.5, 1, "Bright"));
+            var tileSet = new MineralogyTileSetParameters();
+            tileSet.ProcessingParameters.BSESearchParameters.AddBSESearchRange(new BSESearchRange(0.1, 0.3, "Dark"));
+
+            tileSet.CopyFrom(template);
+            tileSet.CopyFrom(template);
+
+            Assert.Equal("Bright", Assert.Single(tileSet.ProcessingParameters.BSESearchParameters.BSESearchRanges).Name);
+        }
+
         private MineralogyTileSetTemplateService NewTemplateService() =>
             new MineralogyTileSetTemplateService(TestKit.Logging(), TestKit.SystemData(folder), new DataContractSerializerWrapperFactory(), new PathWrap(), new FileWrap());
 
