@@ -59,7 +59,7 @@ namespace Welteren.Utils.Common
                     {
                         // The notification fires before the wait, with the interval about to be
                         // slept.
-                        _retryNotification(_retryInterval);
+                        _retryNotification?.Invoke(_retryInterval);
                         WaitBeforeRetry();
                     }
                     result = action();
