@@ -49,6 +49,17 @@ namespace Foundation.Tests
             Assert.Equal(new[] { outlier }, clusters[-1]);
         }
 
+        [Fact]
+        public void DbScan_KeepsAChainListedOutOfOrderInOneCluster()
+        {
+            var chain = new[] { Point(4, 0), Point(0, 0), Point(1, 0), Point(2, 0), Point(3, 0) }.ToList();
+
+            var clusters = DbScanClustering<DbScanPointBse>.GetClusters(chain, eps: 1.1, minPts: 2);
+
+            Assert.Equal(new[] { 1 }, clusters.Keys);
+            Assert.Equal(5, clusters[1].Count);
+        }
+
         [Theory]
         [InlineData(CompressionMode.Uncompressed)]
         [InlineData(CompressionMode.LZ4)]
