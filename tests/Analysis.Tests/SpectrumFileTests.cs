@@ -46,6 +46,24 @@ namespace Analysis.Tests
         }
 
         [Fact]
+        public void EmsaEnergyOffsetInElectronVoltsIsConvertedToKilovolts()
+        {
+            var file = Path.Combine(_dir, "offset.msa");
+            File.WriteAllText(file, "#FORMAT : EMSA/MAS SPECTRAL DATA FILE\n#NPOINTS : 4\n#XUNITS : eV\n#XPERCHAN : 10\n#OFFSET : -20\n#SPECTRUM :\n1; 2; 3; 4\n#ENDOFDATA :\n");
+
+            Assert.Equal(-0.02, EmsSpectrum.LoadFromFile(file, false).ZeroPeakEnergyOffsetKeV.Value, 6);
+        }
+
+        [Fact]
+        public void SpxDateIsReadDayFirst()
+        {
+            var file = Path.Combine(_dir, "dated.spx");
+            File.WriteAllText(file, Spx("<Channels>0,5,10,20,10,5</Channels>"));
+
+            Assert.Equal(new DateTime(2020, 2, 1, 10, 0, 0), SpxSpectrum.LoadFromFile(file, false).Date);
+        }
+
+        [Fact]
         public void SpxSpectrumIsRead()
         {
             var file = Path.Combine(_dir, "grain.spx");
