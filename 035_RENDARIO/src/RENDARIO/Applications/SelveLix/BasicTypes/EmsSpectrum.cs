@@ -332,15 +332,11 @@ namespace Rendario.Applications.SelveLix.BasicTypes
         }
 
         /// <summary>
-        /// General parse first, then the exact formats; it never throws.
+        /// The exact formats first, then the general parse; it never throws.
         /// </summary>
         private static DateTime ParseDateTime(string str)
         {
             DateTime result;
-            if (DateTime.TryParse(str, out result))
-            {
-                return result;
-            }
             if (DateTime.TryParseExact(str, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal, out result))
             {
                 return result;
@@ -350,6 +346,10 @@ namespace Rendario.Applications.SelveLix.BasicTypes
                 return result;
             }
             if (DateTime.TryParseExact(str, "dd-MMM-yyyy", CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal, out result))
+            {
+                return result;
+            }
+            if (DateTime.TryParse(str, out result))
             {
                 return result;
             }
