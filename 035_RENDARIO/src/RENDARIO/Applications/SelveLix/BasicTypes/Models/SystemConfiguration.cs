@@ -122,9 +122,9 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
 		{
 			unchecked
 			{
-				// Beam voltage is left out of the hash; configurations differing only in voltage
-				// hash alike.
-				return (SEMModel ?? "").GetHashCode() ^ (XRayDetectorModel ?? "").GetHashCode();
+				// Only the detector is hashed, ignoring case as equality does; beam voltage and the
+				// SEM name, compared with a tolerance and a name mapping, are left out.
+				return System.StringComparer.InvariantCultureIgnoreCase.GetHashCode(XRayDetectorModel ?? "");
 			}
 		}
 	}
