@@ -163,6 +163,22 @@ namespace Tomography.Tests
                 Maps.Plugins.Interfaces.Services.DialogFactoryService.Dialogs.MessageDialog.DialogIcon.Warning));
         }
 
+        [Fact]
+        public void BatchPositionsInAModeWithoutPresetsAreRefusedBeforeAnyLayerIsMade()
+        {
+            AddExposureAndSearchPresets(host);
+            var failed = false;
+            importService.ImportFailed += (s, e) => failed = true;
+            var stem = Position("Pos_2", 3e-4, 2e-4);
+            stem.OperatingMode = OperatingMode.Stem;
+            var file = WriteBatchPositions(Position("Pos_1", 1e-4, 2e-4), stem);
+
+            importService.ImportBatchPositions(file);
+
+            Assert.True(failed);
+            Assert.Empty(host.Layers);
+        }
+
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", previousConfigHome);
