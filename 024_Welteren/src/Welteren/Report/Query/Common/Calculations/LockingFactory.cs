@@ -79,17 +79,18 @@ namespace Welteren.Report.Query.Common.Calculations
             var particleIdStore     = new ConcurrentDictionary<ParticleId, bool>();
             var mineralIds          = _allParticles.SecondaryList.ReportingGroups.Keys;
             var lockingSummary      = CreateLockingSummary(mineralIds);
+            var particles           = _allParticles.Particles.Skip(particlesToSkip).Take(maxParticles).ToArray();
 
             var locking = new Dictionary<LiberationReportType, ParticleConstituents[]>
             {
-                { LiberationReportType.Area,      new ParticleConstituents[_allParticles.Particles.Length] },
-                { LiberationReportType.Perimeter, new ParticleConstituents[_allParticles.Particles.Length] }
+                { LiberationReportType.Area,      new ParticleConstituents[particles.Length] },
+                { LiberationReportType.Perimeter, new ParticleConstituents[particles.Length] }
             };
             _particlesProcessedForReport = 0;
             Parallel.For
-            (0, _allParticles.Particles.Length, new ParallelOptions { MaxDegreeOfParallelism = Threads }, (int i, ParallelLoopState loopState) =>
+            (0, particles.Length, new ParallelOptions { MaxDegreeOfParallelism = Threads }, (int i, ParallelLoopState loopState) =>
             {
-                var photo = _allParticles.Particles[i];
+                var photo = particles[i];
                 // Used as a concurrent set. A repeated particle id is stored only once.
                 particleIdStore.AddOrUpdate(photo.Id, true, (junk1, junk2) => true);
                 foreach (var liberationReportType in EnumExtensions.GetValues<LiberationReportType>())
