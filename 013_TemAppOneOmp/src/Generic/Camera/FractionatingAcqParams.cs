@@ -141,25 +141,23 @@ namespace TemApp.OneOmp.Generic.Camera
             // Get current acq config.
             IDictionary<string, object> camSpecific = acquisitionSettings.Camera.CameraSpecificInput;
 
-            // Keys already present are left unchanged. Missing alignment and super-resolution
-            // entries are filled from the configuration section, not from this object's
-            // properties.
+            // Keys already present are left unchanged. Missing entries are filled from this
+            // object's properties.
             if (!camSpecific.ContainsKey("AlignIntegratedImageEnabled"))
             {
-                bool value = AcquisitionConfigurationSection.AlignIntegratedImageEnabled;
+                bool value = AlignIntegratedImage;
                 camSpecific["AlignIntegratedImageEnabled"] = value;
             }
 
             if (!camSpecific.ContainsKey("SuperResolutionFactor"))
             {
-                int value = AcquisitionConfigurationSection.SuperResolutionFactor;
+                int value = StoredSuperResolutionFactor;
                 camSpecific["SuperResolutionFactor"] = value;
             }
 
             if (!camSpecific.ContainsKey("FractionationSettings"))
             {
-                // The fractionation type, by contrast, comes from this object and may be stored as
-                // null.
+                // The fractionation type may be stored as null.
                 camSpecific["FractionationSettings"] = FractionationType;
             }
 
