@@ -227,9 +227,8 @@ namespace ImageProcessing.ParticleProcessing
         {
             var orphanedSmallGrains = new List<GrainRegion>(grainsToMerge.Count);
             nonFullyContainedGrains = new Dictionary<GrainRegion, List<Tuple<GrainRegion, int>>>();
-            // A small grain can be merged into several large grains in one pass when several can
-            // absorb it. A grain left out of the merges still collects a tuple for each large
-            // grain it was tested against.
+            // A small grain is merged only into a large grain it touches. A grain left out of the
+            // merges still collects a tuple for each large grain it was tested against.
             foreach (var largeGrain in largeEnoughGrains)
             foreach (var smallGrain in grainsToMerge)
             {
@@ -240,7 +239,7 @@ namespace ImageProcessing.ParticleProcessing
                     lut,
                     ref sharedLargeGrainPixelsTouched);
 
-                if (smallGrainFullyContainedInLargeGrain)
+                if (smallGrainFullyContainedInLargeGrain && sharedLargeGrainPixelsTouched.Count > 0)
                 {
                     largeGrain.Merge(smallGrain);
                     UpdateLutWithMerged(largeGrain, ref lut);
