@@ -99,14 +99,14 @@ namespace ImageProcessing.ParticleProcessing
 				return largeEnoughGrains;
 			}
 
-			// Merging runs in two stages. First, noise grains merge into small grains. Then the
-			// noise left over merges into the large grains. Small grains are never merged into
-			// large ones here.
+			// Merging runs in three stages. First, noise grains merge into small grains. Then the
+			// small grains merge into the large grains, and then the noise left over.
 			var mergeOneSmallGrains = MergeSmallGrains(noiseGrains, ref smallGrains, ref particlePixelToGrainLut);
+			var remainingSmallGrains = MergeSmallGrains(smallGrains, ref largeEnoughGrains, ref particlePixelToGrainLut);
 			MergeSmallGrains(mergeOneSmallGrains, ref largeEnoughGrains, ref particlePixelToGrainLut);
-			// Noise grains still unmerged after the second stage are dropped, because the value
-			// returned at 92 is not used.
-			largeEnoughGrains.AddRange(smallGrains); // we might as well include them as grains, at least it provides the most information to the end user
+			// Noise grains still unmerged after the last stage are dropped, because the value
+			// returned is not used.
+			largeEnoughGrains.AddRange(remainingSmallGrains); // we might as well include them as grains, at least it provides the most information to the end user
 			return largeEnoughGrains;
 		}
 
