@@ -85,9 +85,11 @@ namespace Analysis.Tests
                 Assert.Equal(calibration.PeakSpreadModel.PeakSpreadCoefficients.Coefficients, rows.Single(r => r.CalibrationType == EdsCalibrationModel.EdsCalibrations.PeakSpread).ModelCoefficients);
                 Assert.Equal(calibration.EdsCalibrationMetadata.BestPeaksAcrossAllMinerals.Count, context.EdsCalibrationMetadataList.Count(m => m.TileSet_Id == tileSet));
 
-                // A second calibration is only written over the first when asked to.
-                Assert.False(EdsCalibrationPersistence.SaveCalibrationToDatabase(context, Guid.NewGuid(), calibration, false));
-                Assert.Equal(2, context.EdsCalibrationList.Count());
+                // A second calibration is only written over the first when asked to; another
+                // tileset's is saved beside it.
+                Assert.False(EdsCalibrationPersistence.SaveCalibrationToDatabase(context, tileSet, calibration, false));
+                Assert.True(EdsCalibrationPersistence.SaveCalibrationToDatabase(context, Guid.NewGuid(), calibration, false));
+                Assert.Equal(4, context.EdsCalibrationList.Count());
             }
         }
     }
