@@ -1,10 +1,13 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using PropertyCalculation;
 using Rendario.Applications.SelveLix.BasicTypes.Classification;
 using Rendario.Applications.SelveLix.BasicTypes.MineralDatabase;
 using Rendario.Applications.SelveLix.BasicTypes.Models;
 using Rendario.Applications.SelveLix.BasicTypes.Report;
+using Rendario.Applications.SelveLix.BasicTypes.SolidSolutions;
 using Welteren.Report.Calculations;
 using Welteren.Utils.Common.QSUtils;
 using Xunit;
@@ -49,6 +52,19 @@ namespace Analysis.Tests
             Assert.Equal(0.18 / 0.36680, deportment.Deportment[sodic], 6);
             Assert.Equal(1, deportment.ElementMass, 6);
             Assert.Single(new DeportmentFactory().CalculateForElement(bulk, QSPeriodicTable.GetElement("Na")).Deportment.Keys, sodic);
+        }
+
+        [Fact]
+        public void DeportmentWithAMineralMissingFromTheDatabaseIsEmpty()
+        {
+            var minerals = new MineralFixture();
+            var quartz = minerals.Database.CompositionalRangesById[minerals.QuartzRange.GetTypeSafeId];
+            var mica = CompositionalRange.CreateRangeForTests(Guid.NewGuid(), "All", Color.Red, true, new SolidSolutionCompositionalRangeDefinition(new SolidSolution("Mica", new Category())));
+            var micaEntry = new CompositionalRangeEntry(mica.GetTypeSafeId, null, null, null, new Dictionary<QSElement, double> { { QSPeriodicTable.GetElement("Si"), 21.0 } }, 2.8, 0);
+            var bulk = new BulkWeights(minerals.Database, new Dictionary<CompositionalRangeEntry, double> { { quartz, 0.5 }, { micaEntry, 0.5 } });
+
+            Assert.Empty(new DeportmentFactory().CalculateForElement(bulk, QSPeriodicTable.GetElement("Si")).Deportment);
+            Assert.All(new DeportmentFactory().CalculateFullDeportment(bulk), d => Assert.Empty(d.Deportment));
         }
 
         [Fact]
