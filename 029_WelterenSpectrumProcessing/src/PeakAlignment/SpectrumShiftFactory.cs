@@ -356,9 +356,14 @@ namespace Welteren.SpectrumProcessing.PeakAlignment
       }
 
       var analysisRows = analysisRowsTasks.ToArray();
-      // If any task throws, WaitAll raises an AggregateException, so the failure reaches the
-      // caller instead of being skipped.
-      Task.WaitAll(analysisRows);
+      // A task that throws is skipped below rather than failing the whole calibration.
+      try
+      {
+        Task.WaitAll(analysisRows);
+      }
+      catch (AggregateException)
+      {
+      }
 
       var individualResults =
         analysisRows.Where(t => t.Status == TaskStatus.RanToCompletion).Select(t => t.Result)
