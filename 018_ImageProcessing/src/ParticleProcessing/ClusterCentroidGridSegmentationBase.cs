@@ -924,17 +924,23 @@ namespace ImageProcessing.ParticleProcessing
                 }, true))
             {
                 var fieldCopyRawPixels = fieldCopy.Data;
-                clusterLabels.RunForEachInParallelInReleaseModeButSequentiallyInDebugMode(
-                    action: clusterIndex =>
-                    {
-                        var threadLocalImage = threadLocalBaseImage.Value;
-                        FindMineralGrainsFromConnectedLabels(
-                            imagePixelResolution, clusterIndex, threadSafeGrainContainer, fieldCopyRawPixels, threadLocalImage);
-                    },
-                    cancellationToken: default);
-                // Clones made for every thread are disposed. trackAllValues must stay true for
-                // Values to list them.
-                threadLocalBaseImage.Values.ForEach(im => im.Dispose());
+                try
+                {
+                    clusterLabels.RunForEachInParallelInReleaseModeButSequentiallyInDebugMode(
+                        action: clusterIndex =>
+                        {
+                            var threadLocalImage = threadLocalBaseImage.Value;
+                            FindMineralGrainsFromConnectedLabels(
+                                imagePixelResolution, clusterIndex, threadSafeGrainContainer, fieldCopyRawPixels, threadLocalImage);
+                        },
+                        cancellationToken: default);
+                }
+                finally
+                {
+                    // Clones made for every thread are disposed, even if the loop throws.
+                    // trackAllValues must stay true for Values to list them.
+                    threadLocalBaseImage.Values.ForEach(im => im.Dispose());
+                }
             }
             return threadSafeGrainContainer.ToList();
         }
