@@ -352,13 +352,19 @@ namespace ImageProcessing.ParticleProcessing
 								   return toReturn;
 							   }, true))
 						{
-							//We know this will run to completion - allParticleValues is a final output container - users don't see this - if we do it this way, we don't need to lock each iteration
-							Parallel.ForEach(validClusterLabels, new ParallelOptions() { MaxDegreeOfParallelism = Environment.ProcessorCount }, (clusterIndex) =>
+							try
 							{
-								FindMineralGrainsFromConnectedLabels(bsePixelSizeInMicrons, clusterIndex, allGrains, fieldCopy, threadLocalBaseImage);
-							});
-							// Processing complete - dispose of threadLocal variables
-							threadLocalBaseImage.Values.ForEach((im) => im.Dispose());
+								//We know this will run to completion - allParticleValues is a final output container - users don't see this - if we do it this way, we don't need to lock each iteration
+								Parallel.ForEach(validClusterLabels, new ParallelOptions() { MaxDegreeOfParallelism = Environment.ProcessorCount }, (clusterIndex) =>
+								{
+									FindMineralGrainsFromConnectedLabels(bsePixelSizeInMicrons, clusterIndex, allGrains, fieldCopy, threadLocalBaseImage);
+								});
+							}
+							finally
+							{
+								// Processing complete or failed - dispose of threadLocal variables
+								threadLocalBaseImage.Values.ForEach((im) => im.Dispose());
+							}
 							//cleanup through automatic disposable calls
 						}
 					}
