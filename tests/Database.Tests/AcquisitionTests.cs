@@ -45,6 +45,30 @@ namespace Database.Tests
         }
 
         [Fact]
+        public void RolledBackPointsAreNotWrittenWhenTheWriterIsDisposed()
+        {
+            using (var temp = new TempDatabaseFolder())
+            {
+                var factory = temp.CreateMeasurementDb();
+                AddTileSetWithParticle(factory);
+
+                var point = MeasuredPoint.CreateNew(new Point(0, 0), new Point(12, 21), new Rectangle(10, 20, 4, 4), Filled(4, 4, 1), null, 7, 0.5, 0.6);
+                using (var context = factory.Connect(DbConnectMode.Write))
+                using (var writer = new BatchAcquisitionWriter(context))
+                {
+                    writer.EnqueueData(new[] { point }, new[] { new QuantifiedElement(point, 26, 55.5) });
+                    writer.Rollback();
+                }
+
+                using (var context = factory.Connect(DbConnectMode.ReadOnly))
+                {
+                    Assert.Empty(context.MeasuredPoints.ToList());
+                    Assert.Empty(context.QuantifiedElements.ToList());
+                }
+            }
+        }
+
+        [Fact]
         public void AcquisitionWriterRefusesAReadOnlyContext()
         {
             using (var temp = new TempDatabaseFolder())
