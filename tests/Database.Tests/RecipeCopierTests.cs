@@ -36,9 +36,17 @@ namespace Database.Tests
                     Assert.Equal("Gold ore", copied.Name);
                     Assert.Single(copied.RuleSets);
                 }
+
+                // A copy that fails keeps the recipe data already in the measurement.
+                var emptyReference = Path.Combine(temp.Folder, "empty.db");
+                File.WriteAllBytes(emptyReference, new byte[0]);
+                var failing = new RecipeCopier(new MineralReferenceDbContextFactory(emptyReference, temp.MigratorService, temp.LogicMigration));
+                Assert.False(failing.CopyFromMineralReferenceDatabase(recipe.Id, measurement));
+
+                using (var context = measurement.Connect(DbConnectMode.ReadOnly))
+                    Assert.Equal("Gold ore", Assert.Single(context.RecipesList.ToList()).Name);
             }
         }
-    
 
         [Fact]
         public void FailedCopyLeavesTheMeasurementWithoutRecipeData()
