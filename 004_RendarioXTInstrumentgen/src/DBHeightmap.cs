@@ -115,9 +115,15 @@ namespace Rendario.XT.Instrument.gen {
 		}
 		// Dispose
 		public void Dispose() {
-			// Invokes Finalize by reflection, then suppresses the finalizer so it does not run
-			// twice.
-			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			lock (this) {
+				if (m_ConnectionPoint != null) {
+					foreach (IDBHeightmapEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 		// Constructor
