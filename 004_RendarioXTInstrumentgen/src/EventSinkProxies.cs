@@ -478,11 +478,19 @@ namespace Rendario.XT.Instrument.gen {
 		}
 		
 		/// <summary>
-		/// Dispose runs this type's Finalize method through reflection. GC.SuppressFinalize then
-		/// keeps the garbage collector from running it a second time.
+		/// Unadvises every sink still advised, releases the connection point and suppresses
+		/// finalization.
 		/// </summary>
 		public void Dispose() {
-			GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null) ;
+			lock (this) {
+				if (m_ConnectionPoint != null) {
+					foreach (IElectronBeamBeamModeControlEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this) ;
 		}
 	}
@@ -607,7 +615,15 @@ namespace Rendario.XT.Instrument.gen {
 		}
 		
 		public void Dispose() {
-			GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null) ;
+			lock (this) {
+				if (m_ConnectionPoint != null) {
+					foreach (IImageSimulator3Events_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this) ;
 		}
 	}
@@ -788,7 +804,15 @@ namespace Rendario.XT.Instrument.gen {
 		}
 		
 		public void Dispose() {
-			GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null) ;
+			lock (this) {
+				if (m_ConnectionPoint != null) {
+					foreach (IUserDataEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this) ;
 		}
 	}
