@@ -699,9 +699,17 @@ namespace Rendario.XT.Instrument.gen
 		}
 		public void Dispose()
 		{
-			// Dispose calls the finalizer through reflection and then suppresses finalization, so
-			// that cleanup runs once at most.
-			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IAutomaticQuickFlipSocketStateControlEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}
