@@ -198,9 +198,17 @@ namespace Rendario.XT.Instrument.gen
     
         public void Dispose()
         {
-            // The type's finalizer is called through reflection, then suppressed so it does not
-            // run twice.
-            GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IAvailableValuesFloatEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
