@@ -460,12 +460,22 @@ namespace Rendario.XT.Instrument.gen
 			m_ConnectionPointContainer = (IConnectionPointContainer)connectionPointContainer_In;
 			}
 		/// <summary>
-		/// Cleanup runs through Finalize; SuppressFinalize then stops the garbage collector from
-		/// running it a second time.
+		/// Unadvises every sink still advised, releases the connection point and suppresses
+		/// finalization.
 		/// </summary>
 		public void Dispose()
 			{
-			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IControlItemDetectorTypeEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 			}
 		}
