@@ -114,11 +114,22 @@ namespace Rendario.XT.Instrument.gen
 			this.m_ConnectionPointContainer = (IConnectionPointContainer)container;
 		}
 		/// <summary>
-		/// Suppressing finalization keeps cleanup from repeating on the finalizer thread.
+		/// Unadvises every sink still advised, releases the connection point and suppresses
+		/// finalization.
 		/// </summary>
 		public void Dispose()
 		{
-			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IDetectorTypeCollectionEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
