@@ -789,11 +789,17 @@ namespace Rendario.XT.Instrument.gen
 
         public void Dispose()
         {
-            // This calls the non-public instance Finalize found by reflection directly, so the
-            // finalizer's cleanup runs at Dispose time.
-            this.GetType().GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);
-            // Suppressing finalization after the direct call keeps the garbage collector from
-            // running the same cleanup a second time.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IElectronBeamLensModeControlEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
 
