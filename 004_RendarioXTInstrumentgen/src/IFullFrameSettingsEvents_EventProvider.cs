@@ -97,13 +97,22 @@ namespace Rendario.XT.Instrument.gen
         }
 
         /// <summary>
-        /// Closes the event provider, and releases all event delegates.
+        /// Unadvises every sink still advised, releases the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose()
         {
-            // Finalize releases the COM connections. Suppressing finalization afterwards keeps
-            // that cleanup from running a second time.
-            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IFullFrameSettingsEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
