@@ -417,11 +417,22 @@ namespace Rendario.XT.Instrument.gen
         }
 
         /// <summary>
-        /// Only suppresses finalization; live subscriptions stay advised until their handlers are
-        /// removed.
+        /// Unadvises every sink still advised, releases the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IGISPortEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
