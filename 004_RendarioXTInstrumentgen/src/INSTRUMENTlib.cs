@@ -147,11 +147,19 @@ namespace Rendario.XT.Instrument.gen {
         }
         
         /// <summary>
-        /// Suppressing finalization afterwards keeps the finalizer from running a second time for
-        /// this object.
+        /// Unadvises every sink still advised, releases the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose() {
-			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			lock (this) {
+				if (m_ConnectionPoint != null) {
+					foreach (IPatternPolygonEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
             System.GC.SuppressFinalize(this);
 		}
     }
@@ -723,7 +731,15 @@ namespace Rendario.XT.Instrument.gen {
         }
         
         public void Dispose() {
-			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			lock (this) {
+				if (m_ConnectionPoint != null) {
+					foreach (IVacuumCleanConnectFlushModeEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
             System.GC.SuppressFinalize(this);
 		}
     }
@@ -766,7 +782,15 @@ namespace Rendario.XT.Instrument.gen {
         }
         
         public void Dispose() {
-			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			lock (this) {
+				if (m_ConnectionPoint != null) {
+					foreach (IBulkStageImageNavigationEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
             System.GC.SuppressFinalize(this);
 		}
     }
