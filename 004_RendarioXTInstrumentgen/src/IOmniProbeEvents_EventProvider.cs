@@ -115,8 +115,17 @@ namespace  Rendario.XT.Instrument.gen
 		// IDisposable interface
 		public void Dispose()
 		{
-			// There is no finalizer and no release of the connection point here; live
-			// subscriptions stay advised.
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IOmniProbeEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 
