@@ -106,9 +106,17 @@ namespace Rendario.XT.Instrument.gen
         // Methods
         public void Dispose()
         {
-            // Reflection invokes Finalize directly, and SuppressFinalize prevents a second run by
-            // the GC.
-            typeof(object).GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IParameterCircularScanDirectionEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
 
