@@ -130,11 +130,19 @@ namespace Rendario.XT.Instrument.gen {
         }
 
         /// <summary>
-        /// To ensure that the com connection point is unadvised
+        /// Unadvises every sink still advised, releases the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose() {
-            // Runs the Finalize cleanup now and stops the GC from running it again.
-            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (IParameterCircularScanTypeEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
