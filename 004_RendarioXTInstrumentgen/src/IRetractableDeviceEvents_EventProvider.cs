@@ -305,10 +305,17 @@ namespace Rendario.XT.Instrument.gen
 
         public void Dispose()
         {
-            // This calls the type's non-public Finalize through reflection, so the finalizer's
-            // cleanup runs at Dispose time.
-            this.GetType().GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);
-            // This prevents the garbage collector from running that cleanup again.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IRetractableDeviceEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
 
