@@ -615,12 +615,22 @@ namespace Rendario.XT.Instrument.gen
         #region IDisposable Members
 
         /// <summary>
-        /// GC.SuppressFinalize runs after the cleanup call, so the finalizer does not run the
-        /// cleanup a second time.
+        /// Unadvises every sink still advised, releases the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose()
         {
-            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IVacuumEBVRequestStateControlEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
 
