@@ -168,10 +168,19 @@ namespace Rendario.XT.Instrument.gen {
         }
 
         /// <summary>
-        /// Runs the finalizer through reflection, then suppresses the automatic call.
+        /// Unadvises every sink still advised, releases the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose() {
-            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (IVacuumOnOffDeviceEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
