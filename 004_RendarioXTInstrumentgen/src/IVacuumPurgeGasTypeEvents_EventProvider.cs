@@ -532,11 +532,19 @@ namespace Rendario.XT.Instrument.gen {
         }
         
         /// <summary>
-        /// After cleanup, the finalizer is suppressed so the same cleanup does not run a second
-        /// time during collection.
+        /// Unadvises every sink still advised, releases the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose() {
-            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
