@@ -175,9 +175,15 @@ namespace Rendario.XT.Instrument.gen {
 		}
 		// Dispose
 		public void Dispose() {
-			// Runs the finalizer logic through reflection, then stops the runtime from running it
-			// again.
-			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			lock (this) {
+				if (m_ConnectionPoint != null) {
+					foreach (IPositioning2Events_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 		// Constructor
