@@ -651,12 +651,22 @@ namespace Rendario.XT.Instrument.gen
 			m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(eventSource));
 		}
 		/// <summary>
-		/// Dispose runs Object.Finalize through reflection and then suppresses finalization, so any
-		/// finalizer logic runs once, here instead of on the finalizer thread.
+		/// Unadvises every sink still advised, releases the connection point and suppresses
+		/// finalization.
 		/// </summary>
 		public void Dispose()
 		{
-			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IDBPositioningEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize((object)this);
 		}
 	}
@@ -892,12 +902,22 @@ namespace Rendario.XT.Instrument.gen
 			m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(eventSource));
 		}
 		/// <summary>
-		/// Calls Object.Finalize through reflection and then suppresses the finalizer, so it does
-		/// not run a second time.
+		/// Unadvises every sink still advised, releases the connection point and suppresses
+		/// finalization.
 		/// </summary>
 		public void Dispose()
 		{
-			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (ILoadLockEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize((object)this);
 		}
 	}
