@@ -135,9 +135,15 @@ namespace Rendario.XT.Instrument.gen {
             this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
         }
         public void Dispose() {
-            // The protected Finalize is invoked through reflection, and finalization is then
-            // suppressed so it does not run twice.
-            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (IPatternGroupEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
