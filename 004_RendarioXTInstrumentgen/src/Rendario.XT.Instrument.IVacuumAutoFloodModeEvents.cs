@@ -767,11 +767,15 @@ namespace Rendario.XT.Instrument.gen {
             }
         }
         public void Dispose() {
-            // Object.Finalize is protected, so it is reached through reflection and run on this
-            // instance directly.
-            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
-            // Finalization is suppressed after the explicit call, so the garbage collector does
-            // not run it a second time.
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (IVacuumAutoFloodModeEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
