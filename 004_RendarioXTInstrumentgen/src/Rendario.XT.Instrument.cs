@@ -579,13 +579,17 @@ internal sealed partial class ISessionEvents_EventProvider:Rendario.XT.Instrumen
 
 	public void Dispose()
 	{
-		// Dispose runs the finalizer through reflection because Finalize cannot be called directly
-		// from C#. GetMethod looks only for a non-public instance Finalize declared on or
-		// inherited by this type, so if none is found it returns null and Invoke throws
-		// NullReferenceException. The finalizer is suppressed only after that call returns.
-		typeof(ISessionEvents_EventProvider)
-			.GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-			.Invoke(this, null);
+		lock (this)
+		{
+			if (m_ConnectionPoint != null)
+			{
+				foreach (ISessionEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 		System.GC.SuppressFinalize(this);
 	}
 }
@@ -799,12 +803,17 @@ internal sealed partial class INanochemixNozzleEvents_EventProvider:Rendario.XT.
 
 	public void Dispose()
 	{
-		// Dispose calls Finalize through reflection and then suppresses finalization. If no
-		// non-public Finalize is found, Invoke is called on null and throws before
-		// SuppressFinalize runs.
-		typeof(INanochemixNozzleEvents_EventProvider)
-			.GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-			.Invoke(this, null);
+		lock (this)
+		{
+			if (m_ConnectionPoint != null)
+			{
+				foreach (INanochemixNozzleEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 		System.GC.SuppressFinalize(this);
 	}
 }
