@@ -150,11 +150,19 @@ public sealed class ILoadlockExchangeDeviceEvents_SinkHelper : ILoadlockExchange
 	}
 	
 	/// <summary>
-	/// Runs the type's finalizer logic at once. It then suppresses finalization so that logic does
-	/// not run a second time.
+	/// Unadvises every sink still advised, releases the connection point and suppresses
+	/// finalization.
 	/// </summary>
 	public void Dispose() {
-		this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+		lock (this) {
+			if (m_ConnectionPoint != null) {
+				foreach (ILoadlockExchangeDeviceEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 		System.GC.SuppressFinalize(this);
 	}
 }
@@ -774,10 +782,19 @@ public sealed class IVacuumBakeOutModeEvents_SinkHelper : IVacuumBakeOutModeEven
 	}
 	
 	/// <summary>
-	/// Runs the finalizer logic now and suppresses the later finalizer run.
+	/// Unadvises every sink still advised, releases the connection point and suppresses
+	/// finalization.
 	/// </summary>
 	public void Dispose() {
-		this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+		lock (this) {
+			if (m_ConnectionPoint != null) {
+				foreach (IVacuumBakeOutModeEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 		System.GC.SuppressFinalize(this);
 	}
 }
@@ -891,10 +908,19 @@ public sealed class IPeriodicMeasurementEvents_SinkHelper : IPeriodicMeasurement
 	}
 	
 	/// <summary>
-	/// Runs the finalizer logic now and suppresses the later finalizer run.
+	/// Unadvises every sink still advised, releases the connection point and suppresses
+	/// finalization.
 	/// </summary>
 	public void Dispose() {
-		this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+		lock (this) {
+			if (m_ConnectionPoint != null) {
+				foreach (IPeriodicMeasurementEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 		System.GC.SuppressFinalize(this);
 	}
 }
