@@ -312,7 +312,17 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
 	}
     public void Dispose()
 	{
-		this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+		lock (this)
+		{
+			if (m_ConnectionPoint != null)
+			{
+				foreach (IFibHVModuleEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 		GC.SuppressFinalize(this);
 	}
 }
@@ -1001,7 +1011,17 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
 	}
     public void Dispose()
 	{
-		this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+		lock (this)
+		{
+			if (m_ConnectionPoint != null)
+			{
+				foreach (IControlItemDynamicContrastModeEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 		GC.SuppressFinalize(this);
 	}
 }
