@@ -614,10 +614,19 @@ namespace Rendario.XT.Instrument.gen {
         }
         
         /// <summary>
-        /// Only suppresses finalization. Active subscriptions stay advised until each one is
-        /// removed.
+        /// Unadvises every sink still advised, releases the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose() {
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (ISlicerStateControlEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -743,6 +752,15 @@ namespace Rendario.XT.Instrument.gen {
         }
         
         public void Dispose() {
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (IParameterScanDirectionEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
