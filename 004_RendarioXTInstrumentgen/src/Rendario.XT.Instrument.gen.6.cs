@@ -647,10 +647,17 @@ namespace Rendario.XT.Instrument.gen
 
 		public void Dispose()
 		{
-			// Dispose calls Finalize and then suppresses finalization. Whatever cleanup Finalize
-			// does for this provider therefore runs once, at the time of the explicit call. The
-			// garbage collector won't repeat it later.
-			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (ITemperatureStagePreferenceStateControlEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -949,9 +956,17 @@ namespace Rendario.XT.Instrument.gen
 
 		public void Dispose()
 		{
-			// Dispose calls Finalize directly and then suppresses finalization. The finalizer body
-			// therefore runs once, at disposal, and never again on the finalizer thread.
-			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (ICPBeamEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
