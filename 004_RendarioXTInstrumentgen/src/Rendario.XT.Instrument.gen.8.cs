@@ -716,10 +716,17 @@ namespace Rendario.XT.Instrument.gen
         
         public void Dispose()
         {
-            // Reflection invokes Finalize with virtual dispatch, so any finalizer defined for this
-            // instance runs now.
-            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-            // The finalizer has already run, so the runtime is told not to call it a second time.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IAutomaticQuickFlipHolderStateControlEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -1175,10 +1182,17 @@ namespace Rendario.XT.Instrument.gen
         
         public void Dispose()
         {
-            // Reflection dispatches Finalize virtually, so a finalizer defined for this instance
-            // runs here.
-            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-            // Keeps the runtime from running that finalizer again later.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IPatternPointsEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
