@@ -489,13 +489,17 @@ namespace Rendario.XT.Instrument.gen
 		// IDispose
 		public void Dispose()
 		{
-			// Finalize is called through reflection because C# code cannot call it directly.
-			// GetMethod returns the most derived Finalize, so unadvising the remaining sinks
-			// depends on a finalizer in another part of this partial class. If there is none,
-			// Object.Finalize runs and does nothing.
-			this.GetType().GetMethod( "Finalize", BindingFlags.NonPublic | BindingFlags.Instance ).Invoke( this, null );
-			// The cleanup has already run once through the reflected call, so the garbage
-			// collector must not run the finalizer a second time.
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (ILevelingStateControlEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize( this );
 		}
 	}
@@ -621,7 +625,17 @@ namespace Rendario.XT.Instrument.gen
 		// IDispose
 		public void Dispose()
 		{
-			this.GetType().GetMethod( "Finalize", BindingFlags.NonPublic | BindingFlags.Instance ).Invoke( this, null );
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IParameterPolygonScanTypeEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize( this );
 		}
 	}
@@ -798,7 +812,17 @@ namespace Rendario.XT.Instrument.gen
 		// IDispose
 		public void Dispose()
 		{
-			this.GetType().GetMethod( "Finalize", BindingFlags.NonPublic | BindingFlags.Instance ).Invoke( this, null );
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IPatternCleaningCrossSectionEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize( this );
 		}
 	}
