@@ -120,9 +120,17 @@ namespace Rendario.XT.Instrument.gen
 
 		public void Dispose()
 		{
-			// Dispose runs the finalizer directly; SuppressFinalize stops a second run at
-			// collection.
-			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IParameterFillStyleEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 
