@@ -192,9 +192,17 @@ namespace Rendario.XT.Instrument.gen
 
     public void Dispose()
     {
-      // Finalize is found by reflection as a non-public instance method and invoked directly.
-      // SuppressFinalize then stops the runtime from calling it a second time.
-      GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+      lock (this)
+      {
+        if (m_ConnectionPoint != null)
+        {
+          foreach (IPatternPolyLineEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       System.GC.SuppressFinalize(this);
     }
   }
@@ -561,9 +569,17 @@ namespace Rendario.XT.Instrument.gen
 
     public void Dispose()
     {
-      // Finalize is reached by reflection because it is not public. SuppressFinalize keeps it from
-      // running again when the object is collected.
-      GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+      lock (this)
+      {
+        if (m_ConnectionPoint != null)
+        {
+          foreach (IVacuumIgpEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       System.GC.SuppressFinalize(this);
     }
   }
@@ -842,7 +858,17 @@ namespace Rendario.XT.Instrument.gen
 
     public void Dispose()
     {
-      GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+      lock (this)
+      {
+        if (m_ConnectionPoint != null)
+        {
+          foreach (ISampleControlEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       System.GC.SuppressFinalize(this);
     }
   }
@@ -967,9 +993,17 @@ namespace Rendario.XT.Instrument.gen
 
     public void Dispose()
     {
-      // This invokes the non-public Finalize by reflection, then suppresses the runtime's own
-      // later call.
-      GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+      lock (this)
+      {
+        if (m_ConnectionPoint != null)
+        {
+          foreach (IParameterAreaCalculationEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       System.GC.SuppressFinalize(this);
     }
   }
