@@ -200,8 +200,7 @@ namespace Maps.Plugin.ChemiSem.ViewModels.AnalyticsPopUp
 
         private void UpdateCountRate()
         {
-            // CountRate runs on the timer thread without going through the dispatcher, and it uses
-            // the current culture's default formatting.
+            // CountRate uses the current culture's default formatting.
             if (AcquisitionInProgress)
             {
                 CountRate = edsAcquisitionManager.CountRate.ToString();
@@ -225,7 +224,8 @@ namespace Maps.Plugin.ChemiSem.ViewModels.AnalyticsPopUp
 
         private void UpdateTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            UpdateCountRate();
+            // The timer ticks on a pool thread, so the bound rate is set through the dispatcher.
+            dispatcherService.Invoke(new Action(UpdateCountRate));
         }
 
         private async Task OnTileLayerResized(ITileLayer tileLayer)
