@@ -96,6 +96,23 @@ namespace ChemiSem.Tests
         }
 
         [Fact]
+        public void AFactoryTemplateWithoutEdsParametersOpensWithTheEdsTabDisabled()
+        {
+            var rig = new Rig();
+            var template = Template();
+            template.SetupGet(t => t.TileLayer).Returns(rig.Layer.Object);
+            template.SetupGet(t => t.IsFactory).Returns(true);
+            var dispatcher = new Mock<IDispatcherService>();
+            dispatcher.Setup(d => d.Invoke(It.IsAny<Delegate>(), It.IsAny<object[]>())).Callback<Delegate, object[]>((method, args) => method.DynamicInvoke(args));
+            var control = new TileSetTemplateControlPlugin(Mock.Of<IProcessingJobDirector>(), Mock.Of<IDialogService>(), Mock.Of<IDialogFactoryService>(),
+                rig.ParametersProvider, rig.Logging.Object, dispatcher.Object, Mock.Of<ISelectionService>());
+
+            control.Serve(template.Object);
+
+            Assert.False(((TileSetTemplateEditChemiSemViewModel)control.Control.DataContext).IsEdsTabEnabled);
+        }
+
+        [Fact]
         public void TheFactoryTemplateTakesACopyOfTheSemFactoryTemplatesAcquisitionWithTheChemiSemScan()
         {
             var rig = new Rig();
