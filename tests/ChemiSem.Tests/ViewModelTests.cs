@@ -99,5 +99,30 @@ namespace ChemiSem.Tests
             Assert.Equal(2e-5 * 4 * sem.ScanResolution.Width * sem.ScanResolution.Height, parameters.AcquisitionTime, 9);
             tab.Dispose();
         }
+
+        [Fact]
+        public void ReprocessingATileSetWhoseProcessingDidNotFinishQueuesAJob()
+        {
+            var rig = new Rig();
+            rig.Layer.SetupGet(l => l.AllTilesAreAcquired).Returns(true);
+            rig.Parameters.EdsAnalysisParameters.StoreEdsData = true;
+            var processed = rig.ParametersProvider.CreateEdsAnalysisParameters();
+            processed.CopyFrom(rig.Parameters.EdsAnalysisParameters);
+            rig.Parameters.EdsAnalysisParametersProcessed = processed;
+            rig.Parameters.EdsProcessingCompleted = false;
+            var processing = new Mock<IProcessingJobDirector>();
+            var manager = new ChemiSemTileLayerManager(rig.LayersManager.Object, Mock.Of<IEdsAcquisitionService>(), rig.Channels, rig.Storage, rig.ParametersProvider, new DirectoryWrap(), new PathWrap(), rig.Logging.Object);
+            var spaceEstimator = new EdsSpaceEstimateProvider(rig.Statistics, new EdsSpaceEstimateCalculator(new EdsPyramidEstimator(rig.LayersManager.Object, rig.Cache), 400000));
+            var tab = new TileSetEdsTabViewModel(rig.Layer.Object, Mock.Of<IAcquisitionJobDirector>(), processing.Object, rig.Channels,
+                new ChemiSemTileLayerValidation(manager, rig.ParametersProvider), new Mock<ILayerLockService> { DefaultValue = DefaultValue.Mock }.Object, rig.Logging.Object,
+                Mock.Of<IDialogService>(), Mock.Of<IDialogFactoryService>(), Mock.Of<IDispatcherService>(), Mock.Of<ITranslationService>(), manager, rig.ParametersProvider,
+                rig.Statistics, spaceEstimator, Mock.Of<IJobDirector>(), Mock.Of<IDebouncer>(), true, true);
+
+            Assert.True(tab.ProcessEdsAnalysisCommand.CanExecute(null));
+            tab.ProcessEdsAnalysisCommand.Execute(null);
+
+            processing.Verify(p => p.QueueJob(It.IsAny<EdsReprocessingJob>()), Times.Once);
+            tab.Dispose();
+        }
     }
 }
