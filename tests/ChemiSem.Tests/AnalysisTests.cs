@@ -64,6 +64,25 @@ namespace ChemiSem.Tests
         }
 
         [Fact]
+        public void AGrossCountAnalysisThatFailedWhileTheDataFileWasAwayWorksOnceItIsBack()
+        {
+            string folder = WriteTile((0, 0, Si), (1, 1, Si));
+            string data = folder + "\\" + "stream.ced";
+            using (var tile = new TileAnalysis(folder, new Resolution(512, 442)))
+            {
+                tile.Analyze(new AnalysisParameters(Elements.Skip(1), null, new GrossCountAnalysisParameters(1))).Wait();
+                File.Move(data, data + ".away");
+                Assert.ThrowsAny<Exception>(() => tile.Analyze(new AnalysisParameters(Elements.Skip(1), null, new GrossCountAnalysisParameters(2))).Wait());
+                File.Move(data + ".away", data);
+
+                var map = tile.Analyze(new AnalysisParameters(Elements.Skip(1), null, new GrossCountAnalysisParameters(2))).Result.GrossCount.Maps.Single();
+
+                Assert.Equal(new Resolution(256, 221), map.Image.Resolution);
+                Assert.Equal(2u, map.Intensity);
+            }
+        }
+
+        [Fact]
         public void WeightPercentWeighsCountsByAtomicNumber()
         {
             string folder = WriteTile((0, 0, Fe), (0, 0, Si));
