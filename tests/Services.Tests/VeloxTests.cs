@@ -83,5 +83,24 @@ namespace Services.Tests
                 ExternalControlHolder.Current.Disconnect();
             }
         }
+
+        [Fact]
+        public void Velox_MetadataDecimalsReadAlikeUnderADecimalCommaLocale()
+        {
+            string xml = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(xml, "<Metadata><ScanSettings><DwellTime>2.5E-06</DwellTime></ScanSettings>" +
+                "<BinaryResult><PixelSize><X>1.5E-09</X><Y>1.5E-09</Y></PixelSize><Detector>HAADF</Detector></BinaryResult></Metadata>");
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var metadata = VeloxMetaDataReader.CreateMetadataObject(xml);
+                Assert.Equal((1.5e-9, 1.5e-9, 2.5e-6), (metadata.PixelSizeX, metadata.PixelSizeY, metadata.Dwell));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
