@@ -210,10 +210,10 @@ namespace Welteren.Utils.Common.QSUtils
             // Example: "cU" becomes "Cu", and "FE" becomes "Fe". Surrounding whitespace is not
             // trimmed, so " cu" gives an empty string.
             if (symbol.Length > 0)
-                correctedSymbol += char.ToUpper(symbol[0]).ToString();
+                correctedSymbol += char.ToUpperInvariant(symbol[0]).ToString();
 
             if (symbol.Length > 1)
-                correctedSymbol += symbol.Substring(1).ToLower();
+                correctedSymbol += symbol.Substring(1).ToLowerInvariant();
 
             if (!Elements.ContainsKey(correctedSymbol))
                 correctedSymbol = string.Empty;
