@@ -20,7 +20,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations
     public class CompositionalRangeColours : Migration
     {
         private static readonly List<Point> TwoEndMemberCoordinates = new List<Point>
-            { new Point(0, 0), new Point(100, 0) };
+            { new Point(100, 0), new Point(0, 0) };
 
         /// <summary>
         /// The third vertex is (50, 87), the apex of an equilateral triangle on the other two.
@@ -165,8 +165,8 @@ order by c.Name";
 
         /// <summary>
         /// Inverse-distance weighting: every range vertex contributes one weight per end member.
-        /// Example with two end members at (0,0) and (100,0) and a vertex at (25,0): weights 1/25
-        /// and 1/75, so the first colour carries three quarters of the blend.
+        /// Example with two end members at (100,0) and (0,0) and a vertex at (25,0): weights 1/75
+        /// and 1/25, so the second colour carries three quarters of the blend.
         /// </summary>
         private Color GetWeightedColour(List<Point> compositionalRangeVertices, List<Point> solidSolutionEndMemberCoordinates,
             List<Guid> mineralIdsForEndMembersOfSolidSolution, List<MineralColors> mineralEndMemberColours)
