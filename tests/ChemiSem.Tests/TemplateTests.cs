@@ -80,10 +80,7 @@ namespace ChemiSem.Tests
             var template = Template();
             template.SetupGet(t => t.TileLayer).Returns(rig.Layer.Object);
             Manager(rig).OnApplyTileLayer(template.Object, rig.Layer.Object);
-            var dispatcher = new Mock<IDispatcherService>();
-            dispatcher.Setup(d => d.Invoke(It.IsAny<Delegate>(), It.IsAny<object[]>())).Callback<Delegate, object[]>((method, args) => method.DynamicInvoke(args));
-            var control = new TileSetTemplateControlPlugin(Mock.Of<IProcessingJobDirector>(), Mock.Of<IDialogService>(), Mock.Of<IDialogFactoryService>(),
-                rig.ParametersProvider, rig.Logging.Object, dispatcher.Object, Mock.Of<ISelectionService>());
+            var control = TemplateControl(rig);
 
             control.Serve(template.Object);
             var panel = ((TileSetTemplateEditChemiSemViewModel)control.Control.DataContext).EdsParametersViewModel;
@@ -102,10 +99,7 @@ namespace ChemiSem.Tests
             var template = Template();
             template.SetupGet(t => t.TileLayer).Returns(rig.Layer.Object);
             template.SetupGet(t => t.IsFactory).Returns(true);
-            var dispatcher = new Mock<IDispatcherService>();
-            dispatcher.Setup(d => d.Invoke(It.IsAny<Delegate>(), It.IsAny<object[]>())).Callback<Delegate, object[]>((method, args) => method.DynamicInvoke(args));
-            var control = new TileSetTemplateControlPlugin(Mock.Of<IProcessingJobDirector>(), Mock.Of<IDialogService>(), Mock.Of<IDialogFactoryService>(),
-                rig.ParametersProvider, rig.Logging.Object, dispatcher.Object, Mock.Of<ISelectionService>());
+            var control = TemplateControl(rig);
 
             control.Serve(template.Object);
 
@@ -131,6 +125,15 @@ namespace ChemiSem.Tests
             var sem = SemApi.Current.SemTileSetInfo.GetTemplateAcquisitionParameters(semFactory.Object);
             Assert.Equal((Rig.Sem.DwellTimeInMicroSeconds * 1e-6, 1u, Rig.Sem.ScanResolution), (sem.DwellTimeInSeconds, sem.NumberOfFrames, sem.ScanResolution));
             Assert.Equal(1e-3, rig.Layer.Object.TileHfw.Meters);
+        }
+
+        /// <summary>The plug-in's template control, with a dispatcher that runs each call at once.</summary>
+        private static TileSetTemplateControlPlugin TemplateControl(Rig rig)
+        {
+            var dispatcher = new Mock<IDispatcherService>();
+            dispatcher.Setup(d => d.Invoke(It.IsAny<Delegate>(), It.IsAny<object[]>())).Callback<Delegate, object[]>((method, args) => method.DynamicInvoke(args));
+            return new TileSetTemplateControlPlugin(Mock.Of<IProcessingJobDirector>(), Mock.Of<IDialogService>(), Mock.Of<IDialogFactoryService>(),
+                rig.ParametersProvider, rig.Logging.Object, dispatcher.Object, Mock.Of<ISelectionService>());
         }
     }
 }

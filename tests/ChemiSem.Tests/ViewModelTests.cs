@@ -83,12 +83,7 @@ namespace ChemiSem.Tests
         public void TheEdsTabOfASemTileSetSetsDwellAndFramesOnTheSemAndComputesTheAcquisitionTimeFromThem()
         {
             var rig = new Rig();
-            var manager = new ChemiSemTileLayerManager(rig.LayersManager.Object, Mock.Of<IEdsAcquisitionService>(), rig.Channels, rig.Storage, rig.ParametersProvider, new DirectoryWrap(), new PathWrap(), rig.Logging.Object);
-            var spaceEstimator = new EdsSpaceEstimateProvider(rig.Statistics, new EdsSpaceEstimateCalculator(new EdsPyramidEstimator(rig.LayersManager.Object, rig.Cache), 400000));
-            var tab = new TileSetEdsTabViewModel(rig.Layer.Object, Mock.Of<IAcquisitionJobDirector>(), Mock.Of<IProcessingJobDirector>(), rig.Channels,
-                new ChemiSemTileLayerValidation(manager, rig.ParametersProvider), new Mock<ILayerLockService> { DefaultValue = DefaultValue.Mock }.Object, rig.Logging.Object,
-                Mock.Of<IDialogService>(), Mock.Of<IDialogFactoryService>(), Mock.Of<IDispatcherService>(), Mock.Of<ITranslationService>(), manager, rig.ParametersProvider,
-                rig.Statistics, spaceEstimator, Mock.Of<IJobDirector>(), Mock.Of<IDebouncer>(), true, true);
+            var tab = EdsTab(rig, Mock.Of<IProcessingJobDirector>());
             var parameters = Assert.IsType<TileSetCombinedEdsParametersViewModel>(tab.TileSetEdsParametersViewModel);
 
             parameters.NumberOfFrames = 4;
@@ -111,18 +106,24 @@ namespace ChemiSem.Tests
             rig.Parameters.EdsAnalysisParametersProcessed = processed;
             rig.Parameters.EdsProcessingCompleted = false;
             var processing = new Mock<IProcessingJobDirector>();
-            var manager = new ChemiSemTileLayerManager(rig.LayersManager.Object, Mock.Of<IEdsAcquisitionService>(), rig.Channels, rig.Storage, rig.ParametersProvider, new DirectoryWrap(), new PathWrap(), rig.Logging.Object);
-            var spaceEstimator = new EdsSpaceEstimateProvider(rig.Statistics, new EdsSpaceEstimateCalculator(new EdsPyramidEstimator(rig.LayersManager.Object, rig.Cache), 400000));
-            var tab = new TileSetEdsTabViewModel(rig.Layer.Object, Mock.Of<IAcquisitionJobDirector>(), processing.Object, rig.Channels,
-                new ChemiSemTileLayerValidation(manager, rig.ParametersProvider), new Mock<ILayerLockService> { DefaultValue = DefaultValue.Mock }.Object, rig.Logging.Object,
-                Mock.Of<IDialogService>(), Mock.Of<IDialogFactoryService>(), Mock.Of<IDispatcherService>(), Mock.Of<ITranslationService>(), manager, rig.ParametersProvider,
-                rig.Statistics, spaceEstimator, Mock.Of<IJobDirector>(), Mock.Of<IDebouncer>(), true, true);
+            var tab = EdsTab(rig, processing.Object);
 
             Assert.True(tab.ProcessEdsAnalysisCommand.CanExecute(null));
             tab.ProcessEdsAnalysisCommand.Execute(null);
 
             processing.Verify(p => p.QueueJob(It.IsAny<EdsReprocessingJob>()), Times.Once);
             tab.Dispose();
+        }
+
+        /// <summary>The EDS tab of the rig's SEM tile set, as the ChemiSem plug-in builds it.</summary>
+        private static TileSetEdsTabViewModel EdsTab(Rig rig, IProcessingJobDirector processing)
+        {
+            var manager = new ChemiSemTileLayerManager(rig.LayersManager.Object, Mock.Of<IEdsAcquisitionService>(), rig.Channels, rig.Storage, rig.ParametersProvider, new DirectoryWrap(), new PathWrap(), rig.Logging.Object);
+            var spaceEstimator = new EdsSpaceEstimateProvider(rig.Statistics, new EdsSpaceEstimateCalculator(new EdsPyramidEstimator(rig.LayersManager.Object, rig.Cache), 400000));
+            return new TileSetEdsTabViewModel(rig.Layer.Object, Mock.Of<IAcquisitionJobDirector>(), processing, rig.Channels,
+                new ChemiSemTileLayerValidation(manager, rig.ParametersProvider), new Mock<ILayerLockService> { DefaultValue = DefaultValue.Mock }.Object, rig.Logging.Object,
+                Mock.Of<IDialogService>(), Mock.Of<IDialogFactoryService>(), Mock.Of<IDispatcherService>(), Mock.Of<ITranslationService>(), manager, rig.ParametersProvider,
+                rig.Statistics, spaceEstimator, Mock.Of<IJobDirector>(), Mock.Of<IDebouncer>(), true, true);
         }
     }
 }
