@@ -14,8 +14,6 @@ using Maps.Plugins.Interfaces.Services;
 using Moq;
 using Rendario.Applications.Perseus.Base.Types;
 using Rendario.Applications.SelveLix.Database;
-using SelveLixModel.LogicMigrations;
-using SelveLixModel.MineralDatabase;
 using SystemWrapper.IO;
 using Welteren.Utils.Common.Databases;
 using Xunit;
@@ -34,8 +32,7 @@ namespace Mineralogy.Tests
         {
             var tileSetId = Guid.NewGuid();
             var dataFolder = TestKit.NewFolder("calibration");
-            var migrator = TestKit.Migrator();
-            var factories = new XRayDbContextFactoryFactory(new MineralLiveTimeLogicMigration(new MineralService(new NearbyMineralFinderServiceAsNullOnly())), migrator);
+            var factories = TestKit.XRayDbs();
             var dbFactory = factories.CreateFactoryForEmptyMeasurementDb(dataFolder);
             dbFactory.MigrateToLatest();
             Dictionary<string, double> references;

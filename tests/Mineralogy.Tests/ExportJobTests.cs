@@ -20,8 +20,6 @@ using Maps.Mineralogy.Plugin.Plugin;
 using Rendario.Applications.SelveLix.BasicTypes.Models;
 using Rendario.Applications.SelveLix.Database;
 using Rendario.Applications.SelveLix.Database.BulkInsert;
-using SelveLixModel.LogicMigrations;
-using SelveLixModel.MineralDatabase;
 using System.Linq;
 using Welteren.Utils.Common.Databases;
 
@@ -40,7 +38,7 @@ namespace Mineralogy.Tests
             var project = TestKit.NewFolder("project");
             var tileSetId = Guid.NewGuid();
             var source = Directory.CreateDirectory(Path.Combine(project, tileSetId.ToString().Substring(0, 8))).FullName;
-            var xrayDbs = new XRayDbContextFactoryFactory(new MineralLiveTimeLogicMigration(new MineralService(new NearbyMineralFinderServiceAsNullOnly())), TestKit.Migrator());
+            var xrayDbs = TestKit.XRayDbs();
             var acquired = new AcquisitionDatabase(source, xrayDbs, TestKit.Logging());
             acquired.Initialize();
             acquired.CreateOrUpdateTileSetEntry(tileSetId, new SystemConfiguration("Apreo 2", "XFlash 6 Series", 20.0), 0.5, 0.13, 4, new BSEThresholdValue(), 1, 5, ScanningStrategy.Grid);
@@ -112,7 +110,7 @@ namespace Mineralogy.Tests
             var configuration = new Mock<IConfigurationProvider>();
             configuration.Setup(c => c.GetPluginProjectFolder(MineralogyPlugin.PluginId)).Returns(project);
             var dataPath = new NanominLayerDataHelper(configuration.Object);
-            var xrayDbs = new XRayDbContextFactoryFactory(new MineralLiveTimeLogicMigration(new MineralService(new NearbyMineralFinderServiceAsNullOnly())), TestKit.Migrator());
+            var xrayDbs = TestKit.XRayDbs();
             var factory = xrayDbs.CreateFactoryForEmptyMeasurementDb(dataPath.GetDataPath(tileSet.Object));
             factory.MigrateToLatest();
             using (var context = factory.Connect(DbConnectMode.Write))

@@ -40,6 +40,11 @@ namespace Mineralogy.Tests
             return migrator;
         }
 
+        /// <summary>The measurement databases' factories, with the mineral live-time logic migration the plug-in runs.</summary>
+        public static Rendario.Applications.SelveLix.Database.XRayDbContextFactoryFactory XRayDbs() =>
+            new Rendario.Applications.SelveLix.Database.XRayDbContextFactoryFactory(new SelveLixModel.LogicMigrations.MineralLiveTimeLogicMigration(
+                new SelveLixModel.MineralDatabase.MineralService(new SelveLixModel.MineralDatabase.NearbyMineralFinderServiceAsNullOnly())), Migrator());
+
         public static IMineralogyLoggingService Logging() => new MineralogyLoggingService(new Mock<ILoggingService>().Object);
 
         public static IMineralogySystemDataService SystemData(string folder)
