@@ -54,8 +54,8 @@ namespace Maps.Plugin.Velox.Manager
             get { return this.healthCheck; }
             set
             {
-                // The previous health check is disposed on replacement; Disconnect disposes it
-                // and clears the field.
+                // The previous health check is disposed on replacement, also when Disconnect
+                // clears it.
                 this.healthCheck?.Dispose();
                 this.healthCheck = value;
             }
@@ -245,9 +245,8 @@ namespace Maps.Plugin.Velox.Manager
             if (this.healthCheck != null)
             {
                 this.healthCheck.StatusChanged -= this.HealthCheck_StatusChanged;
-                this.healthCheck.Dispose();
             }
-            this.healthCheck = null;
+            this.HealthCheck = null;
         }
 
         /// <inheritdoc />
