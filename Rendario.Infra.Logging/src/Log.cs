@@ -40,7 +40,7 @@ namespace Rendario.Infra.Logging
 		Developer6 = 0x20000000,
 		Developer7 = 0x40000000,
 		Developer8 = 0x80000000,
-		AllCategories = 0xFF2FFFFF,
+		AllCategories = (uint)LogWriter.Category.AllCategories,
 		Default = Notification
 	}
 
