@@ -72,7 +72,7 @@ namespace Welteren.BasicTypes.MLA
             int index = startIndex;
             // Finds the sieve interval that contains Minimum, then backs up one step so the first
             // bin starts below it.
-            while (index < lastIndex)
+            while (index + step <= lastIndex)
             {
                 double lowValue = MlaSieveSizes[index];
                 double highValue = MlaSieveSizes[index + step];
@@ -103,7 +103,7 @@ namespace Welteren.BasicTypes.MLA
 
             // When no interval is found, Minimum is beyond the series, and the only edge returned
             // is the largest sieve size.
-            if (index >= lastIndex)
+            if (index + step > lastIndex)
             {
                 sieveClasses.Add(MlaSieveSizes[lastIndex]);
                 return sieveClasses;
