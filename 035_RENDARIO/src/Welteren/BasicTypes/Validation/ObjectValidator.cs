@@ -81,6 +81,8 @@ namespace Welteren.BasicTypes.Validation
                 // This flag is set under the lock and checked under it, so a reentrant call from
                 // raiseErrorsChanged on the same thread returns at once.
                 _validationInProgress = true;
+                try
+                {
 
                 var vc = new ValidationContext(instance, serviceProvider: ServiceProvider, items: null);
 
@@ -135,7 +137,11 @@ namespace Welteren.BasicTypes.Validation
                     validationMessages.TryAdd(key, grp.ToList());
                     raiseErrorsChanged(key);
                 }
-                _validationInProgress = false;
+                }
+                finally
+                {
+                    _validationInProgress = false;
+                }
             }
         }
     }
