@@ -74,11 +74,11 @@ namespace Welteren.Report.Query
                 return singlePartialParticleLockingResult;
             }
 
-            // Merges later partials with Add, so a mineral already present on the particle throws
-            // instead of being summed. The merged result can move the particle into a different
+            // Merges later partials, summing the weight of a mineral already present on the
+            // particle. The merged result can move the particle into a different
             // locking class.
             singlePartialParticleLockingResult.MineralValue.ToList().ForEach(
-                kvp => { existingParticleLocking.MineralValue.Add(kvp.Key, kvp.Value); });
+                kvp => { existingParticleLocking.MineralValue.AddToTotal(kvp.Key, kvp.Value); });
             return existingParticleLocking;
         }
 
