@@ -22,7 +22,8 @@ namespace Maps.Plugin.Phenom.Views
         { 
             // Arrow keys pass to the ComboBox only while its drop-down is open; when closed they
             // are swallowed so the selection is not changed.
-            e.Handled = !((ComboBox)sender).IsDropDownOpen;
+            e.Handled = !((ComboBox)sender).IsDropDownOpen
+                && (e.Key == Key.Up || e.Key == Key.Down || e.Key == Key.Left || e.Key == Key.Right);
         }
 
         // Is required to prevent accidental event changes, e.g. when scrolling up/down the list.
