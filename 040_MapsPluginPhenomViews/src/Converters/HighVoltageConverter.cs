@@ -52,7 +52,7 @@ namespace Maps.Plugin.Phenom.Views.Converters
                 string[] levels = voltageRegex.Split(stringValue);
 
                 double numValue;
-                if(levels.Length>1 && double.TryParse(levels[1], out numValue))
+                if(levels.Length>1 && double.TryParse(levels[1], NumberStyles.Float, CultureInfo.InvariantCulture, out numValue))
                 {
                    
                     // Volts are the default when no unit is typed.
