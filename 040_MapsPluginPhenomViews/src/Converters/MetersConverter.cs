@@ -66,7 +66,7 @@ namespace Maps.Plugin.Phenom.Views.Converters
                 string[] levels = lengthRegex.Split(str);
                 
                 double numValue;
-                if (levels.Length > 1 && double.TryParse(levels[1], out numValue))
+                if (levels.Length > 1 && double.TryParse(levels[1], NumberStyles.Float, CultureInfo.InvariantCulture, out numValue))
                 {
                     double unit;
                     string u = null;
