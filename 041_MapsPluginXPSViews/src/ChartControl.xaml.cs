@@ -225,13 +225,13 @@ namespace MapsPlugin.XPS.Views
                     dataPoint.LabelBorderColor = ConvertColor(dataPoint.LabelBorderColor, backColor, foreColor, XpsSettings.ChartMinLightness);
                     dataPoint.LabelForeColor = ConvertColor(dataPoint.LabelForeColor, backColor, foreColor, XpsSettings.ChartMinLightness);
                     dataPoint.Color = ConvertColor(dataPoint.Color, backColor, foreColor, XpsSettings.ChartMinLightness);
-                    // Runs once per point, so an Area series with points has its border converted
-                    // again on every point.
+                    // Runs once per point, so each point of an Area series takes the series border
+                    // colour that was already converted above.
                     if (series.ChartType == SeriesChartType.Area)
                     {
                         // if it is Area (e.g. difference between the envelope and the obtained spectrum), its Point's BorderColor takes the value of series.BorderColor
                         // so need to contrast the border color
-                        series.BorderColor = ConvertColor(series.BorderColor, backColor, foreColor, XpsSettings.ChartMinLightness);
+                        dataPoint.BorderColor = series.BorderColor;
                     }
                 }
             }
