@@ -91,7 +91,7 @@ namespace Rendario.Applications.SelveLix.Report.Types
                 // one-pixel cell guarantees progress, so the loop always ends.
                 if(rightExclusivePixel <= leftInclusivePixel )
                 {
-                    rightExclusivePixel = rightExclusivePixel + 1;
+                    rightExclusivePixel = leftInclusivePixel + 1;
                 }
                 yield return new EvenlySpacedPixel
                 {
