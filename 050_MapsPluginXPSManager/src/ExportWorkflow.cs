@@ -343,11 +343,10 @@ namespace MapsPlugin.XPS.Manager
                                     #region Position
 
                                     XmlElement xmlPosition = xmlDocument.CreateElement("Position");
-                                    // The area's Position comes straight from the annotation's
-                                    // stage position through GetPosition and is not passed through
-                                    // CalculateExportedPosition. Only its Width and Height are in
-                                    // platter coordinates.
-                                    StorePositionInElement(xmlDocument, xmlPosition, GetPosition(annotation.StagePosition));
+                                    // The area's Position is the annotation's stage position passed
+                                    // through CalculateExportedPosition, so it is in platter
+                                    // coordinates like its Width and Height.
+                                    StorePositionInElement(xmlDocument, xmlPosition, CalculateExportedPosition(annotation, platterImage, Length.FromMeters(annotation.StagePosition.X.Value.Meters), Length.FromMeters(annotation.StagePosition.Y.Value.Meters)));
                                     xmlAreaAnnotation.AppendChild(xmlPosition);
 
                                     #endregion
@@ -523,6 +522,8 @@ namespace MapsPlugin.XPS.Manager
 
                 e.Layer.PropertyChanged += Layer_PropertyChanged;
             }
+
+            CheckPlatterImageLayer();
         }
 
         private void LayersManagerService_LayerRemoved(object sender, LayerEventArgs e)
