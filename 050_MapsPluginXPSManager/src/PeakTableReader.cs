@@ -27,8 +27,8 @@ namespace MapsPlugin.XPS.Manager
                     var fields = line.Split(',').Select(f => f.Trim()).ToList();
 
                     // String.Split always returns at least one element, so a blank line yields one
-                    // empty field and is treated as a row, not skipped.
-                    if (fields.Count == 0)
+                    // empty field; such lines are skipped here.
+                    if (string.IsNullOrWhiteSpace(line))
                         continue;
 
                     if (headers == null)
