@@ -38,7 +38,7 @@ namespace MapsPlugin.XPS.Manager
 
         public bool CanAlign
         {
-            get { return true; }
+            get { return false; }
         }
 
         public string CurrentActivityDescription
@@ -83,7 +83,7 @@ namespace MapsPlugin.XPS.Manager
         }
 
         /// <summary>
-        /// Always throws NotSupportedException, even though CanAlign reports true.
+        /// Always throws NotSupportedException; CanAlign reports false accordingly.
         /// </summary>
         public IFiducialAcquisitionInfo AcquireFiducialImage(IHolderInfo holderInfo, IFiducialInfo fiducial, object lockKey)
         {
