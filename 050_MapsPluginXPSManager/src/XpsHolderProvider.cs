@@ -28,9 +28,9 @@ namespace MapsPlugin.XPS.Manager
 
         private void LoadConfigs()
         {
-            // GetCallingAssembly is the assembly calling LoadConfigs, which is this one, so
+            // The assembly that declares this type is this plugin, so
             // definitions are looked up next to this plugin.
-            string path = Path.GetDirectoryName(Assembly.GetCallingAssembly().Location);
+            string path = Path.GetDirectoryName(typeof(XpsHolderProvider).Assembly.Location);
             const string holderDefinitionFolderName = "XpsHolders";
             this.holderDefinitionFolderPath = Path.Combine(path, holderDefinitionFolderName);
         }
