@@ -20,6 +20,7 @@ namespace Maps.Plugin.Phenom.Manager.Interfaces
         private readonly ITaskWrap taskWrap;
         private readonly IDirectory directoryWrap;
         private readonly IFile fileWrap;
+        private readonly object updateLock = new object();
 
         public PhenomTileSyncService(ILayersManagerService layersManagerService, IPhenomEdsDataStorageService phenomEdsDataStorageService, ITaskWrap taskWrap, IDirectory directoryWrap, IFile fileWrap)
         {
@@ -32,8 +33,11 @@ namespace Maps.Plugin.Phenom.Manager.Interfaces
 
         private void LayersManagerService_TileLayerResized(object sender, Maps.Plugins.Interfaces.Services.TileLayerResizedEventArgs e)
         {
-            // Runs off the event thread; the handler returns before the folders are updated.
-            taskWrap.StartNew(() => UpdateIndicesForTile(e));
+            // Runs on the event thread, one resize at a time, so each update sees the layer size it was raised for.
+            lock (updateLock)
+            {
+                UpdateIndicesForTile(e);
+            }
         }
 
         private void UpdateIndicesForTile(Maps.Plugins.Interfaces.Services.TileLayerResizedEventArgs e)
