@@ -250,11 +250,15 @@ namespace Maps.Plugin.Phenom.Manager
         private void CopyListsFrom(IPhenomAcquisitionParameters other)
         {
             // Both lists are replaced, not appended to, so any earlier items are dropped.
+            foreach (var oldItem in this.AutoFunctionsSettings)
+            {
+                oldItem.PropertyChanged -= Params_PropertyChanged;
+            }
             this.AutoFunctionsSettings = new List<AutoFunctionSettings>();
             this.AutoFunctionSelectedTileLists = new List<ISelectedTileList>();
             foreach (var item in other.AutoFunctionsSettings)
             {
-                this.AutoFunctionsSettings.Add(item.Clone());
+                this.AddAutoFunctionSetting(item.Clone());
             }
             foreach (var tileList in other.AutoFunctionSelectedTileLists)
             {
