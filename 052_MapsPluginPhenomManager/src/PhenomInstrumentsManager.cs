@@ -186,16 +186,20 @@ namespace Maps.Plugin.Phenom.Manager
           psw = encoding.GetString(pswEncrypted);
         }
 
+        bool connected;
         if (ConnectWithCredentials)
         {
-          // The inner overload returns false instead of throwing, so a failed connection still
-          // reaches the remembering steps below; connectedPhenom may then be null or an older
-          // connection.
-          ConnectToPhenom(phenomInstrument.IP, usr, psw);
+          // The inner overload returns false instead of throwing, so its result is checked before
+          // the remembering steps below.
+          connected = ConnectToPhenom(phenomInstrument.IP, usr, psw);
         }
         else
         {
-          ConnectToPhenom(phenomInstrument.IP);
+          connected = ConnectToPhenom(phenomInstrument.IP);
+        }
+        if (!connected)
+        {
+          return false;
         }
 
         // Remembered instruments are recorded as last used even without the remember flags.
