@@ -213,9 +213,8 @@ namespace Maps.Plugin.Phenom.Manager
       AppendParameters(doc, rootElement, phenomAcqParams);
       doc.AppendChild(rootElement);
 
-      // OpenOrCreate does not truncate, so when the new XML is shorter than the existing file, the
-      // old trailing bytes stay after it.
-      using var descPath = fileWrap.Open(metadataFilePath, System.IO.FileMode.OpenOrCreate);
+      // Create truncates an existing file, so no old trailing bytes stay after the new XML.
+      using var descPath = fileWrap.Open(metadataFilePath, System.IO.FileMode.Create);
       doc.Save(descPath.StreamInstance);
     }
 
