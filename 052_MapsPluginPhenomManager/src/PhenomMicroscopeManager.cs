@@ -176,7 +176,10 @@ namespace Maps.Plugin.Phenom.Manager
 
         /// <summary> Gets a value indicating whether this instance is sem device ready. </summary>
         /// <value> <c>true</c> if this instance is sem device ready; otherwise, <c>false</c>. </value>
-        public bool IsSemDeviceReady => IsConnected && CurrentSemDeviceMode == SemMode.EbicDigital;
+        public bool IsSemDeviceReady => IsConnected
+            && (CurrentSemDeviceMode == SemMode.Live
+            || CurrentSemDeviceMode == SemMode.Idle
+            || CurrentSemDeviceMode == SemMode.EbicDigital);
 
         /// <summary>
         /// Gets a value indicating whether this instance can rotate stage.
