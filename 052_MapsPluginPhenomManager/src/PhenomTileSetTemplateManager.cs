@@ -131,9 +131,27 @@ namespace Maps.Plugin.Phenom.Manager
                 return false;
             }
 
-            // If the source holds no template parameters, the cast yields null and that null
-            // reaches CopyFrom.
-            ApplyParametersToTemplate(targetTemplate, sourcetemplate.PluginParametersObject as PhenomTemplateAcquisitionParameters);
+            // A source that holds no template parameters cannot update the target.
+            var sourceParameters = sourcetemplate.PluginParametersObject as PhenomTemplateAcquisitionParameters;
+            if (sourceParameters == null)
+            {
+                return false;
+            }
+
+            ApplyParametersToTemplate(targetTemplate, sourceParameters);
+            var targetParameters = (PhenomTemplateAcquisitionParameters)targetTemplate.PluginParametersObject;
+            targetParameters.UseDetector = sourceParameters.UseDetector;
+            targetParameters.UseFrameCount = sourceParameters.UseFrameCount;
+            targetParameters.UseHdr = sourceParameters.UseHdr;
+            targetParameters.UseHfw = sourceParameters.UseHfw;
+            targetParameters.UseScanResolution = sourceParameters.UseScanResolution;
+            targetParameters.UseSpotSize = sourceParameters.UseSpotSize;
+            targetParameters.UseHighVoltage = sourceParameters.UseHighVoltage;
+            targetParameters.UseContrast = sourceParameters.UseContrast;
+            targetParameters.UseBrightness = sourceParameters.UseBrightness;
+            targetParameters.UseVacuum = sourceParameters.UseVacuum;
+            targetParameters.FocusSettings.CopyFrom(sourceParameters.FocusSettings);
+            SaveTemplate(targetTemplate);
             return true;
         }
 
