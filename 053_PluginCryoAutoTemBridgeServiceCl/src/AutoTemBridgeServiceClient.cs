@@ -155,6 +155,7 @@ namespace Plugin.Cryo.AutoTemBridge.ServiceClient
             ((IClientChannel)serviceProxy).Opened += ServiceProxy_Opened;
 
             // Open the duplex channel
+            IClientChannel channel = (IClientChannel)serviceProxy;
             try
             {
                 ((IClientChannel)serviceProxy).Open();
@@ -162,12 +163,14 @@ namespace Plugin.Cryo.AutoTemBridge.ServiceClient
 
             catch (Exception)
             {
-                // Unsubscribe from events
-                if ((serviceProxy != null))
-                {
-                    ((IClientChannel)serviceProxy).Faulted -= ServiceProxy_Faulted;
-                    ((IClientChannel)serviceProxy).Opened -= ServiceProxy_Opened;
-                }
+                // Unsubscribe from events. The channel is kept in a local because the Faulted
+                // handler may already have cleared serviceProxy.
+                channel.Faulted -= ServiceProxy_Faulted;
+                channel.Opened -= ServiceProxy_Opened;
+                channel.Abort();
+                serviceProxy = null;
+                channelFactory = null;
+                throw;
             }
         }
 
