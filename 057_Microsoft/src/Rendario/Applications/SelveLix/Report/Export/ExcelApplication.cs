@@ -214,6 +214,8 @@ namespace Rendario.Applications.SelveLix.Report.Export
         {
             if (!_disposedValue)
             {
+                if (disposing)
+                {
                 // Objects are released newest first, so each worksheet is released before the
                 // workbook that holds it, and every workbook before the application is quit.
                 _comObjectsToDispose.Reverse();
@@ -222,6 +224,7 @@ namespace Rendario.Applications.SelveLix.Report.Export
                 // application wrapper is disposed last.
                 _excelApplication.Value.Quit();
                 _excelApplication.Dispose();
+                }
                 _excelApplication = null;
                 _workbooks = null;
                 _worksheets = null;
