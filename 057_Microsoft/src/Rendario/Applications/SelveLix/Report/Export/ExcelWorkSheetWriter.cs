@@ -59,19 +59,19 @@ namespace Rendario.Applications.SelveLix.Report.Export
 		private void FlushNumberFormats(bool transposeExcelReports)
 		{
 			var excelCellFormatUpdater = new ExcelWriterImpl(GetRange(transposeExcelReports), FlushCellNumberFormatRowColumn);
-			FlushCellsToExcelImpl(_cellNumberFormat, StoredRows, StoredColumns, excelCellFormatUpdater);
+			FlushCellsToExcelImpl(_cellNumberFormat, transposeExcelReports ? MaxTransposedColumnsToFlush : MaxRowsToFlush, transposeExcelReports ? MaxTransposedRowsToFlush : MaxColumnsToFlush, excelCellFormatUpdater);
 		}
 
 		private void FlushCellStyles(bool transposeExcelReports)
 		{
 			var excelCellFormatUpdater = new ExcelWriterImpl(GetRange(transposeExcelReports), FlushCellStylesRowColumn);
-			FlushCellsToExcelImpl(_cellStyle, StoredRows, StoredColumns, excelCellFormatUpdater);
+			FlushCellsToExcelImpl(_cellStyle, transposeExcelReports ? MaxTransposedColumnsToFlush : MaxRowsToFlush, transposeExcelReports ? MaxTransposedRowsToFlush : MaxColumnsToFlush, excelCellFormatUpdater);
 		}
 
 		private void FlushCellBold(bool transposeExcelReports)
 		{
 			var excelCellFormatUpdater = new ExcelWriterImpl(GetRange(transposeExcelReports), FlushCellBoldRowColumn);
-			FlushCellsToExcelImpl(_cellBold, StoredRows, StoredColumns, excelCellFormatUpdater);
+			FlushCellsToExcelImpl(_cellBold, transposeExcelReports ? MaxTransposedColumnsToFlush : MaxRowsToFlush, transposeExcelReports ? MaxTransposedRowsToFlush : MaxColumnsToFlush, excelCellFormatUpdater);
 		}
 
 
@@ -83,10 +83,10 @@ namespace Rendario.Applications.SelveLix.Report.Export
 		private static void FlushCellsToExcelImpl(TwoKeyDictionary<int, int, string> cellReference, int maxSrcRowCount, int maxSrcColumnCount,
 			ExcelWriterImpl excelCellFormatUpdater)
 		{
-			// Limits are always taken in untransposed terms, and the range getter swaps row and
-			// column afterwards when transposing.
-			var maxColumns = Math.Min(maxSrcColumnCount, MaxValidExcelColumns) ;
-			var maxRows = Math.Min(maxSrcRowCount, MaxValidExcelRows);
+			// The counts arrive already limited for the sheet's orientation, and the range getter
+			// swaps row and column afterwards when transposing.
+			var maxColumns = maxSrcColumnCount;
+			var maxRows = maxSrcRowCount;
 
 			for (var col = 1; col <= maxColumns; ++col)
 			{
