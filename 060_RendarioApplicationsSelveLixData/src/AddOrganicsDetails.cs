@@ -55,7 +55,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                                  '#FFFFFF',
                                  tsr.Porosity,
                                  1,
-                                 tsr.PorosityThreshold,
+                                 25,
                                  '#FFFF00',
                                  NULL,
                                  1
