@@ -71,12 +71,12 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                         ");
             
             // Percentage is on a 0 to 100 scale, hence the division by 100. Because ModalMass
-            // repeats a mineral once per category, a mineral with several categories is summed
-            // once per category here.
+            // repeats a mineral once per category, its distinct rows per mineral are taken
+            // before summing.
             Execute.Sql("DROP View ElementalAssay");
             Execute.Sql(@"CREATE VIEW ElementalAssay AS
                           SELECT mm.RegionOfInterestId, mm.TileSetId, mm.RoiNumber, mc.ElementSymbol, sum(mm.MassProportion * mc.Percentage) / 100 AS MassProportion
-                          FROM ModalMass mm
+                          FROM (SELECT DISTINCT RegionOfInterestId, TileSetId, RoiNumber, MineralId, MassProportion FROM ModalMass) mm
                           JOIN MineralComponent mc on mc.Mineral_Id = mm.MineralId
                           GROUP BY mm.RegionOfInterestId, mm.TileSetId, mm.RoiNumber, mc.ElementSymbol
                         ");
