@@ -17,8 +17,8 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             // compositional range and tile set, and the weight is pixel area times density.
             Execute.Sql(@"CREATE VIEW ParticleFilter AS  
                SELECT    mmr.TileSetId, mmr.compositionalrangeid AS MineralId, Grains.ParticleId AS ParticleId,  
-                         mmr.PixelArea AS MinParticleArea,  
-                        (mmr.PixelArea * sumspectra.Density) AS MinParticleWeight  
+                         SUM(mmr.PixelArea) AS MinParticleArea,  
+                        SUM(mmr.PixelArea * sumspectra.Density) AS MinParticleWeight  
                 FROM modalminrecords mmr                
                 JOIN grains ON grains.Id = mmr.GrainId  
                 JOIN SumSpectrumMetadata sumspectra ON mmr.CompositionalRangeId = sumspectra.CompositionalRangeId  and sumspectra.Tileset_Id = mmr.TileSetId 
