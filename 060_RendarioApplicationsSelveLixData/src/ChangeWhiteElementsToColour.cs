@@ -206,7 +206,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             var sortOrder = new Dictionary<int, int>();
             var sortNumber = 0;
             // Add all the least important elements to the end
-            for (var i = 1; i < elementCount; ++i)
+            for (var i = 1; i <= elementCount; ++i)
             {
                 if(!this.ElementsToPutAtEnd.Contains(i))
                 {
@@ -217,7 +217,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             // The second pass numbers only the elements the first pass skipped, continuing the
             // same counter. For example, with two end elements out of 10, those two get numbers 8
             // and 9.
-            for (var i = 1; i < elementCount; ++i)
+            for (var i = 1; i <= elementCount; ++i)
             {
                 if (!sortOrder.ContainsKey(i))
                 {
