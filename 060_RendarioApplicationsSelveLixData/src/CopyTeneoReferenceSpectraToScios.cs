@@ -139,8 +139,8 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                             EnergyPerChannelKv = r.GetDouble(4),
                             ZeroPeakChannelOffset = r.GetInt32(5),
                             ChannelCountsBlob = (byte[]) r.GetValue(6),
-                            RealTime = r.GetDouble(7),
-                            LiveTime = r.GetDouble(8),
+                            RealTime = r.GetNullableDouble(7),
+                            LiveTime = r.GetNullableDouble(8),
                             AtomicNumber = r.GetInt32(13),
                         };
                         spectraToMigrate.Add(spectrum);
