@@ -78,9 +78,11 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                         if (i != j)
                         {
                             var largerListSolidSolution = solidSolutionsMinerals[j];
-                            // Stops at the first solution that contains every mineral. The
+                            // Stops at the first solution that contains every mineral; of identical
+                            // sets, the earliest is kept. The
                             // dictionary key prevents the same id from being recorded twice.
-                            if (this.DoesMineralListContainAllMinerals(
+                            if ((j < i || largerListSolidSolution.MineralsIds.Count > possibleSubsetSolidSolution.MineralsIds.Count)
+                                && this.DoesMineralListContainAllMinerals(
                                 possibleSubsetSolidSolution.MineralsIds,
                                 largerListSolidSolution.MineralsIds))
                             {
