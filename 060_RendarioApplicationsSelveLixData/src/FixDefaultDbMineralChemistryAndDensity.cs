@@ -164,14 +164,19 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                 }
 
                 UpdateChloriteGroupings(c, t);
-            });
 
-            // Live times are reset only if some chemistry changed; a density-only change leaves
-            // them intact. This runs as a separate statement after the connection step.
-            if (anyMineralsUpdated)
-            {
-                Execute.Sql("UPDATE MineralReferenceSpectra SET LiveTime=null");
-            }
+                // Live times are reset only if some chemistry changed; a density-only change leaves
+                // them intact. This runs in the same connection step, after the other changes.
+                if (anyMineralsUpdated)
+                {
+                    using (var command = c.CreateCommand())
+                    {
+                        command.Transaction = t;
+                        command.CommandText = "UPDATE MineralReferenceSpectra SET LiveTime=null";
+                        command.ExecuteNonQuery();
+                    }
+                }
+            });
         }
 
         /// <summary>
