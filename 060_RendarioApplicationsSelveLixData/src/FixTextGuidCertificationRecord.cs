@@ -25,6 +25,10 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
 
         public static void RemoveAndAdd(IDbConnection connection, IDbTransaction transaction)
         {
+            // A text-only descriptor first gets a binary copy, so its spectrum properties can be
+            // moved onto it.
+            CopyTextCertificationGuidToBinaryIfMissing(connection, transaction);
+
             // Spectrum properties are moved only when both rows exist; otherwise the binary row
             // would be missing from the subquery.
             if (AreBothBinaryAndTextCertificationPropertyDescriptorGuidsPresent(connection, transaction))
@@ -38,6 +42,27 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             // The insert is skipped if any descriptor named Certification already exists,
             // whichever Guid form it uses.
             AddBinaryCertificationGuidIfNotExists(connection, transaction);
+        }
+
+        private static void CopyTextCertificationGuidToBinaryIfMissing(IDbConnection connection, IDbTransaction transaction)
+        {
+            string sqlText =
+                "INSERT INTO PropertyDescriptor (Id, Name, DataType, Unit, IsCustom, IsOptional, ParentType, IsMetadata, DefaultValue, MinRange, MaxRange) " +
+                "SELECT @binaryGuid, Name, DataType, Unit, IsCustom, IsOptional, ParentType, IsMetadata, DefaultValue, MinRange, MaxRange " +
+                "FROM PropertyDescriptor WHERE Id = @textGuid " +
+                "AND NOT EXISTS (SELECT 1 FROM PropertyDescriptor WHERE Id = @binaryGuid)";
+
+            using (System.Data.IDbCommand sqlCommand = connection.CreateCommand())
+            {
+                sqlCommand.Transaction = transaction;
+                sqlCommand.CommandText = sqlText;
+                // Bound as DbType.Guid, so the copy gets the binary form of the Guid.
+                sqlCommand.Parameters.Add(new SQLiteParameter("@binaryGuid", System.Data.DbType.Guid)
+                    {Value = CertificationPropertyDescriptorToDeleteGuid});
+                sqlCommand.Parameters.Add(new SQLiteParameter("@textGuid", System.Data.DbType.String)
+                    {Value = CertificationPropertyDescriptorToDeleteGuid.ToString().ToUpper()});
+                sqlCommand.ExecuteNonQuery();
+            }
         }
 
         private static void MoveGuidsFromBinaryToText(IDbConnection connection, IDbTransaction transaction)
