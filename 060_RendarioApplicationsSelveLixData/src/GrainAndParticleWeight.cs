@@ -189,11 +189,12 @@ Order by Grains.ParticleId, Grains.Id;";
                 };
                 if (previousWeight != null)
                 {
-                    // Same grain as the previous row: accumulate its weight. The area kept is only
-                    // this row's area.
+                    // Same grain as the previous row: accumulate its weight. The area is
+                    // accumulated as well.
                     if (previousWeight.Id == previousWeightRecord.Id)
                     {
                         previousWeightRecord.Weight += previousWeight.Weight;
+                        previousWeightRecord.Area += previousWeight.Area;
                     }
                     else
                     {
