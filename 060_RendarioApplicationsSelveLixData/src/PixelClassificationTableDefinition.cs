@@ -54,6 +54,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
 		}
 		private bool DoesDatabaseContainClassifiedData(IDbConnection c, IDbTransaction t) {
 			using (IDbCommand dbCommand = c.CreateCommand()) {
+				dbCommand.Transaction = t;
 				dbCommand.CommandText = "SELECT COUNT(ID) FROM PixelClassifications";
 				// COUNT always returns one row, and SQLite returns it as a long, so the cast holds
 				// even when the table is empty.
