@@ -43,8 +43,8 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                 @"CREATE VIEW ElementalParticleAssay AS 
                 SELECT cra.TileSet_Id as TileSetId, Grains.ParticleId AS ParticleId, cra.AtomicNumber, Sum(mmr.PixelArea * sumspectra.Density * cra.Percentage) AS ElementParticleWeight
                 FROM CompositionalRangeAssay cra
-                JOIN modalminrecords mmr ON cra.CompositionalRangeId = mmr.CompositionalRangeId
-                JOIN SumSpectrumMetadata sumspectra ON mmr.CompositionalRangeId = sumspectra.CompositionalRangeId
+                JOIN modalminrecords mmr ON cra.CompositionalRangeId = mmr.CompositionalRangeId AND cra.TileSet_Id = mmr.TileSetId
+                JOIN SumSpectrumMetadata sumspectra ON mmr.CompositionalRangeId = sumspectra.CompositionalRangeId AND sumspectra.Tileset_Id = mmr.TileSetId
                 JOIN grains ON grains.Id = mmr.GrainId
 				GROUP BY TileSetId, ParticleId, AtomicNumber
 				ORDER BY TileSetId, ParticleId, AtomicNumber");
