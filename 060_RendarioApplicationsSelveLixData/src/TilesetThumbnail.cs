@@ -92,12 +92,12 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             }
 
             // Fallback: BsePath.txt holds a folder name relative to the measurement folder. Its
-            // text is used as read, with no trimming.
+            // text is trimmed of surrounding whitespace before use.
             var bseFolderFile = Path.Combine(baseFolder, "BsePath.txt");
 
             if (File.Exists(bseFolderFile))
             {
-                var bseFolderName = File.ReadAllText(bseFolderFile);
+                var bseFolderName = File.ReadAllText(bseFolderFile).Trim();
 
                 return Path.Combine(Path.Combine(baseFolder, bseFolderName), "data\\l_0\\c_0\\tile_0.tif");
             }
