@@ -121,13 +121,18 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                                            InsertNewChemistry(c, t, mineralName, newChemistry);
                                            anyMineralsUpdated = true;
                                        }
+                                       // Reference spectra LiveTime is cleared only when at least one composition really
+                                       // changed, so an unchanged database keeps its values.
+                                       if (anyMineralsUpdated)
+                                       {
+                                           using (var cmd = c.CreateCommand())
+                                           {
+                                               cmd.Transaction = t;
+                                               cmd.CommandText = "UPDATE MineralReferenceSpectra SET LiveTime=null";
+                                               cmd.ExecuteNonQuery();
+                                           }
+                                       }
                                    });
-            // Reference spectra LiveTime is cleared only when at least one composition really
-            // changed, so an unchanged database keeps its values.
-            if (anyMineralsUpdated)
-            {
-                Execute.Sql("UPDATE MineralReferenceSpectra SET LiveTime=null");
-            }
         }
 
         private static void ValidateChemistryValuesSumTo100Percent(
