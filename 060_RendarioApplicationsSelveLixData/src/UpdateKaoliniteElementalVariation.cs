@@ -62,7 +62,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             // The Al subquery is used as a scalar, so only the first kaolinite Al component ID is
             // taken if several match.
             string sql = $@"Update ElementalVariation
-                  SET MineralComponent_Id = ({findAlElement}) WHERE MineralComponent_Id = ({findOElement})";
+                  SET MineralComponent_Id = ({findAlElement}) WHERE MineralComponent_Id = ({findOElement}) AND ElementSymbol = 'Fe'";
             return sql;
         }
 
