@@ -30,9 +30,8 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                         {
                             // Passing a null buffer asks only for the length of the blob.
                             var streamLen = reader.GetBytes(1, 0, null, 0, int.MaxValue);
-                            // The buffer is one byte shorter than the stored blob, so the last
-                            // byte is never handed to Unzip.
-                            var data = new byte[streamLen - 1];
+                            // The buffer holds the whole stored blob, which is handed to Unzip.
+                            var data = new byte[streamLen];
                             reader.GetBytes(1, 0, data, 0, data.Length);
 
                             // The unzipped channel list is summed as int, so a total above
