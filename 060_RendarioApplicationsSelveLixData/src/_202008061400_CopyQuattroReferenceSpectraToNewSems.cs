@@ -167,6 +167,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                             LiveTime = reader.GetDouble(8),
                             ZeroPeakEnergyOffsetKeV = reader.GetDouble(10),
                             AtomicNumber = reader.GetInt32(13),
+                            MnFWHMKv = reader.GetNullableDouble(reader.GetOrdinal("MnFWHMKv")),
                         };
 
                         toBeMigrated.Add(migration);
@@ -195,7 +196,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                     copyCommand.Parameters.Add(new SQLiteParameter("@c8", DbType.Decimal) { Value = migration.LiveTime });
                     copyCommand.Parameters.Add(new SQLiteParameter("@c9", DbType.Decimal) { Value = migration.ZeroPeakEnergyOffsetKeV });
                     copyCommand.Parameters.Add(new SQLiteParameter("@c10", DbType.Int32) { Value = migration.AtomicNumber });
-                    copyCommand.Parameters.Add(new SQLiteParameter("@c11", DbType.Int32) { Value = migration.MnFWHMKv });
+                    copyCommand.Parameters.Add(new SQLiteParameter("@c11", DbType.Double) { Value = migration.MnFWHMKv });
 
                     copyCommand.ExecuteNonQuery();
                 }
@@ -261,6 +262,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                     spectrumPropQuery.Transaction = Transaction;
                     spectrumPropQuery.CommandText = spectrumPropertyCommands;
 
+                    spectrumPropQuery.Parameters.Clear();
                     spectrumPropQuery.Parameters.Add(new SQLiteParameter("@Id", DbType.Guid) { Value = migration.SpectrumGuidId });
 
                     using (var spectrumPropReader = spectrumPropQuery.ExecuteReader())
@@ -354,6 +356,8 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                     using (var insert = c.CreateCommand())
                     {
                         insert.Transaction = Transaction;
+                        // LiveTime stays NULL, as in the other reference spectrum copies: a mineral's live
+                        // time is filled in for its own configuration (MineralLiveTimeLogicMigration).
                         insert.CommandText =
                             $@"INSERT INTO MineralReferenceSpectra  
                                             (Id, 
