@@ -27,9 +27,9 @@ namespace Rendario.Applications.SelveLix.Compression
                 throw new ArgumentNullException(nameof(buffer), "Buffer cannot be null");
             }
 
-            if (buffer.Length > length)
+            if (buffer.Length < length)
             {
-                throw new ArgumentOutOfRangeException(nameof(buffer), "Buffer length cannot be longer then actual length");
+                throw new ArgumentOutOfRangeException(nameof(buffer), "Buffer length cannot be shorter then actual length");
             }
             _buffer = buffer;
             Length = length;
