@@ -30,9 +30,10 @@ namespace MLWS.Extensions
             using (var response = await client.GetAsync(requestUri, HttpCompletionOption.ResponseHeadersRead, cancellationToken))
             using (var sourceStream = await response.Content.ReadAsStreamAsync())
             {
-                // The extension overload with a progress argument is chosen. Its bool result is
-                // discarded, so a cancelled copy still returns the filename.
-                await sourceStream.CopyToAsync(targetStream, BufferSize, relativeProgress, cancellationToken).ConfigureAwait(false);
+                // The extension overload with a progress argument is chosen. A false result means
+                // the copy was cancelled.
+                if (!await sourceStream.CopyToAsync(targetStream, BufferSize, relativeProgress, cancellationToken).ConfigureAwait(false))
+                    throw new OperationCanceledException(cancellationToken);
                 return filename;
             }
         }
