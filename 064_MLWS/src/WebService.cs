@@ -742,9 +742,10 @@ namespace MLWS
             float pixelSize, uint anchorThreshold = 0, string direction = "", FeatureThresholds featureThresholds = null)
         {
             ValidateImage(imageName);
-            // Image.FromFile keeps the file locked until the image is disposed, and that image is
-            // never disposed here.
-            var currentImage = new Bitmap(System.Drawing.Image.FromFile(imageName));
+            // Image.FromFile keeps the file locked until the image is disposed, which happens when
+            // this method returns.
+            using var sourceImage = System.Drawing.Image.FromFile(imageName);
+            using var currentImage = new Bitmap(sourceImage);
             return await GetDeviceLineLineAsync(currentImage, model, pixelSize, anchorThreshold, direction, featureThresholds);
         }
 
@@ -753,7 +754,8 @@ namespace MLWS
             uint anchorThreshold = 0)
         {
             ValidateImage(imageName);
-            var currentImage = new Bitmap(System.Drawing.Image.FromFile(imageName));
+            using var sourceImage = System.Drawing.Image.FromFile(imageName);
+            using var currentImage = new Bitmap(sourceImage);
             return await GetLamellaPoseAsync(currentImage, model, pixelSize, anchorThreshold);
         }
 
@@ -1017,8 +1019,8 @@ namespace MLWS
             }
 
             var byteData = Convert.FromBase64String(base64String);
-            using var ms = new System.IO.MemoryStream(byteData, 0, byteData.Length);
-            // The stream is disposed on return while GDI+ may need it for the image's lifetime.
+            var ms = new System.IO.MemoryStream(byteData, 0, byteData.Length);
+            // The stream is left open because GDI+ may need it for the image's lifetime.
             // Image.FromStream requires the stream to stay open as long as the image is in use.
             return Image.FromStream(ms, true);
         }
