@@ -7,6 +7,7 @@ using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using YamlDotNet.Serialization;
 using System.Xml;
@@ -509,8 +510,8 @@ namespace Maps.Plugin.ChemiSem.Manager
                         if (spectrumObj is Dictionary<object, object> spectrumDictionary &&
                             spectrumDictionary.TryGetValue("dead_time", out object deadTimeObj) &&
                             spectrumDictionary.TryGetValue("real_time", out object realTimeObj) &&
-                            double.TryParse(deadTimeObj as string, out double deadTime) &&
-                            double.TryParse(realTimeObj as string, out double realTime))
+                            double.TryParse(deadTimeObj as string, NumberStyles.Float, CultureInfo.InvariantCulture, out double deadTime) &&
+                            double.TryParse(realTimeObj as string, NumberStyles.Float, CultureInfo.InvariantCulture, out double realTime))
                         {
                             // The ratio is rounded to four decimals before scaling, so the
                             // percentage keeps two decimals. For example, a dead time of 0.05 and
