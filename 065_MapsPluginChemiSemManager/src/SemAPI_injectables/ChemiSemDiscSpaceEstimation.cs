@@ -49,15 +49,15 @@ namespace Maps.Plugin.ChemiSem.Manager.SemAPI_injectables
 
             AddKeyIfNotAlreadyPresent(estimate.layerGuid);
             Estimations[estimate.layerGuid].EdsMapsEstimate = estimate.dataSize;
-            // Invoked without a null check, so it throws if nothing has subscribed yet.
-            DiskSpaceEstimationChanged.Invoke(this, EventArgs.Empty);
+            // Raised only when something has subscribed.
+            DiskSpaceEstimationChanged?.Invoke(this, EventArgs.Empty);
         }
 
         private void OnRawDataEstimateChanged(object sender, SizeEstimationEventArgs estimate)
         {
             AddKeyIfNotAlreadyPresent(estimate.layerGuid);
             Estimations[estimate.layerGuid].RawDataEstimate = estimate.dataSize;
-            DiskSpaceEstimationChanged.Invoke(this, EventArgs.Empty);
+            DiskSpaceEstimationChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public DataSize GetSpaceEstimation(ITileLayer tileLayer)
