@@ -186,10 +186,10 @@ namespace Rendario.Meltetra.Business.Factory
 
         public object GetService(Type serviceType)
         {
-            // Returns the Lazy wrapper itself, not its Value, for the configuration service type;
+            // Returns the system configuration business object for the configuration service type;
             // every other type gives null.
             if (serviceType == typeof(ISemConfigurationService))
-                return _systemConfigurationBusiness;
+                return _systemConfigurationBusiness.Value;
 
             return null;
         }
