@@ -132,7 +132,7 @@ namespace Maps.Plugin.ChemiSem.Views
                 // groups, so the number is at index 1 and the unit at index 2.
                 string[] match = timeRegex.Split(str);
                 double time;
-                if (match.Length > 1 && double.TryParse(match[1], out time))
+                if (match.Length > 1 && double.TryParse(match[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out time))
                 {
                     double k;
                     string unit = null;
