@@ -49,7 +49,7 @@ namespace Plugin.Cryo.AutoTemFileImport
 		{
 			// FileMode.Open throws if the file does not exist; the stream is closed even if import
 			// fails.
-			using (var inStream = new FileStream(fileName, FileMode.Open))
+			using (var inStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 			{
 				ImportProject(inStream);
 			}
