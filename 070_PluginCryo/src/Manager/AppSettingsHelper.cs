@@ -37,8 +37,15 @@ namespace Plugin.Cryo.Manager
             catch (FormatException)
             {
                 // Retries with en-US formatting for values such as "1.5" on a comma-decimal
-                // culture; an exception here is not caught by the following handler.
-                result = (T)Convert.ChangeType(settingValue, typeof(T), CultureInfo.CreateSpecificCulture("en-US"));
+                // culture; a failure here logs a warning and keeps the default.
+                try
+                {
+                    result = (T)Convert.ChangeType(settingValue, typeof(T), CultureInfo.CreateSpecificCulture("en-US"));
+                }
+                catch
+                {
+                    Log.Warning(typeof(AppSettingsHelper), string.Format(Plugin.Cryo.Properties.Resources.AppSettingsHelper_GetFromAppSettingsWithFallback_CouldNotParseValueForKey, settingValue, keyName));
+                }
             }
             catch
             {
