@@ -151,8 +151,8 @@ namespace Plugin.Cryo.ViewModels
 
         /// <summary>
         /// difference is in degrees and is added to the current mechanical tilt. The move runs on a
-        /// pool thread so the UI stays responsive. TiltEnabled is cleared here and only set back by
-        /// a lock change.
+        /// pool thread so the UI stays responsive. TiltEnabled is cleared here and set back by a
+        /// lock change, or when the tilt fails.
         /// </summary>
         private void ChangeTilt(double difference)
         {
@@ -163,11 +163,12 @@ namespace Plugin.Cryo.ViewModels
 
             ThreadPool.QueueUserWorkItem(new WaitCallback(a =>
             {
-                // Assumes the stage reports a tilt; AT.Value throws if it is absent, and the throw
-                // escapes the try below.
-                var prevTilt = semManager.Stage.CurrentMechanicalPosition.AT.Value.Degrees;
+                // Assumes the stage reports a tilt; AT.Value throws if it is absent, and the catch
+                // below reports it.
+                var prevTilt = 0.0;
                 try
                 {
+                    prevTilt = semManager.Stage.CurrentMechanicalPosition.AT.Value.Degrees;
                     semManager.Stage.MoveToMechanical(this,
                                                       new Position(null, null, null, null, Angle.FromDegrees(prevTilt + difference), null));
                     // Compensation reads the tilt after the move, so it depends on
@@ -182,6 +183,9 @@ namespace Plugin.Cryo.ViewModels
                                               String.Format("Cannot tilt stage to {0}", prevTilt + difference),
                                               MessageDialog.ButtonPreset.Ok,
                                               MessageDialog.DialogIcon.Exclamation);
+                    // The failed tilt may never have taken the lock, so no lock change would
+                    // enable tilt again.
+                    TiltEnabled = !systemLockService.IsLocked;
                 }
             }));
         }
