@@ -65,10 +65,11 @@ namespace Plugin.Cryo.ViewModels
         {
             switch(this.cryoParameters.LamellaStatus)
             {
-                // With no progress status yet, the icon reflects setup progress: a lamella
-                // position or milling angle gives green, only a eucentric position gives orange,
-                // nothing set gives gray.
-                case ELamellaStatus.Far_from_target:
+                // With no progress status yet (New, or NotInProgress for a stored site without
+                // one), the icon reflects setup progress: a lamella position or milling angle
+                // gives green, only a eucentric position gives orange, nothing set gives gray.
+                case ELamellaStatus.New:
+                case ELamellaStatus.NotInProgress:
                     if(!this.cryoParameters.LamellaPosition.IsEmpty || this.cryoParameters.MillingAngle.HasValue)
                     {
                         this.IconTemplate = "stage_green";
@@ -83,6 +84,7 @@ namespace Plugin.Cryo.ViewModels
                     }
                     break;
 
+                case ELamellaStatus.Far_from_target:
                 case ELamellaStatus.Near_target:
                     this.IconTemplate = "stage_orange";
                     break;
