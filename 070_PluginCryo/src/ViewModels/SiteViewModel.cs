@@ -346,8 +346,15 @@ namespace Plugin.Cryo.ViewModels
         catch (Exception ex)
         {
           // Converts the position to mechanical coordinates for the message; if that call throws,
-          // the exception leaves the worker.
-          var pos = semManager.Stage.StageToMechanical(annotationLayer.Origin);
+          // the stage position is shown instead.
+          Position pos = annotationLayer.Origin;
+          try
+          {
+            pos = semManager.Stage.StageToMechanical(annotationLayer.Origin);
+          }
+          catch (Exception)
+          {
+          }
           Log.Error(this, $"Cannot move stage to {pos}", ex, "DriveToMapping");
           dlgService.ShowMessage("Error", $"Cannot move stage to {pos}", MessageDialog.ButtonPreset.OK, MessageDialog.DialogIcon.Error);
         }
@@ -643,16 +650,17 @@ namespace Plugin.Cryo.ViewModels
       {
         ThreadPool.QueueUserWorkItem(_ =>
         {
-          // Uses the stage's current AT so driving to the eucentric point leaves the tilt
-          // unchanged. It is read on the worker thread at the moment of the move.
-          var eucentricStagePos = new Position(
-            cryoParameters.EucentricPosition.X,
-            cryoParameters.EucentricPosition.Y,
-            cryoParameters.EucentricPosition.Z,
-            cryoParameters.EucentricPosition.R,
-            semManager.Stage.CurrentMechanicalPosition.AT);
+          var eucentricStagePos = cryoParameters.EucentricPosition;
           try
           {
+            // Uses the stage's current AT so driving to the eucentric point leaves the tilt
+            // unchanged. It is read on the worker thread at the moment of the move.
+            eucentricStagePos = new Position(
+              cryoParameters.EucentricPosition.X,
+              cryoParameters.EucentricPosition.Y,
+              cryoParameters.EucentricPosition.Z,
+              cryoParameters.EucentricPosition.R,
+              semManager.Stage.CurrentMechanicalPosition.AT);
             semManager.Stage.MoveToMechanical(this, eucentricStagePos);
             if (cryoParameters.EucentricWD != Length.Empty)
             {
@@ -705,8 +713,7 @@ namespace Plugin.Cryo.ViewModels
     public bool MillingAngleIsSet
     {
       // With no lamella position, the angle counts as set only when a stored MillingAngle exists.
-      // With a lamella position, it is always treated as set, even when AT is null, so
-      // MillingAngleInfo can then read cryoParameters.MillingAngle.Value.
+      // With a lamella position, it is always treated as set, even when AT is null.
       get => LamellaPosition.IsEmpty ? cryoParameters.MillingAngle != null : true;
     }
 
@@ -729,7 +736,7 @@ namespace Plugin.Cryo.ViewModels
           }
         }
         // Reached when there is no lamella position, or the lamella position has no AT.
-        if(MillingAngleIsSet)
+        if(cryoParameters.MillingAngle != null)
         {
           return cryoParameters.MillingAngle.Value.Degrees.ToString("F1") + "°";
         }
