@@ -338,9 +338,11 @@ namespace Plugin.Cryo.ViewModels
                     }
                 }
 
-                // SiteHere can return null here if the parameter does not parse, and the parameter
-                // lookup below depends on it.
+                // SiteHere returns null, after showing an error, when the parameter does not
+                // parse; nothing is placed then.
                 var annotation = SiteHere(param, annotationName, layerType, parent);
+                if (annotation == null)
+                    return;
 
                 // The cast yields null for parameter types that do not implement ILayerPlaneInfo,
                 // so the following assignments assume ROI and fiducial parameters do.
