@@ -223,9 +223,10 @@ namespace QemScan.SampleMeasurement
                             throw new NullReferenceException("Unable to set the EDS energy resolution calibration because the Mn FWHM was null and the SpectralEngineCalibration field was also null");
 
                         var calibration = value.SpectralEngineCalibration;
-                        // Unlike the other setters this dereferences the native pointer without a
-                        // null check.
-                        m_pImpl->SetEdsSpectraAEBCD(calibration.A, calibration.B, calibration.C, calibration.D, calibration.E);
+                        // Like the other setters this does nothing when the native object is
+                        // absent.
+                        if (m_pImpl != null)
+                            m_pImpl->SetEdsSpectraAEBCD(calibration.A, calibration.B, calibration.C, calibration.D, calibration.E);
                     }
                 }
 
