@@ -23,6 +23,7 @@ namespace msclr.interop
         private unsafe void Release()
         {
             NativeMethods.DeleteArray(_ptr);
+            _ptr = null;
         }
 
         private unsafe void ReleaseFinal()
@@ -75,6 +76,7 @@ namespace msclr.interop
             // Zero means no buffer was allocated, so there is nothing to free.
             if (_ip != IntPtr.Zero)
                 Marshal.FreeHGlobal(_ip);
+            _ip = IntPtr.Zero;
         }
 
         [HandleProcessCorruptedStateExceptions]
