@@ -69,12 +69,10 @@ namespace interop
   {
     private unsafe sbyte* _ptr;
 
-    /// <summary>
-    /// Unlike DestroyImpl, _ptr is not cleared, so each node must be released exactly once.
-    /// </summary>
     private unsafe void Release()
     {
       NativeMethods.DeleteArray(_ptr);
+      _ptr = null;
       GC.KeepAlive(this);
     }
 
@@ -116,6 +114,7 @@ namespace interop
     {
       // Skips the free when no allocation was recorded.
       if (_ip != IntPtr.Zero) Marshal.FreeHGlobal(_ip);
+      _ip = IntPtr.Zero;
     }
 
     protected virtual void Dispose(bool disposing)
