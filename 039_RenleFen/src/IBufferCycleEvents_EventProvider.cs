@@ -105,11 +105,39 @@ public IBufferCycleEvents_EventProvider(Object container)
 #region IDispose implementation
 public void Dispose() 
 {
+    Cleanup();
     GC.SuppressFinalize(this);
 }
  
 ~IBufferCycleEvents_EventProvider()
 {
+    Cleanup();
+}
+
+private void Cleanup()
+{
+    lock(this)
+    {
+        try
+        {
+            if (m_ConnectionPoint == null) return;
+            int iCount = m_aEventSinkHelpers.Count;
+            for (int i = 0; i < iCount; i++)
+            {
+                IBufferCycleEvents_SinkHelper tmpEventSinkHelper = (IBufferCycleEvents_SinkHelper)m_aEventSinkHelpers[i];
+                m_ConnectionPoint.Unadvise(tmpEventSinkHelper.m_dwCookie);
+            }
+            Marshal.ReleaseComObject(m_ConnectionPoint);
+        }
+        catch (Exception)
+        {
+        }
+        finally
+        {
+            m_ConnectionPoint = null;
+            m_aEventSinkHelpers = null;
+        }
+    }
 }
 #endregion IDispose implementation
 }
