@@ -149,6 +149,17 @@ internal sealed partial class IAirlockPumpEvents_EventProvider : IDisposable, IA
 
     public void Dispose()
     {
+        lock (this)
+        {
+            if (this.m_ConnectionPoint != null)
+            {
+                foreach (IAirlockPumpEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                    this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
+            }
+        }
         GC.SuppressFinalize(this);
     }
 
