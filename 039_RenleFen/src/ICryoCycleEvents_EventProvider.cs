@@ -508,11 +508,22 @@ internal sealed partial class ICryoCycleEvents_EventProvider : IDisposable, ICry
     }
 
     /// <summary>
-    /// Calls Finalize directly, then suppresses finalization so the GC does not run it again for
-    /// this instance.
+    /// Unadvises every sink still advised, releases the connection point and suppresses
+    /// finalization.
     /// </summary>
     public void Dispose()
     {
+        lock (this)
+        {
+            if (this.m_ConnectionPoint != null)
+            {
+                foreach (ICryoCycleEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                    this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
+            }
+        }
         GC.SuppressFinalize(this);
     }
 
