@@ -321,10 +321,22 @@ internal sealed partial class IHolderInsertionCycleEvents_EventProvider : IDispo
     }
 
     /// <summary>
-    /// Suppresses the finalizer after calling Finalize, so it does not run twice.
+    /// Unadvises every sink still advised, releases the connection point and suppresses
+    /// finalization.
     /// </summary>
     public void Dispose()
     {
+        lock (this)
+        {
+            if (this.m_ConnectionPoint != null)
+            {
+                foreach (IHolderInsertionCycleEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                    this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
+            }
+        }
         GC.SuppressFinalize(this);
     }
 
