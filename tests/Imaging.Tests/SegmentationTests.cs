@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using ClassifiedResult.Interface.Particles;
+using ImageProcessing.ParticleProcessing;
 using ImageProcessing.SampleSegmentation;
 using Rendario.Applications.SelveLix.Report.Types;
 using Xunit;
@@ -103,6 +104,16 @@ namespace Imaging.Tests
                 CancellationToken.None, found => { });
 
             Assert.Empty(grains);
+        }
+
+        [Fact]
+        public void Fallback_grid_finer_than_a_pixel_gives_one_cell_per_pixel()
+        {
+            var cells = ClusterCentroidGridSegmentationBase.GetGridRectanglesAcrossImage(new Size(4, 3),
+                StronglyTypedDouble<LengthMicrons>.Create(0.5), StronglyTypedDouble<MicronsPerPixel>.Create(2.0)).ToList();
+
+            Assert.Equal(12, cells.Count);
+            Assert.All(cells, c => Assert.Equal(new Size(1, 1), c.Size));
         }
     }
 }
