@@ -39,8 +39,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             public Int32 ZeroPeakChannelOffset { get; set; }
             public byte[] ChannelCountsBlob { get; set; }
             /// <summary>
-            /// Nullable because mineral spectra may lack a real or live time; element spectra are
-            /// read with non-nullable getters.
+            /// Nullable because element and mineral spectra may lack a real or live time.
             /// </summary>
             public Double? RealTime { get; set; }
             public Double? LiveTime { get; set; }
@@ -153,8 +152,8 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                             EnergyPerChannelKv = reader.GetDouble(4),
                             ZeroPeakChannelOffset = reader.GetInt32(5),
                             ChannelCountsBlob = (byte[])reader.GetValue(6),
-                            RealTime = reader.GetDouble(7),
-                            LiveTime = reader.GetDouble(8),
+                            RealTime = reader.GetNullableDouble(7),
+                            LiveTime = reader.GetNullableDouble(8),
                             AtomicNumber = reader.GetInt32(13)
                         };
                         spectra.Add(spectrum);
