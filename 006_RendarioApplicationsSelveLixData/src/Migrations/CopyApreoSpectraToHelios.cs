@@ -128,8 +128,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations
                 dc.Parameters.Add(new SQLiteParameter("@ExistingSem", DbType.String) { Value = existingSem });
 
                 // Columns are read by position, which ties this code to the current column order
-                // of ElementReferenceSpectra. RealTime and LiveTime are read as non-null doubles,
-                // so a NULL there fails the read.
+                // of ElementReferenceSpectra.
                 using (var dr = dc.ExecuteReader())
                 {
                     while (dr.Read())
@@ -143,8 +142,8 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations
                             EnergyPerChannelKev = dr.GetDouble(4),
                             ZeroPeakChannelOffset = dr.GetInt32(5),
                             ChannelCountsBlob = (byte[])dr.GetValue(6),
-                            RealTime = dr.GetDouble(7),
-                            LiveTime = dr.GetDouble(8),
+                            RealTime = dr.GetNullableDouble(7),
+                            LiveTime = dr.GetNullableDouble(8),
                             ZeroPeakEnergyOffsetKeV = dr.GetDouble(10),
                             AtomicNumber = dr.GetInt32(13),
                             MnFWHMKv = dr.GetNullableDouble(dr.GetOrdinal("MnFWHMKv"))
