@@ -86,6 +86,30 @@ namespace Database.Tests
             }
         }
 
+        [Fact]
+        public void ParticleFilterTotalsTheGrainsOfOneMineralInAParticle()
+        {
+            using (var temp = new TempDatabaseFolder())
+            {
+                var factory = temp.CreateMeasurementDb();
+                AcquisitionTests.AddTileSetWithParticle(factory);
+                const string range = "(SELECT Id FROM SolidSolutionCompositionalRange LIMIT 1)";
+                var sql = "INSERT INTO SumSpectrumMetadata (Id, CompositionalRangeId, TileSet_Id, TotalCounts, Density) SELECT randomblob(16), " + range + ", TileSetId, 0, 2 FROM Particles;";
+                foreach (var grainArea in new[] { 3, 6 })
+                    sql += "INSERT INTO Grains (Id, ParticleId, RegionBounds_MinX, RegionBounds_MinY, RegionBounds_MaxX, RegionBounds_MaxY) SELECT randomblob(16), Id, 0, 0, 1, 1 FROM Particles;" +
+                           "INSERT INTO ModalMinRecords (Id, CompositionalRangeId, PixelArea, GreensArea, TileSetId, GrainId) SELECT randomblob(16), " + range + ", " + grainArea +
+                           ", 0, p.TileSetId, g.Id FROM Grains g JOIN Particles p ON p.Id = g.ParticleId WHERE g.rowid = last_insert_rowid();";
+                ExecuteOnFile(factory.DatabaseFilePath, sql);
+
+                using (var context = factory.Connect(DbConnectMode.ReadOnly))
+                {
+                    var filter = Assert.Single(context.ParticleFilterList.ToList());
+                    Assert.Equal(9, filter.MinParticleArea);
+                    Assert.Equal(18, filter.MinParticleWeight);
+                }
+            }
+        }
+
         private static MineralVarietyDto Olivine(string name, int metal) => new MineralVarietyDto
         {
             ClassName = "Silicates", GroupName = "Olivine group", MineralName = name, VarietyName = name,
