@@ -233,6 +233,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations
                 {
                     dc.Transaction = t;
                     dc.CommandText = selectSpectraPropertiesSql;
+                    dc.Parameters.Clear();
                     dc.Parameters.Add(new SQLiteParameter("@Id", DbType.Guid) {Value = sr.SpectrumGuidId});
 
                     using (var dr = dc.ExecuteReader())
