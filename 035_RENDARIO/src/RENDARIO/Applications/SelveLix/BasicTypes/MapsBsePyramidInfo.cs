@@ -18,7 +18,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes
         {
             var filePath = Path.Combine(path, SavedFileName);
             // Returns null when no path file exists, so callers must handle that case.
-            return File.Exists(filePath) ? File.ReadAllText(filePath) : null;
+            return File.Exists(filePath) ? File.ReadAllText(filePath).Trim() : null;
         }
     }
 }
