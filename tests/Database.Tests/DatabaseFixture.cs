@@ -1,6 +1,8 @@
 using System;
+using System.Data;
 using System.IO;
 using Rendario.Applications.SelveLix.Database;
+using Rendario.Applications.SelveLix.Database.Fluent.MigrationBehaviour;
 using Rendario.Applications.SelveLix.Database.MigratorService;
 using Welteren.Utils.Common.Databases;
 
@@ -34,6 +36,42 @@ namespace Database.Tests
             var factory = FactoryFactory.CreateFactoryForEmptyMeasurementDb(Path.Combine(Folder, subFolder));
             factory.MigrateToLatest();
             return factory;
+        }
+
+        /// <summary>
+        /// A new database file with part 060's migrations run up to and including the given version, as the
+        /// program's migrator runs them; the next open migrates it on to the latest.
+        /// </summary>
+        public string CreateDbUpTo(long version, string fileName = "old.db")
+        {
+            var file = Path.Combine(Folder, fileName);
+            using (var connection = new System.Data.SQLite.SQLiteConnection(DBUtils.GetSQLiteConnectionString(file)))
+            {
+                connection.Open();
+                new MigratorUpTo(version).Prepare(connection);
+            }
+            return file;
+        }
+
+        private sealed class MigratorUpTo : MigrationBehaviourBase
+        {
+            private readonly long version;
+
+            public MigratorUpTo(long version) : base(typeof(Rendario.Applications.SelveLix.Database.Fluent.Migrations.InitialMigration))
+            {
+                this.version = version;
+            }
+
+            public override void Prepare(IDbConnection connection)
+            {
+                var runner = CreateMigrationRunner(connection);
+                using (var transaction = connection.BeginTransaction())
+                {
+                    runner.Transaction = transaction;
+                    runner.MigrateUp(version);
+                    transaction.Commit();
+                }
+            }
         }
 
         public void Dispose()

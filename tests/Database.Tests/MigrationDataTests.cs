@@ -1,0 +1,61 @@
+using System;
+using System.Data.SQLite;
+using System.Linq;
+using Rendario.Applications.SelveLix.Database;
+using Welteren.Utils.Common.Databases;
+using Xunit;
+
+namespace Database.Tests
+{
+    /// <summary>Data written by an older version, carried through the migrations that came after it.</summary>
+    public class MigrationDataTests
+    {
+        [Fact]
+        public void ParticleWeightOfAGrainWithTwoMineralRecordsCountsBothAreas()
+        {
+            using (var temp = new TempDatabaseFolder())
+            {
+                var file = temp.CreateDbUpTo(202102251509);
+                Guid tileSet = Guid.NewGuid(), particle = Guid.NewGuid(), grain = Guid.NewGuid(), solidSolution = Guid.NewGuid(), definition = Guid.NewGuid();
+                Execute(file, "INSERT INTO TileSets (Id, SemType, BeamVoltageKeV, PixelSizeMicrons) VALUES (@p0, 'Quattro', 15, 1)", tileSet);
+                Execute(file, "INSERT INTO Particles (Id, TileSetId, RegionBounds_MinX, RegionBounds_MinY, RegionBounds_MaxX, RegionBounds_MaxY) VALUES (@p0, @p1, 0, 0, 9, 9)", particle, tileSet);
+                Execute(file, "INSERT INTO Grains (Id, ParticleId, RegionBounds_MinX, RegionBounds_MinY, RegionBounds_MaxX, RegionBounds_MaxY) VALUES (@p0, @p1, 0, 0, 9, 9)", grain, particle);
+                Execute(file, "INSERT INTO SolidSolution (Id, Name) VALUES (@p0, 'Olivine')", solidSolution);
+                Execute(file, "INSERT INTO SolidSolutionCompositionalRangeDefinition (Id, SolidSolutionId) VALUES (@p0, @p1)", definition, solidSolution);
+                foreach (var (area, density) in new[] { (10.0, 2.0), (30.0, 4.0) })
+                {
+                    var range = Guid.NewGuid();
+                    Execute(file, "INSERT INTO SolidSolutionCompositionalRange (Id, SolidSolutionCompositionalRangeDefinitionId, Name, Colour, EntireRangeFlag) VALUES (@p0, @p1, @p2, '#FF0000', 0)", range, definition, "Range " + area);
+                    Execute(file, "INSERT INTO ModalMinRecords (Id, CompositionalRangeId, PixelArea, GreensArea, TileSetId, GrainId) VALUES (@p0, @p1, @p2, 0, @p3, @p4)", Guid.NewGuid(), range, area, tileSet, grain);
+                    Execute(file, "INSERT INTO SumSpectrumMetadata (Id, CompositionalRangeId, TileSet_Id, TotalCounts, Density) VALUES (@p0, @p1, @p2, 0, @p3)", Guid.NewGuid(), range, tileSet, density);
+                }
+
+                var factory = temp.FactoryFactory.CreateFactoryForExistingMeasurementFilename(file);
+                factory.MigrateToLatest();
+                using (var context = factory.Connect(DbConnectMode.ReadOnly))
+                {
+                    var weight = Assert.Single(context.ParticleCompositionProperties.ToList());
+                    Assert.Equal(40, weight.PixelArea);
+                    Assert.Equal(140, weight.Weight);
+                    Assert.Equal(3.5, weight.Density);
+                }
+            }
+        }
+
+        private static void Execute(string file, string sql, params object[] values) => Run(file, sql, values, c => c.ExecuteNonQuery());
+
+        private static T Run<T>(string file, string sql, object[] values, Func<SQLiteCommand, T> run)
+        {
+            using (var connection = new SQLiteConnection(DBUtils.GetSQLiteConnectionString(file)))
+            {
+                connection.Open();
+                using (var command = new SQLiteCommand(sql, connection))
+                {
+                    for (var i = 0; i < values.Length; i++)
+                        command.Parameters.AddWithValue("@p" + i, values[i]);
+                    return run(command);
+                }
+            }
+        }
+    }
+}
