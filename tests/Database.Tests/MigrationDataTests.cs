@@ -42,7 +42,29 @@ namespace Database.Tests
             }
         }
 
+        [Fact]
+        public void CertificationStoredUnderTheTextGuidOnlyKeepsItsValue()
+        {
+            using (var temp = new TempDatabaseFolder())
+            {
+                var file = temp.CreateDbUpTo(201605241441);
+                Guid mineral = Guid.NewGuid(), spectrum = Guid.NewGuid();
+                const string textGuid = "6371D28F-57AC-4F01-A49D-AD7E0A35C8BB";
+                Execute(file, "DELETE FROM PropertyDescriptor WHERE Name = 'Certification'");
+                Execute(file, "INSERT INTO PropertyDescriptor (Id, Name, DataType, Unit, IsCustom, IsOptional, ParentType, IsMetadata) VALUES (@p0, 'Certification', 1, '', 0, 0, 1, 0)", textGuid);
+                Execute(file, "INSERT INTO Mineral (Id) VALUES (@p0)", mineral);
+                Execute(file, "INSERT INTO MineralReferenceSpectra (Id, SystemConfig_SEMModel, SystemConfig_XRayDetectorModel, SystemConfig_BeamVoltageKeV, EnergyPerChannelKeV, ZeroPeakChannelOffset, Mineral_Id) VALUES (@p0, 'Quanta', 'XFlash 6 Series', 15, 0.01, 100, @p1)", spectrum, mineral);
+                Execute(file, "INSERT INTO SpectrumProperty (Id, ValueBoolean, Spectrum_Id, PropertyDescriptor_Id) VALUES (@p0, 0, @p1, @p2)", Guid.NewGuid(), spectrum, textGuid);
+
+                temp.FactoryFactory.CreateFactoryForExistingMeasurementFilename(file).MigrateToLatest();
+
+                Assert.Equal(0L, Scalar(file, "SELECT sp.ValueBoolean FROM SpectrumProperty sp JOIN PropertyDescriptor pd ON pd.Id = sp.PropertyDescriptor_Id WHERE pd.Name = 'Certification' AND sp.Spectrum_Id = @p0", spectrum));
+            }
+        }
+
         private static void Execute(string file, string sql, params object[] values) => Run(file, sql, values, c => c.ExecuteNonQuery());
+
+        private static object Scalar(string file, string sql, params object[] values) => Run(file, sql, values, c => c.ExecuteScalar());
 
         private static T Run<T>(string file, string sql, object[] values, Func<SQLiteCommand, T> run)
         {
