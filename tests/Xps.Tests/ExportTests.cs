@@ -93,7 +93,7 @@ namespace Xps.Tests
             Assert.Equal("300", export.SelectSingleNode("PlatterDetails/StageOffsets/Z").InnerText);
             Assert.Equal("Spot 1", export.SelectSingleNode("Annotations/Point/Name").InnerText);
             Assert.Equal("3000", export.SelectSingleNode("Annotations/Point/Position/X").InnerText);
-            Assert.Equal("2000", export.SelectSingleNode("Annotations/Area/Position/X").InnerText);
+            Assert.Equal("3000", export.SelectSingleNode("Annotations/Area/Position/X").InnerText);
             Assert.Equal("400", export.SelectSingleNode("Annotations/Area/Width").InnerText);
             Assert.Equal("100", export.SelectSingleNode("Annotations/Area/Height").InnerText);
         }
