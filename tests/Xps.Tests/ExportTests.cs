@@ -99,6 +99,15 @@ namespace Xps.Tests
         }
 
         [Fact]
+        public void ThePlatterImageAddedAfterTheSettingsNameItLetsTheWorkflowStart()
+        {
+            AddPlatter();
+            host.LayersManager.Raise(m => m.LayerAdded += null, new LayerEventArgs(host.Layers[platter]));
+
+            Assert.True(workflow.CanStartWorkflow);
+        }
+
+        [Fact]
         public void AnAreaExportedAsALineRunsAlongItsLongerSide()
         {
             AddPlatter();
