@@ -19,6 +19,15 @@ namespace Xps.Tests
         }
 
         [Fact]
+        public void BlankLinesBeforeTheHeaderAndBetweenRowsAreSkipped()
+        {
+            var table = PeakTableReader.Read(host.WriteSource("peaks.csv", "\nName,BE\n\nC1s,284.8\n"));
+
+            Assert.Equal(new[] { "Name", "BE" }, table.ColumnNames);
+            Assert.Single(table.Rows);
+        }
+
+        [Fact]
         public void ARowWithAnotherFieldCountGivesNoTable()
         {
             Assert.Null(PeakTableReader.Read(host.WriteSource("peaks.csv", "Name,BE\nC1s,284.8,1.2")));
