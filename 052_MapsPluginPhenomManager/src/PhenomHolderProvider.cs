@@ -123,9 +123,9 @@ namespace Maps.Plugin.Phenom.Manager
 
             var appSettingsSection = (AppSettingsSection)configFile.GetSection("appSettings");
 
-            // A relative setting is resolved against the calling assembly's folder; a rooted
+            // A relative setting is resolved against this plugin assembly's folder; a rooted
             // setting replaces it, since Path.Combine drops the first part.
-            var calledFromPath = Path.GetDirectoryName(Assembly.GetCallingAssembly().Location);
+            var calledFromPath = Path.GetDirectoryName(typeof(PhenomHolderProvider).Assembly.Location);
 
             // Load holder definition path from config file.
             var holderDefinitionFolderPathSetting = @"PhenomHolders";
