@@ -15,6 +15,7 @@ namespace Maps.Mineralogy.Plugin.Services
         private readonly INanominDatabaseService nanominDatabaseService;
         private readonly IDialogService dialogService;
         private readonly ITaskWrapper taskWrapper;
+        private readonly object updateLock = new object();
 
         public MineralogyTileSyncService(INanominDatabaseService nanominDatabaseService, ILayersManagerService layersManagerService, IDialogService dialogService, ITaskWrapper taskWrapper)
         {
@@ -27,14 +28,19 @@ namespace Maps.Mineralogy.Plugin.Services
         private void LayersManagerService_TileLayerResized(object sender, TileLayerResizedEventArgs e)
         {
             // Runs on a worker task so that the database update does not block the event raiser.
+            // The new size is read when the event is raised, and one update runs at a time.
+            int columns = e.TileLayer?.Columns ?? 0, rows = e.TileLayer?.Rows ?? 0;
             taskWrapper.StartNew(() =>
             {
-                UpdateDatabaseAsNeeded(e);
+                lock (updateLock)
+                {
+                    UpdateDatabaseAsNeeded(e, columns, rows);
+                }
             });
         }
 
 
-        private void UpdateDatabaseAsNeeded(TileLayerResizedEventArgs e)
+        private void UpdateDatabaseAsNeeded(TileLayerResizedEventArgs e, int columns, int rows)
         {
             if(!(e.Layer is ITileLayer))
             {
@@ -53,8 +59,8 @@ namespace Maps.Mineralogy.Plugin.Services
             }
             // New size minus old size gives the shift: 5 columns growing to 7 on the left gives
             // +2, and shrinking gives a negative value.
-            int columnDif = e.Left ? (int)(e.TileLayer.Columns - e.OldColumns) : 0;
-            int rowsDif = e.Up ? (int)(e.TileLayer.Rows - e.OldRows) : 0;
+            int columnDif = e.Left ? (int)(columns - e.OldColumns) : 0;
+            int rowsDif = e.Up ? (int)(rows - e.OldRows) : 0;
             using (dialogService.ShowWaitingDialog("Updating acquired mineralogy data from tile set size shift.\n\nPlease Wait...", "Adjusting Mineralogy Database"))
             {
                 nanominDatabaseService.UpdateSavedTileDataWithOffset(tileLayer, columnDif, rowsDif);
