@@ -53,6 +53,21 @@ namespace Phenom.Tests
             }
         }
 
+        [Theory]
+        [InlineData(SemMode.Live)]
+        [InlineData(SemMode.Idle)]
+        public void MicroscopeWithItsSemDeviceLiveOrIdleReadsAndSetsTheFieldWidth(SemMode semMode)
+        {
+            var world = new TestWorld();
+            using (var instrument = world.ConnectToRunningSem(semMode))
+            {
+                world.Microscope.SetHfw(200e-6);
+
+                Assert.Equal(200e-6, instrument.Hfw, 12);
+                Assert.Equal(200e-6, world.Microscope.GetHfw().Value, 12);
+            }
+        }
+
         [Fact]
         public void WithNoMicroscopeAnsweringNoConnectionIsMade()
         {

@@ -87,15 +87,15 @@ namespace Phenom.Tests
         public IThreadPoolWrapper SameThread { get; } = new SameThreadPool();
 
         /// <summary>
-        /// Starts a stand-in instrument on this machine, already in SEM mode, and connects to it as
-        /// the plug-in does.
+        /// Starts a stand-in instrument on this machine, already in SEM mode (its SEM device in the
+        /// given mode), and connects to it as the plug-in does.
         /// </summary>
-        public PhenomStandInInstrument ConnectToRunningSem()
+        public PhenomStandInInstrument ConnectToRunningSem(SemMode semMode = SemMode.EbicDigital)
         {
             var instrument = PhenomStandInInstrument.Start("127.0.0.1");
             instrument.InstrumentMode = InstrumentMode.Sem;
             instrument.OperationalMode = OperationalMode.Sem;
-            instrument.SemMode = SemMode.EbicDigital;
+            instrument.SemMode = semMode;
             Instruments.ConnectToConfiguredPhenom();
             Microscope.SetPhenom(Instruments.ConnectedPhenom);
             return instrument;
