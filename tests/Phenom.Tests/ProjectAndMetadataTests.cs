@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Maps.Plugin.Phenom.Manager;
 using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
@@ -27,6 +28,24 @@ namespace Phenom.Tests
 
             Assert.False(Directory.Exists(legacy));
             Assert.True(File.Exists(Path.Combine(world.ProjectFolder, "EDS", "Tile_001_002", "data.elid")));
+        }
+
+        [Fact]
+        public void AcquisitionParametersStoredAgainWithShorterValuesReadBackAsWholeXml()
+        {
+            var world = new TestWorld();
+            var source = world.TileLayer(1, 1, 16, 123.456789e-6);
+            var target = world.TileLayer(1, 1, 16, 100e-6);
+            var provider = new PhenomLayerMetadataProvider(world.DataCache, world.Layers.Object, world.Configuration.Object,
+                world.ImageData.Object, new FileWrap(), new DirectoryWrap(), new PathWrap());
+            provider.StoreAllLayerMetadata(source.Object.Guid, target.Object.Guid);
+
+            world.DataCache.GetParameters(source.Object).Hfw = 1e-4;
+            provider.StoreAllLayerMetadata(source.Object.Guid, target.Object.Guid);
+
+            var xml = new System.Xml.XmlDocument();
+            xml.LoadXml(provider.GetAllLayerMetadata(target.Object.Guid).Single(m => m.Key == "PhenomAcquisitionParameters.xml").Value);
+            Assert.Equal((1e-4).ToString(), xml.DocumentElement["Hfw"].InnerText);
         }
 
         [Fact]
