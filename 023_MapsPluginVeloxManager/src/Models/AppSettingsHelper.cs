@@ -54,8 +54,15 @@ namespace Maps.Plugin.Velox.Manager.Models
             catch (FormatException)
             {
                 // Values are first read with the invariant culture, so "1.5" is read the same under
-                // any locale; this retry uses en-US. A failure here is not caught and reaches the caller.
-                resultValue = (T)Convert.ChangeType(parseString, typeof(T), CultureInfo.CreateSpecificCulture("en-US"));
+                // any locale; this retry uses en-US. A failure here is logged and the default kept.
+                try
+                {
+                    resultValue = (T)Convert.ChangeType(parseString, typeof(T), CultureInfo.CreateSpecificCulture("en-US"));
+                }
+                catch (Exception e)
+                {
+                    Log.Warning(typeof(AppSettingsHelper), "Could not parse value " + parseString + " for key " + keyName, e);
+                }
             }
             catch (Exception e)
             {
