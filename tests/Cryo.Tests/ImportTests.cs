@@ -43,6 +43,20 @@ namespace Cryo.Tests
         }
 
         [Fact]
+        public void AProjectFileThatAnotherProgramHoldsOpenForWritingIsImported()
+        {
+            var import = new AutoTemFileImportService(host.Of<Maps.Plugins.Interfaces.Services.ILayersManagerService>().Object, host.LayerManager, host.Sites, host.Settings);
+            string file = Temp("<AutoTEM><Project><Name>P</Name><Sites><Site><Name>A</Name><Parameters><Position><X>0.001</X><Y>0.002</Y></Position></Parameters></Site></Sites></Project></AutoTEM>");
+
+            using (new FileStream(file, FileMode.Open, FileAccess.Write, FileShare.Read))
+            {
+                import.ImportProject(file);
+            }
+
+            Assert.Equal("A", host.Layers.Single().DisplayName);
+        }
+
+        [Fact]
         public void AMissingProjectFileIsReportedAndNothingIsMade()
         {
             var import = new AutoTemFileImportService(host.Of<Maps.Plugins.Interfaces.Services.ILayersManagerService>().Object, host.LayerManager, host.Sites, host.Settings);
