@@ -64,5 +64,22 @@ namespace Cryo.Tests
             locator.Of<IConfigurationProvider>().Verify(c => c.StoreSettings(PluginGuidHolder.Guid, stored));
             plugin.Close();
         }
+
+        [Fact]
+        public void AMistypedSettingInThePlugInsConfigKeepsItsDefault()
+        {
+            var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(typeof(CryoConfiguration).Assembly.Location);
+            string original = System.IO.File.ReadAllText(config.FilePath);
+            config.AppSettings.Settings.Add(CryoConfiguration.EnableAutoTemImportSettingName, "ture");
+            config.Save();
+            try
+            {
+                Assert.False(new CryoConfiguration().EnableAutoTemImport);
+            }
+            finally
+            {
+                System.IO.File.WriteAllText(config.FilePath, original);
+            }
+        }
     }
 }
