@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Media;
 using Maps.Common.Various;
@@ -86,8 +87,8 @@ namespace Maps.Plugin.ChemiSem.Manager
                             if (channel.Value.Metadata.ContainsKey(MaxValueKey)
                                 && channel.Value.Metadata.ContainsKey(IsNormalizedKey)
                                 && bool.Parse(channel.Value.Metadata[IsNormalizedKey])
-                                && float.TryParse(channel.Value.Metadata[MaxValueKey], out float maxValue)
-                                && float.TryParse(channel.Value.Metadata[MaxNormalizationFactorKey], out float normalizationFactor))
+                                && float.TryParse(channel.Value.Metadata[MaxValueKey], NumberStyles.Float, CultureInfo.InvariantCulture, out float maxValue)
+                                && float.TryParse(channel.Value.Metadata[MaxNormalizationFactorKey], NumberStyles.Float, CultureInfo.InvariantCulture, out float normalizationFactor))
                             {
                                 var elementColor = CalculateGradientColor(channel.Value.IntensityColor, normalizationFactor);
                                 var concentration = new ElementConcentrationDefinition(new ElementDefinition(int.Parse(channel.Value.Metadata[ElementKey]), channel.Value.IntensityColor), elementColor,
