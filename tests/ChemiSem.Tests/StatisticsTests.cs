@@ -1,6 +1,12 @@
 using System.Globalization;
 using System.IO;
 using System.Threading;
+using Maps.Common.PerseusBase;
+using Maps.Plugin.ChemiSem.Manager;
+using Maps.Plugin.ChemiSem.Manager.Estimations;
+using Maps.Plugin.ChemiSem.Manager.SemAPI_injectables;
+using Maps.Plugin.ChemiSem.Manager.Utils;
+using Moq;
 using Xunit;
 
 namespace ChemiSem.Tests
@@ -25,5 +31,17 @@ namespace ChemiSem.Tests
             }
         }
 
+        [Fact]
+        public void TheSemsDiscSpaceEstimationTakesAnEdsEstimateBeforeAnythingListensToIt()
+        {
+            var rig = new Rig();
+            var spaceEstimator = new EdsSpaceEstimateProvider(rig.Statistics, new EdsSpaceEstimateCalculator(new EdsPyramidEstimator(rig.LayersManager.Object, rig.Cache), 400000));
+            var estimation = new ChemiSemDiscSpaceEstimation(spaceEstimator, rig.ParametersProvider, Mock.Of<IJobDirector>());
+
+            long raw = spaceEstimator.EstimateSpaceForRawEdsData(rig.Layer.Object, rig.Parameters);
+
+            Assert.True(raw > 0);
+            Assert.Equal(raw, estimation.GetSpaceEstimation(rig.Layer.Object).Total);
+        }
     }
 }
