@@ -226,7 +226,8 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                 }
             }
 
-            // One command is reused for every spectrum; parameters are added on each pass.
+            // One command is reused for every spectrum; the parameters are cleared on each pass so
+            // that only one @Id is bound.
             using (var cmd = c.CreateCommand())
             {
                 var propertyQuery =
@@ -235,6 +236,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                 {
                     cmd.Transaction = Transaction;
                     cmd.CommandText = propertyQuery;
+                    cmd.Parameters.Clear();
                     cmd.Parameters.Add(new SQLiteParameter("@Id", DbType.Guid) { Value = s.SpectrumGuidId });
                     using (var r = cmd.ExecuteReader())
                     {
