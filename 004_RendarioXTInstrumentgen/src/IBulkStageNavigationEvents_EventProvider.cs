@@ -180,9 +180,15 @@ namespace Rendario.XT.Instrument.gen {
         }
         
         public void Dispose() {
-            // Cleanup runs through the finalizer path; suppressing finalization afterwards stops
-            // it running a second time.
-            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+            lock (this) {
+                if (this.m_ConnectionPoint != null) {
+                    foreach (IBulkStageNavigationEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
