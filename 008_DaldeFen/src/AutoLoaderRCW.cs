@@ -595,12 +595,19 @@ namespace DaldeFen
 			m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)RCWObject, false);
 		}
 
-		/// <summary>
-		/// Runs the finalization logic now, then stops the garbage collector from calling the
-		/// finalizer later.
-		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IAutoloaderEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
