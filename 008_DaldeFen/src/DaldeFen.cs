@@ -242,6 +242,17 @@ namespace DaldeFen
 
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (ITemperatureControl2Events_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+						this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 
@@ -508,6 +519,17 @@ namespace DaldeFen
 
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (ITemperatureControl3Events_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+						this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 
@@ -770,6 +792,17 @@ namespace DaldeFen
 
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (IAutoloaderVacuumEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+						this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 
