@@ -816,11 +816,17 @@ namespace DaldeFen
 
         public void Dispose()
         {
-            // Looks up the non-public instance Finalize and invokes it, so Dispose performs the
-            // finalization cleanup directly.
-            typeof(ISampleManagerEvents2_EventProvider).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
-            // Finalization is suppressed afterwards so the GC does not run the same cleanup a
-            // second time.
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (ISampleManagerEvents2_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
