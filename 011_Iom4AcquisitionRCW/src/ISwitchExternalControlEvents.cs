@@ -128,5 +128,19 @@ internal sealed partial class ISwitchExternalControlEvents_EventProvider :
         m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
     }
 
-    public void Dispose() { GC.SuppressFinalize(this); }
+    public void Dispose()
+    {
+        lock (this)
+        {
+            if (m_ConnectionPoint != null)
+            {
+                foreach (ISwitchExternalControlEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
+        }
+        GC.SuppressFinalize(this);
+    }
 }
