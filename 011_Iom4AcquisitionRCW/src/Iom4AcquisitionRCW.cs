@@ -269,6 +269,15 @@ namespace Iom4AcquisitionRCW {
         }
         
         public void Dispose() {
+            lock (this) {
+                if (this.m_ConnectionPoint != null) {
+                    foreach (IOperationalTemperatureEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -415,6 +424,15 @@ namespace Iom4AcquisitionRCW {
         }
         
         public void Dispose() {
+            lock (this) {
+                if (this.m_ConnectionPoint != null) {
+                    foreach (ITemperatureWarningEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -554,6 +572,15 @@ namespace Iom4AcquisitionRCW {
         }
         
         public void Dispose() {
+            lock (this) {
+                if (this.m_ConnectionPoint != null) {
+                    foreach (IOperationalStatusEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -692,6 +719,15 @@ namespace Iom4AcquisitionRCW {
         }
         
         public void Dispose() {
+            lock (this) {
+                if (this.m_ConnectionPoint != null) {
+                    foreach (IInsertableDeviceEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -904,6 +940,15 @@ namespace Iom4AcquisitionRCW {
         }
         
         public void Dispose() {
+            lock (this) {
+                if (this.m_ConnectionPoint != null) {
+                    foreach (IInsertableDeviceWarningEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -1045,6 +1090,15 @@ namespace Iom4AcquisitionRCW {
         }
         
         public void Dispose() {
+            lock (this) {
+                if (this.m_ConnectionPoint != null) {
+                    foreach (IBlankerShutterControlEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
