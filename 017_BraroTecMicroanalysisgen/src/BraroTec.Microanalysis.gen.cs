@@ -177,9 +177,17 @@ namespace BraroTec.Microanalysis.gen
 
 		public void Dispose()
 		{
-			// Finalize here is the inherited object finalizer, so this call does not unadvise any
-			// remaining sinks or release the connection point; callers must remove every handler
-			// themselves to end the native subscriptions.
+			lock (this)
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (IMaFutureEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+						this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -325,8 +333,17 @@ namespace BraroTec.Microanalysis.gen
 
 		public void Dispose()
 		{
-			// Same as the future-events provider: remaining sinks stay advised unless each handler
-			// is removed.
+			lock (this)
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (IMaPromiseEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+						this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -472,7 +489,17 @@ namespace BraroTec.Microanalysis.gen
 
 		public void Dispose()
 		{
-			// Same as above: this does not unadvise remaining sinks.
+			lock (this)
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (IPhaseEngineEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+						this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
