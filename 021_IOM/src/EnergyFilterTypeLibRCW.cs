@@ -418,10 +418,16 @@ namespace IOM {
             this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionPointContainer)), false);
         }
         
-        /// <summary>
-        /// SuppressFinalize stops the finalizer from running again after the explicit call.
-        /// </summary>
         public void Dispose() {
+            lock (this) {
+                if (this.m_ConnectionPoint != null) {
+                    foreach (_IEnergyFilterSlitEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -578,10 +584,16 @@ namespace IOM {
             this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionPointContainer)), false);
         }
         
-        /// <summary>
-        /// SuppressFinalize stops the finalizer from running again after the explicit call.
-        /// </summary>
         public void Dispose() {
+            lock (this) {
+                if (this.m_ConnectionPoint != null) {
+                    foreach (_IEnergyFilterDriftTubeSettingEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -734,10 +746,16 @@ namespace IOM {
             this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionPointContainer)), false);
         }
         
-        /// <summary>
-        /// SuppressFinalize stops the finalizer from running again after the explicit call.
-        /// </summary>
         public void Dispose() {
+            lock (this) {
+                if (this.m_ConnectionPoint != null) {
+                    foreach (_IEnergyFilterZeroLossPeakCalibrationEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
