@@ -628,8 +628,15 @@ namespace IOM
     #endregion
     #region IDisposable
     public void Dispose() {
-      // Runs the finalization teardown directly, then suppresses the finalizer so that teardown
-      // does not run a second time on the same object.
+      lock (this) {
+        if (m_ConnectionPoint != null) {
+          foreach (IEnergyFilterEvents2_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       GC.SuppressFinalize(this);
     }
     #endregion
