@@ -1035,11 +1035,16 @@ namespace IOM {
                 }
             }
         }
-        /// <summary>
-        /// Suppressing finalization after the explicit call means the runtime will not run a
-        /// finalizer for this object later.
-        /// </summary>
         public void Dispose() {
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (IEnergyFilterEvents4_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
