@@ -531,14 +531,19 @@ namespace IOM
             }
         }
 
-        /// <summary>
-        /// C# cannot call a finalizer directly, so reflection invokes Finalize, which dispatches
-        /// virtually to this object's override. SuppressFinalize afterwards stops the GC from
-        /// running it a second time.
-        /// </summary>
         public void Dispose()
         {
-            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (IEnergyFilterEvents3_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
 
