@@ -306,8 +306,17 @@ namespace IOM
 
         public void Dispose()
         {
-            // Calls Finalize directly, then suppresses finalization so the finalizer does not run
-            // a second time for this instance.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (global::IOM.IStaticEnergyShiftEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -722,7 +731,17 @@ namespace IOM
 
         public void Dispose()
         {
-            // Calls Finalize directly, then suppresses it so it does not run again.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (global::IOM.IEnergyFilterSlitEvents3_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -1032,7 +1051,17 @@ namespace IOM
 
         public void Dispose()
         {
-            // Calls Finalize directly, then suppresses it so it does not run again.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (global::IOM.IEnergyFilterSlitEvents2_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             global::System.GC.SuppressFinalize(this);
         }
     }
