@@ -226,11 +226,17 @@ namespace IomAcquisitionCameraRCW
         }
         public void Dispose() 
         {
-            // Invoking Finalize through reflection dispatches virtually, so this runs this
-            // object's finalizer override if the class has one; otherwise it does nothing.
-            typeof(object).GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
-            // The finalizer has already run here, so the garbage collector must not run it a
-            // second time.
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (global::IomAcquisitionCameraRCW.ICameraTaskEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -408,9 +414,17 @@ namespace IomAcquisitionCameraRCW
         }
         public void Dispose() 
         {
-            // Reflection dispatches to this object's finalizer override, if any, and
-            // SuppressFinalize below prevents a second run.
-            typeof(object).GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (global::IomAcquisitionCameraRCW.ICameraTaskEvents2_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -653,9 +667,17 @@ namespace IomAcquisitionCameraRCW
         }
         public void Dispose() 
         {
-            // Runs this object's finalizer override through reflection, if one exists, and then
-            // keeps the garbage collector from running it again.
-            typeof(object).GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (global::IomAcquisitionCameraRCW.ICameraTaskEvents3_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -898,9 +920,17 @@ namespace IomAcquisitionCameraRCW
         }
         public void Dispose() 
         {
-            // Dispatches virtually to this object's finalizer, if defined, and then suppresses the
-            // garbage collector's own run of it.
-            typeof(object).GetMethod("Finalize", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).Invoke(this, null);
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (global::IomAcquisitionCameraRCW.ICameraAcquisitionAndPreviewTaskEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             global::System.GC.SuppressFinalize(this);
         }
     }
