@@ -85,7 +85,17 @@ iLowEnergySpreadEvents_SinkHelper.m_StateChangedDelegate.Equals(a))
     }
     public void Dispose()
     {
-      // Calls Finalize directly, then suppresses finalization so it does not run a second time.
+      lock (this)
+      {
+        if (this.m_ConnectionPoint != null)
+        {
+          foreach (ILowEnergySpreadEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          Marshal.ReleaseComObject(this.m_ConnectionPoint);
+          this.m_ConnectionPoint = null;
+          this.m_aEventSinkHelpers = null;
+        }
+      }
       GC.SuppressFinalize(this);
     }
   }
