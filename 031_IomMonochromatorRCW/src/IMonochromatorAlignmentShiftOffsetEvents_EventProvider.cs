@@ -245,11 +245,19 @@ iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_StigmatorShiftCompensation
     {
       this.m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)aContainer, false);
     }
-    /// <summary>
-    /// Calls Finalize directly, then suppresses finalization so it does not run a second time.
-    /// </summary>
     public void Dispose()
     {
+      lock (this)
+      {
+        if (this.m_ConnectionPoint != null)
+        {
+          foreach (IMonochromatorAlignmentShiftOffsetEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          Marshal.ReleaseComObject(this.m_ConnectionPoint);
+          this.m_ConnectionPoint = null;
+          this.m_aEventSinkHelpers = null;
+        }
+      }
       GC.SuppressFinalize(this);
     }
   }
