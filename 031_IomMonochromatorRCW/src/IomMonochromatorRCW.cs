@@ -224,7 +224,17 @@ namespace IomMonochromatorRCW
 
         public void Dispose()
         {
-            // GC.SuppressFinalize follows, so the finalizer does not run again for this instance.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IMonochromatorShiftlessCorrectionSettingsEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
@@ -598,7 +608,17 @@ namespace IomMonochromatorRCW
 
         public void Dispose()
         {
-            // GC.SuppressFinalize follows, so the finalizer is not run again.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IMonochromatorOutputsEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
@@ -714,7 +734,17 @@ namespace IomMonochromatorRCW
 
         public void Dispose()
         {
-            // GC.SuppressFinalize follows, so the finalizer is not run again.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IMonochromatorAlignmentsEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
