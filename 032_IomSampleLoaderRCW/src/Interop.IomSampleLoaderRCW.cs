@@ -324,8 +324,17 @@ namespace IomSampleLoaderRCW
 
 		public void Dispose() 
 		{
-			// Runs the finalization cleanup now and suppresses the finalizer so the GC does not
-			// repeat it.
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IControlActionBaseEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise (sinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 		#endregion Construction and Destruction
@@ -691,6 +700,17 @@ namespace IomSampleLoaderRCW
 
 		public void Dispose() 
 		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IControlActionEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise (sinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 		#endregion Construction and Destruction
@@ -813,6 +833,17 @@ namespace IomSampleLoaderRCW
 
 		public void Dispose() 
 		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (ITransferActionEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise (sinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 		#endregion Construction and Destruction
