@@ -240,13 +240,19 @@ namespace IomAcquisitionEdxRCW
             m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)connectionPointContainer, false);
         }
 
-        /// <summary>
-        /// Runs finalize logic via reflection and then suppresses the finalizer so it does not run
-        /// again.
-        /// </summary>
         public void Dispose()
         {
-            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IDetector2Events_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
