@@ -113,13 +113,19 @@ namespace IomAcquisitionEdxRCW
             m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)connectionPointContainer, false);
         }
 
-        /// <summary>
-        /// Runs finalize logic by reflection and then suppresses the finalizer so it does not run
-        /// twice.
-        /// </summary>
         public void Dispose()
         {
-            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (ISuperXTemperatureControlEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
