@@ -382,9 +382,15 @@ namespace IomAcquisitionEdxRCW {
     }
 
     public void Dispose() {
-      // Runs the finalization logic now through reflection.
-      GetType().GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);
-      // Keeps the finalizer from running a second time after Dispose.
+      lock(this) {
+        if (m_ConnectionPoint != null) {
+          foreach (IomAcquisitionEdxRCW.ISuperXDetectorEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       System.GC.SuppressFinalize(this);
     }
   }
@@ -544,7 +550,15 @@ namespace IomAcquisitionEdxRCW {
     }
 
     public void Dispose() {
-      GetType().GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);
+      lock(this) {
+        if (m_ConnectionPoint != null) {
+          foreach (IomAcquisitionEdxRCW.IEdxTaskEvents2_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       System.GC.SuppressFinalize(this);
     }
   }
@@ -691,7 +705,15 @@ namespace IomAcquisitionEdxRCW {
     }
 
     public void Dispose() {
-      GetType().GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);
+      lock(this) {
+        if (m_ConnectionPoint != null) {
+          foreach (IomAcquisitionEdxRCW.IEdxTaskEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       System.GC.SuppressFinalize(this);
     }
   }
