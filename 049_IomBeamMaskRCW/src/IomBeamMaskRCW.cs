@@ -288,10 +288,16 @@ namespace IomBeamMaskRCW
 			m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)objConnectionPointContainer, false);
 		}
 
-		/// <summary>
-		/// This does not unadvise anything. Connections stay open until each handler is removed.
-		/// </summary>
 		public void Dispose() {
+            lock(this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (IBeamMaskEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);          // Prevent finalization code for this object
                                                 // from executing a second time.
 		}
