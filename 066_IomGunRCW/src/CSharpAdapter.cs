@@ -303,8 +303,15 @@ namespace IomGunRCW {
         /// Disposes the connection to the event source.
          /// </summary>
         public void Dispose() {
-            // Finalize is invoked explicitly. SuppressFinalize then stops the collector from
-            // running it again for this object.
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (IFieldEmissionGunExtractionEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -545,8 +552,15 @@ namespace IomGunRCW {
         /// Disposes the connection to the event source.
          /// </summary>
         public void Dispose() {
-            // Same disposal order as the other providers: explicit Finalize, then
-            // SuppressFinalize.
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (IFieldEmissionGunFocusIndexEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -695,6 +709,15 @@ namespace IomGunRCW {
         /// Disposes the connection to the event source.
          /// </summary>
         public void Dispose() {
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (IFieldEmissionGunStatusEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -923,8 +946,15 @@ namespace IomGunRCW {
         /// Disposes the connection to the event source.
          /// </summary>
         public void Dispose() {
-            // Explicit Finalize, then SuppressFinalize so the collector does not run it a second
-            // time.
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (IHighTensionEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
