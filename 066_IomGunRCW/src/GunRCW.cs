@@ -198,14 +198,20 @@ namespace IomGunRCW
             m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)Object_0, false);
         }
 
-        /// <summary>
-        /// Finalizes the provider and suppresses further finalization.
-        /// </summary>
         [SuppressMessage("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1126:PrefixCallsCorrectly", Justification = "This is a generated file, supplied by AutoCorrect.")]
         public void Dispose()
         {
-            // SuppressFinalize follows the explicit call, so if that call throws, the object stays
-            // registered for finalization.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IHighVoltageOffsetEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -531,14 +537,20 @@ namespace IomGunRCW
             m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)Object_0, false);
         }
 
-        /// <summary>
-        /// Finalizes the provider and suppresses further finalization.
-        /// </summary>
         [SuppressMessage("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1126:PrefixCallsCorrectly", Justification = "This is a generated file, supplied by AutoCorrect.")]
         public void Dispose()
         {
-            // SuppressFinalize follows the explicit call, so a throw there leaves finalization
-            // registered.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IThermionicSourceEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -859,14 +871,20 @@ namespace IomGunRCW
             m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)Object_0, false);
         }
 
-        /// <summary>
-        /// Finalizes the provider and suppresses further finalization.
-        /// </summary>
         [SuppressMessage("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1126:PrefixCallsCorrectly", Justification = "This is a generated file, supplied by AutoCorrect.")]
         public void Dispose()
         {
-            // SuppressFinalize follows the explicit call, so a throw there leaves finalization
-            // registered.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (ISourceWobblerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
