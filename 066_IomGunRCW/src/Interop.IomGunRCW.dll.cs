@@ -288,12 +288,19 @@ namespace IomGunRCW
             this.m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointContainer)container, false);
         }
 
-        /// Dispose calls Finalize.
-
         public void Dispose()
         {
-            // Runs the finalizer's teardown now; suppressing finalization afterwards keeps it from
-            // running a second time on the finalizer thread.
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (IHighTension2Events_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
@@ -691,12 +698,19 @@ namespace IomGunRCW
             this.m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointContainer)container, false);
         }
 
-        /// Dispose calls Finalize.
-
         public void Dispose()
         {
-            // Suppressing finalization after the explicit teardown keeps the finalizer from
-            // repeating it.
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (IFieldEmissionGunReadoutsEvents2_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
