@@ -349,8 +349,15 @@ namespace IomGunRCW {
     /// at any future time :)
     /// </summary>
     public void Dispose() {
-      // This runs the finalizer's cleanup now. SuppressFinalize afterwards keeps the runtime from
-      // running it a second time during collection.
+      lock (this) {
+        if (m_ConnectionPoint != null) {
+          foreach (IFieldEmissionGunFlashingEvents2_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       System.GC.SuppressFinalize(this);
     }
   }
@@ -770,8 +777,15 @@ namespace IomGunRCW {
     /// at any future time :)
     /// </summary>
     public void Dispose() {
-      // The finalizer's cleanup runs here directly, and suppression prevents a second run by the
-      // garbage collector.
+      lock (this) {
+        if (m_ConnectionPoint != null) {
+          foreach (IFieldEmissionGunExtractionEvents2_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       System.GC.SuppressFinalize(this);
     }
   }
@@ -1030,8 +1044,15 @@ namespace IomGunRCW {
     /// at any future time :)
     /// </summary>
     public void Dispose() {
-      // The finalizer's work runs now and is then suppressed, so it does not run again during
-      // collection.
+      lock (this) {
+        if (m_ConnectionPoint != null) {
+          foreach (IomGunRCW.ISourceStateControlEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       System.GC.SuppressFinalize(this);
     }
   }
