@@ -39,12 +39,19 @@ namespace IomOpticsRCW
 #pragma warning restore CS0618 // Type or member is obsolete
         }
 
-        /// <summary>
-        /// Runs the finalizer logic directly, then tells the GC not to run it again, so the cleanup
-        /// happens once.
-        /// </summary>
         public void Dispose()
         {
+			lock (this)
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (IBeamCurrentControlEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+						this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
         }
 
