@@ -168,7 +168,17 @@ internal sealed partial class IExternalPrecessionEvents_EventProvider : IExterna
 
 	public void Dispose()
 	{
-		// Cleanup runs now, and the finalizer is suppressed so it does not repeat.
+		lock (this)
+		{
+			if (this.m_ConnectionPoint != null)
+			{
+				foreach (IExternalPrecessionEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+					this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				Marshal.ReleaseComObject(this.m_ConnectionPoint);
+				this.m_ConnectionPoint = null;
+				this.m_aEventSinkHelpers = null;
+			}
+		}
 		GC.SuppressFinalize(this);
 	}
 }
