@@ -169,7 +169,17 @@ internal sealed partial class INormalizationEvents_EventProvider : INormalizatio
 
 	public void Dispose()
 	{
-		// Cleanup runs immediately, and the finalizer is suppressed afterwards.
+		lock (this)
+		{
+			if (this.m_ConnectionPoint != null)
+			{
+				foreach (INormalizationEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+					this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				Marshal.ReleaseComObject(this.m_ConnectionPoint);
+				this.m_ConnectionPoint = null;
+				this.m_aEventSinkHelpers = null;
+			}
+		}
 		GC.SuppressFinalize(this);
 	}
 }
