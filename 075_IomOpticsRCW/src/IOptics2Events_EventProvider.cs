@@ -378,11 +378,19 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 		this.m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer) container, false);
 	}
 
-	/// <summary>
-	/// Runs the Finalize cleanup now, then suppresses the finalizer so it does not run again.
-	/// </summary>
 	public void Dispose()
 	{
+		lock (this)
+		{
+			if (this.m_ConnectionPoint != null)
+			{
+				foreach (IOptics2Events_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+					this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				Marshal.ReleaseComObject(this.m_ConnectionPoint);
+				this.m_ConnectionPoint = null;
+				this.m_aEventSinkHelpers = null;
+			}
+		}
 		GC.SuppressFinalize(this);
 	}
 }
