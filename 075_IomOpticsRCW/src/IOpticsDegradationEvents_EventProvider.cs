@@ -170,7 +170,17 @@ internal sealed partial class IOpticsDegradationEvents_EventProvider : IOpticsDe
 
 	public void Dispose()
 	{
-		// Cleanup runs now, and the finalizer is then suppressed.
+		lock (this)
+		{
+			if (this.m_ConnectionPoint != null)
+			{
+				foreach (IOpticsDegradationEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+					this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				Marshal.ReleaseComObject(this.m_ConnectionPoint);
+				this.m_ConnectionPoint = null;
+				this.m_aEventSinkHelpers = null;
+			}
+		}
 		GC.SuppressFinalize(this);
 	}
 }
