@@ -32,12 +32,19 @@ namespace IomOpticsRCW
 #pragma warning restore CS0618 // Type or member is obsolete
         }
 
-        /// <summary>
-        /// Runs the finalizer logic now and then suppresses the GC finalizer, so the cleanup runs
-        /// once.
-        /// </summary>
         public void Dispose()
         {
+			lock (this)
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (IProjectionSystemPropertiesEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+						this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
         }
 
