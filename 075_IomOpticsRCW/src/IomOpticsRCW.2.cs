@@ -438,11 +438,16 @@ namespace IomOpticsRCW
             this.m_wkConnectionPointContainer = new global::System.WeakReference(((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container)), false);
         }
 
-        /// <summary>
-        /// Calls Finalize directly and then suppresses the finalizer, so the GC does not run it a
-        /// second time.
-        /// </summary>
         public void Dispose(){
+            lock (this) {
+                if (this.m_ConnectionPoint != null) {
+                    foreach (IColumn2Events_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -909,10 +914,16 @@ namespace IomOpticsRCW
             this.m_wkConnectionPointContainer = new global::System.WeakReference(((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container)), false);
         }
 
-        /// <summary>
-        /// Calls Finalize directly, then keeps the GC from calling it again.
-        /// </summary>
         public void Dispose(){
+            lock (this) {
+                if (this.m_ConnectionPoint != null) {
+                    foreach (IColumn2Events2_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             global::System.GC.SuppressFinalize(this);
         }
     }
