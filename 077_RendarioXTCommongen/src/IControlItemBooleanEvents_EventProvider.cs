@@ -625,13 +625,19 @@ namespace Rendario.XT.Common.gen
                //store reference to the ConnectionPoint Container
                m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) aObject;
           }
-          /// <summary>
-          /// GC.SuppressFinalize comes after Finalize, so the finalizer is not queued to run a
-          /// second time for this object.
-          /// </summary>
           public void Dispose()
           {
-               this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+               lock (this)
+               {
+                    if (m_ConnectionPoint != null)
+                    {
+                         foreach (IControlItemBooleanEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                              m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                         m_ConnectionPoint = null;
+                         m_aEventSinkHelpers = null;
+                    }
+               }
                System.GC.SuppressFinalize(this);
           }
      }
