@@ -552,12 +552,16 @@ namespace Rendario.XT.Common.gen {
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)obj;
 		}
 
-		/// <summary>
-		/// Dispose runs the finalizer logic itself and then suppresses finalization, so that
-		/// cleanup does not run a second time on the finalizer thread.
-		/// </summary>
 		public void Dispose() {
-			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+			lock (this) {
+				if (m_ConnectionPoint != null) {
+					foreach (IControlItemFloatEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}
