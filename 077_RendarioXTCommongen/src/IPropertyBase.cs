@@ -156,9 +156,15 @@ internal sealed partial class IParameterBooleanEvents_EventProvider : IParameter
 		m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) pcpc;
 	}
 	public void Dispose() {
-	    // Dispose finds Finalize by reflection and invokes it directly, then suppresses the
-	    // finalizer so it cannot run a second time. Finalize itself is not in this file.
-	    GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		lock(this) {
+			if(m_ConnectionPoint != null) {
+				foreach (IParameterBooleanEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 		GC.SuppressFinalize(this);
 	}
 }
@@ -330,7 +336,15 @@ internal sealed partial class IParameterFloatPairEvents_EventProvider : IParamet
 		m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) pcpc;
 	}
 	public void Dispose() {
-	    GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		lock(this) {
+			if(m_ConnectionPoint != null) {
+				foreach (IParameterFloatPairEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 		GC.SuppressFinalize(this);
 	}
 }
@@ -410,7 +424,15 @@ internal sealed partial class IStringItemEvents_EventProvider : IStringItemEvent
 		m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) pcpc;
 	}
 	public void Dispose() {
-	    GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		lock(this) {
+			if(m_ConnectionPoint != null) {
+				foreach (IStringItemEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 		GC.SuppressFinalize(this);
 	}
 }
