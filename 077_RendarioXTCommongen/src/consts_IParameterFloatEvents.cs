@@ -348,13 +348,19 @@ namespace Rendario.XT.Common.gen
                //store reference to the ConnectionPoint Container
                m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) aObject;
           }
-          /// <summary>
-          /// SuppressFinalize follows the explicit Finalize call, so the GC does not finalize this
-          /// object again.
-          /// </summary>
           public void Dispose()
           {
-               this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+               lock (this)
+               {
+                    if (m_ConnectionPoint != null)
+                    {
+                         foreach (IParameterFloatEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                              m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                         m_ConnectionPoint = null;
+                         m_aEventSinkHelpers = null;
+                    }
+               }
                System.GC.SuppressFinalize(this);
           }
      }
