@@ -67,10 +67,16 @@ namespace IomTemperatureCompartmentRCW {
       m_wkConnectionPointContainer = new WeakReference((COMTypes.IConnectionPointContainer)aContainer, false);
     }
 
-    /// <summary>
-    /// Suppresses finalization after running it directly, so teardown is not repeated.
-    /// </summary>
     public void Dispose() {
+      lock (this) {
+        if (m_ConnectionPoint != null) {
+          foreach (ICompartmentRecoveryEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       GC.SuppressFinalize(this);
     }
   }
