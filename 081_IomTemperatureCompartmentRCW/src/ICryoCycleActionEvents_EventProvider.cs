@@ -225,11 +225,16 @@ namespace IomTemperatureCompartmentRCW {
       m_wkConnectionPointContainer = new WeakReference((COMTypes.IConnectionPointContainer)aContainer, false);
     }
 
-    /// <summary>
-    /// Runs the finalizer's teardown now, then suppresses the finalizer so it does not run a second
-    /// time.
-    /// </summary>
     public void Dispose() {
+      lock (this) {
+        if (m_ConnectionPoint != null) {
+          foreach (ICryoCycleActionEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       GC.SuppressFinalize(this);
     }
   }
