@@ -71,6 +71,15 @@ namespace IomTemperatureCompartmentRCW {
     }
 
     public void Dispose() {
+      lock (this) {
+        if (m_ConnectionPoint != null) {
+          foreach (ICryoCycleEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       GC.SuppressFinalize(this);
     }
   }
