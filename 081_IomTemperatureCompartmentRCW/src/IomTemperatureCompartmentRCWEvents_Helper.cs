@@ -329,8 +329,17 @@ namespace IomTemperatureCompartmentRCW
 
         public void Dispose()
         {
-            // SuppressFinalize after the explicit call stops the finalizer from running the same
-            // cleanup a second time.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IControlActionBaseEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
@@ -704,8 +713,17 @@ namespace IomTemperatureCompartmentRCW
 
         public void Dispose()
         {
-            // The explicit call plus SuppressFinalize ensures the cleanup is not repeated by the
-            // finalizer.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IControlActionEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
