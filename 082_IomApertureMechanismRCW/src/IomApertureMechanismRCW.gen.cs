@@ -674,11 +674,16 @@ namespace IomApertureMechanismRCW {
 			m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(objectWithEvents)));
 		}
 
-		/// <summary>
-		/// Runs the finalization cleanup immediately, then suppresses the finalizer so the GC does
-		/// not run it a second time.
-		/// </summary>
 		public void Dispose() {
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (IApertureMechanismEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
@@ -790,11 +795,16 @@ namespace IomApertureMechanismRCW {
             m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(objectWithEvents)));
         }
 
-        /// <summary>
-        /// Runs the finalization cleanup immediately and suppresses the finalizer so it does not
-        /// run twice.
-        /// </summary>
         public void Dispose() {
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (IApertureMechanismHeaterEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
