@@ -59,19 +59,19 @@ namespace Rendario.Applications.SelveLix.Report.Export
 		private void FlushNumberFormats(bool transposeExcelReports)
 		{
 			var excelCellFormatUpdater = new ExcelWriterImpl(GetRange(transposeExcelReports), FlushCellNumberFormatRowColumn);
-			FlushCellsToExcelImpl(_cellNumberFormat, transposeExcelReports ? MaxTransposedColumnsToFlush : MaxRowsToFlush, transposeExcelReports ? MaxTransposedRowsToFlush : MaxColumnsToFlush, excelCellFormatUpdater);
+			FlushCellsToExcelImpl(_cellNumberFormat, StoredRows, StoredColumns, transposeExcelReports, excelCellFormatUpdater);
 		}
 
 		private void FlushCellStyles(bool transposeExcelReports)
 		{
 			var excelCellFormatUpdater = new ExcelWriterImpl(GetRange(transposeExcelReports), FlushCellStylesRowColumn);
-			FlushCellsToExcelImpl(_cellStyle, transposeExcelReports ? MaxTransposedColumnsToFlush : MaxRowsToFlush, transposeExcelReports ? MaxTransposedRowsToFlush : MaxColumnsToFlush, excelCellFormatUpdater);
+			FlushCellsToExcelImpl(_cellStyle, StoredRows, StoredColumns, transposeExcelReports, excelCellFormatUpdater);
 		}
 
 		private void FlushCellBold(bool transposeExcelReports)
 		{
 			var excelCellFormatUpdater = new ExcelWriterImpl(GetRange(transposeExcelReports), FlushCellBoldRowColumn);
-			FlushCellsToExcelImpl(_cellBold, transposeExcelReports ? MaxTransposedColumnsToFlush : MaxRowsToFlush, transposeExcelReports ? MaxTransposedRowsToFlush : MaxColumnsToFlush, excelCellFormatUpdater);
+			FlushCellsToExcelImpl(_cellBold, StoredRows, StoredColumns, transposeExcelReports, excelCellFormatUpdater);
 		}
 
 
@@ -81,12 +81,12 @@ namespace Rendario.Applications.SelveLix.Report.Export
 		/// 1000.
 		/// </summary>
 		private static void FlushCellsToExcelImpl(TwoKeyDictionary<int, int, string> cellReference, int maxSrcRowCount, int maxSrcColumnCount,
-			ExcelWriterImpl excelCellFormatUpdater)
+			bool transposeExcelReports, ExcelWriterImpl excelCellFormatUpdater)
 		{
-			// The counts arrive already limited for the sheet's orientation, and the range getter
-			// swaps row and column afterwards when transposing.
-			var maxColumns = maxSrcColumnCount;
-			var maxRows = maxSrcRowCount;
+			// Limits are taken for the sheet's orientation: when transposing, source rows become
+			// sheet columns, and the range getter swaps row and column afterwards.
+			var maxColumns = Math.Min(maxSrcColumnCount, transposeExcelReports ? MaxValidExcelRows : MaxValidExcelColumns);
+			var maxRows = Math.Min(maxSrcRowCount, transposeExcelReports ? MaxValidExcelColumns : MaxValidExcelRows);
 
 			for (var col = 1; col <= maxColumns; ++col)
 			{
