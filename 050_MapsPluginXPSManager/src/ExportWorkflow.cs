@@ -12,7 +12,6 @@ using Maps.Plugins.Interfaces;
 using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Services.DialogService;
 using Maps.Plugins.Interfaces.Workflow;
-using Angle = Rendario.Applications.Perseus.Base.Types.Angle;
 
 namespace MapsPlugin.XPS.Manager
 {
@@ -442,17 +441,6 @@ namespace MapsPlugin.XPS.Manager
             {
                 Thread.CurrentThread.CurrentCulture = originalCulture;
             }
-        }
-
-        /// <summary>
-        /// Null components of the stage position stay null in the resulting Position. Lengths are
-        /// passed in meters and angles in radians.
-        /// </summary>
-        private Position GetPosition(PositionValue pv)
-        {
-            Length? L(double? meters) => meters.HasValue ? Length.FromMeters(meters.Value) : (Length?)null;
-            Angle? A(double? radians) => radians.HasValue ? Angle.FromRadians(radians.Value) : (Angle?)null;
-            return new Position(L(pv.X?.Meters), L(pv.Y?.Meters), L(pv.Z?.Meters), A(pv.R?.Radians), A(pv.AT?.Radians), A(pv.BT?.Radians));
         }
 
         /// <summary>

@@ -17,7 +17,6 @@ namespace Maps.Plugin.Phenom.Manager.Interfaces
     public class PhenomTileSyncService
     {
         private readonly IPhenomEdsDataStorageService phenomEdsDataStorageService;
-        private readonly ITaskWrap taskWrap;
         private readonly IDirectory directoryWrap;
         private readonly IFile fileWrap;
         private readonly object updateLock = new object();
@@ -26,7 +25,6 @@ namespace Maps.Plugin.Phenom.Manager.Interfaces
         {
             layersManagerService.TileLayerResized += LayersManagerService_TileLayerResized;
             this.phenomEdsDataStorageService = phenomEdsDataStorageService;
-            this.taskWrap = taskWrap;
             this.directoryWrap = directoryWrap;
             this.fileWrap = fileWrap;
         }
