@@ -20,8 +20,8 @@ namespace Maps.Host
     {
         private static readonly string[] PluginProjects =
         {
-            "003_MapsMineralogyPlugin", "056_MapsPluginChemiSemPlugin", "061_MapsPluginPhenomPlugin",
-            "083_MapsPluginXPSPlugin", "070_PluginCryo", "010_RendarioApplicationsPerseusPlugi"
+            "Maps.Mineralogy.Plugin", "Maps.Plugin.ChemiSem.Plugin", "Maps.Plugin.Phenom.Plugin",
+            "MapsPlugin.XPS.Plugin", "Plugin.Cryo", "Rendario.Applications.Perseus.Plugin.Tomography.Plugin"
         };
 
         private static readonly List<string> Folders = new List<string>();
