@@ -124,15 +124,15 @@ namespace Rendario.XT.Instrument.gen
 					// Count before removal; a value of 1 means the last sink is going, so the
 					// connection point is released and the next add reconnects.
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
-					if (num < count)
+					int index = 0;
+					if (index < count)
 					{
 						while (true)
 						{
-							IAlignmentProcedureEvents_SinkHelper sinkHelper = (IAlignmentProcedureEvents_SinkHelper)m_aEventSinkHelpers[num];
+							IAlignmentProcedureEvents_SinkHelper sinkHelper = (IAlignmentProcedureEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (null != sinkHelper.m_OnAllowedChangedDelegate && true == sinkHelper.m_OnAllowedChangedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (1 < count)
 								{
@@ -143,8 +143,8 @@ namespace Rendario.XT.Instrument.gen
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -194,15 +194,15 @@ namespace Rendario.XT.Instrument.gen
 				if (null != m_aEventSinkHelpers)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
-					if (num < count)
+					int index = 0;
+					if (index < count)
 					{
 						while (true)
 						{
-							IAlignmentProcedureEvents_SinkHelper sinkHelper = (IAlignmentProcedureEvents_SinkHelper)m_aEventSinkHelpers[num];
+							IAlignmentProcedureEvents_SinkHelper sinkHelper = (IAlignmentProcedureEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (null != sinkHelper.m_OnCurrentStepChangedDelegate && true == sinkHelper.m_OnCurrentStepChangedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (1 < count)
 								{
@@ -213,8 +213,8 @@ namespace Rendario.XT.Instrument.gen
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}

@@ -109,15 +109,15 @@ namespace Rendario.XT.Instrument.gen
 				{
 					// Count before removal; a value of 1 means the list is now empty.
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
-					if (num < count)
+					int index = 0;
+					if (index < count)
 					{
 						while (true)
 						{
-							ICompustageActiveRodEvents_SinkHelper sinkHelper = (ICompustageActiveRodEvents_SinkHelper)m_aEventSinkHelpers[num];
+							ICompustageActiveRodEvents_SinkHelper sinkHelper = (ICompustageActiveRodEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (null != sinkHelper.m_ActiveRodChangedDelegate && true == sinkHelper.m_ActiveRodChangedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (1 < count)
 								{
@@ -128,8 +128,8 @@ namespace Rendario.XT.Instrument.gen
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -179,15 +179,15 @@ namespace Rendario.XT.Instrument.gen
 				if (null != m_aEventSinkHelpers)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
-					if (num < count)
+					int index = 0;
+					if (index < count)
 					{
 						while (true)
 						{
-							ICompustageActiveRodEvents_SinkHelper sinkHelper = (ICompustageActiveRodEvents_SinkHelper)m_aEventSinkHelpers[num];
+							ICompustageActiveRodEvents_SinkHelper sinkHelper = (ICompustageActiveRodEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (null != sinkHelper.m_AvailableRodsChangedDelegate && true == sinkHelper.m_AvailableRodsChangedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (1 < count)
 								{
@@ -198,8 +198,8 @@ namespace Rendario.XT.Instrument.gen
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}

@@ -102,17 +102,17 @@ namespace Rendario.XT.Instrument.gen
           int index = 0;
           while (index < count)
           {
-            IControlItemPlasmaCleaningModeEvents_SinkHelper aeventSinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+            IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
             // Only helpers created for this particular event carry this delegate field. Helpers
             // for the other events have it null and are skipped. Equals compares target and
             // method, not reference.
-            if (aeventSinkHelper.m_OnValueChangedDelegate != null && ((object) aeventSinkHelper.m_OnValueChangedDelegate).Equals((object) value))
+            if (sinkHelper.m_OnValueChangedDelegate != null && ((object) sinkHelper.m_OnValueChangedDelegate).Equals((object) value))
             {
               // Only the first match is removed. Its index comes from the list, so it is removed
               // from the list before Unadvise. If Unadvise throws, the helper is already gone from
               // the list.
               this.m_aEventSinkHelpers.RemoveAt(index);
-              this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+              this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               // The count was taken before RemoveAt, so a value of 1 means the list is now empty.
               // Removing the last handler of any event releases the shared connection point, and
               // the next Add runs Init again.
@@ -168,11 +168,11 @@ namespace Rendario.XT.Instrument.gen
           int index = 0;
           while (index < count)
           {
-            IControlItemPlasmaCleaningModeEvents_SinkHelper aeventSinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (aeventSinkHelper.m_OnTargetValueChangedDelegate != null && ((object) aeventSinkHelper.m_OnTargetValueChangedDelegate).Equals((object) value))
+            IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+            if (sinkHelper.m_OnTargetValueChangedDelegate != null && ((object) sinkHelper.m_OnTargetValueChangedDelegate).Equals((object) value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
-              this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+              this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
                 Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
@@ -225,11 +225,11 @@ namespace Rendario.XT.Instrument.gen
           int index = 0;
           while (index < count)
           {
-            IControlItemPlasmaCleaningModeEvents_SinkHelper aeventSinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (aeventSinkHelper.m_OnFinishedDelegate != null && ((object) aeventSinkHelper.m_OnFinishedDelegate).Equals((object) value))
+            IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+            if (sinkHelper.m_OnFinishedDelegate != null && ((object) sinkHelper.m_OnFinishedDelegate).Equals((object) value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
-              this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+              this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
                 Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
@@ -282,11 +282,11 @@ namespace Rendario.XT.Instrument.gen
           int index = 0;
           while (index < count)
           {
-            IControlItemPlasmaCleaningModeEvents_SinkHelper aeventSinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (aeventSinkHelper.m_OnControllableChangedDelegate != null && ((object) aeventSinkHelper.m_OnControllableChangedDelegate).Equals((object) value))
+            IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+            if (sinkHelper.m_OnControllableChangedDelegate != null && ((object) sinkHelper.m_OnControllableChangedDelegate).Equals((object) value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
-              this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+              this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
                 Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
@@ -339,11 +339,11 @@ namespace Rendario.XT.Instrument.gen
           int index = 0;
           while (index < count)
           {
-            IControlItemPlasmaCleaningModeEvents_SinkHelper aeventSinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (aeventSinkHelper.m_OnAbortableChangedDelegate != null && ((object) aeventSinkHelper.m_OnAbortableChangedDelegate).Equals((object) value))
+            IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+            if (sinkHelper.m_OnAbortableChangedDelegate != null && ((object) sinkHelper.m_OnAbortableChangedDelegate).Equals((object) value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
-              this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+              this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
                 Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
@@ -396,11 +396,11 @@ namespace Rendario.XT.Instrument.gen
           int index = 0;
           while (index < count)
           {
-            IControlItemPlasmaCleaningModeEvents_SinkHelper aeventSinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (aeventSinkHelper.m_OnStateAllowedChangedDelegate != null && ((object) aeventSinkHelper.m_OnStateAllowedChangedDelegate).Equals((object) value))
+            IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+            if (sinkHelper.m_OnStateAllowedChangedDelegate != null && ((object) sinkHelper.m_OnStateAllowedChangedDelegate).Equals((object) value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
-              this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+              this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
                 Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
@@ -453,11 +453,11 @@ namespace Rendario.XT.Instrument.gen
           int index = 0;
           while (index < count)
           {
-            IControlItemPlasmaCleaningModeEvents_SinkHelper aeventSinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (aeventSinkHelper.m_OnStateDisallowedChangedDelegate != null && ((object) aeventSinkHelper.m_OnStateDisallowedChangedDelegate).Equals((object) value))
+            IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+            if (sinkHelper.m_OnStateDisallowedChangedDelegate != null && ((object) sinkHelper.m_OnStateDisallowedChangedDelegate).Equals((object) value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
-              this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+              this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
                 Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
@@ -510,11 +510,11 @@ namespace Rendario.XT.Instrument.gen
           int index = 0;
           while (index < count)
           {
-            IControlItemPlasmaCleaningModeEvents_SinkHelper aeventSinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (aeventSinkHelper.m_OnErrorDelegate != null && ((object) aeventSinkHelper.m_OnErrorDelegate).Equals((object) value))
+            IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+            if (sinkHelper.m_OnErrorDelegate != null && ((object) sinkHelper.m_OnErrorDelegate).Equals((object) value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
-              this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+              this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
                 Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
@@ -567,11 +567,11 @@ namespace Rendario.XT.Instrument.gen
           int index = 0;
           while (index < count)
           {
-            IControlItemPlasmaCleaningModeEvents_SinkHelper aeventSinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (aeventSinkHelper.m__OnSynchronizedChangedDelegate != null && ((object) aeventSinkHelper.m__OnSynchronizedChangedDelegate).Equals((object) value))
+            IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+            if (sinkHelper.m__OnSynchronizedChangedDelegate != null && ((object) sinkHelper.m__OnSynchronizedChangedDelegate).Equals((object) value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
-              this.m_ConnectionPoint.Unadvise(aeventSinkHelper.m_dwCookie);
+              this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
                 Marshal.ReleaseComObject((object) this.m_ConnectionPoint);

@@ -87,19 +87,19 @@ namespace Rendario.XT.Instrument.gen
 					// Count is taken before the removal, so count 1 means the sink being removed
 					// is the last one.
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
-					if (num < count)
+					int index = 0;
+					if (index < count)
 					{
 						while (true)
 						{
-							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							// Only sinks for this event are checked; sinks for other events leave
 							// this field null and are skipped.
 							if (null != sinkHelper.m_OnValueChangedDelegate && true == sinkHelper.m_OnValueChangedDelegate.Equals(handler))
 							{
 								// Removing from the list and breaking at once keeps the index loop
 								// valid, since nothing after the removed item is read.
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								// Detaches the sink on the native side by its cookie, so the
 								// component stops calling it.
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -115,8 +115,8 @@ namespace Rendario.XT.Instrument.gen
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -167,15 +167,15 @@ namespace Rendario.XT.Instrument.gen
 				if (null != m_aEventSinkHelpers)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
-					if (num < count)
+					int index = 0;
+					if (index < count)
 					{
 						while (true)
 						{
-							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (null != sinkHelper.m_OnTargetValueChangedDelegate && true == sinkHelper.m_OnTargetValueChangedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (1 < count)
 								{
@@ -186,8 +186,8 @@ namespace Rendario.XT.Instrument.gen
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -237,15 +237,15 @@ namespace Rendario.XT.Instrument.gen
 				if (null != m_aEventSinkHelpers)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
-					if (num < count)
+					int index = 0;
+					if (index < count)
 					{
 						while (true)
 						{
-							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (null != sinkHelper.m_OnFinishedDelegate && true == sinkHelper.m_OnFinishedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (1 < count)
 								{
@@ -256,8 +256,8 @@ namespace Rendario.XT.Instrument.gen
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -307,15 +307,15 @@ namespace Rendario.XT.Instrument.gen
 				if (null != m_aEventSinkHelpers)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
-					if (num < count)
+					int index = 0;
+					if (index < count)
 					{
 						while (true)
 						{
-							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (null != sinkHelper.m_OnControllableChangedDelegate && true == sinkHelper.m_OnControllableChangedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (1 < count)
 								{
@@ -326,8 +326,8 @@ namespace Rendario.XT.Instrument.gen
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -377,15 +377,15 @@ namespace Rendario.XT.Instrument.gen
 				if (null != m_aEventSinkHelpers)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
-					if (num < count)
+					int index = 0;
+					if (index < count)
 					{
 						while (true)
 						{
-							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (null != sinkHelper.m_OnAbortableChangedDelegate && true == sinkHelper.m_OnAbortableChangedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (1 < count)
 								{
@@ -396,8 +396,8 @@ namespace Rendario.XT.Instrument.gen
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -447,15 +447,15 @@ namespace Rendario.XT.Instrument.gen
 				if (null != m_aEventSinkHelpers)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
-					if (num < count)
+					int index = 0;
+					if (index < count)
 					{
 						while (true)
 						{
-							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (null != sinkHelper.m_OnStateAllowedChangedDelegate && true == sinkHelper.m_OnStateAllowedChangedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (1 < count)
 								{
@@ -466,8 +466,8 @@ namespace Rendario.XT.Instrument.gen
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -517,15 +517,15 @@ namespace Rendario.XT.Instrument.gen
 				if (null != m_aEventSinkHelpers)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
-					if (num < count)
+					int index = 0;
+					if (index < count)
 					{
 						while (true)
 						{
-							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (null != sinkHelper.m_OnStateDisallowedChangedDelegate && true == sinkHelper.m_OnStateDisallowedChangedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (1 < count)
 								{
@@ -536,8 +536,8 @@ namespace Rendario.XT.Instrument.gen
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -587,15 +587,15 @@ namespace Rendario.XT.Instrument.gen
 				if (null != m_aEventSinkHelpers)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
-					if (num < count)
+					int index = 0;
+					if (index < count)
 					{
 						while (true)
 						{
-							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (null != sinkHelper.m_OnErrorDelegate && true == sinkHelper.m_OnErrorDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (1 < count)
 								{
@@ -606,8 +606,8 @@ namespace Rendario.XT.Instrument.gen
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -658,15 +658,15 @@ namespace Rendario.XT.Instrument.gen
 				if (null != m_aEventSinkHelpers)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
-					if (num < count)
+					int index = 0;
+					if (index < count)
 					{
 						while (true)
 						{
-							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							ISpecimenShapeStateControlEvents_SinkHelper sinkHelper = (ISpecimenShapeStateControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (null != sinkHelper.m__OnSynchronizedChangedDelegate && true == sinkHelper.m__OnSynchronizedChangedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (1 < count)
 								{
@@ -677,8 +677,8 @@ namespace Rendario.XT.Instrument.gen
 								m_aEventSinkHelpers = null;
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}

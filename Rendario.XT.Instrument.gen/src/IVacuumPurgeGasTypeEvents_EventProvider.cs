@@ -523,12 +523,12 @@ namespace Rendario.XT.Instrument.gen {
         }
         
         /// <summary>
-        /// The cast throws InvalidCastException if obj does not implement
+        /// The cast throws InvalidCastException if container does not implement
         /// IConnectionPointContainer. No connection is made here; it waits until the first add_
         /// call.
         /// </summary>
-        public IVacuumPurgeGasTypeEvents_EventProvider(object obj) {
-            this.m_ConnectionPointContainer = ((IConnectionPointContainer)(obj));
+        public IVacuumPurgeGasTypeEvents_EventProvider(object container) {
+            this.m_ConnectionPointContainer = ((IConnectionPointContainer)(container));
         }
         
         /// <summary>

@@ -478,12 +478,12 @@ namespace Rendario.XT.Instrument.gen
 		}
 
 		// Constructor
-		public ILevelingStateControlEvents_EventProvider( Object obj )
+		public ILevelingStateControlEvents_EventProvider( Object container )
 		{
-			// The cast throws InvalidCastException if obj does not implement
+			// The cast throws InvalidCastException if container does not implement
 			// IConnectionPointContainer, so construction fails early instead of on the first
 			// subscription.
-			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) obj;
+			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
 		}
 
 		// IDispose
@@ -617,9 +617,9 @@ namespace Rendario.XT.Instrument.gen
 		}
 
 		// Constructor
-		public IParameterPolygonScanTypeEvents_EventProvider( Object obj )
+		public IParameterPolygonScanTypeEvents_EventProvider( Object container )
 		{
-			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) obj;
+			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
 		}
 
 		// IDispose
@@ -804,9 +804,9 @@ namespace Rendario.XT.Instrument.gen
 		}
 
 		// Constructor
-		public IPatternCleaningCrossSectionEvents_EventProvider( Object obj )
+		public IPatternCleaningCrossSectionEvents_EventProvider( Object container )
 		{
-			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) obj;
+			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
 		}
 
 		// IDispose

@@ -126,7 +126,7 @@ namespace Rendario.XT.Instrument.gen
             try
             {
                 ICompustageDeviceEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 // This lazy connect means the hardware source sees no sink until someone
                 // subscribes. It also reconnects after the last unsubscribe has released the
                 // connection point.
@@ -135,12 +135,12 @@ namespace Rendario.XT.Instrument.gen
                     this.Init();
                 }
                 helper = new ICompustageDeviceEvents_SinkHelper();
-                num = 0;
+                cookie = 0;
                 // Advise runs before the handler is stored on the sink. An event that arrives in
                 // between reaches a null field and is dropped. If Advise throws, the sink is never
                 // added and the finally block still releases the lock.
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 // Combining with a null field simply yields the handler, so the sink ends up
                 // holding exactly that one delegate.
                 helper.m_StateChangedDelegate = (ICompustageDeviceEvents_StateChangedEventHandler) Delegate.Combine(helper.m_StateChangedDelegate, a);
@@ -160,15 +160,15 @@ namespace Rendario.XT.Instrument.gen
             try
             {
                 ICompustageDeviceEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new ICompustageDeviceEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_HomedAxesChangedDelegate = (ICompustageDeviceEvents_HomedAxesChangedEventHandler) Delegate.Combine(helper.m_HomedAxesChangedDelegate, a);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -184,15 +184,15 @@ namespace Rendario.XT.Instrument.gen
             try
             {
                 ICompustageDeviceEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new ICompustageDeviceEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_LockedAxesChangedDelegate = (ICompustageDeviceEvents_LockedAxesChangedEventHandler) Delegate.Combine(helper.m_LockedAxesChangedDelegate, a);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -208,15 +208,15 @@ namespace Rendario.XT.Instrument.gen
             try
             {
                 ICompustageDeviceEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new ICompustageDeviceEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_RodStateChangedDelegate = (ICompustageDeviceEvents_RodStateChangedEventHandler) Delegate.Combine(helper.m_RodStateChangedDelegate, a);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -232,15 +232,15 @@ namespace Rendario.XT.Instrument.gen
             try
             {
                 ICompustageDeviceEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new ICompustageDeviceEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_HomeableAxesChangedDelegate = (ICompustageDeviceEvents_HomeableAxesChangedEventHandler) Delegate.Combine(helper.m_HomeableAxesChangedDelegate, a);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -256,15 +256,15 @@ namespace Rendario.XT.Instrument.gen
             try
             {
                 ICompustageDeviceEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new ICompustageDeviceEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_HomingInProgressChangedDelegate = (ICompustageDeviceEvents_HomingInProgressChangedEventHandler) Delegate.Combine(helper.m_HomingInProgressChangedDelegate, a);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -280,15 +280,15 @@ namespace Rendario.XT.Instrument.gen
             try
             {
                 ICompustageDeviceEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new ICompustageDeviceEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_HomingProgressChangedDelegate = (ICompustageDeviceEvents_HomingProgressChangedEventHandler) Delegate.Combine(helper.m_HomingProgressChangedDelegate, a);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -704,15 +704,15 @@ namespace Rendario.XT.Instrument.gen
             try
             {
                 IPatternListEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new IPatternListEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnPatternAddedDelegate = (IPatternListEvents_OnPatternAddedEventHandler) Delegate.Combine(helper.m_OnPatternAddedDelegate, a);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -728,15 +728,15 @@ namespace Rendario.XT.Instrument.gen
             try
             {
                 IPatternListEvents_SinkHelper helper;
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
                 helper = new IPatternListEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                cookie = 0;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnPatternRemovedDelegate = (IPatternListEvents_OnPatternRemovedEventHandler) Delegate.Combine(helper.m_OnPatternRemovedDelegate, a);
                 this.m_aEventSinkHelpers.Add(helper);
             }

@@ -111,9 +111,9 @@ namespace Rendario.XT.Instrument.gen
 		/// The object must implement IConnectionPointContainer, otherwise this cast throws
 		/// InvalidCastException. No connection point is looked up until the first handler is added.
 		/// </summary>
-		public IParameterDBBeamTypeEvents_EventProvider(object  obj)
+		public IParameterDBBeamTypeEvents_EventProvider(object  container)
 		{
-			m_ConnectionPointContainer = (IConnectionPointContainer)obj;
+			m_ConnectionPointContainer = (IConnectionPointContainer)container;
 		}
 
 		public void Dispose()
@@ -230,9 +230,9 @@ namespace Rendario.XT.Instrument.gen
 			}
 		}
 
-		public IHolderConfigEvents_EventProvider(object  obj)
+		public IHolderConfigEvents_EventProvider(object  container)
 		{
-			m_ConnectionPointContainer = (IConnectionPointContainer)obj;
+			m_ConnectionPointContainer = (IConnectionPointContainer)container;
 		}
 
 		public void Dispose()
@@ -402,9 +402,9 @@ namespace Rendario.XT.Instrument.gen
 			}
 		}
 
-		public ISegmentEvents_EventProvider(object  obj)
+		public ISegmentEvents_EventProvider(object  container)
 		{
-			m_ConnectionPointContainer = (IConnectionPointContainer)obj;
+			m_ConnectionPointContainer = (IConnectionPointContainer)container;
 		}
 
 		public void Dispose()
