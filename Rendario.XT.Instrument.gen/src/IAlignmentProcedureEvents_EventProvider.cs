@@ -22,7 +22,7 @@ namespace Rendario.XT.Instrument.gen
 
 		public void OnAllowedChanged(bool Allowed)
 		{
-			if ((null) != (object)m_OnAllowedChangedDelegate)
+			if ((null) != m_OnAllowedChangedDelegate)
 			{
 				m_OnAllowedChangedDelegate(Allowed);
 			}
@@ -33,7 +33,7 @@ namespace Rendario.XT.Instrument.gen
 		/// </summary>
 		public void OnCurrentStepChanged(int Step)
 		{
-			if ((null) != (object)m_OnCurrentStepChangedDelegate)
+			if ((null) != m_OnCurrentStepChangedDelegate)
 			{
 				m_OnCurrentStepChangedDelegate(Step);
 			}
@@ -99,10 +99,10 @@ namespace Rendario.XT.Instrument.gen
 				}
 				IAlignmentProcedureEvents_SinkHelper _sinkHelper = new IAlignmentProcedureEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)_sinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(_sinkHelper, out pdwCookie);
 				_sinkHelper.m_dwCookie = pdwCookie;
 				_sinkHelper.m_OnAllowedChangedDelegate = handler;
-				m_aEventSinkHelpers.Add((object)_sinkHelper);
+				m_aEventSinkHelpers.Add(_sinkHelper);
 			}
 			finally
 			{
@@ -138,7 +138,7 @@ namespace Rendario.XT.Instrument.gen
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -172,10 +172,10 @@ namespace Rendario.XT.Instrument.gen
 				}
 				IAlignmentProcedureEvents_SinkHelper _sinkHelper = new IAlignmentProcedureEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)_sinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(_sinkHelper, out pdwCookie);
 				_sinkHelper.m_dwCookie = pdwCookie;
 				_sinkHelper.m_OnCurrentStepChangedDelegate = handler;
-				m_aEventSinkHelpers.Add((object)_sinkHelper);
+				m_aEventSinkHelpers.Add(_sinkHelper);
 			}
 			finally
 			{
@@ -208,7 +208,7 @@ namespace Rendario.XT.Instrument.gen
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;

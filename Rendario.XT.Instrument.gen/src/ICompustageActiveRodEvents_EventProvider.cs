@@ -29,7 +29,7 @@ namespace Rendario.XT.Instrument.gen
 		/// </summary>
 		public void ActiveRodChanged(string ActiveRod)
 		{
-			if ((null) != (object)m_ActiveRodChangedDelegate)
+			if ((null) != m_ActiveRodChangedDelegate)
 			{
 				m_ActiveRodChangedDelegate(ActiveRod);
 			}
@@ -37,7 +37,7 @@ namespace Rendario.XT.Instrument.gen
 
 		public void AvailableRodsChanged()
 		{
-			if ((null) != (object)m_AvailableRodsChangedDelegate)
+			if ((null) != m_AvailableRodsChangedDelegate)
 			{
 				m_AvailableRodsChangedDelegate();
 			}
@@ -85,10 +85,10 @@ namespace Rendario.XT.Instrument.gen
 				}
 				ICompustageActiveRodEvents_SinkHelper _sinkHelper = new ICompustageActiveRodEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)_sinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(_sinkHelper, out pdwCookie);
 				_sinkHelper.m_dwCookie = pdwCookie;
 				_sinkHelper.m_ActiveRodChangedDelegate = handler;
-				m_aEventSinkHelpers.Add((object)_sinkHelper);
+				m_aEventSinkHelpers.Add(_sinkHelper);
 			}
 			finally
 			{
@@ -123,7 +123,7 @@ namespace Rendario.XT.Instrument.gen
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -157,10 +157,10 @@ namespace Rendario.XT.Instrument.gen
 				}
 				ICompustageActiveRodEvents_SinkHelper _sinkHelper = new ICompustageActiveRodEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)_sinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(_sinkHelper, out pdwCookie);
 				_sinkHelper.m_dwCookie = pdwCookie;
 				_sinkHelper.m_AvailableRodsChangedDelegate = handler;
-				m_aEventSinkHelpers.Add((object)_sinkHelper);
+				m_aEventSinkHelpers.Add(_sinkHelper);
 			}
 			finally
 			{
@@ -193,7 +193,7 @@ namespace Rendario.XT.Instrument.gen
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;

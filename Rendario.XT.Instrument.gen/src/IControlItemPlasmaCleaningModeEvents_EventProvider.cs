@@ -55,7 +55,7 @@ namespace Rendario.XT.Instrument.gen
       // If the container does not support this interface, the call throws. In that case the field
       // stays null and the failed Add leaves nothing registered.
       this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-      this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+      this.m_ConnectionPoint = ppCP;
       // Creates a fresh list on every Init. This is correct only because Init runs when no
       // connection exists and the old list has already been dropped.
       this.m_aEventSinkHelpers = new ArrayList();
@@ -67,7 +67,7 @@ namespace Rendario.XT.Instrument.gen
       {
         // Locks the whole provider object, so all nine events share one lock with Dispose. Outside
         // code that locks the same instance can block subscriptions.
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_ConnectionPoint == null)
@@ -76,23 +76,23 @@ namespace Rendario.XT.Instrument.gen
           int pdwCookie;
           // Advise runs before the helper is stored. If Advise throws, the helper is never added,
           // and the cookie is recorded only after a successful call.
-          this.m_ConnectionPoint.Advise((object) plasmaCleaningModeEventsSinkHelper, out pdwCookie);
+          this.m_ConnectionPoint.Advise(plasmaCleaningModeEventsSinkHelper, out pdwCookie);
           plasmaCleaningModeEventsSinkHelper.m_dwCookie = pdwCookie;
           // The delegate is stored after Advise. This is harmless because a helper with no
           // delegate ignores calls, so an event that arrives in between is dropped, not faulted.
           plasmaCleaningModeEventsSinkHelper.m_OnValueChangedDelegate = value;
           // Adding the same handler twice creates two helpers with two cookies. Remove takes away
           // one of them per call.
-          this.m_aEventSinkHelpers.Add((object) plasmaCleaningModeEventsSinkHelper);
+          this.m_aEventSinkHelpers.Add(plasmaCleaningModeEventsSinkHelper);
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
       remove
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           // Removing a handler when nothing was ever subscribed, or after Dispose, does nothing.
@@ -106,7 +106,7 @@ namespace Rendario.XT.Instrument.gen
             // Only helpers created for this particular event carry this delegate field. Helpers
             // for the other events have it null and are skipped. Equals compares target and
             // method, not reference.
-            if (sinkHelper.m_OnValueChangedDelegate != null && ((object) sinkHelper.m_OnValueChangedDelegate).Equals((object) value))
+            if (sinkHelper.m_OnValueChangedDelegate != null && sinkHelper.m_OnValueChangedDelegate.Equals(value))
             {
               // Only the first match is removed. Its index comes from the list, so it is removed
               // from the list before Unadvise. If Unadvise throws, the helper is already gone from
@@ -118,9 +118,9 @@ namespace Rendario.XT.Instrument.gen
               // the next Add runs Init again.
               if (count <= 1)
               {
-                Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                this.m_ConnectionPoint = (IConnectionPoint) null;
-                this.m_aEventSinkHelpers = (ArrayList) null;
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
                 break;
               }
               break;
@@ -131,7 +131,7 @@ namespace Rendario.XT.Instrument.gen
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
     }
@@ -140,26 +140,26 @@ namespace Rendario.XT.Instrument.gen
     {
       add
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_ConnectionPoint == null)
             this.Init();
           IControlItemPlasmaCleaningModeEvents_SinkHelper plasmaCleaningModeEventsSinkHelper = new IControlItemPlasmaCleaningModeEvents_SinkHelper();
           int pdwCookie;
-          this.m_ConnectionPoint.Advise((object) plasmaCleaningModeEventsSinkHelper, out pdwCookie);
+          this.m_ConnectionPoint.Advise(plasmaCleaningModeEventsSinkHelper, out pdwCookie);
           plasmaCleaningModeEventsSinkHelper.m_dwCookie = pdwCookie;
           plasmaCleaningModeEventsSinkHelper.m_OnTargetValueChangedDelegate = value;
-          this.m_aEventSinkHelpers.Add((object) plasmaCleaningModeEventsSinkHelper);
+          this.m_aEventSinkHelpers.Add(plasmaCleaningModeEventsSinkHelper);
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
       remove
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_aEventSinkHelpers == null)
@@ -169,15 +169,15 @@ namespace Rendario.XT.Instrument.gen
           while (index < count)
           {
             IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (sinkHelper.m_OnTargetValueChangedDelegate != null && ((object) sinkHelper.m_OnTargetValueChangedDelegate).Equals((object) value))
+            if (sinkHelper.m_OnTargetValueChangedDelegate != null && sinkHelper.m_OnTargetValueChangedDelegate.Equals(value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
               this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
-                Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                this.m_ConnectionPoint = (IConnectionPoint) null;
-                this.m_aEventSinkHelpers = (ArrayList) null;
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
                 break;
               }
               break;
@@ -188,7 +188,7 @@ namespace Rendario.XT.Instrument.gen
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
     }
@@ -197,26 +197,26 @@ namespace Rendario.XT.Instrument.gen
     {
       add
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_ConnectionPoint == null)
             this.Init();
           IControlItemPlasmaCleaningModeEvents_SinkHelper plasmaCleaningModeEventsSinkHelper = new IControlItemPlasmaCleaningModeEvents_SinkHelper();
           int pdwCookie;
-          this.m_ConnectionPoint.Advise((object) plasmaCleaningModeEventsSinkHelper, out pdwCookie);
+          this.m_ConnectionPoint.Advise(plasmaCleaningModeEventsSinkHelper, out pdwCookie);
           plasmaCleaningModeEventsSinkHelper.m_dwCookie = pdwCookie;
           plasmaCleaningModeEventsSinkHelper.m_OnFinishedDelegate = value;
-          this.m_aEventSinkHelpers.Add((object) plasmaCleaningModeEventsSinkHelper);
+          this.m_aEventSinkHelpers.Add(plasmaCleaningModeEventsSinkHelper);
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
       remove
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_aEventSinkHelpers == null)
@@ -226,15 +226,15 @@ namespace Rendario.XT.Instrument.gen
           while (index < count)
           {
             IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (sinkHelper.m_OnFinishedDelegate != null && ((object) sinkHelper.m_OnFinishedDelegate).Equals((object) value))
+            if (sinkHelper.m_OnFinishedDelegate != null && sinkHelper.m_OnFinishedDelegate.Equals(value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
               this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
-                Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                this.m_ConnectionPoint = (IConnectionPoint) null;
-                this.m_aEventSinkHelpers = (ArrayList) null;
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
                 break;
               }
               break;
@@ -245,7 +245,7 @@ namespace Rendario.XT.Instrument.gen
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
     }
@@ -254,26 +254,26 @@ namespace Rendario.XT.Instrument.gen
     {
       add
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_ConnectionPoint == null)
             this.Init();
           IControlItemPlasmaCleaningModeEvents_SinkHelper plasmaCleaningModeEventsSinkHelper = new IControlItemPlasmaCleaningModeEvents_SinkHelper();
           int pdwCookie;
-          this.m_ConnectionPoint.Advise((object) plasmaCleaningModeEventsSinkHelper, out pdwCookie);
+          this.m_ConnectionPoint.Advise(plasmaCleaningModeEventsSinkHelper, out pdwCookie);
           plasmaCleaningModeEventsSinkHelper.m_dwCookie = pdwCookie;
           plasmaCleaningModeEventsSinkHelper.m_OnControllableChangedDelegate = value;
-          this.m_aEventSinkHelpers.Add((object) plasmaCleaningModeEventsSinkHelper);
+          this.m_aEventSinkHelpers.Add(plasmaCleaningModeEventsSinkHelper);
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
       remove
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_aEventSinkHelpers == null)
@@ -283,15 +283,15 @@ namespace Rendario.XT.Instrument.gen
           while (index < count)
           {
             IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (sinkHelper.m_OnControllableChangedDelegate != null && ((object) sinkHelper.m_OnControllableChangedDelegate).Equals((object) value))
+            if (sinkHelper.m_OnControllableChangedDelegate != null && sinkHelper.m_OnControllableChangedDelegate.Equals(value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
               this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
-                Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                this.m_ConnectionPoint = (IConnectionPoint) null;
-                this.m_aEventSinkHelpers = (ArrayList) null;
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
                 break;
               }
               break;
@@ -302,7 +302,7 @@ namespace Rendario.XT.Instrument.gen
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
     }
@@ -311,26 +311,26 @@ namespace Rendario.XT.Instrument.gen
     {
       add
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_ConnectionPoint == null)
             this.Init();
           IControlItemPlasmaCleaningModeEvents_SinkHelper plasmaCleaningModeEventsSinkHelper = new IControlItemPlasmaCleaningModeEvents_SinkHelper();
           int pdwCookie;
-          this.m_ConnectionPoint.Advise((object) plasmaCleaningModeEventsSinkHelper, out pdwCookie);
+          this.m_ConnectionPoint.Advise(plasmaCleaningModeEventsSinkHelper, out pdwCookie);
           plasmaCleaningModeEventsSinkHelper.m_dwCookie = pdwCookie;
           plasmaCleaningModeEventsSinkHelper.m_OnAbortableChangedDelegate = value;
-          this.m_aEventSinkHelpers.Add((object) plasmaCleaningModeEventsSinkHelper);
+          this.m_aEventSinkHelpers.Add(plasmaCleaningModeEventsSinkHelper);
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
       remove
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_aEventSinkHelpers == null)
@@ -340,15 +340,15 @@ namespace Rendario.XT.Instrument.gen
           while (index < count)
           {
             IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (sinkHelper.m_OnAbortableChangedDelegate != null && ((object) sinkHelper.m_OnAbortableChangedDelegate).Equals((object) value))
+            if (sinkHelper.m_OnAbortableChangedDelegate != null && sinkHelper.m_OnAbortableChangedDelegate.Equals(value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
               this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
-                Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                this.m_ConnectionPoint = (IConnectionPoint) null;
-                this.m_aEventSinkHelpers = (ArrayList) null;
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
                 break;
               }
               break;
@@ -359,7 +359,7 @@ namespace Rendario.XT.Instrument.gen
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
     }
@@ -368,26 +368,26 @@ namespace Rendario.XT.Instrument.gen
     {
       add
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_ConnectionPoint == null)
             this.Init();
           IControlItemPlasmaCleaningModeEvents_SinkHelper plasmaCleaningModeEventsSinkHelper = new IControlItemPlasmaCleaningModeEvents_SinkHelper();
           int pdwCookie;
-          this.m_ConnectionPoint.Advise((object) plasmaCleaningModeEventsSinkHelper, out pdwCookie);
+          this.m_ConnectionPoint.Advise(plasmaCleaningModeEventsSinkHelper, out pdwCookie);
           plasmaCleaningModeEventsSinkHelper.m_dwCookie = pdwCookie;
           plasmaCleaningModeEventsSinkHelper.m_OnStateAllowedChangedDelegate = value;
-          this.m_aEventSinkHelpers.Add((object) plasmaCleaningModeEventsSinkHelper);
+          this.m_aEventSinkHelpers.Add(plasmaCleaningModeEventsSinkHelper);
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
       remove
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_aEventSinkHelpers == null)
@@ -397,15 +397,15 @@ namespace Rendario.XT.Instrument.gen
           while (index < count)
           {
             IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (sinkHelper.m_OnStateAllowedChangedDelegate != null && ((object) sinkHelper.m_OnStateAllowedChangedDelegate).Equals((object) value))
+            if (sinkHelper.m_OnStateAllowedChangedDelegate != null && sinkHelper.m_OnStateAllowedChangedDelegate.Equals(value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
               this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
-                Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                this.m_ConnectionPoint = (IConnectionPoint) null;
-                this.m_aEventSinkHelpers = (ArrayList) null;
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
                 break;
               }
               break;
@@ -416,7 +416,7 @@ namespace Rendario.XT.Instrument.gen
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
     }
@@ -425,26 +425,26 @@ namespace Rendario.XT.Instrument.gen
     {
       add
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_ConnectionPoint == null)
             this.Init();
           IControlItemPlasmaCleaningModeEvents_SinkHelper plasmaCleaningModeEventsSinkHelper = new IControlItemPlasmaCleaningModeEvents_SinkHelper();
           int pdwCookie;
-          this.m_ConnectionPoint.Advise((object) plasmaCleaningModeEventsSinkHelper, out pdwCookie);
+          this.m_ConnectionPoint.Advise(plasmaCleaningModeEventsSinkHelper, out pdwCookie);
           plasmaCleaningModeEventsSinkHelper.m_dwCookie = pdwCookie;
           plasmaCleaningModeEventsSinkHelper.m_OnStateDisallowedChangedDelegate = value;
-          this.m_aEventSinkHelpers.Add((object) plasmaCleaningModeEventsSinkHelper);
+          this.m_aEventSinkHelpers.Add(plasmaCleaningModeEventsSinkHelper);
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
       remove
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_aEventSinkHelpers == null)
@@ -454,15 +454,15 @@ namespace Rendario.XT.Instrument.gen
           while (index < count)
           {
             IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (sinkHelper.m_OnStateDisallowedChangedDelegate != null && ((object) sinkHelper.m_OnStateDisallowedChangedDelegate).Equals((object) value))
+            if (sinkHelper.m_OnStateDisallowedChangedDelegate != null && sinkHelper.m_OnStateDisallowedChangedDelegate.Equals(value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
               this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
-                Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                this.m_ConnectionPoint = (IConnectionPoint) null;
-                this.m_aEventSinkHelpers = (ArrayList) null;
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
                 break;
               }
               break;
@@ -473,7 +473,7 @@ namespace Rendario.XT.Instrument.gen
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
     }
@@ -482,26 +482,26 @@ namespace Rendario.XT.Instrument.gen
     {
       add
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_ConnectionPoint == null)
             this.Init();
           IControlItemPlasmaCleaningModeEvents_SinkHelper plasmaCleaningModeEventsSinkHelper = new IControlItemPlasmaCleaningModeEvents_SinkHelper();
           int pdwCookie;
-          this.m_ConnectionPoint.Advise((object) plasmaCleaningModeEventsSinkHelper, out pdwCookie);
+          this.m_ConnectionPoint.Advise(plasmaCleaningModeEventsSinkHelper, out pdwCookie);
           plasmaCleaningModeEventsSinkHelper.m_dwCookie = pdwCookie;
           plasmaCleaningModeEventsSinkHelper.m_OnErrorDelegate = value;
-          this.m_aEventSinkHelpers.Add((object) plasmaCleaningModeEventsSinkHelper);
+          this.m_aEventSinkHelpers.Add(plasmaCleaningModeEventsSinkHelper);
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
       remove
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_aEventSinkHelpers == null)
@@ -511,15 +511,15 @@ namespace Rendario.XT.Instrument.gen
           while (index < count)
           {
             IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (sinkHelper.m_OnErrorDelegate != null && ((object) sinkHelper.m_OnErrorDelegate).Equals((object) value))
+            if (sinkHelper.m_OnErrorDelegate != null && sinkHelper.m_OnErrorDelegate.Equals(value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
               this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
-                Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                this.m_ConnectionPoint = (IConnectionPoint) null;
-                this.m_aEventSinkHelpers = (ArrayList) null;
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
                 break;
               }
               break;
@@ -530,7 +530,7 @@ namespace Rendario.XT.Instrument.gen
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
     }
@@ -539,26 +539,26 @@ namespace Rendario.XT.Instrument.gen
     {
       add
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_ConnectionPoint == null)
             this.Init();
           IControlItemPlasmaCleaningModeEvents_SinkHelper plasmaCleaningModeEventsSinkHelper = new IControlItemPlasmaCleaningModeEvents_SinkHelper();
           int pdwCookie;
-          this.m_ConnectionPoint.Advise((object) plasmaCleaningModeEventsSinkHelper, out pdwCookie);
+          this.m_ConnectionPoint.Advise(plasmaCleaningModeEventsSinkHelper, out pdwCookie);
           plasmaCleaningModeEventsSinkHelper.m_dwCookie = pdwCookie;
           plasmaCleaningModeEventsSinkHelper.m__OnSynchronizedChangedDelegate = value;
-          this.m_aEventSinkHelpers.Add((object) plasmaCleaningModeEventsSinkHelper);
+          this.m_aEventSinkHelpers.Add(plasmaCleaningModeEventsSinkHelper);
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
       remove
       {
-        Monitor.Enter((object) this);
+        Monitor.Enter(this);
         try
         {
           if (this.m_aEventSinkHelpers == null)
@@ -568,15 +568,15 @@ namespace Rendario.XT.Instrument.gen
           while (index < count)
           {
             IControlItemPlasmaCleaningModeEvents_SinkHelper sinkHelper = (IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-            if (sinkHelper.m__OnSynchronizedChangedDelegate != null && ((object) sinkHelper.m__OnSynchronizedChangedDelegate).Equals((object) value))
+            if (sinkHelper.m__OnSynchronizedChangedDelegate != null && sinkHelper.m__OnSynchronizedChangedDelegate.Equals(value))
             {
               this.m_aEventSinkHelpers.RemoveAt(index);
               this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
               if (count <= 1)
               {
-                Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                this.m_ConnectionPoint = (IConnectionPoint) null;
-                this.m_aEventSinkHelpers = (ArrayList) null;
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
                 break;
               }
               break;
@@ -587,7 +587,7 @@ namespace Rendario.XT.Instrument.gen
         }
         finally
         {
-          Monitor.Exit((object) this);
+          Monitor.Exit(this);
         }
       }
     }
@@ -603,7 +603,7 @@ namespace Rendario.XT.Instrument.gen
 
     public void Dispose()
     {
-      Monitor.Enter((object) this);
+      Monitor.Enter(this);
       try
       {
         // A null connection point means there is nothing to unadvise. In that state the list is
@@ -613,18 +613,18 @@ namespace Rendario.XT.Instrument.gen
           int count = this.m_aEventSinkHelpers.Count;
           for (int index = 0; index < count; ++index)
             this.m_ConnectionPoint.Unadvise(((IControlItemPlasmaCleaningModeEvents_SinkHelper) this.m_aEventSinkHelpers[index]).m_dwCookie);
-          Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-          this.m_ConnectionPoint = (IConnectionPoint) null;
-          this.m_aEventSinkHelpers = (ArrayList) null;
+          Marshal.ReleaseComObject(this.m_ConnectionPoint);
+          this.m_ConnectionPoint = null;
+          this.m_aEventSinkHelpers = null;
         }
       }
       finally
       {
-        Monitor.Exit((object) this);
+        Monitor.Exit(this);
       }
       // Called outside the lock. Dispose can run more than once because the null check makes later
       // calls do nothing.
-      GC.SuppressFinalize((object) this);
+      GC.SuppressFinalize(this);
     }
   }
 }

@@ -56,14 +56,14 @@ namespace Rendario.XT.Instrument.gen
 				int pdwCookie = 0;
 				// Advise runs before the handler is stored, so if it throws, no sink is put in the
 				// list and nothing needs to be undone.
-				m_ConnectionPoint.Advise((object)_sinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(_sinkHelper, out pdwCookie);
 				// The cookie is kept on the sink because Unadvise needs it to detach exactly this
 				// sink later.
 				_sinkHelper.m_dwCookie = pdwCookie;
 				_sinkHelper.m_OnValueChangedDelegate = handler;
 				// The list keeps every sink alive while it is advised and is what the remove
 				// methods search.
-				m_aEventSinkHelpers.Add((object)_sinkHelper);
+				m_aEventSinkHelpers.Add(_sinkHelper);
 			}
 			finally
 			{
@@ -110,7 +110,7 @@ namespace Rendario.XT.Instrument.gen
 								}
 								// Last sink gone: the connection point is released and both fields
 								// cleared, so the next add runs Init again.
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -145,10 +145,10 @@ namespace Rendario.XT.Instrument.gen
 				}
 				ISpecimenShapeStateControlEvents_SinkHelper _sinkHelper = new ISpecimenShapeStateControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)_sinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(_sinkHelper, out pdwCookie);
 				_sinkHelper.m_dwCookie = pdwCookie;
 				_sinkHelper.m_OnTargetValueChangedDelegate = handler;
-				m_aEventSinkHelpers.Add((object)_sinkHelper);
+				m_aEventSinkHelpers.Add(_sinkHelper);
 			}
 			finally
 			{
@@ -181,7 +181,7 @@ namespace Rendario.XT.Instrument.gen
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -215,10 +215,10 @@ namespace Rendario.XT.Instrument.gen
 				}
 				ISpecimenShapeStateControlEvents_SinkHelper _sinkHelper = new ISpecimenShapeStateControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)_sinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(_sinkHelper, out pdwCookie);
 				_sinkHelper.m_dwCookie = pdwCookie;
 				_sinkHelper.m_OnFinishedDelegate = handler;
-				m_aEventSinkHelpers.Add((object)_sinkHelper);
+				m_aEventSinkHelpers.Add(_sinkHelper);
 			}
 			finally
 			{
@@ -251,7 +251,7 @@ namespace Rendario.XT.Instrument.gen
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -285,10 +285,10 @@ namespace Rendario.XT.Instrument.gen
 				}
 				ISpecimenShapeStateControlEvents_SinkHelper _sinkHelper = new ISpecimenShapeStateControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)_sinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(_sinkHelper, out pdwCookie);
 				_sinkHelper.m_dwCookie = pdwCookie;
 				_sinkHelper.m_OnControllableChangedDelegate = handler;
-				m_aEventSinkHelpers.Add((object)_sinkHelper);
+				m_aEventSinkHelpers.Add(_sinkHelper);
 			}
 			finally
 			{
@@ -321,7 +321,7 @@ namespace Rendario.XT.Instrument.gen
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -355,10 +355,10 @@ namespace Rendario.XT.Instrument.gen
 				}
 				ISpecimenShapeStateControlEvents_SinkHelper _sinkHelper = new ISpecimenShapeStateControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)_sinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(_sinkHelper, out pdwCookie);
 				_sinkHelper.m_dwCookie = pdwCookie;
 				_sinkHelper.m_OnAbortableChangedDelegate = handler;
-				m_aEventSinkHelpers.Add((object)_sinkHelper);
+				m_aEventSinkHelpers.Add(_sinkHelper);
 			}
 			finally
 			{
@@ -391,7 +391,7 @@ namespace Rendario.XT.Instrument.gen
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -425,10 +425,10 @@ namespace Rendario.XT.Instrument.gen
 				}
 				ISpecimenShapeStateControlEvents_SinkHelper _sinkHelper = new ISpecimenShapeStateControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)_sinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(_sinkHelper, out pdwCookie);
 				_sinkHelper.m_dwCookie = pdwCookie;
 				_sinkHelper.m_OnStateAllowedChangedDelegate = handler;
-				m_aEventSinkHelpers.Add((object)_sinkHelper);
+				m_aEventSinkHelpers.Add(_sinkHelper);
 			}
 			finally
 			{
@@ -461,7 +461,7 @@ namespace Rendario.XT.Instrument.gen
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -495,10 +495,10 @@ namespace Rendario.XT.Instrument.gen
 				}
 				ISpecimenShapeStateControlEvents_SinkHelper _sinkHelper = new ISpecimenShapeStateControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)_sinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(_sinkHelper, out pdwCookie);
 				_sinkHelper.m_dwCookie = pdwCookie;
 				_sinkHelper.m_OnStateDisallowedChangedDelegate = handler;
-				m_aEventSinkHelpers.Add((object)_sinkHelper);
+				m_aEventSinkHelpers.Add(_sinkHelper);
 			}
 			finally
 			{
@@ -531,7 +531,7 @@ namespace Rendario.XT.Instrument.gen
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -565,10 +565,10 @@ namespace Rendario.XT.Instrument.gen
 				}
 				ISpecimenShapeStateControlEvents_SinkHelper _sinkHelper = new ISpecimenShapeStateControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)_sinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(_sinkHelper, out pdwCookie);
 				_sinkHelper.m_dwCookie = pdwCookie;
 				_sinkHelper.m_OnErrorDelegate = handler;
-				m_aEventSinkHelpers.Add((object)_sinkHelper);
+				m_aEventSinkHelpers.Add(_sinkHelper);
 			}
 			finally
 			{
@@ -601,7 +601,7 @@ namespace Rendario.XT.Instrument.gen
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;
@@ -636,10 +636,10 @@ namespace Rendario.XT.Instrument.gen
 				}
 				ISpecimenShapeStateControlEvents_SinkHelper _sinkHelper = new ISpecimenShapeStateControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)_sinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(_sinkHelper, out pdwCookie);
 				_sinkHelper.m_dwCookie = pdwCookie;
 				_sinkHelper.m__OnSynchronizedChangedDelegate = handler;
-				m_aEventSinkHelpers.Add((object)_sinkHelper);
+				m_aEventSinkHelpers.Add(_sinkHelper);
 			}
 			finally
 			{
@@ -672,7 +672,7 @@ namespace Rendario.XT.Instrument.gen
 								{
 									break;
 								}
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 								break;

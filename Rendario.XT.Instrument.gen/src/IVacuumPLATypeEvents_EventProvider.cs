@@ -41,7 +41,7 @@ namespace Rendario.XT.Instrument.gen
             // If the lookup throws, the connection point stays null and no list is created, so the
             // next add tries Init again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pConnectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint) pConnectionPoint;
+            this.m_ConnectionPoint = pConnectionPoint;
             // The list is replaced here, so any helpers from an earlier connection point must
             // already have been removed.
             this.m_aEventSinkHelpers = new ArrayList();
@@ -56,7 +56,7 @@ namespace Rendario.XT.Instrument.gen
         {
             // All add and remove methods lock this same object, so they cannot interleave while
             // the connection point and helper list are being set or cleared.
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -66,16 +66,16 @@ namespace Rendario.XT.Instrument.gen
                 int pdwCookie = 0;
                 // Advise comes before the handler is set, so an event that arrives right after
                 // advising finds the delegate null and is ignored rather than failing.
-                this.m_ConnectionPoint.Advise((object) vacuumPlaTypeEventsSinkHelper, out pdwCookie);
+                this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
                 vacuumPlaTypeEventsSinkHelper.m_OnValueChangedDelegate = h;
                 // The sink is listed only after Advise succeeds; if Advise throws, nothing is
                 // recorded and there is no cookie to unadvise later.
-                int num = (int) this.m_aEventSinkHelpers.Add((object) vacuumPlaTypeEventsSinkHelper);
+                this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -85,7 +85,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void remove_OnValueChanged(IVacuumPLATypeEvents_OnValueChangedEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 // Null here means no handler has been added yet, or the last one was already
@@ -106,7 +106,7 @@ namespace Rendario.XT.Instrument.gen
                     // the same method on the same object matches. Sinks added for other events
                     // have this field null and are skipped.
                     if (sinkHelper.m_OnValueChangedDelegate != null &&
-                        sinkHelper.m_OnValueChangedDelegate.Equals((object) h))
+                        sinkHelper.m_OnValueChangedDelegate.Equals(h))
                     {
                         // The helper is dropped from the list before Unadvise; if Unadvise throws,
                         // the sink is already gone from the list while the device may still hold
@@ -120,9 +120,9 @@ namespace Rendario.XT.Instrument.gen
                         {
                             // Frees the runtime wrapper for the connection point. After this, the
                             // next add calls Init and looks it up again.
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                            this.m_ConnectionPoint = (IConnectionPoint) null;
-                            this.m_aEventSinkHelpers = (ArrayList) null;
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            this.m_ConnectionPoint = null;
+                            this.m_aEventSinkHelpers = null;
                         }
 
                         return;
@@ -135,7 +135,7 @@ namespace Rendario.XT.Instrument.gen
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -145,7 +145,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void add_OnTargetValueChanged(IVacuumPLATypeEvents_OnTargetValueChangedEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -153,14 +153,14 @@ namespace Rendario.XT.Instrument.gen
                 IVacuumPLATypeEvents_SinkHelper vacuumPlaTypeEventsSinkHelper = new
                     IVacuumPLATypeEvents_SinkHelper();
                 int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise((object) vacuumPlaTypeEventsSinkHelper, out pdwCookie);
+                this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
                 vacuumPlaTypeEventsSinkHelper.m_OnTargetValueChangedDelegate = h;
-                int num = (int) this.m_aEventSinkHelpers.Add((object) vacuumPlaTypeEventsSinkHelper);
+                this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -170,7 +170,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void remove_OnTargetValueChanged(IVacuumPLATypeEvents_OnTargetValueChangedEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers == null)
@@ -184,15 +184,15 @@ namespace Rendario.XT.Instrument.gen
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                     if (sinkHelper.m_OnTargetValueChangedDelegate != null &&
-                        sinkHelper.m_OnTargetValueChangedDelegate.Equals((object) h))
+                        sinkHelper.m_OnTargetValueChangedDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                            this.m_ConnectionPoint = (IConnectionPoint) null;
-                            this.m_aEventSinkHelpers = (ArrayList) null;
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            this.m_ConnectionPoint = null;
+                            this.m_aEventSinkHelpers = null;
                         }
 
                         return;
@@ -205,7 +205,7 @@ namespace Rendario.XT.Instrument.gen
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -214,7 +214,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void add_OnFinished(IVacuumPLATypeEvents_OnFinishedEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -222,14 +222,14 @@ namespace Rendario.XT.Instrument.gen
                 IVacuumPLATypeEvents_SinkHelper vacuumPlaTypeEventsSinkHelper = new
                     IVacuumPLATypeEvents_SinkHelper();
                 int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise((object) vacuumPlaTypeEventsSinkHelper, out pdwCookie);
+                this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
                 vacuumPlaTypeEventsSinkHelper.m_OnFinishedDelegate = h;
-                int num = (int) this.m_aEventSinkHelpers.Add((object) vacuumPlaTypeEventsSinkHelper);
+                this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -238,7 +238,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void remove_OnFinished(IVacuumPLATypeEvents_OnFinishedEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers == null)
@@ -251,15 +251,15 @@ namespace Rendario.XT.Instrument.gen
                 {
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                    if (sinkHelper.m_OnFinishedDelegate != null && sinkHelper.m_OnFinishedDelegate.Equals((object) h))
+                    if (sinkHelper.m_OnFinishedDelegate != null && sinkHelper.m_OnFinishedDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                            this.m_ConnectionPoint = (IConnectionPoint) null;
-                            this.m_aEventSinkHelpers = (ArrayList) null;
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            this.m_ConnectionPoint = null;
+                            this.m_aEventSinkHelpers = null;
                         }
 
                         return;
@@ -272,7 +272,7 @@ namespace Rendario.XT.Instrument.gen
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -281,7 +281,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void add_OnControllableChanged(IVacuumPLATypeEvents_OnControllableChangedEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -289,14 +289,14 @@ namespace Rendario.XT.Instrument.gen
                 IVacuumPLATypeEvents_SinkHelper vacuumPlaTypeEventsSinkHelper = new
                     IVacuumPLATypeEvents_SinkHelper();
                 int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise((object) vacuumPlaTypeEventsSinkHelper, out pdwCookie);
+                this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
                 vacuumPlaTypeEventsSinkHelper.m_OnControllableChangedDelegate = h;
-                int num = (int) this.m_aEventSinkHelpers.Add((object) vacuumPlaTypeEventsSinkHelper);
+                this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -305,7 +305,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void remove_OnControllableChanged(IVacuumPLATypeEvents_OnControllableChangedEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers == null)
@@ -319,15 +319,15 @@ namespace Rendario.XT.Instrument.gen
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                     if (sinkHelper.m_OnControllableChangedDelegate != null &&
-                        sinkHelper.m_OnControllableChangedDelegate.Equals((object) h))
+                        sinkHelper.m_OnControllableChangedDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                            this.m_ConnectionPoint = (IConnectionPoint) null;
-                            this.m_aEventSinkHelpers = (ArrayList) null;
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            this.m_ConnectionPoint = null;
+                            this.m_aEventSinkHelpers = null;
                         }
 
                         return;
@@ -340,7 +340,7 @@ namespace Rendario.XT.Instrument.gen
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -349,7 +349,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void add_OnAbortableChanged(IVacuumPLATypeEvents_OnAbortableChangedEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -357,14 +357,14 @@ namespace Rendario.XT.Instrument.gen
                 IVacuumPLATypeEvents_SinkHelper vacuumPlaTypeEventsSinkHelper = new
                     IVacuumPLATypeEvents_SinkHelper();
                 int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise((object) vacuumPlaTypeEventsSinkHelper, out pdwCookie);
+                this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
                 vacuumPlaTypeEventsSinkHelper.m_OnAbortableChangedDelegate = h;
-                int num = (int) this.m_aEventSinkHelpers.Add((object) vacuumPlaTypeEventsSinkHelper);
+                this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -373,7 +373,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void remove_OnAbortableChanged(IVacuumPLATypeEvents_OnAbortableChangedEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers == null)
@@ -387,15 +387,15 @@ namespace Rendario.XT.Instrument.gen
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                     if (sinkHelper.m_OnAbortableChangedDelegate != null &&
-                        sinkHelper.m_OnAbortableChangedDelegate.Equals((object) h))
+                        sinkHelper.m_OnAbortableChangedDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                            this.m_ConnectionPoint = (IConnectionPoint) null;
-                            this.m_aEventSinkHelpers = (ArrayList) null;
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            this.m_ConnectionPoint = null;
+                            this.m_aEventSinkHelpers = null;
                         }
 
                         return;
@@ -408,7 +408,7 @@ namespace Rendario.XT.Instrument.gen
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -417,7 +417,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void add_OnStateAllowedChanged(IVacuumPLATypeEvents_OnStateAllowedChangedEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -425,14 +425,14 @@ namespace Rendario.XT.Instrument.gen
                 IVacuumPLATypeEvents_SinkHelper vacuumPlaTypeEventsSinkHelper = new
                     IVacuumPLATypeEvents_SinkHelper();
                 int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise((object) vacuumPlaTypeEventsSinkHelper, out pdwCookie);
+                this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
                 vacuumPlaTypeEventsSinkHelper.m_OnStateAllowedChangedDelegate = h;
-                int num = (int) this.m_aEventSinkHelpers.Add((object) vacuumPlaTypeEventsSinkHelper);
+                this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -441,7 +441,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void remove_OnStateAllowedChanged(IVacuumPLATypeEvents_OnStateAllowedChangedEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers == null)
@@ -455,15 +455,15 @@ namespace Rendario.XT.Instrument.gen
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                     if (sinkHelper.m_OnStateAllowedChangedDelegate != null &&
-                        sinkHelper.m_OnStateAllowedChangedDelegate.Equals((object) h))
+                        sinkHelper.m_OnStateAllowedChangedDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                            this.m_ConnectionPoint = (IConnectionPoint) null;
-                            this.m_aEventSinkHelpers = (ArrayList) null;
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            this.m_ConnectionPoint = null;
+                            this.m_aEventSinkHelpers = null;
                         }
 
                         return;
@@ -476,7 +476,7 @@ namespace Rendario.XT.Instrument.gen
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -485,7 +485,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void add_OnStateDisallowedChanged(IVacuumPLATypeEvents_OnStateDisallowedChangedEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -493,14 +493,14 @@ namespace Rendario.XT.Instrument.gen
                 IVacuumPLATypeEvents_SinkHelper vacuumPlaTypeEventsSinkHelper = new
                     IVacuumPLATypeEvents_SinkHelper();
                 int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise((object) vacuumPlaTypeEventsSinkHelper, out pdwCookie);
+                this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
                 vacuumPlaTypeEventsSinkHelper.m_OnStateDisallowedChangedDelegate = h;
-                int num = (int) this.m_aEventSinkHelpers.Add((object) vacuumPlaTypeEventsSinkHelper);
+                this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -509,7 +509,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void remove_OnStateDisallowedChanged(IVacuumPLATypeEvents_OnStateDisallowedChangedEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers == null)
@@ -523,15 +523,15 @@ namespace Rendario.XT.Instrument.gen
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                     if (sinkHelper.m_OnStateDisallowedChangedDelegate != null &&
-                        sinkHelper.m_OnStateDisallowedChangedDelegate.Equals((object) h))
+                        sinkHelper.m_OnStateDisallowedChangedDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                            this.m_ConnectionPoint = (IConnectionPoint) null;
-                            this.m_aEventSinkHelpers = (ArrayList) null;
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            this.m_ConnectionPoint = null;
+                            this.m_aEventSinkHelpers = null;
                         }
 
                         return;
@@ -544,7 +544,7 @@ namespace Rendario.XT.Instrument.gen
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -553,7 +553,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void add_OnError(IVacuumPLATypeEvents_OnErrorEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -561,14 +561,14 @@ namespace Rendario.XT.Instrument.gen
                 IVacuumPLATypeEvents_SinkHelper vacuumPlaTypeEventsSinkHelper = new
                     IVacuumPLATypeEvents_SinkHelper();
                 int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise((object) vacuumPlaTypeEventsSinkHelper, out pdwCookie);
+                this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
                 vacuumPlaTypeEventsSinkHelper.m_OnErrorDelegate = h;
-                int num = (int) this.m_aEventSinkHelpers.Add((object) vacuumPlaTypeEventsSinkHelper);
+                this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -577,7 +577,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void remove_OnError(IVacuumPLATypeEvents_OnErrorEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers == null)
@@ -590,15 +590,15 @@ namespace Rendario.XT.Instrument.gen
                 {
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                    if (sinkHelper.m_OnErrorDelegate != null && sinkHelper.m_OnErrorDelegate.Equals((object) h))
+                    if (sinkHelper.m_OnErrorDelegate != null && sinkHelper.m_OnErrorDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                            this.m_ConnectionPoint = (IConnectionPoint) null;
-                            this.m_aEventSinkHelpers = (ArrayList) null;
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            this.m_ConnectionPoint = null;
+                            this.m_aEventSinkHelpers = null;
                         }
 
                         return;
@@ -611,7 +611,7 @@ namespace Rendario.XT.Instrument.gen
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -621,7 +621,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void add__OnSynchronizedChanged(IVacuumPLATypeEvents__OnSynchronizedChangedEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -629,14 +629,14 @@ namespace Rendario.XT.Instrument.gen
                 IVacuumPLATypeEvents_SinkHelper vacuumPlaTypeEventsSinkHelper = new
                     IVacuumPLATypeEvents_SinkHelper();
                 int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise((object) vacuumPlaTypeEventsSinkHelper, out pdwCookie);
+                this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
                 vacuumPlaTypeEventsSinkHelper.m__OnSynchronizedChangedDelegate = h;
-                int num = (int) this.m_aEventSinkHelpers.Add((object) vacuumPlaTypeEventsSinkHelper);
+                this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -645,7 +645,7 @@ namespace Rendario.XT.Instrument.gen
         /// </summary>
         public void remove__OnSynchronizedChanged(IVacuumPLATypeEvents__OnSynchronizedChangedEventHandler h)
         {
-            Monitor.Enter((object) this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers == null)
@@ -659,15 +659,15 @@ namespace Rendario.XT.Instrument.gen
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                     if (sinkHelper.m__OnSynchronizedChangedDelegate != null &&
-                        sinkHelper.m__OnSynchronizedChangedDelegate.Equals((object) h))
+                        sinkHelper.m__OnSynchronizedChangedDelegate.Equals(h))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
-                            this.m_ConnectionPoint = (IConnectionPoint) null;
-                            this.m_aEventSinkHelpers = (ArrayList) null;
+                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            this.m_ConnectionPoint = null;
+                            this.m_aEventSinkHelpers = null;
                         }
 
                         return;
@@ -680,7 +680,7 @@ namespace Rendario.XT.Instrument.gen
             }
             finally
             {
-                Monitor.Exit((object) this);
+                Monitor.Exit(this);
             }
         }
 
@@ -711,7 +711,7 @@ namespace Rendario.XT.Instrument.gen
                     m_aEventSinkHelpers = null;
                 }
             }
-            GC.SuppressFinalize((object) this);
+            GC.SuppressFinalize(this);
         }
     }
 }

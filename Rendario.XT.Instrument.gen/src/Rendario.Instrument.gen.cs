@@ -123,7 +123,7 @@ namespace Rendario.XT.Instrument.gen
 			{
 				// Every add and remove locks this provider, so the connection point, the list and
 				// the cookies are changed by one thread at a time.
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					// The connection point is created lazily on the first subscription and again
@@ -147,12 +147,12 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 			remove
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					// The list is null before the first add and after the last remove, so a remove
@@ -190,7 +190,7 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -198,7 +198,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			add
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_ConnectionPoint == null)
@@ -214,12 +214,12 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 			remove
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_aEventSinkHelpers != null)
@@ -246,7 +246,7 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -254,7 +254,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			add
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_ConnectionPoint == null)
@@ -270,12 +270,12 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 			remove
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_aEventSinkHelpers != null)
@@ -302,7 +302,7 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -310,7 +310,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			add
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_ConnectionPoint == null)
@@ -326,12 +326,12 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 			remove
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_aEventSinkHelpers != null)
@@ -358,7 +358,7 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -366,7 +366,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			add
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_ConnectionPoint == null)
@@ -382,12 +382,12 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 			remove
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_aEventSinkHelpers != null)
@@ -414,7 +414,7 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -422,7 +422,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			add
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_ConnectionPoint == null)
@@ -438,12 +438,12 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 			remove
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_aEventSinkHelpers != null)
@@ -470,7 +470,7 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -478,7 +478,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			add
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_ConnectionPoint == null)
@@ -494,12 +494,12 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 			remove
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_aEventSinkHelpers != null)
@@ -526,7 +526,7 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -534,7 +534,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			add
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_ConnectionPoint == null)
@@ -550,12 +550,12 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 			remove
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_aEventSinkHelpers != null)
@@ -582,7 +582,7 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -590,7 +590,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			add
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_ConnectionPoint == null)
@@ -606,12 +606,12 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 			remove
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_aEventSinkHelpers != null)
@@ -638,7 +638,7 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -667,7 +667,7 @@ namespace Rendario.XT.Instrument.gen
 					m_aEventSinkHelpers = null;
 				}
 			}
-			System.GC.SuppressFinalize((object)this);
+			System.GC.SuppressFinalize(this);
 		}
 	}
 	[TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -726,7 +726,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			add
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_ConnectionPoint == null)
@@ -742,14 +742,14 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 			// Removing a handler that was never added leaves everything unchanged; removing the
 			// last one releases the connection point and clears the list.
 			remove
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_aEventSinkHelpers != null)
@@ -776,7 +776,7 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -784,7 +784,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			add
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_ConnectionPoint == null)
@@ -800,12 +800,12 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 			remove
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_aEventSinkHelpers != null)
@@ -832,7 +832,7 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -840,7 +840,7 @@ namespace Rendario.XT.Instrument.gen
 		{
 			add
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_ConnectionPoint == null)
@@ -856,12 +856,12 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 			remove
 			{
-				System.Threading.Monitor.Enter((object)this);
+				System.Threading.Monitor.Enter(this);
 				try
 				{
 					if (m_aEventSinkHelpers != null)
@@ -890,7 +890,7 @@ namespace Rendario.XT.Instrument.gen
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit((object)this);
+					System.Threading.Monitor.Exit(this);
 				}
 			}
 		}
@@ -918,7 +918,7 @@ namespace Rendario.XT.Instrument.gen
 					m_aEventSinkHelpers = null;
 				}
 			}
-			System.GC.SuppressFinalize((object)this);
+			System.GC.SuppressFinalize(this);
 		}
 	}
 }
