@@ -35,13 +35,13 @@ namespace Rendario.XT.Instrument.gen
 		private void Init()
 		{
 			IConnectionPoint pICP =  null;
-			Guid tmp0 = new Guid(new byte[]
+			Guid riid = new Guid(new byte[]
 			{
 			    249, 136, 146, 199, 63, 247, 149, 74, 150, 90, 122, 245, 73, 44, 228, 183
 			});
 			// If the source does not expose this interface, the call throws, and the exception
 			// passes out of the add that triggered it.
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmp0, out pICP);
+			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pICP);
 			m_ConnectionPoint = pICP;
 			m_aEventSinkHelpers = new ArrayList();
 		}

@@ -56,11 +56,11 @@ namespace Rendario.XT.Instrument.gen
 		private void Init()
 		{
 			IConnectionPoint pICP =  null;
-			Guid tmp0 = new Guid(new byte[]
+			Guid riid = new Guid(new byte[]
 			{
 			    186, 193, 232, 119, 232, 51, 177, 72, 184, 156, 142, 40, 196, 54, 235, 139
 			});
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmp0, out pICP);
+			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pICP);
 			m_ConnectionPoint = pICP;
 			m_aEventSinkHelpers = new ArrayList();
 		}

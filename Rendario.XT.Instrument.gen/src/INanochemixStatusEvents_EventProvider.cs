@@ -34,8 +34,8 @@ namespace Rendario.XT.Instrument.gen {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // Interface identifier of the event interface whose connection point is requested. It
             // must match the identifier the COM source exposes, or no connection point is found.
-            System.Guid tmp0_2 = new System.Guid(new byte[16] { 20, 67, 99, 225, 53, 167, 211, 66, 175, 100, 125, 178, 81, 249, 82, 33 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp0_2, out pCP);
+            System.Guid riid = new System.Guid(new byte[16] { 20, 67, 99, 225, 53, 167, 211, 66, 175, 100, 125, 178, 81, 249, 82, 33 });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
             this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
             // A new list is created every time Init runs, so sinks from an earlier connection are
             // never kept after the connection point has been released.
@@ -54,17 +54,17 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper tmp0 = new Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper();
+                Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper sinkHelper = new Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper();
                 int cookie = 0;
                 // The sink is advised before any delegate is stored in it. Its one handler slot is
                 // filled right after the cookie is recorded.
-                this.m_ConnectionPoint.Advise(tmp0, out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 // The cookie is the only way to Unadvise this exact connection later.
-                tmp0.m_dwCookie = cookie;
-                tmp0.m_OnStateChangedDelegate = value;
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnStateChangedDelegate = value;
                 // The sink enters the list only after Advise has returned. If Advise throws,
                 // nothing is added and the lock is still released.
-                this.m_aEventSinkHelpers.Add(tmp0);
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -84,17 +84,17 @@ namespace Rendario.XT.Instrument.gen {
                     int helperIndex = 0;
                     if ((0 < helperCount)) {
                         do {
-                            Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper tmp0 = ((Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                            Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
                             // Only sinks whose slot for this event is set are compared. Sinks that
                             // carry other events' handlers are skipped, and a null value never
                             // matches.
-                            if (((tmp0.m_OnStateChangedDelegate != null) 
-                                        && tmp0.m_OnStateChangedDelegate.Equals(value))) {
+                            if (((sinkHelper.m_OnStateChangedDelegate != null) 
+                                        && sinkHelper.m_OnStateChangedDelegate.Equals(value))) {
                                 // The entry is removed from the list before its connection is cut.
                                 // The loop stops right after, so the shifted indices are never
                                 // read.
                                 this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                                this.m_ConnectionPoint.Unadvise(tmp0.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // helperCount was read before the removal, so a value of 1 means
                                 // the list is now empty. The connection point is then released,
                                 // and the next add will run Init again.
@@ -127,12 +127,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper tmp0 = new Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper();
+                Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper sinkHelper = new Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(tmp0, out cookie);
-                tmp0.m_dwCookie = cookie;
-                tmp0.m_OnPositionChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(tmp0);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnPositionChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -151,11 +151,11 @@ namespace Rendario.XT.Instrument.gen {
                     int helperIndex = 0;
                     if ((0 < helperCount)) {
                         do {
-                            Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper tmp0 = ((Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                            if (((tmp0.m_OnPositionChangedDelegate != null) 
-                                        && tmp0.m_OnPositionChangedDelegate.Equals(value))) {
+                            Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                            if (((sinkHelper.m_OnPositionChangedDelegate != null) 
+                                        && sinkHelper.m_OnPositionChangedDelegate.Equals(value))) {
                                 this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                                this.m_ConnectionPoint.Unadvise(tmp0.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if ((helperCount == 1)) {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -183,12 +183,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper tmp0 = new Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper();
+                Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper sinkHelper = new Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(tmp0, out cookie);
-                tmp0.m_dwCookie = cookie;
-                tmp0.m_OnPIDRegulationStateChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(tmp0);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnPIDRegulationStateChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -207,11 +207,11 @@ namespace Rendario.XT.Instrument.gen {
                     int helperIndex = 0;
                     if ((0 < helperCount)) {
                         do {
-                            Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper tmp0 = ((Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                            if (((tmp0.m_OnPIDRegulationStateChangedDelegate != null) 
-                                        && tmp0.m_OnPIDRegulationStateChangedDelegate.Equals(value))) {
+                            Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                            if (((sinkHelper.m_OnPIDRegulationStateChangedDelegate != null) 
+                                        && sinkHelper.m_OnPIDRegulationStateChangedDelegate.Equals(value))) {
                                 this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                                this.m_ConnectionPoint.Unadvise(tmp0.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if ((helperCount == 1)) {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -239,12 +239,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper tmp0 = new Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper();
+                Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper sinkHelper = new Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(tmp0, out cookie);
-                tmp0.m_dwCookie = cookie;
-                tmp0.m_OnPumpPressureChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(tmp0);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnPumpPressureChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -263,11 +263,11 @@ namespace Rendario.XT.Instrument.gen {
                     int helperIndex = 0;
                     if ((0 < helperCount)) {
                         do {
-                            Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper tmp0 = ((Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                            if (((tmp0.m_OnPumpPressureChangedDelegate != null) 
-                                        && tmp0.m_OnPumpPressureChangedDelegate.Equals(value))) {
+                            Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.INanochemixStatusEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                            if (((sinkHelper.m_OnPumpPressureChangedDelegate != null) 
+                                        && sinkHelper.m_OnPumpPressureChangedDelegate.Equals(value))) {
                                 this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                                this.m_ConnectionPoint.Unadvise(tmp0.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if ((helperCount == 1)) {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;

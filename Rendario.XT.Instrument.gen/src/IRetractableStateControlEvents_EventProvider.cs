@@ -33,8 +33,8 @@ namespace Rendario.XT.Instrument.gen {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // Identifier of the event interface being subscribed to. It has to match the one the
             // COM source advertises.
-            System.Guid tmp0_2 = new System.Guid(new byte[16] { 66, 126, 92, 201, 156, 91, 3, 64, 191, 101, 71, 97, 39, 217, 75, 222 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp0_2, out pCP);
+            System.Guid riid = new System.Guid(new byte[16] { 66, 126, 92, 201, 156, 91, 3, 64, 191, 101, 71, 97, 39, 217, 75, 222 });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
             this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -51,16 +51,16 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
+                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
                 int cookie = 0;
                 // If Advise throws, the sink is never added to the list, and the finally block
                 // still releases the lock.
-                this.m_ConnectionPoint.Advise(tmp0, out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 // The cookie is kept on the sink so that remove can Unadvise exactly this
                 // connection.
-                tmp0.m_dwCookie = cookie;
-                tmp0.m_OnValueChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(tmp0);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnValueChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -81,15 +81,15 @@ namespace Rendario.XT.Instrument.gen {
                     int helperIndex = 0;
                     if ((0 < helperCount)) {
                         do {
-                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
                             // Sinks that were created for other events have this slot null, so
                             // they are skipped.
-                            if (((tmp0.m_OnValueChangedDelegate != null) 
-                                        && tmp0.m_OnValueChangedDelegate.Equals(value))) {
+                            if (((sinkHelper.m_OnValueChangedDelegate != null) 
+                                        && sinkHelper.m_OnValueChangedDelegate.Equals(value))) {
                                 // The list entry goes first, then the COM connection. The break
                                 // right after keeps the loop from using indices that have shifted.
                                 this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                                this.m_ConnectionPoint.Unadvise(tmp0.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // The count was taken before RemoveAt, so 1 means the last sink is
                                 // gone. Everything is then reset so the next add starts from Init.
                                 if ((helperCount == 1)) {
@@ -119,12 +119,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
+                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(tmp0, out cookie);
-                tmp0.m_dwCookie = cookie;
-                tmp0.m_OnTargetValueChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(tmp0);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnTargetValueChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -142,11 +142,11 @@ namespace Rendario.XT.Instrument.gen {
                     int helperIndex = 0;
                     if ((0 < helperCount)) {
                         do {
-                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                            if (((tmp0.m_OnTargetValueChangedDelegate != null) 
-                                        && tmp0.m_OnTargetValueChangedDelegate.Equals(value))) {
+                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                            if (((sinkHelper.m_OnTargetValueChangedDelegate != null) 
+                                        && sinkHelper.m_OnTargetValueChangedDelegate.Equals(value))) {
                                 this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                                this.m_ConnectionPoint.Unadvise(tmp0.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if ((helperCount == 1)) {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -174,12 +174,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
+                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(tmp0, out cookie);
-                tmp0.m_dwCookie = cookie;
-                tmp0.m_OnFinishedDelegate = value;
-                this.m_aEventSinkHelpers.Add(tmp0);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnFinishedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -198,11 +198,11 @@ namespace Rendario.XT.Instrument.gen {
                     int helperIndex = 0;
                     if ((0 < helperCount)) {
                         do {
-                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                            if (((tmp0.m_OnFinishedDelegate != null) 
-                                        && tmp0.m_OnFinishedDelegate.Equals(value))) {
+                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                            if (((sinkHelper.m_OnFinishedDelegate != null) 
+                                        && sinkHelper.m_OnFinishedDelegate.Equals(value))) {
                                 this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                                this.m_ConnectionPoint.Unadvise(tmp0.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if ((helperCount == 1)) {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -230,12 +230,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
+                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(tmp0, out cookie);
-                tmp0.m_dwCookie = cookie;
-                tmp0.m_OnControllableChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(tmp0);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnControllableChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -253,11 +253,11 @@ namespace Rendario.XT.Instrument.gen {
                     int helperIndex = 0;
                     if ((0 < helperCount)) {
                         do {
-                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                            if (((tmp0.m_OnControllableChangedDelegate != null) 
-                                        && tmp0.m_OnControllableChangedDelegate.Equals(value))) {
+                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                            if (((sinkHelper.m_OnControllableChangedDelegate != null) 
+                                        && sinkHelper.m_OnControllableChangedDelegate.Equals(value))) {
                                 this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                                this.m_ConnectionPoint.Unadvise(tmp0.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if ((helperCount == 1)) {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -285,12 +285,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
+                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(tmp0, out cookie);
-                tmp0.m_dwCookie = cookie;
-                tmp0.m_OnAbortableChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(tmp0);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnAbortableChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -308,11 +308,11 @@ namespace Rendario.XT.Instrument.gen {
                     int helperIndex = 0;
                     if ((0 < helperCount)) {
                         do {
-                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                            if (((tmp0.m_OnAbortableChangedDelegate != null) 
-                                        && tmp0.m_OnAbortableChangedDelegate.Equals(value))) {
+                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                            if (((sinkHelper.m_OnAbortableChangedDelegate != null) 
+                                        && sinkHelper.m_OnAbortableChangedDelegate.Equals(value))) {
                                 this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                                this.m_ConnectionPoint.Unadvise(tmp0.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if ((helperCount == 1)) {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -340,12 +340,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
+                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(tmp0, out cookie);
-                tmp0.m_dwCookie = cookie;
-                tmp0.m_OnStateAllowedChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(tmp0);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnStateAllowedChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -363,11 +363,11 @@ namespace Rendario.XT.Instrument.gen {
                     int helperIndex = 0;
                     if ((0 < helperCount)) {
                         do {
-                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                            if (((tmp0.m_OnStateAllowedChangedDelegate != null) 
-                                        && tmp0.m_OnStateAllowedChangedDelegate.Equals(value))) {
+                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                            if (((sinkHelper.m_OnStateAllowedChangedDelegate != null) 
+                                        && sinkHelper.m_OnStateAllowedChangedDelegate.Equals(value))) {
                                 this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                                this.m_ConnectionPoint.Unadvise(tmp0.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if ((helperCount == 1)) {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -395,12 +395,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
+                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(tmp0, out cookie);
-                tmp0.m_dwCookie = cookie;
-                tmp0.m_OnStateDisallowedChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(tmp0);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnStateDisallowedChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -418,11 +418,11 @@ namespace Rendario.XT.Instrument.gen {
                     int helperIndex = 0;
                     if ((0 < helperCount)) {
                         do {
-                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                            if (((tmp0.m_OnStateDisallowedChangedDelegate != null) 
-                                        && tmp0.m_OnStateDisallowedChangedDelegate.Equals(value))) {
+                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                            if (((sinkHelper.m_OnStateDisallowedChangedDelegate != null) 
+                                        && sinkHelper.m_OnStateDisallowedChangedDelegate.Equals(value))) {
                                 this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                                this.m_ConnectionPoint.Unadvise(tmp0.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if ((helperCount == 1)) {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -450,12 +450,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
+                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(tmp0, out cookie);
-                tmp0.m_dwCookie = cookie;
-                tmp0.m_OnErrorDelegate = value;
-                this.m_aEventSinkHelpers.Add(tmp0);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnErrorDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -474,11 +474,11 @@ namespace Rendario.XT.Instrument.gen {
                     int helperIndex = 0;
                     if ((0 < helperCount)) {
                         do {
-                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                            if (((tmp0.m_OnErrorDelegate != null) 
-                                        && tmp0.m_OnErrorDelegate.Equals(value))) {
+                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                            if (((sinkHelper.m_OnErrorDelegate != null) 
+                                        && sinkHelper.m_OnErrorDelegate.Equals(value))) {
                                 this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                                this.m_ConnectionPoint.Unadvise(tmp0.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if ((helperCount == 1)) {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -507,12 +507,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
+                Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = new Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(tmp0, out cookie);
-                tmp0.m_dwCookie = cookie;
-                tmp0.m__OnSynchronizedChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(tmp0);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m__OnSynchronizedChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -530,11 +530,11 @@ namespace Rendario.XT.Instrument.gen {
                     int helperIndex = 0;
                     if ((0 < helperCount)) {
                         do {
-                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper tmp0 = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                            if (((tmp0.m__OnSynchronizedChangedDelegate != null) 
-                                        && tmp0.m__OnSynchronizedChangedDelegate.Equals(value))) {
+                            Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IRetractableStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                            if (((sinkHelper.m__OnSynchronizedChangedDelegate != null) 
+                                        && sinkHelper.m__OnSynchronizedChangedDelegate.Equals(value))) {
                                 this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                                this.m_ConnectionPoint.Unadvise(tmp0.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if ((helperCount == 1)) {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;

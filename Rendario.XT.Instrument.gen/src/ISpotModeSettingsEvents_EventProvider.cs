@@ -59,11 +59,11 @@ namespace Rendario.XT.Instrument.gen
 		private void Init()
 		{
 			IConnectionPoint pICP =  null;
-			Guid tmp0 = new Guid(new byte[]
+			Guid riid = new Guid(new byte[]
 			{
 			    246, 11, 247, 200, 100, 93, 204, 68, 190, 199, 84, 25, 231, 4, 230, 123
 			});
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmp0, out pICP);
+			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pICP);
 			m_ConnectionPoint = pICP;
 			m_aEventSinkHelpers = new ArrayList();
 		}

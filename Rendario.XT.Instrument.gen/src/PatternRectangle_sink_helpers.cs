@@ -254,7 +254,7 @@ namespace Rendario.XT.Instrument.gen
         private void Init()
         {
             IConnectionPoint tmp = null;
-            Guid tmp2 = new Guid(new byte[]
+            Guid riid = new Guid(new byte[]
             {
                 0x7c,
                 0xce,
@@ -276,7 +276,7 @@ namespace Rendario.XT.Instrument.gen
             // FindConnectionPoint looks up the connection point for the outgoing interface
             // identified by the GUID above. If the source does not expose that interface, the COM
             // call fails, and the exception escapes the add_ method that triggered this Init.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
+            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out tmp);
             m_ConnectionPoint = (IConnectionPoint)tmp;
             // A fresh list is created only here, together with the connection point. The two are
             // set up as a pair and cleared as a pair in the remove_ methods.
@@ -548,7 +548,7 @@ namespace Rendario.XT.Instrument.gen
         private void Init()
         {
             IConnectionPoint tmp = null;
-            Guid tmp2 = new Guid(new byte[]
+            Guid riid = new Guid(new byte[]
             {
                 0xd7,
                 0x2c,
@@ -569,7 +569,7 @@ namespace Rendario.XT.Instrument.gen
             });
             // This lookup fails if the source does not expose the scan mode event interface. The
             // exception then reaches the add_ caller.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
+            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out tmp);
             m_ConnectionPoint = (IConnectionPoint)tmp;
             m_aEventSinkHelpers = new ArrayList();
         }
