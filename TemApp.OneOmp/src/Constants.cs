@@ -284,7 +284,7 @@ namespace TemApp.OneOmp
         public static double DefaultFastBeamBlankerUnBlankSettlingTimeInSeconds => 0.1;
 
         /// <summary>Modeless uses fast beam blanker for STEM and EFTEM mode</summary>
-        /// Empiric chosen settling time for Talos (userstory 76375)
+        /// Empiric chosen settling time for Talos
         public static double TalosBeamBlankerUnBlankSettlingTimeInSeconds => 0.2;
         #endregion
 
