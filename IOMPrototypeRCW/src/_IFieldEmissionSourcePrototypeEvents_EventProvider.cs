@@ -71,12 +71,12 @@ namespace IOMPrototypeRCW
 
         public void add_BeginMaximizeGunlensIntensity(_IFieldEmissionSourcePrototypeEvents_BeginMaximizeGunlensIntensityEventHandler _param1)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
                 // Passing the flag by ref lets finally exit only if the lock was really taken.
                 // Locking on this serializes all add and remove calls.
-                System.Threading.Monitor.Enter(this, ref flag);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 // The connection is made lazily: on the first subscription, or the first one after
                 // the last removal.
                 if (this.m_ConnectionPoint == null)
@@ -96,7 +96,7 @@ namespace IOMPrototypeRCW
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     System.Threading.Monitor.Exit(this);
                 }
@@ -105,10 +105,10 @@ namespace IOMPrototypeRCW
 
         public void remove_BeginMaximizeGunlensIntensity(_IFieldEmissionSourcePrototypeEvents_BeginMaximizeGunlensIntensityEventHandler _param1)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                System.Threading.Monitor.Enter(this, ref flag);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 // Nothing is subscribed, so removal is a no-op.
                 if (this.m_aEventSinkHelpers == null) { return; }
                 int count = this.m_aEventSinkHelpers.Count;
@@ -146,7 +146,7 @@ namespace IOMPrototypeRCW
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     System.Threading.Monitor.Exit(this);
                 }
@@ -158,10 +158,10 @@ namespace IOMPrototypeRCW
         /// </summary>
         public void add_MaximizeGunlensIntensityCompleted(_IFieldEmissionSourcePrototypeEvents_MaximizeGunlensIntensityCompletedEventHandler _param1)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                System.Threading.Monitor.Enter(this, ref flag);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
@@ -175,7 +175,7 @@ namespace IOMPrototypeRCW
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     System.Threading.Monitor.Exit(this);
                 }
@@ -188,10 +188,10 @@ namespace IOMPrototypeRCW
         /// </summary>
         public void remove_MaximizeGunlensIntensityCompleted(_IFieldEmissionSourcePrototypeEvents_MaximizeGunlensIntensityCompletedEventHandler _param1)
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                System.Threading.Monitor.Enter(this, ref flag);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_aEventSinkHelpers == null) { return; }
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
@@ -220,7 +220,7 @@ namespace IOMPrototypeRCW
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     System.Threading.Monitor.Exit(this);
                 }
@@ -240,10 +240,10 @@ namespace IOMPrototypeRCW
         /// </summary>
         public void Dispose()
         {
-            bool flag = false;
+            bool lockTaken = false;
             try
             {
-                System.Threading.Monitor.Enter(this, ref flag);
+                System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (this.m_ConnectionPoint != null)
                 {
                     if (this.m_aEventSinkHelpers != null)
@@ -262,7 +262,7 @@ namespace IOMPrototypeRCW
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     System.Threading.Monitor.Exit(this);
                 }
