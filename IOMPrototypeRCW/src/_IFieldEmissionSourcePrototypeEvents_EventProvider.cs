@@ -63,7 +63,7 @@ namespace IOMPrototypeRCW
 
             (((Clr.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target))).FindConnectionPoint(ref a,out retConnectionPoint);
 
-            this.m_ConnectionPoint = (Clr.IConnectionPoint)retConnectionPoint;
+            this.m_ConnectionPoint = retConnectionPoint;
             // A fresh list goes with each newly found connection point.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
             return;
