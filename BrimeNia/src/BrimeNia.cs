@@ -67,7 +67,7 @@ namespace BrimeNia
                     119, 
                     167});
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPoint = tmpConnectionPoint;
             // The list is created with the connection point and nulled together with it.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
