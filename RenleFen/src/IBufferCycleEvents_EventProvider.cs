@@ -36,7 +36,7 @@ private void Init()
 			0xbf, 0x63, 0x7b, 0x4e,              
 			0x94, 0xbc, 0xee, 0xba, 0x01, 0xbb, 0xdf, 0x26});
 		((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmpGuid, out tmpConnectionPoint);
-		m_ConnectionPoint = (IConnectionPoint)tmpConnectionPoint;
+		m_ConnectionPoint = tmpConnectionPoint;
 		m_aEventSinkHelpers = new ArrayList();
 }
 #endregion

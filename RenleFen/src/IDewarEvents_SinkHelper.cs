@@ -199,7 +199,7 @@ namespace RenleFen
             // FindConnectionPoint.
             Guid tempGuid = new Guid(new byte[] { 0xf5, 0xd3, 0x6a, 0xe6, 0xbb, 0x4a, 0xe6, 0x4f, 0xa5, 0x68, 0xdc, 0xf7, 0xf6, 0xe9, 0x67, 0xb1 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            this.m_ConnectionPoint = tempConnectionPoint;
             // The list and the connection point are set together and cleared together, so one is
             // null exactly when the other is.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -198,7 +198,7 @@ namespace RenleFen
             // on the container.
             Guid tempGuid = new Guid(new byte[] { 0xe3, 0x87, 0x89, 0x92, 0xca, 0x27, 0xc4, 0x4a, 0x8e, 0x93, 0x7d, 0x41, 0xde, 0xa4, 0x94, 0xc8 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            this.m_ConnectionPoint = tempConnectionPoint;
             // The list is created together with the connection point, so the two are either both
             // null or both set.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

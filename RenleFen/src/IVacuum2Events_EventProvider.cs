@@ -35,7 +35,7 @@ private void Init()
 			0x64, 0x36, 0xf8, 0x4a,              
 			0x8a, 0xd9, 0x81, 0x0d, 0xee, 0x7f, 0x0a, 0xee});
 		((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmpGuid, out tmpConnectionPoint);
-		m_ConnectionPoint = (IConnectionPoint)tmpConnectionPoint;
+		m_ConnectionPoint = tmpConnectionPoint;
 		m_aEventSinkHelpers = new ArrayList();
 }
 #endregion

@@ -200,7 +200,7 @@ namespace RenleFen
             // for.
             Guid tempGuid = new Guid(new byte[] { 0x15, 0xed, 0x2a, 0xfe, 0x86, 0x7c, 0x47, 0x4e, 0xaa, 0xe2, 0xd3, 0x76, 0xef, 0x40, 0x84, 0x6b });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            this.m_ConnectionPoint = tempConnectionPoint;
             // The list is created with the connection point. Both are set or both are null.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }

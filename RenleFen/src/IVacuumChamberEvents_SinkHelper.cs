@@ -199,7 +199,7 @@ namespace RenleFen
             // FindConnectionPoint.
             Guid tempGuid = new Guid(new byte[] { 0x64, 0xdb, 0x47, 0xb5, 0xa5, 0x64, 0x81, 0x40, 0xb6, 0xd7, 0x61, 0xa3, 0x2c, 0x1d, 0x9c, 0x5a });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            this.m_ConnectionPoint = tempConnectionPoint;
             // The list is created together with the connection point, so the two are null or
             // non-null together.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -31,7 +31,7 @@ namespace RenleFen {
 			// exposes no connection point for it.
 			System.Guid guid = new System.Guid(new byte[] { 150, 14, 230, 54, 198, 173, 212, 77, 145, 251, 52, 242, 211, 26, 101, 163 });
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref guid, out pCP);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public void add_StateChanged(RenleFen.IHolderInsertionCycle2Events_StateChangedEventHandler handler)
@@ -311,7 +311,7 @@ namespace RenleFen {
 			// IID of the heating preparation event interface, used to find its connection point.
 			System.Guid guid = new System.Guid(new byte[] { 9, 200, 33, 221, 245, 217, 93, 76, 141, 194, 148, 143, 25, 91, 27, 23 });
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref guid, out pCP);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public void add_HeatingPreparationStateChanged(RenleFen.IVacuumHeatingPreparationAndRecoveryEvents_HeatingPreparationStateChangedEventHandler handler)
@@ -503,7 +503,7 @@ namespace RenleFen {
 			// IID of the vacuum event interface, used to find its connection point.
 			System.Guid guid = new System.Guid(new byte[] { 111, 194, 233, 158, 64, 175, 16, 68, 156, 127, 89, 249, 216, 175, 173, 10 });
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref guid, out pCP);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public void add_StateChanged(RenleFen.IVacuumEvents_StateChangedEventHandler handler)
