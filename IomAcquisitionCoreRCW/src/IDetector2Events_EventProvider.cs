@@ -51,7 +51,7 @@ namespace IomAcquisitionCoreRCW
 				121
 			});
 			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out point);
-			m_ConnectionPoint = (IConnectionPoint)(object)point;
+			m_ConnectionPoint = point;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

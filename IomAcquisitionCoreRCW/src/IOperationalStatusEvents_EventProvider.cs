@@ -43,7 +43,7 @@ namespace IomAcquisitionCoreRCW
 				58
 			});
 			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out point);
-			m_ConnectionPoint = (IConnectionPoint)(object)point;
+			m_ConnectionPoint = point;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
