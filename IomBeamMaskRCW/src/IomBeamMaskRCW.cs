@@ -86,7 +86,7 @@ namespace IomBeamMaskRCW
 
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out ConnectionPointLocal);
 
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ConnectionPointLocal;
+			m_ConnectionPoint = ConnectionPointLocal;
 			m_aEventSinkHelpers = new ArrayList();
 		}	
 
