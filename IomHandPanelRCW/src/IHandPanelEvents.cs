@@ -78,7 +78,7 @@ namespace IomHandPanelRCW
             // connection point up by it.
             System.Guid IID_TempConnectionInterface = new System.Guid("1F8A1364-4C73-4D8F-A853-37C64472C98D");
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref IID_TempConnectionInterface, out ConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ConnectionPoint;
+            m_ConnectionPoint = ConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
