@@ -21,7 +21,7 @@ namespace IomTemperatureCompartmentRCW {
       COMTypes.IConnectionPoint tmpConnectionPoint = null;
       Guid EventInterfaceId = new Guid(new byte[]{ 0x7E, 0x28, 0x15, 0xF1, 0xBA, 0xBE, 0x39, 0x40, 0x8B, 0x12, 0xD2, 0xFE, 0x71, 0x19, 0x9B, 0xE3 });
       ((COMTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref EventInterfaceId, out tmpConnectionPoint);
-      m_ConnectionPoint = (COMTypes.IConnectionPoint)tmpConnectionPoint;
+      m_ConnectionPoint = tmpConnectionPoint;
       m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 

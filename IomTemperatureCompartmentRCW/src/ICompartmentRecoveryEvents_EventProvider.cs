@@ -19,7 +19,7 @@ namespace IomTemperatureCompartmentRCW {
       COMTypes.IConnectionPoint tmpConnectionPoint = null;
       Guid EventInterfaceId = new Guid(new byte[]{ 0x7B, 0x0A, 0x24, 0x92, 0xCF, 0xA2, 0x93, 0x4D, 0xB3, 0x39, 0x52, 0xCA, 0x40, 0x22, 0x42, 0x48 });
       ((COMTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref EventInterfaceId, out tmpConnectionPoint);
-      m_ConnectionPoint = (COMTypes.IConnectionPoint)tmpConnectionPoint;
+      m_ConnectionPoint = tmpConnectionPoint;
       m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 

@@ -19,7 +19,7 @@ namespace IomTemperatureCompartmentRCW {
       COMTypes.IConnectionPoint tmpConnectionPoint = null;
       Guid EventInterfaceId = new Guid(new byte[]{ 0x3C, 0x47, 0xBE, 0x66, 0x3D, 0x99, 0xEF, 0x44, 0xA8, 0x2E, 0x9D, 0xDB, 0x64, 0xE2, 0x4A, 0xCD });
       ((COMTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref EventInterfaceId, out tmpConnectionPoint);
-      m_ConnectionPoint = (COMTypes.IConnectionPoint)tmpConnectionPoint;
+      m_ConnectionPoint = tmpConnectionPoint;
       m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 

@@ -19,7 +19,7 @@ namespace IomTemperatureCompartmentRCW {
       COMTypes.IConnectionPoint tmpConnectionPoint = null;
       Guid EventInterfaceId = new Guid(new byte[]{ 0xEE, 0x67, 0xD2, 0xBC, 0x27, 0xCE, 0x3A, 0x42, 0x81, 0x6B, 0x4D, 0xA2, 0xB8, 0x21, 0x15, 0x41 });
       ((COMTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref EventInterfaceId, out tmpConnectionPoint);
-      m_ConnectionPoint = (COMTypes.IConnectionPoint)tmpConnectionPoint;
+      m_ConnectionPoint = tmpConnectionPoint;
       m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 

@@ -105,7 +105,7 @@ namespace IomTemperatureCompartmentRCW
             // interface's IID.
             Guid corsClassInterfaceGUID_IControlActionBaseEvents = new Guid("c4a87d3b-f7c1-4c14-9779-ce7882811e15");
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref corsClassInterfaceGUID_IControlActionBaseEvents, out connectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             // A new list is created with each connection point, so every cookie in it came from
             // the current m_ConnectionPoint.
             m_aEventSinkHelpers = new ArrayList();
@@ -455,7 +455,7 @@ namespace IomTemperatureCompartmentRCW
             // IControlActionBaseEvents_EventProvider.
             Guid corsClassInterfaceGUID_IControlActionEvents = new Guid("ad6afea8-d885-44f6-ad16-0f3db79e4499");
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref corsClassInterfaceGUID_IControlActionEvents, out connectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
