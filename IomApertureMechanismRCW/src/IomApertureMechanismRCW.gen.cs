@@ -446,7 +446,7 @@ namespace IomApertureMechanismRCW {
             // written as its parts. It selects which connection point the source returns.
             System.Guid tmpGuid = new System.Guid(0xD7581172, 0xBB39, 0x481A, 0xB4, 0xFA, 0x34, 0x71, 0x26, 0x94, 0x4A, 0x68);
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmpGuid, out pConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -733,7 +733,7 @@ namespace IomApertureMechanismRCW {
             // heater's connection point.
             System.Guid tmpGuid = new System.Guid(0xD271D270, 0xE147, 0x44B6, 0x8C, 0xF5, 0x39, 0x50, 0x05, 0x60, 0x80, 0x2A);
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmpGuid, out pConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
