@@ -59,9 +59,9 @@ namespace IOMPrototypeRCW
             rgb[13] = 220;
             rgb[14] = 166;
             rgb[15] = 133;
-            Guid a = new Guid(rgb);
+            Guid interfaceId = new Guid(rgb);
 
-            (((Clr.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target))).FindConnectionPoint(ref a,out retConnectionPoint);
+            (((Clr.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target))).FindConnectionPoint(ref interfaceId,out retConnectionPoint);
 
             this.m_ConnectionPoint = retConnectionPoint;
             // A fresh list goes with each newly found connection point.
@@ -69,7 +69,7 @@ namespace IOMPrototypeRCW
             return;
         }
 
-        public void add_BeginMaximizeGunlensIntensity(_IFieldEmissionSourcePrototypeEvents_BeginMaximizeGunlensIntensityEventHandler _param1)
+        public void add_BeginMaximizeGunlensIntensity(_IFieldEmissionSourcePrototypeEvents_BeginMaximizeGunlensIntensityEventHandler handler)
         {
             bool lockTaken = false;
             try
@@ -91,7 +91,7 @@ namespace IOMPrototypeRCW
                 // The cookie is stored before the helper enters the list, so a later remove can
                 // Unadvise it.
                 _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_dwCookie = cookie;
-                _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_BeginMaximizeGunlensIntensityDelegate = _param1;
+                _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_BeginMaximizeGunlensIntensityDelegate = handler;
                 this.m_aEventSinkHelpers.Add(_IFieldEmissionSourcePrototypeEvents_SinkHelper);
             }
             finally
@@ -103,7 +103,7 @@ namespace IOMPrototypeRCW
             }
         }
 
-        public void remove_BeginMaximizeGunlensIntensity(_IFieldEmissionSourcePrototypeEvents_BeginMaximizeGunlensIntensityEventHandler _param1)
+        public void remove_BeginMaximizeGunlensIntensity(_IFieldEmissionSourcePrototypeEvents_BeginMaximizeGunlensIntensityEventHandler handler)
         {
             bool lockTaken = false;
             try
@@ -121,7 +121,7 @@ namespace IOMPrototypeRCW
                         // Delegate equality picks the first matching helper. Helpers for the other
                         // event have this delegate null and are skipped. A handler never added
                         // leaves everything unchanged.
-                        if (_IFieldEmissionSourcePrototypeEvents_SinkHelper.m_BeginMaximizeGunlensIntensityDelegate != null && _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_BeginMaximizeGunlensIntensityDelegate.Equals(_param1))
+                        if (_IFieldEmissionSourcePrototypeEvents_SinkHelper.m_BeginMaximizeGunlensIntensityDelegate != null && _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_BeginMaximizeGunlensIntensityDelegate.Equals(handler))
                         {
                             // Only one helper is removed per call. The loop breaks right after.
                             this.m_aEventSinkHelpers.RemoveAt(index);
@@ -156,7 +156,7 @@ namespace IOMPrototypeRCW
         /// <summary>
         /// Same steps as add_BeginMaximizeGunlensIntensity, but sets the completed delegate.
         /// </summary>
-        public void add_MaximizeGunlensIntensityCompleted(_IFieldEmissionSourcePrototypeEvents_MaximizeGunlensIntensityCompletedEventHandler _param1)
+        public void add_MaximizeGunlensIntensityCompleted(_IFieldEmissionSourcePrototypeEvents_MaximizeGunlensIntensityCompletedEventHandler handler)
         {
             bool lockTaken = false;
             try
@@ -170,7 +170,7 @@ namespace IOMPrototypeRCW
                 int cookie = 0;
                 this.m_ConnectionPoint.Advise(_IFieldEmissionSourcePrototypeEvents_SinkHelper, out cookie);
                 _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_dwCookie = cookie;
-                _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_MaximizeGunlensIntensityCompletedDelegate = _param1;
+                _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_MaximizeGunlensIntensityCompletedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(_IFieldEmissionSourcePrototypeEvents_SinkHelper);
             }
             finally
@@ -186,7 +186,7 @@ namespace IOMPrototypeRCW
         /// Same steps as remove_BeginMaximizeGunlensIntensity, but matches on the completed
         /// delegate.
         /// </summary>
-        public void remove_MaximizeGunlensIntensityCompleted(_IFieldEmissionSourcePrototypeEvents_MaximizeGunlensIntensityCompletedEventHandler _param1)
+        public void remove_MaximizeGunlensIntensityCompleted(_IFieldEmissionSourcePrototypeEvents_MaximizeGunlensIntensityCompletedEventHandler handler)
         {
             bool lockTaken = false;
             try
@@ -200,7 +200,7 @@ namespace IOMPrototypeRCW
                     do
                     {
                         _IFieldEmissionSourcePrototypeEvents_SinkHelper _IFieldEmissionSourcePrototypeEvents_SinkHelper = (_IFieldEmissionSourcePrototypeEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-                        if (_IFieldEmissionSourcePrototypeEvents_SinkHelper.m_MaximizeGunlensIntensityCompletedDelegate != null && _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_MaximizeGunlensIntensityCompletedDelegate.Equals(_param1))
+                        if (_IFieldEmissionSourcePrototypeEvents_SinkHelper.m_MaximizeGunlensIntensityCompletedDelegate != null && _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_MaximizeGunlensIntensityCompletedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(_IFieldEmissionSourcePrototypeEvents_SinkHelper.m_dwCookie);

@@ -13,23 +13,23 @@ namespace IOMPrototypeRCW
         public int m_dwCookie;
         public _IFieldEmissionSourcePrototypeEvents_BeginMaximizeGunlensIntensityEventHandler m_BeginMaximizeGunlensIntensityDelegate;
         public _IFieldEmissionSourcePrototypeEvents_MaximizeGunlensIntensityCompletedEventHandler m_MaximizeGunlensIntensityCompletedDelegate;
-        public void BeginMaximizeGunlensIntensity(double a)
+        public void BeginMaximizeGunlensIntensity(double gunlensValue)
         {
             // With no delegate set, the notification is dropped. Each helper gets only one
             // delegate, so the other method does nothing.
             if (this.m_BeginMaximizeGunlensIntensityDelegate != null)
             {
-                this.m_BeginMaximizeGunlensIntensityDelegate((double) a);
+                this.m_BeginMaximizeGunlensIntensityDelegate(gunlensValue);
                 return;
             }
             return;
         }
 
-        public void MaximizeGunlensIntensityCompleted(double a)
+        public void MaximizeGunlensIntensityCompleted(double gunlensValue)
         {
             if (this.m_MaximizeGunlensIntensityCompletedDelegate != null)
             {
-                this.m_MaximizeGunlensIntensityCompletedDelegate((double) a);
+                this.m_MaximizeGunlensIntensityCompletedDelegate(gunlensValue);
                 return;
             }
             return;
