@@ -38,8 +38,7 @@ namespace IOMPrototypeRCW
         [SuppressMessage("Microsoft.Performance", "CA1807:AvoidUnnecessaryStringCreation", MessageId = "_IFieldEmissionSourcePrototypeEvents_EventProvider")]
         internal _IFieldEmissionSourcePrototypeEvents_SinkHelper()
         {
-            int num = 0;
-            this.m_dwCookie = num;
+            this.m_dwCookie = 0;
             this.m_BeginMaximizeGunlensIntensityDelegate = null;
             this.m_MaximizeGunlensIntensityCompletedDelegate = null;
             return;
