@@ -64,13 +64,13 @@ namespace IomExternalLightControlRCW
 				{
 					Init();
 				}
-				ILightSwitchEvents_SinkHelper obj = new ILightSwitchEvents_SinkHelper();
+				ILightSwitchEvents_SinkHelper sinkHelper = new ILightSwitchEvents_SinkHelper();
 				int pdwCookie = 0;
 				// The returned cookie is kept on the sink so remove can Unadvise exactly this one.
-				m_ConnectionPoint.Advise(obj, out pdwCookie);
-				obj.m_dwCookie = pdwCookie;
-				obj.m_OnLightSwitchStateChangedDelegate = handler;
-				m_aEventSinkHelpers.Add(obj);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnLightSwitchStateChangedDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -101,11 +101,11 @@ namespace IomExternalLightControlRCW
 				// removals.
 				do
 				{
-					ILightSwitchEvents_SinkHelper obj = (ILightSwitchEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (obj.m_OnLightSwitchStateChangedDelegate != null && obj.m_OnLightSwitchStateChangedDelegate.Equals(handler))
+					ILightSwitchEvents_SinkHelper sinkHelper = (ILightSwitchEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (sinkHelper.m_OnLightSwitchStateChangedDelegate != null && sinkHelper.m_OnLightSwitchStateChangedDelegate.Equals(handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(obj.m_dwCookie);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						// count was taken before RemoveAt, so count <= 1 means the last sink just
 						// went. Releasing the connection point and nulling both fields makes the
 						// next add run Init again.
