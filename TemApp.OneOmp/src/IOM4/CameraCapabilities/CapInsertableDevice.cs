@@ -92,8 +92,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
         return UnAvailableCapInsertableDevice.Instance;
       }
 
-      ICapInsertableDevice capInsertableDevice = new CapInsertableDevice(disposeStack, iomInsertableDevic);
-      return capInsertableDevice;
+      return new CapInsertableDevice(disposeStack, iomInsertableDevic);
     }
   }
 }

@@ -135,8 +135,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
         return UnAvailableCapProtectionStatus.Instance;
       }
 
-      IProtectionStatus capProtectionStatus = new CapProtectionStatus(disposeStack, platformAccess, iomProtectionStatus, cameraName);
-      return capProtectionStatus;
+      return new CapProtectionStatus(disposeStack, platformAccess, iomProtectionStatus, cameraName);
     }
   }
 }

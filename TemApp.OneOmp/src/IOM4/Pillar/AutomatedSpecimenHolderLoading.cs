@@ -102,8 +102,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
             } 
             // Created once and cached, so the adapter is built with the dispose stack a single
             // time however often the property is read.
-            IUserDoorHatch clamshellDoor = new UserDoorHatch(DisposeStack, PlatformAccess, IOMStage as IomUserDoorHatchRCW.IUserDoorHatch);
-            return clamshellDoor;
+            return new UserDoorHatch(DisposeStack, PlatformAccess, IOMStage as IomUserDoorHatchRCW.IUserDoorHatch);
         });
 
         /// <summary>
@@ -118,11 +117,9 @@ namespace TemApp.OneOmp.IOM4.Pillar
                 return UnAvailableSpecimenHolderPresenceDetection.Instance;
             } 
            
-            ISpecimenHolderPresenceDetection specimenHolderPresenceDetection =
-                new SpecimenHolderPresenceDetection(DisposeStack,
-                                                    PlatformAccess,
-                                                    IOMStage as IomStageRCW.ISpecimenHolderPresenceDetection);
-            return specimenHolderPresenceDetection;
+            return new SpecimenHolderPresenceDetection(DisposeStack,
+                                                       PlatformAccess,
+                                                       IOMStage as IomStageRCW.ISpecimenHolderPresenceDetection);
         });
 
         /// <summary>
@@ -136,8 +133,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
                                                                                          {
                                                                                              return UnAvailableSpecimenHolderId.Instance;
                                                                                          }
-                                                                                         ISpecimenHolderId specimenHolderId = new SpecimenHolderId(DisposeStack, PlatformAccess, IOMStage as IomStageRCW.ISpecimenHolderId);
-                                                                                         return specimenHolderId;
+                                                                                         return new SpecimenHolderId(DisposeStack, PlatformAccess, IOMStage as IomStageRCW.ISpecimenHolderId);
                                                                                      });
 
         /// <summary>

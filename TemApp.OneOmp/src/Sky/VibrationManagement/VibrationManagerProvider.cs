@@ -31,8 +31,7 @@ namespace TemApp.OneOmp.Sky.VibrationManagement
         {
             try
             {
-                var result = GetVibrationManagerConnectedToSky(disposeStack, platformAccess);
-                return result;
+                return GetVibrationManagerConnectedToSky(disposeStack, platformAccess);
             }
             catch ( Exception exception )
             {
@@ -113,8 +112,7 @@ namespace TemApp.OneOmp.Sky.VibrationManagement
         {
             // Running products are queried for this machine's id only.
             var machineId = serviceDiscovery.GetMachineId();
-            var runningProductsByMachineId = serviceDiscovery.GetRunningProductsByMachineId(machineId);
-            return runningProductsByMachineId;
+            return serviceDiscovery.GetRunningProductsByMachineId(machineId);
         }
 
         private static ILogMessage Log { get; } = new LogMessage(Constants.LogOriginator, typeof(VibrationManagerProvider));
