@@ -28,8 +28,7 @@ namespace Rendario.Applications.Common.CalibrationsAccess.Offline
                 }
 
                 // Returns a fixed radius of 1e-6, ignoring the context.
-                var condenserLensStrength = 1E-06;
-                return condenserLensStrength;
+                return 1E-06;
             }
             catch (Exception e)
             {
