@@ -54,8 +54,8 @@ namespace Rendario.Applications.Common.CalibrationsAccess.Offline
 
             // 2D cross product of the converted axes; its sign tells whether the conversion keeps
             // or mirrors handedness. Pixel conversions flip y, so they give -1.
-            var project = xConverted.Width * yConverted.Height - xConverted.Height * yConverted.Width;
-            return Math.Sign(project);
+            var crossProduct = xConverted.Width * yConverted.Height - xConverted.Height * yConverted.Width;
+            return Math.Sign(crossProduct);
         }
 
         public double GetTemRotation()
@@ -367,9 +367,9 @@ namespace Rendario.Applications.Common.CalibrationsAccess.Offline
 
         /// <summary>
         /// Only pixel conversions change the vector; any other pair returns it unchanged. The stage
-        /// position c is ignored.
+        /// position is ignored.
         /// </summary>
-        private static SizeF ConvertVector(SizeF pixelSize, PointF? c, CoordinateSystem from, CoordinateSystem to, SizeF vector)
+        private static SizeF ConvertVector(SizeF pixelSize, PointF? stagePosition, CoordinateSystem from, CoordinateSystem to, SizeF vector)
         {
             if (from == CoordinateSystem.Pixel)
                 return ConvertFromPixel(vector, pixelSize, to);
