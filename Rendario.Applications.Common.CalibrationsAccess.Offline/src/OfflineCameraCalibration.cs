@@ -31,12 +31,10 @@ namespace Rendario.Applications.Common.CalibrationsAccess.Offline
         public double GetCalibratedMagnification(IMicroscopeImagingContext context)
         {
             // Non-TEM modes report magnification 1, so pixel sizes derived from it are not scaled.
-            var mag = context.InstrumentMode == InstrumentMode.TEM
-                          ? OfflineNominalAndCalibratedMagnifications.GetCalibratedMagnification(
-                              context.CameraName, context.OpticalMode, context.MagnificationIndex) :
-                              1;
-                              
-            return mag;
+            return context.InstrumentMode == InstrumentMode.TEM
+                       ? OfflineNominalAndCalibratedMagnifications.GetCalibratedMagnification(
+                           context.CameraName, context.OpticalMode, context.MagnificationIndex) :
+                           1;
         }
 
         public List<CalibratedMagnification> GetCalibratedMagnifications(IMicroscopeImagingContext context, OpticalModeFilter filter,
@@ -108,10 +106,7 @@ namespace Rendario.Applications.Common.CalibrationsAccess.Offline
         public CalibratedMagnification GetNearestCalibratedMagnification(IMicroscopeImagingContext context, int nominalValue, OpticalModeFilter filter, MagnificationSelectionFilter magFilter)
         {
             // Both filters are ignored; the lookup uses only camera name and optical mode.
-            var magnification = 
-                OfflineNominalAndCalibratedMagnifications.GetNearestCalibratedMagnification(context.CameraName, context.OpticalMode, nominalValue);
-            
-            return magnification;
+            return OfflineNominalAndCalibratedMagnifications.GetNearestCalibratedMagnification(context.CameraName, context.OpticalMode, nominalValue);
         }
 
         public CalibratedMagnification GetNearestCalibratedMagnification(IMicroscopeImagingContext context, int nominalValue, OpticalModeFilter filter = OpticalModeFilter.AllModes)
