@@ -26,7 +26,7 @@ namespace TemApp.OneOmp
         /// <value> The name of the detector falcon. </value>
         public static string DetectorNameFalcon => "BM-Falcon";
 
-        /// <summary> Name of the commercial component ceta aton. ZENVETO114358 </summary>
+        /// <summary> Name of the commercial component ceta aton. </summary>
         public static string CommercialNameCetaAton => "Ceta Aton";
 
         /// <summary> Name of the commercial component falcon 4. </summary>
@@ -183,7 +183,7 @@ namespace TemApp.OneOmp
 
         #endregion
 
-        //ZENVETO154816 Balance EBeam charge regularly
+        //Balance EBeam charge regularly
         /// <summary> The appsettings key to enable or disable charge balance functionality </summary>
         public static string AppSettingsAfisEnabledConfigKey => "AfisEnabled";
 
@@ -251,13 +251,13 @@ namespace TemApp.OneOmp
         public static Version MinimalVersionForCapEquidistantCompression { get; } = new Version(7, 12);
         public static Version MinimalVersionForCapDoseSensitiveInformation { get; } = new Version(7, 13);
         public static Version MinimalVersionForPixelatingDetectors { get; } = new Version(7, 15);
-        public static Version MinimalVersionForCetaAton { get; } = new Version(7, 17); // ZENVETO114358
-        public static Version MinimalVersionForEelsDetectors { get; } = new Version(7, 23); // ZENVETO145829
+        public static Version MinimalVersionForCetaAton { get; } = new Version(7, 17);
+        public static Version MinimalVersionForEelsDetectors { get; } = new Version(7, 23);
         /// <summary>
         /// Both lists check only against the TEM server version; note DragonFly3 needs 7.22 while
         /// EELS detectors need 7.23.
         /// </summary>
-        public static Version MinimalVersionForDragonFly3 { get; } = new Version(7, 22); // ZENVETO151274
+        public static Version MinimalVersionForDragonFly3 { get; } = new Version(7, 22);
 
         #region AcquisitionKeys
         /// <summary>
