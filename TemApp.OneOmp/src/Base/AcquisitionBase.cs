@@ -57,7 +57,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => x.GetType() == typeof(AcquisitionException) ? x.Message : "Error while getting selected camera.",
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, default(DevErrorCodes)); return ((bool)false, (ICameraDetector)null); });
+                x => { PostUECNotification(x, default(DevErrorCodes)); return (false, (ICameraDetector)null); });
             }
             // Selecting a camera reports Remote_Call_failure, while the getter reports the default
             // code. Keep the two apart if the notification codes are changed.
@@ -67,7 +67,7 @@ namespace TemApp.OneOmp.Base
                  typeof(AcquisitionException),
                  x => x.GetType() == typeof(AcquisitionException) ? x.Message : "Error while selecting camera.",
                  typeof(Exception), true, null,
-                  x => { PostUECNotification(x, DevErrorCodes.Remote_Call_failure); return ((bool)false, (ICameraDetector)null); });
+                  x => { PostUECNotification(x, DevErrorCodes.Remote_Call_failure); return (false, (ICameraDetector)null); });
             }
         }
 
@@ -80,7 +80,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => ErrorCodes.OverrideCOMMessage(x, nameof(AvailableCameras)),
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, default(DevErrorCodes)); return ((bool)false, (IList<ICameraDetector>)null); });
+                x => { PostUECNotification(x, default(DevErrorCodes)); return (false, (IList<ICameraDetector>)null); });
             }
         }
 
@@ -118,7 +118,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => ErrorCodes.OverrideCOMMessage(x, nameof(AcquireImage)),
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return ((bool)false, (RawImage)null); });
+                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return (false, (RawImage)null); });
         }
 
         protected abstract RawImage AcquireImage(IPixelatingDetector pixelatingDetector, IRasterScanParams scanParams);
@@ -128,7 +128,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => ErrorCodes.OverrideCOMMessage(x, nameof(AcquireImage)),
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return ((bool)false, (RawImage)null); });
+                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return (false, (RawImage)null); });
         }
 
         protected abstract IEnumerable<KeyValuePair<string, RawImage>> AcquireImages(IList<IScanningDetector> scanningDetectors, IRasterScanParams scanParams);
@@ -142,7 +142,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => ErrorCodes.OverrideCOMMessage(x, nameof(AcquireImages)),
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return ((bool)false, (IList<KeyValuePair<string, RawImage>>)null); });
+                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return (false, (IList<KeyValuePair<string, RawImage>>)null); });
         }
 
         protected abstract IEnumerable<KeyValuePair<string, RawImage>> AcquireImages(IList<IScanningDetector> scanningDetectors, IList<IPixelatingDetector> pixelatingDetectors,
@@ -156,7 +156,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => ErrorCodes.OverrideCOMMessage(x, nameof(AcquireImages)),
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return ((bool)false, (IList<KeyValuePair<string, RawImage>>)null); });
+                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return (false, (IList<KeyValuePair<string, RawImage>>)null); });
         }
 
         protected abstract IEnumerable<KeyValuePair<string, RawImageResult>> AcquireImagesWithMetadata(IList<IScanningDetector> scanningDetectors, IRasterScanParams scanParams);
@@ -166,7 +166,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => ErrorCodes.OverrideCOMMessage(x, nameof(AcquireImagesWithMetadata)),
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return ((bool)false, (IList<KeyValuePair<string, RawImageResult>>)null); });
+                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return (false, (IList<KeyValuePair<string, RawImageResult>>)null); });
         }
 
         protected abstract IEnumerable<KeyValuePair<string, RawImageResult>> AcquireImagesWithMetadata(IList<IScanningDetector> scanningDetectors, IList<IPixelatingDetector> pixelatingDetectors,
@@ -180,7 +180,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => ErrorCodes.OverrideCOMMessage(x, nameof(AcquireImagesWithMetadata)),
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return ((bool)false, (IList<KeyValuePair<string, RawImageResult>>)null); });
+                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return (false, (IList<KeyValuePair<string, RawImageResult>>)null); });
         }
 
         #region CCD 
@@ -192,7 +192,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => ErrorCodes.OverrideCOMMessage(x, nameof(AcquireCcdImage)),
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, DevErrorCodes.Acquisition_exposure_failure); return ((bool)false, (RawImage)null); });
+                x => { PostUECNotification(x, DevErrorCodes.Acquisition_exposure_failure); return (false, (RawImage)null); });
         }
 
         protected abstract RawImage AcquireCcdImage(IFluCamDetector cameraDetector, IFlucamAcqParams acqParams);
@@ -202,7 +202,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => ErrorCodes.OverrideCOMMessage(x, nameof(AcquireCcdImage)),
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, DevErrorCodes.Acquisition_exposure_failure); return ((bool)false, (RawImage)null); });
+                x => { PostUECNotification(x, DevErrorCodes.Acquisition_exposure_failure); return (false, (RawImage)null); });
         }
 
         protected abstract RawImageResult AcquireCcdImage(ICameraSetting camera);
@@ -223,7 +223,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => x.GetType() == typeof(AcquisitionException) ? x.Message : "Error while starting CCD live acquisition. Check whether TIA is running and no another acquisition is running.",
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, DevErrorCodes.Remote_Call_failure); return ((bool)false, (RawImage)null); });
+                x => { PostUECNotification(x, DevErrorCodes.Remote_Call_failure); return (false, (RawImage)null); });
         }
 
         protected abstract void DeactivateCcdAcquisition(IContinuousAcquisition detector);
@@ -243,7 +243,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => ErrorCodes.OverrideCOMMessage(x, nameof(ActivateFlucamAcquisition)),
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, DevErrorCodes.Acquisition_exposure_failure); return ((bool)false, (RawImage)null); });
+                x => { PostUECNotification(x, DevErrorCodes.Acquisition_exposure_failure); return (false, (RawImage)null); });
         }
 
         protected abstract void DeactivateFlucamAcquisition(IFluCamDetector detector);
@@ -265,7 +265,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => ErrorCodes.OverrideCOMMessage(x, nameof(ActivateContinuousImaging)),
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return ((bool)false, (RawImage)null); });
+                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return (false, (RawImage)null); });
         }
 
         protected abstract void ActivateSynchronizedImaging(IList<IScanningDetector> scanningDetector, IRasterScanParams scanParams);
@@ -289,7 +289,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => ErrorCodes.OverrideCOMMessage(x, nameof(AcquireNextSynchronizedFrames)),
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return ((bool)false, (IList<KeyValuePair<string, RawImage>>)null); });
+                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return (false, (IList<KeyValuePair<string, RawImage>>)null); });
         }
 
         protected abstract RawImage AcquireNextSynchronizedFrame();
@@ -299,7 +299,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => ErrorCodes.OverrideCOMMessage(x, nameof(AcquireNextSynchronizedFrame)),
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return ((bool)false, (RawImage)null); });
+                x => { PostUECNotification(x, DevErrorCodes.Add_scan_channel_failure); return (false, (RawImage)null); });
         }
 
         protected abstract void DeactivateAcquisition();
@@ -327,7 +327,7 @@ namespace TemApp.OneOmp.Base
                 typeof(AcquisitionException),
                 x => ErrorCodes.OverrideCOMMessage(x, nameof(GetSupportedScanningResolutions)),
                 typeof(Exception), true, null,
-                x => { PostUECNotification(x, default(DevErrorCodes)); return ((bool)false, (IList<IResolution>)null); });
+                x => { PostUECNotification(x, default(DevErrorCodes)); return (false, (IList<IResolution>)null); });
         }
 
         protected abstract RangeData<double> GetDwellTimeMinMax();
@@ -354,7 +354,7 @@ namespace TemApp.OneOmp.Base
              typeof(AcquisitionException),
              x => ErrorCodes.OverrideCOMMessage(x, nameof(FindFluCam)),
              typeof(Exception), true, null,
-             x => { PostUECNotification(x, default(DevErrorCodes)); return ((bool)false, (IFluCamDetector)null); });
+             x => { PostUECNotification(x, default(DevErrorCodes)); return (false, (IFluCamDetector)null); });
         }
 
         #endregion

@@ -31,8 +31,8 @@ namespace TemApp.OneOmp.Extensions
             resolution.ToDisposableCOMInstance(source =>
             {
                 Size2DInt result = new Size2DIntClass();
-                result.width = (int)source.X;
-                result.height = (int)source.Y;
+                result.width = source.X;
+                result.height = source.Y;
                 return result;
             });
 

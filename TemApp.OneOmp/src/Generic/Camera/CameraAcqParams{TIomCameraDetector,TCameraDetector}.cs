@@ -151,7 +151,7 @@ namespace TemApp.OneOmp.Generic.Camera
 					Name = CameraDetector.Name,
 					PreExposureSupported = Shuttering.SupportedShutteringModes.Contains(ShutteringMode.ScanOptimizedShutter),
 					ReadoutArea = Readout.Area,
-					Binning = new System.Drawing.Point((int)Readout.Binning.X, (int)Readout.Binning.Y),
+					Binning = new System.Drawing.Point(Readout.Binning.X, Readout.Binning.Y),
 					ExposureTime = Exposure.ExposureTime,
 					FixedReadoutArea = Readout.FixedReadoutArea.ToRendarioSharedObjectFixedReadoutArea()
 				}

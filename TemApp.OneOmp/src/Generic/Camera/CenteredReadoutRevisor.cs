@@ -18,8 +18,8 @@ namespace TemApp.OneOmp.Generic.Camera
     {
         protected override void SetReadoutArea(TCameraAcqParams acqParams, TCameraContext context)
         {
-            var binX = (int)acqParams.Readout.Binning.X;
-            var binY = (int)acqParams.Readout.Binning.Y;
+            var binX = acqParams.Readout.Binning.X;
+            var binY = acqParams.Readout.Binning.Y;
 
             // The area is forced square, using the larger side.
             var size = acqParams.Readout.Area.Width;
@@ -51,8 +51,8 @@ namespace TemApp.OneOmp.Generic.Camera
             var height = (context.ReadoutArea.Bottom - context.ReadoutArea.Top) / context.PixelBinning.Y;
             var width = (context.ReadoutArea.Right - context.ReadoutArea.Left) / context.PixelBinning.X;
 
-            acqParams.Readout.Area = new Rectangle((int)(context.ReadoutArea.Left / context.PixelBinning.X),
-                (int)(context.ReadoutArea.Top / context.PixelBinning.Y), (int)width, (int)height);
+            acqParams.Readout.Area = new Rectangle(context.ReadoutArea.Left / context.PixelBinning.X,
+                context.ReadoutArea.Top / context.PixelBinning.Y, width, height);
 
             acqParams.Readout.FixedReadoutArea = context.FixedReadoutArea;
         }

@@ -63,8 +63,8 @@ namespace TemApp.OneOmp.Generic.Camera
             Rectangle readoutArea = acqParams.Readout.Area;
             // The context holds the area in unbinned pixels, so it is divided by binning, e.g.
             // height 2048 at binning 2 gives 1024.
-            readoutArea.Height = (int)((context.ReadoutArea.Bottom - context.ReadoutArea.Top) / context.PixelBinning.Y);
-            readoutArea.Width = (int)((context.ReadoutArea.Right - context.ReadoutArea.Left) / context.PixelBinning.X);
+            readoutArea.Height = (context.ReadoutArea.Bottom - context.ReadoutArea.Top) / context.PixelBinning.Y;
+            readoutArea.Width = (context.ReadoutArea.Right - context.ReadoutArea.Left) / context.PixelBinning.X;
             // Area is a Rectangle struct, so the height and width changed above go to this local
             // copy, which is then written back to acqParams.Readout.Area.
             acqParams.Readout.Area = readoutArea;

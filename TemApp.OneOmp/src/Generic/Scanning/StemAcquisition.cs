@@ -290,8 +290,8 @@ namespace TemApp.OneOmp.Generic.Scanning
                     size.height = (int)(0.5 * height);
                     break;
                 case RasterScanImageSize.Full:
-                    size.width = (int)width;
-                    size.height = (int)height;
+                    size.width = width;
+                    size.height = height;
                     break;
                 default:
                     throw new AcquisitionException("The requested raster scan image size is not supported.");

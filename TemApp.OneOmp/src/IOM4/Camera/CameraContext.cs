@@ -72,7 +72,7 @@ namespace TemApp.OneOmp.IOM4.Camera
             
             // The server context must hold the same exposure settings object this wrapper writes
             // to, otherwise ExposureTime changes would not reach the acquisition.
-            IOMCameraContext.ExposureSettings = (IomAcquisitionCameraRCW.ICameraExposureTypeSettings)CameraExposureSettings.IOMSource.As<IomAcquisitionCameraRCW.ICameraExposureSettings>();
+            IOMCameraContext.ExposureSettings = CameraExposureSettings.IOMSource.As<IomAcquisitionCameraRCW.ICameraExposureSettings>();
         }
 
         protected override bool Revise()

@@ -56,7 +56,7 @@ namespace TemApp.OneOmp.IOM4.Camera
             
             // Links the server context to the settings object that ExposureTime writes to, so
             // changes take effect on acquisition.
-            IOMCameraContext.ExposureSettings = (IomAcquisitionCameraRCW.ICameraExposureTypeSettings)CameraExposureSettings.IOMSource.As<IomAcquisitionCameraRCW.ICameraExposureSettings>();
+            IOMCameraContext.ExposureSettings = CameraExposureSettings.IOMSource.As<IomAcquisitionCameraRCW.ICameraExposureSettings>();
         }
 
         protected override bool Revise()

@@ -19,7 +19,7 @@ namespace TemApp.OneOmp.IOM4.Camera
         /// The camera is cast to the second detector interface to get its name; the cast throws if
         /// the camera lacks that interface.
         /// </summary>
-        protected override string CameraName => ((ICameraDetector2)IOMCameraPreviewContext.Camera).Name;
+        protected override string CameraName => IOMCameraPreviewContext.Camera.Name;
         /// <summary>
         /// This preview context has no pipeline output, so reading it always throws.
         /// </summary>

@@ -172,7 +172,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
 
             // The model name is known only once a Ceta detector exists, so a Ceta-F is first built
             // as a plain Ceta and then replaced.
-            if (!((IEnumerable<string>)Constants.CommercialNamesCetaF).Contains(cetaDetector.CommercialName))
+            if (!Constants.CommercialNamesCetaF.Contains(cetaDetector.CommercialName))
             {
                 return cetaDetector;
             }

@@ -21,7 +21,7 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
     public class CapCameraParameters : CapCameraParametersBase<ICameraParameters>
     {
         protected override IResolution[] SupportedBinnings =>
-            CacheProperty(() => ((IEnumerable<Size2dInt>)IOMCameraParameters.SupportedPixelBinningValues)
+            CacheProperty(() => IOMCameraParameters.SupportedPixelBinningValues
                 .Select(value => value.ToOmpResolution())
                 .ToArray()
             );

@@ -193,8 +193,8 @@ public static class AcquisitionConversions
     {
         return new Size2dInt
         {
-            width = (int)resolution.X,
-            height = (int)resolution.Y
+            width = resolution.X,
+            height = resolution.Y
         };
     }
 

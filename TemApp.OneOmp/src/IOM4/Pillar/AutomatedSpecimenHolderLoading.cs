@@ -180,37 +180,37 @@ namespace TemApp.OneOmp.IOM4.Pillar
         {
             // StageException raised by the hardware call is rethrown with its message overridden
             // to name the operation, so callers can tell which step failed.
-            COMUtils.Try(BeginInsert, typeof(StageException), x=> (((Exception)x)).OverrideCOMMessage("BeginInsert"));
+            COMUtils.Try(BeginInsert, typeof(StageException), x=> x.OverrideCOMMessage("BeginInsert"));
         }
 
         void IAutomatedSpecimenHolderLoading.WaitForInsert()
         {
-            COMUtils.Try(WaitForInsert, typeof(StageException), x => (((Exception)x)).OverrideCOMMessage("WaitForInsert"));
+            COMUtils.Try(WaitForInsert, typeof(StageException), x => x.OverrideCOMMessage("WaitForInsert"));
         }
 
         void IAutomatedSpecimenHolderLoading.BeginRetract()
         {
-            COMUtils.Try(BeginRetract, typeof(StageException), x => (((Exception)x)).OverrideCOMMessage("BeginRetract"));
+            COMUtils.Try(BeginRetract, typeof(StageException), x => x.OverrideCOMMessage("BeginRetract"));
         }
 
         void IAutomatedSpecimenHolderLoading.WaitForRetract()
         {
-            COMUtils.Try(WaitForRetract, typeof(StageException), x => (((Exception)x)).OverrideCOMMessage("WaitForRetract"));
+            COMUtils.Try(WaitForRetract, typeof(StageException), x => x.OverrideCOMMessage("WaitForRetract"));
         }
 
         /// <summary>
         /// Even property reads go through the translation wrapper, because reading the state
         /// crosses into the hardware layer and can fail there.
         /// </summary>
-        AutomatedSpecimenHolderLoadingState IAutomatedSpecimenHolderLoading.State => COMUtils.Try(() => State, typeof(StageException), x => (((Exception)x)).OverrideCOMMessage(nameof(State)));
+        AutomatedSpecimenHolderLoadingState IAutomatedSpecimenHolderLoading.State => COMUtils.Try(() => State, typeof(StageException), x => x.OverrideCOMMessage(nameof(State)));
         
         /// <summary>
         /// Translation also covers the first access, when the cached adapter is constructed.
         /// </summary>
-        IUserDoorHatch IAutomatedSpecimenHolderLoading.ClamshellDoor => COMUtils.Try(() => ClamshellDoor, typeof(StageException), x => (((Exception) x)).OverrideCOMMessage(nameof(ClamshellDoor)));
+        IUserDoorHatch IAutomatedSpecimenHolderLoading.ClamshellDoor => COMUtils.Try(() => ClamshellDoor, typeof(StageException), x => x.OverrideCOMMessage(nameof(ClamshellDoor)));
 
-        ISpecimenHolderPresenceDetection IAutomatedSpecimenHolderLoading.PresenceDetection => COMUtils.Try(() => PresenceDetection, typeof(StageException), x => (((Exception) x)).OverrideCOMMessage(nameof(PresenceDetection)));
+        ISpecimenHolderPresenceDetection IAutomatedSpecimenHolderLoading.PresenceDetection => COMUtils.Try(() => PresenceDetection, typeof(StageException), x => x.OverrideCOMMessage(nameof(PresenceDetection)));
         
-        ISpecimenHolderId IAutomatedSpecimenHolderLoading.SpecimenHolderId => COMUtils.Try(() => SpecimenHolderId, typeof(StageException), x => (((Exception) x)).OverrideCOMMessage(nameof(SpecimenHolderId)));
+        ISpecimenHolderId IAutomatedSpecimenHolderLoading.SpecimenHolderId => COMUtils.Try(() => SpecimenHolderId, typeof(StageException), x => x.OverrideCOMMessage(nameof(SpecimenHolderId)));
     }
 }

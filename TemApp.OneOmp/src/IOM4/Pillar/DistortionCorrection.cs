@@ -67,7 +67,7 @@ namespace TemApp.OneOmp.IOM4.Pillar
 
                 // The COM collection arrives as an object array; each element must be
                 // ICoordinateFloat or Cast throws while enumerating.
-                vectorCollection.AddRange(((object[]) IOMIDistortionCorrection2.DistortionCorrectionCollection).Cast<ICoordinateFloat>().Select(vector => vector.ToVector()));
+                vectorCollection.AddRange(IOMIDistortionCorrection2.DistortionCorrectionCollection.Cast<ICoordinateFloat>().Select(vector => vector.ToVector()));
 
                 return vectorCollection;
             }

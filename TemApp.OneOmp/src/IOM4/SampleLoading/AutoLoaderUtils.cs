@@ -101,7 +101,7 @@ namespace TemApp.OneOmp.IOM4.SampleLoading
             if (iomTemperatureControl is ITemperatureControl3)
             {
                 return Result.Ok<ITemperatureControl>(new IOM4.SampleLoading.TemperatureControl(disposeStack,
-                    platformAccess, instrument, (ITemperatureControl3)iomTemperatureControl));
+                    platformAccess, instrument, iomTemperatureControl));
             }
 
             // Failure is reported as a result with a message rather than an exception, so callers

@@ -96,7 +96,7 @@ namespace TemApp.OneOmp.IOM4.SampleLoading
                 {
                     throw new NotSupportedException(TMPNotAvailable);
                 }
-                return ((RenleFen.IHolderInsertionCycle)IOMVacuum.HolderInsertionCycle).AirlockPump.State.ToOmpAirlockTMPState();
+                return IOMVacuum.HolderInsertionCycle.AirlockPump.State.ToOmpAirlockTMPState();
             }
         }
 
@@ -104,18 +104,18 @@ namespace TemApp.OneOmp.IOM4.SampleLoading
         /// The TMP counts as available only when there is both a holder insertion cycle and an
         /// airlock pump on it.
         /// </summary>
-        protected override bool IsAirlockTMPAvailable => ((RenleFen.IHolderInsertionCycle)IOMVacuum.HolderInsertionCycle) != null && ((RenleFen.IHolderInsertionCycle)IOMVacuum.HolderInsertionCycle).AirlockPump != null;
+        protected override bool IsAirlockTMPAvailable => IOMVacuum.HolderInsertionCycle != null && IOMVacuum.HolderInsertionCycle.AirlockPump != null;
         protected override Rendario.Applications.Common.Omp.Interface.IDewar ColdTrap => CacheProperty(() => new Dewar(DisposeStack, PlatformAccess, Instrument, IOMColdTrapDewar), "ColdTrap");
 
         protected override double AirlockPumpTime
         {
             get
             {
-                return ((RenleFen.IHolderInsertionCycle)IOMVacuum.HolderInsertionCycle).PumpTime;
+                return IOMVacuum.HolderInsertionCycle.PumpTime;
             }
             set
             {
-                ((RenleFen.IHolderInsertionCycle)IOMVacuum.HolderInsertionCycle).PumpTime = (uint)value;
+                IOMVacuum.HolderInsertionCycle.PumpTime = (uint)value;
             }
         }
 
@@ -147,7 +147,7 @@ namespace TemApp.OneOmp.IOM4.SampleLoading
             {
                 throw new Rendario.Applications.Common.Omp.Interface.VacuumException(TMPNotAvailable);
             }
-            ((RenleFen.IHolderInsertionCycle)IOMVacuum.HolderInsertionCycle).AirlockPump.Start();
+            IOMVacuum.HolderInsertionCycle.AirlockPump.Start();
         }
 
         protected override void StopAirlockTMP()
@@ -156,7 +156,7 @@ namespace TemApp.OneOmp.IOM4.SampleLoading
             {
                 throw new Rendario.Applications.Common.Omp.Interface.VacuumException(TMPNotAvailable);
             }
-            ((RenleFen.IHolderInsertionCycle)IOMVacuum.HolderInsertionCycle).AirlockPump.Stop();
+            IOMVacuum.HolderInsertionCycle.AirlockPump.Stop();
         }
 
         protected override void On()
@@ -230,7 +230,7 @@ namespace TemApp.OneOmp.IOM4.SampleLoading
             DisposeStack.Push(events.Associate(OnStateChanged, OnColumnValvesStateChanged));
             if (IsAirlockTMPAvailable)
             {
-                DisposeStack.Push(((RenleFen.IHolderInsertionCycle)IOMVacuum.HolderInsertionCycle).AirlockPump.Associate(OnAirlockPumpStateChanged));
+                DisposeStack.Push(IOMVacuum.HolderInsertionCycle.AirlockPump.Associate(OnAirlockPumpStateChanged));
             }
             if (IsColumnBufferCycleSupported == true)
             {

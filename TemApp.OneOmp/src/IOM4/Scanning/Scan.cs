@@ -44,7 +44,7 @@ namespace TemApp.OneOmp.IOM4.Scanning
 
         protected override double GetFrameTime(double dwellTime, Size size)
         {
-            return IOMScan.GetFrameTime((IPattern)GetRasterScan(dwellTime, size));
+            return IOMScan.GetFrameTime(GetRasterScan(dwellTime, size));
         }
 
         protected override double GetFrameTime(IPattern pattern)

@@ -27,7 +27,7 @@ namespace TemApp.OneOmp.IOM4.Stem
 
             // Detectors are cached by name, so repeated discovery returns the same wrapper
             // instance.
-            var ret = GetDetector(stemDetector.Name) as IStemDetector;
+            var ret = GetDetector(stemDetector.Name);
             if (ret != null)
                 return ret;
 
