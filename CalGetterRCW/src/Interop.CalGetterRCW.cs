@@ -351,10 +351,10 @@ namespace CalGetterRCW
                 dwCookie = 0;
                 // Advise comes before the sink is added to the list, so if Advise throws, no
                 // unconnected sink is left in the list.
-                this.m_ConnectionPoint.Advise(((object)(ICalibrationsEvents_SinkHelper)), out dwCookie);
+                this.m_ConnectionPoint.Advise(ICalibrationsEvents_SinkHelper, out dwCookie);
                 ICalibrationsEvents_SinkHelper.m_dwCookie = dwCookie;
                 ICalibrationsEvents_SinkHelper.m_OnCalibrationsUpdatedDelegate = value;
-                this.m_aEventSinkHelpers.Add(((object)(ICalibrationsEvents_SinkHelper)));
+                this.m_aEventSinkHelpers.Add(ICalibrationsEvents_SinkHelper);
             }
             finally
             {
@@ -389,7 +389,7 @@ namespace CalGetterRCW
                             // Only the first matching sink is removed. A delegate added twice
                             // needs two removes.
                             if (((ICalibrationsEvents_SinkHelper.m_OnCalibrationsUpdatedDelegate != null) 
-                                        && ICalibrationsEvents_SinkHelper.m_OnCalibrationsUpdatedDelegate.Equals(((object)(value)))))
+                                        && ICalibrationsEvents_SinkHelper.m_OnCalibrationsUpdatedDelegate.Equals(value)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(ICalibrationsEvents_SinkHelper.m_dwCookie);
@@ -401,7 +401,7 @@ namespace CalGetterRCW
                                 }
                                 // This was the last sink. The connection point is released and the
                                 // list is dropped, so the next add runs Init again.
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
                                 break;
@@ -435,10 +435,10 @@ namespace CalGetterRCW
                 }
                 ICalibrationsEvents_SinkHelper = new ICalibrationsEvents_SinkHelper();
                 dwCookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(ICalibrationsEvents_SinkHelper)), out dwCookie);
+                this.m_ConnectionPoint.Advise(ICalibrationsEvents_SinkHelper, out dwCookie);
                 ICalibrationsEvents_SinkHelper.m_dwCookie = dwCookie;
                 ICalibrationsEvents_SinkHelper.m_OnToolMatchFormDelegate = value;
-                this.m_aEventSinkHelpers.Add(((object)(ICalibrationsEvents_SinkHelper)));
+                this.m_aEventSinkHelpers.Add(ICalibrationsEvents_SinkHelper);
             }
             finally
             {
@@ -470,7 +470,7 @@ namespace CalGetterRCW
                             // Matches by delegate equality. Sinks that hold only the other event's
                             // delegate have null here and are skipped.
                             if (((ICalibrationsEvents_SinkHelper.m_OnToolMatchFormDelegate != null) 
-                                        && ICalibrationsEvents_SinkHelper.m_OnToolMatchFormDelegate.Equals(((object)(value)))))
+                                        && ICalibrationsEvents_SinkHelper.m_OnToolMatchFormDelegate.Equals(value)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(ICalibrationsEvents_SinkHelper.m_dwCookie);
@@ -482,7 +482,7 @@ namespace CalGetterRCW
                                 }
                                 // The last sink is gone: the connection point is released and the
                                 // state is reset for a later Init.
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(((object)(this.m_ConnectionPoint)));
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
                                 break;
