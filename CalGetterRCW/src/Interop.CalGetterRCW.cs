@@ -333,7 +333,7 @@ namespace CalGetterRCW
         {
             // Every add creates its own sink and its own Advise. Adding the same delegate twice
             // gives two independent connections.
-            ICalibrationsEvents_SinkHelper ICalibrationsEvents_SinkHelper = default(ICalibrationsEvents_SinkHelper);
+            ICalibrationsEvents_SinkHelper sinkHelper = default(ICalibrationsEvents_SinkHelper);
             int dwCookie = default(int);
             bool lockTaken = false;
             try
@@ -347,14 +347,14 @@ namespace CalGetterRCW
                     // last one was removed. Either way it must be set up before Advise.
                     this.Init();
                 }
-                ICalibrationsEvents_SinkHelper = new ICalibrationsEvents_SinkHelper();
+                sinkHelper = new ICalibrationsEvents_SinkHelper();
                 dwCookie = 0;
                 // Advise comes before the sink is added to the list, so if Advise throws, no
                 // unconnected sink is left in the list.
-                this.m_ConnectionPoint.Advise(ICalibrationsEvents_SinkHelper, out dwCookie);
-                ICalibrationsEvents_SinkHelper.m_dwCookie = dwCookie;
-                ICalibrationsEvents_SinkHelper.m_OnCalibrationsUpdatedDelegate = value;
-                this.m_aEventSinkHelpers.Add(ICalibrationsEvents_SinkHelper);
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_OnCalibrationsUpdatedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -370,7 +370,7 @@ namespace CalGetterRCW
         {
             int count;
             int index;
-            ICalibrationsEvents_SinkHelper ICalibrationsEvents_SinkHelper = default(ICalibrationsEvents_SinkHelper);
+            ICalibrationsEvents_SinkHelper sinkHelper = default(ICalibrationsEvents_SinkHelper);
             bool lockTaken = false;
             try
             {
@@ -385,14 +385,14 @@ namespace CalGetterRCW
                     {
                         do
                         {
-                            ICalibrationsEvents_SinkHelper = ((ICalibrationsEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            sinkHelper = ((ICalibrationsEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             // Only the first matching sink is removed. A delegate added twice
                             // needs two removes.
-                            if (((ICalibrationsEvents_SinkHelper.m_OnCalibrationsUpdatedDelegate != null) 
-                                        && ICalibrationsEvents_SinkHelper.m_OnCalibrationsUpdatedDelegate.Equals(value)))
+                            if (((sinkHelper.m_OnCalibrationsUpdatedDelegate != null) 
+                                        && sinkHelper.m_OnCalibrationsUpdatedDelegate.Equals(value)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(ICalibrationsEvents_SinkHelper.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Count was read before RemoveAt, so count > 1 means other sinks
                                 // remain and the connection point stays open.
                                 if ((count > 1))
@@ -423,7 +423,7 @@ namespace CalGetterRCW
         
         public void add_OnToolMatchForm(ICalibrationsEvents_OnToolMatchFormEventHandler value)
         {
-            ICalibrationsEvents_SinkHelper ICalibrationsEvents_SinkHelper = default(ICalibrationsEvents_SinkHelper);
+            ICalibrationsEvents_SinkHelper sinkHelper = default(ICalibrationsEvents_SinkHelper);
             int dwCookie = default(int);
             bool lockTaken = false;
             try
@@ -433,12 +433,12 @@ namespace CalGetterRCW
                 {
                     this.Init();
                 }
-                ICalibrationsEvents_SinkHelper = new ICalibrationsEvents_SinkHelper();
+                sinkHelper = new ICalibrationsEvents_SinkHelper();
                 dwCookie = 0;
-                this.m_ConnectionPoint.Advise(ICalibrationsEvents_SinkHelper, out dwCookie);
-                ICalibrationsEvents_SinkHelper.m_dwCookie = dwCookie;
-                ICalibrationsEvents_SinkHelper.m_OnToolMatchFormDelegate = value;
-                this.m_aEventSinkHelpers.Add(ICalibrationsEvents_SinkHelper);
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_OnToolMatchFormDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -453,7 +453,7 @@ namespace CalGetterRCW
         {
             int count;
             int index;
-            ICalibrationsEvents_SinkHelper ICalibrationsEvents_SinkHelper = default(ICalibrationsEvents_SinkHelper);
+            ICalibrationsEvents_SinkHelper sinkHelper = default(ICalibrationsEvents_SinkHelper);
             bool lockTaken = false;
             try
             {
@@ -466,14 +466,14 @@ namespace CalGetterRCW
                     {
                         do
                         {
-                            ICalibrationsEvents_SinkHelper = ((ICalibrationsEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            sinkHelper = ((ICalibrationsEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             // Matches by delegate equality. Sinks that hold only the other event's
                             // delegate have null here and are skipped.
-                            if (((ICalibrationsEvents_SinkHelper.m_OnToolMatchFormDelegate != null) 
-                                        && ICalibrationsEvents_SinkHelper.m_OnToolMatchFormDelegate.Equals(value)))
+                            if (((sinkHelper.m_OnToolMatchFormDelegate != null) 
+                                        && sinkHelper.m_OnToolMatchFormDelegate.Equals(value)))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(ICalibrationsEvents_SinkHelper.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Other sinks remain, so the shared connection point must stay
                                 // connected.
                                 if ((count > 1))
