@@ -85,14 +85,14 @@ namespace IOMPrototypeRCW
                 }
                 // Each subscription gets its own helper and cookie. Adding the same handler twice
                 // advises twice and needs two removals.
-                _IFieldEmissionSourcePrototypeEvents_SinkHelper _IFieldEmissionSourcePrototypeEvents_SinkHelper = new _IFieldEmissionSourcePrototypeEvents_SinkHelper();
+                _IFieldEmissionSourcePrototypeEvents_SinkHelper sinkHelper = new _IFieldEmissionSourcePrototypeEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(_IFieldEmissionSourcePrototypeEvents_SinkHelper, out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 // The cookie is stored before the helper enters the list, so a later remove can
                 // Unadvise it.
-                _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_dwCookie = cookie;
-                _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_BeginMaximizeGunlensIntensityDelegate = handler;
-                this.m_aEventSinkHelpers.Add(_IFieldEmissionSourcePrototypeEvents_SinkHelper);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_BeginMaximizeGunlensIntensityDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -117,15 +117,15 @@ namespace IOMPrototypeRCW
                 {
                     do
                     {
-                        _IFieldEmissionSourcePrototypeEvents_SinkHelper _IFieldEmissionSourcePrototypeEvents_SinkHelper = (_IFieldEmissionSourcePrototypeEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                        _IFieldEmissionSourcePrototypeEvents_SinkHelper sinkHelper = (_IFieldEmissionSourcePrototypeEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                         // Delegate equality picks the first matching helper. Helpers for the other
                         // event have this delegate null and are skipped. A handler never added
                         // leaves everything unchanged.
-                        if (_IFieldEmissionSourcePrototypeEvents_SinkHelper.m_BeginMaximizeGunlensIntensityDelegate != null && _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_BeginMaximizeGunlensIntensityDelegate.Equals(handler))
+                        if (sinkHelper.m_BeginMaximizeGunlensIntensityDelegate != null && sinkHelper.m_BeginMaximizeGunlensIntensityDelegate.Equals(handler))
                         {
                             // Only one helper is removed per call. The loop breaks right after.
                             this.m_aEventSinkHelpers.RemoveAt(index);
-                            this.m_ConnectionPoint.Unadvise(_IFieldEmissionSourcePrototypeEvents_SinkHelper.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // count was taken before RemoveAt. For example, count 3 leaves 2
                             // helpers, so the connection stays.
                             if (count > 1)
@@ -166,12 +166,12 @@ namespace IOMPrototypeRCW
                 {
                     this.Init();
                 }
-                _IFieldEmissionSourcePrototypeEvents_SinkHelper _IFieldEmissionSourcePrototypeEvents_SinkHelper = new _IFieldEmissionSourcePrototypeEvents_SinkHelper();
+                _IFieldEmissionSourcePrototypeEvents_SinkHelper sinkHelper = new _IFieldEmissionSourcePrototypeEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(_IFieldEmissionSourcePrototypeEvents_SinkHelper, out cookie);
-                _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_dwCookie = cookie;
-                _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_MaximizeGunlensIntensityCompletedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(_IFieldEmissionSourcePrototypeEvents_SinkHelper);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_MaximizeGunlensIntensityCompletedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -199,11 +199,11 @@ namespace IOMPrototypeRCW
                 {
                     do
                     {
-                        _IFieldEmissionSourcePrototypeEvents_SinkHelper _IFieldEmissionSourcePrototypeEvents_SinkHelper = (_IFieldEmissionSourcePrototypeEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-                        if (_IFieldEmissionSourcePrototypeEvents_SinkHelper.m_MaximizeGunlensIntensityCompletedDelegate != null && _IFieldEmissionSourcePrototypeEvents_SinkHelper.m_MaximizeGunlensIntensityCompletedDelegate.Equals(handler))
+                        _IFieldEmissionSourcePrototypeEvents_SinkHelper sinkHelper = (_IFieldEmissionSourcePrototypeEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                        if (sinkHelper.m_MaximizeGunlensIntensityCompletedDelegate != null && sinkHelper.m_MaximizeGunlensIntensityCompletedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
-                            this.m_ConnectionPoint.Unadvise(_IFieldEmissionSourcePrototypeEvents_SinkHelper.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count > 1)
                             {
                                 break;
@@ -251,8 +251,8 @@ namespace IOMPrototypeRCW
                         int count = this.m_aEventSinkHelpers.Count;
                         for (int index = 0; index < count; index++)
                         {
-                            _IFieldEmissionSourcePrototypeEvents_SinkHelper _IFieldEmissionSourcePrototypeEvents_SinkHelper = (_IFieldEmissionSourcePrototypeEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-                            this.m_ConnectionPoint.Unadvise(_IFieldEmissionSourcePrototypeEvents_SinkHelper.m_dwCookie);
+                            _IFieldEmissionSourcePrototypeEvents_SinkHelper sinkHelper = (_IFieldEmissionSourcePrototypeEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         }
                     }
                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
