@@ -101,15 +101,15 @@ namespace IomBeamMaskRCW
 				// Every subscription gets its own helper and its own Advise connection, and only
 				// one delegate field is set on it. The other callbacks on that helper hit the null
 				// checks in the sink.
-				IBeamMaskEvents_SinkHelper iBeamMaskEvents_SinkHelper = new IBeamMaskEvents_SinkHelper();
+				IBeamMaskEvents_SinkHelper sinkHelper = new IBeamMaskEvents_SinkHelper();
 				int handlerCookie = 0;
 				// The delegate is assigned only after Advise returns. A callback arriving in
 				// between finds a null delegate, which the sink's null checks tolerate.
-				m_ConnectionPoint.Advise(iBeamMaskEvents_SinkHelper, out handlerCookie);
-				iBeamMaskEvents_SinkHelper.m_dwCookie = handlerCookie;
-				iBeamMaskEvents_SinkHelper.m_StateChangedDelegate = handler;
+				m_ConnectionPoint.Advise(sinkHelper, out handlerCookie);
+				sinkHelper.m_dwCookie = handlerCookie;
+				sinkHelper.m_StateChangedDelegate = handler;
 				
-				m_aEventSinkHelpers.Add(iBeamMaskEvents_SinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 
@@ -124,13 +124,13 @@ namespace IomBeamMaskRCW
 				int i;
 				for (i=0;i<aCount;i++)
 				{
-					IBeamMaskEvents_SinkHelper iBeamMaskEvents_SinkHelper = (IBeamMaskEvents_SinkHelper)m_aEventSinkHelpers[i];
+					IBeamMaskEvents_SinkHelper sinkHelper = (IBeamMaskEvents_SinkHelper)m_aEventSinkHelpers[i];
 					// Only the first matching helper is removed. A handler added twice has two
 					// helpers and two cookies, so it needs two removes.
-					if (iBeamMaskEvents_SinkHelper.m_StateChangedDelegate != null && iBeamMaskEvents_SinkHelper.m_StateChangedDelegate.Equals(handler))
+					if (sinkHelper.m_StateChangedDelegate != null && sinkHelper.m_StateChangedDelegate.Equals(handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(iBeamMaskEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						// aCount is the count before RemoveAt, so 1 means the list is now empty.
 						// The connection point is then released and both fields are nulled, so the
 						// next add runs Init again.
@@ -153,13 +153,13 @@ namespace IomBeamMaskRCW
 			{	
 				if (m_ConnectionPoint == null)
 					Init();
-				IBeamMaskEvents_SinkHelper iBeamMaskEvents_SinkHelper = new IBeamMaskEvents_SinkHelper();
+				IBeamMaskEvents_SinkHelper sinkHelper = new IBeamMaskEvents_SinkHelper();
 				int handlerCookie = 0;
-				m_ConnectionPoint.Advise(iBeamMaskEvents_SinkHelper, out handlerCookie);
-				iBeamMaskEvents_SinkHelper.m_dwCookie = handlerCookie;
-				iBeamMaskEvents_SinkHelper.m_PositionChangedDelegate = handler;
+				m_ConnectionPoint.Advise(sinkHelper, out handlerCookie);
+				sinkHelper.m_dwCookie = handlerCookie;
+				sinkHelper.m_PositionChangedDelegate = handler;
 				
-				m_aEventSinkHelpers.Add(iBeamMaskEvents_SinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 
@@ -173,11 +173,11 @@ namespace IomBeamMaskRCW
 				int i;
 				for (i=0;i<aCount;i++)
 				{
-					IBeamMaskEvents_SinkHelper iBeamMaskEvents_SinkHelper = (IBeamMaskEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (iBeamMaskEvents_SinkHelper.m_PositionChangedDelegate != null && iBeamMaskEvents_SinkHelper.m_PositionChangedDelegate.Equals(handler))
+					IBeamMaskEvents_SinkHelper sinkHelper = (IBeamMaskEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (sinkHelper.m_PositionChangedDelegate != null && sinkHelper.m_PositionChangedDelegate.Equals(handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(iBeamMaskEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (aCount == 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -197,13 +197,13 @@ namespace IomBeamMaskRCW
 			{	
 				if (m_ConnectionPoint == null)
 					Init();
-				IBeamMaskEvents_SinkHelper iBeamMaskEvents_SinkHelper = new IBeamMaskEvents_SinkHelper();
+				IBeamMaskEvents_SinkHelper sinkHelper = new IBeamMaskEvents_SinkHelper();
 				int handlerCookie = 0;
-				m_ConnectionPoint.Advise(iBeamMaskEvents_SinkHelper, out handlerCookie);
-				iBeamMaskEvents_SinkHelper.m_dwCookie = handlerCookie;
-				iBeamMaskEvents_SinkHelper.m_MasksUpdatedDelegate = handler;
+				m_ConnectionPoint.Advise(sinkHelper, out handlerCookie);
+				sinkHelper.m_dwCookie = handlerCookie;
+				sinkHelper.m_MasksUpdatedDelegate = handler;
 				
-				m_aEventSinkHelpers.Add(iBeamMaskEvents_SinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 
@@ -217,11 +217,11 @@ namespace IomBeamMaskRCW
 				int i;
 				for (i=0;i<aCount;i++)
 				{
-					IBeamMaskEvents_SinkHelper iBeamMaskEvents_SinkHelper = (IBeamMaskEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (iBeamMaskEvents_SinkHelper.m_MasksUpdatedDelegate != null && iBeamMaskEvents_SinkHelper.m_MasksUpdatedDelegate.Equals(handler))
+					IBeamMaskEvents_SinkHelper sinkHelper = (IBeamMaskEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (sinkHelper.m_MasksUpdatedDelegate != null && sinkHelper.m_MasksUpdatedDelegate.Equals(handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(iBeamMaskEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (aCount == 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -241,13 +241,13 @@ namespace IomBeamMaskRCW
 			{	
 				if (m_ConnectionPoint == null)
 					Init();
-				IBeamMaskEvents_SinkHelper iBeamMaskEvents_SinkHelper = new IBeamMaskEvents_SinkHelper();
+				IBeamMaskEvents_SinkHelper sinkHelper = new IBeamMaskEvents_SinkHelper();
 				int handlerCookie = 0;
-				m_ConnectionPoint.Advise(iBeamMaskEvents_SinkHelper, out handlerCookie);
-				iBeamMaskEvents_SinkHelper.m_dwCookie = handlerCookie;
-				iBeamMaskEvents_SinkHelper.m_OnErrorDelegate = handler;
+				m_ConnectionPoint.Advise(sinkHelper, out handlerCookie);
+				sinkHelper.m_dwCookie = handlerCookie;
+				sinkHelper.m_OnErrorDelegate = handler;
 				
-				m_aEventSinkHelpers.Add(iBeamMaskEvents_SinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 		}
 
@@ -261,11 +261,11 @@ namespace IomBeamMaskRCW
 				int i;
 				for (i=0;i<aCount;i++)
 				{
-					IBeamMaskEvents_SinkHelper iBeamMaskEvents_SinkHelper = (IBeamMaskEvents_SinkHelper)m_aEventSinkHelpers[i];
-					if (iBeamMaskEvents_SinkHelper.m_OnErrorDelegate != null && iBeamMaskEvents_SinkHelper.m_OnErrorDelegate.Equals(handler))
+					IBeamMaskEvents_SinkHelper sinkHelper = (IBeamMaskEvents_SinkHelper)m_aEventSinkHelpers[i];
+					if (sinkHelper.m_OnErrorDelegate != null && sinkHelper.m_OnErrorDelegate.Equals(handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
-						m_ConnectionPoint.Unadvise(iBeamMaskEvents_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (aCount == 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
