@@ -82,17 +82,17 @@ namespace TemApp.OneOmp.IOM4.CameraCapabilities
     public static ICapInsertableDevice GetSupportedCapInsertableDevice(IDisposeStack disposeStack, object iomCapabilityCamera)
     {
       // Get IOM insertable device cap and events
-      Iom4AcquisitionRCW.IInsertableDevice iomInsertableDevic = iomCapabilityCamera.As<Iom4AcquisitionRCW.IInsertableDevice>();
+      Iom4AcquisitionRCW.IInsertableDevice iomInsertableDevice = iomCapabilityCamera.As<Iom4AcquisitionRCW.IInsertableDevice>();
       Iom4AcquisitionRCW.IInsertableDeviceEvents_Event iomInsertableDeviceEvents = iomCapabilityCamera.As<Iom4AcquisitionRCW.IInsertableDeviceEvents_Event>();
 
       // Both interfaces are required; without either, callers get the shared unavailable instance
       // instead of null.
-      if (iomInsertableDevic == null || iomInsertableDeviceEvents == null)
+      if (iomInsertableDevice == null || iomInsertableDeviceEvents == null)
       {
         return UnAvailableCapInsertableDevice.Instance;
       }
 
-      return new CapInsertableDevice(disposeStack, iomInsertableDevic);
+      return new CapInsertableDevice(disposeStack, iomInsertableDevice);
     }
   }
 }

@@ -61,8 +61,8 @@ namespace TemApp.OneOmp.IOM4.Scanning
 
         protected override RangeData<double> CollectionAngleRange => IOMStemDetector.GetCollectionAngleRange().ToRangeData();
 
-        public ScanningDetector(IDisposeStack disposeStack, IPlatformAccess platformAcces, IInstrument instrument, TIOMIStemDetector iomStemDetector)
-            : base(disposeStack, platformAcces, instrument, iomStemDetector)
+        public ScanningDetector(IDisposeStack disposeStack, IPlatformAccess platformAccess, IInstrument instrument, TIOMIStemDetector iomStemDetector)
+            : base(disposeStack, platformAccess, instrument, iomStemDetector)
         {
         }
 
