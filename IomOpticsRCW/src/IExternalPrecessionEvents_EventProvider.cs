@@ -29,12 +29,12 @@ internal sealed partial class IExternalPrecessionEvents_EventProvider : IExterna
 
 	public void add_IsEnabledChanged(IExternalPrecessionEvents_IsEnabledChangedEventHandler handler)
 	{
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
 			// Locking on this serializes adds and removes that share the sink list and the
 			// connection point.
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_ConnectionPoint == null)
 			{
 				this.Init();
@@ -50,7 +50,7 @@ internal sealed partial class IExternalPrecessionEvents_EventProvider : IExterna
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -60,10 +60,10 @@ internal sealed partial class IExternalPrecessionEvents_EventProvider : IExterna
 	public void remove_IsEnabledChanged(IExternalPrecessionEvents_IsEnabledChangedEventHandler handler)
 	{
 		int count;
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_aEventSinkHelpers != null)
 			{
 				// This is the size before removal, so count <= 1 means no sinks remain.
@@ -91,7 +91,7 @@ internal sealed partial class IExternalPrecessionEvents_EventProvider : IExterna
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -100,10 +100,10 @@ internal sealed partial class IExternalPrecessionEvents_EventProvider : IExterna
 
 	public void add_IsAllowedChanged(IExternalPrecessionEvents_IsAllowedChangedEventHandler handler)
 	{
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_ConnectionPoint == null)
 			{
 				this.Init();
@@ -117,7 +117,7 @@ internal sealed partial class IExternalPrecessionEvents_EventProvider : IExterna
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -127,10 +127,10 @@ internal sealed partial class IExternalPrecessionEvents_EventProvider : IExterna
 	public void remove_IsAllowedChanged(IExternalPrecessionEvents_IsAllowedChangedEventHandler handler)
 	{
 		int count;
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_aEventSinkHelpers != null)
 			{
 				count = this.m_aEventSinkHelpers.Count;
@@ -154,7 +154,7 @@ internal sealed partial class IExternalPrecessionEvents_EventProvider : IExterna
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}

@@ -29,12 +29,12 @@ internal sealed partial class INormalizationEvents_EventProvider : INormalizatio
 
 	public void add_NormalizationStarted(INormalizationEvents_NormalizationStartedEventHandler handler)
 	{
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
 			// Locking on this serializes adds and removes that share the sink list and the
 			// connection point.
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_ConnectionPoint == null)
 			{
 				this.Init();
@@ -50,7 +50,7 @@ internal sealed partial class INormalizationEvents_EventProvider : INormalizatio
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -60,10 +60,10 @@ internal sealed partial class INormalizationEvents_EventProvider : INormalizatio
 	public void remove_NormalizationStarted(INormalizationEvents_NormalizationStartedEventHandler handler)
 	{
 		int count;
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_aEventSinkHelpers != null)
 			{
 				// This is the count before RemoveAt, so count <= 1 means the list is now empty.
@@ -92,7 +92,7 @@ internal sealed partial class INormalizationEvents_EventProvider : INormalizatio
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -101,10 +101,10 @@ internal sealed partial class INormalizationEvents_EventProvider : INormalizatio
 
 	public void add_NormalizationFinished(INormalizationEvents_NormalizationFinishedEventHandler handler)
 	{
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_ConnectionPoint == null)
 			{
 				this.Init();
@@ -118,7 +118,7 @@ internal sealed partial class INormalizationEvents_EventProvider : INormalizatio
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -128,10 +128,10 @@ internal sealed partial class INormalizationEvents_EventProvider : INormalizatio
 	public void remove_NormalizationFinished(INormalizationEvents_NormalizationFinishedEventHandler handler)
 	{
 		int count;
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_aEventSinkHelpers != null)
 			{
 				count = this.m_aEventSinkHelpers.Count;
@@ -155,7 +155,7 @@ internal sealed partial class INormalizationEvents_EventProvider : INormalizatio
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}

@@ -40,13 +40,13 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 
 	public void add_MagnificationChanged(IOptics2Events_MagnificationChangedEventHandler handler)
 	{
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
 			// Locking on this serializes all adds and removes, since they share the sink list and
 			// the connection point. The flag lets the finally block exit only a lock that was
 			// actually taken.
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_ConnectionPoint == null)
 			{
 				this.Init();
@@ -66,7 +66,7 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -76,10 +76,10 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 	public void remove_MagnificationChanged(IOptics2Events_MagnificationChangedEventHandler handler)
 	{
 		int count;
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			// Null when nothing was added or the last handler was already removed; removal is then
 			// a no-op, as it is for a handler never added.
 			if (this.m_aEventSinkHelpers != null)
@@ -112,7 +112,7 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -121,10 +121,10 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 
 	public void add_CameraLengthChanged(IOptics2Events_CameraLengthChangedEventHandler handler)
 	{
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_ConnectionPoint == null)
 			{
 				this.Init();
@@ -138,7 +138,7 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -148,10 +148,10 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 	public void remove_CameraLengthChanged(IOptics2Events_CameraLengthChangedEventHandler handler)
 	{
 		int count;
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_aEventSinkHelpers != null)
 			{
 				count = this.m_aEventSinkHelpers.Count;
@@ -175,7 +175,7 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -184,10 +184,10 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 
 	public void add_FullScanFieldOfViewChanged(IOptics2Events_FullScanFieldOfViewChangedEventHandler handler)
 	{
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_ConnectionPoint == null)
 			{
 				this.Init();
@@ -201,7 +201,7 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -211,10 +211,10 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 	public void remove_FullScanFieldOfViewChanged(IOptics2Events_FullScanFieldOfViewChangedEventHandler handler)
 	{
 		int count;
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_aEventSinkHelpers != null)
 			{
 				count = this.m_aEventSinkHelpers.Count;
@@ -238,7 +238,7 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -247,10 +247,10 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 
 	public void add_ProbeConvergenceSemiAngleChanged(IOptics2Events_ProbeConvergenceSemiAngleChangedEventHandler handler)
 	{
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_ConnectionPoint == null)
 			{
 				this.Init();
@@ -264,7 +264,7 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -274,10 +274,10 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 	public void remove_ProbeConvergenceSemiAngleChanged(IOptics2Events_ProbeConvergenceSemiAngleChangedEventHandler handler)
 	{
 		int count;
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_aEventSinkHelpers != null)
 			{
 				count = this.m_aEventSinkHelpers.Count;
@@ -301,7 +301,7 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -310,10 +310,10 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 
 	public void add_FocusDependentRotationCenterCorrectionEnabledChanged(IOptics2Events_FocusDependentRotationCenterCorrectionEnabledChangedEventHandler handler)
 	{
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_ConnectionPoint == null)
 			{
 				this.Init();
@@ -327,7 +327,7 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -337,10 +337,10 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 	public void remove_FocusDependentRotationCenterCorrectionEnabledChanged(IOptics2Events_FocusDependentRotationCenterCorrectionEnabledChangedEventHandler handler)
 	{
 		int count;
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_aEventSinkHelpers != null)
 			{
 				count = this.m_aEventSinkHelpers.Count;
@@ -364,7 +364,7 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}

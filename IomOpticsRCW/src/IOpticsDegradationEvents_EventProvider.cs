@@ -30,12 +30,12 @@ internal sealed partial class IOpticsDegradationEvents_EventProvider : IOpticsDe
 
 	public void add_DegradationStateChanged(IOpticsDegradationEvents_DegradationStateChangedEventHandler handler)
 	{
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
 			// Locking on this serializes adds and removes that share the sink list and the
 			// connection point.
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_ConnectionPoint == null)
 			{
 				this.Init();
@@ -51,7 +51,7 @@ internal sealed partial class IOpticsDegradationEvents_EventProvider : IOpticsDe
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -61,10 +61,10 @@ internal sealed partial class IOpticsDegradationEvents_EventProvider : IOpticsDe
 	public void remove_DegradationStateChanged(IOpticsDegradationEvents_DegradationStateChangedEventHandler handler)
 	{
 		int count;
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_aEventSinkHelpers != null)
 			{
 				// This is the size before removal, so count <= 1 means the removed sink was the
@@ -93,7 +93,7 @@ internal sealed partial class IOpticsDegradationEvents_EventProvider : IOpticsDe
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -102,10 +102,10 @@ internal sealed partial class IOpticsDegradationEvents_EventProvider : IOpticsDe
 
 	public void add_RecoveryFinished(IOpticsDegradationEvents_RecoveryFinishedEventHandler handler)
 	{
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_ConnectionPoint == null)
 			{
 				this.Init();
@@ -119,7 +119,7 @@ internal sealed partial class IOpticsDegradationEvents_EventProvider : IOpticsDe
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
@@ -129,10 +129,10 @@ internal sealed partial class IOpticsDegradationEvents_EventProvider : IOpticsDe
 	public void remove_RecoveryFinished(IOpticsDegradationEvents_RecoveryFinishedEventHandler handler)
 	{
 		int count;
-		bool flag = false;
+		bool lockTaken = false;
 		try
 		{
-			Monitor.Enter(this, ref flag);
+			Monitor.Enter(this, ref lockTaken);
 			if (this.m_aEventSinkHelpers != null)
 			{
 				count = this.m_aEventSinkHelpers.Count;
@@ -156,7 +156,7 @@ internal sealed partial class IOpticsDegradationEvents_EventProvider : IOpticsDe
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
 				Monitor.Exit(this);
 			}
