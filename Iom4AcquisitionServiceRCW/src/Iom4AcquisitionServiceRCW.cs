@@ -44,7 +44,7 @@ namespace Iom4AcquisitionServiceRCW {
         public void add_StatusChanged(ICalibrationEvents_StatusChangedEventHandler handler)
         {
             ICalibrationEvents_SinkHelper helper;
-            int num;
+            int cookie;
             // Locks on the provider itself, so adds and removes for every event of this object run
             // one at a time, including the COM Advise call.
             Monitor.Enter(this);
@@ -58,9 +58,9 @@ namespace Iom4AcquisitionServiceRCW {
                 // The helper is advised before its delegate is set. A callback arriving in between
                 // finds a null delegate and is dropped by the sink's null check. If Advise throws,
                 // the helper is never listed and the finally still releases the lock.
-                this.m_ConnectionPoint.Advise(helper, out num);
+                this.m_ConnectionPoint.Advise(helper, out cookie);
                 // Remove later passes this cookie to Unadvise.
-                helper.m_dwCookie = num;
+                helper.m_dwCookie = cookie;
                 // Combine with a null first argument returns the handler itself. The stored
                 // delegate therefore equals the handler exactly, which lets remove match it with
                 // Equals.
@@ -82,7 +82,7 @@ namespace Iom4AcquisitionServiceRCW {
         public void add_PreconditionStatusChanged(ICalibrationEvents_PreconditionStatusChangedEventHandler handler)
         {
             ICalibrationEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -91,8 +91,8 @@ namespace Iom4AcquisitionServiceRCW {
                     this.Init();
                 }
                 helper = new ICalibrationEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_PreconditionStatusChangedDelegate = (ICalibrationEvents_PreconditionStatusChangedEventHandler) Delegate.Combine(helper.m_PreconditionStatusChangedDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -108,7 +108,7 @@ namespace Iom4AcquisitionServiceRCW {
         public void add_ProgressChanged(ICalibrationEvents_ProgressChangedEventHandler handler)
         {
             ICalibrationEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -117,8 +117,8 @@ namespace Iom4AcquisitionServiceRCW {
                     this.Init();
                 }
                 helper = new ICalibrationEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_ProgressChangedDelegate = (ICalibrationEvents_ProgressChangedEventHandler) Delegate.Combine(helper.m_ProgressChangedDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -134,7 +134,7 @@ namespace Iom4AcquisitionServiceRCW {
         public void add_ProgressInfoChanged(ICalibrationEvents_ProgressInfoChangedEventHandler handler)
         {
             ICalibrationEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -143,8 +143,8 @@ namespace Iom4AcquisitionServiceRCW {
                     this.Init();
                 }
                 helper = new ICalibrationEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_ProgressInfoChangedDelegate = (ICalibrationEvents_ProgressInfoChangedEventHandler) Delegate.Combine(helper.m_ProgressInfoChangedDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -177,17 +177,17 @@ namespace Iom4AcquisitionServiceRCW {
                     // Count is read before RemoveAt, so it still includes the helper being
                     // removed.
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            ICalibrationEvents_SinkHelper helper = (ICalibrationEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            ICalibrationEvents_SinkHelper helper = (ICalibrationEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             // Helpers added for the other three events leave this delegate null
                             // and are skipped.
                             if ((helper.m_StatusChangedDelegate != null) && helper.m_StatusChangedDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 // Other helpers remain, possibly for other events, so the shared
                                 // connection point is kept.
@@ -202,8 +202,8 @@ namespace Iom4AcquisitionServiceRCW {
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                            if (num2 >= count)
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
@@ -228,15 +228,15 @@ namespace Iom4AcquisitionServiceRCW {
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            ICalibrationEvents_SinkHelper helper = (ICalibrationEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            ICalibrationEvents_SinkHelper helper = (ICalibrationEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_PreconditionStatusChangedDelegate != null) && helper.m_PreconditionStatusChangedDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if (count > 1)
                                 {
@@ -247,8 +247,8 @@ namespace Iom4AcquisitionServiceRCW {
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                            if (num2 >= count)
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
@@ -273,15 +273,15 @@ namespace Iom4AcquisitionServiceRCW {
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            ICalibrationEvents_SinkHelper helper = (ICalibrationEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            ICalibrationEvents_SinkHelper helper = (ICalibrationEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_ProgressChangedDelegate != null) && helper.m_ProgressChangedDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if (count > 1)
                                 {
@@ -292,8 +292,8 @@ namespace Iom4AcquisitionServiceRCW {
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                            if (num2 >= count)
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
@@ -318,15 +318,15 @@ namespace Iom4AcquisitionServiceRCW {
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            ICalibrationEvents_SinkHelper helper = (ICalibrationEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            ICalibrationEvents_SinkHelper helper = (ICalibrationEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_ProgressInfoChangedDelegate != null) && helper.m_ProgressInfoChangedDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if (count > 1)
                                 {
@@ -337,8 +337,8 @@ namespace Iom4AcquisitionServiceRCW {
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                            if (num2 >= count)
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
@@ -400,7 +400,7 @@ namespace Iom4AcquisitionServiceRCW {
         public void add_FruInfoChanged(IFruInfoEvents_FruInfoChangedEventHandler handler)
         {
             IFruInfoEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -409,8 +409,8 @@ namespace Iom4AcquisitionServiceRCW {
                     this.Init();
                 }
                 helper = new IFruInfoEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_FruInfoChangedDelegate = (IFruInfoEvents_FruInfoChangedEventHandler) Delegate.Combine(helper.m_FruInfoChangedDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -440,15 +440,15 @@ namespace Iom4AcquisitionServiceRCW {
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            IFruInfoEvents_SinkHelper helper = (IFruInfoEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            IFruInfoEvents_SinkHelper helper = (IFruInfoEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_FruInfoChangedDelegate != null) && helper.m_FruInfoChangedDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if (count > 1)
                                 {
@@ -459,8 +459,8 @@ namespace Iom4AcquisitionServiceRCW {
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                            if (num2 >= count)
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
@@ -518,7 +518,7 @@ namespace Iom4AcquisitionServiceRCW {
         public void add_IsBusyChanged(IEdxTraceExportEvents_IsBusyChangedEventHandler handler)
         {
             IEdxTraceExportEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -527,8 +527,8 @@ namespace Iom4AcquisitionServiceRCW {
                     this.Init();
                 }
                 helper = new IEdxTraceExportEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_IsBusyChangedDelegate = (IEdxTraceExportEvents_IsBusyChangedEventHandler) Delegate.Combine(helper.m_IsBusyChangedDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -558,15 +558,15 @@ namespace Iom4AcquisitionServiceRCW {
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            IEdxTraceExportEvents_SinkHelper helper = (IEdxTraceExportEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            IEdxTraceExportEvents_SinkHelper helper = (IEdxTraceExportEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_IsBusyChangedDelegate != null) && helper.m_IsBusyChangedDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if (count > 1)
                                 {
@@ -577,8 +577,8 @@ namespace Iom4AcquisitionServiceRCW {
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                            if (num2 >= count)
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
@@ -635,7 +635,7 @@ namespace Iom4AcquisitionServiceRCW {
         public void add_IsBusyChanged(IEdxTraceEvents_IsBusyChangedEventHandler handler)
         {
             IEdxTraceEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -644,8 +644,8 @@ namespace Iom4AcquisitionServiceRCW {
                     this.Init();
                 }
                 helper = new IEdxTraceEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_IsBusyChangedDelegate = (IEdxTraceEvents_IsBusyChangedEventHandler) Delegate.Combine(helper.m_IsBusyChangedDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -675,15 +675,15 @@ namespace Iom4AcquisitionServiceRCW {
                 if (this.m_aEventSinkHelpers != null)
                 {
                     int count = this.m_aEventSinkHelpers.Count;
-                    int num2 = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            IEdxTraceEvents_SinkHelper helper = (IEdxTraceEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                            IEdxTraceEvents_SinkHelper helper = (IEdxTraceEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                             if ((helper.m_IsBusyChangedDelegate != null) && helper.m_IsBusyChangedDelegate.Equals(handler))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(num2);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                 if (count > 1)
                                 {
@@ -694,8 +694,8 @@ namespace Iom4AcquisitionServiceRCW {
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            num2++;
-                            if (num2 >= count)
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
