@@ -8,7 +8,7 @@ namespace IomStageRCW
 {
     internal sealed partial class IAxisLimitsEvents_EventProvider : IDisposable, IAxisLimitsEvents_Event
     {
-        public void add_PositionLimitsChanged(IAxisLimitsEvents_PositionLimitsChangedEventHandler obj)
+        public void add_PositionLimitsChanged(IAxisLimitsEvents_PositionLimitsChangedEventHandler handler)
         {
             // Every subscription change locks this provider, so add and remove cannot interleave
             // on the shared list and connection point.
@@ -28,7 +28,7 @@ namespace IomStageRCW
                 // independent registrations.
                 m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_PositionLimitsChangedDelegate = obj;
+                sinkHelper.m_PositionLimitsChangedDelegate = handler;
 
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -38,7 +38,7 @@ namespace IomStageRCW
             }
         }
 
-        public void remove_PositionLimitsChanged(IAxisLimitsEvents_PositionLimitsChangedEventHandler obj)
+        public void remove_PositionLimitsChanged(IAxisLimitsEvents_PositionLimitsChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -54,7 +54,7 @@ namespace IomStageRCW
                         IAxisLimitsEvents_SinkHelper sinkHelper = (IAxisLimitsEvents_SinkHelper)m_aEventSinkHelpers[index];
                         // Only the first matching sink is removed, so a delegate added twice needs
                         // two removals.
-                        if (sinkHelper.m_PositionLimitsChangedDelegate != null && sinkHelper.m_PositionLimitsChangedDelegate.Equals(obj))
+                        if (sinkHelper.m_PositionLimitsChangedDelegate != null && sinkHelper.m_PositionLimitsChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);

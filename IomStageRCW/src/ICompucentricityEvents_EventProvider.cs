@@ -8,7 +8,7 @@ namespace IomStageRCW
 {
     internal sealed partial class ICompucentricityEvents_EventProvider : IDisposable, ICompucentricityEvents_Event
     {
-        public void add_ActivationChanged(ICompucentricityEvents_ActivationChangedEventHandler obj)
+        public void add_ActivationChanged(ICompucentricityEvents_ActivationChangedEventHandler handler)
         {
             // Locks the provider so concurrent subscriptions cannot corrupt the sink list or
             // connection point.
@@ -27,7 +27,7 @@ namespace IomStageRCW
                 // produce duplicate callbacks.
                 m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_ActivationChangedDelegate = obj;
+                sinkHelper.m_ActivationChangedDelegate = handler;
 
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -37,7 +37,7 @@ namespace IomStageRCW
             }
         }
 
-        public void remove_ActivationChanged(ICompucentricityEvents_ActivationChangedEventHandler obj)
+        public void remove_ActivationChanged(ICompucentricityEvents_ActivationChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -51,7 +51,7 @@ namespace IomStageRCW
                     {
                         ICompucentricityEvents_SinkHelper sinkHelper = (ICompucentricityEvents_SinkHelper)m_aEventSinkHelpers[index];
                         // Stops at the first matching sink. One removal undoes one add.
-                        if (sinkHelper.m_ActivationChangedDelegate != null && sinkHelper.m_ActivationChangedDelegate.Equals(obj))
+                        if (sinkHelper.m_ActivationChangedDelegate != null && sinkHelper.m_ActivationChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);

@@ -13,7 +13,7 @@ namespace IomStageRCW
         /// Locals are declared outside the lock. All changes to the connection point and list still
         /// happen while holding it.
         /// </summary>
-        public void add_StateChanged(ISpecimenHolderExchangeEvents_StateChangedEventHandler obj)
+        public void add_StateChanged(ISpecimenHolderExchangeEvents_StateChangedEventHandler handler)
         {
             ISpecimenHolderExchangeEvents_SinkHelper sinkHelper;
             int cookie;
@@ -32,7 +32,7 @@ namespace IomStageRCW
                 // fires twice.
                 m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_StateChangedDelegate = obj;
+                sinkHelper.m_StateChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -41,7 +41,7 @@ namespace IomStageRCW
             }
         }
 
-        public void remove_StateChanged(ISpecimenHolderExchangeEvents_StateChangedEventHandler obj)
+        public void remove_StateChanged(ISpecimenHolderExchangeEvents_StateChangedEventHandler handler)
         {
             int count;
             int index;
@@ -62,7 +62,7 @@ namespace IomStageRCW
                         {
                             sinkHelper = (ISpecimenHolderExchangeEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Removes only the first sink holding an equal delegate.
-                            if (sinkHelper.m_StateChangedDelegate != null && sinkHelper.m_StateChangedDelegate.Equals(obj))
+                            if (sinkHelper.m_StateChangedDelegate != null && sinkHelper.m_StateChangedDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -91,10 +91,10 @@ namespace IomStageRCW
             }
         }
 
-        public ISpecimenHolderExchangeEvents_EventProvider(object obj)
+        public ISpecimenHolderExchangeEvents_EventProvider(object parent)
         {
             // A weak reference so this provider does not keep the source alive.
-            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)obj, false);
+            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)parent, false);
         }
 
         public void Dispose()

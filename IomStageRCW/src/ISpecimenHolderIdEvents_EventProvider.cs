@@ -9,7 +9,7 @@ namespace IomStageRCW
 { 
 		internal sealed partial class ISpecimenHolderIdEvents_EventProvider : IDisposable, ISpecimenHolderIdEvents_Event
 		{
-			public void add_HolderIdAvailabilityChanged(ISpecimenHolderIdEvents_HolderIdAvailabilityChangedEventHandler obj)
+			public void add_HolderIdAvailabilityChanged(ISpecimenHolderIdEvents_HolderIdAvailabilityChangedEventHandler handler)
 			{
         // Lock on the provider so subscription changes cannot overlap.
         Monitor.Enter(this);
@@ -25,7 +25,7 @@ namespace IomStageRCW
         // One advise and cookie per handler, so duplicate adds mean duplicate callbacks.
         m_ConnectionPoint.Advise(ShelperObj, out iCookieValue);
         ShelperObj.m_dwCookie = iCookieValue;
-				ShelperObj.m_HolderIdAvailabilityChangedDelegate = obj;
+				ShelperObj.m_HolderIdAvailabilityChangedDelegate = handler;
 
         m_aEventSinkHelpers.Add(ShelperObj);
         }
@@ -35,7 +35,7 @@ namespace IomStageRCW
         }
 			}
 
-			public void remove_HolderIdAvailabilityChanged(ISpecimenHolderIdEvents_HolderIdAvailabilityChangedEventHandler obj)
+			public void remove_HolderIdAvailabilityChanged(ISpecimenHolderIdEvents_HolderIdAvailabilityChangedEventHandler handler)
 			{
         Monitor.Enter(this);
         try
@@ -52,7 +52,7 @@ namespace IomStageRCW
               if (spSH.m_HolderIdAvailabilityChangedDelegate != null)
               {
                 // Only the first equal delegate is removed.
-                if (spSH.m_HolderIdAvailabilityChangedDelegate.Equals(obj))
+                if (spSH.m_HolderIdAvailabilityChangedDelegate.Equals(handler))
                 {
                   m_aEventSinkHelpers.RemoveAt(iIndex);
                   m_ConnectionPoint.Unadvise(spSH.m_dwCookie);

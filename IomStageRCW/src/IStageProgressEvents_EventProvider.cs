@@ -10,7 +10,7 @@ namespace IomStageRCW
 
 		internal sealed partial class IStageProgressEvents_EventProvider : IDisposable, IStageProgressEvents_Event
 		{
-			public void add_ProgressChanged(IStageProgressEvents_ProgressChangedEventHandler obj)
+			public void add_ProgressChanged(IStageProgressEvents_ProgressChangedEventHandler handler)
 			{
         // Locks the provider while the connection point and sink list change.
         Monitor.Enter(this);
@@ -26,7 +26,7 @@ namespace IomStageRCW
         // callbacks.
         m_ConnectionPoint.Advise(ShelperObj, out iCookieValue);
         ShelperObj.m_dwCookie = iCookieValue;
-				ShelperObj.m_ProgressChangedDelegate = obj;
+				ShelperObj.m_ProgressChangedDelegate = handler;
 
         m_aEventSinkHelpers.Add(ShelperObj);
         }
@@ -36,7 +36,7 @@ namespace IomStageRCW
         }
 			}
 
-			public void remove_ProgressChanged(IStageProgressEvents_ProgressChangedEventHandler obj)
+			public void remove_ProgressChanged(IStageProgressEvents_ProgressChangedEventHandler handler)
 			{
         Monitor.Enter(this);
         try
@@ -53,7 +53,7 @@ namespace IomStageRCW
               if (spSH.m_ProgressChangedDelegate != null)
               {
                 // Removes only the first sink with an equal delegate.
-                if (spSH.m_ProgressChangedDelegate.Equals(obj))
+                if (spSH.m_ProgressChangedDelegate.Equals(handler))
                 {
                   m_aEventSinkHelpers.RemoveAt(iIndex);
                   m_ConnectionPoint.Unadvise(spSH.m_dwCookie);
