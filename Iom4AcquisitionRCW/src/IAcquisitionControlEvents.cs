@@ -21,12 +21,12 @@ public sealed class IAcquisitionControlEvents_SinkHelper : IAcquisitionControlEv
     /// </summary>
     public int m_dwCookie;
 
-    public void AcquisitionStateChanged(AcquisitionState A_0)
+    public void AcquisitionStateChanged(AcquisitionState newState)
     {
         // The delegate is still null if a callback arrives before the provider finishes add.
         if (m_AcquisitionStateChangedDelegate != null)
         {
-            m_AcquisitionStateChangedDelegate(A_0);
+            m_AcquisitionStateChangedDelegate(newState);
         }
     }
 

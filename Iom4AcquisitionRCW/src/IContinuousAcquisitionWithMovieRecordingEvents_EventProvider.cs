@@ -20,13 +20,13 @@ public sealed class IContinuousAcquisitionWithMovieRecordingEvents_SinkHelper : 
     /// </summary>
     public int m_dwCookie;
 
-    public void RecordingStateChanged(RecordingState A_0)
+    public void RecordingStateChanged(RecordingState newState)
     {
         // A notification can arrive after Advise but before the delegate is set; it is then
         // dropped.
         if (m_RecordingStateChangedDelegate != null)
         {
-            m_RecordingStateChangedDelegate(A_0);
+            m_RecordingStateChangedDelegate(newState);
         }
     }
 

@@ -20,12 +20,12 @@ public sealed class IDoseFractionPreviewEvents_SinkHelper : IDoseFractionPreview
     /// </summary>
     public int m_dwCookie;
 
-    public void PreviewStateChanged(DoseFractionPreviewState A_0)
+    public void PreviewStateChanged(DoseFractionPreviewState state)
     {
         // Null until the provider assigns the handler after a successful Advise.
         if (m_PreviewStateChangedDelegate != null)
         {
-            m_PreviewStateChangedDelegate(A_0);
+            m_PreviewStateChangedDelegate(state);
         }
     }
 

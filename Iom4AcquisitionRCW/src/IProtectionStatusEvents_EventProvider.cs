@@ -20,12 +20,12 @@ public sealed class IProtectionStatusEvents_SinkHelper : IProtectionStatusEvents
     /// </summary>
     public int m_dwCookie;
 
-    public void ProtectionChanged(ProtectionStatusInfo A_0)
+    public void ProtectionChanged(ProtectionStatusInfo info)
     {
         // Null until the provider assigns the handler after Advise.
         if (m_ProtectionChangedDelegate != null)
         {
-            m_ProtectionChangedDelegate(A_0);
+            m_ProtectionChangedDelegate(info);
         }
     }
 

@@ -21,13 +21,13 @@ public sealed class IStorageInformationEvents_SinkHelper : IStorageInformationEv
     /// </summary>
     public int m_dwCookie;
 
-    public void RootStoragePathChanged(string A_0)
+    public void RootStoragePathChanged(string rootStoragePath)
     {
         // The delegate is set only after Advise returns, so a notification arriving in between
         // finds null and is dropped.
         if (m_RootStoragePathChangedDelegate != null)
         {
-            m_RootStoragePathChangedDelegate(A_0);
+            m_RootStoragePathChangedDelegate(rootStoragePath);
         }
     }
 

@@ -20,12 +20,12 @@ public sealed class ISwitchExternalControlEvents_SinkHelper : ISwitchExternalCon
     /// </summary>
     public int m_dwCookie;
 
-    public void ExternalControlStateChanged(ExternalControlState A_0)
+    public void ExternalControlStateChanged(ExternalControlState newState)
     {
         // Guards the window between Advise and assigning the delegate.
         if (m_ExternalControlStateChangedDelegate != null)
         {
-            m_ExternalControlStateChangedDelegate(A_0);
+            m_ExternalControlStateChangedDelegate(newState);
         }
     }
 
