@@ -46,23 +46,23 @@ namespace FegRegistersRCW {
         
         public int m_dwCookie;
         
-        public void FunctionReadyChanged(bool a) {
+        public void FunctionReadyChanged(bool data) {
             if ((m_FunctionReadyChangedDelegate != null)) {
-                m_FunctionReadyChangedDelegate(a);
+                m_FunctionReadyChangedDelegate(data);
                 return;
             }
         }
         
-        public void RegisterSet(string a, bool b) {
+        public void RegisterSet(string registerName, bool success) {
             if ((m_RegisterSetDelegate != null)) {
-                m_RegisterSetDelegate(a, b);
+                m_RegisterSetDelegate(registerName, success);
                 return;
             }
         }
         
-        public void RegisterUpdated(string a, bool b) {
+        public void RegisterUpdated(string registerName, bool success) {
             if ((m_RegisterUpdatedDelegate != null)) {
-                m_RegisterUpdatedDelegate(a, b);
+                m_RegisterUpdatedDelegate(registerName, success);
                 return;
             }
         }
@@ -74,9 +74,9 @@ namespace FegRegistersRCW {
             }
         }
         
-        public void LastLoadedChanged(string a) {
+        public void LastLoadedChanged(string registerName) {
             if ((m_LastLoadedChangedDelegate != null)) {
-                m_LastLoadedChangedDelegate(a);
+                m_LastLoadedChangedDelegate(registerName);
                 return;
             }
         }
@@ -88,44 +88,44 @@ namespace FegRegistersRCW {
             }
         }
         
-        public void FileLoaded(string a, int b) {
+        public void FileLoaded(string fileName, int result) {
             if ((m_FileLoadedDelegate != null)) {
-                m_FileLoadedDelegate(a, b);
+                m_FileLoadedDelegate(fileName, result);
                 return;
             }
         }
         
-        public void FileSaved(string a, int b, string c) {
+        public void FileSaved(string fileName, int result, string error) {
             if ((m_FileSavedDelegate != null)) {
-                m_FileSavedDelegate(a, b, c);
+                m_FileSavedDelegate(fileName, result, error);
                 return;
             }
         }
         
-        public void FileMerged(string a, int b) {
+        public void FileMerged(string fileName, int result) {
             if ((m_FileMergedDelegate != null)) {
-                m_FileMergedDelegate(a, b);
+                m_FileMergedDelegate(fileName, result);
                 return;
             }
         }
         
-        public void ControlStateChanged(FegRegControls a, ControlStates b) {
+        public void ControlStateChanged(FegRegControls control, ControlStates state) {
             if ((m_ControlStateChangedDelegate != null)) {
-                m_ControlStateChangedDelegate(a, b);
+                m_ControlStateChangedDelegate(control, state);
                 return;
             }
         }
         
-        public void StatusPanelChanged(bool a, string b) {
+        public void StatusPanelChanged(bool visible, string message) {
             if ((m_StatusPanelChangedDelegate != null)) {
-                m_StatusPanelChangedDelegate(a, b);
+                m_StatusPanelChangedDelegate(visible, message);
                 return;
             }
         }
         
-        public void DisplayMessagebox(string a, string b, int c) {
+        public void DisplayMessagebox(string text, string caption, int flags) {
             if ((m_DisplayMessageboxDelegate != null)) {
-                m_DisplayMessageboxDelegate(a, b, c);
+                m_DisplayMessageboxDelegate(text, caption, flags);
                 return;
             }
         }
