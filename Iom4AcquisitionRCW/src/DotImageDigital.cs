@@ -32,7 +32,7 @@ namespace Iom4AcquisitionRCW
         /// </summary>
         public int m_dwCookie;
 
-        public void JobStateChanged(JobState a)
+        public void JobStateChanged(JobState newState)
         {
             // The field is read once into a local, so a handler cleared between the null check and
             // the call cannot cause a NullReferenceException.
@@ -42,7 +42,7 @@ namespace Iom4AcquisitionRCW
 
             // A sink carries only the delegate it was advised for, so at most one of its two
             // methods forwards anything.
-            jobStateChangedDelegate(a);
+            jobStateChangedDelegate(newState);
         }
 
         public void TransferSizeIsKnown()
@@ -96,7 +96,7 @@ namespace Iom4AcquisitionRCW
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
-        public void add_JobStateChanged(IJobProgressEvents_JobStateChangedEventHandler a)
+        public void add_JobStateChanged(IJobProgressEvents_JobStateChangedEventHandler handler)
         {
             // Adds and removes on one provider are serialized by locking the provider itself. Sink
             // callbacks do not take this lock.
@@ -116,14 +116,14 @@ namespace Iom4AcquisitionRCW
                 // belongs to.
                 m_ConnectionPoint.Advise(aSinkHelper, out dwCookie);
                 aSinkHelper.m_dwCookie = dwCookie;
-                aSinkHelper.m_JobStateChangedDelegate = a;
+                aSinkHelper.m_JobStateChangedDelegate = handler;
                 // The sink is listed only after Advise has returned. If Advise throws, nothing is
                 // recorded.
                 m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
-        public void remove_JobStateChanged(IJobProgressEvents_JobStateChangedEventHandler a)
+        public void remove_JobStateChanged(IJobProgressEvents_JobStateChangedEventHandler handler)
         {
             lock (this)
             {
@@ -136,17 +136,17 @@ namespace Iom4AcquisitionRCW
                     int count = m_aEventSinkHelpers.Count;
                     for (int index = 0; index < count; ++index)
                     {
-                        IJobProgressEvents_SinkHelper j =
+                        IJobProgressEvents_SinkHelper sinkHelper =
                             (IJobProgressEvents_SinkHelper)m_aEventSinkHelpers[index];
                         // Delegate Equals compares target and method, so a new delegate for the
                         // same method and instance still matches. A null handler never matches, so
                         // nothing is removed.
-                        if (j.m_JobStateChangedDelegate != null && j.m_JobStateChangedDelegate.Equals(a))
+                        if (sinkHelper.m_JobStateChangedDelegate != null && sinkHelper.m_JobStateChangedDelegate.Equals(handler))
                         {
                             // The sink leaves the list before Unadvise is called, and its cookie
-                            // is read from the local j.
+                            // is read from the local sinkHelper.
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(j.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // The count was read before RemoveAt, so 1 here means the list is now
                             // empty. The connection point is then released and both fields are set
                             // to null, so the next add runs Init again. Example: with one
@@ -172,7 +172,7 @@ namespace Iom4AcquisitionRCW
         /// <summary>
         /// Same scheme as add_JobStateChanged, but only the TransferSizeIsKnown delegate is filled.
         /// </summary>
-        public void add_TransferSizeIsKnown(IJobProgressEvents_TransferSizeIsKnownEventHandler a)
+        public void add_TransferSizeIsKnown(IJobProgressEvents_TransferSizeIsKnownEventHandler handler)
         {
             lock (this)
             {
@@ -183,16 +183,16 @@ namespace Iom4AcquisitionRCW
                 int dwCookie = 0;
                 m_ConnectionPoint.Advise(aSinkHelper, out dwCookie);
                 aSinkHelper.m_dwCookie = dwCookie;
-                aSinkHelper.m_TransferSizeIsKnownDelegate = a;
+                aSinkHelper.m_TransferSizeIsKnownDelegate = handler;
                 m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
         /// <summary>
         /// Mirrors remove_JobStateChanged and matches only sinks whose TransferSizeIsKnown delegate
-        /// equals a.
+        /// equals handler.
         /// </summary>
-        public void remove_TransferSizeIsKnown(IJobProgressEvents_TransferSizeIsKnownEventHandler a)
+        public void remove_TransferSizeIsKnown(IJobProgressEvents_TransferSizeIsKnownEventHandler handler)
         {
             lock (this)
             {
@@ -201,12 +201,12 @@ namespace Iom4AcquisitionRCW
                     int count = m_aEventSinkHelpers.Count;
                     for (int index = 0; index < count; ++index)
                     {
-                        IJobProgressEvents_SinkHelper j =
+                        IJobProgressEvents_SinkHelper sinkHelper =
                             (IJobProgressEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (j.m_TransferSizeIsKnownDelegate != null && j.m_TransferSizeIsKnownDelegate.Equals(a))
+                        if (sinkHelper.m_TransferSizeIsKnownDelegate != null && sinkHelper.m_TransferSizeIsKnownDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(j.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count == 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -221,12 +221,12 @@ namespace Iom4AcquisitionRCW
             }
         }
 
-        public IJobProgressEvents_EventProvider(object a)
+        public IJobProgressEvents_EventProvider(object parent)
         {
             // The cast runs here, so an object that is not an IConnectionPointContainer fails at
             // construction rather than at the first subscription. Passing false makes this a short
             // weak reference.
-            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)a, false);
+            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)parent, false);
         }
 
         public void Dispose()
@@ -265,24 +265,24 @@ namespace Iom4AcquisitionRCW
         /// <summary>
         /// The bool is passed through unchanged.
         /// </summary>
-        public void ForceSoftwareShutterControlChanged(bool a)
+        public void ForceSoftwareShutterControlChanged(bool isActive)
         {
             IShutterAssignmentOverrideEvents_ForceSoftwareShutterControlChangedEventHandler
                 softwareShutterControlChangedDelegate = m_ForceSoftwareShutterControlChangedDelegate;
             if (softwareShutterControlChangedDelegate == null)
                 return;
 
-            softwareShutterControlChangedDelegate(a);
+            softwareShutterControlChangedDelegate(isActive);
         }
 
-        public void IgnoreFluscreenStateChanged(bool a)
+        public void IgnoreFluscreenStateChanged(bool isActive)
         {
             IShutterAssignmentOverrideEvents_IgnoreFluscreenStateChangedEventHandler
                 fluscreenStateChangedDelegate = m_IgnoreFluscreenStateChangedDelegate;
             if (fluscreenStateChangedDelegate == null)
                 return;
 
-            fluscreenStateChangedDelegate(a);
+            fluscreenStateChangedDelegate(isActive);
         }
 
         internal IShutterAssignmentOverrideEvents_SinkHelper()
@@ -325,7 +325,7 @@ namespace Iom4AcquisitionRCW
         /// delegate is set.
         /// </summary>
         public void add_ForceSoftwareShutterControlChanged(
-            IShutterAssignmentOverrideEvents_ForceSoftwareShutterControlChangedEventHandler a)
+            IShutterAssignmentOverrideEvents_ForceSoftwareShutterControlChangedEventHandler handler)
         {
             lock (this)
             {
@@ -337,16 +337,16 @@ namespace Iom4AcquisitionRCW
                 int dwCookie = 0;
                 m_ConnectionPoint.Advise(aSinkHelper, out dwCookie);
                 aSinkHelper.m_dwCookie = dwCookie;
-                aSinkHelper.m_ForceSoftwareShutterControlChangedDelegate = a;
+                aSinkHelper.m_ForceSoftwareShutterControlChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
         /// <summary>
-        /// Removes the first sink whose ForceSoftwareShutterControlChanged delegate equals a.
+        /// Removes the first sink whose ForceSoftwareShutterControlChanged delegate equals handler.
         /// </summary>
         public void remove_ForceSoftwareShutterControlChanged(
-            IShutterAssignmentOverrideEvents_ForceSoftwareShutterControlChangedEventHandler a)
+            IShutterAssignmentOverrideEvents_ForceSoftwareShutterControlChangedEventHandler handler)
         {
             lock (this)
             {
@@ -355,13 +355,13 @@ namespace Iom4AcquisitionRCW
                     int count = m_aEventSinkHelpers.Count;
                     for (int index = 0; index < count; ++index)
                     {
-                        IShutterAssignmentOverrideEvents_SinkHelper j =
+                        IShutterAssignmentOverrideEvents_SinkHelper sinkHelper =
                             (IShutterAssignmentOverrideEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (j.m_ForceSoftwareShutterControlChangedDelegate != null &&
-                            j.m_ForceSoftwareShutterControlChangedDelegate.Equals(a))
+                        if (sinkHelper.m_ForceSoftwareShutterControlChangedDelegate != null &&
+                            sinkHelper.m_ForceSoftwareShutterControlChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(j.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // The count includes IgnoreFluscreenStateChanged sinks, so the
                             // connection closes only when neither event has a handler left.
                             if (count == 1)
@@ -383,7 +383,7 @@ namespace Iom4AcquisitionRCW
         /// set.
         /// </summary>
         public void add_IgnoreFluscreenStateChanged(
-            IShutterAssignmentOverrideEvents_IgnoreFluscreenStateChangedEventHandler a)
+            IShutterAssignmentOverrideEvents_IgnoreFluscreenStateChangedEventHandler handler)
         {
             lock (this)
             {
@@ -395,16 +395,16 @@ namespace Iom4AcquisitionRCW
                 int dwCookie = 0;
                 m_ConnectionPoint.Advise(aSinkHelper, out dwCookie);
                 aSinkHelper.m_dwCookie = dwCookie;
-                aSinkHelper.m_IgnoreFluscreenStateChangedDelegate = a;
+                aSinkHelper.m_IgnoreFluscreenStateChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
         /// <summary>
-        /// Removes the first sink whose IgnoreFluscreenStateChanged delegate equals a.
+        /// Removes the first sink whose IgnoreFluscreenStateChanged delegate equals handler.
         /// </summary>
         public void remove_IgnoreFluscreenStateChanged(
-            IShutterAssignmentOverrideEvents_IgnoreFluscreenStateChangedEventHandler a)
+            IShutterAssignmentOverrideEvents_IgnoreFluscreenStateChangedEventHandler handler)
         {
             lock (this)
             {
@@ -413,13 +413,13 @@ namespace Iom4AcquisitionRCW
                     int count = m_aEventSinkHelpers.Count;
                     for (int index = 0; index < count; ++index)
                     {
-                        IShutterAssignmentOverrideEvents_SinkHelper j =
+                        IShutterAssignmentOverrideEvents_SinkHelper sinkHelper =
                             (IShutterAssignmentOverrideEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (j.m_IgnoreFluscreenStateChangedDelegate != null &&
-                            j.m_IgnoreFluscreenStateChangedDelegate.Equals(a))
+                        if (sinkHelper.m_IgnoreFluscreenStateChangedDelegate != null &&
+                            sinkHelper.m_IgnoreFluscreenStateChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(j.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count == 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -437,9 +437,9 @@ namespace Iom4AcquisitionRCW
         /// <summary>
         /// A non-container argument fails here with InvalidCastException.
         /// </summary>
-        public IShutterAssignmentOverrideEvents_EventProvider(object a)
+        public IShutterAssignmentOverrideEvents_EventProvider(object parent)
         {
-            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)a, false);
+            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)parent, false);
         }
 
         public void Dispose()
@@ -478,24 +478,24 @@ namespace Iom4AcquisitionRCW
         /// <summary>
         /// The argument object is handed on as received.
         /// </summary>
-        public void DeviceWithShutterControlChanged(object a)
+        public void DeviceWithShutterControlChanged(object device)
         {
             IShutterAssignmentInformationEvents_DeviceWithShutterControlChangedEventHandler
                 controlChangedDelegate = m_DeviceWithShutterControlChangedDelegate;
             if (controlChangedDelegate == null)
                 return;
 
-            controlChangedDelegate(a);
+            controlChangedDelegate(device);
         }
 
-        public void OpticsDetailsChanged(OpticsShutterControlSettings a)
+        public void OpticsDetailsChanged(OpticsShutterControlSettings details)
         {
             IShutterAssignmentInformationEvents_OpticsDetailsChangedEventHandler
                 detailsChangedDelegate = m_OpticsDetailsChangedDelegate;
             if (detailsChangedDelegate == null)
                 return;
 
-            detailsChangedDelegate(a);
+            detailsChangedDelegate(details);
         }
 
         internal IShutterAssignmentInformationEvents_SinkHelper()
@@ -537,7 +537,7 @@ namespace Iom4AcquisitionRCW
         /// is set.
         /// </summary>
         public void add_DeviceWithShutterControlChanged(
-            IShutterAssignmentInformationEvents_DeviceWithShutterControlChangedEventHandler a)
+            IShutterAssignmentInformationEvents_DeviceWithShutterControlChangedEventHandler handler)
         {
             lock (this)
             {
@@ -549,16 +549,16 @@ namespace Iom4AcquisitionRCW
                 int dwCookie = 0;
                 m_ConnectionPoint.Advise(aSinkHelper, out dwCookie);
                 aSinkHelper.m_dwCookie = dwCookie;
-                aSinkHelper.m_DeviceWithShutterControlChangedDelegate = a;
+                aSinkHelper.m_DeviceWithShutterControlChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
         /// <summary>
-        /// Removes the first sink whose DeviceWithShutterControlChanged delegate equals a.
+        /// Removes the first sink whose DeviceWithShutterControlChanged delegate equals handler.
         /// </summary>
         public void remove_DeviceWithShutterControlChanged(
-            IShutterAssignmentInformationEvents_DeviceWithShutterControlChangedEventHandler a)
+            IShutterAssignmentInformationEvents_DeviceWithShutterControlChangedEventHandler handler)
         {
             lock (this)
             {
@@ -567,13 +567,13 @@ namespace Iom4AcquisitionRCW
                     int count = m_aEventSinkHelpers.Count;
                     for (int index = 0; index < count; ++index)
                     {
-                        IShutterAssignmentInformationEvents_SinkHelper j =
+                        IShutterAssignmentInformationEvents_SinkHelper sinkHelper =
                             (IShutterAssignmentInformationEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (j.m_DeviceWithShutterControlChangedDelegate != null &&
-                            j.m_DeviceWithShutterControlChangedDelegate.Equals(a))
+                        if (sinkHelper.m_DeviceWithShutterControlChangedDelegate != null &&
+                            sinkHelper.m_DeviceWithShutterControlChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(j.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // The count covers sinks of both events on this provider.
                             if (count == 1)
                             {
@@ -592,7 +592,7 @@ namespace Iom4AcquisitionRCW
         /// <summary>
         /// One sink and one Advise per handler; only the OpticsDetailsChanged delegate is set.
         /// </summary>
-        public void add_OpticsDetailsChanged(IShutterAssignmentInformationEvents_OpticsDetailsChangedEventHandler a)
+        public void add_OpticsDetailsChanged(IShutterAssignmentInformationEvents_OpticsDetailsChangedEventHandler handler)
         {
             lock (this)
             {
@@ -604,15 +604,15 @@ namespace Iom4AcquisitionRCW
                 int dwCookie = 0;
                 m_ConnectionPoint.Advise(aSinkHelper, out dwCookie);
                 aSinkHelper.m_dwCookie = dwCookie;
-                aSinkHelper.m_OpticsDetailsChangedDelegate = a;
+                aSinkHelper.m_OpticsDetailsChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
         /// <summary>
-        /// Removes the first sink whose OpticsDetailsChanged delegate equals a.
+        /// Removes the first sink whose OpticsDetailsChanged delegate equals handler.
         /// </summary>
-        public void remove_OpticsDetailsChanged(IShutterAssignmentInformationEvents_OpticsDetailsChangedEventHandler a)
+        public void remove_OpticsDetailsChanged(IShutterAssignmentInformationEvents_OpticsDetailsChangedEventHandler handler)
         {
             lock (this)
             {
@@ -621,12 +621,12 @@ namespace Iom4AcquisitionRCW
                     int count = m_aEventSinkHelpers.Count;
                     for (int index = 0; index < count; ++index)
                     {
-                        IShutterAssignmentInformationEvents_SinkHelper j =
+                        IShutterAssignmentInformationEvents_SinkHelper sinkHelper =
                             (IShutterAssignmentInformationEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (j.m_OpticsDetailsChangedDelegate != null && j.m_OpticsDetailsChangedDelegate.Equals(a))
+                        if (sinkHelper.m_OpticsDetailsChangedDelegate != null && sinkHelper.m_OpticsDetailsChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(j.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count == 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -641,9 +641,9 @@ namespace Iom4AcquisitionRCW
             }
         }
 
-        public IShutterAssignmentInformationEvents_EventProvider(object a)
+        public IShutterAssignmentInformationEvents_EventProvider(object parent)
         {
-            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)a, false);
+            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)parent, false);
         }
 
         public void Dispose()
@@ -677,13 +677,13 @@ namespace Iom4AcquisitionRCW
         /// <summary>
         /// The int mode is passed through unchanged.
         /// </summary>
-        public void ModeChanged(int a)
+        public void ModeChanged(int newAutoBeamBlankMode)
         {
             IAutoBeamBlankEvents_ModeChangedEventHandler modeChangedDelegate = m_ModeChangedDelegate;
             if (modeChangedDelegate == null)
                 return;
 
-            modeChangedDelegate(a);
+            modeChangedDelegate(newAutoBeamBlankMode);
         }
 
         internal IAutoBeamBlankEvents_SinkHelper()
@@ -719,7 +719,7 @@ namespace Iom4AcquisitionRCW
         /// Every handler gets its own sink and Advise call, so adding the same handler twice
         /// delivers each event to it twice.
         /// </summary>
-        public void add_ModeChanged(IAutoBeamBlankEvents_ModeChangedEventHandler a)
+        public void add_ModeChanged(IAutoBeamBlankEvents_ModeChangedEventHandler handler)
         {
             lock (this)
             {
@@ -730,15 +730,15 @@ namespace Iom4AcquisitionRCW
                 int dwCookie = 0;
                 m_ConnectionPoint.Advise(aSinkHelper, out dwCookie);
                 aSinkHelper.m_dwCookie = dwCookie;
-                aSinkHelper.m_ModeChangedDelegate = a;
+                aSinkHelper.m_ModeChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
         /// <summary>
-        /// Removes the first sink whose ModeChanged delegate equals a.
+        /// Removes the first sink whose ModeChanged delegate equals handler.
         /// </summary>
-        public void remove_ModeChanged(IAutoBeamBlankEvents_ModeChangedEventHandler a)
+        public void remove_ModeChanged(IAutoBeamBlankEvents_ModeChangedEventHandler handler)
         {
             lock (this)
             {
@@ -747,12 +747,12 @@ namespace Iom4AcquisitionRCW
                     int count = m_aEventSinkHelpers.Count;
                     for (int index = 0; index < count; ++index)
                     {
-                        IAutoBeamBlankEvents_SinkHelper j =
+                        IAutoBeamBlankEvents_SinkHelper sinkHelper =
                             (IAutoBeamBlankEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (j.m_ModeChangedDelegate != null && j.m_ModeChangedDelegate.Equals(a))
+                        if (sinkHelper.m_ModeChangedDelegate != null && sinkHelper.m_ModeChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(j.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // This provider has one event, so count 1 means the last ModeChanged
                             // handler is being removed.
                             if (count == 1)
@@ -769,9 +769,9 @@ namespace Iom4AcquisitionRCW
             }
         }
 
-        public IAutoBeamBlankEvents_EventProvider(object a)
+        public IAutoBeamBlankEvents_EventProvider(object parent)
         {
-            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)a, false);
+            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)parent, false);
         }
 
         public void Dispose()
@@ -845,7 +845,7 @@ namespace Iom4AcquisitionRCW
         /// <summary>
         /// One sink and one Advise per handler.
         /// </summary>
-        public void add_ReferenceInformationChanged(IReferenceInformationEvents_ReferenceInformationChangedEventHandler a)
+        public void add_ReferenceInformationChanged(IReferenceInformationEvents_ReferenceInformationChangedEventHandler handler)
         {
             lock (this)
             {
@@ -856,16 +856,16 @@ namespace Iom4AcquisitionRCW
                 int dwCookie = 0;
                 m_ConnectionPoint.Advise(aSinkHelper, out dwCookie);
                 aSinkHelper.m_dwCookie = dwCookie;
-                aSinkHelper.m_ReferenceInformationChangedDelegate = a;
+                aSinkHelper.m_ReferenceInformationChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
         /// <summary>
-        /// Removes the first sink whose ReferenceInformationChanged delegate equals a.
+        /// Removes the first sink whose ReferenceInformationChanged delegate equals handler.
         /// </summary>
         public void remove_ReferenceInformationChanged(
-            IReferenceInformationEvents_ReferenceInformationChangedEventHandler a)
+            IReferenceInformationEvents_ReferenceInformationChangedEventHandler handler)
         {
             lock (this)
             {
@@ -874,13 +874,13 @@ namespace Iom4AcquisitionRCW
                     int count = m_aEventSinkHelpers.Count;
                     for (int index = 0; index < count; ++index)
                     {
-                        IReferenceInformationEvents_SinkHelper j =
+                        IReferenceInformationEvents_SinkHelper sinkHelper =
                             (IReferenceInformationEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (j.m_ReferenceInformationChangedDelegate != null &&
-                            j.m_ReferenceInformationChangedDelegate.Equals(a))
+                        if (sinkHelper.m_ReferenceInformationChangedDelegate != null &&
+                            sinkHelper.m_ReferenceInformationChangedDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
-                            m_ConnectionPoint.Unadvise(j.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // With a single event here, count 1 means the last handler is being
                             // removed.
                             if (count == 1)
@@ -897,9 +897,9 @@ namespace Iom4AcquisitionRCW
             }
         }
 
-        public IReferenceInformationEvents_EventProvider(object a)
+        public IReferenceInformationEvents_EventProvider(object parent)
         {
-            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)a, false);
+            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)parent, false);
         }
 
         public void Dispose()
