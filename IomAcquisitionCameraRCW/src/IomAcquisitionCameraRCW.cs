@@ -32,11 +32,11 @@ namespace IomAcquisitionCameraRCW {
         /// <summary>
         /// Any exception thrown by the handler propagates back to the native caller.
         /// </summary>
-        public void OnFailed(int a, string b)
+        public void OnFailed(int hr, string description)
         {
             if ((m_OnFailedDelegate != null))
             {
-                m_OnFailedDelegate(a, b);
+                m_OnFailedDelegate(hr, description);
             }
         }
         
@@ -96,7 +96,7 @@ namespace IomAcquisitionCameraRCW {
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
-        public void add_OnStopped(ICameraAcquisitionAndPreviewTaskEvents2_OnStoppedEventHandler a)
+        public void add_OnStopped(ICameraAcquisitionAndPreviewTaskEvents2_OnStoppedEventHandler handler)
         {
             ICameraAcquisitionAndPreviewTaskEvents2_SinkHelper sink;
             int cookie;
@@ -115,7 +115,7 @@ namespace IomAcquisitionCameraRCW {
                 // nothing needs undoing. The returned cookie is the only handle Unadvise accepts.
                 m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
-                sink.m_OnStoppedDelegate = a;
+                sink.m_OnStoppedDelegate = handler;
                 m_aEventSinkHelpers.Add(sink);
             }
             finally {
@@ -125,7 +125,7 @@ namespace IomAcquisitionCameraRCW {
             }
         }
         
-        public void remove_OnStopped(ICameraAcquisitionAndPreviewTaskEvents2_OnStoppedEventHandler a)
+        public void remove_OnStopped(ICameraAcquisitionAndPreviewTaskEvents2_OnStoppedEventHandler handler)
         {
             int len;
             int eventIndex;
@@ -146,7 +146,7 @@ namespace IomAcquisitionCameraRCW {
                         // and method, so a new delegate over the same instance method still
                         // matches.
                         if (((sink.m_OnStoppedDelegate != null) 
-                                    && sink.m_OnStoppedDelegate.Equals(a)))
+                                    && sink.m_OnStoppedDelegate.Equals(handler)))
                         {
                             // Only the first matching sink is removed before the loop breaks, so a
                             // delegate added twice needs two removes. Breaking straight after
@@ -184,7 +184,7 @@ namespace IomAcquisitionCameraRCW {
         /// Same pattern as add_OnStopped: a new sink and a new COM connection for every call, even
         /// when the same delegate is added again.
         /// </summary>
-        public void add_OnFailed(ICameraAcquisitionAndPreviewTaskEvents2_OnFailedEventHandler a)
+        public void add_OnFailed(ICameraAcquisitionAndPreviewTaskEvents2_OnFailedEventHandler handler)
         {
             ICameraAcquisitionAndPreviewTaskEvents2_SinkHelper sink;
             int cookie;
@@ -199,7 +199,7 @@ namespace IomAcquisitionCameraRCW {
                 cookie = 0;
                 m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
-                sink.m_OnFailedDelegate = a;
+                sink.m_OnFailedDelegate = handler;
                 m_aEventSinkHelpers.Add(sink);
             }
             finally {
@@ -212,7 +212,7 @@ namespace IomAcquisitionCameraRCW {
         /// <summary>
         /// Same matching and teardown rules as remove_OnStopped, applied to the OnFailed field.
         /// </summary>
-        public void remove_OnFailed(ICameraAcquisitionAndPreviewTaskEvents2_OnFailedEventHandler a)
+        public void remove_OnFailed(ICameraAcquisitionAndPreviewTaskEvents2_OnFailedEventHandler handler)
         {
             int len;
             int eventIndex;
@@ -227,7 +227,7 @@ namespace IomAcquisitionCameraRCW {
                     {
                         sink = ((ICameraAcquisitionAndPreviewTaskEvents2_SinkHelper)(m_aEventSinkHelpers[eventIndex]));
                         if (((sink.m_OnFailedDelegate != null) 
-                                    && sink.m_OnFailedDelegate.Equals(a)))
+                                    && sink.m_OnFailedDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(eventIndex);
                             m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -254,9 +254,9 @@ namespace IomAcquisitionCameraRCW {
         /// The cast throws InvalidCastException right here if a is not a connection point
         /// container. No connection is made until the first add.
         /// </summary>
-        public ICameraAcquisitionAndPreviewTaskEvents2_EventProvider(object a)
+        public ICameraAcquisitionAndPreviewTaskEvents2_EventProvider(object parent)
         {
-            m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(a)), false);
+            m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(parent)), false);
         }
         
         public void Dispose()
@@ -290,11 +290,11 @@ namespace IomAcquisitionCameraRCW {
         /// a is the new recording task state and b is the accompanying string, both passed through
         /// unchanged.
         /// </summary>
-        public void RecordingStateChanged(CameraRecordingTaskState a, string b)
+        public void RecordingStateChanged(CameraRecordingTaskState state, string reason)
         {
             if ((m_RecordingStateChangedDelegate != null))
             {
-                m_RecordingStateChangedDelegate(a, b);
+                m_RecordingStateChangedDelegate(state, reason);
             }
         }
         
@@ -346,7 +346,7 @@ namespace IomAcquisitionCameraRCW {
         /// A new sink and connection per call. The cookie is stored before the sink enters the
         /// list.
         /// </summary>
-        public void add_RecordingStateChanged(ICameraRecordingTaskEvents_RecordingStateChangedEventHandler a)
+        public void add_RecordingStateChanged(ICameraRecordingTaskEvents_RecordingStateChangedEventHandler handler)
         {
             ICameraRecordingTaskEvents_SinkHelper sink;
             int cookie;
@@ -362,7 +362,7 @@ namespace IomAcquisitionCameraRCW {
                 // If Advise throws, the sink is never added and the list is untouched.
                 m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
-                sink.m_RecordingStateChangedDelegate = a;
+                sink.m_RecordingStateChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(sink);
             }
             finally {
@@ -373,10 +373,10 @@ namespace IomAcquisitionCameraRCW {
         }
         
         /// <summary>
-        /// Removes the first sink whose delegate equals a. The connection point is released only
+        /// Removes the first sink whose delegate equals handler. The connection point is released only
         /// when that sink was the last one.
         /// </summary>
-        public void remove_RecordingStateChanged(ICameraRecordingTaskEvents_RecordingStateChangedEventHandler a)
+        public void remove_RecordingStateChanged(ICameraRecordingTaskEvents_RecordingStateChangedEventHandler handler)
         {
             int len;
             int eventIndex;
@@ -391,7 +391,7 @@ namespace IomAcquisitionCameraRCW {
                     {
                         sink = ((ICameraRecordingTaskEvents_SinkHelper)(m_aEventSinkHelpers[eventIndex]));
                         if (((sink.m_RecordingStateChangedDelegate != null) 
-                                    && sink.m_RecordingStateChangedDelegate.Equals(a)))
+                                    && sink.m_RecordingStateChangedDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(eventIndex);
                             m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -419,9 +419,9 @@ namespace IomAcquisitionCameraRCW {
         /// <summary>
         /// The container is held weakly. The cast fails at construction if a is not a container.
         /// </summary>
-        public ICameraRecordingTaskEvents_EventProvider(object a)
+        public ICameraRecordingTaskEvents_EventProvider(object parent)
         {
-            m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(a)), false);
+            m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(parent)), false);
         }
         
         public void Dispose()
@@ -461,35 +461,35 @@ namespace IomAcquisitionCameraRCW {
         /// Receives availability changes for every sink. Only the sink created by
         /// add_IsAvailableChanged forwards them.
         /// </summary>
-        public void IsAvailableChanged(bool a)
+        public void IsAvailableChanged(bool isAvailable)
         {
             if ((m_IsAvailableChangedDelegate != null))
             {
-                m_IsAvailableChangedDelegate(a);
+                m_IsAvailableChangedDelegate(isAvailable);
             }
         }
         
-        public void IsEnabledChanged(bool a)
+        public void IsEnabledChanged(bool isEnabled)
         {
             if ((m_IsEnabledChangedDelegate != null))
             {
-                m_IsEnabledChangedDelegate(a);
+                m_IsEnabledChangedDelegate(isEnabled);
             }
         }
         
-        public void InsertionStateChanged(IomAcquisitionCoreRCW.DetectorInsertionState a)
+        public void InsertionStateChanged(IomAcquisitionCoreRCW.DetectorInsertionState pValue)
         {
             if ((m_InsertionStateChangedDelegate != null))
             {
-                m_InsertionStateChangedDelegate(a);
+                m_InsertionStateChangedDelegate(pValue);
             }
         }
         
-        public void ShutterStateChanged(CameraShutter a)
+        public void ShutterStateChanged(CameraShutter shutter)
         {
             if ((m_ShutterStateChangedDelegate != null))
             {
-                m_ShutterStateChangedDelegate(a);
+                m_ShutterStateChangedDelegate(shutter);
             }
         }
         
@@ -497,27 +497,27 @@ namespace IomAcquisitionCameraRCW {
         /// Error, Warning and Informational follow the same rule: forwarded only when this sink was
         /// made for that event.
         /// </summary>
-        public void Error(CameraDetector2Error a)
+        public void Error(CameraDetector2Error error)
         {
             if ((m_ErrorDelegate != null))
             {
-                m_ErrorDelegate(a);
+                m_ErrorDelegate(error);
             }
         }
         
-        public void Warning(CameraDetector2Warning a)
+        public void Warning(CameraDetector2Warning warning)
         {
             if ((m_WarningDelegate != null))
             {
-                m_WarningDelegate(a);
+                m_WarningDelegate(warning);
             }
         }
         
-        public void Informational(CameraDetector2Informational a)
+        public void Informational(CameraDetector2Informational info)
         {
             if ((m_InformationalDelegate != null))
             {
-                m_InformationalDelegate(a);
+                m_InformationalDelegate(info);
             }
         }
         
@@ -579,7 +579,7 @@ namespace IomAcquisitionCameraRCW {
         /// All seven add methods share one connection point and one list. Sinks for different
         /// detector events sit in the same list.
         /// </summary>
-        public void add_IsAvailableChanged(ICameraDetector2Events_IsAvailableChangedEventHandler a)
+        public void add_IsAvailableChanged(ICameraDetector2Events_IsAvailableChangedEventHandler handler)
         {
             ICameraDetector2Events_SinkHelper sink;
             int cookie;
@@ -596,7 +596,7 @@ namespace IomAcquisitionCameraRCW {
                 // between finds the field null and is dropped.
                 m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
-                sink.m_IsAvailableChangedDelegate = a;
+                sink.m_IsAvailableChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(sink);
             }
             finally {
@@ -610,7 +610,7 @@ namespace IomAcquisitionCameraRCW {
         /// Only sinks with a non-null IsAvailableChanged field are compared, so sinks for the other
         /// six events are never removed here.
         /// </summary>
-        public void remove_IsAvailableChanged(ICameraDetector2Events_IsAvailableChangedEventHandler a)
+        public void remove_IsAvailableChanged(ICameraDetector2Events_IsAvailableChangedEventHandler handler)
         {
             int len;
             int eventIndex;
@@ -625,7 +625,7 @@ namespace IomAcquisitionCameraRCW {
                     {
                         sink = ((ICameraDetector2Events_SinkHelper)(m_aEventSinkHelpers[eventIndex]));
                         if (((sink.m_IsAvailableChangedDelegate != null) 
-                                    && sink.m_IsAvailableChangedDelegate.Equals(a)))
+                                    && sink.m_IsAvailableChangedDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(eventIndex);
                             m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -654,7 +654,7 @@ namespace IomAcquisitionCameraRCW {
         /// Same sequence as add_IsAvailableChanged, storing the delegate in the IsEnabledChanged
         /// field.
         /// </summary>
-        public void add_IsEnabledChanged(ICameraDetector2Events_IsEnabledChangedEventHandler a)
+        public void add_IsEnabledChanged(ICameraDetector2Events_IsEnabledChangedEventHandler handler)
         {
             ICameraDetector2Events_SinkHelper sink;
             int cookie;
@@ -669,7 +669,7 @@ namespace IomAcquisitionCameraRCW {
                 cookie = 0;
                 m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
-                sink.m_IsEnabledChangedDelegate = a;
+                sink.m_IsEnabledChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(sink);
             }
             finally {
@@ -683,7 +683,7 @@ namespace IomAcquisitionCameraRCW {
         /// Removes one matching IsEnabledChanged sink, and tears down the connection point only
         /// when it was the last sink of any kind.
         /// </summary>
-        public void remove_IsEnabledChanged(ICameraDetector2Events_IsEnabledChangedEventHandler a)
+        public void remove_IsEnabledChanged(ICameraDetector2Events_IsEnabledChangedEventHandler handler)
         {
             int len;
             int eventIndex;
@@ -698,7 +698,7 @@ namespace IomAcquisitionCameraRCW {
                     {
                         sink = ((ICameraDetector2Events_SinkHelper)(m_aEventSinkHelpers[eventIndex]));
                         if (((sink.m_IsEnabledChangedDelegate != null) 
-                                    && sink.m_IsEnabledChangedDelegate.Equals(a)))
+                                    && sink.m_IsEnabledChangedDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(eventIndex);
                             m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -725,7 +725,7 @@ namespace IomAcquisitionCameraRCW {
         /// One new sink and connection per call. Adding the same handler twice delivers each
         /// insertion change twice.
         /// </summary>
-        public void add_InsertionStateChanged(ICameraDetector2Events_InsertionStateChangedEventHandler a)
+        public void add_InsertionStateChanged(ICameraDetector2Events_InsertionStateChangedEventHandler handler)
         {
             ICameraDetector2Events_SinkHelper sink;
             int cookie;
@@ -740,7 +740,7 @@ namespace IomAcquisitionCameraRCW {
                 cookie = 0;
                 m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
-                sink.m_InsertionStateChangedDelegate = a;
+                sink.m_InsertionStateChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(sink);
             }
             finally {
@@ -754,7 +754,7 @@ namespace IomAcquisitionCameraRCW {
         /// Matches on the InsertionStateChanged field only. The other rules are the same as
         /// remove_IsAvailableChanged.
         /// </summary>
-        public void remove_InsertionStateChanged(ICameraDetector2Events_InsertionStateChangedEventHandler a)
+        public void remove_InsertionStateChanged(ICameraDetector2Events_InsertionStateChangedEventHandler handler)
         {
             int len;
             int eventIndex;
@@ -769,7 +769,7 @@ namespace IomAcquisitionCameraRCW {
                     {
                         sink = ((ICameraDetector2Events_SinkHelper)(m_aEventSinkHelpers[eventIndex]));
                         if (((sink.m_InsertionStateChangedDelegate != null) 
-                                    && sink.m_InsertionStateChangedDelegate.Equals(a)))
+                                    && sink.m_InsertionStateChangedDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(eventIndex);
                             m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -795,7 +795,7 @@ namespace IomAcquisitionCameraRCW {
         /// <summary>
         /// Stores the delegate in the ShutterStateChanged field of a freshly advised sink.
         /// </summary>
-        public void add_ShutterStateChanged(ICameraDetector2Events_ShutterStateChangedEventHandler a)
+        public void add_ShutterStateChanged(ICameraDetector2Events_ShutterStateChangedEventHandler handler)
         {
             ICameraDetector2Events_SinkHelper sink;
             int cookie;
@@ -810,7 +810,7 @@ namespace IomAcquisitionCameraRCW {
                 cookie = 0;
                 m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
-                sink.m_ShutterStateChangedDelegate = a;
+                sink.m_ShutterStateChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(sink);
             }
             finally {
@@ -824,7 +824,7 @@ namespace IomAcquisitionCameraRCW {
         /// Removes the first equal ShutterStateChanged sink. If a is not found, or nothing is
         /// subscribed, this does nothing.
         /// </summary>
-        public void remove_ShutterStateChanged(ICameraDetector2Events_ShutterStateChangedEventHandler a)
+        public void remove_ShutterStateChanged(ICameraDetector2Events_ShutterStateChangedEventHandler handler)
         {
             int len;
             int eventIndex;
@@ -839,7 +839,7 @@ namespace IomAcquisitionCameraRCW {
                     {
                         sink = ((ICameraDetector2Events_SinkHelper)(m_aEventSinkHelpers[eventIndex]));
                         if (((sink.m_ShutterStateChangedDelegate != null) 
-                                    && sink.m_ShutterStateChangedDelegate.Equals(a)))
+                                    && sink.m_ShutterStateChangedDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(eventIndex);
                             m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -866,7 +866,7 @@ namespace IomAcquisitionCameraRCW {
         /// Error handlers get a sink of their own. Its other six callbacks fall through their null
         /// checks.
         /// </summary>
-        public void add_Error(ICameraDetector2Events_ErrorEventHandler a)
+        public void add_Error(ICameraDetector2Events_ErrorEventHandler handler)
         {
             ICameraDetector2Events_SinkHelper sink;
             int cookie;
@@ -881,7 +881,7 @@ namespace IomAcquisitionCameraRCW {
                 cookie = 0;
                 m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
-                sink.m_ErrorDelegate = a;
+                sink.m_ErrorDelegate = handler;
                 m_aEventSinkHelpers.Add(sink);
             }
             finally {
@@ -894,7 +894,7 @@ namespace IomAcquisitionCameraRCW {
         /// <summary>
         /// The same single-removal and last-sink teardown rules apply to the Error field.
         /// </summary>
-        public void remove_Error(ICameraDetector2Events_ErrorEventHandler a)
+        public void remove_Error(ICameraDetector2Events_ErrorEventHandler handler)
         {
             int len;
             int eventIndex;
@@ -909,7 +909,7 @@ namespace IomAcquisitionCameraRCW {
                     {
                         sink = ((ICameraDetector2Events_SinkHelper)(m_aEventSinkHelpers[eventIndex]));
                         if (((sink.m_ErrorDelegate != null) 
-                                    && sink.m_ErrorDelegate.Equals(a)))
+                                    && sink.m_ErrorDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(eventIndex);
                             m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -935,7 +935,7 @@ namespace IomAcquisitionCameraRCW {
         /// <summary>
         /// Same pattern as add_Error, using the Warning field.
         /// </summary>
-        public void add_Warning(ICameraDetector2Events_WarningEventHandler a)
+        public void add_Warning(ICameraDetector2Events_WarningEventHandler handler)
         {
             ICameraDetector2Events_SinkHelper sink;
             int cookie;
@@ -950,7 +950,7 @@ namespace IomAcquisitionCameraRCW {
                 cookie = 0;
                 m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
-                sink.m_WarningDelegate = a;
+                sink.m_WarningDelegate = handler;
                 m_aEventSinkHelpers.Add(sink);
             }
             finally {
@@ -964,7 +964,7 @@ namespace IomAcquisitionCameraRCW {
         /// Matches only Warning sinks. Removing the final sink releases the shared connection point
         /// for all detector events.
         /// </summary>
-        public void remove_Warning(ICameraDetector2Events_WarningEventHandler a)
+        public void remove_Warning(ICameraDetector2Events_WarningEventHandler handler)
         {
             int len;
             int eventIndex;
@@ -979,7 +979,7 @@ namespace IomAcquisitionCameraRCW {
                     {
                         sink = ((ICameraDetector2Events_SinkHelper)(m_aEventSinkHelpers[eventIndex]));
                         if (((sink.m_WarningDelegate != null) 
-                                    && sink.m_WarningDelegate.Equals(a)))
+                                    && sink.m_WarningDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(eventIndex);
                             m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -1005,7 +1005,7 @@ namespace IomAcquisitionCameraRCW {
         /// <summary>
         /// Same pattern again, using the Informational field.
         /// </summary>
-        public void add_Informational(ICameraDetector2Events_InformationalEventHandler a)
+        public void add_Informational(ICameraDetector2Events_InformationalEventHandler handler)
         {
             ICameraDetector2Events_SinkHelper sink;
             int cookie;
@@ -1020,7 +1020,7 @@ namespace IomAcquisitionCameraRCW {
                 cookie = 0;
                 m_ConnectionPoint.Advise(sink, out cookie);
                 sink.m_dwCookie = cookie;
-                sink.m_InformationalDelegate = a;
+                sink.m_InformationalDelegate = handler;
                 m_aEventSinkHelpers.Add(sink);
             }
             finally {
@@ -1033,7 +1033,7 @@ namespace IomAcquisitionCameraRCW {
         /// <summary>
         /// Matches only Informational sinks. A handler added twice needs two removes.
         /// </summary>
-        public void remove_Informational(ICameraDetector2Events_InformationalEventHandler a)
+        public void remove_Informational(ICameraDetector2Events_InformationalEventHandler handler)
         {
             int len;
             int eventIndex;
@@ -1048,7 +1048,7 @@ namespace IomAcquisitionCameraRCW {
                     {
                         sink = ((ICameraDetector2Events_SinkHelper)(m_aEventSinkHelpers[eventIndex]));
                         if (((sink.m_InformationalDelegate != null) 
-                                    && sink.m_InformationalDelegate.Equals(a)))
+                                    && sink.m_InformationalDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(eventIndex);
                             m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -1074,9 +1074,9 @@ namespace IomAcquisitionCameraRCW {
         /// <summary>
         /// No COM call happens here. The connection point is found on the first add.
         /// </summary>
-        public ICameraDetector2Events_EventProvider(object a)
+        public ICameraDetector2Events_EventProvider(object parent)
         {
-            m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(a)), false);
+            m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(parent)), false);
         }
         
         public void Dispose()
@@ -1109,11 +1109,11 @@ namespace IomAcquisitionCameraRCW {
         /// <summary>
         /// Forwards the new state only when a handler was attached to this sink.
         /// </summary>
-        public void OnStateChanged(NonEmbeddedCameraState a)
+        public void OnStateChanged(NonEmbeddedCameraState state)
         {
             if ((m_OnStateChangedDelegate != null))
             {
-                m_OnStateChangedDelegate(a);
+                m_OnStateChangedDelegate(state);
             }
         }
         
