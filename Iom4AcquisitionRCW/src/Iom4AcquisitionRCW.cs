@@ -30,9 +30,9 @@ namespace Iom4AcquisitionRCW {
         /// The source can call either method on every advised sink of this interface, including
         /// sinks created for the other event. With no delegate set, the call does nothing.
         /// </summary>
-        public void TemperatureStateChanged(TemperatureState a) {
+        public void TemperatureStateChanged(TemperatureState temperatureState) {
             if ((this.m_TemperatureStateChangedDelegate != null)) {
-                this.m_TemperatureStateChangedDelegate(a);
+                this.m_TemperatureStateChangedDelegate(temperatureState);
                 return;
             }
         }
@@ -449,9 +449,9 @@ namespace Iom4AcquisitionRCW {
         
         public int m_dwCookie;
         
-        public void IsOperationalChanged(OperationalStatusInfo a) {
+        public void IsOperationalChanged(OperationalStatusInfo statusInfo) {
             if ((this.m_IsOperationalChangedDelegate != null)) {
-                this.m_IsOperationalChangedDelegate(a);
+                this.m_IsOperationalChangedDelegate(statusInfo);
                 return;
             }
         }
@@ -597,9 +597,9 @@ namespace Iom4AcquisitionRCW {
         
         public int m_dwCookie;
         
-        public void InsertionStateChanged(InsertionState a) {
+        public void InsertionStateChanged(InsertionState insertState) {
             if ((this.m_InsertionStateChangedDelegate != null)) {
-                this.m_InsertionStateChangedDelegate(a);
+                this.m_InsertionStateChangedDelegate(insertState);
                 return;
             }
         }
@@ -965,9 +965,9 @@ namespace Iom4AcquisitionRCW {
         
         public int m_dwCookie;
         
-        public void SelectedShutterChanged(SystemBlankerShutters a) {
+        public void SelectedShutterChanged(SystemBlankerShutters shutter) {
             if ((this.m_SelectedShutterChangedDelegate != null)) {
-                this.m_SelectedShutterChangedDelegate(a);
+                this.m_SelectedShutterChangedDelegate(shutter);
                 return;
             }
         }
