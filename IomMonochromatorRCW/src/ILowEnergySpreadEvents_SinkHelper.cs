@@ -13,13 +13,13 @@ namespace IomMonochromatorRCW
     public ILowEnergySpreadEvents_StateChangedEventHandler m_StateChangedDelegate;
     public int m_dwCookie;
 
-    public void StateChanged(enLowEnergySpreadState a)
+    public void StateChanged(enLowEnergySpreadState state)
     {
       // The provider calls Advise before it sets this field, so a notification arriving in between
       // finds null and is dropped.
       if (this.m_StateChangedDelegate != null)
       {
-        this.m_StateChangedDelegate(a);
+        this.m_StateChangedDelegate(state);
       }
     }
 

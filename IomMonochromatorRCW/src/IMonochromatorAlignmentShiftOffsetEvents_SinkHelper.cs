@@ -35,20 +35,20 @@ namespace IomMonochromatorRCW
         this.m_UserChangedDelegate();
       }
     }
-    public void FocusShiftCompensationChanged(double a)
+    public void FocusShiftCompensationChanged(double compensation)
     {
       // Null for helpers advised for another event, and also before the provider assigns it after
       // Advise.
       if (this.m_FocusShiftCompensationChangedDelegate != null)
       {
-        this.m_FocusShiftCompensationChangedDelegate(a);
+        this.m_FocusShiftCompensationChangedDelegate(compensation);
       }
     }
-    public void StigmatorShiftCompensationChanged(double a)
+    public void StigmatorShiftCompensationChanged(double compensation)
     {
       if (this.m_StigmatorShiftCompensationChangedDelegate != null)
       {
-        this.m_StigmatorShiftCompensationChangedDelegate(a);
+        this.m_StigmatorShiftCompensationChangedDelegate(compensation);
       }
     }
 

@@ -31,30 +31,30 @@ namespace IomMonochromatorRCW
         /// sink. That includes sinks subscribed for other events, and sinks whose delegate is not
         /// assigned yet.
         /// </summary>
-        public void ActualChanged(double a)
+        public void ActualChanged(double actual)
         {
             if (m_ActualChangedDelegate != null)
-                m_ActualChangedDelegate.Invoke(a);
+                m_ActualChangedDelegate.Invoke(actual);
         }
-        public void MaximumChanged(double a)
+        public void MaximumChanged(double maximum)
         {
             if (m_MaximumChangedDelegate != null)
-                m_MaximumChangedDelegate.Invoke(a);
+                m_MaximumChangedDelegate.Invoke(maximum);
         }
-        public void SetpointChanged(double a)
+        public void SetpointChanged(double setpoint)
         {
             if (m_SetpointChangedDelegate != null)
-                m_SetpointChangedDelegate.Invoke(a);
+                m_SetpointChangedDelegate.Invoke(setpoint);
         }
-        public void OffsetChanged(double a)
+        public void OffsetChanged(double offset)
         {
             if (m_OffsetChangedDelegate != null)
-                m_OffsetChangedDelegate.Invoke(a);
+                m_OffsetChangedDelegate.Invoke(offset);
         }
-        public void RampingStepChanged(double a)
+        public void RampingStepChanged(double rampingStep)
         {
             if (m_RampingStepChangedDelegate != null)
-                m_RampingStepChangedDelegate.Invoke(a);
+                m_RampingStepChangedDelegate.Invoke(rampingStep);
         }
         /// <summary>
         /// A new sink is inert until the provider fills in one delegate.

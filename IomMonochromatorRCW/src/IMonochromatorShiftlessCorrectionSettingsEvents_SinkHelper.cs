@@ -21,26 +21,26 @@ namespace IomMonochromatorRCW
     /// <summary>
     /// Both doubles are passed through unchanged, in the order COM supplies them.
     /// </summary>
-    public void CorrectionFactorStigmatorXChanged(double a, double b)
+    public void CorrectionFactorStigmatorXChanged(double correctionFactorShiftX, double correctionFactorShiftY)
     {
       // Null until a handler is assigned, and the call is ignored until then.
       if (this.m_CorrectionFactorStigmatorXChangedDelegate != null)
       {
-        this.m_CorrectionFactorStigmatorXChangedDelegate(a, b);
+        this.m_CorrectionFactorStigmatorXChangedDelegate(correctionFactorShiftX, correctionFactorShiftY);
       }
     }
-    public void CorrectionFactorStigmatorYChanged(double a, double b)
+    public void CorrectionFactorStigmatorYChanged(double correctionFactorShiftX, double correctionFactorShiftY)
     {
       if (this.m_CorrectionFactorStigmatorYChangedDelegate != null)
       {
-        this.m_CorrectionFactorStigmatorYChangedDelegate(a, b);
+        this.m_CorrectionFactorStigmatorYChangedDelegate(correctionFactorShiftX, correctionFactorShiftY);
       }
     }
-    public void CorrectionFactorFocusChanged(double a, double b)
+    public void CorrectionFactorFocusChanged(double correctionFactorShiftX, double correctionFactorShiftY)
     {
       if (this.m_CorrectionFactorFocusChangedDelegate != null)
       {
-        this.m_CorrectionFactorFocusChangedDelegate(a, b);
+        this.m_CorrectionFactorFocusChangedDelegate(correctionFactorShiftX, correctionFactorShiftY);
       }
     }
 
