@@ -58,35 +58,35 @@ namespace IomStageRCW
         /// receives every event of the interface, so this null check drops events the helper was
         /// not created for.
         /// </summary>
-        public void StateChanged(enStageState a)
+        public void StateChanged(enStageState state)
         {
             if (null != m_StateChangedDelegate)
-                m_StateChangedDelegate(a);
+                m_StateChangedDelegate(state);
         }
-        public void PositionChanged(StagePosition a)
+        public void PositionChanged(StagePosition position)
         {
             if (null != m_PositionChangedDelegate)
-                m_PositionChangedDelegate(a);
+                m_PositionChangedDelegate(position);
         }
-        public void HolderDetected(bool a)
+        public void HolderDetected(bool detected)
         {
             if (null != m_HolderDetectedDelegate)
-                m_HolderDetectedDelegate(a);
+                m_HolderDetectedDelegate(detected);
         }
-        public void CableDetected(bool a)
+        public void CableDetected(bool detected)
         {
             if (null != m_CableDetectedDelegate)
-                m_CableDetectedDelegate(a);
+                m_CableDetectedDelegate(detected);
         }
-        public void SelectHolder(bool a)
+        public void SelectHolder(bool val)
         {
             if (null != m_SelectHolderDelegate)
-                m_SelectHolderDelegate(a);
+                m_SelectHolderDelegate(val);
         }
-        public void SelectedHolderChanged(string a)
+        public void SelectedHolderChanged(string name)
         {
             if (null != m_SelectedHolderChangedDelegate)
-                m_SelectedHolderChangedDelegate(a);
+                m_SelectedHolderChangedDelegate(name);
         }
         public void RemoveHolder()
         {
@@ -586,10 +586,10 @@ namespace IomStageRCW
         /// Passes the result and the string through unchanged; with no delegate set, the event is
         /// dropped.
         /// </summary>
-        public void detectionResult(enDetectionResult a, string b)
+        public void detectionResult(enDetectionResult result, string details)
         {
             if (null != m_detectionResultDelegate)
-                m_detectionResultDelegate(a, b);
+                m_detectionResultDelegate(result, details);
         }
     }
 
@@ -709,10 +709,10 @@ namespace IomStageRCW
         /// <summary>
         /// The flag is forwarded as received; with no delegate set, the event is dropped.
         /// </summary>
-        public void ExchangeSafetyChanged(bool a)
+        public void ExchangeSafetyChanged(bool isSafe)
         {
             if (null != m_ExchangeSafetyChangedDelegate)
-                m_ExchangeSafetyChangedDelegate(a);
+                m_ExchangeSafetyChangedDelegate(isSafe);
         }
     }
 
@@ -834,10 +834,10 @@ namespace IomStageRCW
         /// <summary>
         /// Forwarded only when a delegate is set; otherwise the event is dropped.
         /// </summary>
-        public void StateChanged(SpecimenHolderExchangeState a)
+        public void StateChanged(SpecimenHolderExchangeState state)
         {
             if (null != m_StateChangedDelegate)
-                m_StateChangedDelegate(a);
+                m_StateChangedDelegate(state);
         }
     }
 }
