@@ -17,17 +17,17 @@ namespace IomOpticsRCW
         /// sink, so the null checks drop the event the sink was not made for.
         /// </summary>
         public IBeamStopperEvents_IsAvailableChangedEventHandler m_IsAvailableChangedDelegate;
-        public void IsAvailableChanged(bool a)
+        public void IsAvailableChanged(bool isAvailable)
         {
             if (m_IsAvailableChangedDelegate != null)
-                m_IsAvailableChangedDelegate(a);
+                m_IsAvailableChangedDelegate(isAvailable);
         }
 
         public IBeamStopperEvents_StateChangedEventHandler m_StateChangedDelegate;
-        public void StateChanged(IomOpticsRCW.enBeamStopperState a)
+        public void StateChanged(IomOpticsRCW.enBeamStopperState state)
         {
             if (m_StateChangedDelegate != null)
-                m_StateChangedDelegate(a);
+                m_StateChangedDelegate(state);
         }
 
         /// <summary>

@@ -17,10 +17,10 @@ namespace IomOpticsRCW
         /// calls that arrive before then.
         /// </summary>
         public IBlankerEvents_BlankerChangedEventHandler m_BlankerChangedDelegate;
-        public void BlankerChanged(bool a)
+        public void BlankerChanged(bool blanked)
         {
             if (m_BlankerChangedDelegate != null)
-                m_BlankerChangedDelegate(a);
+                m_BlankerChangedDelegate(blanked);
         }
 
         /// <summary>

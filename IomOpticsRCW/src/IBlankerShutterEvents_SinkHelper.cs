@@ -17,10 +17,10 @@ namespace IomOpticsRCW
         /// before assignment or without a subscriber.
         /// </summary>
         public IBlankerShutterEvents_SoftwareShutterControlOnlyChangedEventHandler m_SoftwareShutterControlOnlyChangedDelegate;
-        public void SoftwareShutterControlOnlyChanged(bool a)
+        public void SoftwareShutterControlOnlyChanged(bool softwareOnly)
         {
             if (m_SoftwareShutterControlOnlyChangedDelegate != null)
-                m_SoftwareShutterControlOnlyChangedDelegate(a);
+                m_SoftwareShutterControlOnlyChangedDelegate(softwareOnly);
         }
 
         /// <summary>

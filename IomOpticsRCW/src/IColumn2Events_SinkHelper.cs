@@ -15,41 +15,41 @@ namespace IomOpticsRCW
         /// so each null check lets the sink ignore events it was not set up for.
         /// </summary>
         public IColumn2Events_ColumnModeChangedEventHandler m_ColumnModeChangedDelegate;
-        public void ColumnModeChanged(IomOpticsRCW.IColumnMode2 a)
+        public void ColumnModeChanged(IomOpticsRCW.IColumnMode2 columnMode)
         {
             if (m_ColumnModeChangedDelegate != null)
-                m_ColumnModeChangedDelegate(a);
+                m_ColumnModeChangedDelegate(columnMode);
         }
 
         public IColumn2Events_ScanRotationChangedEventHandler m_ScanRotationChangedDelegate;
-        public void ScanRotationChanged(double a)
+        public void ScanRotationChanged(double scanRotation)
         {
             if (m_ScanRotationChangedDelegate != null)
-                m_ScanRotationChangedDelegate(a);
+                m_ScanRotationChangedDelegate(scanRotation);
         }
 
         public IColumn2Events_ForcedBlankStateChangedEventHandler m_ForcedBlankStateChangedDelegate;
         /// <summary>
         /// Both arguments are passed through unchanged and in the same order.
         /// </summary>
-        public void ForcedBlankStateChanged(IomOpticsRCW.enBeam a, IomOpticsRCW.enForcedBlankState b)
+        public void ForcedBlankStateChanged(IomOpticsRCW.enBeam beam, IomOpticsRCW.enForcedBlankState state)
         {
             if (m_ForcedBlankStateChangedDelegate != null)
-                m_ForcedBlankStateChangedDelegate(a, b);
+                m_ForcedBlankStateChangedDelegate(beam, state);
         }
 
         public IColumn2Events_GunBlankerBlankingChangedEventHandler m_GunBlankerBlankingChangedDelegate;
-        public void GunBlankerBlankingChanged(bool a)
+        public void GunBlankerBlankingChanged(bool blanked)
         {
             if (m_GunBlankerBlankingChangedDelegate != null)
-                m_GunBlankerBlankingChangedDelegate(a);
+                m_GunBlankerBlankingChangedDelegate(blanked);
         }
 
         public IColumn2Events_ObjectiveModeAllowedChangedEventHandler m_ObjectiveModeAllowedChangedDelegate;
-        public void ObjectiveModeAllowedChanged(bool a)
+        public void ObjectiveModeAllowedChanged(bool allowed)
         {
             if (m_ObjectiveModeAllowedChangedDelegate != null)
-                m_ObjectiveModeAllowedChangedDelegate(a);
+                m_ObjectiveModeAllowedChangedDelegate(allowed);
         }
 
         /// <summary>

@@ -27,10 +27,10 @@ namespace IomOpticsRCW
         {
         }
 
-        public void StateChanged(enOpticsWobblerState a)
+        public void StateChanged(enOpticsWobblerState state)
         {
             if (m_StateChangedDelegate != null)
-                m_StateChangedDelegate(a);
+                m_StateChangedDelegate(state);
         }
     }
 
@@ -169,10 +169,10 @@ namespace IomOpticsRCW
         {
         }
 
-        public void FocusChanged(double a, double b)
+        public void FocusChanged(double focusInMeters, double defocusInMeters)
         {
             if (m_FocusChangedDelegate != null)
-                m_FocusChangedDelegate(a, b);
+                m_FocusChangedDelegate(focusInMeters, defocusInMeters);
         }
     }
 
@@ -263,16 +263,16 @@ namespace IomOpticsRCW
         {
         }
 
-        public void ObjectiveFocusChanged(double a, double b)
+        public void ObjectiveFocusChanged(double focusInMeters, double defocusInMeters)
         {
             if (m_ObjectiveFocusChangedDelegate != null)
-                m_ObjectiveFocusChangedDelegate(a, b);
+                m_ObjectiveFocusChangedDelegate(focusInMeters, defocusInMeters);
         }
 
-        public void IntensityFocusChanged(double a, double b)
+        public void IntensityFocusChanged(double focusInMeters, double defocusInMeters)
         {
             if (m_IntensityFocusChangedDelegate != null)
-                m_IntensityFocusChangedDelegate(a, b);
+                m_IntensityFocusChangedDelegate(focusInMeters, defocusInMeters);
         }
     }
 
@@ -403,10 +403,10 @@ namespace IomOpticsRCW
         {
         }
 
-        public void IsEnabledChanged(bool a)
+        public void IsEnabledChanged(bool isEnabled)
         {
             if (m_IsEnabledChangedDelegate != null)
-                m_IsEnabledChangedDelegate(a);
+                m_IsEnabledChangedDelegate(isEnabled);
         }
     }
 
@@ -500,34 +500,34 @@ namespace IomOpticsRCW
         {
         }
 
-        public void MagnificationChanged(global::IomOpticsRCW.IMagnification a)
+        public void MagnificationChanged(global::IomOpticsRCW.IMagnification magnification)
         {
             if (m_MagnificationChangedDelegate != null)
-                m_MagnificationChangedDelegate(a);
+                m_MagnificationChangedDelegate(magnification);
         }
 
-        public void CameraLengthChanged(global::IomOpticsRCW.ICameraLength a)
+        public void CameraLengthChanged(global::IomOpticsRCW.ICameraLength cameraLength)
         {
             if (m_CameraLengthChangedDelegate != null)
-                m_CameraLengthChangedDelegate(a);
+                m_CameraLengthChangedDelegate(cameraLength);
         }
 
-        public void FullScanFieldOfViewChanged(global::Rendario.Common.gen.CoordinateFloat a)
+        public void FullScanFieldOfViewChanged(global::Rendario.Common.gen.CoordinateFloat fieldOfView)
         {
             if (m_FullScanFieldOfViewChangedDelegate != null)
-                m_FullScanFieldOfViewChangedDelegate(a);
+                m_FullScanFieldOfViewChangedDelegate(fieldOfView);
         }
 
-        public void ProbeConvergenceSemiAngleChanged(double a)
+        public void ProbeConvergenceSemiAngleChanged(double semiAngle)
         {
             if (m_ProbeConvergenceSemiAngleChangedDelegate != null)
-                m_ProbeConvergenceSemiAngleChangedDelegate(a);
+                m_ProbeConvergenceSemiAngleChangedDelegate(semiAngle);
         }
 
-        public void FocusDependentRotationCenterCorrectionEnabledChanged(bool a)
+        public void FocusDependentRotationCenterCorrectionEnabledChanged(bool enabled)
         {
             if (m_FocusDependentRotationCenterCorrectionEnabledChangedDelegate != null)
-                m_FocusDependentRotationCenterCorrectionEnabledChangedDelegate(a);
+                m_FocusDependentRotationCenterCorrectionEnabledChangedDelegate(enabled);
         }
     }
 }

@@ -17,17 +17,17 @@ namespace IomOpticsRCW
         /// sink, so these null checks let a sink ignore the event it was not created for.
         /// </summary>
         public IScanInputEvents_SelectedScanInputChangedEventHandler m_SelectedScanInputChangedDelegate;
-        public void SelectedScanInputChanged(IomOpticsRCW.ScanInput a)
+        public void SelectedScanInputChanged(IomOpticsRCW.ScanInput scanInput)
         {
             if (m_SelectedScanInputChangedDelegate != null)
-                m_SelectedScanInputChangedDelegate(a);
+                m_SelectedScanInputChangedDelegate(scanInput);
         }
 
         public IScanInputEvents_IsAllowedChangedEventHandler m_IsAllowedChangedDelegate;
-        public void IsAllowedChanged(bool a)
+        public void IsAllowedChanged(bool allowed)
         {
             if (m_IsAllowedChangedDelegate != null)
-                m_IsAllowedChangedDelegate(a);
+                m_IsAllowedChangedDelegate(allowed);
         }
 
         /// <summary>
