@@ -27,7 +27,7 @@ namespace IomMonochromatorRCW
       this.m_aEventSinkHelpers = new ArrayList();
     }
 
-    public void add_StateChanged(ILowEnergySpreadEvents_StateChangedEventHandler a)
+    public void add_StateChanged(ILowEnergySpreadEvents_StateChangedEventHandler handler)
     {
       lock (this)
       {
@@ -41,12 +41,12 @@ namespace IomMonochromatorRCW
         this.m_ConnectionPoint.Advise(aHelper, out dwCookie);
         aHelper.m_dwCookie = dwCookie;
         aHelper.m_StateChangedDelegate = 
-(ILowEnergySpreadEvents_StateChangedEventHandler)Delegate.Combine(aHelper.m_StateChangedDelegate, a);
+(ILowEnergySpreadEvents_StateChangedEventHandler)Delegate.Combine(aHelper.m_StateChangedDelegate, handler);
         this.m_aEventSinkHelpers.Add(aHelper);
       }
     }
 
-    public void remove_StateChanged(ILowEnergySpreadEvents_StateChangedEventHandler a)
+    public void remove_StateChanged(ILowEnergySpreadEvents_StateChangedEventHandler handler)
     {
       lock (this)
       {
@@ -61,7 +61,7 @@ namespace IomMonochromatorRCW
 (ILowEnergySpreadEvents_SinkHelper)this.m_aEventSinkHelpers[i];
           // Matches only the exact delegate that was added, and one call removes one subscription.
           if (iLowEnergySpreadEvents_SinkHelper.m_StateChangedDelegate != null && 
-iLowEnergySpreadEvents_SinkHelper.m_StateChangedDelegate.Equals(a))
+iLowEnergySpreadEvents_SinkHelper.m_StateChangedDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(i);
             this.m_ConnectionPoint.Unadvise(iLowEnergySpreadEvents_SinkHelper.m_dwCookie);

@@ -30,7 +30,7 @@ namespace IomMonochromatorRCW
       this.m_aEventSinkHelpers = new ArrayList();
     }
 
-    public void add_AlignedChanged(IMonochromatorAlignmentOffsetEvents_AlignedChangedEventHandler a)
+    public void add_AlignedChanged(IMonochromatorAlignmentOffsetEvents_AlignedChangedEventHandler handler)
     {
       lock (this)
       {
@@ -44,12 +44,12 @@ namespace IomMonochromatorRCW
         this.m_ConnectionPoint.Advise(aHelper, out dwCookie);
         aHelper.m_dwCookie = dwCookie;
         aHelper.m_AlignedChangedDelegate = 
-(IMonochromatorAlignmentOffsetEvents_AlignedChangedEventHandler)Delegate.Combine(aHelper.m_AlignedChangedDelegate, a);
+(IMonochromatorAlignmentOffsetEvents_AlignedChangedEventHandler)Delegate.Combine(aHelper.m_AlignedChangedDelegate, handler);
         this.m_aEventSinkHelpers.Add(aHelper);
       }
     }
 
-    public void remove_AlignedChanged(IMonochromatorAlignmentOffsetEvents_AlignedChangedEventHandler a)
+    public void remove_AlignedChanged(IMonochromatorAlignmentOffsetEvents_AlignedChangedEventHandler handler)
     {
       lock (this)
       {
@@ -64,7 +64,7 @@ namespace IomMonochromatorRCW
           IMonochromatorAlignmentOffsetEvents_SinkHelper iMonochromatorAlignmentOffsetEvents_SinkHelper = 
 (IMonochromatorAlignmentOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
           if (iMonochromatorAlignmentOffsetEvents_SinkHelper.m_AlignedChangedDelegate != null && 
-iMonochromatorAlignmentOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equals(a))
+iMonochromatorAlignmentOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(i);
             this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentOffsetEvents_SinkHelper.m_dwCookie);
@@ -83,7 +83,7 @@ iMonochromatorAlignmentOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equals(a
       }
     }
 
-    public void add_UserChanged(IMonochromatorAlignmentOffsetEvents_UserChangedEventHandler a)
+    public void add_UserChanged(IMonochromatorAlignmentOffsetEvents_UserChangedEventHandler handler)
     {
       lock (this)
       {
@@ -96,12 +96,12 @@ iMonochromatorAlignmentOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equals(a
         this.m_ConnectionPoint.Advise(aHelper, out dwCookie);
         aHelper.m_dwCookie = dwCookie;
         aHelper.m_UserChangedDelegate = 
-(IMonochromatorAlignmentOffsetEvents_UserChangedEventHandler)Delegate.Combine(aHelper.m_UserChangedDelegate, a);
+(IMonochromatorAlignmentOffsetEvents_UserChangedEventHandler)Delegate.Combine(aHelper.m_UserChangedDelegate, handler);
         this.m_aEventSinkHelpers.Add(aHelper);
       }
     }
 
-    public void remove_UserChanged(IMonochromatorAlignmentOffsetEvents_UserChangedEventHandler a)
+    public void remove_UserChanged(IMonochromatorAlignmentOffsetEvents_UserChangedEventHandler handler)
     {
       lock (this)
       {
@@ -116,7 +116,7 @@ iMonochromatorAlignmentOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equals(a
           IMonochromatorAlignmentOffsetEvents_SinkHelper iMonochromatorAlignmentOffsetEvents_SinkHelper = 
 (IMonochromatorAlignmentOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
           if (iMonochromatorAlignmentOffsetEvents_SinkHelper.m_UserChangedDelegate != null && 
-iMonochromatorAlignmentOffsetEvents_SinkHelper.m_UserChangedDelegate.Equals(a))
+iMonochromatorAlignmentOffsetEvents_SinkHelper.m_UserChangedDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(i);
             this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentOffsetEvents_SinkHelper.m_dwCookie);

@@ -30,7 +30,7 @@ namespace IomMonochromatorRCW
       this.m_aEventSinkHelpers = new ArrayList();
     }
 
-    public void add_AlignedChanged(IMonochromatorAlignmentShiftOffsetEvents_AlignedChangedEventHandler a)
+    public void add_AlignedChanged(IMonochromatorAlignmentShiftOffsetEvents_AlignedChangedEventHandler handler)
     {
       lock (this)
       {
@@ -48,12 +48,12 @@ namespace IomMonochromatorRCW
         // Combining with a null field yields the handler itself, which lets remove compare with
         // Equals.
         aHelper.m_AlignedChangedDelegate = 
-(IMonochromatorAlignmentShiftOffsetEvents_AlignedChangedEventHandler)Delegate.Combine(aHelper.m_AlignedChangedDelegate, a);
+(IMonochromatorAlignmentShiftOffsetEvents_AlignedChangedEventHandler)Delegate.Combine(aHelper.m_AlignedChangedDelegate, handler);
         this.m_aEventSinkHelpers.Add(aHelper);
       }
     }
 
-    public void remove_AlignedChanged(IMonochromatorAlignmentShiftOffsetEvents_AlignedChangedEventHandler a)
+    public void remove_AlignedChanged(IMonochromatorAlignmentShiftOffsetEvents_AlignedChangedEventHandler handler)
     {
       lock (this)
       {
@@ -69,7 +69,7 @@ namespace IomMonochromatorRCW
 (IMonochromatorAlignmentShiftOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
           // Helpers for the other three events have this field null and are skipped.
           if (iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_AlignedChangedDelegate != null && 
-iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equals(a))
+iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equals(handler))
           {
             // The helper is removed from the list before Unadvise. The break follows, so the
             // shifted indices are never read.
@@ -90,7 +90,7 @@ iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equ
       }
     }
 
-    public void add_UserChanged(IMonochromatorAlignmentShiftOffsetEvents_UserChangedEventHandler a)
+    public void add_UserChanged(IMonochromatorAlignmentShiftOffsetEvents_UserChangedEventHandler handler)
     {
       lock (this)
       {
@@ -104,12 +104,12 @@ iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equ
         this.m_ConnectionPoint.Advise(aHelper, out dwCookie);
         aHelper.m_dwCookie = dwCookie;
         aHelper.m_UserChangedDelegate = 
-(IMonochromatorAlignmentShiftOffsetEvents_UserChangedEventHandler)Delegate.Combine(aHelper.m_UserChangedDelegate, a);
+(IMonochromatorAlignmentShiftOffsetEvents_UserChangedEventHandler)Delegate.Combine(aHelper.m_UserChangedDelegate, handler);
         this.m_aEventSinkHelpers.Add(aHelper);
       }
     }
 
-    public void remove_UserChanged(IMonochromatorAlignmentShiftOffsetEvents_UserChangedEventHandler a)
+    public void remove_UserChanged(IMonochromatorAlignmentShiftOffsetEvents_UserChangedEventHandler handler)
     {
       lock (this)
       {
@@ -124,7 +124,7 @@ iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equ
 (IMonochromatorAlignmentShiftOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
           // Matches the exact delegate only, so a handler added twice needs two removes.
           if (iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_UserChangedDelegate != null && 
-iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_UserChangedDelegate.Equals(a))
+iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_UserChangedDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(i);
             this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_dwCookie);
@@ -140,7 +140,7 @@ iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_UserChangedDelegate.Equals
       }
     }
 
-    public void add_FocusShiftCompensationChanged(IMonochromatorAlignmentShiftOffsetEvents_FocusShiftCompensationChangedEventHandler a)
+    public void add_FocusShiftCompensationChanged(IMonochromatorAlignmentShiftOffsetEvents_FocusShiftCompensationChangedEventHandler handler)
     {
       lock (this)
       {
@@ -154,12 +154,12 @@ iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_UserChangedDelegate.Equals
         this.m_ConnectionPoint.Advise(aHelper, out dwCookie);
         aHelper.m_dwCookie = dwCookie;
         aHelper.m_FocusShiftCompensationChangedDelegate = 
-(IMonochromatorAlignmentShiftOffsetEvents_FocusShiftCompensationChangedEventHandler)Delegate.Combine(aHelper.m_FocusShiftCompensationChangedDelegate, a);
+(IMonochromatorAlignmentShiftOffsetEvents_FocusShiftCompensationChangedEventHandler)Delegate.Combine(aHelper.m_FocusShiftCompensationChangedDelegate, handler);
         this.m_aEventSinkHelpers.Add(aHelper);
       }
     }
 
-    public void remove_FocusShiftCompensationChanged(IMonochromatorAlignmentShiftOffsetEvents_FocusShiftCompensationChangedEventHandler a)
+    public void remove_FocusShiftCompensationChanged(IMonochromatorAlignmentShiftOffsetEvents_FocusShiftCompensationChangedEventHandler handler)
     {
       lock (this)
       {
@@ -175,7 +175,7 @@ iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_UserChangedDelegate.Equals
           // Only helpers created for FocusShiftCompensationChanged can match, because the others
           // have this field null.
           if (iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_FocusShiftCompensationChangedDelegate != null && 
-iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_FocusShiftCompensationChangedDelegate.Equals(a))
+iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_FocusShiftCompensationChangedDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(i);
             this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_dwCookie);
@@ -190,7 +190,7 @@ iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_FocusShiftCompensationChan
         }
       }
     }
-    public void add_StigmatorShiftCompensationChanged(IMonochromatorAlignmentShiftOffsetEvents_StigmatorShiftCompensationChangedEventHandler a)
+    public void add_StigmatorShiftCompensationChanged(IMonochromatorAlignmentShiftOffsetEvents_StigmatorShiftCompensationChangedEventHandler handler)
     {
       lock (this)
       {
@@ -203,12 +203,12 @@ iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_FocusShiftCompensationChan
         this.m_ConnectionPoint.Advise(aHelper, out dwCookie);
         aHelper.m_dwCookie = dwCookie;
         aHelper.m_StigmatorShiftCompensationChangedDelegate = 
-(IMonochromatorAlignmentShiftOffsetEvents_StigmatorShiftCompensationChangedEventHandler)Delegate.Combine(aHelper.m_StigmatorShiftCompensationChangedDelegate, a);
+(IMonochromatorAlignmentShiftOffsetEvents_StigmatorShiftCompensationChangedEventHandler)Delegate.Combine(aHelper.m_StigmatorShiftCompensationChangedDelegate, handler);
         this.m_aEventSinkHelpers.Add(aHelper);
       }
     }
 
-    public void remove_StigmatorShiftCompensationChanged(IMonochromatorAlignmentShiftOffsetEvents_StigmatorShiftCompensationChangedEventHandler a)
+    public void remove_StigmatorShiftCompensationChanged(IMonochromatorAlignmentShiftOffsetEvents_StigmatorShiftCompensationChangedEventHandler handler)
     {
       lock (this)
       {
@@ -223,7 +223,7 @@ iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_FocusShiftCompensationChan
 (IMonochromatorAlignmentShiftOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
           // Only the first matching helper is removed, and later duplicates stay connected.
           if (iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_StigmatorShiftCompensationChangedDelegate != null && 
-iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_StigmatorShiftCompensationChangedDelegate.Equals(a))
+iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_StigmatorShiftCompensationChangedDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(i);
             this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_dwCookie);
