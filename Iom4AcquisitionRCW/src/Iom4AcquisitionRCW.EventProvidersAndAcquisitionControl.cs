@@ -38,7 +38,7 @@ namespace Iom4AcquisitionRCW
                 0x6d, 0x9a, 0x9c, 0x41, 0x72, 0xec, 0xa4, 0x43, 0xad, 0x40, 0x5c, 250, 0x76, 0x7e, 0x45, 0x43
              });
             ((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -201,7 +201,7 @@ namespace Iom4AcquisitionRCW
                 0xfe, 0xe8, 240, 0xe3, 0x72, 0x45, 0x63, 0x44, 0x9a, 0xf8, 0xa7, 0x95, 0xe5, 0xb8, 0x97, 0x69
              });
             ((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -606,7 +606,7 @@ namespace Iom4AcquisitionRCW
                 0xc0, 0xa2, 0x69, 0xf1, 0x69, 0xa9, 0x7d, 0x48, 150, 0x5b, 15, 8, 210, 0xf8, 0xe2, 0xc4
              });
             ((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -736,7 +736,7 @@ namespace Iom4AcquisitionRCW
                 0x97, 0xea, 50, 0xbc, 0xab, 0xf9, 0xc1, 0x40, 0x98, 0x61, 130, 0x39, 0xc0, 0x21, 0x94, 0xb3
              });
             ((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -107,7 +107,7 @@ namespace Iom4AcquisitionRCW {
                         168});
             System.Runtime.InteropServices.ComTypes.IConnectionPointContainer CPC = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target));
             CPC.FindConnectionPoint(ref tempGUID, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -345,7 +345,7 @@ namespace Iom4AcquisitionRCW {
                         110});
             System.Runtime.InteropServices.ComTypes.IConnectionPointContainer CPC = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target));
             CPC.FindConnectionPoint(ref tempGUID, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -496,7 +496,7 @@ namespace Iom4AcquisitionRCW {
                         44});
             System.Runtime.InteropServices.ComTypes.IConnectionPointContainer CPC = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target));
             CPC.FindConnectionPoint(ref tempGUID, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -644,7 +644,7 @@ namespace Iom4AcquisitionRCW {
                         232});
             System.Runtime.InteropServices.ComTypes.IConnectionPointContainer CPC = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target));
             CPC.FindConnectionPoint(ref tempGUID, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -802,7 +802,7 @@ namespace Iom4AcquisitionRCW {
                         124});
             System.Runtime.InteropServices.ComTypes.IConnectionPointContainer CPC = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target));
             CPC.FindConnectionPoint(ref tempGUID, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -1012,7 +1012,7 @@ namespace Iom4AcquisitionRCW {
                         78});
             System.Runtime.InteropServices.ComTypes.IConnectionPointContainer CPC = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target));
             CPC.FindConnectionPoint(ref tempGUID, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
