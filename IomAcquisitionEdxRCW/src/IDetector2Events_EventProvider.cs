@@ -44,7 +44,7 @@ namespace IomAcquisitionEdxRCW
                 121
             });
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCp);
-            m_ConnectionPoint = (IConnectionPoint)ppCp;
+            m_ConnectionPoint = ppCp;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -194,7 +194,7 @@ namespace IomAcquisitionEdxRCW {
       // The IID of the event interface, given as raw bytes.
       System.Guid IID_ISuperXDetectorEvents = new System.Guid(new byte[] { 138, 230, 62, 83, 130, 184, 66, 66, 169, 61, 78, 223, 77, 139, 92, 175 });
       ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_ISuperXDetectorEvents, out ipCP);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) ipCP;
+      m_ConnectionPoint = ipCP;
       m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
@@ -457,7 +457,7 @@ namespace IomAcquisitionEdxRCW {
       System.Runtime.InteropServices.ComTypes.IConnectionPoint ipCP = null;
       System.Guid IID_IEdxTaskEvents2 = new System.Guid(new byte[] { 66, 180, 187, 2, 39, 45, 131, 68, 153, 46, 145, 0, 177, 114, 98, 61 });
       ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_IEdxTaskEvents2, out ipCP);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) ipCP;
+      m_ConnectionPoint = ipCP;
       m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
@@ -610,7 +610,7 @@ namespace IomAcquisitionEdxRCW {
       System.Runtime.InteropServices.ComTypes.IConnectionPoint ipCP = null;
       System.Guid IID_IEdxTaskEvents = new System.Guid(new byte[] { 1, 77, 85, 110, 25, 183, 210, 64, 174, 210, 0, 122, 194, 9, 35, 39 });
       ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_IEdxTaskEvents, out ipCP);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) ipCP;
+      m_ConnectionPoint = ipCP;
       m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
