@@ -36,7 +36,7 @@ namespace IomGunRCW {
             // exposes no connection point for this ID.
             System.Guid EventsGUID = new System.Guid(new byte[] { 114, 225, 134, 59, 123, 20, 123, 67, 165, 192, 212, 222, 14, 213, 82, 219 });
             ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref EventsGUID, out pConnectionPoint);
-            m_ConnectionPoint = ((IConnectionPoint)(pConnectionPoint));
+            m_ConnectionPoint = pConnectionPoint;
             // The list is created only after the lookup succeeded, so on failure both fields stay
             // null and the next add retries Init. Add tests the connection point and remove tests
             // the list; they are always set and cleared together.
@@ -395,7 +395,7 @@ namespace IomGunRCW {
             // the container exposes, or the lookup fails.
             System.Guid EventsGUID = new System.Guid(new byte[] { 68, 225, 18, 23, 21, 9, 209, 79, 149, 133, 204, 253, 153, 109, 186, 82 });
             ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref EventsGUID, out pConnectionPoint);
-            m_ConnectionPoint = ((IConnectionPoint)(pConnectionPoint));
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
         /// <summary>
@@ -624,7 +624,7 @@ namespace IomGunRCW {
             // interface has one event, so every sink in the list serves StatusChanged.
             System.Guid EventsGUID = new System.Guid(new byte[] { 132, 158, 255, 194, 243, 153, 22, 70, 163, 17, 40, 10, 249, 242, 135, 152 });
             ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref EventsGUID, out pConnectionPoint);
-            m_ConnectionPoint = ((IConnectionPoint)(pConnectionPoint));
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
         /// <summary>
@@ -790,7 +790,7 @@ namespace IomGunRCW {
             // container does not expose it.
             System.Guid EventsGUID = new System.Guid(new byte[] { 156, 46, 237, 181, 217, 234, 8, 73, 147, 69, 31, 51, 111, 75, 243, 74 });
             ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref EventsGUID, out pConnectionPoint);
-            m_ConnectionPoint = ((IConnectionPoint)(pConnectionPoint));
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
         /// <summary>

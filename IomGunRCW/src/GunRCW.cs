@@ -39,7 +39,7 @@ namespace IomGunRCW
             // container.
             Guid g = new Guid(new byte[] { 0x69, 0x97, 0xaf, 14, 60, 0x1d, 7, 0x43, 0xb6, 0x67, 0xff, 0x71, 0xf2, 0xaf, 0x68, 0x49 });
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out point);
-            m_ConnectionPoint = (IConnectionPoint)point;
+            m_ConnectionPoint = point;
             // Created together with the connection point, so after Init both are non-null and
             // after the last remove both are null.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -337,7 +337,7 @@ namespace IomGunRCW
             // Identifier of the event interface whose connection point is requested.
             Guid g = new Guid(new byte[] { 0x60, 0x68, 0x30, 0xd5, 6, 0x41, 0x4b, 0x40, 0x8e, 0xf9, 0xd7, 0x4d, 0x69, 0x24, 0x22, 0xf3 });
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out point);
-            m_ConnectionPoint = (IConnectionPoint)point;
+            m_ConnectionPoint = point;
             // Created with the connection point, so the two are non-null together.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -675,7 +675,7 @@ namespace IomGunRCW
             // Identifier of the wobbler event interface whose connection point is requested.
             Guid g = new Guid(new byte[] { 0xb7, 0xe6, 0x73, 0x6a, 0x9c, 0x29, 0x5c, 0x4e, 0xb9, 0x2c, 0x77, 170, 70, 0x9f, 0x65, 0x76 });
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out point);
-            m_ConnectionPoint = (IConnectionPoint)point;
+            m_ConnectionPoint = point;
             // Created with the connection point, so the two are non-null together.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }

@@ -40,7 +40,7 @@ namespace IomGunRCW
                 163, 7, 123, 50,
                 69, 164, 13, 19 });
             ((IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmp, out RetVal);
-            m_ConnectionPoint = (IConnectionPoint)RetVal;
+            m_ConnectionPoint = RetVal;
             // The list is created only after the lookup succeeds, so if FindConnectionPoint
             // throws, m_ConnectionPoint stays null and the next add runs Init again.
             this.m_aEventSinkHelpers = new ArrayList();
@@ -397,7 +397,7 @@ namespace IomGunRCW
                 144, 146, 200, 52,
                 168, 221, 147, 25 });
             ((IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmp, out RetVal);
-            m_ConnectionPoint = (IConnectionPoint)RetVal;
+            m_ConnectionPoint = RetVal;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

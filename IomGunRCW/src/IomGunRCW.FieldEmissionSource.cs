@@ -51,7 +51,7 @@ namespace IomGunRCW
                                 50,
                                 158});
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out connectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+            m_ConnectionPoint = connectionPoint;
             // A fresh list on every Init means that after a full teardown a later subscription
             // starts from zero sinks.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -55,7 +55,7 @@ namespace IomGunRCW {
       ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out ConnectionPoint);
 
       // Set the private connection point variable to the newly-rereived conneciton point.
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ConnectionPoint;
+      m_ConnectionPoint = ConnectionPoint;
 
       // Create a new collection for event sinks
       m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -501,7 +501,7 @@ namespace IomGunRCW {
       ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out ConnectionPoint);
 
       // Set the private connection point variable to the newly-rereived conneciton point.
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ConnectionPoint;
+      m_ConnectionPoint = ConnectionPoint;
 
       // Create a new collection for event sinks
       m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -894,7 +894,7 @@ namespace IomGunRCW {
       ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref guid, out ConnectionPoint);
 
       // Set the private connection point variable to the newly-rereived conneciton point.
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ConnectionPoint;
+      m_ConnectionPoint = ConnectionPoint;
 
       // Create a new collection for event sinks
       m_aEventSinkHelpers = new System.Collections.ArrayList();
