@@ -47,7 +47,7 @@ namespace IomMonochromatorRCW
             // IID of the state event interface. It must match the one the server exposes.
             Guid guid = new Guid(new byte[] { 145, 235, 166, 211, 219, 166, 186, 74, 142, 164, 195, 218, 215, 14, 152, 171 });
             pCPCSink.FindConnectionPoint(ref guid, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -32,7 +32,7 @@ namespace IomMonochromatorRCW
             // IID of the outgoing event interface. It must match the one the COM server exposes.
             Guid guid = new Guid(new byte[] { 146, 249, 66, 67, 129, 140, 176, 76, 187, 138, 217, 176, 10, 121, 138, 243 });
             pCPCSink.FindConnectionPoint(ref guid, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -93,7 +93,7 @@ namespace IomMonochromatorRCW
             // IID of the potential event interface. It must match the one the server exposes.
             Guid guid = new Guid(new byte[] { 200, 153, 245, 164, 163, 87, 123, 69, 133, 6, 117, 51, 158, 156, 134, 100 });
             pCPCSink.FindConnectionPoint(ref guid, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

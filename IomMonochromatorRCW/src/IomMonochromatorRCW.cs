@@ -54,7 +54,7 @@ namespace IomMonochromatorRCW
             Guid CLSID_IMonochromatorShiftlessCorrectionSettingsEvents = new Guid(new byte[] {
                 0x48, 0xAE, 0x18, 0x60, 0xC9, 0xFD, 0x42, 0x4E, 0xAD, 0xFD, 0xE5, 0x3B, 0x83, 0x50, 0x27, 0x7A });
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref CLSID_IMonochromatorShiftlessCorrectionSettingsEvents, out tmp);
-            m_ConnectionPoint = (IConnectionPoint) tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -337,7 +337,7 @@ namespace IomMonochromatorRCW
             Guid CLSID_IMonochromatorOutputsEvents = new Guid(new byte[] {
                 0x3D, 0x84, 0x8D, 0xB6, 0xA2, 0x27, 0x2C, 0x4E, 0x8E, 0xEB, 0xC1, 0x1B, 0x61, 0xB4, 0x45, 0x96 });
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref CLSID_IMonochromatorOutputsEvents, out tmp);
-            m_ConnectionPoint = (IConnectionPoint) tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -671,7 +671,7 @@ namespace IomMonochromatorRCW
             Guid CLSID_IMonochromatorAlignmentsEvents = new Guid(new byte[] {
                 0xBA, 0x64, 0x4E, 0x09, 0x21, 0x09, 0x18, 0x4D, 0x91, 0x5D, 0x40, 0x7F, 0x3C, 0x31, 0xB6, 0x0E });
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref CLSID_IMonochromatorAlignmentsEvents, out tmp);
-            m_ConnectionPoint = (IConnectionPoint) tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
