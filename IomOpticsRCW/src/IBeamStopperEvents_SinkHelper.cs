@@ -68,7 +68,7 @@ namespace IomOpticsRCW
             Guid tmp = new Guid(0x74927c37, 0x5493, 0x4f36, 0xa4, 0x54, 0x53, 0x73, 0xa7, 0x33, 0xa0, 0xdf);
 
             CPC.FindConnectionPoint(ref tmp, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             // A new list each time, because the last removal sets the field to null.
             m_aEventSinkHelpers = new ArrayList();
         }

@@ -60,7 +60,7 @@ namespace IomOpticsRCW
             Guid tmp = new Guid(0xe543e6be, 0x5d64, 0x4268, 0x9e, 0xd5, 0x9e, 0x0b, 0x52, 0xa5, 0x5d, 0x82);
 
             CPC.FindConnectionPoint(ref tmp, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -61,7 +61,7 @@ namespace IomOpticsRCW
             Guid tmp = new Guid(0x0153846cu, 0xe410, 0x4969, 0x8e, 0x64, 0x77, 0xd9, 0x6b, 0x63, 0x5e, 0x6a);
 
             CPC.FindConnectionPoint(ref tmp, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 

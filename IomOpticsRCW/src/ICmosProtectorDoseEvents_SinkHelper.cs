@@ -59,7 +59,7 @@ namespace IomOpticsRCW
             Guid tmp = new Guid(0x8e0029d2, 0x6f28, 0x4d87, 0x93, 0x8e, 0x46, 0xb2, 0x38, 0xab, 0x40, 0xe9);
 
             CPC.FindConnectionPoint(ref tmp, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 

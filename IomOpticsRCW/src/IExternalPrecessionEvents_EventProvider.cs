@@ -23,7 +23,7 @@ internal sealed partial class IExternalPrecessionEvents_EventProvider : IExterna
 		IConnectionPoint connectionPoint = null;
 		Guid riid = new Guid(new byte[] { 0x95, 5, 0x40, 0x85, 15, 0x9e, 0x38, 0x42, 0xb2, 0x5b, 120, 40, 220, 6, 0x42, 0x2c });
 		((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out connectionPoint);
-		this.m_ConnectionPoint = (IConnectionPoint) connectionPoint;
+		this.m_ConnectionPoint = connectionPoint;
 		this.m_aEventSinkHelpers = new ArrayList();
 	}
 

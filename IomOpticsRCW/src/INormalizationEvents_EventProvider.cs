@@ -23,7 +23,7 @@ internal sealed partial class INormalizationEvents_EventProvider : INormalizatio
 		IConnectionPoint connectionPoint = null;
 		Guid riid = new Guid(new byte[] { 0x2a, 0xb0, 30, 0x49, 0x20, 0x63, 0x24, 0x48, 0xaf, 9, 0x85, 0x87, 0x30, 14, 0x41, 0xd3 });
 		((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out connectionPoint);
-		this.m_ConnectionPoint = (IConnectionPoint) connectionPoint;
+		this.m_ConnectionPoint = connectionPoint;
 		this.m_aEventSinkHelpers = new ArrayList();
 	}
 

@@ -34,7 +34,7 @@ internal sealed partial class IOptics2Events_EventProvider : IOptics2Events_Even
 		// implement that interface.
 		Guid riid = new Guid(new byte[] { 0x48, 0x38, 0xa5, 0xd1, 8, 0x9b, 0x6f, 0x45, 0xb7, 0xc6, 0x8d, 0xc1, 0x3e, 0x74, 0xaf, 0x6d });
 		((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out connectionPoint);
-		this.m_ConnectionPoint = (IConnectionPoint) connectionPoint;
+		this.m_ConnectionPoint = connectionPoint;
 		this.m_aEventSinkHelpers = new ArrayList();
 	}
 

@@ -24,7 +24,7 @@ internal sealed partial class IOpticsDegradationEvents_EventProvider : IOpticsDe
 		IConnectionPoint connectionPoint = null;
 		Guid riid = new Guid(new byte[] { 0x7d, 0xd0, 0xc7, 0x1f, 0x26, 0xa2, 0x37, 0x4e, 0x8b, 0xc2, 0x46, 0x68, 0x22, 0xf4, 0x1f, 0xa5 });
 		((IConnectionPointContainer) this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out connectionPoint);
-		this.m_ConnectionPoint = (IConnectionPoint) connectionPoint;
+		this.m_ConnectionPoint = connectionPoint;
 		this.m_aEventSinkHelpers = new ArrayList();
 	}
 

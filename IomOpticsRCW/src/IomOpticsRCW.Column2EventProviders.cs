@@ -32,7 +32,7 @@ namespace IomOpticsRCW
             // the identifier the native component exposes.
             global::System.Guid g = new global::System.Guid(new byte[] {0x5a, 0xb5, 0x48, 0x38, 0xb5, 0x52, 0x2, 0x40, 0xbd, 0x12, 0xc5, 0x61, 0x6, 0xdf, 0x65, 0x91});
             ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // The list is created only here, so a list exists exactly when a connection point is
             // held.
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
@@ -554,7 +554,7 @@ namespace IomOpticsRCW
             // IColumn2Events_EventProvider, so each provider attaches to its own connection point.
             global::System.Guid g = new global::System.Guid(new byte[] {0x5f, 0xb9, 0xa0, 0xf, 0x4f, 0x3, 0x5b, 0x4e, 0x97, 0xf6, 0x25, 0xd1, 0xa, 0x41, 0x22, 0xac});
             ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 

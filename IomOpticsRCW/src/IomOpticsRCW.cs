@@ -63,7 +63,7 @@ namespace IomOpticsRCW
             // match the sink interface the helpers implement.
             Guid guid = new Guid(new byte[] { 37, 28, 226, 51, 208, 153, 5, 79, 166, 93, 168, 37, 0, 217, 120, 35 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref guid, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -187,7 +187,7 @@ namespace IomOpticsRCW
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             Guid guid = new Guid(new byte[] { 36, 76, 20, 203, 177, 53, 57, 71, 149, 77, 217, 88, 112, 227, 3, 131 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref guid, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -291,7 +291,7 @@ namespace IomOpticsRCW
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             Guid guid = new Guid(new byte[] { 221, 62, 84, 128, 181, 112, 178, 77, 181, 156, 79, 206, 189, 180, 210, 75 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref guid, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -421,7 +421,7 @@ namespace IomOpticsRCW
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             Guid guid = new Guid(new byte[] { 238, 3, 210, 154, 93, 203, 125, 69, 166, 254, 33, 108, 42, 118, 129, 85 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref guid, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

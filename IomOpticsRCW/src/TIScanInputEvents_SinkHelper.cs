@@ -70,7 +70,7 @@ namespace IomOpticsRCW
             Guid tmp = new Guid(0x5770cadf, 0x3d4a, 0x41a5, 0xb2, 0x39, 0x87, 0xa1, 0x96, 0x46, 0xd4, 0xcd);
 
             CPC.FindConnectionPoint(ref tmp, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             // A new list each time the connection point is opened, because removing the last
             // subscriber sets it to null.
             m_aEventSinkHelpers = new ArrayList();
