@@ -108,7 +108,7 @@ namespace IomStageRCW
             // Builds the interface identifier from the byte table for the connection point lookup.
             Guid riid = new Guid(iidBytes);
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
-            m_ConnectionPoint = (IConnectionPoint)ppCP;
+            m_ConnectionPoint = ppCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 

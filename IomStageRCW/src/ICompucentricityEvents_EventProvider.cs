@@ -105,7 +105,7 @@ namespace IomStageRCW
             // Interface identifier built from the bytes, used to find the connection point.
             Guid riid = new Guid(iidBytes);
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
-            m_ConnectionPoint = (IConnectionPoint)ppCP;
+            m_ConnectionPoint = ppCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -122,7 +122,7 @@ namespace IomStageRCW
             // Builds the interface identifier from the bytes for FindConnectionPoint.
             Guid riid = new Guid(iidBytes);
             ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
-            m_ConnectionPoint = (IConnectionPoint)ppCP;
+            m_ConnectionPoint = ppCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 

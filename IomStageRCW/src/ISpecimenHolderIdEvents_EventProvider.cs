@@ -105,7 +105,7 @@ namespace IomStageRCW
 				// Interface identifier built from the byte table for the lookup.
 				System.Guid iidOfInterfaceToConnectTo							= new System.Guid(ccwIidBytes);
 				((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iidOfInterfaceToConnectTo, out ppCP);
-				m_ConnectionPoint												= (IConnectionPoint) ppCP;
+				m_ConnectionPoint												= ppCP;
 				m_aEventSinkHelpers												= new ArrayList();
 			}
 

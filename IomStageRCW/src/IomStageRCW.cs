@@ -131,7 +131,7 @@ namespace IomStageRCW
             // The interface ID the connection point is looked up by in FindConnectionPoint.
             Guid tmpIID = new Guid(new Byte[] { 253, 132, 221, 225, 24, 62, 79, 76, 146, 136, 105, 237, 254, 58, 217, 113 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             // A fresh list comes with each new connection point, so helpers advised on an earlier
             // one are never mixed in.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -614,7 +614,7 @@ namespace IomStageRCW
             // The interface ID the presence-detection connection point is looked up by.
             Guid tmpIID = new Guid(new Byte[] { 191, 104, 31, 71, 129, 57, 146, 75, 148, 41, 243, 43, 159, 119, 249, 110 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public void add_detectionResult(ISpecimenHolderPresenceDetectionEvents_detectionResultEventHandler handler)
@@ -737,7 +737,7 @@ namespace IomStageRCW
             // The interface ID the exchange safety connection point is looked up by.
             Guid tmpIID = new Guid(new Byte[] { 67, 80, 230, 10, 235, 230, 98, 69, 189, 161, 193, 135, 49, 80, 130, 244 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public void add_ExchangeSafetyChanged(ISpecimenHolderSafetyEvents_ExchangeSafetyChangedEventHandler handler)
