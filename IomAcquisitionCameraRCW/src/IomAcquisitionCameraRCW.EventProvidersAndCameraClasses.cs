@@ -61,7 +61,7 @@ namespace IomAcquisitionCameraRCW
                     222,
                     32});
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref (tmpGuid), out pLocalConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pLocalConnectionPoint));
+            m_ConnectionPoint = pLocalConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -264,7 +264,7 @@ namespace IomAcquisitionCameraRCW {
                         117,
                         71});
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmpGuid, out pLocalConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pLocalConnectionPoint));
+            this.m_ConnectionPoint = pLocalConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -459,7 +459,7 @@ namespace IomAcquisitionCameraRCW {
                         203,
                         61});
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmpGuid, out pLocalConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pLocalConnectionPoint));
+            this.m_ConnectionPoint = pLocalConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -648,7 +648,7 @@ namespace IomAcquisitionCameraRCW {
                     51,
                     157});
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmpGuid, out pLocalConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pLocalConnectionPoint));
+            this.m_ConnectionPoint = pLocalConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

@@ -91,7 +91,7 @@ namespace IomAcquisitionCameraRCW {
                     (byte)192,
                     (byte)209});
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref guid, out pPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pPoint));
+            m_ConnectionPoint = pPoint;
             // A fresh list on every Init, because the last remove sets the list to null.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -338,7 +338,7 @@ namespace IomAcquisitionCameraRCW {
                     (byte)255,
                     (byte)31});
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref guid, out pPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pPoint));
+            m_ConnectionPoint = pPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -571,7 +571,7 @@ namespace IomAcquisitionCameraRCW {
                     (byte)164,
                     (byte)58});
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref guid, out pPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pPoint));
+            m_ConnectionPoint = pPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

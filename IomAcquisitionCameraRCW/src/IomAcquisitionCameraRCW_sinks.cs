@@ -82,7 +82,7 @@ namespace IomAcquisitionCameraRCW
             // different interface.
             global::System.Guid g = new global::System.Guid(new byte[] { 19, 138, 7, 95, 203, 88, 169, 74, 189, 146, 152, 127, 50, 189, 147, 22 });
             ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // A fresh list, so sinks from an earlier connection are never paired with the new
             // connection point.
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
@@ -297,7 +297,7 @@ namespace IomAcquisitionCameraRCW
             // providers, so each connects to a separate connection point.
             global::System.Guid g = new global::System.Guid(new byte[] { 249, 68, 222, 227, 249, 125, 45, 75, 155, 192, 83, 132, 86, 73, 212, 94 });
             ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
         /// <summary>
@@ -495,7 +495,7 @@ namespace IomAcquisitionCameraRCW
             // exactly this value.
             global::System.Guid g = new global::System.Guid(new byte[] { 48, 51, 8, 253, 158, 153, 145, 75, 168, 198, 248, 249, 14, 249, 185, 190 });
             ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
         /// <summary>
@@ -749,7 +749,7 @@ namespace IomAcquisitionCameraRCW
             // providers.
             global::System.Guid g = new global::System.Guid(new byte[] { 173, 114, 24, 140, 141, 58, 44, 78, 190, 60, 115, 154, 56, 92, 61, 34 });
             ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
         /// <summary>
