@@ -44,7 +44,7 @@ namespace IomOpticsRCW
         /// therefore delivers each event to it twice and needs two removes.
         /// </summary>
         public void add_ColumnModeChanged(IColumn2Events_ColumnModeChangedEventHandler value){
-            IColumn2Events_SinkHelper EventSink_Icky = default;
+            IColumn2Events_SinkHelper sinkHelper = default;
             int cookie = default;
             bool lockTaken = default;
             try {
@@ -58,21 +58,21 @@ namespace IomOpticsRCW
                     this.Init();
                 }
                 
-                EventSink_Icky = new IColumn2Events_SinkHelper();
+                sinkHelper = new IColumn2Events_SinkHelper();
                 cookie = 0;
                 // Advise runs before the delegate is stored. An event delivered in that window
                 // reaches a sink whose delegate is still null, and the sink's null check drops it.
                 // If Advise throws, the helper never enters the list, so there is nothing to undo.
-                this.m_ConnectionPoint.Advise(EventSink_Icky, out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 // Unadvise needs this cookie later; without it the native side would keep calling
                 // a sink that nothing can remove.
-                EventSink_Icky.m_dwCookie = cookie;
+                sinkHelper.m_dwCookie = cookie;
                 // Only this event's delegate is set. The sink's other delegates stay null, so
                 // other events that reach this sink are ignored.
-                EventSink_Icky.m_ColumnModeChangedDelegate = value;
+                sinkHelper.m_ColumnModeChangedDelegate = value;
                 // A helper is added only after Advise has succeeded, so every listed helper holds
                 // a valid cookie.
-                this.m_aEventSinkHelpers.Add(EventSink_Icky);
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 if (lockTaken) {
@@ -88,7 +88,7 @@ namespace IomOpticsRCW
         public void remove_ColumnModeChanged(IColumn2Events_ColumnModeChangedEventHandler value){
             int helperCount = default;
             int helperIndex = default;
-            IColumn2Events_SinkHelper EventSink_Icky = default;
+            IColumn2Events_SinkHelper sinkHelper = default;
             bool lockTaken = default;
             try {
                 global::System.Threading.Monitor.Enter(this, ref lockTaken);
@@ -101,18 +101,18 @@ namespace IomOpticsRCW
                     // either one keeps the connection; removing the one that remains releases it.
                     helperCount = this.m_aEventSinkHelpers.Count;
                     for (helperIndex = 0; (helperIndex < helperCount); helperIndex = (helperIndex + 1)) {
-                        EventSink_Icky = ((IColumn2Events_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                        sinkHelper = ((IColumn2Events_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
                         // Delegate.Equals compares target and method, so a separately created
                         // delegate for the same method on the same object still matches. Helpers
                         // for other events have this field null and are skipped.
-                        if (((EventSink_Icky.m_ColumnModeChangedDelegate != null) 
-                                    && EventSink_Icky.m_ColumnModeChangedDelegate.Equals(value))) {
+                        if (((sinkHelper.m_ColumnModeChangedDelegate != null) 
+                                    && sinkHelper.m_ColumnModeChangedDelegate.Equals(value))) {
                             // The loop exits right after this removal, so the shifted indices are
                             // never read.
                             this.m_aEventSinkHelpers.RemoveAt(helperIndex);
                             // Stops native callbacks to this sink, using the cookie stored after
                             // Advise.
-                            this.m_ConnectionPoint.Unadvise(EventSink_Icky.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             {
                                 // Other helpers remain, so the connection point is kept and the
                                 // search ends.
@@ -149,7 +149,7 @@ namespace IomOpticsRCW
         /// handler unchanged as a double.
         /// </summary>
         public void add_ScanRotationChanged(IColumn2Events_ScanRotationChangedEventHandler value){
-            IColumn2Events_SinkHelper EventSink_Icky = default;
+            IColumn2Events_SinkHelper sinkHelper = default;
             int cookie = default;
             bool lockTaken = default;
             try {
@@ -158,13 +158,13 @@ namespace IomOpticsRCW
                     this.Init();
                 }
                 
-                EventSink_Icky = new IColumn2Events_SinkHelper();
+                sinkHelper = new IColumn2Events_SinkHelper();
                 cookie = 0;
-                this.m_ConnectionPoint.Advise(EventSink_Icky, out cookie);
-                EventSink_Icky.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
                 // Only the rotation delegate is set on this sink.
-                EventSink_Icky.m_ScanRotationChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(EventSink_Icky);
+                sinkHelper.m_ScanRotationChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 if (lockTaken) {
@@ -180,18 +180,18 @@ namespace IomOpticsRCW
         public void remove_ScanRotationChanged(IColumn2Events_ScanRotationChangedEventHandler value){
             int helperCount = default;
             int helperIndex = default;
-            IColumn2Events_SinkHelper EventSink_Icky = default;
+            IColumn2Events_SinkHelper sinkHelper = default;
             bool lockTaken = default;
             try {
                 global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if ((this.m_aEventSinkHelpers != null)) {
                     helperCount = this.m_aEventSinkHelpers.Count;
                     for (helperIndex = 0; (helperIndex < helperCount); helperIndex = (helperIndex + 1)) {
-                        EventSink_Icky = ((IColumn2Events_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                        if (((EventSink_Icky.m_ScanRotationChangedDelegate != null) 
-                                    && EventSink_Icky.m_ScanRotationChangedDelegate.Equals(value))) {
+                        sinkHelper = ((IColumn2Events_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                        if (((sinkHelper.m_ScanRotationChangedDelegate != null) 
+                                    && sinkHelper.m_ScanRotationChangedDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                            this.m_ConnectionPoint.Unadvise(EventSink_Icky.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             {
                                 // Helpers for the other events count here too, so the connection
                                 // survives while any of them remains.
@@ -223,7 +223,7 @@ namespace IomOpticsRCW
         /// and its forced blank state.
         /// </summary>
         public void add_ForcedBlankStateChanged(IColumn2Events_ForcedBlankStateChangedEventHandler value){
-            IColumn2Events_SinkHelper EventSink_Icky = default;
+            IColumn2Events_SinkHelper sinkHelper = default;
             int cookie = default;
             bool lockTaken = default;
             try {
@@ -232,12 +232,12 @@ namespace IomOpticsRCW
                     this.Init();
                 }
                 
-                EventSink_Icky = new IColumn2Events_SinkHelper();
+                sinkHelper = new IColumn2Events_SinkHelper();
                 cookie = 0;
-                this.m_ConnectionPoint.Advise(EventSink_Icky, out cookie);
-                EventSink_Icky.m_dwCookie = cookie;
-                EventSink_Icky.m_ForcedBlankStateChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(EventSink_Icky);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_ForcedBlankStateChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 if (lockTaken) {
@@ -253,18 +253,18 @@ namespace IomOpticsRCW
         public void remove_ForcedBlankStateChanged(IColumn2Events_ForcedBlankStateChangedEventHandler value){
             int helperCount = default;
             int helperIndex = default;
-            IColumn2Events_SinkHelper EventSink_Icky = default;
+            IColumn2Events_SinkHelper sinkHelper = default;
             bool lockTaken = default;
             try {
                 global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if ((this.m_aEventSinkHelpers != null)) {
                     helperCount = this.m_aEventSinkHelpers.Count;
                     for (helperIndex = 0; (helperIndex < helperCount); helperIndex = (helperIndex + 1)) {
-                        EventSink_Icky = ((IColumn2Events_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                        if (((EventSink_Icky.m_ForcedBlankStateChangedDelegate != null) 
-                                    && EventSink_Icky.m_ForcedBlankStateChangedDelegate.Equals(value))) {
+                        sinkHelper = ((IColumn2Events_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                        if (((sinkHelper.m_ForcedBlankStateChangedDelegate != null) 
+                                    && sinkHelper.m_ForcedBlankStateChangedDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                            this.m_ConnectionPoint.Unadvise(EventSink_Icky.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             {
                                 if ((helperCount > 1)) {
                                     break;
@@ -293,7 +293,7 @@ namespace IomOpticsRCW
         /// Follows the same pattern as add_ColumnModeChanged, for gun blanker blanking changes.
         /// </summary>
         public void add_GunBlankerBlankingChanged(IColumn2Events_GunBlankerBlankingChangedEventHandler value){
-            IColumn2Events_SinkHelper EventSink_Icky = default;
+            IColumn2Events_SinkHelper sinkHelper = default;
             int cookie = default;
             bool lockTaken = default;
             try {
@@ -302,12 +302,12 @@ namespace IomOpticsRCW
                     this.Init();
                 }
                 
-                EventSink_Icky = new IColumn2Events_SinkHelper();
+                sinkHelper = new IColumn2Events_SinkHelper();
                 cookie = 0;
-                this.m_ConnectionPoint.Advise(EventSink_Icky, out cookie);
-                EventSink_Icky.m_dwCookie = cookie;
-                EventSink_Icky.m_GunBlankerBlankingChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(EventSink_Icky);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_GunBlankerBlankingChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 if (lockTaken) {
@@ -323,18 +323,18 @@ namespace IomOpticsRCW
         public void remove_GunBlankerBlankingChanged(IColumn2Events_GunBlankerBlankingChangedEventHandler value){
             int helperCount = default;
             int helperIndex = default;
-            IColumn2Events_SinkHelper EventSink_Icky = default;
+            IColumn2Events_SinkHelper sinkHelper = default;
             bool lockTaken = default;
             try {
                 global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if ((this.m_aEventSinkHelpers != null)) {
                     helperCount = this.m_aEventSinkHelpers.Count;
                     for (helperIndex = 0; (helperIndex < helperCount); helperIndex = (helperIndex + 1)) {
-                        EventSink_Icky = ((IColumn2Events_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                        if (((EventSink_Icky.m_GunBlankerBlankingChangedDelegate != null) 
-                                    && EventSink_Icky.m_GunBlankerBlankingChangedDelegate.Equals(value))) {
+                        sinkHelper = ((IColumn2Events_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                        if (((sinkHelper.m_GunBlankerBlankingChangedDelegate != null) 
+                                    && sinkHelper.m_GunBlankerBlankingChangedDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                            this.m_ConnectionPoint.Unadvise(EventSink_Icky.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             {
                                 if ((helperCount > 1)) {
                                     break;
@@ -364,7 +364,7 @@ namespace IomOpticsRCW
         /// is allowed.
         /// </summary>
         public void add_ObjectiveModeAllowedChanged(IColumn2Events_ObjectiveModeAllowedChangedEventHandler value){
-            IColumn2Events_SinkHelper EventSink_Icky = default;
+            IColumn2Events_SinkHelper sinkHelper = default;
             int cookie = default;
             bool lockTaken = default;
             try {
@@ -373,12 +373,12 @@ namespace IomOpticsRCW
                     this.Init();
                 }
                 
-                EventSink_Icky = new IColumn2Events_SinkHelper();
+                sinkHelper = new IColumn2Events_SinkHelper();
                 cookie = 0;
-                this.m_ConnectionPoint.Advise(EventSink_Icky, out cookie);
-                EventSink_Icky.m_dwCookie = cookie;
-                EventSink_Icky.m_ObjectiveModeAllowedChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(EventSink_Icky);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_ObjectiveModeAllowedChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 if (lockTaken) {
@@ -394,18 +394,18 @@ namespace IomOpticsRCW
         public void remove_ObjectiveModeAllowedChanged(IColumn2Events_ObjectiveModeAllowedChangedEventHandler value){
             int helperCount = default;
             int helperIndex = default;
-            IColumn2Events_SinkHelper EventSink_Icky = default;
+            IColumn2Events_SinkHelper sinkHelper = default;
             bool lockTaken = default;
             try {
                 global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if ((this.m_aEventSinkHelpers != null)) {
                     helperCount = this.m_aEventSinkHelpers.Count;
                     for (helperIndex = 0; (helperIndex < helperCount); helperIndex = (helperIndex + 1)) {
-                        EventSink_Icky = ((IColumn2Events_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                        if (((EventSink_Icky.m_ObjectiveModeAllowedChangedDelegate != null) 
-                                    && EventSink_Icky.m_ObjectiveModeAllowedChangedDelegate.Equals(value))) {
+                        sinkHelper = ((IColumn2Events_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                        if (((sinkHelper.m_ObjectiveModeAllowedChangedDelegate != null) 
+                                    && sinkHelper.m_ObjectiveModeAllowedChangedDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                            this.m_ConnectionPoint.Unadvise(EventSink_Icky.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             {
                                 if ((helperCount > 1)) {
                                     break;
@@ -562,7 +562,7 @@ namespace IomOpticsRCW
         /// Every call advises a new sink, so duplicate adds produce duplicate deliveries.
         /// </summary>
         public void add_ColumnModeChanged(IColumn2Events2_ColumnModeChangedEventHandler value){
-            IColumn2Events2_SinkHelper EventSink_Icky = default;
+            IColumn2Events2_SinkHelper sinkHelper = default;
             int cookie = default;
             bool lockTaken = default;
             try {
@@ -571,14 +571,14 @@ namespace IomOpticsRCW
                     this.Init();
                 }
                 
-                EventSink_Icky = new IColumn2Events2_SinkHelper();
+                sinkHelper = new IColumn2Events2_SinkHelper();
                 cookie = 0;
                 // The delegate is assigned only after Advise, and the sink ignores events until
                 // then.
-                this.m_ConnectionPoint.Advise(EventSink_Icky, out cookie);
-                EventSink_Icky.m_dwCookie = cookie;
-                EventSink_Icky.m_ColumnModeChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(EventSink_Icky);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_ColumnModeChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 if (lockTaken) {
@@ -594,7 +594,7 @@ namespace IomOpticsRCW
         public void remove_ColumnModeChanged(IColumn2Events2_ColumnModeChangedEventHandler value){
             int helperCount = default;
             int helperIndex = default;
-            IColumn2Events2_SinkHelper EventSink_Icky = default;
+            IColumn2Events2_SinkHelper sinkHelper = default;
             bool lockTaken = default;
             try {
                 global::System.Threading.Monitor.Enter(this, ref lockTaken);
@@ -602,11 +602,11 @@ namespace IomOpticsRCW
                     // Counts helpers of all five events, not only ColumnModeChanged.
                     helperCount = this.m_aEventSinkHelpers.Count;
                     for (helperIndex = 0; (helperIndex < helperCount); helperIndex = (helperIndex + 1)) {
-                        EventSink_Icky = ((IColumn2Events2_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                        if (((EventSink_Icky.m_ColumnModeChangedDelegate != null) 
-                                    && EventSink_Icky.m_ColumnModeChangedDelegate.Equals(value))) {
+                        sinkHelper = ((IColumn2Events2_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                        if (((sinkHelper.m_ColumnModeChangedDelegate != null) 
+                                    && sinkHelper.m_ColumnModeChangedDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                            this.m_ConnectionPoint.Unadvise(EventSink_Icky.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             {
                                 if ((helperCount > 1)) {
                                     break;
@@ -635,7 +635,7 @@ namespace IomOpticsRCW
         /// Follows the same pattern as add_ColumnModeChanged in this provider.
         /// </summary>
         public void add_ScanRotationChanged(IColumn2Events2_ScanRotationChangedEventHandler value){
-            IColumn2Events2_SinkHelper EventSink_Icky = default;
+            IColumn2Events2_SinkHelper sinkHelper = default;
             int cookie = default;
             bool lockTaken = default;
             try {
@@ -644,12 +644,12 @@ namespace IomOpticsRCW
                     this.Init();
                 }
                 
-                EventSink_Icky = new IColumn2Events2_SinkHelper();
+                sinkHelper = new IColumn2Events2_SinkHelper();
                 cookie = 0;
-                this.m_ConnectionPoint.Advise(EventSink_Icky, out cookie);
-                EventSink_Icky.m_dwCookie = cookie;
-                EventSink_Icky.m_ScanRotationChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(EventSink_Icky);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_ScanRotationChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 if (lockTaken) {
@@ -664,18 +664,18 @@ namespace IomOpticsRCW
         public void remove_ScanRotationChanged(IColumn2Events2_ScanRotationChangedEventHandler value){
             int helperCount = default;
             int helperIndex = default;
-            IColumn2Events2_SinkHelper EventSink_Icky = default;
+            IColumn2Events2_SinkHelper sinkHelper = default;
             bool lockTaken = default;
             try {
                 global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if ((this.m_aEventSinkHelpers != null)) {
                     helperCount = this.m_aEventSinkHelpers.Count;
                     for (helperIndex = 0; (helperIndex < helperCount); helperIndex = (helperIndex + 1)) {
-                        EventSink_Icky = ((IColumn2Events2_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                        if (((EventSink_Icky.m_ScanRotationChangedDelegate != null) 
-                                    && EventSink_Icky.m_ScanRotationChangedDelegate.Equals(value))) {
+                        sinkHelper = ((IColumn2Events2_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                        if (((sinkHelper.m_ScanRotationChangedDelegate != null) 
+                                    && sinkHelper.m_ScanRotationChangedDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                            this.m_ConnectionPoint.Unadvise(EventSink_Icky.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             {
                                 if ((helperCount > 1)) {
                                     break;
@@ -704,7 +704,7 @@ namespace IomOpticsRCW
         /// Follows the same pattern as add_ColumnModeChanged in this provider.
         /// </summary>
         public void add_ForcedBlankStateChanged(IColumn2Events2_ForcedBlankStateChangedEventHandler value){
-            IColumn2Events2_SinkHelper EventSink_Icky = default;
+            IColumn2Events2_SinkHelper sinkHelper = default;
             int cookie = default;
             bool lockTaken = default;
             try {
@@ -713,12 +713,12 @@ namespace IomOpticsRCW
                     this.Init();
                 }
                 
-                EventSink_Icky = new IColumn2Events2_SinkHelper();
+                sinkHelper = new IColumn2Events2_SinkHelper();
                 cookie = 0;
-                this.m_ConnectionPoint.Advise(EventSink_Icky, out cookie);
-                EventSink_Icky.m_dwCookie = cookie;
-                EventSink_Icky.m_ForcedBlankStateChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(EventSink_Icky);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_ForcedBlankStateChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 if (lockTaken) {
@@ -733,18 +733,18 @@ namespace IomOpticsRCW
         public void remove_ForcedBlankStateChanged(IColumn2Events2_ForcedBlankStateChangedEventHandler value){
             int helperCount = default;
             int helperIndex = default;
-            IColumn2Events2_SinkHelper EventSink_Icky = default;
+            IColumn2Events2_SinkHelper sinkHelper = default;
             bool lockTaken = default;
             try {
                 global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if ((this.m_aEventSinkHelpers != null)) {
                     helperCount = this.m_aEventSinkHelpers.Count;
                     for (helperIndex = 0; (helperIndex < helperCount); helperIndex = (helperIndex + 1)) {
-                        EventSink_Icky = ((IColumn2Events2_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                        if (((EventSink_Icky.m_ForcedBlankStateChangedDelegate != null) 
-                                    && EventSink_Icky.m_ForcedBlankStateChangedDelegate.Equals(value))) {
+                        sinkHelper = ((IColumn2Events2_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                        if (((sinkHelper.m_ForcedBlankStateChangedDelegate != null) 
+                                    && sinkHelper.m_ForcedBlankStateChangedDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                            this.m_ConnectionPoint.Unadvise(EventSink_Icky.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             {
                                 if ((helperCount > 1)) {
                                     break;
@@ -773,7 +773,7 @@ namespace IomOpticsRCW
         /// Follows the same pattern as add_ColumnModeChanged in this provider.
         /// </summary>
         public void add_GunBlankerBlankingChanged(IColumn2Events2_GunBlankerBlankingChangedEventHandler value){
-            IColumn2Events2_SinkHelper EventSink_Icky = default;
+            IColumn2Events2_SinkHelper sinkHelper = default;
             int cookie = default;
             bool lockTaken = default;
             try {
@@ -782,12 +782,12 @@ namespace IomOpticsRCW
                     this.Init();
                 }
                 
-                EventSink_Icky = new IColumn2Events2_SinkHelper();
+                sinkHelper = new IColumn2Events2_SinkHelper();
                 cookie = 0;
-                this.m_ConnectionPoint.Advise(EventSink_Icky, out cookie);
-                EventSink_Icky.m_dwCookie = cookie;
-                EventSink_Icky.m_GunBlankerBlankingChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(EventSink_Icky);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_GunBlankerBlankingChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 if (lockTaken) {
@@ -802,18 +802,18 @@ namespace IomOpticsRCW
         public void remove_GunBlankerBlankingChanged(IColumn2Events2_GunBlankerBlankingChangedEventHandler value){
             int helperCount = default;
             int helperIndex = default;
-            IColumn2Events2_SinkHelper EventSink_Icky = default;
+            IColumn2Events2_SinkHelper sinkHelper = default;
             bool lockTaken = default;
             try {
                 global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if ((this.m_aEventSinkHelpers != null)) {
                     helperCount = this.m_aEventSinkHelpers.Count;
                     for (helperIndex = 0; (helperIndex < helperCount); helperIndex = (helperIndex + 1)) {
-                        EventSink_Icky = ((IColumn2Events2_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                        if (((EventSink_Icky.m_GunBlankerBlankingChangedDelegate != null) 
-                                    && EventSink_Icky.m_GunBlankerBlankingChangedDelegate.Equals(value))) {
+                        sinkHelper = ((IColumn2Events2_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                        if (((sinkHelper.m_GunBlankerBlankingChangedDelegate != null) 
+                                    && sinkHelper.m_GunBlankerBlankingChangedDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                            this.m_ConnectionPoint.Unadvise(EventSink_Icky.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             {
                                 if ((helperCount > 1)) {
                                     break;
@@ -842,7 +842,7 @@ namespace IomOpticsRCW
         /// Follows the same pattern as add_ColumnModeChanged in this provider.
         /// </summary>
         public void add_ObjectiveModeAllowedChanged(IColumn2Events2_ObjectiveModeAllowedChangedEventHandler value){
-            IColumn2Events2_SinkHelper EventSink_Icky = default;
+            IColumn2Events2_SinkHelper sinkHelper = default;
             int cookie = default;
             bool lockTaken = default;
             try {
@@ -851,12 +851,12 @@ namespace IomOpticsRCW
                     this.Init();
                 }
                 
-                EventSink_Icky = new IColumn2Events2_SinkHelper();
+                sinkHelper = new IColumn2Events2_SinkHelper();
                 cookie = 0;
-                this.m_ConnectionPoint.Advise(EventSink_Icky, out cookie);
-                EventSink_Icky.m_dwCookie = cookie;
-                EventSink_Icky.m_ObjectiveModeAllowedChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(EventSink_Icky);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_ObjectiveModeAllowedChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 if (lockTaken) {
@@ -871,18 +871,18 @@ namespace IomOpticsRCW
         public void remove_ObjectiveModeAllowedChanged(IColumn2Events2_ObjectiveModeAllowedChangedEventHandler value){
             int helperCount = default;
             int helperIndex = default;
-            IColumn2Events2_SinkHelper EventSink_Icky = default;
+            IColumn2Events2_SinkHelper sinkHelper = default;
             bool lockTaken = default;
             try {
                 global::System.Threading.Monitor.Enter(this, ref lockTaken);
                 if ((this.m_aEventSinkHelpers != null)) {
                     helperCount = this.m_aEventSinkHelpers.Count;
                     for (helperIndex = 0; (helperIndex < helperCount); helperIndex = (helperIndex + 1)) {
-                        EventSink_Icky = ((IColumn2Events2_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
-                        if (((EventSink_Icky.m_ObjectiveModeAllowedChangedDelegate != null) 
-                                    && EventSink_Icky.m_ObjectiveModeAllowedChangedDelegate.Equals(value))) {
+                        sinkHelper = ((IColumn2Events2_SinkHelper)(this.m_aEventSinkHelpers[helperIndex]));
+                        if (((sinkHelper.m_ObjectiveModeAllowedChangedDelegate != null) 
+                                    && sinkHelper.m_ObjectiveModeAllowedChangedDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(helperIndex);
-                            this.m_ConnectionPoint.Unadvise(EventSink_Icky.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             {
                                 if ((helperCount > 1)) {
                                     break;
