@@ -68,13 +68,13 @@ internal sealed partial class IAcquisitionControlEvents_EventProvider :
             {
                 Init();
             }
-            IAcquisitionControlEvents_SinkHelper iAcquisitionControlEvents_SinkHelper = new IAcquisitionControlEvents_SinkHelper();
+            IAcquisitionControlEvents_SinkHelper sinkHelper = new IAcquisitionControlEvents_SinkHelper();
             int pdwCookie = 0;
             // Advise first: a failure leaves the list unchanged.
-            m_ConnectionPoint.Advise(iAcquisitionControlEvents_SinkHelper, out pdwCookie);
-            iAcquisitionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
-            iAcquisitionControlEvents_SinkHelper.m_AcquisitionStateChangedDelegate = h;
-            m_aEventSinkHelpers.Add(iAcquisitionControlEvents_SinkHelper);
+            m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+            sinkHelper.m_dwCookie = pdwCookie;
+            sinkHelper.m_AcquisitionStateChangedDelegate = h;
+            m_aEventSinkHelpers.Add(sinkHelper);
         }
         finally
         {
@@ -94,14 +94,14 @@ internal sealed partial class IAcquisitionControlEvents_EventProvider :
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    IAcquisitionControlEvents_SinkHelper iAcquisitionControlEvents_SinkHelper = (IAcquisitionControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    IAcquisitionControlEvents_SinkHelper sinkHelper = (IAcquisitionControlEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Only the first helper whose delegate equals h goes; an unknown handler is
                     // ignored.
-                    if (iAcquisitionControlEvents_SinkHelper.m_AcquisitionStateChangedDelegate != null &&
-                        iAcquisitionControlEvents_SinkHelper.m_AcquisitionStateChangedDelegate.Equals(h))
+                    if (sinkHelper.m_AcquisitionStateChangedDelegate != null &&
+                        sinkHelper.m_AcquisitionStateChangedDelegate.Equals(h))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(iAcquisitionControlEvents_SinkHelper.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         // count of 1 means the removed helper was the last one.
                         if (count != 1)
                         {

@@ -71,14 +71,14 @@ internal sealed partial class IContinuousAcquisitionWithMovieRecordingEvents_Eve
             {
                 Init();
             }
-            IContinuousAcquisitionWithMovieRecordingEvents_SinkHelper iContinuousAcquisitionWithMovieRecordingEvents_SinkHelper = new IContinuousAcquisitionWithMovieRecordingEvents_SinkHelper();
+            IContinuousAcquisitionWithMovieRecordingEvents_SinkHelper sinkHelper = new IContinuousAcquisitionWithMovieRecordingEvents_SinkHelper();
             int pdwCookie = 0;
             // If Advise throws, the helper never reaches the list, so there is nothing to
             // unadvise.
-            m_ConnectionPoint.Advise(iContinuousAcquisitionWithMovieRecordingEvents_SinkHelper, out pdwCookie);
-            iContinuousAcquisitionWithMovieRecordingEvents_SinkHelper.m_dwCookie = pdwCookie;
-            iContinuousAcquisitionWithMovieRecordingEvents_SinkHelper.m_RecordingStateChangedDelegate = h;
-            m_aEventSinkHelpers.Add(iContinuousAcquisitionWithMovieRecordingEvents_SinkHelper);
+            m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+            sinkHelper.m_dwCookie = pdwCookie;
+            sinkHelper.m_RecordingStateChangedDelegate = h;
+            m_aEventSinkHelpers.Add(sinkHelper);
         }
         finally
         {
@@ -96,14 +96,14 @@ internal sealed partial class IContinuousAcquisitionWithMovieRecordingEvents_Eve
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    IContinuousAcquisitionWithMovieRecordingEvents_SinkHelper iContinuousAcquisitionWithMovieRecordingEvents_SinkHelper = (IContinuousAcquisitionWithMovieRecordingEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    IContinuousAcquisitionWithMovieRecordingEvents_SinkHelper sinkHelper = (IContinuousAcquisitionWithMovieRecordingEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Delegate equality decides the match; a handler added twice needs two
                     // removes.
-                    if (iContinuousAcquisitionWithMovieRecordingEvents_SinkHelper.m_RecordingStateChangedDelegate != null &&
-                        iContinuousAcquisitionWithMovieRecordingEvents_SinkHelper.m_RecordingStateChangedDelegate.Equals(h))
+                    if (sinkHelper.m_RecordingStateChangedDelegate != null &&
+                        sinkHelper.m_RecordingStateChangedDelegate.Equals(h))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(iContinuousAcquisitionWithMovieRecordingEvents_SinkHelper.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         // count was read before RemoveAt, so anything but 1 means helpers remain.
                         if (count != 1)
                         {

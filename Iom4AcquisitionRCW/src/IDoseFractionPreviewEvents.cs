@@ -67,13 +67,13 @@ internal sealed partial class IDoseFractionPreviewEvents_EventProvider :
             {
                 Init();
             }
-            IDoseFractionPreviewEvents_SinkHelper iDoseFractionPreviewEvents_SinkHelper = new IDoseFractionPreviewEvents_SinkHelper();
+            IDoseFractionPreviewEvents_SinkHelper sinkHelper = new IDoseFractionPreviewEvents_SinkHelper();
             int pdwCookie = 0;
             // Advise runs before the helper is recorded; if it throws, the list stays unchanged.
-            m_ConnectionPoint.Advise(iDoseFractionPreviewEvents_SinkHelper, out pdwCookie);
-            iDoseFractionPreviewEvents_SinkHelper.m_dwCookie = pdwCookie;
-            iDoseFractionPreviewEvents_SinkHelper.m_PreviewStateChangedDelegate = h;
-            m_aEventSinkHelpers.Add(iDoseFractionPreviewEvents_SinkHelper);
+            m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+            sinkHelper.m_dwCookie = pdwCookie;
+            sinkHelper.m_PreviewStateChangedDelegate = h;
+            m_aEventSinkHelpers.Add(sinkHelper);
         }
         finally
         {
@@ -91,14 +91,14 @@ internal sealed partial class IDoseFractionPreviewEvents_EventProvider :
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    IDoseFractionPreviewEvents_SinkHelper iDoseFractionPreviewEvents_SinkHelper = (IDoseFractionPreviewEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    IDoseFractionPreviewEvents_SinkHelper sinkHelper = (IDoseFractionPreviewEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Only the first helper whose delegate equals h is detached; unknown handlers
                     // change nothing.
-                    if (iDoseFractionPreviewEvents_SinkHelper.m_PreviewStateChangedDelegate != null &&
-                        iDoseFractionPreviewEvents_SinkHelper.m_PreviewStateChangedDelegate.Equals(h))
+                    if (sinkHelper.m_PreviewStateChangedDelegate != null &&
+                        sinkHelper.m_PreviewStateChangedDelegate.Equals(h))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(iDoseFractionPreviewEvents_SinkHelper.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         // Other helpers still depend on the connection point.
                         if (count != 1)
                         {

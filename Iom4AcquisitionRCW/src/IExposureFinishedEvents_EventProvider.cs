@@ -68,13 +68,13 @@ internal sealed partial class IExposureFinishedEvents_EventProvider :
             {
                 Init();
             }
-            IExposureFinishedEvents_SinkHelper iExposureFinishedEvents_SinkHelper = new IExposureFinishedEvents_SinkHelper();
+            IExposureFinishedEvents_SinkHelper sinkHelper = new IExposureFinishedEvents_SinkHelper();
             int pdwCookie = 0;
             // If Advise throws, the helper is never added, so nothing needs undoing.
-            m_ConnectionPoint.Advise(iExposureFinishedEvents_SinkHelper, out pdwCookie);
-            iExposureFinishedEvents_SinkHelper.m_dwCookie = pdwCookie;
-            iExposureFinishedEvents_SinkHelper.m_ExposureFinishedDelegate = h;
-            m_aEventSinkHelpers.Add(iExposureFinishedEvents_SinkHelper);
+            m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+            sinkHelper.m_dwCookie = pdwCookie;
+            sinkHelper.m_ExposureFinishedDelegate = h;
+            m_aEventSinkHelpers.Add(sinkHelper);
         }
         finally
         {
@@ -92,14 +92,14 @@ internal sealed partial class IExposureFinishedEvents_EventProvider :
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    IExposureFinishedEvents_SinkHelper iExposureFinishedEvents_SinkHelper = (IExposureFinishedEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    IExposureFinishedEvents_SinkHelper sinkHelper = (IExposureFinishedEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Matches by delegate equality and stops at the first match; a handler added
                     // twice needs two removes.
-                    if (iExposureFinishedEvents_SinkHelper.m_ExposureFinishedDelegate != null &&
-                        iExposureFinishedEvents_SinkHelper.m_ExposureFinishedDelegate.Equals(h))
+                    if (sinkHelper.m_ExposureFinishedDelegate != null &&
+                        sinkHelper.m_ExposureFinishedDelegate.Equals(h))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(iExposureFinishedEvents_SinkHelper.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         // count is the size before RemoveAt; only when it was 1 is the connection
                         // torn down.
                         if (count != 1)

@@ -68,12 +68,12 @@ internal sealed partial class IProtectionStatusEvents_EventProvider :
             {
                 Init();
             }
-            IProtectionStatusEvents_SinkHelper iProtectionStatusEvents_SinkHelper = new IProtectionStatusEvents_SinkHelper();
+            IProtectionStatusEvents_SinkHelper sinkHelper = new IProtectionStatusEvents_SinkHelper();
             int pdwCookie = 0;
-            m_ConnectionPoint.Advise(iProtectionStatusEvents_SinkHelper, out pdwCookie);
-            iProtectionStatusEvents_SinkHelper.m_dwCookie = pdwCookie;
-            iProtectionStatusEvents_SinkHelper.m_ProtectionChangedDelegate = h;
-            m_aEventSinkHelpers.Add(iProtectionStatusEvents_SinkHelper);
+            m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+            sinkHelper.m_dwCookie = pdwCookie;
+            sinkHelper.m_ProtectionChangedDelegate = h;
+            m_aEventSinkHelpers.Add(sinkHelper);
         }
         finally
         {
@@ -91,14 +91,14 @@ internal sealed partial class IProtectionStatusEvents_EventProvider :
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    IProtectionStatusEvents_SinkHelper iProtectionStatusEvents_SinkHelper = (IProtectionStatusEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    IProtectionStatusEvents_SinkHelper sinkHelper = (IProtectionStatusEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Handlers match by delegate equality, and only the first match is removed per
                     // call; removing a handler never added changes nothing.
-                    if (iProtectionStatusEvents_SinkHelper.m_ProtectionChangedDelegate != null &&
-                        iProtectionStatusEvents_SinkHelper.m_ProtectionChangedDelegate.Equals(h))
+                    if (sinkHelper.m_ProtectionChangedDelegate != null &&
+                        sinkHelper.m_ProtectionChangedDelegate.Equals(h))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(iProtectionStatusEvents_SinkHelper.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         if (count != 1)
                         {
                             break;

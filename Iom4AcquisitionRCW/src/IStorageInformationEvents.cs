@@ -71,14 +71,14 @@ internal sealed partial class IStorageInformationEvents_EventProvider :
             {
                 Init();
             }
-            IStorageInformationEvents_SinkHelper iStorageInformationEvents_SinkHelper = new IStorageInformationEvents_SinkHelper();
+            IStorageInformationEvents_SinkHelper sinkHelper = new IStorageInformationEvents_SinkHelper();
             int pdwCookie = 0;
             // Advise comes before the list insert: if it throws, the helper is never recorded and
             // nothing needs undoing.
-            m_ConnectionPoint.Advise(iStorageInformationEvents_SinkHelper, out pdwCookie);
-            iStorageInformationEvents_SinkHelper.m_dwCookie = pdwCookie;
-            iStorageInformationEvents_SinkHelper.m_RootStoragePathChangedDelegate = h;
-            m_aEventSinkHelpers.Add(iStorageInformationEvents_SinkHelper);
+            m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+            sinkHelper.m_dwCookie = pdwCookie;
+            sinkHelper.m_RootStoragePathChangedDelegate = h;
+            m_aEventSinkHelpers.Add(sinkHelper);
         }
         finally
         {
@@ -96,12 +96,12 @@ internal sealed partial class IStorageInformationEvents_EventProvider :
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    IStorageInformationEvents_SinkHelper iStorageInformationEvents_SinkHelper = (IStorageInformationEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (iStorageInformationEvents_SinkHelper.m_RootStoragePathChangedDelegate != null &&
-                        iStorageInformationEvents_SinkHelper.m_RootStoragePathChangedDelegate.Equals(h))
+                    IStorageInformationEvents_SinkHelper sinkHelper = (IStorageInformationEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if (sinkHelper.m_RootStoragePathChangedDelegate != null &&
+                        sinkHelper.m_RootStoragePathChangedDelegate.Equals(h))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(iStorageInformationEvents_SinkHelper.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         // count was read before RemoveAt, so 1 means the list is now empty;
                         // releasing and nulling both fields makes the next add rerun Init.
                         if (count != 1)

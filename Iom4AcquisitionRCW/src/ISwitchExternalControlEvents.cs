@@ -69,14 +69,14 @@ internal sealed partial class ISwitchExternalControlEvents_EventProvider :
             {
                 Init();
             }
-            ISwitchExternalControlEvents_SinkHelper iSwitchExternalControlEvents_SinkHelper = new ISwitchExternalControlEvents_SinkHelper();
+            ISwitchExternalControlEvents_SinkHelper sinkHelper = new ISwitchExternalControlEvents_SinkHelper();
             int pdwCookie = 0;
             // If Advise throws, the helper is not added to the list, though the connection point
             // stays found.
-            m_ConnectionPoint.Advise(iSwitchExternalControlEvents_SinkHelper, out pdwCookie);
-            iSwitchExternalControlEvents_SinkHelper.m_dwCookie = pdwCookie;
-            iSwitchExternalControlEvents_SinkHelper.m_ExternalControlStateChangedDelegate = h;
-            m_aEventSinkHelpers.Add(iSwitchExternalControlEvents_SinkHelper);
+            m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+            sinkHelper.m_dwCookie = pdwCookie;
+            sinkHelper.m_ExternalControlStateChangedDelegate = h;
+            m_aEventSinkHelpers.Add(sinkHelper);
         }
         finally
         {
@@ -94,14 +94,14 @@ internal sealed partial class ISwitchExternalControlEvents_EventProvider :
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    ISwitchExternalControlEvents_SinkHelper iSwitchExternalControlEvents_SinkHelper = (ISwitchExternalControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    ISwitchExternalControlEvents_SinkHelper sinkHelper = (ISwitchExternalControlEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Null delegates are skipped; a handler subscribed twice has two helpers and
                     // needs two removes.
-                    if (iSwitchExternalControlEvents_SinkHelper.m_ExternalControlStateChangedDelegate != null &&
-                        iSwitchExternalControlEvents_SinkHelper.m_ExternalControlStateChangedDelegate.Equals(h))
+                    if (sinkHelper.m_ExternalControlStateChangedDelegate != null &&
+                        sinkHelper.m_ExternalControlStateChangedDelegate.Equals(h))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(iSwitchExternalControlEvents_SinkHelper.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                         // More helpers remain, so the connection point stays open.
                         if (count != 1)
                         {
