@@ -57,15 +57,15 @@ namespace IomAcquisitionEdxRCW
                 {
                     Init();
                 }
-                IDetector2Events_SinkHelper iDetector2Events_SinkHelper = new IDetector2Events_SinkHelper();
+                IDetector2Events_SinkHelper sinkHelper = new IDetector2Events_SinkHelper();
                 int dwCookie = 0;
                 // Every handler gets its own Advise, so the source calls each helper separately.
                 // The delegate is stored only after Advise, and events in that gap are dropped by
                 // the null check.
-                m_ConnectionPoint.Advise(iDetector2Events_SinkHelper, out dwCookie);
-                iDetector2Events_SinkHelper.m_dwCookie = dwCookie;
-                iDetector2Events_SinkHelper.m_IsAvailableChangedDelegate = value;
-                m_aEventSinkHelpers.Add(iDetector2Events_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_IsAvailableChangedDelegate = value;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -86,11 +86,11 @@ namespace IomAcquisitionEdxRCW
                     int count = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++)
                     {
-                        IDetector2Events_SinkHelper iDetector2Events_SinkHelper = (IDetector2Events_SinkHelper)m_aEventSinkHelpers[i];
-                        if (iDetector2Events_SinkHelper.m_IsAvailableChangedDelegate != null && iDetector2Events_SinkHelper.m_IsAvailableChangedDelegate.Equals(value))
+                        IDetector2Events_SinkHelper sinkHelper = (IDetector2Events_SinkHelper)m_aEventSinkHelpers[i];
+                        if (sinkHelper.m_IsAvailableChangedDelegate != null && sinkHelper.m_IsAvailableChangedDelegate.Equals(value))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(iDetector2Events_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // count covers helpers of every event and was read before RemoveAt.
                             // The connection point is released only when this was the last helper
                             // of any kind, not merely the last availability handler.
@@ -120,15 +120,15 @@ namespace IomAcquisitionEdxRCW
                 {
                     Init();
                 }
-                IDetector2Events_SinkHelper iDetector2Events_SinkHelper = new IDetector2Events_SinkHelper();
+                IDetector2Events_SinkHelper sinkHelper = new IDetector2Events_SinkHelper();
                 int dwCookie = 0;
                 // Same pattern as add_IsAvailableChanged, except the helper carries only the
                 // IsEnabledChanged delegate. The other two delegates stay null, so those events
                 // are ignored on this helper.
-                m_ConnectionPoint.Advise(iDetector2Events_SinkHelper, out dwCookie);
-                iDetector2Events_SinkHelper.m_dwCookie = dwCookie;
-                iDetector2Events_SinkHelper.m_IsEnabledChangedDelegate = value;
-                m_aEventSinkHelpers.Add(iDetector2Events_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_IsEnabledChangedDelegate = value;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -149,11 +149,11 @@ namespace IomAcquisitionEdxRCW
                     int count = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++)
                     {
-                        IDetector2Events_SinkHelper iDetector2Events_SinkHelper = (IDetector2Events_SinkHelper)m_aEventSinkHelpers[i];
-                        if (iDetector2Events_SinkHelper.m_IsEnabledChangedDelegate != null && iDetector2Events_SinkHelper.m_IsEnabledChangedDelegate.Equals(value))
+                        IDetector2Events_SinkHelper sinkHelper = (IDetector2Events_SinkHelper)m_aEventSinkHelpers[i];
+                        if (sinkHelper.m_IsEnabledChangedDelegate != null && sinkHelper.m_IsEnabledChangedDelegate.Equals(value))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(iDetector2Events_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // count is the shared size before RemoveAt, so 1 means the whole list
                             // is now empty. Handlers for the other events would otherwise still be
                             // connected.
@@ -183,14 +183,14 @@ namespace IomAcquisitionEdxRCW
                 {
                     Init();
                 }
-                IDetector2Events_SinkHelper iDetector2Events_SinkHelper = new IDetector2Events_SinkHelper();
+                IDetector2Events_SinkHelper sinkHelper = new IDetector2Events_SinkHelper();
                 int dwCookie = 0;
                 // The helper carries only the InsertionStateChanged delegate. It still joins the
                 // shared list and counts toward keeping the connection point alive.
-                m_ConnectionPoint.Advise(iDetector2Events_SinkHelper, out dwCookie);
-                iDetector2Events_SinkHelper.m_dwCookie = dwCookie;
-                iDetector2Events_SinkHelper.m_InsertionStateChangedDelegate = value;
-                m_aEventSinkHelpers.Add(iDetector2Events_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_InsertionStateChangedDelegate = value;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -211,11 +211,11 @@ namespace IomAcquisitionEdxRCW
                     // nothing.
                     for (int i = 0; i < count; i++)
                     {
-                        IDetector2Events_SinkHelper iDetector2Events_SinkHelper = (IDetector2Events_SinkHelper)m_aEventSinkHelpers[i];
-                        if (iDetector2Events_SinkHelper.m_InsertionStateChangedDelegate != null && iDetector2Events_SinkHelper.m_InsertionStateChangedDelegate.Equals(value))
+                        IDetector2Events_SinkHelper sinkHelper = (IDetector2Events_SinkHelper)m_aEventSinkHelpers[i];
+                        if (sinkHelper.m_InsertionStateChangedDelegate != null && sinkHelper.m_InsertionStateChangedDelegate.Equals(value))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(iDetector2Events_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // The shared count taken before RemoveAt, so 1 means no helper of any
                             // event remains and the next add reconnects through Init.
                             if (count <= 1)

@@ -58,14 +58,14 @@ namespace IomAcquisitionEdxRCW
                 {
                     Init();
                 }
-                ISuperXGunLensIntensityLimiterEvents_SinkHelper iSuperXGunLensIntensityLimiterEvents_SinkHelper = new ISuperXGunLensIntensityLimiterEvents_SinkHelper();
+                ISuperXGunLensIntensityLimiterEvents_SinkHelper sinkHelper = new ISuperXGunLensIntensityLimiterEvents_SinkHelper();
                 int dwCookie = 0;
                 // Each handler gets its own Advise and cookie. The delegate is stored only
                 // afterwards, so events in that gap hit a null delegate and are ignored.
-                m_ConnectionPoint.Advise(iSuperXGunLensIntensityLimiterEvents_SinkHelper, out dwCookie);
-                iSuperXGunLensIntensityLimiterEvents_SinkHelper.m_dwCookie = dwCookie;
-                iSuperXGunLensIntensityLimiterEvents_SinkHelper.m_IsEnabledChangedDelegate = value;
-                m_aEventSinkHelpers.Add(iSuperXGunLensIntensityLimiterEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_IsEnabledChangedDelegate = value;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -86,11 +86,11 @@ namespace IomAcquisitionEdxRCW
                     // match, or no handlers, nothing happens.
                     for (int i = 0; i < count; i++)
                     {
-                        ISuperXGunLensIntensityLimiterEvents_SinkHelper iSuperXGunLensIntensityLimiterEvents_SinkHelper = (ISuperXGunLensIntensityLimiterEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (iSuperXGunLensIntensityLimiterEvents_SinkHelper.m_IsEnabledChangedDelegate != null && iSuperXGunLensIntensityLimiterEvents_SinkHelper.m_IsEnabledChangedDelegate.Equals(value))
+                        ISuperXGunLensIntensityLimiterEvents_SinkHelper sinkHelper = (ISuperXGunLensIntensityLimiterEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (sinkHelper.m_IsEnabledChangedDelegate != null && sinkHelper.m_IsEnabledChangedDelegate.Equals(value))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(iSuperXGunLensIntensityLimiterEvents_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // count is the size before RemoveAt. A value of 1 means the last
                             // handler is gone, so the connection point is released and the next
                             // add calls Init again.

@@ -57,14 +57,14 @@ namespace IomAcquisitionEdxRCW
                 {
                     Init();
                 }
-                ISuperXProtectorEvents_SinkHelper iSuperXProtectorEvents_SinkHelper = new ISuperXProtectorEvents_SinkHelper();
+                ISuperXProtectorEvents_SinkHelper sinkHelper = new ISuperXProtectorEvents_SinkHelper();
                 int dwCookie = 0;
                 // Advise precedes storing the delegate, so an event raised in between is dropped
                 // by the helper's null check. The cookie identifies this helper for Unadvise.
-                m_ConnectionPoint.Advise(iSuperXProtectorEvents_SinkHelper, out dwCookie);
-                iSuperXProtectorEvents_SinkHelper.m_dwCookie = dwCookie;
-                iSuperXProtectorEvents_SinkHelper.m_IntervenedDelegate = value;
-                m_aEventSinkHelpers.Add(iSuperXProtectorEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_IntervenedDelegate = value;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -84,11 +84,11 @@ namespace IomAcquisitionEdxRCW
                     // one remove each. An unknown handler or an empty provider is a no-op.
                     for (int i = 0; i < count; i++)
                     {
-                        ISuperXProtectorEvents_SinkHelper iSuperXProtectorEvents_SinkHelper = (ISuperXProtectorEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (iSuperXProtectorEvents_SinkHelper.m_IntervenedDelegate != null && iSuperXProtectorEvents_SinkHelper.m_IntervenedDelegate.Equals(value))
+                        ISuperXProtectorEvents_SinkHelper sinkHelper = (ISuperXProtectorEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (sinkHelper.m_IntervenedDelegate != null && sinkHelper.m_IntervenedDelegate.Equals(value))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(iSuperXProtectorEvents_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // count predates RemoveAt, so 1 means the list just became empty. The
                             // connection point is released and nulled, and the next add reconnects
                             // through Init.

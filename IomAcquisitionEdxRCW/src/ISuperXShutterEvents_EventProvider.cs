@@ -57,15 +57,15 @@ namespace IomAcquisitionEdxRCW
                 {
                     Init();
                 }
-                ISuperXShutterEvents_SinkHelper iSuperXShutterEvents_SinkHelper = new ISuperXShutterEvents_SinkHelper();
+                ISuperXShutterEvents_SinkHelper sinkHelper = new ISuperXShutterEvents_SinkHelper();
                 int dwCookie = 0;
                 // Advise runs before the delegate is stored. An event raised in between reaches a
                 // helper whose delegate is still null, and the helper drops it. The cookie is kept
                 // so remove can Unadvise this helper alone.
-                m_ConnectionPoint.Advise(iSuperXShutterEvents_SinkHelper, out dwCookie);
-                iSuperXShutterEvents_SinkHelper.m_dwCookie = dwCookie;
-                iSuperXShutterEvents_SinkHelper.m_StateChangedDelegate = value;
-                m_aEventSinkHelpers.Add(iSuperXShutterEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_StateChangedDelegate = value;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -86,11 +86,11 @@ namespace IomAcquisitionEdxRCW
                     // handlers, leaves everything as it is.
                     for (int i = 0; i < count; i++)
                     {
-                        ISuperXShutterEvents_SinkHelper iSuperXShutterEvents_SinkHelper = (ISuperXShutterEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (iSuperXShutterEvents_SinkHelper.m_StateChangedDelegate != null && iSuperXShutterEvents_SinkHelper.m_StateChangedDelegate.Equals(value))
+                        ISuperXShutterEvents_SinkHelper sinkHelper = (ISuperXShutterEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (sinkHelper.m_StateChangedDelegate != null && sinkHelper.m_StateChangedDelegate.Equals(value))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(iSuperXShutterEvents_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // count was read before RemoveAt, so a value of 1 means the list is
                             // now empty. The connection point is then released and nulled so the
                             // next add reconnects.

@@ -57,14 +57,14 @@ namespace IomAcquisitionEdxRCW
                 {
                     Init();
                 }
-                ISuperXTemperatureControlEvents_SinkHelper iSuperXTemperatureControlEvents_SinkHelper = new ISuperXTemperatureControlEvents_SinkHelper();
+                ISuperXTemperatureControlEvents_SinkHelper sinkHelper = new ISuperXTemperatureControlEvents_SinkHelper();
                 int dwCookie = 0;
                 // Advise happens before the delegate is assigned, so events in that window meet a
                 // null delegate and are dropped. The returned cookie is needed for Unadvise.
-                m_ConnectionPoint.Advise(iSuperXTemperatureControlEvents_SinkHelper, out dwCookie);
-                iSuperXTemperatureControlEvents_SinkHelper.m_dwCookie = dwCookie;
-                iSuperXTemperatureControlEvents_SinkHelper.m_StateChangedDelegate = value;
-                m_aEventSinkHelpers.Add(iSuperXTemperatureControlEvents_SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_StateChangedDelegate = value;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -84,11 +84,11 @@ namespace IomAcquisitionEdxRCW
                     // twice takes two removes. With no match or no handlers, nothing changes.
                     for (int i = 0; i < count; i++)
                     {
-                        ISuperXTemperatureControlEvents_SinkHelper iSuperXTemperatureControlEvents_SinkHelper = (ISuperXTemperatureControlEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if (iSuperXTemperatureControlEvents_SinkHelper.m_StateChangedDelegate != null && iSuperXTemperatureControlEvents_SinkHelper.m_StateChangedDelegate.Equals(value))
+                        ISuperXTemperatureControlEvents_SinkHelper sinkHelper = (ISuperXTemperatureControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (sinkHelper.m_StateChangedDelegate != null && sinkHelper.m_StateChangedDelegate.Equals(value))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(iSuperXTemperatureControlEvents_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // count was read before RemoveAt, so 1 means no helpers remain. The
                             // connection point is released and the next add calls Init again.
                             if (count <= 1)
