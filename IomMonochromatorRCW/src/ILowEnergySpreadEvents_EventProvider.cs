@@ -57,14 +57,14 @@ namespace IomMonochromatorRCW
         int count = this.m_aEventSinkHelpers.Count;
         for (int i = 0; i < count; i++)
         {
-          ILowEnergySpreadEvents_SinkHelper iLowEnergySpreadEvents_SinkHelper = 
+          ILowEnergySpreadEvents_SinkHelper sinkHelper = 
 (ILowEnergySpreadEvents_SinkHelper)this.m_aEventSinkHelpers[i];
           // Matches only the exact delegate that was added, and one call removes one subscription.
-          if (iLowEnergySpreadEvents_SinkHelper.m_StateChangedDelegate != null && 
-iLowEnergySpreadEvents_SinkHelper.m_StateChangedDelegate.Equals(handler))
+          if (sinkHelper.m_StateChangedDelegate != null && 
+sinkHelper.m_StateChangedDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(i);
-            this.m_ConnectionPoint.Unadvise(iLowEnergySpreadEvents_SinkHelper.m_dwCookie);
+            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
             // count was read before RemoveAt, so this is true only when the list is now empty.
             // Nulling both fields makes the next add call Init again.
             if (count <= 1)

@@ -61,13 +61,13 @@ namespace IomMonochromatorRCW
         // Helpers created for UserChanged have a null AlignedChanged field and are skipped here.
         for (int i = 0; i < count; i++)
         {
-          IMonochromatorAlignmentOffsetEvents_SinkHelper iMonochromatorAlignmentOffsetEvents_SinkHelper = 
+          IMonochromatorAlignmentOffsetEvents_SinkHelper sinkHelper = 
 (IMonochromatorAlignmentOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-          if (iMonochromatorAlignmentOffsetEvents_SinkHelper.m_AlignedChangedDelegate != null && 
-iMonochromatorAlignmentOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equals(handler))
+          if (sinkHelper.m_AlignedChangedDelegate != null && 
+sinkHelper.m_AlignedChangedDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(i);
-            this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentOffsetEvents_SinkHelper.m_dwCookie);
+            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
             // count is from before RemoveAt, so the point is released only when no subscription to
             // either event remains.
             if (count <= 1)
@@ -113,13 +113,13 @@ iMonochromatorAlignmentOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equals(h
         // Helpers created for AlignedChanged have a null UserChanged field and never match here.
         for (int i = 0; i < count; i++)
         {
-          IMonochromatorAlignmentOffsetEvents_SinkHelper iMonochromatorAlignmentOffsetEvents_SinkHelper = 
+          IMonochromatorAlignmentOffsetEvents_SinkHelper sinkHelper = 
 (IMonochromatorAlignmentOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-          if (iMonochromatorAlignmentOffsetEvents_SinkHelper.m_UserChangedDelegate != null && 
-iMonochromatorAlignmentOffsetEvents_SinkHelper.m_UserChangedDelegate.Equals(handler))
+          if (sinkHelper.m_UserChangedDelegate != null && 
+sinkHelper.m_UserChangedDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(i);
-            this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentOffsetEvents_SinkHelper.m_dwCookie);
+            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
             if (count <= 1)
             {
               Marshal.ReleaseComObject(this.m_ConnectionPoint);

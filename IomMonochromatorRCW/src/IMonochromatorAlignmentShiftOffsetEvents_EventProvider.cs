@@ -65,16 +65,16 @@ namespace IomMonochromatorRCW
         int count = this.m_aEventSinkHelpers.Count;
         for (int i = 0; i < count; i++)
         {
-          IMonochromatorAlignmentShiftOffsetEvents_SinkHelper iMonochromatorAlignmentShiftOffsetEvents_SinkHelper = 
+          IMonochromatorAlignmentShiftOffsetEvents_SinkHelper sinkHelper = 
 (IMonochromatorAlignmentShiftOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
           // Helpers for the other three events have this field null and are skipped.
-          if (iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_AlignedChangedDelegate != null && 
-iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equals(handler))
+          if (sinkHelper.m_AlignedChangedDelegate != null && 
+sinkHelper.m_AlignedChangedDelegate.Equals(handler))
           {
             // The helper is removed from the list before Unadvise. The break follows, so the
             // shifted indices are never read.
             this.m_aEventSinkHelpers.RemoveAt(i);
-            this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_dwCookie);
+            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
             // count predates RemoveAt, so this is true only when no subscription to any of the
             // four events remains.
             if (count <= 1)
@@ -120,14 +120,14 @@ iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_AlignedChangedDelegate.Equ
         int count = this.m_aEventSinkHelpers.Count;
         for (int i = 0; i < count; i++)
         {
-          IMonochromatorAlignmentShiftOffsetEvents_SinkHelper iMonochromatorAlignmentShiftOffsetEvents_SinkHelper = 
+          IMonochromatorAlignmentShiftOffsetEvents_SinkHelper sinkHelper = 
 (IMonochromatorAlignmentShiftOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
           // Matches the exact delegate only, so a handler added twice needs two removes.
-          if (iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_UserChangedDelegate != null && 
-iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_UserChangedDelegate.Equals(handler))
+          if (sinkHelper.m_UserChangedDelegate != null && 
+sinkHelper.m_UserChangedDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(i);
-            this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_dwCookie);
+            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
             if (count <= 1)
             {
               Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -170,15 +170,15 @@ iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_UserChangedDelegate.Equals
         int count = this.m_aEventSinkHelpers.Count;
         for (int i = 0; i < count; i++)
         {
-          IMonochromatorAlignmentShiftOffsetEvents_SinkHelper iMonochromatorAlignmentShiftOffsetEvents_SinkHelper = 
+          IMonochromatorAlignmentShiftOffsetEvents_SinkHelper sinkHelper = 
 (IMonochromatorAlignmentShiftOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
           // Only helpers created for FocusShiftCompensationChanged can match, because the others
           // have this field null.
-          if (iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_FocusShiftCompensationChangedDelegate != null && 
-iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_FocusShiftCompensationChangedDelegate.Equals(handler))
+          if (sinkHelper.m_FocusShiftCompensationChangedDelegate != null && 
+sinkHelper.m_FocusShiftCompensationChangedDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(i);
-            this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_dwCookie);
+            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
             if (count <= 1)
             {
               Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -219,14 +219,14 @@ iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_FocusShiftCompensationChan
         int count = this.m_aEventSinkHelpers.Count;
         for (int i = 0; i < count; i++)
         {
-          IMonochromatorAlignmentShiftOffsetEvents_SinkHelper iMonochromatorAlignmentShiftOffsetEvents_SinkHelper = 
+          IMonochromatorAlignmentShiftOffsetEvents_SinkHelper sinkHelper = 
 (IMonochromatorAlignmentShiftOffsetEvents_SinkHelper)this.m_aEventSinkHelpers[i];
           // Only the first matching helper is removed, and later duplicates stay connected.
-          if (iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_StigmatorShiftCompensationChangedDelegate != null && 
-iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_StigmatorShiftCompensationChangedDelegate.Equals(handler))
+          if (sinkHelper.m_StigmatorShiftCompensationChangedDelegate != null && 
+sinkHelper.m_StigmatorShiftCompensationChangedDelegate.Equals(handler))
           {
             this.m_aEventSinkHelpers.RemoveAt(i);
-            this.m_ConnectionPoint.Unadvise(iMonochromatorAlignmentShiftOffsetEvents_SinkHelper.m_dwCookie);
+            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
             if (count <= 1)
             {
               // Releases this wrapper's reference to the connection point. Init fetches a fresh
