@@ -41,7 +41,7 @@ namespace DaldeFen
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmpGUID, out tempConnectionPoint);
             // Caches the connection point so later subscriptions, for any event, reuse it instead
             // of querying the container again.
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint);
+            this.m_ConnectionPoint = tempConnectionPoint;
             // A fresh list is created on every Init, so helpers advised on an earlier connection
             // point never mix with the new one.
             this.m_aEventSinkHelpers = new ArrayList();

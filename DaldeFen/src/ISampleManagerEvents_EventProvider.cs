@@ -35,7 +35,7 @@ namespace DaldeFen
             // with this identifier, FindConnectionPoint throws and m_ConnectionPoint stays null.
             Guid tmpGuid = new Guid(new byte[] {5,231,9,179,67,53,106,76,187,88,51,251,77,163,49,30});
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmpGuid, out tmp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -92,7 +92,7 @@ namespace DaldeFen
 			// FindConnectionPoint fails if the source does not expose the requested interface. In
 			// that case no sink is advised and the list is not created.
 			connectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-			this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+			this.m_ConnectionPoint = connectionPoint;
 			// A fresh list is created on every Init. Init only runs after the previous list was
 			// dropped, so no sinks are lost.
 			this.m_aEventSinkHelpers = new ArrayList();
@@ -346,7 +346,7 @@ namespace DaldeFen
 				187
 			});
 			connectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-			this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+			this.m_ConnectionPoint = connectionPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -619,7 +619,7 @@ namespace DaldeFen
 				242
 			});
 			connectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-			this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+			this.m_ConnectionPoint = connectionPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 
