@@ -75,7 +75,7 @@ namespace BraroTec.Microanalysis.gen
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out a);
 			// If the container cannot find a connection point for this interface id,
 			// m_ConnectionPoint stays null and the Advise call in add fails.
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)a;
+			this.m_ConnectionPoint = a;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -249,7 +249,7 @@ namespace BraroTec.Microanalysis.gen
 					233
 				});
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out a);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)a;
+			this.m_ConnectionPoint = a;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -408,7 +408,7 @@ namespace BraroTec.Microanalysis.gen
 					3
 				});
 			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out a);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)a;
+			this.m_ConnectionPoint = a;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
