@@ -31,7 +31,7 @@ namespace Rendario.XT.Common.gen
             // Find the connection point container.
             m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out cp);
             // Cast the IConnectionPoint returned by FindConnectionPoint to an IConnectionPoint.
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+            m_ConnectionPoint = cp;
 
             // Create the array list of sink helpers.
             m_aEventSinkHelpers = new ArrayList();
@@ -640,7 +640,7 @@ namespace Rendario.XT.Common.gen
             // Find the connection point container.
             m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out cp);
             // Cast the IConnectionPoint returned by FindConnectionPoint to an IConnectionPoint.
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+            m_ConnectionPoint = cp;
 
             // Create the array list of sink helpers.
             m_aEventSinkHelpers = new ArrayList();

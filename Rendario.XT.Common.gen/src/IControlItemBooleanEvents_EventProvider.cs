@@ -34,7 +34,7 @@ namespace Rendario.XT.Common.gen
                m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pRetVal);
                // The connection point is stored before the list is created. If FindConnectionPoint
                // throws, neither field is set, and the next add tries Init again.
-               m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pRetVal;
+               m_ConnectionPoint = pRetVal;
                // A fresh list is made on every Init, so no stale sinks survive from before the
                // point was last released.
                m_aEventSinkHelpers = new System.Collections.ArrayList();

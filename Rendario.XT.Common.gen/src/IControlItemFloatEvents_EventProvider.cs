@@ -36,7 +36,7 @@ namespace Rendario.XT.Common.gen {
 			// does not support this interface's connection point fails here, before any sink is
 			// created.
 			m_ConnectionPointContainer.FindConnectionPoint(ref CLSID_IControlItemFloatEvents, out pConnPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnPoint;
+			m_ConnectionPoint = pConnPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

@@ -49,7 +49,7 @@ namespace Rendario.XT.Common.gen
                     44});
             // The lookup uses the container captured in the constructor.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPoint = tmp;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

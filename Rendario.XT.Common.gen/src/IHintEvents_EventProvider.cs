@@ -40,7 +40,7 @@ namespace Rendario.XT.Common.gen
 				43
 			});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pConnectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+            this.m_ConnectionPoint = pConnectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

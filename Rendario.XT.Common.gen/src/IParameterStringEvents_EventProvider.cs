@@ -53,7 +53,7 @@ namespace Rendario.XT.Common.gen
             // The container is the object passed to the constructor. The cast there has already
             // made sure it implements IConnectionPointContainer.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPoint = tmp;
             // A fresh list replaces any earlier one. This is safe because Init runs only when the
             // connection point is null, and the list is nulled at the same moment.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -56,7 +56,7 @@ internal sealed partial class IParameterBooleanEvents_EventProvider : IParameter
 		// COMException and nothing is set. The add call that triggered Init then fails before any
 		// sink is advised.
 		m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pcp);
-		m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pcp;
+		m_ConnectionPoint = pcp;
 		m_aEventSinkHelpers = new ArrayList();
 		return;
 	}
@@ -218,7 +218,7 @@ internal sealed partial class IParameterFloatPairEvents_EventProvider : IParamet
 		Guid tmp;
 		tmp = new Guid(new byte[]{0xa4,0x52,0x3d,0xe8,0x9d,0xa2,0x56,0x4b,0x83,0x97,0x7e,0x86,0x6e,0xa1,0x90,0xa0});
 		m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pcp);
-		m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pcp;
+		m_ConnectionPoint = pcp;
 		m_aEventSinkHelpers = new ArrayList();
 		return;
 	}
@@ -381,7 +381,7 @@ internal sealed partial class IStringItemEvents_EventProvider : IStringItemEvent
 		Guid tmp;
 		tmp = new Guid(new byte[]{0x86,0xa,0x59,0x33,0xf2,0xee,0xf2,0x4c,0x91,0xe5,0x63,0x43,0x5d,0x60,0x2d,0xe5});
 		m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pcp);
-		m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pcp;
+		m_ConnectionPoint = pcp;
 		m_aEventSinkHelpers = new ArrayList();
 		return;
 	}

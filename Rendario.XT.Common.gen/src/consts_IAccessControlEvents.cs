@@ -66,7 +66,7 @@ namespace Rendario.XT.Common.gen
              //that corresponds to the [event] Interface passed in riid
                m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pRetVal);
                // If FindConnectionPoint threw, this field stays null and the next add tries again.
-               m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pRetVal;
+               m_ConnectionPoint = pRetVal;
                // A new list is made each time, so sinks from before the last release do not carry
                // over.
                m_aEventSinkHelpers = new System.Collections.ArrayList();

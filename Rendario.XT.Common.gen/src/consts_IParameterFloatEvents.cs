@@ -89,7 +89,7 @@ namespace Rendario.XT.Common.gen
                m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pRetVal);
                // Not reached if the lookup threw, so the provider stays uninitialised and a later
                // add tries again.
-               m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pRetVal;
+               m_ConnectionPoint = pRetVal;
                // The list always exists exactly while a connection point is held.
                m_aEventSinkHelpers = new System.Collections.ArrayList();
           }
