@@ -32,7 +32,7 @@ namespace IOM {
                 tmp_ConnectionPointContainer.FindConnectionPoint(ref IID_IEFOperationalStatusEvents, out tmp_ConnectionPoint);
             }
 
-            m_ConnectionPoint = ((IConnectionPoint)tmp_ConnectionPoint);
+            m_ConnectionPoint = tmp_ConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 

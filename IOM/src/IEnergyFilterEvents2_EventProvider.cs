@@ -55,7 +55,7 @@ namespace IOM
         // must match the interface the source exposes, or FindConnectionPoint fails.
         Guid _g = new Guid(new byte[] { 16, 220, 248, 64, 151, 49, 125, 73, 150, 227, 234, 83, 222, 253, 148, 112 });
         ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _g, out cp);
-        m_ConnectionPoint = (IConnectionPoint)cp;
+        m_ConnectionPoint = cp;
         // One list is shared by every event kind, so the connection stays open until handlers of
         // all kinds are gone.
         m_aEventSinkHelpers = new ArrayList();

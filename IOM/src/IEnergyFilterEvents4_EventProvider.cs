@@ -42,7 +42,7 @@ namespace IOM {
             // A failed lookup surfaces as an exception through this interop interface. The fields
             // then keep their old null values, and the next add_ call tries Init again.
             CPC.FindConnectionPoint(ref tmpGUID, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             // The list is created only after the connection point is found, so a failed lookup
             // leaves no half-built state behind.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -121,7 +121,7 @@ namespace IOM {
                             // now empty for every event kind. Releasing the connection point and
                             // nulling both fields makes the next add_ run Init again.
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)
@@ -182,7 +182,7 @@ namespace IOM {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)
@@ -242,7 +242,7 @@ namespace IOM {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)
@@ -302,7 +302,7 @@ namespace IOM {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)
@@ -362,7 +362,7 @@ namespace IOM {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)
@@ -422,7 +422,7 @@ namespace IOM {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)
@@ -482,7 +482,7 @@ namespace IOM {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)
@@ -542,7 +542,7 @@ namespace IOM {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)
@@ -603,7 +603,7 @@ namespace IOM {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)
@@ -662,7 +662,7 @@ namespace IOM {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)
@@ -722,7 +722,7 @@ namespace IOM {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)
@@ -782,7 +782,7 @@ namespace IOM {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)
@@ -842,7 +842,7 @@ namespace IOM {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)
@@ -902,7 +902,7 @@ namespace IOM {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)
@@ -961,7 +961,7 @@ namespace IOM {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)
@@ -1021,7 +1021,7 @@ namespace IOM {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count == 1) {
-                                Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             } // if (count ==1)

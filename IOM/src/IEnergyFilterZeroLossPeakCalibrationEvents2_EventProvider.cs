@@ -35,7 +35,7 @@ namespace IOM
 
             ccpc = (IConnectionPointContainer)m_wkConnectionPointContainer.Target;
             ccpc.FindConnectionPoint(ref _uuid, out _ConnectionPoint);
-            m_ConnectionPoint = ((IConnectionPoint)(_ConnectionPoint));
+            m_ConnectionPoint = _ConnectionPoint;
 
             m_aEventSinkHelpers = new ArrayList();
 
