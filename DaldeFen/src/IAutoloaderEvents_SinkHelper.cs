@@ -33,8 +33,7 @@ namespace DaldeFen
             // this helper was not subscribed for this event, so the call is dropped.
             if (m_OnDockCassetteStateChangedDelegate != null)
             {
-                // The cast and Convert.ToBoolean pass the values through unchanged.
-                m_OnDockCassetteStateChangedDelegate((enAutoloaderFeatureStatus)Status, Convert.ToBoolean(Owner));
+                m_OnDockCassetteStateChangedDelegate(Status, Owner);
             }
         }
 
@@ -42,7 +41,7 @@ namespace DaldeFen
         {
             if (m_OnUndockCassetteStateChangedDelegate != null)
             {
-                m_OnUndockCassetteStateChangedDelegate((enAutoloaderFeatureStatus)Status, Convert.ToBoolean(Owner));
+                m_OnUndockCassetteStateChangedDelegate(Status, Owner);
             }
         }
 
@@ -50,7 +49,7 @@ namespace DaldeFen
         {
             if (m_OnCassetteInDockerChangedDelegate != null)
             {
-                m_OnCassetteInDockerChangedDelegate(Convert.ToBoolean(CassetteInDocker));
+                m_OnCassetteInDockerChangedDelegate(CassetteInDocker);
             }
         }
 
@@ -58,7 +57,7 @@ namespace DaldeFen
         {
             if (m_OnProgressDetailsChangedDelegate != null)
             {
-                m_OnProgressDetailsChangedDelegate((enStatusDetails)Status);
+                m_OnProgressDetailsChangedDelegate(Status);
             }
         }
 
@@ -66,7 +65,7 @@ namespace DaldeFen
         {
             if (m_OnProgressChangedDelegate != null)
             {
-                m_OnProgressChangedDelegate((enStatusDetails)Status);
+                m_OnProgressChangedDelegate(Status);
             }
         }
 
@@ -74,7 +73,7 @@ namespace DaldeFen
         {
             if (m_OnAutoloaderStateChangedDelegate != null)
             {
-                m_OnAutoloaderStateChangedDelegate((enAutoloaderState)Status);
+                m_OnAutoloaderStateChangedDelegate(Status);
             }
         }
 
@@ -91,7 +90,7 @@ namespace DaldeFen
         {
             if (m_LeaveCartridgeOnStageChangedDelegate != null)
             {
-                m_LeaveCartridgeOnStageChangedDelegate(Convert.ToBoolean(CassetteOnStage));
+                m_LeaveCartridgeOnStageChangedDelegate(CassetteOnStage);
             }
         }
 
@@ -99,7 +98,7 @@ namespace DaldeFen
         {
             if (m_VacuumTurboChangedDelegate != null)
             {
-                m_VacuumTurboChangedDelegate(Convert.ToBoolean(VacuumTurboEnabled));
+                m_VacuumTurboChangedDelegate(VacuumTurboEnabled);
             }
         }
 
