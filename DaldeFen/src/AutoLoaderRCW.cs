@@ -676,78 +676,78 @@ namespace DaldeFen
 		/// VariantBool converts the COM VARIANT_BOOL, where 0 is false and -1 is true, to a .NET
 		/// bool before it reaches the handler.
 		/// </summary>
-		public void OnDockCassetteStateChanged(enAutoloaderFeatureStatus EventArg1, [MarshalAs(UnmanagedType.VariantBool)] bool EventArg2)
+		public void OnDockCassetteStateChanged(enAutoloaderFeatureStatus State, [MarshalAs(UnmanagedType.VariantBool)] bool isAvailable)
 		{
 			if (m_OnDockCassetteStateChangedDelegate != null)
 			{
-				m_OnDockCassetteStateChangedDelegate(EventArg1, EventArg2);
+				m_OnDockCassetteStateChangedDelegate(State, isAvailable);
 			}
 		}
 
-		public void OnUndockCassetteStateChanged(enAutoloaderFeatureStatus EventArg1, [MarshalAs(UnmanagedType.VariantBool)] bool EventArg2)
+		public void OnUndockCassetteStateChanged(enAutoloaderFeatureStatus State, [MarshalAs(UnmanagedType.VariantBool)] bool isAvailable)
 		{
 			if (m_OnUndockCassetteStateChangedDelegate != null)
 			{
-				m_OnUndockCassetteStateChangedDelegate(EventArg1, EventArg2);
+				m_OnUndockCassetteStateChangedDelegate(State, isAvailable);
 			}
 		}
 
-		public void OnCassetteInDockerChanged([MarshalAs(UnmanagedType.VariantBool)] bool EventArg1)
+		public void OnCassetteInDockerChanged([MarshalAs(UnmanagedType.VariantBool)] bool isPresent)
 		{
 			if (m_OnCassetteInDockerChangedDelegate != null)
 			{
-				m_OnCassetteInDockerChangedDelegate(EventArg1);
+				m_OnCassetteInDockerChangedDelegate(isPresent);
 			}
 		}
 
-		public void OnProgressDetailsChanged(enStatusDetails EventArg1)
+		public void OnProgressDetailsChanged(enStatusDetails messageId)
 		{
 			if (m_OnProgressDetailsChangedDelegate != null)
 			{
-				m_OnProgressDetailsChangedDelegate(EventArg1);
+				m_OnProgressDetailsChangedDelegate(messageId);
 			}
 		}
 
-		public void OnProgressChanged(enStatusDetails EventArg1)
+		public void OnProgressChanged(enStatusDetails messageId)
 		{
 			if (m_OnProgressChangedDelegate != null)
 			{
-				m_OnProgressChangedDelegate(EventArg1);
+				m_OnProgressChangedDelegate(messageId);
 			}
 		}
 
-		public void OnAutoloaderStateChanged(enAutoloaderState EventArg1)
+		public void OnAutoloaderStateChanged(enAutoloaderState State)
 		{
 			if (m_OnAutoloaderStateChangedDelegate != null)
 			{
-				m_OnAutoloaderStateChangedDelegate(EventArg1);
+				m_OnAutoloaderStateChangedDelegate(State);
 			}
 		}
 
-		public void LeaveCartridgeOnStageChanged([MarshalAs(UnmanagedType.VariantBool)] bool EventArg1)
+		public void LeaveCartridgeOnStageChanged([MarshalAs(UnmanagedType.VariantBool)] bool isAvailable)
 		{
 			if (m_LeaveCartridgeOnStageChangedDelegate != null)
 			{
-				m_LeaveCartridgeOnStageChangedDelegate(EventArg1);
+				m_LeaveCartridgeOnStageChangedDelegate(isAvailable);
 			}
 		}
 
-		public void onLastCassetteLoadChanged(long EventArg1)
+		public void onLastCassetteLoadChanged(long timestamp)
 		{
 			if (m_onLastCassetteLoadChangedDelegate != null)
 			{
-				m_onLastCassetteLoadChangedDelegate(EventArg1);
+				m_onLastCassetteLoadChangedDelegate(timestamp);
 			}
 		}
 
 		/// <summary>
 		/// Both arguments are passed to the handler unchanged.
 		/// </summary>
-		public void onAsyActionFinished(enSampleManagerActions EventArg1, int EventArg2)
+		public void onAsyActionFinished(enSampleManagerActions action, int result)
 		{
 			if (m_onAsyActionFinishedDelegate != null)
 			{
-				m_onAsyActionFinishedDelegate(EventArg1, EventArg2);
+				m_onAsyActionFinishedDelegate(action, result);
 			}
 		}
 
@@ -762,19 +762,19 @@ namespace DaldeFen
 			}
 		}
 
-		public void StageCartridgeOriginChanged(enAutoloaderSlotInfo EventArg1)
+		public void StageCartridgeOriginChanged(enAutoloaderSlotInfo slotinfo)
 		{
 			if (m_StageCartridgeOriginChangedDelegate != null)
 			{
-				m_StageCartridgeOriginChangedDelegate(EventArg1);
+				m_StageCartridgeOriginChangedDelegate(slotinfo);
 			}
 		}
 
-		public void StageOccupationChanged(enCassetteSlotState EventArg1)
+		public void StageOccupationChanged(enCassetteSlotState State)
 		{
 			if (m_StageOccupationChangedDelegate != null)
 			{
-				m_StageOccupationChangedDelegate(EventArg1);
+				m_StageOccupationChangedDelegate(State);
 			}
 		}
 	}

@@ -19,19 +19,19 @@ namespace DaldeFen
 		/// Each sink carries only the delegate for the event it was advised for. Callbacks for the
 		/// other events arrive too and are ignored here.
 		/// </summary>
-		public void CurrentStateChanged(enTemperatureStateID a)
+		public void CurrentStateChanged(enTemperatureStateID newState)
 		{
 			if (this.m_CurrentStateChangedDelegate != null)
 			{
-				this.m_CurrentStateChangedDelegate(a);
+				this.m_CurrentStateChangedDelegate(newState);
 			}
 		}
 
-		public void RequestedStateChanged(enTemperatureStateID a)
+		public void RequestedStateChanged(enTemperatureStateID newState)
 		{
 			if (this.m_RequestedStateChangedDelegate != null)
 			{
-				this.m_RequestedStateChangedDelegate(a);
+				this.m_RequestedStateChangedDelegate(newState);
 			}
 		}
 
@@ -271,19 +271,19 @@ namespace DaldeFen
 	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public sealed class ITemperatureControl3Events_SinkHelper : ITemperatureControl3Events
 	{
-		public void CurrentStateChanged(enTemperatureStateID a)
+		public void CurrentStateChanged(enTemperatureStateID newState)
 		{
 			if (this.m_CurrentStateChangedDelegate != null)
 			{
-				this.m_CurrentStateChangedDelegate(a);
+				this.m_CurrentStateChangedDelegate(newState);
 			}
 		}
 
-		public void RequestedStateChanged(enTemperatureStateID a)
+		public void RequestedStateChanged(enTemperatureStateID newState)
 		{
 			if (this.m_RequestedStateChangedDelegate != null)
 			{
-				this.m_RequestedStateChangedDelegate(a);
+				this.m_RequestedStateChangedDelegate(newState);
 			}
 		}
 
@@ -291,11 +291,11 @@ namespace DaldeFen
 		/// Both arguments are passed through unchanged. No check is made on the action value or the
 		/// integer.
 		/// </summary>
-		public void onAsyActionFinished(enTemperatureControlActions a, int b)
+		public void onAsyActionFinished(enTemperatureControlActions action, int result)
 		{
 			if (this.m_onAsyActionFinishedDelegate != null)
 			{
-				this.m_onAsyActionFinishedDelegate(a, b);
+				this.m_onAsyActionFinishedDelegate(action, result);
 			}
 		}
 
@@ -548,27 +548,27 @@ namespace DaldeFen
 	[ClassInterface(ClassInterfaceType.None)]
 	public sealed class IAutoloaderVacuumEvents_SinkHelper : IAutoloaderVacuumEvents
 	{
-		public void VacuumTurboChanged(bool a)
+		public void VacuumTurboChanged(bool isTurboAutoOff)
 		{
 			if (this.m_VacuumTurboChangedDelegate != null)
 			{
-				this.m_VacuumTurboChangedDelegate(a);
+				this.m_VacuumTurboChangedDelegate(isTurboAutoOff);
 			}
 		}
 
-		public void OnPressureChanged(PressureMeasurementResult a)
+		public void OnPressureChanged(PressureMeasurementResult val)
 		{
 			if (this.m_OnPressureChangedDelegate != null)
 			{
-				this.m_OnPressureChangedDelegate(a);
+				this.m_OnPressureChangedDelegate(val);
 			}
 		}
 
-		public void onAsyActionFinished(enAutoloaderVacuumActions a, int b)
+		public void onAsyActionFinished(enAutoloaderVacuumActions action, int result)
 		{
 			if (this.m_onAsyActionFinishedDelegate != null)
 			{
-				this.m_onAsyActionFinishedDelegate(a, b);
+				this.m_onAsyActionFinishedDelegate(action, result);
 			}
 		}
 
@@ -821,78 +821,78 @@ namespace DaldeFen
 	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public sealed class ISampleManagerEvents_SinkHelper : ISampleManagerEvents
 	{
-		public void OnDockCassetteStateChanged(enAutoloaderFeatureStatus a, bool b)
+		public void OnDockCassetteStateChanged(enAutoloaderFeatureStatus State, bool isAvailable)
 		{
 			if (this.m_OnDockCassetteStateChangedDelegate != null)
 			{
-				this.m_OnDockCassetteStateChangedDelegate(a, b);
+				this.m_OnDockCassetteStateChangedDelegate(State, isAvailable);
 			}
 		}
 
-		public void OnUndockCassetteStateChanged(enAutoloaderFeatureStatus a, bool b)
+		public void OnUndockCassetteStateChanged(enAutoloaderFeatureStatus State, bool isAvailable)
 		{
 			if (this.m_OnUndockCassetteStateChangedDelegate != null)
 			{
-				this.m_OnUndockCassetteStateChangedDelegate(a, b);
+				this.m_OnUndockCassetteStateChangedDelegate(State, isAvailable);
 			}
 		}
 
-		public void OnCassetteInDockerChanged(bool a)
+		public void OnCassetteInDockerChanged(bool isPresent)
 		{
 			if (this.m_OnCassetteInDockerChangedDelegate != null)
 			{
-				this.m_OnCassetteInDockerChangedDelegate(a);
+				this.m_OnCassetteInDockerChangedDelegate(isPresent);
 			}
 		}
 
-		public void OnProgressDetailsChanged(enStatusDetails a)
+		public void OnProgressDetailsChanged(enStatusDetails messageId)
 		{
 			if (this.m_OnProgressDetailsChangedDelegate != null)
 			{
-				this.m_OnProgressDetailsChangedDelegate(a);
+				this.m_OnProgressDetailsChangedDelegate(messageId);
 			}
 		}
 
-		public void OnProgressChanged(enStatusDetails a)
+		public void OnProgressChanged(enStatusDetails messageId)
 		{
 			if (this.m_OnProgressChangedDelegate != null)
 			{
-				this.m_OnProgressChangedDelegate(a);
+				this.m_OnProgressChangedDelegate(messageId);
 			}
 		}
 
-		public void OnAutoloaderStateChanged(enAutoloaderState a)
+		public void OnAutoloaderStateChanged(enAutoloaderState State)
 		{
 			if (this.m_OnAutoloaderStateChangedDelegate != null)
 			{
-				this.m_OnAutoloaderStateChangedDelegate(a);
+				this.m_OnAutoloaderStateChangedDelegate(State);
 			}
 		}
 
-		public void LeaveCartridgeOnStageChanged(bool a)
+		public void LeaveCartridgeOnStageChanged(bool isAvailable)
 		{
 			if (this.m_LeaveCartridgeOnStageChangedDelegate != null)
 			{
-				this.m_LeaveCartridgeOnStageChangedDelegate(a);
+				this.m_LeaveCartridgeOnStageChangedDelegate(isAvailable);
 			}
 		}
 
 		/// <summary>
 		/// The value is forwarded as received, with no range check.
 		/// </summary>
-		public void onLastCassetteLoadChanged(long a)
+		public void onLastCassetteLoadChanged(long timestamp)
 		{
 			if (this.m_onLastCassetteLoadChangedDelegate != null)
 			{
-				this.m_onLastCassetteLoadChangedDelegate(a);
+				this.m_onLastCassetteLoadChangedDelegate(timestamp);
 			}
 		}
 
-		public void onAsyActionFinished(enSampleManagerActions a, int b)
+		public void onAsyActionFinished(enSampleManagerActions action, int result)
 		{
 			if (this.m_onAsyActionFinishedDelegate != null)
 			{
-				this.m_onAsyActionFinishedDelegate(a, b);
+				this.m_onAsyActionFinishedDelegate(action, result);
 			}
 		}
 
