@@ -31,84 +31,84 @@ namespace IOM {
         /// connection is undone.
         /// </summary>
         public int m_dwCookie;
-        public void IsAvailableChanged(bool a) {
+        public void IsAvailableChanged(bool IsAvailable) {
             // A notification with no registered handler is dropped without error. The COM caller
             // is never told whether anyone listened.
             if ((this.m_IsAvailableChangedDelegate != null)) {
-                this.m_IsAvailableChangedDelegate(a);
+                this.m_IsAvailableChangedDelegate(IsAvailable);
             }
         }
-        public void ModeChanged(EnergyFilterMode a) {
+        public void ModeChanged(EnergyFilterMode EnergyFilterMode) {
             if ((this.m_ModeChangedDelegate != null)) {
-                this.m_ModeChangedDelegate(a);
+                this.m_ModeChangedDelegate(EnergyFilterMode);
             }
         }
-        public void ApertureChanged(IEnergyFilterAperture2 a) {
+        public void ApertureChanged(IEnergyFilterAperture2 pIEnergyFilterAperture) {
             if ((this.m_ApertureChangedDelegate != null)) {
-                this.m_ApertureChangedDelegate(a);
+                this.m_ApertureChangedDelegate(pIEnergyFilterAperture);
             }
         }
-        public void DispersionChanged(IEnergyFilterDispersion2 a) {
+        public void DispersionChanged(IEnergyFilterDispersion2 pIEnergyFilterDispersion) {
             if ((this.m_DispersionChangedDelegate != null)) {
-                this.m_DispersionChangedDelegate(a);
+                this.m_DispersionChangedDelegate(pIEnergyFilterDispersion);
             }
         }
-        public void ActiveDriftTubeSettingChanged(EnergyFilterDriftTubeSetting2 a) {
+        public void ActiveDriftTubeSettingChanged(EnergyFilterDriftTubeSetting2 pIEnergyFilterDriftTubeSetting) {
             if ((this.m_ActiveDriftTubeSettingChangedDelegate != null)) {
-                this.m_ActiveDriftTubeSettingChangedDelegate(a);
+                this.m_ActiveDriftTubeSettingChangedDelegate(pIEnergyFilterDriftTubeSetting);
             }
         }
-        public void SupportedDispersionsChanged(IEnergyFilterDispersionCollection2 a) {
+        public void SupportedDispersionsChanged(IEnergyFilterDispersionCollection2 pIEnergyFilterDispersionCollection) {
             if ((this.m_SupportedDispersionsChangedDelegate != null)) {
-                this.m_SupportedDispersionsChangedDelegate(a);
+                this.m_SupportedDispersionsChangedDelegate(pIEnergyFilterDispersionCollection);
             }
         }
-        public void IlluminateDetectorUniformlyChanged(bool a) {
+        public void IlluminateDetectorUniformlyChanged(bool IlluminateDetectorUniformlyChanged) {
             if ((this.m_IlluminateDetectorUniformlyChangedDelegate != null)) {
-                this.m_IlluminateDetectorUniformlyChangedDelegate(a);
+                this.m_IlluminateDetectorUniformlyChangedDelegate(IlluminateDetectorUniformlyChanged);
             }
         }
-        public void SupportsIlluminateDetectorUniformlyChanged(bool a) {
+        public void SupportsIlluminateDetectorUniformlyChanged(bool SupportsIlluminateDetectorUniformly) {
             if ((this.m_SupportsIlluminateDetectorUniformlyChangedDelegate != null)) {
-                this.m_SupportsIlluminateDetectorUniformlyChangedDelegate(a);
+                this.m_SupportsIlluminateDetectorUniformlyChangedDelegate(SupportsIlluminateDetectorUniformly);
             }
         }
         /// <summary>
         /// The energy shift value is forwarded unchanged. No range check or unit conversion happens
         /// here.
         /// </summary>
-        public void PrismEnergyShiftChanged(double a) {
+        public void PrismEnergyShiftChanged(double Value) {
             if ((this.m_PrismEnergyShiftChangedDelegate != null)) {
-                this.m_PrismEnergyShiftChangedDelegate(a);
+                this.m_PrismEnergyShiftChangedDelegate(Value);
             }
         }
-        public void HighTensionEnergyShiftChanged(double a) {
+        public void HighTensionEnergyShiftChanged(double Value) {
             if ((this.m_HighTensionEnergyShiftChangedDelegate != null)) {
-                this.m_HighTensionEnergyShiftChangedDelegate(a);
+                this.m_HighTensionEnergyShiftChangedDelegate(Value);
             }
         }
-        public void SupportedMagnificationsChanged(IEnergyFilterMagnificationCollection2 a) {
+        public void SupportedMagnificationsChanged(IEnergyFilterMagnificationCollection2 pICollection) {
             if ((this.m_SupportedMagnificationsChangedDelegate != null)) {
-                this.m_SupportedMagnificationsChangedDelegate(a);
+                this.m_SupportedMagnificationsChangedDelegate(pICollection);
             }
         }
-        public void MagnificationChanged(IEnergyFilterMagnification2 a) {
+        public void MagnificationChanged(IEnergyFilterMagnification2 pIMagnification) {
             if ((this.m_MagnificationChangedDelegate != null)) {
-                this.m_MagnificationChangedDelegate(a);
+                this.m_MagnificationChangedDelegate(pIMagnification);
             }
         }
-        public void HighTensionEnergyShiftIsAvailableChanged(bool a) {
+        public void HighTensionEnergyShiftIsAvailableChanged(bool IsAvailable) {
             if ((this.m_HighTensionEnergyShiftIsAvailableChangedDelegate != null)) {
-                this.m_HighTensionEnergyShiftIsAvailableChangedDelegate(a);
+                this.m_HighTensionEnergyShiftIsAvailableChangedDelegate(IsAvailable);
             }
         }
         /// <summary>
         /// Reports the value at which the high tension energy shift settled, as a separate
         /// notification from HighTensionEnergyShiftChanged.
         /// </summary>
-        public void HighTensionEnergyShiftSettled(double a) {
+        public void HighTensionEnergyShiftSettled(double energyShift) {
             if ((this.m_HighTensionEnergyShiftSettledDelegate != null)) {
-                this.m_HighTensionEnergyShiftSettledDelegate(a);
+                this.m_HighTensionEnergyShiftSettledDelegate(energyShift);
             }
         }
         /// <summary>

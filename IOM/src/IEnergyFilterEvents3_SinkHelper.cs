@@ -55,7 +55,7 @@ namespace IOM
 		/// </summary>
 		public int m_dwCookie;
 
-		public void IsAvailableChanged(bool a)
+		public void IsAvailableChanged(bool IsAvailable)
 		{
 			// Each callback reads its field twice, once for the null test and once for the call.
 			// If another thread clears the field in between, the call throws
@@ -64,103 +64,103 @@ namespace IOM
 			{
 				// An exception thrown by a handler is not caught here and propagates to the caller
 				// of the sink method.
-				m_IsAvailableChangedDelegate(a);
+				m_IsAvailableChangedDelegate(IsAvailable);
 			}
 		}
 
-		public void ModeChanged(EnergyFilterMode a)
+		public void ModeChanged(EnergyFilterMode EnergyFilterMode)
 		{
 			if (m_ModeChangedDelegate != null)
 			{
-				m_ModeChangedDelegate(a);
+				m_ModeChangedDelegate(EnergyFilterMode);
 			}
 		}
 
-		public void ApertureChanged(IEnergyFilterAperture2 a)
+		public void ApertureChanged(IEnergyFilterAperture2 pIEnergyFilterAperture)
 		{
 			if (m_ApertureChangedDelegate != null)
 			{
-				m_ApertureChangedDelegate(a);
+				m_ApertureChangedDelegate(pIEnergyFilterAperture);
 			}
 		}
 
-		public void DispersionChanged(IEnergyFilterDispersion2 a)
+		public void DispersionChanged(IEnergyFilterDispersion2 pIEnergyFilterDispersion)
 		{
 			if (m_DispersionChangedDelegate != null)
 			{
-				m_DispersionChangedDelegate(a);
+				m_DispersionChangedDelegate(pIEnergyFilterDispersion);
 			}
 		}
 
-		public void ActiveDriftTubeSettingChanged(EnergyFilterDriftTubeSetting2 a)
+		public void ActiveDriftTubeSettingChanged(EnergyFilterDriftTubeSetting2 pIEnergyFilterDriftTubeSetting)
 		{
 			if (m_ActiveDriftTubeSettingChangedDelegate != null)
 			{
-				m_ActiveDriftTubeSettingChangedDelegate(a);
+				m_ActiveDriftTubeSettingChangedDelegate(pIEnergyFilterDriftTubeSetting);
 			}
 		}
 
-		public void SupportedDispersionsChanged(IEnergyFilterDispersionCollection2 a)
+		public void SupportedDispersionsChanged(IEnergyFilterDispersionCollection2 pIEnergyFilterDispersionCollection)
 		{
 			if (m_SupportedDispersionsChangedDelegate != null)
 			{
-				m_SupportedDispersionsChangedDelegate(a);
+				m_SupportedDispersionsChangedDelegate(pIEnergyFilterDispersionCollection);
 			}
 		}
 
-		public void IlluminateDetectorUniformlyChanged(bool a)
+		public void IlluminateDetectorUniformlyChanged(bool IlluminateDetectorUniformlyChanged)
 		{
 			if (m_IlluminateDetectorUniformlyChangedDelegate != null)
 			{
-				m_IlluminateDetectorUniformlyChangedDelegate(a);
+				m_IlluminateDetectorUniformlyChangedDelegate(IlluminateDetectorUniformlyChanged);
 			}
 		}
 
-		public void SupportsIlluminateDetectorUniformlyChanged(bool a)
+		public void SupportsIlluminateDetectorUniformlyChanged(bool SupportsIlluminateDetectorUniformly)
 		{
 			if (m_SupportsIlluminateDetectorUniformlyChangedDelegate != null)
 			{
-				m_SupportsIlluminateDetectorUniformlyChangedDelegate(a);
+				m_SupportsIlluminateDetectorUniformlyChangedDelegate(SupportsIlluminateDetectorUniformly);
 			}
 		}
 
-		public void PrismEnergyShiftChanged(double a)
+		public void PrismEnergyShiftChanged(double Value)
 		{
 			if (m_PrismEnergyShiftChangedDelegate != null)
 			{
-				m_PrismEnergyShiftChangedDelegate(a);
+				m_PrismEnergyShiftChangedDelegate(Value);
 			}
 		}
 
-		public void HighTensionEnergyShiftChanged(double a)
+		public void HighTensionEnergyShiftChanged(double Value)
 		{
 			if (m_HighTensionEnergyShiftChangedDelegate != null)
 			{
-				m_HighTensionEnergyShiftChangedDelegate(a);
+				m_HighTensionEnergyShiftChangedDelegate(Value);
 			}
 		}
 
-		public void SupportedMagnificationsChanged(IEnergyFilterMagnificationCollection2 a)
+		public void SupportedMagnificationsChanged(IEnergyFilterMagnificationCollection2 pICollection)
 		{
 			if (m_SupportedMagnificationsChangedDelegate != null)
 			{
-				m_SupportedMagnificationsChangedDelegate(a);
+				m_SupportedMagnificationsChangedDelegate(pICollection);
 			}
 		}
 
-		public void MagnificationChanged(IEnergyFilterMagnification2 a)
+		public void MagnificationChanged(IEnergyFilterMagnification2 pIMagnification)
 		{
 			if (m_MagnificationChangedDelegate != null)
 			{
-				m_MagnificationChangedDelegate(a);
+				m_MagnificationChangedDelegate(pIMagnification);
 			}
 		}
 
-		public void HighTensionEnergyShiftIsAvailableChanged(bool a)
+		public void HighTensionEnergyShiftIsAvailableChanged(bool IsAvailable)
 		{
 			if (m_HighTensionEnergyShiftIsAvailableChangedDelegate != null)
 			{
-				m_HighTensionEnergyShiftIsAvailableChangedDelegate(a);
+				m_HighTensionEnergyShiftIsAvailableChangedDelegate(IsAvailable);
 			}
 		}
 
@@ -169,11 +169,11 @@ namespace IOM
 		/// m_HighTensionEnergyShiftSettledDelegate, so a handler must be set on each field to
 		/// receive both events.
 		/// </summary>
-		public void HighTensionEnergyShiftSettled(double a)
+		public void HighTensionEnergyShiftSettled(double energyShift)
 		{
 			if (m_HighTensionEnergyShiftSettledDelegate != null)
 			{
-				m_HighTensionEnergyShiftSettledDelegate(a);
+				m_HighTensionEnergyShiftSettledDelegate(energyShift);
 			}
 		}
 
@@ -181,11 +181,11 @@ namespace IOM
 		/// The array is passed straight to the handler without a copy or a null check, so a null or
 		/// empty array reaches it unchanged.
 		/// </summary>
-		public void SupportedModesChanged(EnergyFilterMode[] a)
+		public void SupportedModesChanged(EnergyFilterMode[] energyFilterModeCollection)
 		{
 			if (m_SupportedModesChangedDelegate != null)
 			{
-				m_SupportedModesChangedDelegate(a);
+				m_SupportedModesChangedDelegate(energyFilterModeCollection);
 			}
 		}
 
