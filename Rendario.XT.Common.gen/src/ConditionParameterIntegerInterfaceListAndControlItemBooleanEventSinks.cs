@@ -21,15 +21,15 @@ namespace Rendario.XT.Common.gen {
         /// Called by the server through COM; a null delegate makes the callback a no-op, so no
         /// handler is needed for events nobody listens to.
         /// </summary>
-        public void OnStateChanged(bool a) {
+        public void OnStateChanged(bool State) {
             if ((this.m_OnStateChangedDelegate != null)) {
-                this.m_OnStateChangedDelegate(a);
+                this.m_OnStateChangedDelegate(State);
             }
         }
         
-        public void _OnSynchronizedChanged(bool a) {
+        public void _OnSynchronizedChanged(bool State) {
             if ((this.m__OnSynchronizedChangedDelegate != null)) {
-                this.m__OnSynchronizedChangedDelegate(a);
+                this.m__OnSynchronizedChangedDelegate(State);
             }
         }
         
@@ -243,24 +243,24 @@ namespace Rendario.XT.Common.gen {
         
         public int m_dwCookie;
         
-        public void OnValueChanged(int a) {
+        public void OnValueChanged(int newValue) {
             if ((this.m_OnValueChangedDelegate != null)) {
-                this.m_OnValueChangedDelegate(a);
+                this.m_OnValueChangedDelegate(newValue);
             }
         }
         
         /// <summary>
         /// Both limit values are passed on in the order the server sends them.
         /// </summary>
-        public void OnLimitsChanged(int a, int b) {
+        public void OnLimitsChanged(int MinValue, int MaxValue) {
             if ((this.m_OnLimitsChangedDelegate != null)) {
-                this.m_OnLimitsChangedDelegate(a, b);
+                this.m_OnLimitsChangedDelegate(MinValue, MaxValue);
             }
         }
         
-        public void OnAccessibleChanged(Rendario.XT.Common.gen.enAccessType a) {
+        public void OnAccessibleChanged(Rendario.XT.Common.gen.enAccessType AccessType) {
             if ((this.m_OnAccessibleChangedDelegate != null)) {
-                this.m_OnAccessibleChangedDelegate(a);
+                this.m_OnAccessibleChangedDelegate(AccessType);
             }
         }
         
@@ -495,9 +495,9 @@ namespace Rendario.XT.Common.gen {
             }
         }
         
-        public void OnControllableChanged(bool a) {
+        public void OnControllableChanged(bool Controllable) {
             if ((this.m_OnControllableChangedDelegate != null)) {
-                this.m_OnControllableChangedDelegate(a);
+                this.m_OnControllableChangedDelegate(Controllable);
             }
         }
         
@@ -692,42 +692,42 @@ namespace Rendario.XT.Common.gen {
             }
         }
         
-        public void OnControllableChanged(bool a) {
+        public void OnControllableChanged(bool Controllable) {
             if ((this.m_OnControllableChangedDelegate != null)) {
-                this.m_OnControllableChangedDelegate(a);
+                this.m_OnControllableChangedDelegate(Controllable);
             }
         }
         
-        public void OnAbortableChanged(bool a) {
+        public void OnAbortableChanged(bool Abortable) {
             if ((this.m_OnAbortableChangedDelegate != null)) {
-                this.m_OnAbortableChangedDelegate(a);
+                this.m_OnAbortableChangedDelegate(Abortable);
             }
         }
         
-        public void OnValueChanged(bool a) {
+        public void OnValueChanged(bool Value) {
             if ((this.m_OnValueChangedDelegate != null)) {
-                this.m_OnValueChangedDelegate(a);
+                this.m_OnValueChangedDelegate(Value);
             }
         }
         
-        public void OnTargetValueChanged(bool a) {
+        public void OnTargetValueChanged(bool Value) {
             if ((this.m_OnTargetValueChangedDelegate != null)) {
-                this.m_OnTargetValueChangedDelegate(a);
+                this.m_OnTargetValueChangedDelegate(Value);
             }
         }
         
         /// <summary>
         /// The error code is an int passed on unchanged; its meaning comes from the server.
         /// </summary>
-        public void OnError(int a) {
+        public void OnError(int Error) {
             if ((this.m_OnErrorDelegate != null)) {
-                this.m_OnErrorDelegate(a);
+                this.m_OnErrorDelegate(Error);
             }
         }
         
-        public void _OnSynchronizedChanged(bool a) {
+        public void _OnSynchronizedChanged(bool Synchronized) {
             if ((this.m__OnSynchronizedChangedDelegate != null)) {
-                this.m__OnSynchronizedChangedDelegate(a);
+                this.m__OnSynchronizedChangedDelegate(Synchronized);
             }
         }
         

@@ -536,64 +536,64 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// Null check lets a helper created for another event ignore this callback.
         /// </summary>
-        public void OnControllableChanged(bool a)
+        public void OnControllableChanged(bool Controllable)
         {
             if (m_OnControllableChangedDelegate != null)
-                m_OnControllableChangedDelegate(a);
+                m_OnControllableChangedDelegate(Controllable);
         }
 
         /// <summary>
         /// Null check lets a helper created for another event ignore this callback.
         /// </summary>
-        public void OnAbortableChanged(bool a)
+        public void OnAbortableChanged(bool Abortable)
         {
             if (m_OnAbortableChangedDelegate != null)
-                m_OnAbortableChangedDelegate(a);
+                m_OnAbortableChangedDelegate(Abortable);
         }
 
         /// <summary>
         /// Null check lets a helper created for another event ignore this callback.
         /// </summary>
-        public void OnValueChanged(int a)
+        public void OnValueChanged(int Value)
         {
             if (m_OnValueChangedDelegate != null)
-                m_OnValueChangedDelegate(a);
+                m_OnValueChangedDelegate(Value);
         }
 
         /// <summary>
         /// Null check lets a helper created for another event ignore this callback.
         /// </summary>
-        public void OnTargetValueChanged(int a)
+        public void OnTargetValueChanged(int pValue)
         {
             if (m_OnTargetValueChangedDelegate != null)
-                m_OnTargetValueChangedDelegate(a);
+                m_OnTargetValueChangedDelegate(pValue);
         }
 
         /// <summary>
         /// Passes both ints on unchanged, in the order the server sends them.
         /// </summary>
-        public void OnLogicalLimitsChanged(int a, int b)
+        public void OnLogicalLimitsChanged(int Minimum, int Maximum)
         {
             if (m_OnLogicalLimitsChangedDelegate != null)
-                m_OnLogicalLimitsChangedDelegate(a, b);
+                m_OnLogicalLimitsChangedDelegate(Minimum, Maximum);
         }
 
         /// <summary>
         /// Null check lets a helper created for another event ignore this callback.
         /// </summary>
-        public void OnError(int a)
+        public void OnError(int Error)
         {
             if (m_OnErrorDelegate != null)
-                m_OnErrorDelegate(a);
+                m_OnErrorDelegate(Error);
         }
 
         /// <summary>
         /// Null check lets a helper created for another event ignore this callback.
         /// </summary>
-        public void _OnSynchronizedChanged(bool a)
+        public void _OnSynchronizedChanged(bool Synchronized)
         {
             if (m__OnSynchronizedChangedDelegate != null)
-                m__OnSynchronizedChangedDelegate(a);
+                m__OnSynchronizedChangedDelegate(Synchronized);
         }
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace Rendario.XT.Common.gen
         /// Each add advises a separate sink, so adding the same handler twice registers two sinks
         /// and it will be called twice per event.
         /// </summary>
-        public void add_OnStateChanged(IActionEvents_OnStateChangedEventHandler h)
+        public void add_OnStateChanged(IActionEvents_OnStateChangedEventHandler handler)
         {
             // Locks on the instance itself, so any outside code that locks this object also blocks
             // subscription changes.
@@ -85,7 +85,7 @@ namespace Rendario.XT.Common.gen
                 // The cookie is the only handle Unadvise accepts, so it has to be kept with the
                 // sink.
                 actionEvents_SinkHelper.m_dwCookie = dwCookie;
-                actionEvents_SinkHelper.m_OnStateChangedDelegate = h;
+                actionEvents_SinkHelper.m_OnStateChangedDelegate = handler;
                 // The list keeps the sink reachable from managed code while the server still calls
                 // it.
                 this.m_aEventSinkHelpers.Add(actionEvents_SinkHelper);
@@ -97,10 +97,10 @@ namespace Rendario.XT.Common.gen
         }
 
         /// <summary>
-        /// Removes one sink whose delegate equals h. A handler that was never added, or is already
+        /// Removes one sink whose delegate equals handler. A handler that was never added, or is already
         /// removed, is ignored without error.
         /// </summary>
-        public void remove_OnStateChanged(IActionEvents_OnStateChangedEventHandler h)
+        public void remove_OnStateChanged(IActionEvents_OnStateChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -118,7 +118,7 @@ namespace Rendario.XT.Common.gen
                         // Each sink carries one delegate, so only sinks created by
                         // add_OnStateChanged match here. Delegate Equals compares target and
                         // method, so an equal but different delegate instance also matches.
-                        if (actionEvents_SinkHelper.m_OnStateChangedDelegate != null && actionEvents_SinkHelper.m_OnStateChangedDelegate.Equals(h))
+                        if (actionEvents_SinkHelper.m_OnStateChangedDelegate != null && actionEvents_SinkHelper.m_OnStateChangedDelegate.Equals(handler))
                         {
                             // The sink is removed from the list before Unadvise, so if Unadvise
                             // throws the sink is already gone from the list while the server may
@@ -150,7 +150,7 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// Same pattern as add_OnStateChanged, for the startable-changed event.
         /// </summary>
-        public void add_OnStartableChanged(IActionEvents_OnStartableChangedEventHandler h)
+        public void add_OnStartableChanged(IActionEvents_OnStartableChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -163,7 +163,7 @@ namespace Rendario.XT.Common.gen
                 int dwCookie;
                 this.m_ConnectionPoint.Advise(actionEvents_SinkHelper, out dwCookie);
                 actionEvents_SinkHelper.m_dwCookie = dwCookie;
-                actionEvents_SinkHelper.m_OnStartableChangedDelegate = h;
+                actionEvents_SinkHelper.m_OnStartableChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(actionEvents_SinkHelper);
             }
             finally
@@ -176,7 +176,7 @@ namespace Rendario.XT.Common.gen
         /// Same pattern as remove_OnStateChanged; only sinks holding a startable-changed delegate
         /// can match.
         /// </summary>
-        public void remove_OnStartableChanged(IActionEvents_OnStartableChangedEventHandler h)
+        public void remove_OnStartableChanged(IActionEvents_OnStartableChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -187,7 +187,7 @@ namespace Rendario.XT.Common.gen
                     for (int i = 0; i < count; i++)
                     {
                         IActionEvents_SinkHelper actionEvents_SinkHelper = (IActionEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (actionEvents_SinkHelper.m_OnStartableChangedDelegate != null && actionEvents_SinkHelper.m_OnStartableChangedDelegate.Equals(h))
+                        if (actionEvents_SinkHelper.m_OnStartableChangedDelegate != null && actionEvents_SinkHelper.m_OnStartableChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(actionEvents_SinkHelper.m_dwCookie);
@@ -211,7 +211,7 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// Same pattern as add_OnStateChanged, for the cancellable-changed event.
         /// </summary>
-        public void add_OnCancellableChanged(IActionEvents_OnCancellableChangedEventHandler h)
+        public void add_OnCancellableChanged(IActionEvents_OnCancellableChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -224,7 +224,7 @@ namespace Rendario.XT.Common.gen
                 int dwCookie;
                 this.m_ConnectionPoint.Advise(actionEvents_SinkHelper, out dwCookie);
                 actionEvents_SinkHelper.m_dwCookie = dwCookie;
-                actionEvents_SinkHelper.m_OnCancellableChangedDelegate = h;
+                actionEvents_SinkHelper.m_OnCancellableChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(actionEvents_SinkHelper);
             }
             finally
@@ -237,7 +237,7 @@ namespace Rendario.XT.Common.gen
         /// Same pattern as remove_OnStateChanged; only sinks holding a cancellable-changed delegate
         /// can match.
         /// </summary>
-        public void remove_OnCancellableChanged(IActionEvents_OnCancellableChangedEventHandler h)
+        public void remove_OnCancellableChanged(IActionEvents_OnCancellableChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -248,7 +248,7 @@ namespace Rendario.XT.Common.gen
                     for (int i = 0; i < count; i++)
                     {
                         IActionEvents_SinkHelper actionEvents_SinkHelper = (IActionEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (actionEvents_SinkHelper.m_OnCancellableChangedDelegate != null && actionEvents_SinkHelper.m_OnCancellableChangedDelegate.Equals(h))
+                        if (actionEvents_SinkHelper.m_OnCancellableChangedDelegate != null && actionEvents_SinkHelper.m_OnCancellableChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(actionEvents_SinkHelper.m_dwCookie);
@@ -272,7 +272,7 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// Same pattern as add_OnStateChanged, for the abortable-changed event.
         /// </summary>
-        public void add_OnAbortableChanged(IActionEvents_OnAbortableChangedEventHandler h)
+        public void add_OnAbortableChanged(IActionEvents_OnAbortableChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -285,7 +285,7 @@ namespace Rendario.XT.Common.gen
                 int dwCookie;
                 this.m_ConnectionPoint.Advise(actionEvents_SinkHelper, out dwCookie);
                 actionEvents_SinkHelper.m_dwCookie = dwCookie;
-                actionEvents_SinkHelper.m_OnAbortableChangedDelegate = h;
+                actionEvents_SinkHelper.m_OnAbortableChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(actionEvents_SinkHelper);
             }
             finally
@@ -298,7 +298,7 @@ namespace Rendario.XT.Common.gen
         /// Same pattern as remove_OnStateChanged; only sinks holding an abortable-changed delegate
         /// can match.
         /// </summary>
-        public void remove_OnAbortableChanged(IActionEvents_OnAbortableChangedEventHandler h)
+        public void remove_OnAbortableChanged(IActionEvents_OnAbortableChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -309,7 +309,7 @@ namespace Rendario.XT.Common.gen
                     for (int i = 0; i < count; i++)
                     {
                         IActionEvents_SinkHelper actionEvents_SinkHelper = (IActionEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (actionEvents_SinkHelper.m_OnAbortableChangedDelegate != null && actionEvents_SinkHelper.m_OnAbortableChangedDelegate.Equals(h))
+                        if (actionEvents_SinkHelper.m_OnAbortableChangedDelegate != null && actionEvents_SinkHelper.m_OnAbortableChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(actionEvents_SinkHelper.m_dwCookie);
@@ -333,7 +333,7 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// Same pattern as add_OnStateChanged, for the timeout-changed event.
         /// </summary>
-        public void add_OnTimeoutChanged(IActionEvents_OnTimeoutChangedEventHandler h)
+        public void add_OnTimeoutChanged(IActionEvents_OnTimeoutChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -346,7 +346,7 @@ namespace Rendario.XT.Common.gen
                 int dwCookie;
                 this.m_ConnectionPoint.Advise(actionEvents_SinkHelper, out dwCookie);
                 actionEvents_SinkHelper.m_dwCookie = dwCookie;
-                actionEvents_SinkHelper.m_OnTimeoutChangedDelegate = h;
+                actionEvents_SinkHelper.m_OnTimeoutChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(actionEvents_SinkHelper);
             }
             finally
@@ -359,7 +359,7 @@ namespace Rendario.XT.Common.gen
         /// Same pattern as remove_OnStateChanged; only sinks holding a timeout-changed delegate can
         /// match.
         /// </summary>
-        public void remove_OnTimeoutChanged(IActionEvents_OnTimeoutChangedEventHandler h)
+        public void remove_OnTimeoutChanged(IActionEvents_OnTimeoutChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -370,7 +370,7 @@ namespace Rendario.XT.Common.gen
                     for (int i = 0; i < count; i++)
                     {
                         IActionEvents_SinkHelper actionEvents_SinkHelper = (IActionEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (actionEvents_SinkHelper.m_OnTimeoutChangedDelegate != null && actionEvents_SinkHelper.m_OnTimeoutChangedDelegate.Equals(h))
+                        if (actionEvents_SinkHelper.m_OnTimeoutChangedDelegate != null && actionEvents_SinkHelper.m_OnTimeoutChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(actionEvents_SinkHelper.m_dwCookie);
@@ -394,7 +394,7 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// Same pattern as add_OnStateChanged, for the progress-changed event.
         /// </summary>
-        public void add_OnProgressChanged(IActionEvents_OnProgressChangedEventHandler h)
+        public void add_OnProgressChanged(IActionEvents_OnProgressChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -407,7 +407,7 @@ namespace Rendario.XT.Common.gen
                 int dwCookie;
                 this.m_ConnectionPoint.Advise(actionEvents_SinkHelper, out dwCookie);
                 actionEvents_SinkHelper.m_dwCookie = dwCookie;
-                actionEvents_SinkHelper.m_OnProgressChangedDelegate = h;
+                actionEvents_SinkHelper.m_OnProgressChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(actionEvents_SinkHelper);
             }
             finally
@@ -420,7 +420,7 @@ namespace Rendario.XT.Common.gen
         /// Same pattern as remove_OnStateChanged; only sinks holding a progress-changed delegate
         /// can match.
         /// </summary>
-        public void remove_OnProgressChanged(IActionEvents_OnProgressChangedEventHandler h)
+        public void remove_OnProgressChanged(IActionEvents_OnProgressChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -431,7 +431,7 @@ namespace Rendario.XT.Common.gen
                     for (int i = 0; i < count; i++)
                     {
                         IActionEvents_SinkHelper actionEvents_SinkHelper = (IActionEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (actionEvents_SinkHelper.m_OnProgressChangedDelegate != null && actionEvents_SinkHelper.m_OnProgressChangedDelegate.Equals(h))
+                        if (actionEvents_SinkHelper.m_OnProgressChangedDelegate != null && actionEvents_SinkHelper.m_OnProgressChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(actionEvents_SinkHelper.m_dwCookie);
@@ -455,7 +455,7 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// Same pattern as add_OnStateChanged, for the finished event.
         /// </summary>
-        public void add_OnFinished(IActionEvents_OnFinishedEventHandler h)
+        public void add_OnFinished(IActionEvents_OnFinishedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -468,7 +468,7 @@ namespace Rendario.XT.Common.gen
                 int dwCookie;
                 this.m_ConnectionPoint.Advise(actionEvents_SinkHelper, out dwCookie);
                 actionEvents_SinkHelper.m_dwCookie = dwCookie;
-                actionEvents_SinkHelper.m_OnFinishedDelegate = h;
+                actionEvents_SinkHelper.m_OnFinishedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(actionEvents_SinkHelper);
             }
             finally
@@ -480,7 +480,7 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// Same pattern as remove_OnStateChanged; only sinks holding a finished delegate can match.
         /// </summary>
-        public void remove_OnFinished(IActionEvents_OnFinishedEventHandler h)
+        public void remove_OnFinished(IActionEvents_OnFinishedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -491,7 +491,7 @@ namespace Rendario.XT.Common.gen
                     for (int i = 0; i < count; i++)
                     {
                         IActionEvents_SinkHelper actionEvents_SinkHelper = (IActionEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (actionEvents_SinkHelper.m_OnFinishedDelegate != null && actionEvents_SinkHelper.m_OnFinishedDelegate.Equals(h))
+                        if (actionEvents_SinkHelper.m_OnFinishedDelegate != null && actionEvents_SinkHelper.m_OnFinishedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(actionEvents_SinkHelper.m_dwCookie);
@@ -515,7 +515,7 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// Same pattern as add_OnStateChanged, for the error event.
         /// </summary>
-        public void add_OnError(IActionEvents_OnErrorEventHandler h)
+        public void add_OnError(IActionEvents_OnErrorEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -528,7 +528,7 @@ namespace Rendario.XT.Common.gen
                 int dwCookie;
                 this.m_ConnectionPoint.Advise(actionEvents_SinkHelper, out dwCookie);
                 actionEvents_SinkHelper.m_dwCookie = dwCookie;
-                actionEvents_SinkHelper.m_OnErrorDelegate = h;
+                actionEvents_SinkHelper.m_OnErrorDelegate = handler;
                 this.m_aEventSinkHelpers.Add(actionEvents_SinkHelper);
             }
             finally
@@ -540,7 +540,7 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// Same pattern as remove_OnStateChanged; only sinks holding an error delegate can match.
         /// </summary>
-        public void remove_OnError(IActionEvents_OnErrorEventHandler h)
+        public void remove_OnError(IActionEvents_OnErrorEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -551,7 +551,7 @@ namespace Rendario.XT.Common.gen
                     for (int i = 0; i < count; i++)
                     {
                         IActionEvents_SinkHelper actionEvents_SinkHelper = (IActionEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (actionEvents_SinkHelper.m_OnErrorDelegate != null && actionEvents_SinkHelper.m_OnErrorDelegate.Equals(h))
+                        if (actionEvents_SinkHelper.m_OnErrorDelegate != null && actionEvents_SinkHelper.m_OnErrorDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(actionEvents_SinkHelper.m_dwCookie);
@@ -575,7 +575,7 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// Same pattern as add_OnStateChanged, for the cancelled event.
         /// </summary>
-        public void add_OnCancelled(IActionEvents_OnCancelledEventHandler h)
+        public void add_OnCancelled(IActionEvents_OnCancelledEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -588,7 +588,7 @@ namespace Rendario.XT.Common.gen
                 int dwCookie;
                 this.m_ConnectionPoint.Advise(actionEvents_SinkHelper, out dwCookie);
                 actionEvents_SinkHelper.m_dwCookie = dwCookie;
-                actionEvents_SinkHelper.m_OnCancelledDelegate = h;
+                actionEvents_SinkHelper.m_OnCancelledDelegate = handler;
                 this.m_aEventSinkHelpers.Add(actionEvents_SinkHelper);
             }
             finally
@@ -601,7 +601,7 @@ namespace Rendario.XT.Common.gen
         /// Same pattern as remove_OnStateChanged; only sinks holding a cancelled delegate can
         /// match.
         /// </summary>
-        public void remove_OnCancelled(IActionEvents_OnCancelledEventHandler h)
+        public void remove_OnCancelled(IActionEvents_OnCancelledEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -612,7 +612,7 @@ namespace Rendario.XT.Common.gen
                     for (int i = 0; i < count; i++)
                     {
                         IActionEvents_SinkHelper actionEvents_SinkHelper = (IActionEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (actionEvents_SinkHelper.m_OnCancelledDelegate != null && actionEvents_SinkHelper.m_OnCancelledDelegate.Equals(h))
+                        if (actionEvents_SinkHelper.m_OnCancelledDelegate != null && actionEvents_SinkHelper.m_OnCancelledDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(actionEvents_SinkHelper.m_dwCookie);
@@ -636,7 +636,7 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// Same pattern as add_OnStateChanged, for the aborted event.
         /// </summary>
-        public void add_OnAborted(IActionEvents_OnAbortedEventHandler h)
+        public void add_OnAborted(IActionEvents_OnAbortedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -649,7 +649,7 @@ namespace Rendario.XT.Common.gen
                 int dwCookie;
                 this.m_ConnectionPoint.Advise(actionEvents_SinkHelper, out dwCookie);
                 actionEvents_SinkHelper.m_dwCookie = dwCookie;
-                actionEvents_SinkHelper.m_OnAbortedDelegate = h;
+                actionEvents_SinkHelper.m_OnAbortedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(actionEvents_SinkHelper);
             }
             finally
@@ -661,7 +661,7 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// Same pattern as remove_OnStateChanged; only sinks holding an aborted delegate can match.
         /// </summary>
-        public void remove_OnAborted(IActionEvents_OnAbortedEventHandler h)
+        public void remove_OnAborted(IActionEvents_OnAbortedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -672,7 +672,7 @@ namespace Rendario.XT.Common.gen
                     for (int i = 0; i < count; i++)
                     {
                         IActionEvents_SinkHelper actionEvents_SinkHelper = (IActionEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (actionEvents_SinkHelper.m_OnAbortedDelegate != null && actionEvents_SinkHelper.m_OnAbortedDelegate.Equals(h))
+                        if (actionEvents_SinkHelper.m_OnAbortedDelegate != null && actionEvents_SinkHelper.m_OnAbortedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(actionEvents_SinkHelper.m_dwCookie);
@@ -696,7 +696,7 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// Same pattern as add_OnStateChanged, for the synchronized-changed event.
         /// </summary>
-        public void add_OnSynchronizedChanged(IActionEvents_OnSynchronizedChangedEventHandler h)
+        public void add_OnSynchronizedChanged(IActionEvents_OnSynchronizedChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -709,7 +709,7 @@ namespace Rendario.XT.Common.gen
                 int dwCookie;
                 this.m_ConnectionPoint.Advise(actionEvents_SinkHelper, out dwCookie);
                 actionEvents_SinkHelper.m_dwCookie = dwCookie;
-                actionEvents_SinkHelper.m_OnSynchronizedChangedDelegate = h;
+                actionEvents_SinkHelper.m_OnSynchronizedChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(actionEvents_SinkHelper);
             }
             finally
@@ -722,7 +722,7 @@ namespace Rendario.XT.Common.gen
         /// Same pattern as remove_OnStateChanged; only sinks holding a synchronized-changed
         /// delegate can match.
         /// </summary>
-        public void remove_OnSynchronizedChanged(IActionEvents_OnSynchronizedChangedEventHandler h)
+        public void remove_OnSynchronizedChanged(IActionEvents_OnSynchronizedChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -733,7 +733,7 @@ namespace Rendario.XT.Common.gen
                     for (int i = 0; i < count; i++)
                     {
                         IActionEvents_SinkHelper actionEvents_SinkHelper = (IActionEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (actionEvents_SinkHelper.m_OnSynchronizedChangedDelegate != null && actionEvents_SinkHelper.m_OnSynchronizedChangedDelegate.Equals(h))
+                        if (actionEvents_SinkHelper.m_OnSynchronizedChangedDelegate != null && actionEvents_SinkHelper.m_OnSynchronizedChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(actionEvents_SinkHelper.m_dwCookie);

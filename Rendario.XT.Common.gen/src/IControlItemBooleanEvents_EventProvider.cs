@@ -45,7 +45,7 @@ namespace Rendario.XT.Common.gen
           /// is added twice. Adding the same delegate twice means the server calls it twice, and it
           /// takes two removes to stop both.
           /// </summary>
-          public void add_OnFinished(IControlItemBooleanEvents_OnFinishedEventHandler d)
+          public void add_OnFinished(IControlItemBooleanEvents_OnFinishedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -69,7 +69,7 @@ namespace Rendario.XT.Common.gen
                     // detach this one sink.
                     helper.m_dwCookie = aCookie;
                     //set the delegate
-                    helper.m_OnFinishedDelegate = d;
+                    helper.m_OnFinishedDelegate = handler;
                     // The helper is listed only after Advise succeeded. Remove looks for it by its
                     // delegate field alone.
                     m_aEventSinkHelpers.Add(helper);
@@ -80,11 +80,11 @@ namespace Rendario.XT.Common.gen
                }
           }
           /// <summary>
-          /// Removes only the first sink whose OnFinished delegate equals d. Delegate equality
+          /// Removes only the first sink whose OnFinished delegate equals handler. Delegate equality
           /// compares target and method, so an equal but separately created delegate also matches.
-          /// If nothing was ever added, or d is unknown, this does nothing.
+          /// If nothing was ever added, or handler is unknown, this does nothing.
           /// </summary>
-          public void remove_OnFinished(IControlItemBooleanEvents_OnFinishedEventHandler d)
+          public void remove_OnFinished(IControlItemBooleanEvents_OnFinishedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -113,7 +113,7 @@ namespace Rendario.XT.Common.gen
                               // The null test skips helpers created for other events of this
                               // interface, which share this list.
                               if (null != helper.m_OnFinishedDelegate && true ==
-                                    helper.m_OnFinishedDelegate.Equals(d))
+                                    helper.m_OnFinishedDelegate.Equals(handler))
                               {
                                    // The entry leaves the list before Unadvise is called, so if
                                    // Unadvise throws, the list no longer holds a sink whose cookie
@@ -154,7 +154,7 @@ namespace Rendario.XT.Common.gen
           /// Same pattern as add_OnFinished. Only the OnControllableChanged field is set, so this
           /// sink forwards nothing else.
           /// </summary>
-          public void add_OnControllableChanged(IControlItemBooleanEvents_OnControllableChangedEventHandler d)
+          public void add_OnControllableChanged(IControlItemBooleanEvents_OnControllableChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -174,7 +174,7 @@ namespace Rendario.XT.Common.gen
                     m_ConnectionPoint.Advise(helper, out aCookie);
                     helper.m_dwCookie = aCookie;
                     //set the delegate
-                    helper.m_OnControllableChangedDelegate = d;
+                    helper.m_OnControllableChangedDelegate = handler;
                     m_aEventSinkHelpers.Add(helper);
                }
                finally
@@ -183,10 +183,10 @@ namespace Rendario.XT.Common.gen
                }
           }
           /// <summary>
-          /// Searches the shared list for a sink whose OnControllableChanged delegate equals d.
+          /// Searches the shared list for a sink whose OnControllableChanged delegate equals handler.
           /// Sinks for other events are skipped by the null test.
           /// </summary>
-          public void remove_OnControllableChanged(IControlItemBooleanEvents_OnControllableChangedEventHandler d)
+          public void remove_OnControllableChanged(IControlItemBooleanEvents_OnControllableChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -207,7 +207,7 @@ namespace Rendario.XT.Common.gen
                                    (IControlItemBooleanEvents_SinkHelper)
                                       m_aEventSinkHelpers[index];
                               if (null != helper.m_OnControllableChangedDelegate && true ==
-                                    helper.m_OnControllableChangedDelegate.Equals(d))
+                                    helper.m_OnControllableChangedDelegate.Equals(handler))
                               {
                                    // The removal and the Unadvise belong to the same sink, and its
                                    // cookie is read from that helper.
@@ -236,7 +236,7 @@ namespace Rendario.XT.Common.gen
           /// <summary>
           /// Same pattern. One sink and one cookie per added OnAbortableChanged handler.
           /// </summary>
-          public void add_OnAbortableChanged(IControlItemBooleanEvents_OnAbortableChangedEventHandler d)
+          public void add_OnAbortableChanged(IControlItemBooleanEvents_OnAbortableChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -254,7 +254,7 @@ namespace Rendario.XT.Common.gen
                     m_ConnectionPoint.Advise(helper, out aCookie);
                     helper.m_dwCookie = aCookie;
                     //set the delegate
-                    helper.m_OnAbortableChangedDelegate = d;
+                    helper.m_OnAbortableChangedDelegate = handler;
                     m_aEventSinkHelpers.Add(helper);
                }
                finally
@@ -266,7 +266,7 @@ namespace Rendario.XT.Common.gen
           /// Removes one matching OnAbortableChanged sink per call. With no sinks or no match, this
           /// does nothing.
           /// </summary>
-          public void remove_OnAbortableChanged(IControlItemBooleanEvents_OnAbortableChangedEventHandler d)
+          public void remove_OnAbortableChanged(IControlItemBooleanEvents_OnAbortableChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -287,7 +287,7 @@ namespace Rendario.XT.Common.gen
                                    (IControlItemBooleanEvents_SinkHelper)
                                       m_aEventSinkHelpers[index];
                               if (null != helper.m_OnAbortableChangedDelegate && true ==
-                                    helper.m_OnAbortableChangedDelegate.Equals(d))
+                                    helper.m_OnAbortableChangedDelegate.Equals(handler))
                               {
                                    m_aEventSinkHelpers.RemoveAt(index);
                                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -312,9 +312,9 @@ namespace Rendario.XT.Common.gen
                }
           }
           /// <summary>
-          /// Same pattern. The sink forwards only OnValueChanged to d.
+          /// Same pattern. The sink forwards only OnValueChanged to handler.
           /// </summary>
-          public void add_OnValueChanged(IControlItemBooleanEvents_OnValueChangedEventHandler d)
+          public void add_OnValueChanged(IControlItemBooleanEvents_OnValueChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -332,7 +332,7 @@ namespace Rendario.XT.Common.gen
                     m_ConnectionPoint.Advise(helper, out aCookie);
                     helper.m_dwCookie = aCookie;
                     //set the delegate
-                    helper.m_OnValueChangedDelegate = d;
+                    helper.m_OnValueChangedDelegate = handler;
                     m_aEventSinkHelpers.Add(helper);
                }
                finally
@@ -341,10 +341,10 @@ namespace Rendario.XT.Common.gen
                }
           }
           /// <summary>
-          /// Removes the first sink whose OnValueChanged delegate equals d, then detaches its
+          /// Removes the first sink whose OnValueChanged delegate equals handler, then detaches its
           /// cookie.
           /// </summary>
-          public void remove_OnValueChanged(IControlItemBooleanEvents_OnValueChangedEventHandler d)
+          public void remove_OnValueChanged(IControlItemBooleanEvents_OnValueChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -365,7 +365,7 @@ namespace Rendario.XT.Common.gen
                                    (IControlItemBooleanEvents_SinkHelper)
                                       m_aEventSinkHelpers[index];
                               if (null != helper.m_OnValueChangedDelegate && true ==
-                                    helper.m_OnValueChangedDelegate.Equals(d))
+                                    helper.m_OnValueChangedDelegate.Equals(handler))
                               {
                                    m_aEventSinkHelpers.RemoveAt(index);
                                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -392,7 +392,7 @@ namespace Rendario.XT.Common.gen
           /// <summary>
           /// Same pattern. The sink forwards only OnTargetValueChanged.
           /// </summary>
-          public void add_OnTargetValueChanged(IControlItemBooleanEvents_OnTargetValueChangedEventHandler d)
+          public void add_OnTargetValueChanged(IControlItemBooleanEvents_OnTargetValueChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -410,7 +410,7 @@ namespace Rendario.XT.Common.gen
                     m_ConnectionPoint.Advise(helper, out aCookie);
                     helper.m_dwCookie = aCookie;
                     //set the delegate
-                    helper.m_OnTargetValueChangedDelegate = d;
+                    helper.m_OnTargetValueChangedDelegate = handler;
                     m_aEventSinkHelpers.Add(helper);
                }
                finally
@@ -421,7 +421,7 @@ namespace Rendario.XT.Common.gen
           /// <summary>
           /// Removes one matching OnTargetValueChanged sink per call.
           /// </summary>
-          public void remove_OnTargetValueChanged(IControlItemBooleanEvents_OnTargetValueChangedEventHandler d)
+          public void remove_OnTargetValueChanged(IControlItemBooleanEvents_OnTargetValueChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -442,7 +442,7 @@ namespace Rendario.XT.Common.gen
                                    (IControlItemBooleanEvents_SinkHelper)
                                       m_aEventSinkHelpers[index];
                               if (null != helper.m_OnTargetValueChangedDelegate && true ==
-                                    helper.m_OnTargetValueChangedDelegate.Equals(d))
+                                    helper.m_OnTargetValueChangedDelegate.Equals(handler))
                               {
                                    m_aEventSinkHelpers.RemoveAt(index);
                                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -467,7 +467,7 @@ namespace Rendario.XT.Common.gen
           /// <summary>
           /// Same pattern. The sink forwards only OnError.
           /// </summary>
-          public void add_OnError(IControlItemBooleanEvents_OnErrorEventHandler d)
+          public void add_OnError(IControlItemBooleanEvents_OnErrorEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -485,7 +485,7 @@ namespace Rendario.XT.Common.gen
                     m_ConnectionPoint.Advise(helper, out aCookie);
                     helper.m_dwCookie = aCookie;
                     //set the delegate
-                    helper.m_OnErrorDelegate = d;
+                    helper.m_OnErrorDelegate = handler;
                     m_aEventSinkHelpers.Add(helper);
                }
                finally
@@ -497,7 +497,7 @@ namespace Rendario.XT.Common.gen
           /// Removes one matching OnError sink per call. If none matches, the connection point is
           /// left as it is.
           /// </summary>
-          public void remove_OnError(IControlItemBooleanEvents_OnErrorEventHandler d)
+          public void remove_OnError(IControlItemBooleanEvents_OnErrorEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -518,7 +518,7 @@ namespace Rendario.XT.Common.gen
                                    (IControlItemBooleanEvents_SinkHelper)
                                       m_aEventSinkHelpers[index];
                               if (null != helper.m_OnErrorDelegate && true ==
-                                    helper.m_OnErrorDelegate.Equals(d))
+                                    helper.m_OnErrorDelegate.Equals(handler))
                               {
                                    m_aEventSinkHelpers.RemoveAt(index);
                                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -544,7 +544,7 @@ namespace Rendario.XT.Common.gen
           /// Same pattern for the event named with a leading underscore. The names must stay
           /// matched to the helper's m__ field.
           /// </summary>
-          public void add__OnSynchronizedChanged(IControlItemBooleanEvents__OnSynchronizedChangedEventHandler d)
+          public void add__OnSynchronizedChanged(IControlItemBooleanEvents__OnSynchronizedChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -562,7 +562,7 @@ namespace Rendario.XT.Common.gen
                     m_ConnectionPoint.Advise(helper, out aCookie);
                     helper.m_dwCookie = aCookie;
                     //set the delegate
-                    helper.m__OnSynchronizedChangedDelegate = d;
+                    helper.m__OnSynchronizedChangedDelegate = handler;
                     m_aEventSinkHelpers.Add(helper);
                }
                finally
@@ -573,7 +573,7 @@ namespace Rendario.XT.Common.gen
           /// <summary>
           /// Matches on m__OnSynchronizedChangedDelegate only. Sinks for other events are skipped.
           /// </summary>
-          public void remove__OnSynchronizedChanged(IControlItemBooleanEvents__OnSynchronizedChangedEventHandler d)
+          public void remove__OnSynchronizedChanged(IControlItemBooleanEvents__OnSynchronizedChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -594,7 +594,7 @@ namespace Rendario.XT.Common.gen
                                    (IControlItemBooleanEvents_SinkHelper)
                                       m_aEventSinkHelpers[index];
                               if (null != helper.m__OnSynchronizedChangedDelegate && true ==
-                                    helper.m__OnSynchronizedChangedDelegate.Equals(d))
+                                    helper.m__OnSynchronizedChangedDelegate.Equals(handler))
                               {
                                    m_aEventSinkHelpers.RemoveAt(index);
                                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);

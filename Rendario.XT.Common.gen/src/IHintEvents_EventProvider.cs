@@ -47,7 +47,7 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// Each add advises its own sink, so duplicate handlers are called once per registration.
         /// </summary>
-        public void add_OnHintChanged(IHintEvents_OnHintChangedEventHandler h)
+        public void add_OnHintChanged(IHintEvents_OnHintChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -60,7 +60,7 @@ namespace Rendario.XT.Common.gen
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(hintEvents_SinkHelper, out dwCookie);
                 hintEvents_SinkHelper.m_dwCookie = dwCookie;
-                hintEvents_SinkHelper.m_OnHintChangedDelegate = h;
+                hintEvents_SinkHelper.m_OnHintChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(hintEvents_SinkHelper);
             }
             finally
@@ -70,10 +70,10 @@ namespace Rendario.XT.Common.gen
         }
 
         /// <summary>
-        /// Removes the first sink whose delegate equals h; the last removal also releases the
+        /// Removes the first sink whose delegate equals handler; the last removal also releases the
         /// connection point and clears the list so a later add reattaches.
         /// </summary>
-        public void remove_OnHintChanged(IHintEvents_OnHintChangedEventHandler h)
+        public void remove_OnHintChanged(IHintEvents_OnHintChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -84,7 +84,7 @@ namespace Rendario.XT.Common.gen
                     for (int i = 0; i < count; i++)
                     {
                         IHintEvents_SinkHelper hintEvents_SinkHelper = (IHintEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (hintEvents_SinkHelper.m_OnHintChangedDelegate != null && hintEvents_SinkHelper.m_OnHintChangedDelegate.Equals(h))
+                        if (hintEvents_SinkHelper.m_OnHintChangedDelegate != null && hintEvents_SinkHelper.m_OnHintChangedDelegate.Equals(handler))
                         {
                             // count is the size before RemoveAt, so count of 1 means the list is
                             // now empty.

@@ -47,7 +47,7 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// One sink per add, so a handler added twice runs twice per event and needs two removals.
         /// </summary>
-        public void add_OnMultiHintChanged(IMultiHintEvents_OnMultiHintChangedEventHandler h)
+        public void add_OnMultiHintChanged(IMultiHintEvents_OnMultiHintChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -60,7 +60,7 @@ namespace Rendario.XT.Common.gen
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(multiHintEvents_SinkHelper, out dwCookie);
                 multiHintEvents_SinkHelper.m_dwCookie = dwCookie;
-                multiHintEvents_SinkHelper.m_OnMultiHintChangedDelegate = h;
+                multiHintEvents_SinkHelper.m_OnMultiHintChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(multiHintEvents_SinkHelper);
             }
             finally
@@ -73,7 +73,7 @@ namespace Rendario.XT.Common.gen
         /// Removes one matching sink. When the last sink is removed, the connection point is
         /// released and both fields return to null.
         /// </summary>
-        public void remove_OnMultiHintChanged(IMultiHintEvents_OnMultiHintChangedEventHandler h)
+        public void remove_OnMultiHintChanged(IMultiHintEvents_OnMultiHintChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -84,7 +84,7 @@ namespace Rendario.XT.Common.gen
                     for (int i = 0; i < count; i++)
                     {
                         IMultiHintEvents_SinkHelper multiHintEvents_SinkHelper = (IMultiHintEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (multiHintEvents_SinkHelper.m_OnMultiHintChangedDelegate != null && multiHintEvents_SinkHelper.m_OnMultiHintChangedDelegate.Equals(h))
+                        if (multiHintEvents_SinkHelper.m_OnMultiHintChangedDelegate != null && multiHintEvents_SinkHelper.m_OnMultiHintChangedDelegate.Equals(handler))
                         {
                             // count is read before RemoveAt, so count of 1 marks the final
                             // subscriber.

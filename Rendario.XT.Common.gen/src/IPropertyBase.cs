@@ -20,15 +20,15 @@ public sealed class IParameterBooleanEvents_SinkHelper : IParameterBooleanEvents
 	/// needs. It stays 0 until Advise succeeds.
 	/// </summary>
 	public int m_dwCookie;
-	public void OnValueChanged(bool a) {
+	public void OnValueChanged(bool newValue) {
 		if(m_OnValueChangedDelegate != null) {
-			m_OnValueChangedDelegate(a);
+			m_OnValueChangedDelegate(newValue);
 			return;
 		}
 	}
-	public void OnAccessibleChanged(enAccessType a) {
+	public void OnAccessibleChanged(enAccessType AccessType) {
 		if(m_OnAccessibleChangedDelegate != null) {
-			m_OnAccessibleChangedDelegate(a);
+			m_OnAccessibleChangedDelegate(AccessType);
 			return;
 		}
 	}
@@ -183,21 +183,21 @@ public sealed class IParameterFloatPairEvents_SinkHelper : IParameterFloatPairEv
 	public IParameterFloatPairEvents_OnLimitsChangedEventHandler m_OnLimitsChangedDelegate;
 	public IParameterFloatPairEvents_OnAccessibleChangedEventHandler m_OnAccessibleChangedDelegate;
 	public int m_dwCookie;
-	public void OnValueChanged(double a,double b) {
+	public void OnValueChanged(double newValueX,double newValueY) {
 		if(m_OnValueChangedDelegate != null) {
-			m_OnValueChangedDelegate(a,b);
+			m_OnValueChangedDelegate(newValueX,newValueY);
 			return;
 		}
 	}
-	public void OnLimitsChanged(double a,double b,double c,double d) {
+	public void OnLimitsChanged(double MinValueX,double MaxValueX,double MinValueY,double MaxValueY) {
 		if(m_OnLimitsChangedDelegate != null) {
-			m_OnLimitsChangedDelegate(a,b,c,d);
+			m_OnLimitsChangedDelegate(MinValueX,MaxValueX,MinValueY,MaxValueY);
 			return;
 		}
 	}
-	public void OnAccessibleChanged(enAccessType a) {
+	public void OnAccessibleChanged(enAccessType AccessType) {
 		if(m_OnAccessibleChangedDelegate != null) {
-			m_OnAccessibleChangedDelegate(a);
+			m_OnAccessibleChangedDelegate(AccessType);
 			return;
 		}
 	}
@@ -360,9 +360,9 @@ public sealed class IStringItemEvents_SinkHelper : IStringItemEvents
 {
 	public IStringItemEvents_OnControllableChangedEventHandler m_OnControllableChangedDelegate;
 	public int m_dwCookie;
-	public void OnControllableChanged(bool a) {
+	public void OnControllableChanged(bool Controllable) {
 		if(m_OnControllableChangedDelegate != null) {
-			m_OnControllableChangedDelegate(a);
+			m_OnControllableChangedDelegate(Controllable);
 			return;
 		}
 	}
@@ -458,39 +458,39 @@ public sealed class IActionEvents_SinkHelper : IActionEvents
 	public IActionEvents_OnAbortedEventHandler m_OnAbortedDelegate;
 	public IActionEvents_OnSynchronizedChangedEventHandler m_OnSynchronizedChangedDelegate;
 	public int m_dwCookie;
-	public void OnStateChanged(enActionState a) {
+	public void OnStateChanged(enActionState enValue) {
 		if(m_OnStateChangedDelegate != null) {
-			m_OnStateChangedDelegate(a);
+			m_OnStateChangedDelegate(enValue);
 			return;
 		}
 	}
-	public void OnStartableChanged(bool a) {
+	public void OnStartableChanged(bool bValue) {
 		if(m_OnStartableChangedDelegate != null) {
-			m_OnStartableChangedDelegate(a);
+			m_OnStartableChangedDelegate(bValue);
 			return;
 		}
 	}
-	public void OnCancellableChanged(bool a) {
+	public void OnCancellableChanged(bool bValue) {
 		if(m_OnCancellableChangedDelegate != null) {
-			m_OnCancellableChangedDelegate(a);
+			m_OnCancellableChangedDelegate(bValue);
 			return;
 		}
 	}
-	public void OnAbortableChanged(bool a) {
+	public void OnAbortableChanged(bool bValue) {
 		if(m_OnAbortableChangedDelegate != null) {
-			m_OnAbortableChangedDelegate(a);
+			m_OnAbortableChangedDelegate(bValue);
 			return;
 		}
 	}
-	public void OnTimeoutChanged(double a) {
+	public void OnTimeoutChanged(double dNewTimeOut) {
 		if(m_OnTimeoutChangedDelegate != null) {
-			m_OnTimeoutChangedDelegate(a);
+			m_OnTimeoutChangedDelegate(dNewTimeOut);
 			return;
 		}
 	}
-	public void OnProgressChanged(int a) {
+	public void OnProgressChanged(int lPercentage) {
 		if(m_OnProgressChangedDelegate != null) {
-			m_OnProgressChangedDelegate(a);
+			m_OnProgressChangedDelegate(lPercentage);
 			return;
 		}
 	}
@@ -504,9 +504,9 @@ public sealed class IActionEvents_SinkHelper : IActionEvents
 	/// The error code is passed on as the raw int the server sent. It is not mapped to an exception
 	/// here.
 	/// </summary>
-	public void OnError(int a) {
+	public void OnError(int Error) {
 		if(m_OnErrorDelegate != null) {
-			m_OnErrorDelegate(a);
+			m_OnErrorDelegate(Error);
 			return;
 		}
 	}
@@ -522,9 +522,9 @@ public sealed class IActionEvents_SinkHelper : IActionEvents
 			return;
 		}
 	}
-	public void OnSynchronizedChanged(bool a) {
+	public void OnSynchronizedChanged(bool bValue) {
 		if(m_OnSynchronizedChangedDelegate != null) {
-			m_OnSynchronizedChangedDelegate(a);
+			m_OnSynchronizedChangedDelegate(bValue);
 			return;
 		}
 	}

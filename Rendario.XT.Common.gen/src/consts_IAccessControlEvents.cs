@@ -76,7 +76,7 @@ namespace Rendario.XT.Common.gen
           /// Each call adds a separate sink and cookie. Adding the same handler twice makes it run
           /// twice per event.
           /// </summary>
-          public void add_OnControllableChanged(IAccessControlEvents_OnControllableChangedEventHandler d)
+          public void add_OnControllableChanged(IAccessControlEvents_OnControllableChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -96,7 +96,7 @@ namespace Rendario.XT.Common.gen
                     m_ConnectionPoint.Advise(helper, out aCookie);
                     helper.m_dwCookie = aCookie;
                     //set the delegate
-                    helper.m_OnControllableChangedDelegate = d;
+                    helper.m_OnControllableChangedDelegate = handler;
                     m_aEventSinkHelpers.Add(helper);
                }
                finally
@@ -107,10 +107,10 @@ namespace Rendario.XT.Common.gen
                }
           }
           /// <summary>
-          /// Removes one sink whose delegate equals d. If nothing was ever added, the list is null
+          /// Removes one sink whose delegate equals handler. If nothing was ever added, the list is null
           /// and this does nothing.
           /// </summary>
-          public void remove_OnControllableChanged(IAccessControlEvents_OnControllableChangedEventHandler d)
+          public void remove_OnControllableChanged(IAccessControlEvents_OnControllableChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -133,7 +133,7 @@ namespace Rendario.XT.Common.gen
                                    (IAccessControlEvents_SinkHelper)
                                       m_aEventSinkHelpers[index];
                               if (null != helper.m_OnControllableChangedDelegate && true ==
-                                    helper.m_OnControllableChangedDelegate.Equals(d))
+                                    helper.m_OnControllableChangedDelegate.Equals(handler))
                               {
                                    // The entry leaves the list before Unadvise, so a throwing
                                    // Unadvise does not leave it listed.

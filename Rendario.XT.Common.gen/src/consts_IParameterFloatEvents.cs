@@ -96,9 +96,9 @@ namespace Rendario.XT.Common.gen
 
           /// <summary>
           /// Each subscription gets its own sink and Advise cookie. Only OnValueChanged is wired to
-          /// d.
+          /// handler.
           /// </summary>
-          public void add_OnValueChanged(IParameterFloatEvents_OnValueChangedEventHandler d)
+          public void add_OnValueChanged(IParameterFloatEvents_OnValueChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -118,7 +118,7 @@ namespace Rendario.XT.Common.gen
                     m_ConnectionPoint.Advise(helper, out aCookie);
                     helper.m_dwCookie = aCookie;
                     //set the delegate
-                    helper.m_OnValueChangedDelegate = d;
+                    helper.m_OnValueChangedDelegate = handler;
                     // Listed after the cookie is stored, because remove reads it from the helper.
                     m_aEventSinkHelpers.Add(helper);
                }
@@ -130,10 +130,10 @@ namespace Rendario.XT.Common.gen
                }
           }
           /// <summary>
-          /// Removes the first sink whose OnValueChanged delegate equals d. Delegates with the same
+          /// Removes the first sink whose OnValueChanged delegate equals handler. Delegates with the same
           /// target and method match.
           /// </summary>
-          public void remove_OnValueChanged(IParameterFloatEvents_OnValueChangedEventHandler d)
+          public void remove_OnValueChanged(IParameterFloatEvents_OnValueChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -156,7 +156,7 @@ namespace Rendario.XT.Common.gen
                                    (IParameterFloatEvents_SinkHelper)
                                       m_aEventSinkHelpers[index];
                               if (null != helper.m_OnValueChangedDelegate && true ==
-                                    helper.m_OnValueChangedDelegate.Equals(d))
+                                    helper.m_OnValueChangedDelegate.Equals(handler))
                               {
                                    // The entry leaves the list before Unadvise, so a throwing
                                    // Unadvise still leaves it unlisted.
@@ -187,7 +187,7 @@ namespace Rendario.XT.Common.gen
           /// <summary>
           /// Same pattern. Only OnLimitsChanged is set on the new sink.
           /// </summary>
-          public void add_OnLimitsChanged(IParameterFloatEvents_OnLimitsChangedEventHandler d)
+          public void add_OnLimitsChanged(IParameterFloatEvents_OnLimitsChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -205,7 +205,7 @@ namespace Rendario.XT.Common.gen
                     m_ConnectionPoint.Advise(helper, out aCookie);
                     helper.m_dwCookie = aCookie;
                     //set the delegate
-                    helper.m_OnLimitsChangedDelegate = d;
+                    helper.m_OnLimitsChangedDelegate = handler;
                     m_aEventSinkHelpers.Add(helper);
                }
                finally
@@ -214,10 +214,10 @@ namespace Rendario.XT.Common.gen
                }
           }
           /// <summary>
-          /// Removes one sink whose OnLimitsChanged delegate equals d. No sinks or no match means
+          /// Removes one sink whose OnLimitsChanged delegate equals handler. No sinks or no match means
           /// nothing changes.
           /// </summary>
-          public void remove_OnLimitsChanged(IParameterFloatEvents_OnLimitsChangedEventHandler d)
+          public void remove_OnLimitsChanged(IParameterFloatEvents_OnLimitsChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -238,7 +238,7 @@ namespace Rendario.XT.Common.gen
                                    (IParameterFloatEvents_SinkHelper)
                                       m_aEventSinkHelpers[index];
                               if (null != helper.m_OnLimitsChangedDelegate && true ==
-                                    helper.m_OnLimitsChangedDelegate.Equals(d))
+                                    helper.m_OnLimitsChangedDelegate.Equals(handler))
                               {
                                    m_aEventSinkHelpers.RemoveAt(index);
                                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -265,7 +265,7 @@ namespace Rendario.XT.Common.gen
           /// <summary>
           /// Same pattern. Only OnAccessibleChanged is set on the new sink.
           /// </summary>
-          public void add_OnAccessibleChanged(IParameterFloatEvents_OnAccessibleChangedEventHandler d)
+          public void add_OnAccessibleChanged(IParameterFloatEvents_OnAccessibleChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -283,7 +283,7 @@ namespace Rendario.XT.Common.gen
                     m_ConnectionPoint.Advise(helper, out aCookie);
                     helper.m_dwCookie = aCookie;
                     //set the delegate
-                    helper.m_OnAccessibleChangedDelegate = d;
+                    helper.m_OnAccessibleChangedDelegate = handler;
                     m_aEventSinkHelpers.Add(helper);
                }
                finally
@@ -294,7 +294,7 @@ namespace Rendario.XT.Common.gen
           /// <summary>
           /// Removes one matching OnAccessibleChanged sink per call.
           /// </summary>
-          public void remove_OnAccessibleChanged(IParameterFloatEvents_OnAccessibleChangedEventHandler d)
+          public void remove_OnAccessibleChanged(IParameterFloatEvents_OnAccessibleChangedEventHandler handler)
           {
                //Serialize for thread safety
                System.Threading.Monitor.Enter(this);
@@ -315,7 +315,7 @@ namespace Rendario.XT.Common.gen
                                    (IParameterFloatEvents_SinkHelper)
                                       m_aEventSinkHelpers[index];
                               if (null != helper.m_OnAccessibleChangedDelegate && true ==
-                                    helper.m_OnAccessibleChangedDelegate.Equals(d))
+                                    helper.m_OnAccessibleChangedDelegate.Equals(handler))
                               {
                                    m_aEventSinkHelpers.RemoveAt(index);
                                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
