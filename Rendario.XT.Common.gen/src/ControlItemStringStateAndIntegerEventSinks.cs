@@ -466,11 +466,11 @@ namespace Rendario.XT.Common.gen
         /// Lookup is lazy: the constructor only casts, and the connection point is not queried
         /// until the first add.
         /// </summary>
-        public IControlItemStringStateEvents_EventProvider(Object objInObj)
+        public IControlItemStringStateEvents_EventProvider(Object container)
         {
             // The cast throws InvalidCastException if the object does not implement
             // IConnectionPointContainer.
-            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)objInObj;
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
         }
 
         public void Dispose()
@@ -1464,11 +1464,11 @@ namespace Rendario.XT.Common.gen
         /// <summary>
         /// The constructor only casts; the connection point is looked up on the first add.
         /// </summary>
-        public IControlItemIntegerEvents_EventProvider(Object objInObj)
+        public IControlItemIntegerEvents_EventProvider(Object container)
         {
             // The cast throws InvalidCastException if the object is not a connection point
             // container.
-            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)objInObj;
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
         }
 
         public void Dispose()

@@ -620,10 +620,10 @@ namespace Rendario.XT.Common.gen
           /// The cast throws InvalidCastException if the object does not implement
           /// IConnectionPointContainer. No connection point is looked up until the first add.
           /// </summary>
-          public IControlItemBooleanEvents_EventProvider(object aObject)
+          public IControlItemBooleanEvents_EventProvider(object container)
           {
                //store reference to the ConnectionPoint Container
-               m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) aObject;
+               m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
           }
           public void Dispose()
           {

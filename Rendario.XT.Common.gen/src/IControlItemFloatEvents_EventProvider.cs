@@ -545,11 +545,11 @@ namespace Rendario.XT.Common.gen {
 		/// The container is only stored here; nothing is looked up until the first add_ call, so
 		/// building a provider does no COM work.
 		/// </summary>
-		public IControlItemFloatEvents_EventProvider(Object obj)
+		public IControlItemFloatEvents_EventProvider(Object container)
 			: base() {
-			// The cast throws InvalidCastException at construction if obj does not expose
+			// The cast throws InvalidCastException at construction if container does not expose
 			// IConnectionPointContainer.
-			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)obj;
+			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
 		}
 
 		public void Dispose() {

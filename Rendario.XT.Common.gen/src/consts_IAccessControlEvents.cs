@@ -166,10 +166,10 @@ namespace Rendario.XT.Common.gen
           /// Throws InvalidCastException if the object is not an IConnectionPointContainer. The
           /// lookup waits for the first add.
           /// </summary>
-          public IAccessControlEvents_EventProvider(object aObject)
+          public IAccessControlEvents_EventProvider(object container)
           {
                //store reference to the ConnectionPoint Container
-               m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) aObject;
+               m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
           }
           public void Dispose()
           {

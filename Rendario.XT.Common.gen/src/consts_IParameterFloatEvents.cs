@@ -343,10 +343,10 @@ namespace Rendario.XT.Common.gen
           /// The cast throws if the object is not a connection point container. Nothing is looked
           /// up until the first add.
           /// </summary>
-          public IParameterFloatEvents_EventProvider(object aObject)
+          public IParameterFloatEvents_EventProvider(object container)
           {
                //store reference to the ConnectionPoint Container
-               m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) aObject;
+               m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
           }
           public void Dispose()
           {
