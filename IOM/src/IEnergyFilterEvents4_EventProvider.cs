@@ -50,10 +50,10 @@ namespace IOM {
 
         /// <summary>
         /// Only stores the container; no COM call is made until the first handler is added. The
-        /// cast throws InvalidCastException if obj does not implement IConnectionPointContainer.
+        /// cast throws InvalidCastException if container does not implement IConnectionPointContainer.
         /// </summary>
-        public IEnergyFilterEvents4_EventProvider(object obj) {
-            m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)obj, false);
+        public IEnergyFilterEvents4_EventProvider(object container) {
+            m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
         }
 
         /// <summary>
