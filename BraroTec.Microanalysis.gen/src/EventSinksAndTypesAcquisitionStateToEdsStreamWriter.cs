@@ -47,7 +47,7 @@ namespace BraroTec.Microanalysis.gen
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint a =
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint =
 				null;
 
 			// The interface id of the outgoing event interface that the native object fires on; it
@@ -72,10 +72,10 @@ namespace BraroTec.Microanalysis.gen
 					60,
 					172
 				});
-			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out a);
+			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out connectionPoint);
 			// If the container cannot find a connection point for this interface id,
 			// m_ConnectionPoint stays null and the Advise call in add fails.
-			this.m_ConnectionPoint = a;
+			this.m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -225,7 +225,7 @@ namespace BraroTec.Microanalysis.gen
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint a =
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint =
 				null;
 
 			Guid iid =
@@ -248,8 +248,8 @@ namespace BraroTec.Microanalysis.gen
 					27,
 					233
 				});
-			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out a);
-			this.m_ConnectionPoint = a;
+			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out connectionPoint);
+			this.m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -384,7 +384,7 @@ namespace BraroTec.Microanalysis.gen
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint a =
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint =
 				null;
 
 			Guid iid =
@@ -407,8 +407,8 @@ namespace BraroTec.Microanalysis.gen
 					0,
 					3
 				});
-			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out a);
-			this.m_ConnectionPoint = a;
+			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out connectionPoint);
+			this.m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
