@@ -30,12 +30,12 @@ namespace DaldeFen
         /// </summary>
         void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null; 
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null; 
             // Identifier of the outgoing event interface. If the container sources no interface
             // with this identifier, FindConnectionPoint throws and m_ConnectionPoint stays null.
             Guid tmpGuid = new Guid(new byte[] {5,231,9,179,67,53,106,76,187,88,51,251,77,163,49,30});
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmpGuid, out tmp);
-            m_ConnectionPoint = tmp;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmpGuid, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
