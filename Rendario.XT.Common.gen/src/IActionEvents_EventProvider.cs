@@ -33,7 +33,7 @@ namespace Rendario.XT.Common.gen
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
 
-            Guid tmp = new Guid(new byte[]
+            Guid iid = new Guid(new byte[]
 			{
 				210,
 				161,
@@ -54,7 +54,7 @@ namespace Rendario.XT.Common.gen
 			});
             // The interface ID is fixed and must match the server's outgoing event interface, or
             // no connection point is found.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pConnectionPoint);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pConnectionPoint);
             this.m_ConnectionPoint = pConnectionPoint;
             // A fresh list is created on each Init because the last removal sets it to null.
             this.m_aEventSinkHelpers = new ArrayList();

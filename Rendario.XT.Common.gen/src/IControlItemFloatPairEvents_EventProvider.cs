@@ -26,8 +26,8 @@ namespace Rendario.XT.Common.gen
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
-            tmp = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
+            connectionPoint = null;
             // The ID of the outgoing float-pair event interface, given as its 16 raw bytes. It
             // must match the interface that IControlItemFloatPairEvents_SinkHelper implements.
             System.Guid tmpGuid = new System.Guid(new byte[] {
@@ -48,8 +48,8 @@ namespace Rendario.XT.Common.gen
                     255,
                     44});
             // The lookup uses the container captured in the constructor.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-            this.m_ConnectionPoint = tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -20,7 +20,7 @@ namespace Rendario.XT.Common.gen
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
 
-            Guid tmp = new Guid(new byte[]
+            Guid iid = new Guid(new byte[]
 			{
 				110,
 				34,
@@ -39,7 +39,7 @@ namespace Rendario.XT.Common.gen
 				54,
 				135
 			});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pConnectionPoint);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pConnectionPoint);
             this.m_ConnectionPoint = pConnectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }

@@ -28,8 +28,8 @@ namespace Rendario.XT.Common.gen
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
-            tmp = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
+            connectionPoint = null;
             // The interface ID of the outgoing event interface, given as its 16 raw bytes. It must
             // match the interface the sink helper implements, or the lookup will not return the
             // intended point.
@@ -52,8 +52,8 @@ namespace Rendario.XT.Common.gen
                     46});
             // The container is the object passed to the constructor. The cast there has already
             // made sure it implements IConnectionPointContainer.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-            this.m_ConnectionPoint = tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             // A fresh list replaces any earlier one. This is safe because Init runs only when the
             // connection point is null, and the list is nulled at the same moment.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -50,12 +50,12 @@ internal sealed partial class IParameterBooleanEvents_EventProvider : IParameter
 		/// </summary>
 		private void Init() {
 		System.Runtime.InteropServices.ComTypes.IConnectionPoint pcp = null;
-		Guid tmp;
-		tmp = new Guid(new byte[]{0x5,0x51,0xe4,0x1,0x7,0x2b,0x4e,0x4c,0x9f,0xb1,0xd7,0x10,0xf6,0x93,0xfc,0x17});
+		Guid iid;
+		iid = new Guid(new byte[]{0x5,0x51,0xe4,0x1,0x7,0x2b,0x4e,0x4c,0x9f,0xb1,0xd7,0x10,0xf6,0x93,0xfc,0x17});
 		// If the container has no connection point for this GUID, FindConnectionPoint raises a
 		// COMException and nothing is set. The add call that triggered Init then fails before any
 		// sink is advised.
-		m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pcp);
+		m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pcp);
 		m_ConnectionPoint = pcp;
 		m_aEventSinkHelpers = new ArrayList();
 		return;
@@ -215,9 +215,9 @@ internal sealed partial class IParameterFloatPairEvents_EventProvider : IParamet
 
 		private void Init() {
 		System.Runtime.InteropServices.ComTypes.IConnectionPoint pcp = null;
-		Guid tmp;
-		tmp = new Guid(new byte[]{0xa4,0x52,0x3d,0xe8,0x9d,0xa2,0x56,0x4b,0x83,0x97,0x7e,0x86,0x6e,0xa1,0x90,0xa0});
-		m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pcp);
+		Guid iid;
+		iid = new Guid(new byte[]{0xa4,0x52,0x3d,0xe8,0x9d,0xa2,0x56,0x4b,0x83,0x97,0x7e,0x86,0x6e,0xa1,0x90,0xa0});
+		m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pcp);
 		m_ConnectionPoint = pcp;
 		m_aEventSinkHelpers = new ArrayList();
 		return;
@@ -378,9 +378,9 @@ internal sealed partial class IStringItemEvents_EventProvider : IStringItemEvent
 
 		private void Init() {
 		System.Runtime.InteropServices.ComTypes.IConnectionPoint pcp = null;
-		Guid tmp;
-		tmp = new Guid(new byte[]{0x86,0xa,0x59,0x33,0xf2,0xee,0xf2,0x4c,0x91,0xe5,0x63,0x43,0x5d,0x60,0x2d,0xe5});
-		m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pcp);
+		Guid iid;
+		iid = new Guid(new byte[]{0x86,0xa,0x59,0x33,0xf2,0xee,0xf2,0x4c,0x91,0xe5,0x63,0x43,0x5d,0x60,0x2d,0xe5});
+		m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pcp);
 		m_ConnectionPoint = pcp;
 		m_aEventSinkHelpers = new ArrayList();
 		return;
