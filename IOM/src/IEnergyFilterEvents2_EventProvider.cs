@@ -53,8 +53,8 @@ namespace IOM
         IConnectionPoint cp;
         // Interface identifier of the outgoing event interface, given in Guid byte-array order. It
         // must match the interface the source exposes, or FindConnectionPoint fails.
-        Guid _g = new Guid(new byte[] { 16, 220, 248, 64, 151, 49, 125, 73, 150, 227, 234, 83, 222, 253, 148, 112 });
-        ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref _g, out cp);
+        Guid iid = new Guid(new byte[] { 16, 220, 248, 64, 151, 49, 125, 73, 150, 227, 234, 83, 222, 253, 148, 112 });
+        ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref iid, out cp);
         m_ConnectionPoint = cp;
         // One list is shared by every event kind, so the connection stays open until handlers of
         // all kinds are gone.
@@ -73,16 +73,16 @@ namespace IOM
         Init();
         // Each handler gets its own sink and its own Advise, so three handlers mean three advisory
         // connections and three cookies.
-        IEnergyFilterEvents2_SinkHelper h = new IEnergyFilterEvents2_SinkHelper();
-        int i = 0;
+        IEnergyFilterEvents2_SinkHelper helper = new IEnergyFilterEvents2_SinkHelper();
+        int cookie = 0;
         // Advise runs before the sink is stored, so if it throws the list is left unchanged.
-        m_ConnectionPoint.Advise(h, out i);
+        m_ConnectionPoint.Advise(helper, out cookie);
         // The cookie is the only way to Unadvise this sink later.
-        h.m_dwCookie = i;
-        h.m_IsAvailableChangedDelegate = eventHandler;
+        helper.m_dwCookie = cookie;
+        helper.m_IsAvailableChangedDelegate = eventHandler;
         // Adding the same handler twice stores two sinks, and each remove call takes out only one
         // of them.
-        m_aEventSinkHelpers.Add(h);
+        m_aEventSinkHelpers.Add(helper);
       }
     }
     /// <summary>
@@ -94,28 +94,28 @@ namespace IOM
         if (m_aEventSinkHelpers != null) {
           // The count is read once before the loop. This holds only because the loop breaks right
           // after its single RemoveAt.
-          int _c = m_aEventSinkHelpers.Count;
-          for (int _i = 0; _i < _c; _i++) {
-            IEnergyFilterEvents2_SinkHelper _h = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[_i];
+          int count = m_aEventSinkHelpers.Count;
+          for (int i = 0; i < count; i++) {
+            IEnergyFilterEvents2_SinkHelper helper = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[i];
             // Only sinks created by this event's add carry this delegate. The first equal one in
             // list order is removed, and a handler that was never added leaves everything
             // unchanged.
-            if (_h.m_IsAvailableChangedDelegate != null && _h.m_IsAvailableChangedDelegate.Equals(eventHandler)) {
+            if (helper.m_IsAvailableChangedDelegate != null && helper.m_IsAvailableChangedDelegate.Equals(eventHandler)) {
               // The sink leaves the list before Unadvise, so an exception from Unadvise still
               // leaves it out of the list.
-              m_aEventSinkHelpers.RemoveAt(_i);
-              m_ConnectionPoint.Unadvise(_h.m_dwCookie);
-              // _c is the count before removal, so 1 means the list is now empty across all event
-              // kinds. Example: two ModeChanged sinks and one IsAvailableChanged sink give _c = 3,
+              m_aEventSinkHelpers.RemoveAt(i);
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+              // count is the count before removal, so 1 means the list is now empty across all event
+              // kinds. Example: two ModeChanged sinks and one IsAvailableChanged sink give count = 3,
               // so the connection stays open.
-              if (_c == 1) {
+              if (count == 1) {
                 // Released only after the last Unadvise. The field is nulled because the wrapper
                 // must not be used after release, and the next add calls Init again.
                 Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
               }
-              // Stops after one match, because indices past _i have shifted down and _c is stale.
+              // Stops after one match, because indices past i have shifted down and count is stale.
               break;
             }
           }
@@ -128,14 +128,14 @@ namespace IOM
     public void add_ModeChanged(IEnergyFilterEvents2_ModeChangedEventHandler eventHandler) {
       lock (this) {
         Init();
-        IEnergyFilterEvents2_SinkHelper h = new IEnergyFilterEvents2_SinkHelper();
-        int i = 0;
+        IEnergyFilterEvents2_SinkHelper helper = new IEnergyFilterEvents2_SinkHelper();
+        int cookie = 0;
         // Same steps as add_IsAvailableChanged; only the delegate field stored on the sink
         // differs.
-        m_ConnectionPoint.Advise(h, out i);
-        h.m_dwCookie = i;
-        h.m_ModeChangedDelegate = eventHandler;
-        m_aEventSinkHelpers.Add(h);
+        m_ConnectionPoint.Advise(helper, out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_ModeChangedDelegate = eventHandler;
+        m_aEventSinkHelpers.Add(helper);
       }
     }
     /// <summary>
@@ -144,14 +144,14 @@ namespace IOM
     public void remove_ModeChanged(IEnergyFilterEvents2_ModeChangedEventHandler eventHandler) {
       lock (this) {
         if (m_aEventSinkHelpers != null) {
-          int _c = m_aEventSinkHelpers.Count;
-          for (int _i = 0; _i < _c; _i++) {
-            IEnergyFilterEvents2_SinkHelper _h = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[_i];
-            if (_h.m_ModeChangedDelegate != null && _h.m_ModeChangedDelegate.Equals(eventHandler)) {
-              m_aEventSinkHelpers.RemoveAt(_i);
-              m_ConnectionPoint.Unadvise(_h.m_dwCookie);
+          int count = m_aEventSinkHelpers.Count;
+          for (int i = 0; i < count; i++) {
+            IEnergyFilterEvents2_SinkHelper helper = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[i];
+            if (helper.m_ModeChangedDelegate != null && helper.m_ModeChangedDelegate.Equals(eventHandler)) {
+              m_aEventSinkHelpers.RemoveAt(i);
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
               // Last sink of any kind, not just ModeChanged, so the connection is released.
-              if (_c == 1) {
+              if (count == 1) {
                 Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
@@ -168,12 +168,12 @@ namespace IOM
     public void add_ApertureChanged(IEnergyFilterEvents2_ApertureChangedEventHandler eventHandler) {
       lock (this) {
         Init();
-        IEnergyFilterEvents2_SinkHelper h = new IEnergyFilterEvents2_SinkHelper();
-        int i = 0;
-        m_ConnectionPoint.Advise(h, out i);
-        h.m_dwCookie = i;
-        h.m_ApertureChangedDelegate = eventHandler;
-        m_aEventSinkHelpers.Add(h);
+        IEnergyFilterEvents2_SinkHelper helper = new IEnergyFilterEvents2_SinkHelper();
+        int cookie = 0;
+        m_ConnectionPoint.Advise(helper, out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_ApertureChangedDelegate = eventHandler;
+        m_aEventSinkHelpers.Add(helper);
       }
     }
     /// <summary>
@@ -182,14 +182,14 @@ namespace IOM
     public void remove_ApertureChanged(IEnergyFilterEvents2_ApertureChangedEventHandler eventHandler) {
       lock (this) {
         if (m_aEventSinkHelpers != null) {
-          int _c = m_aEventSinkHelpers.Count;
-          for (int _i = 0; _i < _c; _i++) {
-            IEnergyFilterEvents2_SinkHelper _h = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[_i];
-            if (_h.m_ApertureChangedDelegate != null && _h.m_ApertureChangedDelegate.Equals(eventHandler)) {
-              m_aEventSinkHelpers.RemoveAt(_i);
-              m_ConnectionPoint.Unadvise(_h.m_dwCookie);
+          int count = m_aEventSinkHelpers.Count;
+          for (int i = 0; i < count; i++) {
+            IEnergyFilterEvents2_SinkHelper helper = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[i];
+            if (helper.m_ApertureChangedDelegate != null && helper.m_ApertureChangedDelegate.Equals(eventHandler)) {
+              m_aEventSinkHelpers.RemoveAt(i);
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
               // Last sink of any kind, so the connection is released.
-              if (_c == 1) {
+              if (count == 1) {
                 Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
@@ -206,12 +206,12 @@ namespace IOM
     public void add_DispersionChanged(IEnergyFilterEvents2_DispersionChangedEventHandler eventHandler) {
       lock (this) {
         Init();
-        IEnergyFilterEvents2_SinkHelper h = new IEnergyFilterEvents2_SinkHelper();
-        int i = 0;
-        m_ConnectionPoint.Advise(h, out i);
-        h.m_dwCookie = i;
-        h.m_DispersionChangedDelegate = eventHandler;
-        m_aEventSinkHelpers.Add(h);
+        IEnergyFilterEvents2_SinkHelper helper = new IEnergyFilterEvents2_SinkHelper();
+        int cookie = 0;
+        m_ConnectionPoint.Advise(helper, out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_DispersionChangedDelegate = eventHandler;
+        m_aEventSinkHelpers.Add(helper);
       }
     }
     /// <summary>
@@ -220,14 +220,14 @@ namespace IOM
     public void remove_DispersionChanged(IEnergyFilterEvents2_DispersionChangedEventHandler eventHandler) {
       lock (this) {
         if (m_aEventSinkHelpers != null) {
-          int _c = m_aEventSinkHelpers.Count;
-          for (int _i = 0; _i < _c; _i++) {
-            IEnergyFilterEvents2_SinkHelper _h = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[_i];
-            if (_h.m_DispersionChangedDelegate != null && _h.m_DispersionChangedDelegate.Equals(eventHandler)) {
-              m_aEventSinkHelpers.RemoveAt(_i);
-              m_ConnectionPoint.Unadvise(_h.m_dwCookie);
+          int count = m_aEventSinkHelpers.Count;
+          for (int i = 0; i < count; i++) {
+            IEnergyFilterEvents2_SinkHelper helper = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[i];
+            if (helper.m_DispersionChangedDelegate != null && helper.m_DispersionChangedDelegate.Equals(eventHandler)) {
+              m_aEventSinkHelpers.RemoveAt(i);
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
               // Last sink of any kind, so the connection is released.
-              if (_c == 1) {
+              if (count == 1) {
                 Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
@@ -244,12 +244,12 @@ namespace IOM
     public void add_ActiveDriftTubeSettingChanged(IEnergyFilterEvents2_ActiveDriftTubeSettingChangedEventHandler eventHandler) {
       lock (this) {
         Init();
-        IEnergyFilterEvents2_SinkHelper h = new IEnergyFilterEvents2_SinkHelper();
-        int i = 0;
-        m_ConnectionPoint.Advise(h, out i);
-        h.m_dwCookie = i;
-        h.m_ActiveDriftTubeSettingChangedDelegate = eventHandler;
-        m_aEventSinkHelpers.Add(h);
+        IEnergyFilterEvents2_SinkHelper helper = new IEnergyFilterEvents2_SinkHelper();
+        int cookie = 0;
+        m_ConnectionPoint.Advise(helper, out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_ActiveDriftTubeSettingChangedDelegate = eventHandler;
+        m_aEventSinkHelpers.Add(helper);
       }
     }
     /// <summary>
@@ -258,14 +258,14 @@ namespace IOM
     public void remove_ActiveDriftTubeSettingChanged(IEnergyFilterEvents2_ActiveDriftTubeSettingChangedEventHandler eventHandler) {
       lock (this) {
         if (m_aEventSinkHelpers != null) {
-          int _c = m_aEventSinkHelpers.Count;
-          for (int _i = 0; _i < _c; _i++) {
-            IEnergyFilterEvents2_SinkHelper _h = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[_i];
-            if (_h.m_ActiveDriftTubeSettingChangedDelegate != null && _h.m_ActiveDriftTubeSettingChangedDelegate.Equals(eventHandler)) {
-              m_aEventSinkHelpers.RemoveAt(_i);
-              m_ConnectionPoint.Unadvise(_h.m_dwCookie);
+          int count = m_aEventSinkHelpers.Count;
+          for (int i = 0; i < count; i++) {
+            IEnergyFilterEvents2_SinkHelper helper = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[i];
+            if (helper.m_ActiveDriftTubeSettingChangedDelegate != null && helper.m_ActiveDriftTubeSettingChangedDelegate.Equals(eventHandler)) {
+              m_aEventSinkHelpers.RemoveAt(i);
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
               // Last sink of any kind, so the connection is released.
-              if (_c == 1) {
+              if (count == 1) {
                 Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
@@ -282,12 +282,12 @@ namespace IOM
     public void add_SupportedDispersionsChanged(IEnergyFilterEvents2_SupportedDispersionsChangedEventHandler eventHandler) {
       lock (this) {
         Init();
-        IEnergyFilterEvents2_SinkHelper h = new IEnergyFilterEvents2_SinkHelper();
-        int i = 0;
-        m_ConnectionPoint.Advise(h, out i);
-        h.m_dwCookie = i;
-        h.m_SupportedDispersionsChangedDelegate = eventHandler;
-        m_aEventSinkHelpers.Add(h);
+        IEnergyFilterEvents2_SinkHelper helper = new IEnergyFilterEvents2_SinkHelper();
+        int cookie = 0;
+        m_ConnectionPoint.Advise(helper, out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_SupportedDispersionsChangedDelegate = eventHandler;
+        m_aEventSinkHelpers.Add(helper);
       }
     }
     /// <summary>
@@ -296,14 +296,14 @@ namespace IOM
     public void remove_SupportedDispersionsChanged(IEnergyFilterEvents2_SupportedDispersionsChangedEventHandler eventHandler) {
       lock (this) {
         if (m_aEventSinkHelpers != null) {
-          int _c = m_aEventSinkHelpers.Count;
-          for (int _i = 0; _i < _c; _i++) {
-            IEnergyFilterEvents2_SinkHelper _h = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[_i];
-            if (_h.m_SupportedDispersionsChangedDelegate != null && _h.m_SupportedDispersionsChangedDelegate.Equals(eventHandler)) {
-              m_aEventSinkHelpers.RemoveAt(_i);
-              m_ConnectionPoint.Unadvise(_h.m_dwCookie);
+          int count = m_aEventSinkHelpers.Count;
+          for (int i = 0; i < count; i++) {
+            IEnergyFilterEvents2_SinkHelper helper = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[i];
+            if (helper.m_SupportedDispersionsChangedDelegate != null && helper.m_SupportedDispersionsChangedDelegate.Equals(eventHandler)) {
+              m_aEventSinkHelpers.RemoveAt(i);
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
               // Last sink of any kind, so the connection is released.
-              if (_c == 1) {
+              if (count == 1) {
                 Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
@@ -320,12 +320,12 @@ namespace IOM
     public void add_IlluminateDetectorUniformlyChanged(IEnergyFilterEvents2_IlluminateDetectorUniformlyChangedEventHandler eventHandler) {
       lock (this) {
         Init();
-        IEnergyFilterEvents2_SinkHelper h = new IEnergyFilterEvents2_SinkHelper();
-        int i = 0;
-        m_ConnectionPoint.Advise(h, out i);
-        h.m_dwCookie = i;
-        h.m_IlluminateDetectorUniformlyChangedDelegate = eventHandler;
-        m_aEventSinkHelpers.Add(h);
+        IEnergyFilterEvents2_SinkHelper helper = new IEnergyFilterEvents2_SinkHelper();
+        int cookie = 0;
+        m_ConnectionPoint.Advise(helper, out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_IlluminateDetectorUniformlyChangedDelegate = eventHandler;
+        m_aEventSinkHelpers.Add(helper);
       }
     }
     /// <summary>
@@ -334,14 +334,14 @@ namespace IOM
     public void remove_IlluminateDetectorUniformlyChanged(IEnergyFilterEvents2_IlluminateDetectorUniformlyChangedEventHandler eventHandler) {
       lock (this) {
         if (m_aEventSinkHelpers != null) {
-          int _c = m_aEventSinkHelpers.Count;
-          for (int _i = 0; _i < _c; _i++) {
-            IEnergyFilterEvents2_SinkHelper _h = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[_i];
-            if (_h.m_IlluminateDetectorUniformlyChangedDelegate != null && _h.m_IlluminateDetectorUniformlyChangedDelegate.Equals(eventHandler)) {
-              m_aEventSinkHelpers.RemoveAt(_i);
-              m_ConnectionPoint.Unadvise(_h.m_dwCookie);
+          int count = m_aEventSinkHelpers.Count;
+          for (int i = 0; i < count; i++) {
+            IEnergyFilterEvents2_SinkHelper helper = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[i];
+            if (helper.m_IlluminateDetectorUniformlyChangedDelegate != null && helper.m_IlluminateDetectorUniformlyChangedDelegate.Equals(eventHandler)) {
+              m_aEventSinkHelpers.RemoveAt(i);
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
               // Last sink of any kind, so the connection is released.
-              if (_c == 1) {
+              if (count == 1) {
                 Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
@@ -358,12 +358,12 @@ namespace IOM
     public void add_SupportsIlluminateDetectorUniformlyChanged(IEnergyFilterEvents2_SupportsIlluminateDetectorUniformlyChangedEventHandler eventHandler) {
       lock (this) {
         Init();
-        IEnergyFilterEvents2_SinkHelper h = new IEnergyFilterEvents2_SinkHelper();
-        int i = 0;
-        m_ConnectionPoint.Advise(h, out i);
-        h.m_dwCookie = i;
-        h.m_SupportsIlluminateDetectorUniformlyChangedDelegate = eventHandler;
-        m_aEventSinkHelpers.Add(h);
+        IEnergyFilterEvents2_SinkHelper helper = new IEnergyFilterEvents2_SinkHelper();
+        int cookie = 0;
+        m_ConnectionPoint.Advise(helper, out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_SupportsIlluminateDetectorUniformlyChangedDelegate = eventHandler;
+        m_aEventSinkHelpers.Add(helper);
       }
     }
     /// <summary>
@@ -372,14 +372,14 @@ namespace IOM
     public void remove_SupportsIlluminateDetectorUniformlyChanged(IEnergyFilterEvents2_SupportsIlluminateDetectorUniformlyChangedEventHandler eventHandler) {
       lock (this) {
         if (m_aEventSinkHelpers != null) {
-          int _c = m_aEventSinkHelpers.Count;
-          for (int _i = 0; _i < _c; _i++) {
-            IEnergyFilterEvents2_SinkHelper _h = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[_i];
-            if (_h.m_SupportsIlluminateDetectorUniformlyChangedDelegate != null && _h.m_SupportsIlluminateDetectorUniformlyChangedDelegate.Equals(eventHandler)) {
-              m_aEventSinkHelpers.RemoveAt(_i);
-              m_ConnectionPoint.Unadvise(_h.m_dwCookie);
+          int count = m_aEventSinkHelpers.Count;
+          for (int i = 0; i < count; i++) {
+            IEnergyFilterEvents2_SinkHelper helper = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[i];
+            if (helper.m_SupportsIlluminateDetectorUniformlyChangedDelegate != null && helper.m_SupportsIlluminateDetectorUniformlyChangedDelegate.Equals(eventHandler)) {
+              m_aEventSinkHelpers.RemoveAt(i);
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
               // Last sink of any kind, so the connection is released.
-              if (_c == 1) {
+              if (count == 1) {
                 Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
@@ -396,12 +396,12 @@ namespace IOM
     public void add_PrismEnergyShiftChanged(IEnergyFilterEvents2_PrismEnergyShiftChangedEventHandler eventHandler) {
       lock (this) {
         Init();
-        IEnergyFilterEvents2_SinkHelper h = new IEnergyFilterEvents2_SinkHelper();
-        int i = 0;
-        m_ConnectionPoint.Advise(h, out i);
-        h.m_dwCookie = i;
-        h.m_PrismEnergyShiftChangedDelegate = eventHandler;
-        m_aEventSinkHelpers.Add(h);
+        IEnergyFilterEvents2_SinkHelper helper = new IEnergyFilterEvents2_SinkHelper();
+        int cookie = 0;
+        m_ConnectionPoint.Advise(helper, out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_PrismEnergyShiftChangedDelegate = eventHandler;
+        m_aEventSinkHelpers.Add(helper);
       }
     }
     /// <summary>
@@ -410,14 +410,14 @@ namespace IOM
     public void remove_PrismEnergyShiftChanged(IEnergyFilterEvents2_PrismEnergyShiftChangedEventHandler eventHandler) {
       lock (this) {
         if (m_aEventSinkHelpers != null) {
-          int _c = m_aEventSinkHelpers.Count;
-          for (int _i = 0; _i < _c; _i++) {
-            IEnergyFilterEvents2_SinkHelper _h = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[_i];
-            if (_h.m_PrismEnergyShiftChangedDelegate != null && _h.m_PrismEnergyShiftChangedDelegate.Equals(eventHandler)) {
-              m_aEventSinkHelpers.RemoveAt(_i);
-              m_ConnectionPoint.Unadvise(_h.m_dwCookie);
+          int count = m_aEventSinkHelpers.Count;
+          for (int i = 0; i < count; i++) {
+            IEnergyFilterEvents2_SinkHelper helper = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[i];
+            if (helper.m_PrismEnergyShiftChangedDelegate != null && helper.m_PrismEnergyShiftChangedDelegate.Equals(eventHandler)) {
+              m_aEventSinkHelpers.RemoveAt(i);
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
               // Last sink of any kind, so the connection is released.
-              if (_c == 1) {
+              if (count == 1) {
                 Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
@@ -434,12 +434,12 @@ namespace IOM
     public void add_HighTensionEnergyShiftChanged(IEnergyFilterEvents2_HighTensionEnergyShiftChangedEventHandler eventHandler) {
       lock (this) {
         Init();
-        IEnergyFilterEvents2_SinkHelper h = new IEnergyFilterEvents2_SinkHelper();
-        int i = 0;
-        m_ConnectionPoint.Advise(h, out i);
-        h.m_dwCookie = i;
-        h.m_HighTensionEnergyShiftChangedDelegate = eventHandler;
-        m_aEventSinkHelpers.Add(h);
+        IEnergyFilterEvents2_SinkHelper helper = new IEnergyFilterEvents2_SinkHelper();
+        int cookie = 0;
+        m_ConnectionPoint.Advise(helper, out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_HighTensionEnergyShiftChangedDelegate = eventHandler;
+        m_aEventSinkHelpers.Add(helper);
       }
     }
     /// <summary>
@@ -448,14 +448,14 @@ namespace IOM
     public void remove_HighTensionEnergyShiftChanged(IEnergyFilterEvents2_HighTensionEnergyShiftChangedEventHandler eventHandler) {
       lock (this) {
         if (m_aEventSinkHelpers != null) {
-          int _c = m_aEventSinkHelpers.Count;
-          for (int _i = 0; _i < _c; _i++) {
-            IEnergyFilterEvents2_SinkHelper _h = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[_i];
-            if (_h.m_HighTensionEnergyShiftChangedDelegate != null && _h.m_HighTensionEnergyShiftChangedDelegate.Equals(eventHandler)) {
-              m_aEventSinkHelpers.RemoveAt(_i);
-              m_ConnectionPoint.Unadvise(_h.m_dwCookie);
+          int count = m_aEventSinkHelpers.Count;
+          for (int i = 0; i < count; i++) {
+            IEnergyFilterEvents2_SinkHelper helper = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[i];
+            if (helper.m_HighTensionEnergyShiftChangedDelegate != null && helper.m_HighTensionEnergyShiftChangedDelegate.Equals(eventHandler)) {
+              m_aEventSinkHelpers.RemoveAt(i);
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
               // Last sink of any kind, so the connection is released.
-              if (_c == 1) {
+              if (count == 1) {
                 Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
@@ -472,12 +472,12 @@ namespace IOM
     public void add_SupportedMagnificationsChanged(IEnergyFilterEvents2_SupportedMagnificationsChangedEventHandler eventHandler) {
       lock (this) {
         Init();
-        IEnergyFilterEvents2_SinkHelper h = new IEnergyFilterEvents2_SinkHelper();
-        int i = 0;
-        m_ConnectionPoint.Advise(h, out i);
-        h.m_dwCookie = i;
-        h.m_SupportedMagnificationsChangedDelegate = eventHandler;
-        m_aEventSinkHelpers.Add(h);
+        IEnergyFilterEvents2_SinkHelper helper = new IEnergyFilterEvents2_SinkHelper();
+        int cookie = 0;
+        m_ConnectionPoint.Advise(helper, out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_SupportedMagnificationsChangedDelegate = eventHandler;
+        m_aEventSinkHelpers.Add(helper);
       }
     }
     /// <summary>
@@ -486,14 +486,14 @@ namespace IOM
     public void remove_SupportedMagnificationsChanged(IEnergyFilterEvents2_SupportedMagnificationsChangedEventHandler eventHandler) {
       lock (this) {
         if (m_aEventSinkHelpers != null) {
-          int _c = m_aEventSinkHelpers.Count;
-          for (int _i = 0; _i < _c; _i++) {
-            IEnergyFilterEvents2_SinkHelper _h = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[_i];
-            if (_h.m_SupportedMagnificationsChangedDelegate != null && _h.m_SupportedMagnificationsChangedDelegate.Equals(eventHandler)) {
-              m_aEventSinkHelpers.RemoveAt(_i);
-              m_ConnectionPoint.Unadvise(_h.m_dwCookie);
+          int count = m_aEventSinkHelpers.Count;
+          for (int i = 0; i < count; i++) {
+            IEnergyFilterEvents2_SinkHelper helper = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[i];
+            if (helper.m_SupportedMagnificationsChangedDelegate != null && helper.m_SupportedMagnificationsChangedDelegate.Equals(eventHandler)) {
+              m_aEventSinkHelpers.RemoveAt(i);
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
               // Last sink of any kind, so the connection is released.
-              if (_c == 1) {
+              if (count == 1) {
                 Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
@@ -510,12 +510,12 @@ namespace IOM
     public void add_MagnificationChanged(IEnergyFilterEvents2_MagnificationChangedEventHandler eventHandler) {
       lock (this) {
         Init();
-        IEnergyFilterEvents2_SinkHelper h = new IEnergyFilterEvents2_SinkHelper();
-        int i = 0;
-        m_ConnectionPoint.Advise(h, out i);
-        h.m_dwCookie = i;
-        h.m_MagnificationChangedDelegate = eventHandler;
-        m_aEventSinkHelpers.Add(h);
+        IEnergyFilterEvents2_SinkHelper helper = new IEnergyFilterEvents2_SinkHelper();
+        int cookie = 0;
+        m_ConnectionPoint.Advise(helper, out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_MagnificationChangedDelegate = eventHandler;
+        m_aEventSinkHelpers.Add(helper);
       }
     }
     /// <summary>
@@ -524,14 +524,14 @@ namespace IOM
     public void remove_MagnificationChanged(IEnergyFilterEvents2_MagnificationChangedEventHandler eventHandler) {
       lock (this) {
         if (m_aEventSinkHelpers != null) {
-          int _c = m_aEventSinkHelpers.Count;
-          for (int _i = 0; _i < _c; _i++) {
-            IEnergyFilterEvents2_SinkHelper _h = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[_i];
-            if (_h.m_MagnificationChangedDelegate != null && _h.m_MagnificationChangedDelegate.Equals(eventHandler)) {
-              m_aEventSinkHelpers.RemoveAt(_i);
-              m_ConnectionPoint.Unadvise(_h.m_dwCookie);
+          int count = m_aEventSinkHelpers.Count;
+          for (int i = 0; i < count; i++) {
+            IEnergyFilterEvents2_SinkHelper helper = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[i];
+            if (helper.m_MagnificationChangedDelegate != null && helper.m_MagnificationChangedDelegate.Equals(eventHandler)) {
+              m_aEventSinkHelpers.RemoveAt(i);
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
               // Last sink of any kind, so the connection is released.
-              if (_c == 1) {
+              if (count == 1) {
                 Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
@@ -548,12 +548,12 @@ namespace IOM
     public void add_HighTensionEnergyShiftIsAvailableChanged(IEnergyFilterEvents2_HighTensionEnergyShiftIsAvailableChangedEventHandler eventHandler) {
       lock (this) {
         Init();
-        IEnergyFilterEvents2_SinkHelper h = new IEnergyFilterEvents2_SinkHelper();
-        int i = 0;
-        m_ConnectionPoint.Advise(h, out i);
-        h.m_dwCookie = i;
-        h.m_HighTensionEnergyShiftIsAvailableChangedDelegate = eventHandler;
-        m_aEventSinkHelpers.Add(h);
+        IEnergyFilterEvents2_SinkHelper helper = new IEnergyFilterEvents2_SinkHelper();
+        int cookie = 0;
+        m_ConnectionPoint.Advise(helper, out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_HighTensionEnergyShiftIsAvailableChangedDelegate = eventHandler;
+        m_aEventSinkHelpers.Add(helper);
       }
     }
     /// <summary>
@@ -562,14 +562,14 @@ namespace IOM
     public void remove_HighTensionEnergyShiftIsAvailableChanged(IEnergyFilterEvents2_HighTensionEnergyShiftIsAvailableChangedEventHandler eventHandler) {
       lock (this) {
         if (m_aEventSinkHelpers != null) {
-          int _c = m_aEventSinkHelpers.Count;
-          for (int _i = 0; _i < _c; _i++) {
-            IEnergyFilterEvents2_SinkHelper _h = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[_i];
-            if (_h.m_HighTensionEnergyShiftIsAvailableChangedDelegate != null && _h.m_HighTensionEnergyShiftIsAvailableChangedDelegate.Equals(eventHandler)) {
-              m_aEventSinkHelpers.RemoveAt(_i);
-              m_ConnectionPoint.Unadvise(_h.m_dwCookie);
+          int count = m_aEventSinkHelpers.Count;
+          for (int i = 0; i < count; i++) {
+            IEnergyFilterEvents2_SinkHelper helper = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[i];
+            if (helper.m_HighTensionEnergyShiftIsAvailableChangedDelegate != null && helper.m_HighTensionEnergyShiftIsAvailableChangedDelegate.Equals(eventHandler)) {
+              m_aEventSinkHelpers.RemoveAt(i);
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
               // Last sink of any kind, so the connection is released.
-              if (_c == 1) {
+              if (count == 1) {
                 Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
@@ -586,12 +586,12 @@ namespace IOM
     public void add_HighTensionEnergyShiftSettled(IEnergyFilterEvents2_HighTensionEnergyShiftSettledEventHandler eventHandler) {
       lock (this) {
         Init();
-        IEnergyFilterEvents2_SinkHelper h = new IEnergyFilterEvents2_SinkHelper();
-        int i = 0;
-        m_ConnectionPoint.Advise(h, out i);
-        h.m_dwCookie = i;
-        h.m_HighTensionEnergyShiftSettledDelegate = eventHandler;
-        m_aEventSinkHelpers.Add(h);
+        IEnergyFilterEvents2_SinkHelper helper = new IEnergyFilterEvents2_SinkHelper();
+        int cookie = 0;
+        m_ConnectionPoint.Advise(helper, out cookie);
+        helper.m_dwCookie = cookie;
+        helper.m_HighTensionEnergyShiftSettledDelegate = eventHandler;
+        m_aEventSinkHelpers.Add(helper);
       }
     }
     /// <summary>
@@ -600,14 +600,14 @@ namespace IOM
     public void remove_HighTensionEnergyShiftSettled(IEnergyFilterEvents2_HighTensionEnergyShiftSettledEventHandler eventHandler) {
       lock (this) {
         if (m_aEventSinkHelpers != null) {
-          int _c = m_aEventSinkHelpers.Count;
-          for (int _i = 0; _i < _c; _i++) {
-            IEnergyFilterEvents2_SinkHelper _h = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[_i];
-            if (_h.m_HighTensionEnergyShiftSettledDelegate != null && _h.m_HighTensionEnergyShiftSettledDelegate.Equals(eventHandler)) {
-              m_aEventSinkHelpers.RemoveAt(_i);
-              m_ConnectionPoint.Unadvise(_h.m_dwCookie);
+          int count = m_aEventSinkHelpers.Count;
+          for (int i = 0; i < count; i++) {
+            IEnergyFilterEvents2_SinkHelper helper = (IEnergyFilterEvents2_SinkHelper)m_aEventSinkHelpers[i];
+            if (helper.m_HighTensionEnergyShiftSettledDelegate != null && helper.m_HighTensionEnergyShiftSettledDelegate.Equals(eventHandler)) {
+              m_aEventSinkHelpers.RemoveAt(i);
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
               // Last sink of any kind, so the connection is released.
-              if (_c == 1) {
+              if (count == 1) {
                 Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
