@@ -19,7 +19,7 @@ namespace Rendario.XT.Instrument.gen {
     }
     
     /// <summary>
-    /// Event DispIds 1 to 3 bind to the delegates in InteropServices.generated.cs by name and
+    /// Event DispIds 1 to 3 bind to the delegates in ManipulatorManualExchangeDeviceAndMessageListEventHandlers.generated.cs by name and
     /// signature.
     /// </summary>
     [System.Runtime.InteropServices.Guid("181ECE7C-8EEE-4847-AE64-3E1CB2FBA6CC")]

@@ -17,7 +17,7 @@ namespace Rendario.XT.Instrument.gen
     /// <summary>
     /// Event source interface; handlers are bound by DispId.
     /// </summary>
-#if XT_OTHER_VERSION // declared twice: left out here, IColorSemContextEvents; XTInstrumentGen.cs declares it beside its provider and sink
+#if XT_OTHER_VERSION // declared twice: left out here, IColorSemContextEvents; Rendario.XT.Instrument.gen.IMixParameters2ToIReducedScanService.cs declares it beside its provider and sink
     [ComImport]
     [TypeLibType(4096)]
     [Guid("D0D0A0F6-F087-4486-A3AA-69BBE479ED17")]

@@ -118,7 +118,7 @@ namespace Rendario.XT.Instrument.gen
 	/// The delegate signatures must match the sink methods one to one, because each method calls
 	/// its delegate with the same arguments.
 	/// </summary>
-#if XT_OTHER_VERSION // declared twice: left out here, the delegates; INTERFACES.cs declares them with their marshalling attributes
+#if XT_OTHER_VERSION // declared twice: left out here, the delegates; Rendario.XT.Instrument.gen.IControlItemHolderPresenceStateToICrossoverScanSettings.cs declares them with their marshalling attributes
 	public delegate void IControlItemHolderPresenceStateEvents_OnValueChangedEventHandler(enTransferObjectPresence value);
 
 	public delegate void IControlItemHolderPresenceStateEvents_OnTargetValueChangedEventHandler(enTransferObjectPresence value);

@@ -7,7 +7,7 @@ namespace Rendario.XT.Instrument.gen
    /// <summary>
    /// Only the abortable handler shape is declared for this item.
    /// </summary>
-#if XT_OTHER_VERSION // declared twice: left out here, this delegate; IControlItemDynamicContrastModeEventsExtension.cs declares it with the others
+#if XT_OTHER_VERSION // declared twice: left out here, this delegate; IControlItemDynamicContrastModeEvents_EventHandlers.cs declares it with the others
    [ComVisible(false)]
    public delegate void IControlItemDynamicContrastModeEvents_OnAbortableChangedEventHandler([In]System.Boolean Value);
 #endif

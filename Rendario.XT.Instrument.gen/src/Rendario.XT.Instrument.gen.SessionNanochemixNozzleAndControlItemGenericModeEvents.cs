@@ -818,7 +818,7 @@ internal sealed partial class INanochemixNozzleEvents_EventProvider:Rendario.XT.
 	}
 }
 
-#if XT_OTHER_VERSION // declared twice: left out here, INanochemixNozzle (fuller in Rendario.XT.Instrument.gen.INanochemixToINocEvents.cs), the IControlItemGenericModeEvents delegates and interface (IControlItemGenericModeEventsExtension.cs, IControlItemGenericModeEvents.cs)
+#if XT_OTHER_VERSION // declared twice: left out here, INanochemixNozzle (fuller in Rendario.XT.Instrument.gen.INanochemixToINocEvents.cs), the IControlItemGenericModeEvents delegates and interface (IControlItemGenericModeEvents_EventHandlers.cs, IControlItemGenericModeEvents.cs)
 [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden|System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible|System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 [System.Runtime.InteropServices.GuidAttribute("53E80557-CD61-4037-BA28-E3223DF7EB1A")]
 public interface INanochemixNozzle {
