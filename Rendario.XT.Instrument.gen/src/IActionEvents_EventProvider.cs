@@ -39,7 +39,7 @@ namespace Rendario.XT.Instrument.gen
 			// If the container has no such connection point, cp stays null and the Advise call
 			// that follows fails.
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out cp);
-			this.m_ConnectionPoint = (IConnectionPoint)cp;
+			this.m_ConnectionPoint = cp;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 		public void add_OnStateChanged(IActionEvents_OnStateChangedEventHandler handler)

@@ -35,7 +35,7 @@ namespace Rendario.XT.Instrument.gen
             // Identifies the source interface whose connection point is wanted.
             Guid CorrespondingGuid = new Guid(new byte[] { 169, 186, 75, 64, 156, 62, 47, 69, 162, 193, 161, 53, 64, 168, 24, 128 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref CorrespondingGuid, out tempConnectionPoint);
-            m_ConnectionPoint = ((IConnectionPoint)(tempConnectionPoint));
+            m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -157,7 +157,7 @@ namespace Rendario.XT.Instrument.gen
             // above and must stay in step with it.
             System.Guid tmpIID = new System.Guid(new byte[] { 0xAF, 0x52, 0x4B, 0x9D, 0xB6, 0x5E, 0xD4, 0x48, 0xA2, 0x8A, 0xE7, 0xD8, 0x9C, 0xBC, 0xCB, 0x3F });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out pCP);
-            m_ConnectionPoint = ((ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             // The list holds sinks for every event kind together; its count governs when the
             // shared connection point is released.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

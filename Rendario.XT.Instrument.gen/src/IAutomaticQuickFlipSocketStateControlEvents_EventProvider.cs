@@ -118,7 +118,7 @@ namespace Rendario.XT.Instrument.gen
 			// will not return the expected connection point.
 			System.Guid IID_Event = new System.Guid(new byte[] { 100, 46, 225, 215, 160, 173, 160, 73, 157, 212, 219, 4, 93, 45, 119, 196 });
 			m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out pConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		/// <summary>

@@ -36,7 +36,7 @@ namespace Rendario.XT.Instrument.gen {
             // If the container has no such connection point this call fails, and the add that
             // triggered Init fails with it.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            this.m_ConnectionPoint = pConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

@@ -101,7 +101,7 @@ namespace Rendario.XT.Instrument.gen
             // implements and must match it.
             System.Guid tmpIID = new System.Guid(new byte[] { 0xF4, 0x8C, 0x25, 0xE, 0x6A, 0xC9, 0xAE, 0x49, 0x98, 0xE0, 0x7F, 0x54, 0xED, 0xF7, 0x2D, 0x16 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out pCP);
-            m_ConnectionPoint = ((ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             // Resolution and depth sinks share this list and the single connection point.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }

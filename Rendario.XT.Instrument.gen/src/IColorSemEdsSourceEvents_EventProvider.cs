@@ -52,7 +52,7 @@ internal sealed partial class IColorSemEdsSourceEvents_EventProvider : IColorSem
         IConnectionPoint tmp = null;
         Guid g = new System.Guid(new byte[] { 0x87, 0x7f, 0x5c, 0xf6, 0xb1, 0x5e, 0x6f, 0x44, 0x94, 0xa3, 0xed, 0x0c, 0x0c, 0xbd, 0x8c, 0xb5 });
         m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-        m_ConnectionPoint = (IConnectionPoint)tmp;
+        m_ConnectionPoint = tmp;
         m_aEventSinkHelpers = new System.Collections.ArrayList();
         // By now, m_ConnectionPoint has been initialized
     }

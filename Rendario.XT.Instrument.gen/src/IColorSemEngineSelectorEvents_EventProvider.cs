@@ -27,7 +27,7 @@ namespace Rendario.XT.Instrument.gen
             // leave it null and Advise below would fail.
             Guid mGuid = new Guid(new byte[] { 0xe8, 0x5b, 0x57, 0x9, 0x19, 0xa1, 0x96, 0x47, 0x9b, 0xec, 0x2c, 0xe, 0x4f, 0xa5, 0x5a, 0x56 });
             m_ConnectionPointContainer.FindConnectionPoint(ref mGuid, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
     

@@ -27,7 +27,7 @@ namespace Rendario.XT.Instrument.gen
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out pcp);
 			// The connection point and the helper list are created together and cleared together,
 			// so a null connection point means no advisories are active.
-			m_ConnectionPoint = (ComTypes.IConnectionPoint) pcp;
+			m_ConnectionPoint = pcp;
 			m_aEventSinkHelpers = new ArrayList();
 
 		}

@@ -20,7 +20,7 @@ namespace Rendario.XT.Instrument.gen
             // Advise is rejected.
             Guid CorrespondingEventInterface = new Guid(new byte[] { 0x1B, 0x70, 0xC3, 0xFB, 0x73, 0x7E, 0x79, 0x4F, 0x9B, 0x3A, 0x38, 0xC1, 0x01, 0x4E, 0x9B, 0x5A });
             m_ConnectionPointContainer.FindConnectionPoint(ref CorrespondingEventInterface, out pConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
         /// <summary>

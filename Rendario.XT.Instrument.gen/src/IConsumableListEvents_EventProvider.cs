@@ -40,7 +40,7 @@ namespace Rendario.XT.Instrument.gen
 				35
 			});
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out iconnectionpoint);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)iconnectionpoint;
+			this.m_ConnectionPoint = iconnectionpoint;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public event Rendario.XT.Instrument.gen.IConsumableListEvents_OnConsumableListEntryAddedEventHandler OnConsumableListEntryAdded

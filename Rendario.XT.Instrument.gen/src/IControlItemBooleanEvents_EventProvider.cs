@@ -34,7 +34,7 @@ namespace Rendario.XT.Instrument.gen
             // source object exposes, or FindConnectionPoint finds no connection point.
             System.Guid tmpUUID = new System.Guid(new byte[] { 0x4B, 0xF3, 0x02, 0x91, 0xF3, 0x41, 0xA3, 0x46, 0xAB, 0x95, 0x88, 0x1A, 0xB8, 0x3E, 0x82, 0xFF });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpUUID, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             // A fresh list replaces any earlier one, so helpers from a released connection point
             // never carry over.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -41,7 +41,7 @@ namespace Rendario.XT.Instrument.gen
             // If the container does not support this interface, the call throws and no field is
             // changed, so the next subscription tries again.
             m_ConnectionPointContainer.FindConnectionPoint(ref g_IID_IControlItemExternalTransferStateEvents, out pCP);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             // The list is created only after the connection point is found, so a failed lookup
             // never leaves a list paired with a null connection point.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

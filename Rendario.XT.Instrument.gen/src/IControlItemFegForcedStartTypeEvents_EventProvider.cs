@@ -62,7 +62,7 @@ namespace Rendario.XT.Instrument.gen
             // If the container does not expose this interface, the COM call fails with an
             // exception. Both fields then stay unset, and the next add_ retries Init.
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             // The list is created only after the connection point is obtained, so a failed lookup
             // leaves m_aEventSinkHelpers as it was.
             m_aEventSinkHelpers = new ArrayList();

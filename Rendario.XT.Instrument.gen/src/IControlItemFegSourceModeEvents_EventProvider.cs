@@ -58,7 +58,7 @@ namespace Rendario.XT.Instrument.gen {
             // If the container does not support this interface, the call fails. The failure
             // reaches the caller of add_ before any sink is advised.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_g, out pCP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // The list is created here, not in the constructor, because remove_ sets it back to
             // null after the last sink is gone.
             m_aEventSinkHelpers = new ArrayList();

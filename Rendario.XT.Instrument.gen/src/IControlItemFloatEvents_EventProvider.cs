@@ -39,7 +39,7 @@ namespace Rendario.XT.Instrument.gen {
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
             // The cast keeps the field typed even though the out parameter already is; a null
             // result would fail at the Advise call just below.
-            this.m_ConnectionPoint = (IConnectionPoint)pCP;
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -41,7 +41,7 @@ namespace Rendario.XT.Instrument.gen
             // If the container has no such connection point, the COM call throws. The handler
             // being added is then never registered.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // A new list replaces the old one, so this assumes any earlier list was already
             // cleared when the connection point was released.
             this.m_aEventSinkHelpers = new ArrayList();

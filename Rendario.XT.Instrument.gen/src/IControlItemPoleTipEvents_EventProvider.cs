@@ -186,7 +186,7 @@ namespace Rendario.XT.Instrument.gen
             // If the container does not expose this connection point, the COM call fails and the
             // exception leaves Init before the list is created.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
             return;
         }

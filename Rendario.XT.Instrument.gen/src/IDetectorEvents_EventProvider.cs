@@ -21,7 +21,7 @@ namespace Rendario.XT.Instrument.gen
           });
             // The HRESULT is not checked, so a missing point only surfaces later, at Advise.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             // A new list is created only together with a new connection point, keeping list and
             // point in step.
             this.m_aEventSinkHelpers = new ArrayList();

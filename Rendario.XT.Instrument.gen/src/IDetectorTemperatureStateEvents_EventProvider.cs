@@ -28,7 +28,7 @@ namespace  Rendario.XT.Instrument.gen
 			Guid tmpGuid = new Guid(new byte[] { 
 25, 18, 67, 85, 130, 104, 42, 65, 149, 160, 155, 51, 152, 133, 242, 11});
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = (IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			// The list is rebuilt with every Init so it always matches the connection point it
 			// belongs to.
 			m_aEventSinkHelpers = new ArrayList();

@@ -37,7 +37,7 @@ namespace Rendario.XT.Instrument.gen
 				239
 			});
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out cp);
-			this.m_ConnectionPoint = (IConnectionPoint)cp;
+			this.m_ConnectionPoint = cp;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 		public void add_OnChanged(IDetectorTypeCollectionEvents_OnChangedEventHandler handler)

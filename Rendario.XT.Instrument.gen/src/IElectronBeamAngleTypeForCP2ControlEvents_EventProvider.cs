@@ -42,7 +42,7 @@ namespace Rendario.XT.Instrument.gen {
             IConnectionPoint pCP;
             System.Guid guid = new System.Guid(bytes);
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pCP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
         /// <summary>

@@ -768,7 +768,7 @@ namespace Rendario.XT.Instrument.gen
             // FindConnectionPoint fails through COM interop if the source object has no connection
             // point for this ID.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            this.m_ConnectionPoint = connectionPoint;
             // All sinks share this single connection point. The list is recreated here and dropped
             // to null only after the last remove.
             this.m_aEventSinkHelpers = new ArrayList();

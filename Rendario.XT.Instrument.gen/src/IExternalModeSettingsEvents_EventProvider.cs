@@ -59,7 +59,7 @@ namespace Rendario.XT.Instrument.gen
             });
           m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tmp);
 
-          m_ConnectionPoint = (ComTypes.IConnectionPoint)tmp;
+          m_ConnectionPoint = tmp;
           m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -55,7 +55,7 @@ namespace Rendario.XT.Instrument.gen {
                     128,
                     79});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_g, out pCP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 

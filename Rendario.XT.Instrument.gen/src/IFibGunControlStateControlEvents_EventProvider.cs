@@ -27,7 +27,7 @@ namespace Rendario.XT.Instrument.gen
                 });
 
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             
 
             // The list is created together with the connection point and set back to null with it,

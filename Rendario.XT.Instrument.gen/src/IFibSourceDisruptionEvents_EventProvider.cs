@@ -19,7 +19,7 @@ namespace Rendario.XT.Instrument.gen
             // Must match the interface that IFibSourceDisruptionEvents_SinkHelper implements.
             Guid CorrespondingEventInterface = new Guid(new byte[] { 0x3C, 0x60, 0x0C, 0x1E, 0x5A, 0x9D, 0x1B, 0x42, 0x88, 0xE6, 0x01, 0x21, 0x42, 0x46, 0x0A, 0x0F });
             m_ConnectionPointContainer.FindConnectionPoint(ref CorrespondingEventInterface, out pConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
         /// <summary>

@@ -55,7 +55,7 @@ internal sealed partial class IFibSourceHeatEvents_EventProvider : IFibSourceHea
         IConnectionPoint tmp = null;
         Guid g = new System.Guid(new byte[] { 0x5c, 0xcf, 0xd8, 0xc1, 0x49, 0x33, 0x6d, 0x4e, 0x96, 0x9e, 0xac, 0x1a, 0xfc, 0x1d, 0xec, 0x74 });
         m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-        m_ConnectionPoint = (IConnectionPoint)tmp;
+        m_ConnectionPoint = tmp;
         m_aEventSinkHelpers = new System.Collections.ArrayList();
         // By now, m_ConnectionPoint has been initialized
     }

@@ -71,7 +71,7 @@ namespace Rendario.XT.Instrument.gen
                     243,
                     144});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
             return;
         }

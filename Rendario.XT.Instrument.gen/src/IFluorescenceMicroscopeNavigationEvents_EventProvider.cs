@@ -42,7 +42,7 @@ namespace Rendario.XT.Instrument.gen {
             // If the container has no connection point for this interface, the call fails and the
             // subscription throws before any sink is added.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            this.m_ConnectionPoint = pConnectionPoint;
             // The sink list is created only together with the connection point. Both are null
             // until the first add, and null again after the last remove.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -29,7 +29,7 @@ namespace Rendario.XT.Instrument.gen
             // The byte array is the interface identifier of the outgoing event interface this
             // provider listens on, so it must match what the container exposes.
             m_ConnectionPointContainer.FindConnectionPoint(ref refiid, out pCP);
-            m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             // A fresh list each time the connection point is found again, so cookies from a
             // released connection point are never reused.
             m_aEventSinkHelpers = new ArrayList();

@@ -111,7 +111,7 @@ namespace Rendario.XT.Instrument.gen {
 			// If the container has no matching point, the call fails here, and the handler being
 			// added is never subscribed.
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-			this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+			this.m_ConnectionPoint = tempConnectionPoint;
 			// Starts a fresh list each time the connection point is re-acquired. Helpers from an
 			// earlier connection never survive into it.
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();

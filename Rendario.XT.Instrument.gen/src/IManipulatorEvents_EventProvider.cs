@@ -31,7 +31,7 @@ namespace Rendario.XT.Instrument.gen
             // FindConnectionPoint takes it by reference.
             System.Guid tmp_guid = new System.Guid(new byte[16] { 143, 218, 253, 207, 82, 25, 67, 78, 166, 117, 63, 161, 159, 61, 227, 171 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

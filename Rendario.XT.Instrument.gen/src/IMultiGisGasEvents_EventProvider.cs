@@ -37,7 +37,7 @@ namespace Rendario.XT.Instrument.gen
       // the hardware component exposes.
       Guid guid = new Guid(new byte[] { 166, 181, 188, 13, 182, 234, 126, 70, 180, 182, 230, 235, 21, 147, 246, 80 });
       m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pConnPoint);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnPoint;
+      m_ConnectionPoint = pConnPoint;
       m_aEventSinkHelpers = new ArrayList();
     }
 

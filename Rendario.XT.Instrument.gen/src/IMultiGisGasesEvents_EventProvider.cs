@@ -40,7 +40,7 @@ namespace Rendario.XT.Instrument.gen
       // the hardware component exposes or the lookup fails.
       Guid guid = new Guid(new byte[] { 107, 69, 172, 41, 22, 108, 89, 69, 177, 175, 40, 118, 51, 122, 172, 101 });
       m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pConnPoint);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnPoint;
+      m_ConnectionPoint = pConnPoint;
       m_aEventSinkHelpers = new ArrayList();
     }
 

@@ -67,7 +67,7 @@ namespace Rendario.XT.Instrument.gen
 			// Must match the nozzle event interface IID or no connection point is found.
 			System.Guid IID_Event = new System.Guid(new byte[] { 184, 87, 20, 43, 143, 230, 124, 66, 172, 31, 22, 46, 31, 60, 134, 132 });
 			m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out pConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pConnectionPoint;
+			m_ConnectionPoint = pConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		/// <summary>

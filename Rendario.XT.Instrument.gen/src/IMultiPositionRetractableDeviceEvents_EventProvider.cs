@@ -74,7 +74,7 @@ namespace Rendario.XT.Instrument.gen
             IConnectionPoint tmpConnectionPoint;
             Guid tmpIID = new Guid(new byte[] { 0x9C, 0x3C, 0x1B, 0x7B, 0x60, 0x72, 0xEE, 0x11, 0xB9, 0x62, 0x02, 0x42, 0xAC, 0x12, 0x00, 0x02 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -36,7 +36,7 @@ namespace Rendario.XT.Instrument.gen {
             // must match the identifier the COM source exposes, or no connection point is found.
             System.Guid riid = new System.Guid(new byte[16] { 20, 67, 99, 225, 53, 167, 211, 66, 175, 100, 125, 178, 81, 249, 82, 33 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // A new list is created every time Init runs, so sinks from an earlier connection are
             // never kept after the connection point has been released.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

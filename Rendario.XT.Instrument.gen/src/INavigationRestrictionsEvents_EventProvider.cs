@@ -26,7 +26,7 @@ namespace Rendario.XT.Instrument.gen
                 });
 
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             
 
             m_aEventSinkHelpers = new ArrayList();

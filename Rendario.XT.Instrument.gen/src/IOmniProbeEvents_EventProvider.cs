@@ -28,7 +28,7 @@ namespace  Rendario.XT.Instrument.gen
 			Guid tmpGuid = new Guid(new byte[] { 
 108, 204, 109, 216, 186, 37, 243, 74, 129, 146, 173, 24, 108, 208, 103, 213});
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = (IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			// A fresh list is created on every Init, so state left over from a released connection
 			// point is never reused.
 			m_aEventSinkHelpers = new ArrayList();

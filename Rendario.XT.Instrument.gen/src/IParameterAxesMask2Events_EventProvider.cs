@@ -28,7 +28,7 @@ namespace  Rendario.XT.Instrument.gen
 			Guid tmpGuid = new Guid(new byte[] { 
 42, 152, 169, 97, 7, 0, 121, 70, 159, 37, 244, 32, 175, 253, 74, 113});
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = (IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			// A new list on each Init keeps helpers from a released connection point from being
 			// reused.
 			m_aEventSinkHelpers = new ArrayList();

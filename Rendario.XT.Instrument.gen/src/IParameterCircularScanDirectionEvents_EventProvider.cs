@@ -21,7 +21,7 @@ namespace Rendario.XT.Instrument.gen
           });
             // A failed lookup is not checked here and shows up as a null dereference at Advise.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -34,7 +34,7 @@ namespace Rendario.XT.Instrument.gen {
                         84,
                         189});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            this.m_ConnectionPoint = pConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

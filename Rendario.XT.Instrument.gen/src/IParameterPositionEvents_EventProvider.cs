@@ -34,7 +34,7 @@ internal sealed partial class IParameterPositionEvents_EventProvider : IParamete
         // The interface ID of the outgoing event interface that is requested from the container.
         Guid g = new System.Guid(new byte[] { 0x8d, 0xa9, 0x51, 0x70, 0xa2, 0x6e, 0x02, 0x47, 0x9e, 0xcf, 0xeb, 0x2b, 0xee, 0x51, 0x3c, 0x02 });
         m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-        m_ConnectionPoint = (IConnectionPoint)tmp;
+        m_ConnectionPoint = tmp;
         m_aEventSinkHelpers = new System.Collections.ArrayList();
         // By now, m_ConnectionPoint has been initialized
     }

@@ -35,7 +35,7 @@ namespace Rendario.XT.Instrument.gen
 				182
 			});
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out iconnectionpoint);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)iconnectionpoint;
+			this.m_ConnectionPoint = iconnectionpoint;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public event Rendario.XT.Instrument.gen.IPatternCircleEvents_OnErrorEventHandler OnError

@@ -59,7 +59,7 @@ namespace Rendario.XT.Instrument.gen {
             // match the interface that the sink helper implements.
             Guid tmp = new Guid(new byte[16] { 0x3A, 0x07, 0xD7, 0x54, 0x1D, 0x76, 0x3E, 0x49, 0x82, 0x4E, 0x20, 0x40, 0xB0, 0xA9, 0x52, 0xCB });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            this.m_ConnectionPoint = pCP;
         
             this.m_aEventSinkHelpers = new ArrayList();
         }

@@ -24,7 +24,7 @@ namespace Rendario.XT.Instrument.gen
             // The result of FindConnectionPoint is not checked; if no point is found, ppCP stays
             // null and the Advise call in the add accessor fails.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             // The helper list is created together with the connection point and cleared together
             // with it in remove, so the two are either both null or both set.
             this.m_aEventSinkHelpers = new ArrayList();

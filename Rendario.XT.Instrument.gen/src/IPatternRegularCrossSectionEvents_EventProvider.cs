@@ -28,7 +28,7 @@ namespace Rendario.XT.Instrument.gen
             // nothing would leave the connection point null and the Advise call below would fail.
             Guid mGuid = new Guid(new byte[] { 0xc5, 0x95, 0x17, 0xae, 0x5f, 0xbe, 0x25, 0x43, 0xbd, 0x93, 0x2c, 0xb, 0x4a, 0x42, 0xdf, 0x54 });
             m_ConnectionPointContainer.FindConnectionPoint(ref mGuid, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
     

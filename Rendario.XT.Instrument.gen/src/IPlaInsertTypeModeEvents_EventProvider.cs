@@ -79,7 +79,7 @@ namespace Rendario.XT.Instrument.gen
           // exception from the call, and that exception leaves the fields untouched.
           m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tmp);
 
-          m_ConnectionPoint = (ComTypes.IConnectionPoint)tmp;
+          m_ConnectionPoint = tmp;
           // A fresh list is made on each Init. Any helpers left over from an earlier connection
           // point would otherwise hold cookies that belong to the released object.
           m_aEventSinkHelpers = new ArrayList();

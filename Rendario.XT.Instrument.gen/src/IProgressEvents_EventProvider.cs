@@ -20,7 +20,7 @@ namespace Rendario.XT.Instrument.gen
             // rejected.
             Guid CorrespondingEventInterface = new Guid(new byte[] { 0x49, 0xAC, 0x4F, 0x36, 0x04, 0x09, 0x0F, 0x4C, 0x81, 0x9A, 0x7F, 0x15, 0xA1, 0xAF, 0x69, 0xFE });
             m_ConnectionPointContainer.FindConnectionPoint(ref CorrespondingEventInterface, out pConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
         /// <summary>

@@ -78,7 +78,7 @@ namespace Rendario.XT.Instrument.gen
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             System.Guid tmp_guid = new System.Guid(new byte[16] { 28, 33, 55, 145, 98, 36, 21, 69, 165, 103, 111, 77, 120, 189, 161, 167 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -285,7 +285,7 @@ namespace Rendario.XT.Instrument.gen
             // This throws if the container does not expose this event interface, and then the
             // connection point stays null.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         #endregion

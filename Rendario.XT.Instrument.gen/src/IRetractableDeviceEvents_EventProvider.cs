@@ -286,7 +286,7 @@ namespace Rendario.XT.Instrument.gen
             // source exactly, or the lookup fails.
             Guid g = new Guid(new byte[] { 0x15, 0x29, 0x6B, 0x83, 0x43, 0xEF, 0xF9, 0x48, 0xAD, 0x11, 0x8A, 0x17, 0xC9, 0x91, 0x99, 0x9E });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out connectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

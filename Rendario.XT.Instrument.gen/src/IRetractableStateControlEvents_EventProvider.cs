@@ -35,7 +35,7 @@ namespace Rendario.XT.Instrument.gen {
             // COM source advertises.
             System.Guid riid = new System.Guid(new byte[16] { 66, 126, 92, 201, 156, 91, 3, 64, 191, 101, 71, 97, 39, 217, 75, 222 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

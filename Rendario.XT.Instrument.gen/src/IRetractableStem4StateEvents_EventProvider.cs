@@ -27,7 +27,7 @@ namespace Rendario.XT.Instrument.gen
             IConnectionPoint tmpConnectionPoint;
             Guid tmpIID = new Guid(new byte[] { 0xAB, 0x31, 0x95, 0xB8, 0x64, 0x58, 0x08, 0x4F, 0xBB, 0x33, 0x71, 0x0D, 0x72, 0x0A, 0x28, 0xEE });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -30,7 +30,7 @@ namespace Rendario.XT.Instrument.gen
             // If the server has no such connection point, FindConnectionPoint throws, and the
             // caller's add fails before any sink is registered.
             m_ConnectionPointContainer.FindConnectionPoint(ref CorrespondingEventInterface, out pConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
         public void add_AvailableSamplesChanged(Rendario.XT.Instrument.gen.ISampleControl2Events_AvailableSamplesChangedEventHandler handler)

@@ -94,7 +94,7 @@ namespace Rendario.XT.Instrument.gen
             // These 16 bytes are the event interface ID passed to FindConnectionPoint.
             System.Guid tmp_guid = new System.Guid(new byte[16] { 163, 178, 57, 31, 19, 134, 108, 69, 157, 173, 218, 48, 210, 76, 162, 66 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

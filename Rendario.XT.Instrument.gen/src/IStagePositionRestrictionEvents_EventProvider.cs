@@ -22,7 +22,7 @@ namespace Rendario.XT.Instrument.gen
             // FindConnectionPoint failing leaves ppCP null, and the following Advise then throws
             // inside the lock.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPoint = ppCP;
             // A new list replaces any earlier one; this is correct because Init runs only while no
             // helpers are registered.
             this.m_aEventSinkHelpers = new ArrayList();

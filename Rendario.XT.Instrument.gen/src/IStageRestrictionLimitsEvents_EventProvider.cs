@@ -54,7 +54,7 @@ namespace Rendario.XT.Instrument.gen
             IConnectionPoint tmpConnectionPoint;
             Guid tmpIID = new Guid(new byte[] { 0x8C, 0x71, 0x1E, 0x18, 0x8F, 0xB7, 0xBB, 0x46, 0x86, 0x16, 0x9D, 0x41, 0x3F, 0xF8, 0xEC, 0xAB });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 

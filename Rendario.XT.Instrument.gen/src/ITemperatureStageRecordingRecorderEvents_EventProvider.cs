@@ -66,7 +66,7 @@ namespace Rendario.XT.Instrument.gen
             IConnectionPoint tmpConnectionPoint;
             Guid tmpIID = new Guid(new byte[] { 0xF6, 0x67, 0xB3, 0x5B, 0xA1, 0x4D, 0xD4, 0x4F, 0x86, 0x6C, 0xD3, 0x8B, 0x2C, 0x78, 0x2A, 0x12 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -206,7 +206,7 @@ namespace Rendario.XT.Instrument.gen {
             // The connection point found here is shared by every event on this provider. Each
             // handler gets its own Advise on it, not its own connection point.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            this.m_ConnectionPoint = pCP;
         
             // A fresh list replaces any earlier one. This is safe because Init runs only after the
             // last remove has set the list to null.

@@ -41,7 +41,7 @@ namespace Rendario.XT.Instrument.gen
             // If the lookup fails, the HRESULT surfaces as an exception and m_ConnectionPoint
             // stays null, so the next add tries Init again.
             m_ConnectionPointContainer.FindConnectionPoint(ref IID_IVacuumBakeOut_GIVBehavior_Events, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             // Created only after the connection point is found, so the list and the connection
             // point become non-null together.
             m_aEventSinkHelpers = new ArrayList();

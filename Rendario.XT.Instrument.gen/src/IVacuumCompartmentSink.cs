@@ -84,7 +84,7 @@ namespace Rendario.XT.Instrument.gen
             // The GUID is the identifier of the event interface this provider listens to; it must
             // match the interface the sink helper implements.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out pCP);
-            m_ConnectionPoint = ((ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -607,7 +607,7 @@ namespace Rendario.XT.Instrument.gen
             // If the container has no connection point for this interface, the call throws. Then
             // the connection point stays null and the add that called Init fails.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         #endregion

@@ -54,7 +54,7 @@ namespace Rendario.XT.Instrument.gen
 			ComTypes.IConnectionPoint pcp;
 			Guid g = new Guid(new byte[] {246, 112, 38, 33, 51, 243, 218, 72, 154, 42, 244, 251, 67, 129, 129, 157});
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out pcp);
-			m_ConnectionPoint = (ComTypes.IConnectionPoint) pcp;
+			m_ConnectionPoint = pcp;
 			m_aEventSinkHelpers = new ArrayList();
 
 		}

@@ -38,7 +38,7 @@ namespace Rendario.XT.Instrument.gen {
             // If the source does not expose this interface, FindConnectionPoint fails through
             // interop and the caller's add_ call throws.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pICP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pICP));
+            this.m_ConnectionPoint = pICP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
         

@@ -28,7 +28,7 @@ namespace Rendario.XT.Instrument.gen
                                                   (byte)210, (byte)10, (byte)114, (byte)55, (byte)86, 
                                                   (byte)97, });
             m_ConnectionPointContainer.FindConnectionPoint(ref refiid, out pCP);
-            m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -105,7 +105,7 @@ namespace Rendario.XT.Instrument.gen {
             Guid tmp = new Guid(new byte[] { 0xc8, 0x0, 0x9d, 0x5d, 0xff, 0x1b, 0xe7, 0x48, 0xa5, 0x3b, 0x9, 0xb2, 0x78, 0x10, 0x11, 0xd1 });
 
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            this.m_ConnectionPoint = (IConnectionPoint)pCP;
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

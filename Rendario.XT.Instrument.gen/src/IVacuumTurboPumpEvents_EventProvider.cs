@@ -34,7 +34,7 @@ namespace Rendario.XT.Instrument.gen
             // If the container does not expose this interface, the COM call fails here and no
             // field is changed.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pCPOut);
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCPOut;
+            m_ConnectionPoint = pCPOut;
             // Replaces any earlier list, so Init must only run when no helpers are held.
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }

@@ -38,7 +38,7 @@ namespace Rendario.XT.Instrument.gen
                     0x87, 0xf, 0x49, 0xee, 0x69, 0x1f});
             // A failed lookup throws and leaves m_ConnectionPoint null, so the next add retries.
             m_ConnectionPointContainer.FindConnectionPoint(ref IID_IVacuumValveEvents, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new ArrayList();
         }
 

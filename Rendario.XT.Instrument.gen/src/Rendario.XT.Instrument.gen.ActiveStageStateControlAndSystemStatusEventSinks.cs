@@ -178,7 +178,7 @@ namespace Rendario.XT.Instrument.gen
             // exception. No sink list is created then, and the add call that triggered this fails
             // too.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out RetVal);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)RetVal;
+            m_ConnectionPoint = RetVal;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public void add_OnValueChanged(gen.IActiveStageStateControlEvents_OnValueChangedEventHandler handler)
@@ -798,7 +798,7 @@ namespace Rendario.XT.Instrument.gen
             System.Runtime.InteropServices.ComTypes.IConnectionPoint RetVal = (null);
             Guid tmp = new Guid(new byte[] { 105, 93, 22, 37, 128, 95, 134, 75, 138, 98, 42, 57, 218, 150, 36, 241 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out RetVal);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)RetVal;
+            m_ConnectionPoint = RetVal;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public void add_OnNodeStatusChanged(gen.ISystemStatusEvents_OnNodeStatusChangedEventHandler handler)

@@ -354,7 +354,7 @@ namespace Rendario.XT.Instrument.gen
             // FindConnectionPoint fails if the container does not support this event interface. In
             // that case the subscription does not complete.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_ConnectionPoint = point;
             // The list is created together with the connection point. Both become non-null in this
             // method and return to null together in the remove methods.
             this.m_aEventSinkHelpers = new ArrayList();
@@ -794,7 +794,7 @@ namespace Rendario.XT.Instrument.gen
             buffer1[15] = 0x23;
             guid = new Guid(buffer1);
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_ConnectionPoint = point;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

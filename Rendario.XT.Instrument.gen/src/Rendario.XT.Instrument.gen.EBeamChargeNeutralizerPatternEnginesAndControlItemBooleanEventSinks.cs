@@ -134,7 +134,7 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
             // match the interface the sink implements, or callbacks will not reach it.
             System.Guid v_CorGuid = new System.Guid("{C8B07E3D-341F-4670-9B1B-101F0B57A153}");
             this.m_ConnectionPointContainer.FindConnectionPoint(ref v_CorGuid, out v_IConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(v_IConnectionPoint));
+            this.m_ConnectionPoint = v_IConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -537,7 +537,7 @@ public sealed class IPatternEnginesEvents_SinkHelper : IPatternEnginesEvents
             // implements.
             System.Guid v_CorGuid = new System.Guid("{30CDD268-0EA7-4C4C-AA21-B928AE8DAE24}");
             this.m_ConnectionPointContainer.FindConnectionPoint(ref v_CorGuid, out v_IConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(v_IConnectionPoint));
+            this.m_ConnectionPoint = v_IConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

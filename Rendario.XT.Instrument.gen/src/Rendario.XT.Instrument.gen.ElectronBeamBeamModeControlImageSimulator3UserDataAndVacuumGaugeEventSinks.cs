@@ -37,7 +37,7 @@ namespace Rendario.XT.Instrument.gen {
 			// kept byte for byte.
 			Guid g = new Guid(new byte[] { 127, 231, 64, 143, 253, 182, 20, 78, 173, 68, 35, 175, 33, 51, 79, 55 }) ;
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP) ;
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP)) ;
+			m_ConnectionPoint = pCP ;
 			m_aEventSinkHelpers = (new System.Collections.ArrayList()) ;
 		}
 		
@@ -555,7 +555,7 @@ namespace Rendario.XT.Instrument.gen {
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null ;
 			Guid g = new Guid(new byte[] { 235, 194, 201, 107, 11, 93, 72, 74, 159, 129, 207, 114, 79, 139, 124, 160 }) ;
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP) ;
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP)) ;
+			m_ConnectionPoint = pCP ;
 			m_aEventSinkHelpers = (new System.Collections.ArrayList()) ;
 		}
 		
@@ -695,7 +695,7 @@ namespace Rendario.XT.Instrument.gen {
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null ;
 			Guid g = new Guid(new byte[] { 83, 121, 98, 15, 145, 40, 148, 73, 174, 32, 55, 241, 116, 177, 75, 2 }) ;
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP) ;
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP)) ;
+			m_ConnectionPoint = pCP ;
 			m_aEventSinkHelpers = (new System.Collections.ArrayList()) ;
 		}
 		

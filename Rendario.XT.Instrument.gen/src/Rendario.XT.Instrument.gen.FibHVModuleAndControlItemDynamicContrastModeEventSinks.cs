@@ -31,7 +31,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
         // The interface id is matched against the source interfaces the container offers; the
         // returned point is the one every helper is advised on.
         m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out tmp_ConnectionPoint);
-        m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp_ConnectionPoint;
+        m_ConnectionPoint = tmp_ConnectionPoint;
         
         // The list is created only here, so it is null exactly while the connection point is null,
         // before the first add and after the last remove.
@@ -444,7 +444,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
         Guid tmp_guid;
         tmp_guid = new Guid(new byte[] {  0x57, 0x7a, 0x8f, 0x76, 0x99, 0x27, 0x37, 0x44, 0xb9, 0xc7, 0x7a, 0xd1, 0x13, 0x50, 0xa4, 0x6b});
         m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out tmp_ConnectionPoint);
-        m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp_ConnectionPoint;
+        m_ConnectionPoint = tmp_ConnectionPoint;
         
         // Created only here, so the list is null exactly while the connection point is null.
         m_aEventSinkHelpers = new ArrayList();

@@ -147,7 +147,7 @@ namespace Rendario.XT.Instrument.gen
                         114,
                         130});
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             // One list serves every event kind in this provider. Each entry is a sink helper that
             // carries a single delegate and its own cookie.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -604,7 +604,7 @@ namespace Rendario.XT.Instrument.gen
                         63,
                         62});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -800,7 +800,7 @@ namespace Rendario.XT.Instrument.gen
                         237,
                         23});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -1100,7 +1100,7 @@ namespace Rendario.XT.Instrument.gen
                         91,
                         198});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

@@ -45,7 +45,7 @@ namespace Rendario.XT.Instrument.gen {
             // wrapper raises an exception. The add that triggered Init then fails before any sink
             // is recorded.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpguid, out localConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(localConnectionPoint));
+            this.m_ConnectionPoint = localConnectionPoint;
             // The list is created only after the connection point is obtained, so a failed lookup
             // leaves both fields in their earlier state.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -632,7 +632,7 @@ namespace Rendario.XT.Instrument.gen {
                         41,
                         52});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpguid, out localConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(localConnectionPoint));
+            this.m_ConnectionPoint = localConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

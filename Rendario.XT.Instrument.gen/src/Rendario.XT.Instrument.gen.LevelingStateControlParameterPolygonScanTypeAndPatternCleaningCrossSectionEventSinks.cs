@@ -33,7 +33,7 @@ namespace Rendario.XT.Instrument.gen
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			Guid guid = new Guid(new byte[]{0x3b,0x07,0xb9,0x79,0x5b,0x0e,0xbe,0x4d,0xa1,0x14,0xf9,0x47,0x4c,0xc9,0xca,0x33});
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pCP);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
+			this.m_ConnectionPoint = pCP;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -564,7 +564,7 @@ namespace Rendario.XT.Instrument.gen
 			// FindConnectionPoint.
 			Guid guid = new Guid(new byte[]{0xbb,0x73,0x81,0xd3,0x67,0x3c,0x34,0x44,0x88,0x00,0x71,0xbe,0xd0,0x26,0x50,0xaf});
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pCP);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
+			this.m_ConnectionPoint = pCP;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -702,7 +702,7 @@ namespace Rendario.XT.Instrument.gen
 			// passed to FindConnectionPoint.
 			Guid guid = new Guid(new byte[]{0xa9,0x6e,0x77,0xab,0xc0,0x44,0x75,0x44,0xa2,0xf3,0x2d,0xed,0x17,0x68,0x9a,0xc8});
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pCP);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
+			this.m_ConnectionPoint = pCP;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 

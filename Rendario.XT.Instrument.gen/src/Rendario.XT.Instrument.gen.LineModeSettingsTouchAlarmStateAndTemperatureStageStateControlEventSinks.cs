@@ -34,7 +34,7 @@ namespace Rendario.XT.Instrument.gen
             // FindConnectionPoint is declared with a void return in ComTypes, so an unsupported
             // interface surfaces as an exception from the interop layer; no null check follows.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_ILineModeSettingsEvents, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // The list is created in the same step as the connection point, so the two are
             // non-null together and null together.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -291,7 +291,7 @@ namespace Rendario.XT.Instrument.gen
                     39,
                     148});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_ITouchAlarmStateEvents, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -541,7 +541,7 @@ namespace Rendario.XT.Instrument.gen
                     53,
                     44});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_ITemperatureStageStateControlEvents, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

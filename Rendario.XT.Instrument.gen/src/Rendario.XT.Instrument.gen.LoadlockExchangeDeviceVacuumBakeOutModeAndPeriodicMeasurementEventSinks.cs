@@ -70,7 +70,7 @@ public sealed class ILoadlockExchangeDeviceEvents_SinkHelper : ILoadlockExchange
 		System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
 		System.Guid tmp = new System.Guid(new byte[] {87, 85, 238, 26, 5, 24, 133, 71, 149, 196, 203, 2, 29, 92, 117, 76});
 		m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out tempConnectionPoint);
-		m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+		m_ConnectionPoint = tempConnectionPoint;
 		m_aEventSinkHelpers = new System.Collections.ArrayList();
 	}
 	
@@ -329,7 +329,7 @@ public sealed class IVacuumBakeOutModeEvents_SinkHelper : IVacuumBakeOutModeEven
 		System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
 		System.Guid tmp = new System.Guid(new byte[] {252, 207, 103, 253, 98, 226, 64, 76, 177, 216, 96, 68, 58, 54, 61, 101});
 		m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out tempConnectionPoint);
-		m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+		m_ConnectionPoint = tempConnectionPoint;
 		m_aEventSinkHelpers = new System.Collections.ArrayList();
 	}
 	
@@ -845,7 +845,7 @@ public sealed class IPeriodicMeasurementEvents_SinkHelper : IPeriodicMeasurement
 		System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
 		System.Guid tmp = new System.Guid(new byte[] {120, 134, 86, 122, 156, 35, 96, 76, 146, 110, 180, 33, 182, 134, 32, 245});
 		m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out tempConnectionPoint);
-		m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+		m_ConnectionPoint = tempConnectionPoint;
 		m_aEventSinkHelpers = new System.Collections.ArrayList();
 	}
 	

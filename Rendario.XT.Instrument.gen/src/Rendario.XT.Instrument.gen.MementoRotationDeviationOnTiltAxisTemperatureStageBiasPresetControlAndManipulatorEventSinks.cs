@@ -40,7 +40,7 @@ namespace Rendario.XT.Instrument.gen
             // failure leaves m_ConnectionPoint and the list unchanged, so the next add tries
             // again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out pConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            this.m_ConnectionPoint = pConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -217,7 +217,7 @@ namespace Rendario.XT.Instrument.gen
         252,
         129});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out pConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            this.m_ConnectionPoint = pConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -424,7 +424,7 @@ namespace Rendario.XT.Instrument.gen
         10,
         221});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out pConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            this.m_ConnectionPoint = pConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -27,7 +27,7 @@ namespace Rendario.XT.Instrument.gen
 			// This call may fail if the container has no connection point for this identifier.
 			// m_ConnectionPoint then stays null and the add that triggered Init does not complete.
 			m_ConnectionPointContainer.FindConnectionPoint(ref TempGUID, out rConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)rConnectionPoint;
+			m_ConnectionPoint = rConnectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -177,7 +177,7 @@ namespace Rendario.XT.Instrument.gen
 			// The interface identifier of the holder configuration event source interface.
 			Guid TempGUID = new Guid(new byte[] { 0x35,0xE3,0xA8,0xFA,0x88,0xC5,0xAE,0x4A,0x8F,0xBA,0xF1,0xC1,0xAD,0xC8,0xFE,0x23 });
 			m_ConnectionPointContainer.FindConnectionPoint(ref TempGUID, out rConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)rConnectionPoint;
+			m_ConnectionPoint = rConnectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -298,7 +298,7 @@ namespace Rendario.XT.Instrument.gen
 			// The interface identifier of the segment event source interface.
 			Guid TempGUID = new Guid(new byte[] { 0x74,0x4A,0x71,0x46,0x31,0xE6,0xB5,0x4F,0xBD,0x6D,0x06,0xA0,0xD0,0xD8,0x18,0xFB });
 			m_ConnectionPointContainer.FindConnectionPoint(ref TempGUID, out rConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)rConnectionPoint;
+			m_ConnectionPoint = rConnectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

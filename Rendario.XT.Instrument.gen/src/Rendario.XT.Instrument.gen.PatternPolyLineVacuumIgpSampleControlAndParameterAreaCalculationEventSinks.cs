@@ -22,7 +22,7 @@ namespace Rendario.XT.Instrument.gen
       // The cast in the constructor guarantees the container is non-null here. The out value is
       // cast again below to the ComTypes interface type used by the fields.
       m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out tmp);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+      m_ConnectionPoint = tmp;
       // The list and the connection point are always created together here and cleared together
       // when the last helper is removed. A null list therefore means nothing is advised.
       m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -299,7 +299,7 @@ namespace Rendario.XT.Instrument.gen
       // interface the source fires on.
       System.Guid eventsId = new System.Guid(new byte[] { 104, 26, 113, 11, 17, 229, 180, 73, 160, 204, 90, 186, 167, 251, 152, 189 });
       m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out tmp);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+      m_ConnectionPoint = tmp;
       m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
@@ -657,7 +657,7 @@ namespace Rendario.XT.Instrument.gen
       // These bytes identify the sample-control event interface for FindConnectionPoint.
       System.Guid eventsId = new System.Guid(new byte[] { 244, 222, 24, 193, 83, 225, 25, 74, 131, 163, 138, 30, 65, 236, 127, 40 });
       m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out tmp);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+      m_ConnectionPoint = tmp;
       m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
@@ -917,7 +917,7 @@ namespace Rendario.XT.Instrument.gen
       // These bytes identify the area-calculation event interface that the container is asked for.
       System.Guid eventsId = new System.Guid(new byte[] { 240, 244, 206, 190, 203, 109, 111, 71, 181, 43, 153, 62, 119, 149, 183, 136 });
       m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out tmp);
-      m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+      m_ConnectionPoint = tmp;
       m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 

@@ -277,7 +277,7 @@ namespace Rendario.XT.Instrument.gen
             // identified by the GUID above. If the source does not expose that interface, the COM
             // call fails, and the exception escapes the add_ method that triggered this Init.
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             // A fresh list is created only here, together with the connection point. The two are
             // set up as a pair and cleared as a pair in the remove_ methods.
             m_aEventSinkHelpers = new ArrayList();
@@ -570,7 +570,7 @@ namespace Rendario.XT.Instrument.gen
             // This lookup fails if the source does not expose the scan mode event interface. The
             // exception then reaches the add_ caller.
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new ArrayList();
         }
 

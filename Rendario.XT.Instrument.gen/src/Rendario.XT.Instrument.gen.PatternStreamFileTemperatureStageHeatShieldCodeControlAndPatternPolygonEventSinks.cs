@@ -45,7 +45,7 @@ namespace Rendario.XT.Instrument.gen {
             // FindConnectionPoint is called only lazily, on the first add after construction or
             // after the last remove. Until then the provider holds just the container.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pPoint));
+            this.m_ConnectionPoint = pPoint;
             // A new list is created on every Init. This happens only while m_ConnectionPoint is
             // null, and the last remove nulls the list at the same time.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -365,7 +365,7 @@ namespace Rendario.XT.Instrument.gen {
                         237,
                         75});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pPoint));
+            this.m_ConnectionPoint = pPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

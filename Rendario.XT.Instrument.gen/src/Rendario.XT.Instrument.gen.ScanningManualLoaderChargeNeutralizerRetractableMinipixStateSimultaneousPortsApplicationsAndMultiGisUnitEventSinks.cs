@@ -37,7 +37,7 @@ namespace Rendario.XT.Instrument.gen
 			// If the container has no connection point for this interface, FindConnectionPoint
 			// throws through COM interop, and the provider stays without a connection point.
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out pTempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pTempConnectionPoint;
+			m_ConnectionPoint = pTempConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 	
@@ -324,7 +324,7 @@ namespace Rendario.XT.Instrument.gen
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pTempConnectionPoint = null;
 			System.Guid tmpGUID = new System.Guid(0x68BF979F,0xBDAA,0x4FDD,0xAB,0xFE,0x60,0x64,0x4A,0x2C,0xAF,0x5E);
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out pTempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pTempConnectionPoint;
+			m_ConnectionPoint = pTempConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 	
@@ -456,7 +456,7 @@ namespace Rendario.XT.Instrument.gen
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pTempConnectionPoint = null;
 			System.Guid tmpGUID = new System.Guid(0x9D949C6A,0x855F,0x4D9E,0x93,0x25,0xD5,0x7D,0x84,0x50,0x53,0xFC);
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out pTempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pTempConnectionPoint;
+			m_ConnectionPoint = pTempConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 	
@@ -580,7 +580,7 @@ namespace Rendario.XT.Instrument.gen
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pTempConnectionPoint = null;
 			System.Guid tmpGUID = new System.Guid(0xE460C1C7,0xA66A,0x4402,0xA3,0xBA,0xE8,0x59,0x14,0xDB,0x9B,0xA1);
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out pTempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pTempConnectionPoint;
+			m_ConnectionPoint = pTempConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 	
@@ -703,7 +703,7 @@ namespace Rendario.XT.Instrument.gen
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pTempConnectionPoint = null;
 			System.Guid tmpGUID = new System.Guid(0xE6D8461A,0x8E48,0x4B30,0x8E,0x15,0xFB,0x63,0x9D,0x69,0x9C,0x30);
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out pTempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pTempConnectionPoint;
+			m_ConnectionPoint = pTempConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 	
@@ -825,7 +825,7 @@ namespace Rendario.XT.Instrument.gen
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pTempConnectionPoint = null;
 			System.Guid tmpGUID = new System.Guid(0xB18A1204,0x284C,0x44CB,0xBC,0xD2,0x17,0x58,0x7A,0x16,0xF9,0xC3);
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out pTempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pTempConnectionPoint;
+			m_ConnectionPoint = pTempConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 	

@@ -20,7 +20,7 @@ namespace Rendario.XT.Instrument.gen {
             // not expose this connection point, the failure surfaces here on the first add rather
             // than at construction.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint) tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -282,7 +282,7 @@ namespace Rendario.XT.Instrument.gen {
             IConnectionPoint tmpConnectionPoint = null;
             System.Guid tmpIID = new System.Guid(new byte[] { 0xe6, 0xc2, 0x11, 0x7a, 0x3c, 0xc8, 0x15, 0x45, 0x8c, 0xbc, 0xb7, 0x91, 0x0b, 0xdd, 0x06, 0x15 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint) tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -496,7 +496,7 @@ namespace Rendario.XT.Instrument.gen {
             // the first subscription.
             System.Guid tmpIID = new System.Guid(new byte[] { 0xd9, 0xa8, 0x46, 0x67, 0x52, 0x15, 0xca, 0x4d, 0xab, 0x25, 0x87, 0x81, 0xa6, 0x61, 0xa5, 0x7e });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint) tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -672,7 +672,7 @@ namespace Rendario.XT.Instrument.gen {
             // FindConnectionPoint.
             System.Guid tmpIID = new System.Guid(new byte[] { 0xfe, 0xd1, 0x6a, 0xb1, 0x4a, 0xb8, 0xff, 0x4a, 0x80, 0xb2, 0xe6, 0xde, 0x57, 0xd9, 0x15, 0x95 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint) tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

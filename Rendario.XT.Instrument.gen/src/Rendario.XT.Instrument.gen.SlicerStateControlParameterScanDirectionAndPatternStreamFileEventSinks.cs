@@ -166,7 +166,7 @@ namespace Rendario.XT.Instrument.gen {
             // component reports here escapes Init, so the add call fails before any sink is
             // advised.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPoint = tmpConnectionPoint;
             // A new list is made only here. It is set back to null when the last sink goes, so a
             // null list means nothing is subscribed.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -687,7 +687,7 @@ namespace Rendario.XT.Instrument.gen {
                         104,
                         115});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPoint = tmpConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

@@ -207,7 +207,7 @@ namespace Rendario.XT.Instrument.gen
 			// exception. On an exception, m_ConnectionPoint stays null and the next add tries Init
 			// again.
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -820,7 +820,7 @@ namespace Rendario.XT.Instrument.gen
 			});
 
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

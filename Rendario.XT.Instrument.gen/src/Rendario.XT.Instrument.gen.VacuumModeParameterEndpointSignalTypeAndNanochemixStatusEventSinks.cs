@@ -47,7 +47,7 @@ namespace Rendario.XT.Instrument.gen
             // If FindConnectionPoint throws, the fields stay unchanged and m_ConnectionPoint
             // remains null. The next add then retries Init.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point);
-            this.m_ConnectionPoint = (ComTypes.IConnectionPoint)point;
+            this.m_ConnectionPoint = point;
             // A fresh list is created on every Init, so sinks recorded before a teardown are never
             // mixed with new ones.
             this.m_aEventSinkHelpers = new ArrayList();
@@ -841,7 +841,7 @@ namespace Rendario.XT.Instrument.gen
             // specific to this provider and differs from the vacuum-mode one.
             guid = new Guid(b);
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point);
-            this.m_ConnectionPoint = (ComTypes.IConnectionPoint)point;
+            this.m_ConnectionPoint = point;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
