@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace b
+namespace QemScan.Measurement.XraySpectrumAnalysis
 {
     internal unsafe partial class Module1
     {
