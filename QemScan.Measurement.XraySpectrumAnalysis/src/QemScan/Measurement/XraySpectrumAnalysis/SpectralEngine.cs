@@ -15,14 +15,14 @@ namespace QemScan.Measurement.XraySpectrumAnalysis
     public class EnergyResolutionRange
     {
         /// <summary>
-        /// num is stored as the number of channels covering the range from lowerBound to
+        /// numChannels is the number of channels covering the range from lowerBound to
         /// upperBound.
         /// </summary>
-        public EnergyResolutionRange(double lowerBound, double upperBound, int num)
+        public EnergyResolutionRange(double lowerBound, double upperBound, int numChannels)
         {
             this.lowerBound = lowerBound;
             this.upperBound = upperBound;
-            numChannels = num;
+            this.numChannels = numChannels;
         }
 
         public double lowerBound;
@@ -75,8 +75,7 @@ namespace QemScan.Measurement.XraySpectrumAnalysis
                 }
                 // A new SystemConfiguration is built on every read, so callers that keep the
                 // result avoid repeated allocations.
-                var semConfiguration = new Rendario.Applications.SelveLix.BasicTypes.Models.SystemConfiguration(this.TemplateSemModelName, this.TemplateXrayDetectorModelName, this.BeamVoltageKV);
-                return semConfiguration;
+                return new Rendario.Applications.SelveLix.BasicTypes.Models.SystemConfiguration(this.TemplateSemModelName, this.TemplateXrayDetectorModelName, this.BeamVoltageKV);
             }
         }
 
@@ -105,9 +104,9 @@ namespace QemScan.Measurement.XraySpectrumAnalysis
             this.SetupEngineParams();
             // GC.KeepAlive keeps this wrapper reachable until the native call returns, so a
             // finalizer cannot free the engine pointer while DoQuant is still using it.
-            var outpuy = XrayAnalysisEngine.DoQuant(this.m_pXrayAnalysisEngine, spectrum);
+            var output = XrayAnalysisEngine.DoQuant(this.m_pXrayAnalysisEngine, spectrum);
             GC.KeepAlive(this);
-            return outpuy;
+            return output;
         }
         public virtual unsafe IReadOnlyCollection<Rendario.Applications.SelveLix.BasicTypes.XrayAnalysis.Composition> AnalyseSpectrum(Rendario.Applications.SelveLix.BasicTypes.ISpectrumForClassification<double> spectrum)
         {
