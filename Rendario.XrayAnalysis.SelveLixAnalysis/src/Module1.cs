@@ -105,8 +105,6 @@ internal unsafe partial class Module1
             mnFwhmKv = SpectrumEnergyResolutionOfMnKaLine(spectrumNative);
         }
 
-        System.Nullable<double> nullable;
-        System.Nullable<double> nullable2;
         long[] spectrum = ToManagedSpectrum(spectrumNative);
 
         // The native energy scale and the resolution at 5899 eV are divided by 1000, so a scale of
@@ -116,11 +114,9 @@ internal unsafe partial class Module1
 
         // Live and real time are always set from the native spectrum, so both nullable properties
         // end up with a value rather than null.
-        nullable2 = SpectrumLiveTime(spectrumNative);
-        forClassificationArray.LiveTime = nullable2;
+        forClassificationArray.LiveTime = SpectrumLiveTime(spectrumNative);
 
-        nullable = SpectrumRealTime(spectrumNative);
-        forClassificationArray.RealTime = nullable;
+        forClassificationArray.RealTime = SpectrumRealTime(spectrumNative);
 
         forClassificationArray.ZeroPeakChannelOffset = SpectrumZeroPeakChannelOffset(spectrumNative);
         return forClassificationArray;

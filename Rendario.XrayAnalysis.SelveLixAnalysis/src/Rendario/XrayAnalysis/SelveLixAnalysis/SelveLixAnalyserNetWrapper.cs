@@ -105,8 +105,7 @@ namespace interop
     /// </summary>
     public unsafe WideStringContextNode(char** _to_object, string _from_object)
     {
-      IntPtr string_ptr = Marshal.StringToHGlobalUni(_from_object);
-      _ip = string_ptr;
+      _ip = Marshal.StringToHGlobalUni(_from_object);
       *_to_object = (char*)_ip.ToPointer();
     }
 
