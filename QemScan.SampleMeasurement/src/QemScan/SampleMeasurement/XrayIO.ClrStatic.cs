@@ -22,7 +22,7 @@ namespace QemScan.SampleMeasurement
             }
         }
 
-        private unsafe void semantic_Cleanup()
+        private unsafe void FinalizeCleanup()
         {
             unsafe { Close(); }
             if (m_pImpl != null)
@@ -43,7 +43,7 @@ namespace QemScan.SampleMeasurement
             if (disposing)
                 Cleanup();
             else
-                semantic_Cleanup();
+                FinalizeCleanup();
         }
 
         public void Dispose()
