@@ -15,7 +15,7 @@ namespace Rendario.Applications.SelveLix.Compression
             }
         }
 
-        public int CompressionLevel { get; set; } = 3;
+        public int CompressionLevel { get; set; } = ZstdNet.CompressionOptions.DefaultCompressionLevel;
 
         public ByteBufferOversized Decompress(byte[] buffer)
         {
