@@ -62,8 +62,8 @@ namespace Rendario.Applications.SelveLix.Compression
                 compressionResults.Add(CompressImpl(buffer, compressionEngine, headerOverhead));
             }
 
-            var minVal = 0;
-            var minLength = compressionResults[minVal].TotalLength;
+            var minIndex = 0;
+            var minLength = compressionResults[minIndex].TotalLength;
 
             for (int i = 1; i < compressionResults.Count; i++)
             {
@@ -72,14 +72,14 @@ namespace Rendario.Applications.SelveLix.Compression
                 // order.
                 if (l < minLength)
                 {
-                    minVal = i;
+                    minIndex = i;
                     minLength = l;
                 }
             }
 
 
             // We now have the value that we will prefix with the message as it will inform the decompressor how to proceed
-            var res = compressionResults[minVal];
+            var res = compressionResults[minIndex];
             // The mode is not written into the output, so the caller must keep it to pass to
             // DecompressData.
             mode = res.Mode;
