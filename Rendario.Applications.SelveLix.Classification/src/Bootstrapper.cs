@@ -95,7 +95,7 @@ namespace Rendario.Applications.SelveLix.Classification
             // This sets Entity Framework's process-wide configuration. It must run before any
             // DbContext is first used in the app domain, because EF rejects a change once its
             // configuration has been locked in.
-            DbConfiguration.SetConfiguration((DbConfiguration) new XRayDbConfiguration());
+            DbConfiguration.SetConfiguration(new XRayDbConfiguration());
             builder.RegisterType<XRayDbContextWarmup>();
             builder.RegisterType<RecipeValidator>().AsImplementedInterfaces();
             builder.RegisterType<MigratedDatabaseCacheManager>().AsImplementedInterfaces();
