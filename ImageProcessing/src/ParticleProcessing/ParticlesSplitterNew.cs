@@ -90,26 +90,26 @@ namespace ImageProcessing.ParticleProcessing
             //Check async operation has been Cancelled 
             cancellationToken.ThrowIfCancellationRequested();
             //PreProcessing
-            var timingtimingStart = DateTime.Now;
+            var timingStart = DateTime.Now;
             var tempBaseImg = PreprocessInputImage(baseImage);
-            TestingResults.AddResult("Pre-processing", DateTime.Now - timingtimingStart, tempBaseImg.Mat);
+            TestingResults.AddResult("Pre-processing", DateTime.Now - timingStart, tempBaseImg.Mat);
 
             //Check async operation has been Cancelled 
             cancellationToken.ThrowIfCancellationRequested();
             //BinaryThresholding 
-            timingtimingStart = DateTime.Now;
+            timingStart = DateTime.Now;
             var thresholdedImageStep1 = BinaryThresholding(tempBaseImg, backgroundThreshold);
-            TestingResults.AddResult("Binary Thresholding", DateTime.Now - timingtimingStart,
+            TestingResults.AddResult("Binary Thresholding", DateTime.Now - timingStart,
                 thresholdedImageStep1.Mat);
 
 
             //Check async operation has been Cancelled 
             cancellationToken.ThrowIfCancellationRequested();
             //Eroding and Dilating
-            timingtimingStart = DateTime.Now;
+            timingStart = DateTime.Now;
             var erodedDilatedImageStep2 =
                 RemoveNoiseViaErosionAndDilation(thresholdedImageStep1, minimumParticleSizeInPixels);
-            TestingResults.AddResult("Eroding and Dilating", DateTime.Now - timingtimingStart,
+            TestingResults.AddResult("Eroding and Dilating", DateTime.Now - timingStart,
                 erodedDilatedImageStep2.Mat);
 
             //Check async operation has been Cancelled 
@@ -123,36 +123,36 @@ namespace ImageProcessing.ParticleProcessing
             //Check async operation has been Cancelled 
             cancellationToken.ThrowIfCancellationRequested();
             //Fill Large Holes
-            timingtimingStart = DateTime.Now;
+            timingStart = DateTime.Now;
             var holesFilledImageStep3 = FillLargeHoles(erodedDilatedImageStep2);
-            TestingResults.AddResult("Fill large holes", DateTime.Now - timingtimingStart,
+            TestingResults.AddResult("Fill large holes", DateTime.Now - timingStart,
                 holesFilledImageStep3.Mat);
 
             //Check async operation has been Cancelled 
             cancellationToken.ThrowIfCancellationRequested();
             //Distance Transformation
-            timingtimingStart = DateTime.Now;
+            timingStart = DateTime.Now;
             var distanceTransformedImageStep4 = DistanceTransformation(holesFilledImageStep3);
-            TestingResults.AddResult("Distance transform", DateTime.Now - timingtimingStart,
+            TestingResults.AddResult("Distance transform", DateTime.Now - timingStart,
                 distanceTransformedImageStep4.Mat);
 
 
             //Check async operation has been Cancelled 
             cancellationToken.ThrowIfCancellationRequested();
             //H-Minima Transformation
-            timingtimingStart = DateTime.Now;
+            timingStart = DateTime.Now;
             var hMinimaTransformedImageStep5 =
                 HeightMinimumTransformation(distanceTransformedImageStep4);
-            TestingResults.AddResult("Height minimum", DateTime.Now - timingtimingStart,
+            TestingResults.AddResult("Height minimum", DateTime.Now - timingStart,
                 hMinimaTransformedImageStep5.Mat);
 
 
             //Check async operation has been Cancelled 
             cancellationToken.ThrowIfCancellationRequested();
             //LabelConfirmedForeground
-            timingtimingStart = DateTime.Now;
+            timingStart = DateTime.Now;
             var labeledConnectedComponents5_5 = LabelConfirmedForeground(hMinimaTransformedImageStep5);
-            TestingResults.AddResult("Connected components", DateTime.Now - timingtimingStart,
+            TestingResults.AddResult("Connected components", DateTime.Now - timingStart,
                 labeledConnectedComponents5_5.Mat);
 
 
@@ -161,55 +161,55 @@ namespace ImageProcessing.ParticleProcessing
             //Marker Based Watershed Generation
             // 6.1 - CreateMarkedUnknownRegions
             // 6.2 - UpdateMarkersWithBackground
-            timingtimingStart = DateTime.Now;
+            timingStart = DateTime.Now;
             // Set by the marker step to 1; every label above it is a real particle after
             // watershed.
-            int Background2;  //a.k.a backgroundValue
+            int backgroundValue;
             var markedUnknownImageStep6 = CreateMarkedUnknownRegions(holesFilledImageStep3,
-                hMinimaTransformedImageStep5, labeledConnectedComponents5_5, out Background2);
-            TestingResults.AddResult("Markers", DateTime.Now - timingtimingStart,
+                hMinimaTransformedImageStep5, labeledConnectedComponents5_5, out backgroundValue);
+            TestingResults.AddResult("Markers", DateTime.Now - timingStart,
                 markedUnknownImageStep6.Copy().Mat);
 
 
             //Check async operation has been Cancelled 
             cancellationToken.ThrowIfCancellationRequested();
             //Watershed
-            timingtimingStart = DateTime.Now;
+            timingStart = DateTime.Now;
             var watershedImageStep7 = Watershed(tempBaseImg,
                 markedUnknownImageStep6);
-            TestingResults.AddResult("Watershed", DateTime.Now - timingtimingStart,
+            TestingResults.AddResult("Watershed", DateTime.Now - timingStart,
                 watershedImageStep7.Copy().Mat);
 
 
             //Check async operation has been Cancelled 
             cancellationToken.ThrowIfCancellationRequested();
             //Minimum Size Filtering
-            timingtimingStart = DateTime.Now;
+            timingStart = DateTime.Now;
             // Filtering runs on a copy so the watershed snapshot saved for testing keeps the small
             // pieces.
             var minSizeFilteredWatershedImage = watershedImageStep7.Copy();
             var watershedMarkersDictionary = GeneratePixelValuePointsLookUpWithMinSizeLimit(
-                minSizeFilteredWatershedImage, Background2, minimumParticleSizeInPixels);
-            TestingResults.AddResult("Watershed minimum size filtered", DateTime.Now - timingtimingStart,
+                minSizeFilteredWatershedImage, backgroundValue, minimumParticleSizeInPixels);
+            TestingResults.AddResult("Watershed minimum size filtered", DateTime.Now - timingStart,
             minSizeFilteredWatershedImage.Copy().Mat);
 
 
             //Check async operation has been Cancelled 
             cancellationToken.ThrowIfCancellationRequested();
             //Find Missing Regions from well split particles
-            timingtimingStart = DateTime.Now;
+            timingStart = DateTime.Now;
             var filteredMissingPiecesImage = FindMissingRegions(holesFilledImageStep3,
                 minSizeFilteredWatershedImage);
-            TestingResults.AddResult("Missing Regions", DateTime.Now - timingtimingStart,
+            TestingResults.AddResult("Missing Regions", DateTime.Now - timingStart,
                 filteredMissingPiecesImage.Mat);
 
 
             //Check async operation has been Cancelled 
             cancellationToken.ThrowIfCancellationRequested();
             //Label Missing Regions
-            timingtimingStart = DateTime.Now;
+            timingStart = DateTime.Now;
             var labeledMissingRegions = LabelMissingRegions(filteredMissingPiecesImage);
-            TestingResults.AddResult("Labeled missing regions", DateTime.Now - timingtimingStart,
+            TestingResults.AddResult("Labeled missing regions", DateTime.Now - timingStart,
                 labeledMissingRegions.Mat);
 
 
@@ -220,10 +220,10 @@ namespace ImageProcessing.ParticleProcessing
             //Check async operation has been Cancelled
             cancellationToken.ThrowIfCancellationRequested();
             //Merge Missing Regions
-            timingtimingStart = DateTime.Now;
+            timingStart = DateTime.Now;
             MergeMissingregions(missingRegionsDictionary, watershedMarkersDictionary,
-                minSizeFilteredWatershedImage, Background2);
-            TestingResults.AddResult("Merged missing regions", DateTime.Now - timingtimingStart, null);
+                minSizeFilteredWatershedImage, backgroundValue);
+            TestingResults.AddResult("Merged missing regions", DateTime.Now - timingStart, null);
 
             // The dictionary now also holds merged pixels and new island labels.
             return watershedMarkersDictionary;
