@@ -306,8 +306,7 @@ namespace ImageProcessing
                             var idToImgLines = imgLines.GetLength(1) * scanCircleIndexHeight + scanCircleIndexWidth;
                             // Each pixel keeps the lowest circle maximum over every circle passing
                             // through it.
-                            var mim = Math.Min(pImgCircle[idToImgLines], max);
-                            pImgCircle[idToImgLines] = mim;//store the min for a particular pixel by searching it's surrounding
+                            pImgCircle[idToImgLines] = Math.Min(pImgCircle[idToImgLines], max);//store the min for a particular pixel by searching it's surrounding
 
                             var idToImgCircle = imgCircle.GetLength(1) * scanCircleIndexHeight
                                               + scanCircleIndexWidth;

@@ -566,10 +566,8 @@ namespace ImageProcessing.ParticleProcessing
 			{
 				GrainRegion mostTouchedGrain = null;
 				var adjacentPixelCount = 0;
-				foreach (var (item1, item2) in entry.Value)
+				foreach (var (largeGrainInQuestion, numberOfPixelsTouched) in entry.Value)
 				{
-					var largeGrainInQuestion = item1;
-					int numberOfPixelsTouched = item2;
 					if (numberOfPixelsTouched > adjacentPixelCount)
 					{
 						adjacentPixelCount = numberOfPixelsTouched;

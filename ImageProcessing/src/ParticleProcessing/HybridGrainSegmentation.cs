@@ -259,11 +259,10 @@ namespace ImageProcessing.ParticleProcessing
             forceSingleClusterTask.Wait();
             var clusterCount = forceSingleClusterTask.Result ? 1 : this.GetKmeansCluster(numberOfPixelsFound, imageResolution);
 
-            var sizediss = smoothedImage32.Size;
             // The cluster count is capped at the number of sample rows, so a tiny fragment with 2
             // pixels never asks for 3 clusters. A count of 0 skips k-means, and callers treat a
             // return of 0 as no clustering.
-            int correctedClusterCount = Math.Min(sizediss.Height, clusterCount);
+            int correctedClusterCount = Math.Min(smoothedImage32.Size.Height, clusterCount);
             if (correctedClusterCount > 0)
             {
                 try
