@@ -79,7 +79,7 @@ namespace ImageProcessing.ParticleProcessing.Drawing
                                 divisor += 1;
                                 // Only the red channel is averaged, treating the BSE image as
                                 // grey.
-                                sum += (double)color.R;
+                                sum += color.R;
                             }
 
                     // A grain with no set mask pixels divides by zero; the NaN cast to int gives
