@@ -119,7 +119,7 @@ namespace ImageProcessing.ParticleProcessing
         public bool UsePixelCoordinates { get; set; } = true;
 
 
-        public double ImageIntensityScalePerAtomicNumberPerMicron { get; set; } = 6.0;
+        public double ImageIntensityScalePerAtomicNumberPerMicron { get; set; } = DefaultIntensityScale;
 
         protected ClusterCentroidGridSegmentationBase(GrainSegmentationSettings grainSegmentationSettings)
         {
