@@ -73,7 +73,7 @@ namespace ImageProcessing.ParticleProcessing
             {
                 // Progress is taken before the tile is processed, so the last value reported is
                 // below 100. With 4 tiles it reports 0, 25, 50 and 75.
-                double percentDone = (double)completedCount++ / (double)total * 100.0;
+                double percentDone = (double)completedCount++ / total * 100.0;
                 if (progressDisplay != null)
                 {
                     progressDisplay.UpdateProgress(percentDone);

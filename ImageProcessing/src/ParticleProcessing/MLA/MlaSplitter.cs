@@ -50,11 +50,11 @@ namespace ImageProcessing.ParticleProcessing.MLA
 			{
 				using (new ProcessPriorityIdle(ProcessPriorityClass.Idle, ThreadPriority.Lowest))
 				{
-					DateTime? firstPassStart = produceTestingResults ? DateTime.Now : (DateTime?)null;
+					DateTime? firstPassStart = produceTestingResults ? DateTime.Now : null;
 					//This is the first pass finding all of the larger particles. These get split up by the deagglomeration step.
 					List<IProcessingParticle> splitParticles = GetFirstPassParticles(image, 255, splitterSettings.BackgroundThreshold, splitterSettings.MinimumParticleSizeInPixels);
 
-					DateTime? firstPassEnd = produceTestingResults ? DateTime.Now : (DateTime?) null;
+					DateTime? firstPassEnd = produceTestingResults ? DateTime.Now : null;
 
 					// Returns an empty dictionary when testing results are off, so the later
 					// lookups into it are only reached under the same flag.
