@@ -73,19 +73,19 @@ namespace Maps.LoggingService.Loggers
             params object[] args)
         {
             // The text is built once and shared by all writers.
-            var additionalInfluencer = ConstructBinLogUpdatedMessage(logCategory, message, methodName, exception); //composes the message
+            var composedMessage = ConstructBinLogUpdatedMessage(logCategory, message, methodName, exception); //composes the message
 
             var binaryLogLevel = LogConverter.SeverityFromLogLevel(logLevel);
             var binaryLogCategory = LogConverter.LogCategoryToCategory(logCategory);
             // Compares the numeric values of the two level enums, so both must rank severity in
             // the same ascending order.
-            foreach (var logWriters in binaryFileLogWriters.Where(x => (int) x.logConfig.MinimalLevel <= (int) LogConverter.LogLevelToLogEventLevel(logLevel)).Select(x => x.logWriter))
+            foreach (var logWriter in binaryFileLogWriters.Where(x => (int) x.logConfig.MinimalLevel <= (int) LogConverter.LogLevelToLogEventLevel(logLevel)).Select(x => x.logWriter))
             {
-                logWriters.Report(
+                logWriter.Report(
                     binaryLogLevel,
                     binaryLogCategory,
                     originator,
-                    additionalInfluencer
+                    composedMessage
                 );
             }
         }

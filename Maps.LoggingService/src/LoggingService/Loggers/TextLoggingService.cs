@@ -63,28 +63,28 @@ namespace Maps.LoggingService.Loggers
             Exception exception = null,
             params object[] args)
         {
-            var propertyValues = ConstructTxtLogUpdatedMessage(originator, logCategory, message, methodName); //composes the message
+            var composedMessage = ConstructTxtLogUpdatedMessage(originator, logCategory, message, methodName); //composes the message
             switch (logLevel)
             {
                 case LogLevel.Trace:
                     // The level value is passed as the first template argument after the composed
                     // text.
-                    mapsLogger.Verbose(exception, propertyValues, logLevel, args);
+                    mapsLogger.Verbose(exception, composedMessage, logLevel, args);
                     break;
                 case LogLevel.Debug:
-                    mapsLogger.Debug(exception, propertyValues, logLevel, args);
+                    mapsLogger.Debug(exception, composedMessage, logLevel, args);
                     break;
                 case LogLevel.Information:
-                    mapsLogger.Information(propertyValues, logLevel, args);
+                    mapsLogger.Information(composedMessage, logLevel, args);
                     break;
                 case LogLevel.Warning:
-                    mapsLogger.Warning(exception, propertyValues, logLevel, args);
+                    mapsLogger.Warning(exception, composedMessage, logLevel, args);
                     break;
                 case LogLevel.Error:
                 case LogLevel.Critical:
                     // Critical is recorded at Error level because the switch maps both to the same
                     // call.
-                    mapsLogger.Error(exception, propertyValues, args);
+                    mapsLogger.Error(exception, composedMessage, args);
                     break;
                 case LogLevel.None:
                 default:
