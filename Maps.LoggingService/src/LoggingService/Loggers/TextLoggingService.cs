@@ -114,8 +114,7 @@ namespace Maps.LoggingService.Loggers
         {
             // Example: category Developer2, originator "Core", method "Save", message "done" gives
             // "Developer2\t[Core] Save: done".
-            var text1 = new StringBuilder().Append($"{logCategory}\t").Append(!string.IsNullOrWhiteSpace(originator) ? "[" + originator + "]" : string.Empty).Append(!string.IsNullOrWhiteSpace(methodName) ? " " + methodName + ":" : string.Empty).Append(" " + message).ToString();
-            return text1;
+            return new StringBuilder().Append($"{logCategory}\t").Append(!string.IsNullOrWhiteSpace(originator) ? "[" + originator + "]" : string.Empty).Append(!string.IsNullOrWhiteSpace(methodName) ? " " + methodName + ":" : string.Empty).Append(" " + message).ToString();
         }
 
         /// <summary>
