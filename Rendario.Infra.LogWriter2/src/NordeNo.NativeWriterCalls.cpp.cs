@@ -57,11 +57,11 @@ namespace Rendario.Infra.LogWriter
 
 		private unsafe void _CleanUp()
 		{
-			Rendario.Logging.LogWriterAPI.CircularFileLogWriter* value = this.m_logWriter;
-			if (value != null)
+			Rendario.Logging.LogWriterAPI.CircularFileLogWriter* logWriter = this.m_logWriter;
+			if (logWriter != null)
 			{
-				NordeNo.CircularFileLogWriterDestructor(value);
-				NordeNo.delete(value, 16uL);
+				NordeNo.CircularFileLogWriterDestructor(logWriter);
+				NordeNo.delete(logWriter, 16uL);
 				this.m_logWriter = null;
 			}
 		}

@@ -61,10 +61,9 @@ namespace Rendario.Infra.LogWriter
 		{
 			// Copies the field to a local so the null check and both native calls work on one
 			// pointer value.
-			Rendario.Logging.FileLogWriter.TextLogWriter* value = this.m_logWriter;
-			if (value != null)
+			Rendario.Logging.FileLogWriter.TextLogWriter* logWriter = this.m_logWriter;
+			if (logWriter != null)
 			{
-				Rendario.Logging.FileLogWriter.TextLogWriter* logWriter = value;
 				NordeNo.TextLogWriterDestructor(logWriter);
 				// The native writer is destroyed first and its memory freed second; the size
 				// passed here must match the native object, and both calls must stay in this order
@@ -252,12 +251,12 @@ namespace Rendario.Infra.LogWriter
 		/// </summary>
 		private void _CleanUp()
 		{
-			TextLogWriter value = this.m_logWriter;
-			if (value != null)
+			TextLogWriter logWriter = this.m_logWriter;
+			if (logWriter != null)
 			{
 				// The inner TextLogWriter is owned by this object and is disposed here; m_config
 				// is only dropped, not disposed, even when it came from the registry constructor.
-				value.Dispose();
+				logWriter.Dispose();
 				this.m_logWriter = null;
 			}
 			// After cleanup both fields are null, so a Report call on a disposed writer throws
@@ -447,10 +446,9 @@ namespace Rendario.Infra.LogWriter
 
 		private unsafe void _CleanUp()
 		{
-			Rendario.Logging.FileLogWriter.TextLoggingMutex* value = this.m_textLoggingMutex;
-			if (value != null)
+			Rendario.Logging.FileLogWriter.TextLoggingMutex* textLoggingMutex = this.m_textLoggingMutex;
+			if (textLoggingMutex != null)
 			{
-				Rendario.Logging.FileLogWriter.TextLoggingMutex* textLoggingMutex = value;
 				// The native logging mutex is deleted through its interprocess mutex type; the
 				// pointer is cleared so a later Dispose or finalizer does not delete it again.
 				NordeNo.DeleteInterprocessMutex((Rendario.Logging.FileLogWriter.InterprocessMutex*)textLoggingMutex);
@@ -696,10 +694,10 @@ namespace Rendario.Infra.LogWriter
 
 		private void _CleanUp()
 		{
-			CircularFileLogWriter value = this.m_logWriter;
-			if (value != null)
+			CircularFileLogWriter logWriter = this.m_logWriter;
+			if (logWriter != null)
 			{
-				value.Dispose();
+				logWriter.Dispose();
 				this.m_logWriter = null;
 			}
 			this.m_config = null;
