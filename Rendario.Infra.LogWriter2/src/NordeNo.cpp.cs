@@ -228,8 +228,7 @@ namespace Rendario.Infra.LogWriter
 				}
 				this.m_logWriter = null;
 				this.m_config = null;
-				TextLogWriterRegistryConfiguration config = new TextLogWriterRegistryConfiguration(registryPath);
-				this.m_config = config;
+				this.m_config = new TextLogWriterRegistryConfiguration(registryPath);
 				this.m_logWriter = new TextLogWriter(this.m_config.FileName, this.m_config.FileSize, this.m_config.RotationCount, this.m_config.Pattern);
 				GC.KeepAlive(this);
 			}
@@ -675,8 +674,7 @@ namespace Rendario.Infra.LogWriter
 				}
 				this.m_logWriter = null;
 				this.m_config = null;
-				LogWriterRegistryConfiguration config = new LogWriterRegistryConfiguration(registryPath);
-				this.m_config = config;
+				this.m_config = new LogWriterRegistryConfiguration(registryPath);
 				this.m_logWriter = new CircularFileLogWriter(this.m_config.FileName, this.m_config.FileSize, this.m_config.FlushAfterNPages);
 				GC.KeepAlive(this);
 			}
