@@ -241,9 +241,9 @@ namespace Maps.Plugin.Phenom.Manager
         {
             FocusSettings.PropertyChanged += Params_PropertyChanged;
             EdsParameters.PropertyChanged += Params_PropertyChanged;
-            foreach (var params1 in AutoFunctionsSettings)
+            foreach (var autoFunctionSettings in AutoFunctionsSettings)
             {
-                params1.PropertyChanged += Params_PropertyChanged;
+                autoFunctionSettings.PropertyChanged += Params_PropertyChanged;
             }
         }
 
