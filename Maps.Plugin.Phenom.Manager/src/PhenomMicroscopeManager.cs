@@ -920,8 +920,8 @@ namespace Maps.Plugin.Phenom.Manager
                     MessageDialog.ButtonPreset.Ok, MessageDialog.DialogIcon.Exclamation);
                 return;
             }
-            tileLayer.Columns = (int)newColumnSize;
-            tileLayer.Rows = (int)newRowSize;
+            tileLayer.Columns = newColumnSize;
+            tileLayer.Rows = newRowSize;
             acqParams.Hfw = newTileHfw;
             tileLayer.TileHfw = Length.FromMeters(newTileHfw);
         }
