@@ -33,7 +33,7 @@ public class PhenomImageMetadataHandler : IImageMetadataHandler
     /// <summary>
     /// Tag 34683 (0x877b) holds the Phenom acquisition state as XML.
     /// </summary>
-    private const TiffTag PhenomMetadataTag = (TiffTag)34683;
+    private const TiffTag PhenomMetadataTag = (TiffTag)RendarioTiffTagExtender.MetadataTag;
 
     private readonly IFile fileWrap;
     private readonly IMixedLoggingService loggingService;
