@@ -313,8 +313,7 @@ namespace Maps.Logging.Infra
             // Formatter is optional (IsRequired = false); the listener accepts a null formatter
             // and falls back to the raw message.
             ILogFormatter formatter = this.GetFormatter(context, traceListenerData.Formatter, configurationSource, reflectionCache);
-            TraceListener listener = new InfraLoggingTraceListener(formatter, traceListenerData.LoggingName, traceListenerData.RegistryKey);
-            return listener;
+            return new InfraLoggingTraceListener(formatter, traceListenerData.LoggingName, traceListenerData.RegistryKey);
         }
     }
 }

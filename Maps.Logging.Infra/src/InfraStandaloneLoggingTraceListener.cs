@@ -301,8 +301,7 @@ namespace Maps.Logging.Infra
         {
             InfraStandaloneLoggingTraceListenerData traceListenerData = (InfraStandaloneLoggingTraceListenerData) objectConfiguration;
             ILogFormatter formatter = this.GetFormatter(context, traceListenerData.Formatter, configurationSource, reflectionCache);
-            TraceListener listener = new InfraStandaloneLoggingTraceListener(formatter, traceListenerData.LoggingFileName, traceListenerData.FileSize);
-            return listener;
+            return new InfraStandaloneLoggingTraceListener(formatter, traceListenerData.LoggingFileName, traceListenerData.FileSize);
         }
     }
 }
