@@ -142,8 +142,7 @@ namespace Maps.LoggingService.Loggers
                         retainedFileCountLimit: configuration.RetainedFileCountLimit);
             }
 
-            var logger = loggerConfiguration.CreateLogger();
-            return logger;
+            return loggerConfiguration.CreateLogger();
         }
     }
 }
