@@ -276,8 +276,7 @@ namespace Maps.Plugin.Phenom.Manager
 
         private PluginFiducialDefinition<PhenomFiducialParameters> ReadFiducialDefinition(XmlNode fiducialDefinitionNode, PhenomFiducialParameters masterParameters, string holderDefinitionFolderPath)
         {
-            var phDef = new PhenomFiducialDefinition(fiducialDefinitionNode, masterParameters, holderDefinitionFolderPath);
-            return phDef;
+            return new PhenomFiducialDefinition(fiducialDefinitionNode, masterParameters, holderDefinitionFolderPath);
         }
 
     }

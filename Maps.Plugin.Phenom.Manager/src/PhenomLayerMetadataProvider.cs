@@ -174,8 +174,7 @@ namespace Maps.Plugin.Phenom.Manager
         var tilePath = imageDataService.GetTileFilePath(tileLayer.Guid, tile.Row, tile.Column, sourceChannel, sourcePlane);
         if (fileWrap.Exists(tilePath))
         {
-          var metaData = PhenomImageIO.LoadAcquisitionState(tilePath);
-          return metaData;
+          return PhenomImageIO.LoadAcquisitionState(tilePath);
         }
       }
       return null;

@@ -1097,8 +1097,7 @@ namespace Maps.Plugin.Phenom.Manager
                 return null;
             using (systemLockService.Lock(lockKey))
             {
-                var img = Phenom.SemGetLiveImageCopy();
-                return img;
+                return Phenom.SemGetLiveImageCopy();
             }
         }
 

@@ -18,8 +18,7 @@ namespace Maps.Plugin.Phenom.Manager.Eds
             double mapWidth = 1;
 
             double mapHeight = aspectRatio * mapWidth;
-            PhenomRectangle rect = new PhenomRectangle(-mapWidth / 2, -mapHeight / 2, mapWidth, mapHeight);
-            return rect;
+            return new PhenomRectangle(-mapWidth / 2, -mapHeight / 2, mapWidth, mapHeight);
         }
     }
 }

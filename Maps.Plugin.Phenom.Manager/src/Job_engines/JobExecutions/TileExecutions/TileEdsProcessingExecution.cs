@@ -131,8 +131,7 @@ namespace Maps.Plugin.Phenom.Manager.Job_engines.JobExecutions.TileExecutions
             }
 
             // The index in ChannelDefinitions is the channel index passed to the image service.
-            int channelIndex = parentTileLayer.ChannelDefinitions.IndexOf(channel);
-            return channelIndex;
+            return parentTileLayer.ChannelDefinitions.IndexOf(channel);
         }
 
         private string GetProcessedCheckFileName(Element element, string edsDataDirectory)
