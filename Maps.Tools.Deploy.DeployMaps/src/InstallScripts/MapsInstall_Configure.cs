@@ -377,7 +377,7 @@ namespace Maps.Tools.Deploy.DeployMaps.InstallScripts
             dSecurity.AddAccessRule(new FileSystemAccessRule(
                 everyone, FileSystemRights.FullControl,
                 InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, // To be able to list folder content and open files included in this directory
-                PropagationFlags.NoPropagateInherit, // Disable propagate inherit as mentioned in PTECH-10210 since propagation of permissions from parent directories might bypass the canonical order
+                PropagationFlags.NoPropagateInherit, // Disable propagate inherit since propagation of permissions from parent directories might bypass the canonical order
                 AccessControlType.Allow));
             dInfo.SetAccessControl(dSecurity);
 
