@@ -28,7 +28,7 @@ namespace Rendario.Infra.LogWriter
 		{
 			string folder = Path.GetDirectoryName(Path.GetFullPath(fileName));
 			Directory.CreateDirectory(folder);
-			this.fileSize = Math.Max(fileSize, (UInt32)PageSize);
+			this.fileSize = Math.Max(fileSize, PageSize);
 			this.flushAfterNPages = flushAfterNPages;
 			this.stream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.Read);
 			this.writer = new BinaryWriter(this.stream, Encoding.UTF8);
