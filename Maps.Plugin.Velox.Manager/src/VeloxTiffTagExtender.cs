@@ -36,9 +36,9 @@ namespace Maps.Plugin.Velox.Manager
         private static readonly TiffFieldInfo[] tiffFieldInfo = new TiffFieldInfo[]
           {
               // Image tags.
-              new TiffFieldInfo((TiffTag)DeltaXTag, 1, 1, TiffType.RATIONAL, FieldBit.Custom, false, false, "XPixelsPerUnit"),
-              new TiffFieldInfo((TiffTag)DeltaYTag, 1, 1, TiffType.RATIONAL, FieldBit.Custom, false, false, "YPixelsPerUnit"),
-              new TiffFieldInfo((TiffTag)ResolutionUnitTag, 1, 1, TiffType.SHORT, FieldBit.Custom, false, false, "ResolutionUnit")
+              new TiffFieldInfo(DeltaXTag, 1, 1, TiffType.RATIONAL, FieldBit.Custom, false, false, "XPixelsPerUnit"),
+              new TiffFieldInfo(DeltaYTag, 1, 1, TiffType.RATIONAL, FieldBit.Custom, false, false, "YPixelsPerUnit"),
+              new TiffFieldInfo(ResolutionUnitTag, 1, 1, TiffType.SHORT, FieldBit.Custom, false, false, "ResolutionUnit")
           };
 
         /// <summary>
