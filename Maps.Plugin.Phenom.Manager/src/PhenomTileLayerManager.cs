@@ -206,8 +206,8 @@ namespace Maps.Plugin.Phenom.Manager
             foreach (var channelDef in layer.ChannelDefinitions)
             {
                 // Display range reset to the full 8-bit span, 0 to 255.
-                channelDef.UserMinPixelIntensity = (ushort)0;
-                channelDef.UserMaxPixelIntensity = (ushort)255;
+                channelDef.UserMinPixelIntensity = 0;
+                channelDef.UserMaxPixelIntensity = 255;
             }            
 
             return true;
