@@ -295,7 +295,7 @@ namespace Welteren.Utils.Common.QSUtils
             return ElementsByNumber[index];
         }
 
-        //relative backscatter from normal incidence from the depth of infinity - bunch of abstract spatial physics - see bug 4346
+        //relative backscatter from normal incidence from the depth of infinity - bunch of abstract spatial physics
         private static double GetBackscatterValueForCoefficient(double backscatterCoefficient)
         {
             // "a" is the amplitude, betaoo the mean and tau the standard deviation of a Gaussian fit of the
