@@ -14,9 +14,6 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models.Validation
                                                + @" \ / : * ? "" < > |";
 
         // https://support.microsoft.com/en-ca/help/905231/information-about-the-characters-that-you-cannot-use-in-site-names,-fo
-        /// <remarks>
-        /// Devops work item id 2154
-        /// </remarks>
         public static bool NameIsOkay(string name)
         {
             // A null name throws ArgumentNullException from Regex.IsMatch.
