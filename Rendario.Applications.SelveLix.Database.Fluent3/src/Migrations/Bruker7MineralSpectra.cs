@@ -335,8 +335,8 @@ VALUES (@id, @semModel, @c2, @c3, @c4, @c5, @c6, @c7, @c8, @c9, @c10, @c11)";
             public double DetectorAngle { get; set; }
 
             /// <summary>
-            /// All the default values for source, remarks, and title are derived from first and second party reports. See the Jira Ticket for further
-            /// info. The main factor that differentiates labs is their test mineral suppliers, and there is no recording of machine or lab specific info
+            /// All the default values for source, remarks, and title are derived from first and second party reports.
+            /// The main factor that differentiates labs is their test mineral suppliers, and there is no recording of machine or lab specific info
             /// in the reports that created from these datatypes.
             /// </summary>
             public string Source => "Micro-Analysis Consultants Ltd. Quotation Q-6224948";
