@@ -837,8 +837,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.MineralDatabase
             var keys = CompositionalRangesById.Keys.Where(m => m.CompositionalRange.Id == rawGuid);
             if (keys.Any())
             {
-                var value = CompositionalRangesById[keys.First()];
-                return value;
+                return CompositionalRangesById[keys.First()];
             }
             return null;
         }

@@ -204,8 +204,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Models
         {
             var globalRectangle = GlobalPositionFromPositionWithinTile(regionWithinTile);
 
-            var result = _displayRegion.Intersect(globalRectangle);
-            return result;
+            return _displayRegion.Intersect(globalRectangle);
         }
     }
 }

@@ -79,7 +79,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.Report
                 return false;
             }
 
-            return lhs.Equals((object)rhs);
+            return lhs.Equals(rhs);
         }
 
         /// <summary>
