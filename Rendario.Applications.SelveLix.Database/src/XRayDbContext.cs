@@ -1108,7 +1108,7 @@ namespace Rendario.Applications.SelveLix.Database
 				command.CommandText = sql;
 				var nameParameter = command.CreateParameter();
 				nameParameter.ParameterName = "@name";
-				nameParameter.Value = (object)tableName ?? string.Empty;
+				nameParameter.Value = tableName ?? string.Empty;
 				command.Parameters.Add(nameParameter);
 
 				return (long)command.ExecuteScalar() > 0;
@@ -1124,7 +1124,7 @@ namespace Rendario.Applications.SelveLix.Database
                 command.CommandText = sql;
                 var nameParameter = command.CreateParameter();
                 nameParameter.ParameterName = "@name";
-                nameParameter.Value = (object)indexName ?? string.Empty;
+                nameParameter.Value = indexName ?? string.Empty;
                 command.Parameters.Add(nameParameter);
 
                 return (long)command.ExecuteScalar() > 0;

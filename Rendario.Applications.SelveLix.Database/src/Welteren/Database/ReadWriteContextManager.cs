@@ -72,8 +72,7 @@ namespace Welteren.Database
         {
             using (new DisposableReadLock(_readWriteLock))
             {
-                var result = GetThreadLocalContext().RawContext.DbConnection.GetXrayFilenameForDbConnection();
-                return result;
+                return GetThreadLocalContext().RawContext.DbConnection.GetXrayFilenameForDbConnection();
             }
         }
 
@@ -109,8 +108,7 @@ namespace Welteren.Database
 
         private static string SqlLength(string x, string y)
         {
-            var result = "SQRT(POWER(" + x + ", 2) + POWER(" + y + ", 2))";
-            return result;
+            return "SQRT(POWER(" + x + ", 2) + POWER(" + y + ", 2))";
         }
 
         private static string GenerateSqlQueryForXraysInsideBoundingBox(Rectangle r, bool longCountOnly, bool purePhaseOnly)
