@@ -48,7 +48,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
 					// through leaves the old table in place.
 					dbCommand.Transaction = t;
 					dbCommand.CommandText = sql;
-					int num = dbCommand.ExecuteNonQuery();
+					dbCommand.ExecuteNonQuery();
 				}
 			}
 		}
