@@ -36,8 +36,7 @@ namespace Rendario.Applications.SelveLix.Report.Types
         /// <returns></returns>
         public static T Create(Guid id)
         {
-            var item = new T {AsGuid = id};
-            return item;
+            return new T {AsGuid = id};
         }
 
         /// <summary>
