@@ -16,8 +16,7 @@ namespace Welteren.Report.Query.Common.GroupFilteringHelpers
         {
             var consolidater = new MergedGrainCalculator();
             var mergedGrains = consolidater.FindMergedGrains(mineralIdToReportingGroupLut, particle.Grains);
-            var retVal = new Rqm.ReportingParticle(particle, mergedGrains);
-            return retVal;
+            return new Rqm.ReportingParticle(particle, mergedGrains);
         }
     }
 }
