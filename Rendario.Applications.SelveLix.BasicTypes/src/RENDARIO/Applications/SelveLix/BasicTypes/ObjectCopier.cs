@@ -44,7 +44,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes
 
         public static Dictionary<string, object> GetObjectProperties(object o, bool silentlySwallowExceptionsOnProperties = false)
         {
-            var dictionary = new Dictionary<string, object>();
+            var propertyValues = new Dictionary<string, object>();
             // Indexed properties with a getter will throw here unless exceptions are swallowed.
             var properties = o.GetType().GetProperties(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).ToList();
             foreach (var p in properties)
@@ -57,7 +57,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes
                 try
                 {
                     var value = method.Invoke(o, null);
-                    dictionary[p.Name] = value;
+                    propertyValues[p.Name] = value;
                 }
                 catch
                 {
@@ -68,7 +68,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes
                 }
             }
 
-            return dictionary;
+            return propertyValues;
         }
 
         public static string CreateLogMessageFromProperties(Dictionary<string, object> properties)
