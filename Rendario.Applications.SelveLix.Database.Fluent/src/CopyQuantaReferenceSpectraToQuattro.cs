@@ -105,7 +105,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
         /// </summary>
         private Dictionary<Guid, string> GetPropertyDescriptorGuids(IDbConnection c, IDbTransaction t)
         {
-            var dictionary = new Dictionary<Guid, string>();
+            var propertyDescriptorGuids = new Dictionary<Guid, string>();
             using (var command = c.CreateCommand())
             {
                 // Uses the migration's Transaction property rather than the t argument.
@@ -117,11 +117,11 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                     {
                         string name = r.GetString(0);
                         Guid id = r.GetGuid(1);
-                        dictionary[id] = name;
+                        propertyDescriptorGuids[id] = name;
                     }
                 }
             }
-            return dictionary;
+            return propertyDescriptorGuids;
         }
 
         private void CopyElements(IDbConnection c, IDbTransaction t, string existingSem , string newSem)

@@ -268,7 +268,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             // each one gets its own copy.
             foreach (var spectrum in mineralsToMigrate)
             {
-                var list = new List<Guid>();
+                var mineralGuids = new List<Guid>();
                 using (var cmd = c.CreateCommand())
                 {
                     cmd.Transaction = Transaction;
@@ -291,12 +291,12 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                         while (r.Read())
                         {
                             Guid id = r.GetGuid(0);
-                            list.Add(id);
+                            mineralGuids.Add(id);
                         }
                     }
                 }
 
-                foreach (var mineralId in list)
+                foreach (var mineralId in mineralGuids)
                 {
                     var newGuidString = SQLiteHelper.GetNewGuid();
 
