@@ -327,8 +327,8 @@ order by sscrd.RecipeId,ss.Name,sscr.Name";
                     var mineralRawString = vertexStore.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     foreach (var item in mineralRawString)
                     {
-                        var text = item.Trim();
-                        var guidString = text.Substring(1, text.Length - 2);
+                        var quotedGuid = item.Trim();
+                        var guidString = quotedGuid.Substring(1, quotedGuid.Length - 2);
                         var id = Guid.Parse(guidString);
                         listOfMineral.Add(id);
                     }
@@ -347,7 +347,7 @@ order by sscrd.RecipeId,ss.Name,sscr.Name";
                         return new List<Point>();
                     }
 
-                    var list = new List<Point>();
+                    var vertices = new List<Point>();
 
                     // Quotes and line breaks become separators, so the values are read as a flat
                     // x, y, x, y sequence; an odd count makes the i + 1 index run past the end.
@@ -359,10 +359,10 @@ order by sscrd.RecipeId,ss.Name,sscr.Name";
                     {
                         var xCoord = int.Parse(pointCoord[i]);
                         var yCoord = int.Parse(pointCoord[i + 1]);
-                        list.Add(new Point(xCoord, yCoord));
+                        vertices.Add(new Point(xCoord, yCoord));
                     }
 
-                    return list;
+                    return vertices;
                 }
             }
         }
