@@ -47,15 +47,15 @@ namespace Rendario.Applications.SelveLix.Database
         /// </summary>
         private static Dictionary<int, ISpectrumForClassification<Int64>> LoadElementSpectraFromDatabase(IMeltetraDbContext dbContext, ISemConfiguration config)
         {
-            var dictionary = new Dictionary<int, ISpectrumForClassification<long>>();
+            var spectraByAtomicNumber = new Dictionary<int, ISpectrumForClassification<long>>();
             foreach (var e in dbContext.ElementReferenceSpectra.ToList())
             {
-                if (e.SystemConfig.IsIdenticalTo(config) && !dictionary.ContainsKey(e.AtomicNumber))
+                if (e.SystemConfig.IsIdenticalTo(config) && !spectraByAtomicNumber.ContainsKey(e.AtomicNumber))
                 {
-                    dictionary.Add(e.AtomicNumber, e.SpectrumForClassification);
+                    spectraByAtomicNumber.Add(e.AtomicNumber, e.SpectrumForClassification);
                 }
             }
-            return dictionary;
+            return spectraByAtomicNumber;
         }
 
         /// <summary>
