@@ -34,7 +34,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
         private static readonly Dictionary<int, double> MagnetiteChemistry = new Dictionary<int, double>
         {
             {Oxygen, 27.64},
-            {26, 72.36} // Iron
+            {Iron, 72.36}
         };
 
         // Titanite
@@ -45,7 +45,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             {Silicon, 13.64},
             {Calcium, 21.27},
             {Titanium, 22.98},
-            {26, 0.76} // Iron
+            {Iron, 0.76}
         };
 
         // Nontronite
@@ -57,7 +57,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             {Aluminium, 2.689366701},
             {Silicon, 19.577013},
             {Calcium, 1.126212093},
-            {26, 22.24660203} // Iron
+            {Iron, 22.24660203}
         };
 
         // Montmorillonite (Ca)
@@ -70,7 +70,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             {Aluminium, 6.980187884},
             {Silicon, 35.71989734},
             {Calcium, 1.295096251},
-            {26, 0.238} // Iron
+            {Iron, 0.238}
         };
 
         // Montmorillonite
@@ -84,7 +84,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             {Silicon, 29.66513968},
             {Calcium, 1.505988892},
             {Titanium, 0.104187911 },
-            {26, 0.786145145} // Iron
+            {Iron, 0.786145145}
         };
 
         // Montmorillonite (Na)
@@ -97,7 +97,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             {Aluminium, 11.23153407},
             {Silicon, 27.86544643},
             {Calcium, 0.426777476},
-            {26, 2.768848992} // Iron
+            {Iron, 2.768848992}
         };
 
 
