@@ -20,7 +20,7 @@ namespace Welteren.Utils.Common.MathHelpers
         /// int has size 4 bytes (32 bits), right-shift by 31 in two's complement
         /// indicates a sign, and most of which is propagated into the sign bit.
         /// </summary>
-        private const int BitShift = 4 * 8 - 1;
+        private const int BitShift = 4 * CHAR_BIT - 1;
 
         /// <summary>
         /// Returns the smallest power of 2 that is greater than or equal to x.
