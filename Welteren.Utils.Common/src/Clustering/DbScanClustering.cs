@@ -42,11 +42,11 @@ namespace Welteren.Utils.Common.Clustering
 			}
 
 			// Ids start at 1 because 0 means unvisited and -1 means noise.
-			var clusterId = 1;
+			var clusterId = DbScanClusteringConstants.FirstCluster;
 
 			for (var i = 0; i < numRealPoints; i++)
 			{
-				if (points[i].ClusterId == 0)
+				if (points[i].ClusterId == DbScanClusteringConstants.Unclassified)
 				{
 					if (ExpandCluster(points, numRealPoints, i, clusterId, eps, minPts))
 					{
@@ -237,7 +237,7 @@ namespace Welteren.Utils.Common.Clustering
 			if (region.Count < minPts)
 			{
 				// Assign the outlier point to cluster -1  https://en.wikipedia.org/wiki/DBSCAN
-				points[referencePointIndex].ClusterId = -1;
+				points[referencePointIndex].ClusterId = DbScanClusteringConstants.Noise;
 
 				// This wasn't enough points to form a cluster from here
 				return false;
@@ -287,7 +287,7 @@ namespace Welteren.Utils.Common.Clustering
 							continue;
 						}
 
-						if (neighbour.ClusterId == 0) // Is it unassigned?
+						if (neighbour.ClusterId == DbScanClusteringConstants.Unclassified) // Is it unassigned?
 						{
 							// Only neighbour points can be added to the region
 							region.AddToRegion(neighbour, k);

@@ -19,7 +19,7 @@ namespace Welteren.Utils.Common.Clustering
 		public bool IsNotAssignedToAnyCluster
 		{
 			// True for both unvisited points and noise, so noise can still join a cluster.
-			get { return ClusterId == 0 || ClusterId == -1; }
+			get { return ClusterId == DbScanClusteringConstants.Unclassified || ClusterId == DbScanClusteringConstants.Noise; }
 		}
 	}
 
