@@ -63,12 +63,11 @@ namespace Welteren.Report.Calculations
         {
             // The query is deferred, so each enumeration recomputes every element. Distinct makes
             // sure each element is worked out only once per enumeration.
-            var toReturn = ((BulkSampleResultBase<CompositionalRangeEntry>)bulkMineralWeight).BulkValue.Keys
+            return ((BulkSampleResultBase<CompositionalRangeEntry>)bulkMineralWeight).BulkValue.Keys
                 .Where(id => bulkMineralWeight.MineralDatabase.CompositionalRangesById.ContainsKey(id.Id))
                 .SelectMany(id => bulkMineralWeight.MineralDatabase.CompositionalRangesById[id.Id].ElementalAssay.Keys)
                 .Distinct()
                 .Select(element => CalculateForElement(bulkMineralWeight, element) );
-            return toReturn;
         }
 
         public ElementalDeportment BuildDeportment(QSElement element, Dictionary<CompositionalRangeEntry, double> deportmentPerMineral)
@@ -77,13 +76,12 @@ namespace Welteren.Report.Calculations
             // empty.
             var elementMass = deportmentPerMineral.Sum(kvp => kvp.Value);
 
-            var toReturn = new ElementalDeportment()
+            return new ElementalDeportment()
             {
                 Element = element,
                 ElementMass = elementMass,
                 Deportment = deportmentPerMineral
             };
-            return toReturn;
         }
     }
 }
