@@ -101,7 +101,7 @@ namespace Rendario.Applications.SelveLix.BasicTypes.MineralDatabase
             var c = _elementColours[atomicNumber].Colour;
             // A new Color is built from the four channels, so no reference to the stored colour
             // object is handed out.
-            return Color.FromArgb((int)c.A, (int)c.R, (int)c.G, (int)c.B);
+            return Color.FromArgb(c.A, c.R, c.G, c.B);
         }
 
         /// <summary>
