@@ -111,7 +111,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
             {
                 // Each grain goes to the factory, which produces the per-particle summary rows
                 // returned below.
-                particleWeightComp.AddGrain(grainWeight as IGrain);
+                particleWeightComp.AddGrain(grainWeight);
                 //now update grain weight in db
                 updateWeightCmd.Parameters.Add(new SQLiteParameter("@weight",DbType.Double) { Value = grainWeight.Weight});
                 updateWeightCmd.Parameters.Add(new SQLiteParameter("@id", DbType.Guid) { Value = grainWeight.Id });
