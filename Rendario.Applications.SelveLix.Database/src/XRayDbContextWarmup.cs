@@ -19,7 +19,7 @@ namespace Rendario.Applications.SelveLix.Database
             _dbContextFactory.MigrateToLatest();
             // This cast assumes the injected factory also implements IXRayDbContextFactory;
             // otherwise it throws InvalidCastException.
-            using(var ctxWrapper = ((IXRayDbContextFactory)_dbContextFactory).Connect(DbConnectMode.ReadOnly))
+            using(var ctxWrapper = _dbContextFactory.Connect(DbConnectMode.ReadOnly))
                 ctxWrapper.RecipesList.FirstOrDefault(); // this is all we need to do to spin up the EF data
             }
 
