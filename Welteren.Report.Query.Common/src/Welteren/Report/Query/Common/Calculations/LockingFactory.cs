@@ -299,7 +299,7 @@ namespace Welteren.Report.Query.Common.Calculations
                 // weight share in the category. For example, co-constituents weighing 3 g and 1 g
                 // with a target share of 20% give 15% and 5%. DivideSafely covers a total weight
                 // of zero.
-                var weightFraction = ((Percentage)Percentage.Create(DivisionHelper.DivideSafely(value.Value, totalWeight.Value))) * targetMineralWeightPercent;
+                var weightFraction = Percentage.Create(DivisionHelper.DivideSafely(value.Value, totalWeight.Value)) * targetMineralWeightPercent;
                 var particleCount  = gc[reportingId];
                 var entry = new LockingDetailAssociatedMineralWeight
                 {

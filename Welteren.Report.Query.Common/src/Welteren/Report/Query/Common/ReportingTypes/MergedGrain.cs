@@ -253,7 +253,7 @@ namespace Welteren.Report.Query.Common.ReportingTypes
         {
             if (grainAssociationInfo.NeighbouringId == GrainId.BackgroundId)
             {
-                this.FreeSurfacePerimeter += (LengthMicrons) grainAssociationInfo.SharedPerimeter;
+                this.FreeSurfacePerimeter += grainAssociationInfo.SharedPerimeter;
             }
 
             grainAssociations.Add(grainAssociationInfo);
