@@ -117,7 +117,6 @@ namespace Rendario.Applications.SelveLix.Database.Fluent.Migrations
                         using (isdxDB = new XrayIO())
                         { 
 
-                            var isdxMetadataSet = false;
                             var first = reader.Read();
                             if (!first)
                             {
