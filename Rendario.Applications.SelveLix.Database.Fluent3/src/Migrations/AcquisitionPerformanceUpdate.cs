@@ -13,7 +13,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations
             Delete.Table("AcquisitionPerformance");
             // Each row is tied to a tile set; deleting or changing that tile set's Id cascades
             // here.
-            var create = Create.Table("AcquisitionPerformance")
+            Create.Table("AcquisitionPerformance")
                 .WithColumn("Id").AsGuid().NotNullable().PrimaryKey()
                 .WithColumn("TileSet_Id").AsGuid().NotNullable().ForeignKey("fk_TileSets","TileSets", "Id").OnDeleteOrUpdate(Rule.Cascade)
                 .WithColumn("TileX").AsInt32().NotNullable()

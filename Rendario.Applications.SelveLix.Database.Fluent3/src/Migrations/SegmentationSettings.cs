@@ -10,7 +10,7 @@ namespace Rendario.Applications.SelveLix.Database.Fluent3.Migrations
         {
             // Settings rows cascade with their tile set; the XML string must be present for every
             // row.
-            var create = Create.Table("SegmentationSettings")
+            Create.Table("SegmentationSettings")
                 .WithColumn("Id").AsGuid().NotNullable().PrimaryKey()
                 .WithColumn("TileSet_Id").AsGuid().NotNullable().ForeignKey("fk_TileSets","TileSets", "Id").OnDeleteOrUpdate(Rule.Cascade)
                 .WithColumn("ParticleSplitAlgorithm").AsString().NotNullable()
