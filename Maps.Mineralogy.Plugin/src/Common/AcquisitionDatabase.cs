@@ -250,9 +250,9 @@ namespace Maps.Mineralogy.Plugin.Common
             // caller commits with one SaveChanges.
             if (context.AcquisitionSegmentationSettings.Any())
             {
-                foreach (var as1 in context.AcquisitionSegmentationSettings)
+                foreach (var storedSettings in context.AcquisitionSegmentationSettings)
                 {
-                    context.AcquisitionSegmentationSettings.Remove(as1);
+                    context.AcquisitionSegmentationSettings.Remove(storedSettings);
                 }
             }
 

@@ -111,9 +111,9 @@ public class MineralogyMenuItemsViewModel : ViewModelBase
 		}
 		catch (Exception ex)
 		{
-			string text = "Error importing mineralogy measurement template";
-			mineralogyLoggingService.Error(text, ex);
-			dialogService.ShowUnexpectedError(text, ex);
+			string message = "Error importing mineralogy measurement template";
+			mineralogyLoggingService.Error(message, ex);
+			dialogService.ShowUnexpectedError(message, ex);
 		}
 	}
 }

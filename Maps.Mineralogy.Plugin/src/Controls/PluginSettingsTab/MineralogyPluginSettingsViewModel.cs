@@ -385,10 +385,10 @@ public class MineralogyPluginSettingsViewModel : ViewModelBase, ISettings
 
 	private void SelectMineralogyTileSetExportLocation()
 	{
-		string text = "";
+		string initialPath = "";
 		if (!string.IsNullOrEmpty(mineralogyPluginSettingsService.Settings.MineralogyTileSetExportLocation))
 		{
-			text = mineralogyPluginSettingsService.Settings.MineralogyTileSetExportLocation;
+			initialPath = mineralogyPluginSettingsService.Settings.MineralogyTileSetExportLocation;
 		}
 		DirectoryPromptResults directoryPromptResults;
 		// Re-prompts until the user picks a writable folder or cancels. Cancelling leaves the
@@ -397,7 +397,7 @@ public class MineralogyPluginSettingsViewModel : ViewModelBase, ISettings
 		{
 			// Starts from the saved path, not from any unapplied edit; when nothing is saved it
 			// starts from the empty string.
-			directoryPromptResults = dialogService.PromptForDirectory(text, "Mineralogy Tile Set Export Location", true, Environment.SpecialFolder.MyComputer);
+			directoryPromptResults = dialogService.PromptForDirectory(initialPath, "Mineralogy Tile Set Export Location", true, Environment.SpecialFolder.MyComputer);
 			if (directoryPromptResults.Result != MessageDialog.Result.OK)
 			{
 				break;
@@ -414,15 +414,15 @@ public class MineralogyPluginSettingsViewModel : ViewModelBase, ISettings
 
 	private void SelectMineralogyTileSetExportStagingLocation()
 	{
-		string text = "";
+		string initialPath = "";
 		if (!string.IsNullOrEmpty(mineralogyPluginSettingsService.Settings.MineralogyExportStagingArea))
 		{
-			text = mineralogyPluginSettingsService.Settings.MineralogyExportStagingArea;
+			initialPath = mineralogyPluginSettingsService.Settings.MineralogyExportStagingArea;
 		}
 		DirectoryPromptResults directoryPromptResults;
 		while (true)
 		{
-			directoryPromptResults = dialogService.PromptForDirectory(text, "Mineralogy Tile Set Staging Location", true, Environment.SpecialFolder.MyComputer);
+			directoryPromptResults = dialogService.PromptForDirectory(initialPath, "Mineralogy Tile Set Staging Location", true, Environment.SpecialFolder.MyComputer);
 			if (directoryPromptResults.Result != MessageDialog.Result.OK)
 			{
 				break;
@@ -435,8 +435,8 @@ public class MineralogyPluginSettingsViewModel : ViewModelBase, ISettings
 			}
 			// Result is a nullable bool. Only a definite false is accepted; true and null both
 			// show the "not on local PC" message and prompt again.
-			bool? flag = mineralogyTileSetExportService.IsDirectoryANetworkLocation(selectedPath);
-			if (flag == false)
+			bool? isNetworkLocation = mineralogyTileSetExportService.IsDirectoryANetworkLocation(selectedPath);
+			if (isNetworkLocation == false)
 			{
 				MineralogyExportStagingArea = selectedPath;
 				break;
