@@ -68,8 +68,7 @@ namespace Maps.Mineralogy.Plugin.Services
         private string GetMELTETRASnapShotFullPath()
         {
             var dataLocationPath = System.IO.Directory.GetParent(DataLocation.GetReferenceDbFilePath()).FullName;
-            var sanpShotDBFullPath = Path.Combine(dataLocationPath, MeltetraDatabaseService.MeltetraSnapShotDBName);
-            return sanpShotDBFullPath;
+            return Path.Combine(dataLocationPath, MeltetraDatabaseService.MeltetraSnapShotDBName);
         }
 
 

@@ -71,8 +71,7 @@ namespace Maps.Mineralogy.Plugin.Services
             }
             else if (tagValue is double)
             {
-                var doubleValue = (double)tagValue;
-                percentValue = doubleValue;
+                percentValue = (double)tagValue;
             }
 
             // Both ends are inclusive: 0 and 100 pass, while 100.5 or -1 fail.
@@ -96,8 +95,7 @@ namespace Maps.Mineralogy.Plugin.Services
             var doubleValue = -1d;
             if (tagValue is double)
             {
-                var doubleTag = (double)tagValue;
-                doubleValue = doubleTag;
+                doubleValue = (double)tagValue;
             }
             else // try and convert it to double
             {

@@ -32,8 +32,7 @@ namespace Maps.Mineralogy.Plugin.Services
 
             // get the top part of the guid that will become the directory name
             var tileLayerDirName = tileLayer.Guid.ToString().Substring(0, 8);
-            var tileLayerDir = pathWrap.Combine(pluginDataDir, tileLayerDirName);
-            return tileLayerDir;
+            return pathWrap.Combine(pluginDataDir, tileLayerDirName);
         }
 
         public string GetDataLocationForTileLayer(Guid tileLayerId)
@@ -49,8 +48,7 @@ namespace Maps.Mineralogy.Plugin.Services
 
             // get the top part of the guid that will become the directory name
             var tileLayerDirName = tileSetLayer.Guid.ToString().Substring(0, 8);
-            var tileLayerDir = pathWrap.Combine(pluginDataDir, tileLayerDirName);
-            return tileLayerDir;
+            return pathWrap.Combine(pluginDataDir, tileLayerDirName);
         }
     }
 }

@@ -17,8 +17,7 @@ namespace Maps.Mineralogy.Plugin.Services
         {
             var mineralogyFolder = configurationProvider.GetPluginProjectFolder(Plugin.MineralogyPlugin.PluginId);
             var tileLayerGuid = tileLayer.Guid.ToString();
-            var dataPath = SelveLixModel.Measurements.Maps.MapsDataSource.GetDataPath(mineralogyFolder, tileLayerGuid);
-            return dataPath;
+            return SelveLixModel.Measurements.Maps.MapsDataSource.GetDataPath(mineralogyFolder, tileLayerGuid);
         }
         public string GetRelativePath(string targetDirectory, string startingDirectory)
         {

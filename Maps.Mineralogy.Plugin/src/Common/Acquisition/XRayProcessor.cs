@@ -529,8 +529,7 @@ namespace Maps.Mineralogy.Plugin.Common.Acquisition
             try
             {
                 database = InitializeDatabase();
-                int particlesWithoutBoundaries = database.GetParticlesWithoutBoundaries(this.tileSetId);
-                return particlesWithoutBoundaries;
+                return database.GetParticlesWithoutBoundaries(this.tileSetId);
             }
             catch (Exception ex)
             {

@@ -162,8 +162,7 @@ namespace Maps.Mineralogy.Plugin.Common.ScanMapping
 
         private IScanMap CreateEmptyScanMap(List<ParticleData> targetParticles, int particlesCountWithoutBoundaries, double edsDwellTime)
         {
-            var targetScanMap = new EmptyScanMap(targetParticles, particlesCountWithoutBoundaries, edsDwellTime);
-            return targetScanMap;
+            return new EmptyScanMap(targetParticles, particlesCountWithoutBoundaries, edsDwellTime);
         }
 
         /// <summary>

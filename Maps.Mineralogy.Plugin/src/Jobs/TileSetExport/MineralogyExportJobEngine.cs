@@ -187,8 +187,7 @@ namespace Maps.Mineralogy.Plugin.Jobs.TileSetExport
         public bool CheckPrerequisites(IJob job, out Tuple<string, Func<bool>> tupleCallback)
         {
             tupleCallback = null;
-            bool result = CanServeJob(job);
-            return result;
+            return CanServeJob(job);
         }
 
         public void Start(IJob job)
