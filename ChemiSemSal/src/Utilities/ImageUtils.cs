@@ -123,7 +123,7 @@ namespace ChemiSemSal.Utilities
         private static byte RgbToGray(byte r, byte g, byte b)
         {
             // Luma weights 0.299/0.587/0.114 add up to 1, so the result stays within 0..255.
-            return (byte)System.Math.Round((double)0.299 * r + 0.587 * g + 0.114 * b);
+            return (byte)System.Math.Round(0.299 * r + 0.587 * g + 0.114 * b);
         }
     }
 }

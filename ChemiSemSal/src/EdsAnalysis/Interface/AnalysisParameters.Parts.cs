@@ -67,14 +67,12 @@ namespace ChemiSemSal.EdsAnalysis.Interface
 
         public static QuantAnalysisParameters CreateForRegularSegmentation(QuantMapsType mapsType)
         {
-            var result = new QuantAnalysisParameters(mapsType);
-            return result;
+            return new QuantAnalysisParameters(mapsType);
         }
 
         public static QuantAnalysisParameters CreateForObjectSegmentation(QuantMapsType mapsType, Image tileImage)
         {
-            var result = new QuantAnalysisParameters(mapsType, tileImage);
-            return result;
+            return new QuantAnalysisParameters(mapsType, tileImage);
         }
     }
 }
