@@ -66,15 +66,15 @@ namespace Maps.Mineralogy.Plugin.Common
 
             // A length that is not a multiple of four cannot come from ConvertIntArrayToBytes; 12
             // bytes give 3 ints.
-            if (rawByteArray.Length % 4 != 0)
+            if (rawByteArray.Length % BytesPerInt != 0)
             {
                 throw new ArgumentException("Unable to convert byte array to int array as it must have a length that is a multiple of 4");
             }
 
-            var intArray = new int[rawByteArray.Length / 4];
+            var intArray = new int[rawByteArray.Length / BytesPerInt];
             for (var i = 0; i < intArray.Length; i++)
             {
-                intArray[i] = BitConverter.ToInt32(rawByteArray, i * 4);
+                intArray[i] = BitConverter.ToInt32(rawByteArray, i * BytesPerInt);
             }
 
             return intArray;

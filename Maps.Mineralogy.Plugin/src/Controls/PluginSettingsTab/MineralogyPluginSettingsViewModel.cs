@@ -60,7 +60,7 @@ public class MineralogyPluginSettingsViewModel : ViewModelBase, ISettings
 	private bool isDirty;
 
 	/// <summary>
-	/// This constant goes unused; DefaultAdditiveOpacity passes the literal 2 itself.
+	/// Decimal places compared when DefaultAdditiveOpacity is set.
 	/// </summary>
 	private const int FloatingPointComparisonTolerance = 2;
 
@@ -104,7 +104,7 @@ public class MineralogyPluginSettingsViewModel : ViewModelBase, ISettings
 			// Compares to 2 decimal places, so 0.501 after 0.50 counts as no change and is dropped
 			// without marking the page dirty. This setter never raises PropertyChanged; RefreshUI
 			// does that.
-			if (!Maps.Common.Types.Decimal.DoubleEqualsWithPrecision(defaultAdditiveOpacity, value, 2))
+			if (!Maps.Common.Types.Decimal.DoubleEqualsWithPrecision(defaultAdditiveOpacity, value, FloatingPointComparisonTolerance))
 			{
 				defaultAdditiveOpacity = value;
 				IsDirty = true;
