@@ -505,7 +505,7 @@ namespace MapsPlugin.XPS.Manager
                 var visibleLayer = (IVisibleLayer)e.Layer;
                 if (visibleLayer.PluginGuid != PluginGuidHolder.Guid && !visibleLayer.HiddenInTreeview)
                 {
-                    AddLayerExport((IVisibleLayer)e.Layer);
+                    AddLayerExport(visibleLayer);
                 }
 
                 e.Layer.PropertyChanged += Layer_PropertyChanged;
