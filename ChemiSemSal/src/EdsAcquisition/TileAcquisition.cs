@@ -31,9 +31,7 @@ namespace ChemiSemSal.EdsAcquisition
 
                     var acquiredData = _spectrumSource.AcquiredData;
                     // Copied into a local type so the result outlives this object and the plug-in.
-                    var result = new AcquiredData(acquiredData.TotalCounts, acquiredData.CountRate);
-
-                    return result;
+                    return new AcquiredData(acquiredData.TotalCounts, acquiredData.CountRate);
                 }
             }
         }
