@@ -40,9 +40,7 @@ namespace Maps.Mineralogy.Plugin.Common.ScanMapping
                     }
                 };
 
-            var particles = sampleSegmentor.FindParticlesForDrawing(imageFile, splitterSettings, cancellationToken);
-
-            return particles;
+            return sampleSegmentor.FindParticlesForDrawing(imageFile, splitterSettings, cancellationToken);
         }
     }
 }
