@@ -598,15 +598,13 @@ namespace Maps.Plugin.ChemiSem.Manager
         private string GetTileStatsPath(ITileLayer tileLayer, ITile tile)
         {
             string tileEdsDataFolderPath = GetTileEdsDataFolderPath(tileLayer, tile);
-            string tileStatsPath = pathWrap.Combine(tileEdsDataFolderPath, edsTileStatisticsFileName);
-            return tileStatsPath;
+            return pathWrap.Combine(tileEdsDataFolderPath, edsTileStatisticsFileName);
         }
 
         private string GetTileSetStatsPath(ITileLayer tileLayer, string fileName)
         {
             string tileLayerEdsDataFolderPath = GetTileLayerEdsDataFolderPath(tileLayer);
-            string tileSetStatsPath = pathWrap.Combine(tileLayerEdsDataFolderPath, fileName);
-            return tileSetStatsPath;
+            return pathWrap.Combine(tileLayerEdsDataFolderPath, fileName);
         }
 
         private string GetRawEdsDataPath(ITileLayer tileLayer, ITile tile)

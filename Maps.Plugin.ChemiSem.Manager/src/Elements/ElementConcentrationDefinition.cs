@@ -18,8 +18,7 @@ namespace Maps.Plugin.ChemiSem.Manager.Elements
         public ElementConcentrationDefinition(ElementDefinition element, Color gradientColor, double tileConcetrnation, double gradientConcentration, double? tileSetConcentration = null)
         {
             // The name comes from the atomic number cast to the Element enum.
-            Element element1 = (Element)element.AtomicNumber;
-            this.ElementName = element1.ToString();
+            this.ElementName = ((Element)element.AtomicNumber).ToString();
             this.ElementColor = element.Color;
             this.GradientColor = gradientColor;
             this.TileConcentration = tileConcetrnation;
