@@ -22,16 +22,16 @@ namespace Maps.Plugin.ChemiSem.Manager
         /// </summary>
         public void ConvertBgrImageToGrayscaleAndResize(string targetGrayScaleImageFilePath, string targetImagFilePath, byte[] byteValues, int imageWidth, int imageHeight, int targetImageWidth, int targetImageHeight, bool targetIs16Bit)
         {
-            using (var temp = new Mat(new Size(imageWidth, imageHeight), MatType.CV_8UC3))
+            using (var bgrImage = new Mat(new Size(imageWidth, imageHeight), MatType.CV_8UC3))
             {
-                Marshal.Copy(byteValues, 0, temp.Data, byteValues.Length);// convert byte array to Mat
-                var mat8 = temp.Type();
+                Marshal.Copy(byteValues, 0, bgrImage.Data, byteValues.Length);// convert byte array to Mat
+                var mat8 = bgrImage.Type();
 
                 using (var gray8 = new Mat())
                 using (var gray16 = new Mat())
                 using (var final = new Mat())
                 {
-                    Cv2.CvtColor(temp, gray8, ColorConversionCodes.BGR2GRAY); //convert to grayscale
+                    Cv2.CvtColor(bgrImage, gray8, ColorConversionCodes.BGR2GRAY); //convert to grayscale
                     // Scaling by 256 spreads 8-bit values across the 16-bit range, so 255 becomes
                     // 65280.
                     gray8.ConvertTo(gray16, MatType.CV_16UC1, 256.0, 0);
