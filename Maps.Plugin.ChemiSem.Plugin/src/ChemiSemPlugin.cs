@@ -594,9 +594,7 @@ namespace Maps.Plugin.ChemiSem.Plugin
 
         public IList<IWorkflow> GetWorkflows()
         {
-            var workflows = new List<IWorkflow>();
-            
-            return workflows;
+            return new List<IWorkflow>();
         }
 
         public void InitializeWorkflows(IWorkflowCreator creator)
