@@ -90,7 +90,7 @@ namespace Maps.Plugin.ChemiSem.Manager
                 string edsDataFolderPath = edsDataStorageService.GetTileEdsDataFolderPath(tileLayer, tile);
                 string savePath = edsDataFolderPath;
 
-                // PR-9491: In case of network destination use temporary directory
+                // In case of network destination use temporary directory
                 if (driveInfoWrap.IsNetworkPath(edsDataFolderPath))
                 {
                     // A fresh GUID folder under the temp path keeps concurrent or leftover saves
