@@ -34,9 +34,9 @@ public sealed class OnlineEdsAcquisitionService : IEdsAcquisitionService
 	public long AcquiredCounts => currentTileEdsAcquisition?.AcquiredData.TotalCounts ?? 0;
 
 	/// <summary>
-	/// The rate is truncated to a whole number; a negative rate wraps to a large unsigned value.
+	/// The whole-number rate of the acquisition in progress, or 0 when none is running.
 	/// </summary>
-	public double CountRate => (uint)(int)(currentTileEdsAcquisition?.AcquiredData.CountRate ?? 0);
+	public double CountRate => currentTileEdsAcquisition?.AcquiredData.CountRate ?? 0;
 
 	public bool AcquisitionInProgress => currentTileEdsAcquisition != null;
 
