@@ -27,18 +27,18 @@ namespace Maps.Mineralogy.Plugin.Controls.ElementsTable
         /// </summary>
         private void RestoreButtons(List<Element> previousElements)
         {
-            Dictionary<Element, ToggleButton> dictionary = new Dictionary<Element, ToggleButton>();
+            Dictionary<Element, ToggleButton> buttonsByElement = new Dictionary<Element, ToggleButton>();
             foreach (object child in containingGrid.Children)
             {
                 if (child is ToggleButton toggleButton && toggleButton.IsEnabled)
                 {
-                    dictionary.Add((Element)Enum.Parse(typeof(Element), toggleButton.Content.ToString()), toggleButton);
+                    buttonsByElement.Add((Element)Enum.Parse(typeof(Element), toggleButton.Content.ToString()), toggleButton);
                 }
             }
 
             foreach (Element previousElement in previousElements)
             {
-                dictionary[previousElement].IsChecked = true;
+                buttonsByElement[previousElement].IsChecked = true;
             }
         }
     }
