@@ -160,7 +160,7 @@ namespace Maps.Mineralogy.Plugin.Common
             if (BrukerService is ICommunicationObject communicationObject && communicationObject.State == CommunicationState.Faulted)
                 communicationObject.Abort();
             else
-                ((IDisposable)BrukerService)?.Dispose();
+                BrukerService?.Dispose();
         }
     }
 }

@@ -417,7 +417,7 @@ namespace Maps.Mineralogy.Plugin.Services
                 {
                     try
                     {
-                        ((IDisposable)connection.BrukerService).Dispose();
+                        connection.BrukerService.Dispose();
                     }
                     catch (Exception e)
                     {

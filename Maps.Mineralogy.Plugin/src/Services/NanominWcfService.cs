@@ -170,7 +170,7 @@ namespace Maps.Mineralogy.Plugin.Services
         {
             try
             {
-                ((IDisposable)Nanomin)?.Dispose();
+                Nanomin?.Dispose();
             }
             catch (Exception)
             {
