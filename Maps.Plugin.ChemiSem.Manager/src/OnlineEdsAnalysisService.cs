@@ -119,13 +119,9 @@ namespace Maps.Plugin.ChemiSem.Manager
             return result;
         }
 
-        /// <summary>
-        /// The cast throws InvalidCastException if the injected service does not implement
-        /// IDisposable.
-        /// </summary>
         public void Dispose()
         {
-            ((IDisposable)this.analysisService)?.Dispose();
+            this.analysisService?.Dispose();
         }
 
         /// <summary>
