@@ -100,7 +100,7 @@ namespace Maps.Plugin.ChemiSem.Manager
                 {
                     var imageHeight = edsResolution.Height;
                     var imageWidth = edsResolution.Width;
-                    var tileFilePath = imageDataService.GetTileFilePath(((ILayer)tileLayer).Guid, tile.Row, tile.Column, 0, tileLayer.FirstPlaneIndex, 0);
+                    var tileFilePath = imageDataService.GetTileFilePath(tileLayer.Guid, tile.Row, tile.Column, 0, tileLayer.FirstPlaneIndex, 0);
                     var grayscaleImageData = openCV.LoadGrayscaleImageAndResize(tileFilePath, imageWidth, imageHeight);
                     intensityImage = new Interface.Image(Interface.PixelFormat.Gray8, new Interface.Resolution(imageWidth, imageHeight), grayscaleImageData);
 
@@ -182,8 +182,8 @@ namespace Maps.Plugin.ChemiSem.Manager
             openCV.ConvertBgrImageToGrayscaleAndResize(mapFilePath, resizedMapFilePath, edsMap.ImageData, edsMap.ImageWidth, edsMap.ImageHeight,
                 tileLayer.TilePixelWidth, tileLayer.TilePixelHeight, is16Bit);
 
-            imageDataService.TileAcquired(resizedMapFilePath, ((ILayer)tileLayer).Guid, tile.Row, tile.Column, 0, channelIndex);
-            var imagePathRelative = ((IImageNameGenerator)imageDataService).GetTileFilename(tile.Row, tile.Column, 0, channelIndex, 0, null, ".tiff");
+            imageDataService.TileAcquired(resizedMapFilePath, tileLayer.Guid, tile.Row, tile.Column, 0, channelIndex);
+            var imagePathRelative = imageDataService.GetTileFilename(tile.Row, tile.Column, 0, channelIndex, 0, null, ".tiff");
             edsStatisticsService.WriteAndUpdateMapsSizeEstimates(edsMap, tileLayer, tile, imagePathRelative, edsMaps.Count, edsParameters);
 
             var channelDefinition = channelManager.GetElementChannel(tileLayer, edsAnalysisParameters, (Element)edsMap.AtomicNumber, edsMap.MapType);
@@ -244,7 +244,7 @@ namespace Maps.Plugin.ChemiSem.Manager
                             openCV.AdjustBrightnessAndContrastAndResize(tileMapPath, tempFile, intensityRatio, 0.0,
                                 tileLayer.TilePixelWidth, tileLayer.TilePixelHeight, is16Bit);
 
-                            imageDataService.TileAcquired(tempFile, ((ILayer)tileLayer).Guid, tile.Row, tile.Column, 0, channelIndex);
+                            imageDataService.TileAcquired(tempFile, tileLayer.Guid, tile.Row, tile.Column, 0, channelIndex);
                         }
                     }
                     else
@@ -258,7 +258,7 @@ namespace Maps.Plugin.ChemiSem.Manager
                         openCV.Convert16GrayscaleImageAndResize(tileMapPath, tempFile,
                                 tileLayer.TilePixelWidth, tileLayer.TilePixelHeight, is16Bit);
 
-                        imageDataService.TileAcquired(tempFile, ((ILayer)tileLayer).Guid, tile.Row, tile.Column, 0, channelIndex);
+                        imageDataService.TileAcquired(tempFile, tileLayer.Guid, tile.Row, tile.Column, 0, channelIndex);
                     }
 
                     // The flag is recorded only after the channel image was replaced, so a failure

@@ -154,12 +154,10 @@ namespace Maps.Plugin.ChemiSem.Manager.Templates
         private void SetFactoryTemplateAcqParameters(ITileSetTemplate newTemplate, ITileSetTemplate semFactoryTemplate)
         {
 
-            var t = ((ITileSetTemplate)newTemplate);
             // Starts from a copy of the SEM factory acquisition settings so the SEM template
             // itself is left unchanged.
-            var (importTemplateAcqParameters, parameters) = SemApi.Current.SemTileSetInfo.GetCopyOfTemplateAcquisitionParameters(semFactoryTemplate);
-            t.PluginParametersObject = importTemplateAcqParameters;
-            var planeAcquisitionParameters = parameters;
+            var (importTemplateAcqParameters, planeAcquisitionParameters) = SemApi.Current.SemTileSetInfo.GetCopyOfTemplateAcquisitionParameters(semFactoryTemplate);
+            newTemplate.PluginParametersObject = importTemplateAcqParameters;
             planeAcquisitionParameters.NumberOfFrames = factoryFrames;
             planeAcquisitionParameters.DwellTimeInSeconds = factoryDwell;
             planeAcquisitionParameters.ScanResolution = factoryResolution;
