@@ -486,12 +486,11 @@ namespace Maps.Plugin.ChemiSem.ViewModels.AnalyticsPopUp
 
             if (layer is IImageLayer imageLayer)
             {
-                // The casts assume every image layer also implements IMultiChannelVisibleLayer.
                 // Data count as available only when some channel has an element key, some channel
                 // has a max value, and at least one quant map channel exists.
-                if (!((IMultiChannelVisibleLayer)imageLayer).ChannelDefinitions.Any(c => c.Metadata.ContainsKey(ElementKey))
+                if (!imageLayer.ChannelDefinitions.Any(c => c.Metadata.ContainsKey(ElementKey))
                     ||
-                    !((IMultiChannelVisibleLayer)imageLayer).ChannelDefinitions.Any(c => c.Metadata.ContainsKey(MaxValueKey))
+                    !imageLayer.ChannelDefinitions.Any(c => c.Metadata.ContainsKey(MaxValueKey))
                     ||
                     !channelsManager.GetElementChannelsForMap(imageLayer, EdsMapType.Quant).Any())
                 {
@@ -501,7 +500,7 @@ namespace Maps.Plugin.ChemiSem.ViewModels.AnalyticsPopUp
 
                 // bool.Parse throws on a normalized value other than "True" or "False" (case
                 // ignored); at least one channel must be marked normalized.
-                if (!((IMultiChannelVisibleLayer)imageLayer).ChannelDefinitions.Any(c => c.Metadata.ContainsKey(IsNormalizedKey) && bool.Parse(c.Metadata[IsNormalizedKey])))
+                if (!imageLayer.ChannelDefinitions.Any(c => c.Metadata.ContainsKey(IsNormalizedKey) && bool.Parse(c.Metadata[IsNormalizedKey])))
                 {
                     ErrorMessage = translationService.Translate("ChemiSem.ElementConcentrationView.NotNormalizedTileSet");
                     return false;
