@@ -45,7 +45,7 @@ namespace Maps.Mineralogy.Plugin.Services
             var xrayIO = new XrayIO();
             // The file must already exist and is opened for appending; failure throws rather than
             // returning a null IO object.
-            if (!((IXrayIO)xrayIO).OpenAndAppendExistingFile(databaseFilePath, true))
+            if (!xrayIO.OpenAndAppendExistingFile(databaseFilePath, true))
             {
                 throw new InvalidOperationException($"Unable to open xray file {databaseFilePath}");
             }

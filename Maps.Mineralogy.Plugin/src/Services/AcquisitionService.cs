@@ -420,7 +420,7 @@ namespace Maps.Mineralogy.Plugin.Services
                 using (var progressString =
                     this.xRayAcquisitionProgressTrackerFactory.Create(
                         "Acquiring Long Count X-Rays:",
-                        (ILongCountEdsProcessor)xRayProcessor.EdsLongCountManager,
+                        xRayProcessor.EdsLongCountManager,
                         onStatusChanged))
                 {
                     var xRayAcquisitionPhase2 = this.xRayAcquisitionFactory.CreateLongCountAcquisition(

@@ -298,7 +298,7 @@ namespace Maps.Mineralogy.Plugin.Jobs.TileSetExport
         private void ExportTileSetToSpc()
         {
             DateTime jobStartTime = DateTime.Now;
-            string exportDirName = ((ITileLayer)currentMineralogyJob.MineralogyTileLayer).DisplayName;
+            string exportDirName = currentMineralogyJob.MineralogyTileLayer.DisplayName;
             // The staging and final names are made unique separately. For example, if "Tile"
             // already exists in staging it becomes "Tile (2)", and if that name is also taken on
             // the final share it becomes "Tile (2) (2)".
