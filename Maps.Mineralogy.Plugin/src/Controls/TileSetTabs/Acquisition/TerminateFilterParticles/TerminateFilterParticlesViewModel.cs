@@ -1,4 +1,5 @@
 using Maps.Mineralogy.Plugin.Common.Enums;
+using Maps.Mineralogy.Plugin.Common.TileSetParameters;
 using Maps.Mineralogy.Plugin.Common.TileSetParameters.Validation;
 using Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition.Common;
 
@@ -37,7 +38,7 @@ namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition.TerminateFilte
             {
                 // 5000 is shown only while no parameters are loaded; it is never written back.
                 if (this.CurrentMineralogyTileSetParameters == null)
-                    return 5000;
+                    return MineralogyProcessingParameters.DefaultParticleAcquisitionThreshold;
                 return this.CurrentMineralogyTileSetParameters.ProcessingParameters.ParticleAcquisitionThreshold;
             }
             set
@@ -108,7 +109,7 @@ namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition.TerminateFilte
             {
                 // Defaults of 1 and 1000 keep the empty-state range ordered, min below max.
                 if (this.CurrentMineralogyTileSetParameters == null)
-                    return 1;
+                    return MineralogyProcessingParameters.DefaultMinFilterSizeInUm;
                 return this.CurrentMineralogyTileSetParameters.ProcessingParameters.MinFilterSizeInUm;
             }
             set
@@ -143,7 +144,7 @@ namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition.TerminateFilte
             get
             {
                 if (this.CurrentMineralogyTileSetParameters == null)
-                    return 1000.0;
+                    return MineralogyProcessingParameters.DefaultMaxFilterSizeInUm;
                 return this.CurrentMineralogyTileSetParameters.ProcessingParameters.MaxFilterSizeInUm;
             }
             set
