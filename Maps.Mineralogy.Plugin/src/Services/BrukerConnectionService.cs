@@ -520,30 +520,30 @@ namespace Maps.Mineralogy.Plugin.Services
 
         public void ImageGetConfiguration(out int width, out int height, out int dwellTimeMicroseconds, out bool channel1Enabled, out bool channel2Enabled)
         {
-            int width2 = default;
-            int height2 = default;
-            int dwellTimeMicroseconds2 = default;
-            bool channel1Enabled2 = default;
-            bool channel2Enabled2 = default;
+            int resultWidth = default;
+            int resultHeight = default;
+            int resultDwellTimeMicroseconds = default;
+            bool resultChannel1Enabled = default;
+            bool resultChannel2Enabled = default;
             this.ExecuteBrukerFunctionWithRetry(() =>
             {
-                int localwidth = width2;
-                int localheight = height2;
-                int localdwellTimeMicroseconds = dwellTimeMicroseconds2;
-                bool localchannel1Enabled = channel1Enabled2;
-                bool localchannel2Enabled = channel2Enabled2;
-                this.currentServiceConnection?.BrukerService.ImageGetConfiguration(out localwidth, out localheight, out localdwellTimeMicroseconds, out localchannel1Enabled, out localchannel2Enabled);
-                width2 = localwidth;
-                height2 = localheight;
-                dwellTimeMicroseconds2 = localdwellTimeMicroseconds;
-                channel1Enabled2 = localchannel1Enabled;
-                channel2Enabled2 = localchannel2Enabled;
+                int receivedWidth = resultWidth;
+                int receivedHeight = resultHeight;
+                int receivedDwellTimeMicroseconds = resultDwellTimeMicroseconds;
+                bool receivedChannel1Enabled = resultChannel1Enabled;
+                bool receivedChannel2Enabled = resultChannel2Enabled;
+                this.currentServiceConnection?.BrukerService.ImageGetConfiguration(out receivedWidth, out receivedHeight, out receivedDwellTimeMicroseconds, out receivedChannel1Enabled, out receivedChannel2Enabled);
+                resultWidth = receivedWidth;
+                resultHeight = receivedHeight;
+                resultDwellTimeMicroseconds = receivedDwellTimeMicroseconds;
+                resultChannel1Enabled = receivedChannel1Enabled;
+                resultChannel2Enabled = receivedChannel2Enabled;
             });
-            width = width2;
-            height = height2;
-            dwellTimeMicroseconds = dwellTimeMicroseconds2;
-            channel1Enabled = channel1Enabled2;
-            channel2Enabled = channel2Enabled2;
+            width = resultWidth;
+            height = resultHeight;
+            dwellTimeMicroseconds = resultDwellTimeMicroseconds;
+            channel1Enabled = resultChannel1Enabled;
+            channel2Enabled = resultChannel2Enabled;
         }
 
         public void ImageSetConfiguration(int width, int height, int dwellTimeMicroseconds, bool channel1Enabled, bool channel2Enabled)
@@ -561,20 +561,20 @@ namespace Maps.Mineralogy.Plugin.Services
 
         public void ImageAcquireImage(int channel, bool showProgress, out ImageStream image, out ImageInfo imageInfo)
         {
-            ImageStream image2 = default;
-            ImageInfo imageInfo2 = default;
+            ImageStream resultImage = default;
+            ImageInfo resultImageInfo = default;
             this.ExecuteBrukerFunctionWithRetry(() =>
             {
                 int localchannel = channel;
                 bool localshowProgress = showProgress;
-                ImageStream localimage = image2;
-                ImageInfo localimageInfo = imageInfo2;
-                this.currentServiceConnection?.BrukerService.ImageAcquireImage(localchannel, localshowProgress, out localimage, out localimageInfo);
-                image2 = localimage;
-                imageInfo2 = localimageInfo;
+                ImageStream receivedImage = resultImage;
+                ImageInfo receivedImageInfo = resultImageInfo;
+                this.currentServiceConnection?.BrukerService.ImageAcquireImage(localchannel, localshowProgress, out receivedImage, out receivedImageInfo);
+                resultImage = receivedImage;
+                resultImageInfo = receivedImageInfo;
             });
-            image = image2;
-            imageInfo = imageInfo2;
+            image = resultImage;
+            imageInfo = resultImageInfo;
         }
 
         public void ImageSetPoint(int x, int y)
@@ -609,24 +609,24 @@ namespace Maps.Mineralogy.Plugin.Services
 
         public void GetSpectrumMeasureState(int SPU, out bool running, out double state, out double pulseRate)
         {
-            bool running2 = default;
+            bool resultRunning = default;
             // NaN marks a value the service never returned, for example when no channel was held.
-            double state2 = double.NaN;
-            double pulseRate2 = double.NaN;
+            double resultState = double.NaN;
+            double resultPulseRate = double.NaN;
             this.ExecuteBrukerFunctionWithRetry(() =>
             {
                 int localSPU = SPU;
-                bool localrunning = running2;
-                double localstate = state2;
-                double localpulseRate = pulseRate2;
-                this.currentServiceConnection?.BrukerService.GetSpectrumMeasureState(localSPU, out localrunning, out localstate, out localpulseRate);
-                running2 = localrunning;
-                state2 = localstate;
-                pulseRate2 = localpulseRate;
+                bool receivedRunning = resultRunning;
+                double receivedState = resultState;
+                double receivedPulseRate = resultPulseRate;
+                this.currentServiceConnection?.BrukerService.GetSpectrumMeasureState(localSPU, out receivedRunning, out receivedState, out receivedPulseRate);
+                resultRunning = receivedRunning;
+                resultState = receivedState;
+                resultPulseRate = receivedPulseRate;
             });
-            running = running2;
-            state = state2;
-            pulseRate = pulseRate2;
+            running = resultRunning;
+            state = resultState;
+            pulseRate = resultPulseRate;
         }
 
         public void StopSpectrumMeasurement(int SPU)
@@ -649,15 +649,15 @@ namespace Maps.Mineralogy.Plugin.Services
 
         public void GetSpectrum(int index, out XRaySpectrum spectrum)
         {
-            XRaySpectrum spectrum2 = default;
+            XRaySpectrum resultSpectrum = default;
             this.ExecuteBrukerFunctionWithRetry(() =>
             {
                 int localindex = index;
-                XRaySpectrum localspectrum = spectrum2;
-                this.currentServiceConnection?.BrukerService.GetSpectrum(localindex, out localspectrum);
-                spectrum2 = localspectrum;
+                XRaySpectrum receivedSpectrum = resultSpectrum;
+                this.currentServiceConnection?.BrukerService.GetSpectrum(localindex, out receivedSpectrum);
+                resultSpectrum = receivedSpectrum;
             });
-            spectrum = spectrum2;
+            spectrum = resultSpectrum;
         }
 
         public void StartPointListMeasurement(int SPU, int segmentCount, XRayCoordinate[] xRayCoordinates, int collectionTimeMilliseconds)
@@ -674,59 +674,59 @@ namespace Maps.Mineralogy.Plugin.Services
 
         public void GetPointListSpectrum(int index, out XRaySpectrum spectrum)
         {
-            XRaySpectrum spectrum2 = default;
+            XRaySpectrum resultSpectrum = default;
             this.ExecuteBrukerFunctionWithRetry(() =>
             {
                 int localindex = index;
-                XRaySpectrum localspectrum = spectrum2;
-                this.currentServiceConnection?.BrukerService.GetPointListSpectrum(localindex, out localspectrum);
-                spectrum2 = localspectrum;
+                XRaySpectrum receivedSpectrum = resultSpectrum;
+                this.currentServiceConnection?.BrukerService.GetPointListSpectrum(localindex, out receivedSpectrum);
+                resultSpectrum = receivedSpectrum;
             });
-            spectrum = spectrum2;
+            spectrum = resultSpectrum;
         }
 
         public void GetSpectrometerConfiguration(int SPU, out uint maxEnergy, out uint pulseThroughput)
         {
-            uint maxEnergy2 = default;
-            uint pulseThroughput2 = default;
+            uint resultMaxEnergy = default;
+            uint resultPulseThroughput = default;
             this.ExecuteBrukerFunctionWithRetry(() =>
             {
                 int localSPU = SPU;
-                uint localmaxEnergy = maxEnergy2;
-                uint localpulseThroughput = pulseThroughput2;
-                this.currentServiceConnection?.BrukerService.GetSpectrometerConfiguration(localSPU, out localmaxEnergy, out localpulseThroughput);
-                maxEnergy2 = localmaxEnergy;
-                pulseThroughput2 = localpulseThroughput;
+                uint receivedMaxEnergy = resultMaxEnergy;
+                uint receivedPulseThroughput = resultPulseThroughput;
+                this.currentServiceConnection?.BrukerService.GetSpectrometerConfiguration(localSPU, out receivedMaxEnergy, out receivedPulseThroughput);
+                resultMaxEnergy = receivedMaxEnergy;
+                resultPulseThroughput = receivedPulseThroughput;
             });
-            maxEnergy = maxEnergy2;
-            pulseThroughput = pulseThroughput2;
+            maxEnergy = resultMaxEnergy;
+            pulseThroughput = resultPulseThroughput;
         }
 
         public void GetSpectrometerParam(int SPU, string name, out double value)
         {
-            double value2 = double.NaN;
+            double resultValue = double.NaN;
             this.ExecuteBrukerFunctionWithRetry(() =>
             {
                 int localSPU = SPU;
                 string localname = name;
-                double localvalue = value2;
-                this.currentServiceConnection?.BrukerService.GetSpectrometerParam(localSPU, localname, out localvalue);
-                value2 = localvalue;
+                double receivedValue = resultValue;
+                this.currentServiceConnection?.BrukerService.GetSpectrometerParam(localSPU, localname, out receivedValue);
+                resultValue = receivedValue;
             });
-            value = value2;
+            value = resultValue;
         }
 
         public void GetSpectrometerParams(int SPU, out string spectrometerParameters)
         {
-            string spectrometerParameters2 = "";
+            string resultSpectrometerParameters = "";
             this.ExecuteBrukerFunctionWithRetry(() =>
             {
                 int localSPU = SPU;
-                string localspectrometerParameters = spectrometerParameters2;
-                this.currentServiceConnection?.BrukerService.GetSpectrometerParams(localSPU, out localspectrometerParameters);
-                spectrometerParameters2 = localspectrometerParameters;
+                string receivedSpectrometerParameters = resultSpectrometerParameters;
+                this.currentServiceConnection?.BrukerService.GetSpectrometerParams(localSPU, out receivedSpectrometerParameters);
+                resultSpectrometerParameters = receivedSpectrometerParameters;
             });
-            spectrometerParameters = spectrometerParameters2;
+            spectrometerParameters = resultSpectrometerParameters;
         }
 
         public string SendRclCommand(int SPU, string command)
