@@ -40,53 +40,53 @@ namespace Rendario.XT.Instrument.gen
 		/// </summary>
 		public int m_dwCookie;
 
-		public void OnStateChanged(enActionState a)
+		public void OnStateChanged(enActionState enValue)
 		{
 			// A null delegate means this sink was not registered for this notification, so the
 			// call is ignored rather than throwing.
 			if (m_OnStateChangedDelegate != null)
 			{
-				m_OnStateChangedDelegate(a);
+				m_OnStateChangedDelegate(enValue);
 			}
 		}
 
-		public void OnStartableChanged(bool a)
+		public void OnStartableChanged(bool bValue)
 		{
 			if (m_OnStartableChangedDelegate != null)
 			{
-				m_OnStartableChangedDelegate(a);
+				m_OnStartableChangedDelegate(bValue);
 			}
 		}
 
-		public void OnCancellableChanged(bool a)
+		public void OnCancellableChanged(bool bValue)
 		{
 			if (m_OnCancellableChangedDelegate != null)
 			{
-				m_OnCancellableChangedDelegate(a);
+				m_OnCancellableChangedDelegate(bValue);
 			}
 		}
 
-		public void OnAbortableChanged(bool a)
+		public void OnAbortableChanged(bool bValue)
 		{
 			if (m_OnAbortableChangedDelegate != null)
 			{
-				m_OnAbortableChangedDelegate(a);
+				m_OnAbortableChangedDelegate(bValue);
 			}
 		}
 
-		public void OnTimeoutChanged(double a)
+		public void OnTimeoutChanged(double dNewTimeOut)
 		{
 			if (m_OnTimeoutChangedDelegate != null)
 			{
-				m_OnTimeoutChangedDelegate(a);
+				m_OnTimeoutChangedDelegate(dNewTimeOut);
 			}
 		}
 
-		public void OnProgressChanged(int a)
+		public void OnProgressChanged(int lPercentage)
 		{
 			if (m_OnProgressChangedDelegate != null)
 			{
-				m_OnProgressChangedDelegate(a);
+				m_OnProgressChangedDelegate(lPercentage);
 			}
 		}
 
@@ -98,11 +98,11 @@ namespace Rendario.XT.Instrument.gen
 			}
 		}
 
-		public void OnError(int a)
+		public void OnError(int Error)
 		{
 			if (m_OnErrorDelegate != null)
 			{
-				m_OnErrorDelegate(a);
+				m_OnErrorDelegate(Error);
 			}
 		}
 
@@ -122,11 +122,11 @@ namespace Rendario.XT.Instrument.gen
 			}
 		}
 
-		public void OnSynchronizedChanged(bool a)
+		public void OnSynchronizedChanged(bool bValue)
 		{
 			if (m_OnSynchronizedChangedDelegate != null)
 			{
-				m_OnSynchronizedChangedDelegate(a);
+				m_OnSynchronizedChangedDelegate(bValue);
 			}
 		}
 

@@ -85,25 +85,25 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Event occurs when OnFlipGridHoldersToStateActionStateChanged event is fired
         /// </summary>
-        /// <param name="a"></param>
-        public void OnFlipGridHoldersToStateActionStateChanged(enActionState a)
+        /// <param name="enValue"></param>
+        public void OnFlipGridHoldersToStateActionStateChanged(enActionState enValue)
         {
             if ((this.m_OnFlipGridHoldersToStateActionStateChangedDelegate != null))
             {
-                this.m_OnFlipGridHoldersToStateActionStateChangedDelegate(a);
+                this.m_OnFlipGridHoldersToStateActionStateChangedDelegate(enValue);
             }
         }
 
         /// <summary>
         /// Event occurs when OnFlipGridHoldersToStateProgressChanged event is fired
         /// </summary>
-        /// <param name="a"></param>
-        public void OnFlipGridHoldersToStateProgressChanged(System.Int32 a)
+        /// <param name="lPercentage"></param>
+        public void OnFlipGridHoldersToStateProgressChanged(System.Int32 lPercentage)
         {
             // The progress value is passed through unchanged; no range is checked here.
             if ((this.m_OnFlipGridHoldersToStateProgressChangedDelegate != null))
             {
-                this.m_OnFlipGridHoldersToStateProgressChangedDelegate(a);
+                this.m_OnFlipGridHoldersToStateProgressChangedDelegate(lPercentage);
             }
         }
 

@@ -69,26 +69,26 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Event occurs when OnValueChanged event is fired
         /// </summary>
-        /// <param name="a"></param>
-        public void OnValueChanged(enAutomaticQuickFlipHolderState a)
+        /// <param name="State"></param>
+        public void OnValueChanged(enAutomaticQuickFlipHolderState State)
         {
             // Each handler field is checked separately, so any event whose delegate is unset is
             // silently ignored.
             if ((this.m_OnValueChangedDelegate != null))
             {
-                this.m_OnValueChangedDelegate(a);
+                this.m_OnValueChangedDelegate(State);
             }
         }
 
         /// <summary>
         /// Event occurs when OnTargetValueChanged event is fired
         /// </summary>
-        /// <param name="a"></param>
-        public void OnTargetValueChanged(enAutomaticQuickFlipHolderState a)
+        /// <param name="State"></param>
+        public void OnTargetValueChanged(enAutomaticQuickFlipHolderState State)
         {
             if ((this.m_OnTargetValueChangedDelegate != null))
             {
-                this.m_OnTargetValueChangedDelegate(a);
+                this.m_OnTargetValueChangedDelegate(State);
             }
         }
 
@@ -107,75 +107,75 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Event occurs when OnControllableChanged event is fired
         /// </summary>
-        /// <param name="a"></param>
-        public void OnControllableChanged(bool a)
+        /// <param name="Value"></param>
+        public void OnControllableChanged(bool Value)
         {
             if ((this.m_OnControllableChangedDelegate != null))
             {
-                this.m_OnControllableChangedDelegate(a);
+                this.m_OnControllableChangedDelegate(Value);
             }
         }
 
         /// <summary>
         /// Event occurs when OnAbortableChanged event is fired
         /// </summary>
-        /// <param name="a"></param>
-        public void OnAbortableChanged(bool a)
+        /// <param name="Value"></param>
+        public void OnAbortableChanged(bool Value)
         {
             if ((this.m_OnAbortableChangedDelegate != null))
             {
-                this.m_OnAbortableChangedDelegate(a);
+                this.m_OnAbortableChangedDelegate(Value);
             }
         }
 
         /// <summary>
         /// Event occurs when OnStateAllowedChanged event is fired
         /// </summary>
-        /// <param name="a"></param>
-        public void OnStateAllowedChanged(enAutomaticQuickFlipHolderState a)
+        /// <param name="State"></param>
+        public void OnStateAllowedChanged(enAutomaticQuickFlipHolderState State)
         {
             if ((this.m_OnStateAllowedChangedDelegate != null))
             {
-                this.m_OnStateAllowedChangedDelegate(a);
+                this.m_OnStateAllowedChangedDelegate(State);
             }
         }
 
         /// <summary>
         /// Event occurs when OnStateDisallowedChanged event is fired
         /// </summary>
-        /// <param name="a"></param>
-        public void OnStateDisallowedChanged(enAutomaticQuickFlipHolderState a)
+        /// <param name="State"></param>
+        public void OnStateDisallowedChanged(enAutomaticQuickFlipHolderState State)
         {
             if ((this.m_OnStateDisallowedChangedDelegate != null))
             {
-                this.m_OnStateDisallowedChangedDelegate(a);
+                this.m_OnStateDisallowedChangedDelegate(State);
             }
         }
 
         /// <summary>
         /// Event occurs when OnError event is fired
         /// </summary>
-        /// <param name="a"></param>
-        public void OnError(System.Int32 a)
+        /// <param name="Error"></param>
+        public void OnError(System.Int32 Error)
         {
             if ((this.m_OnErrorDelegate != null))
             {
                 // The error value is passed through as it came, with no interpretation here.
-                this.m_OnErrorDelegate(a);
+                this.m_OnErrorDelegate(Error);
             }
         }
 
         /// <summary>
         /// Event occurs when _OnSynchronizedChanged event is fired
         /// </summary>
-        /// <param name="a"></param>
-        public void _OnSynchronizedChanged([In] int a)
+        /// <param name="Value"></param>
+        public void _OnSynchronizedChanged([In] int Value)
         {
             // The parameter is a plain int marked [In], unlike the bool used by the other flag
             // events, and is passed on unchanged.
             if ((this.m__OnSynchronizedChangedDelegate != null))
             {
-                this.m__OnSynchronizedChangedDelegate(a);
+                this.m__OnSynchronizedChangedDelegate(Value);
             }
         }
 

@@ -33,28 +33,28 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Event occurs when OnResolutionChanged event is fired
         /// </summary>
-        /// <param name="a"></param>
-        /// <param name="b"></param>
-        public void OnResolutionChanged(System.Int32 a, System.Int32 b)
+        /// <param name="Width"></param>
+        /// <param name="Height"></param>
+        public void OnResolutionChanged(System.Int32 Width, System.Int32 Height)
         {
             // A sink created for depth changes has this field null and ignores resolution events.
             if ((this.m_OnResolutionChangedDelegate != null))
             {
                 // Both integers are passed on in the order they arrived, without any check.
-                this.m_OnResolutionChangedDelegate(a, b);
+                this.m_OnResolutionChangedDelegate(Width, Height);
             }
         }
 
         /// <summary>
         /// Event occurs when OnDepthChanged event is fired
         /// </summary>
-        /// <param name="a"></param>
-        public void OnDepthChanged(System.Int32 a)
+        /// <param name="Depth"></param>
+        public void OnDepthChanged(System.Int32 Depth)
         {
             // A sink created for resolution changes has this field null and ignores depth events.
             if ((this.m_OnDepthChangedDelegate != null))
             {
-                this.m_OnDepthChangedDelegate(a);
+                this.m_OnDepthChangedDelegate(Depth);
             }
         }
 

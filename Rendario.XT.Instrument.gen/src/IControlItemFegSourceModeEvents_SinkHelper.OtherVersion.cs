@@ -76,15 +76,15 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         /// The int argument is passed to the delegate exactly as the server sent it.
         /// </summary>
-        public void OnStateAllowedChanged(int a) {
+        public void OnStateAllowedChanged(int State) {
             if (this.m_OnStateAllowedChangedDelegate != null) {
-                this.m_OnStateAllowedChangedDelegate(a);
+                this.m_OnStateAllowedChangedDelegate(State);
             }
         }
 
-        public void OnStateDisallowedChanged(int a) {
+        public void OnStateDisallowedChanged(int State) {
             if (this.m_OnStateDisallowedChangedDelegate != null) {
-                this.m_OnStateDisallowedChangedDelegate(a);
+                this.m_OnStateDisallowedChangedDelegate(State);
             }
         }
 
@@ -102,9 +102,9 @@ namespace Rendario.XT.Instrument.gen {
         /// The leading underscore comes from the event interface member name and must match it for
         /// the sink to implement the interface.
         /// </summary>
-        public void _OnSynchronizedChanged(bool a) {
+        public void _OnSynchronizedChanged(bool Value) {
             if (this.m__OnSynchronizedChangedDelegate != null) {
-                this.m__OnSynchronizedChangedDelegate(a);
+                this.m__OnSynchronizedChangedDelegate(Value);
             }
         }
     }

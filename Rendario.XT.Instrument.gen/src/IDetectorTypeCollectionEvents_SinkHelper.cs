@@ -14,12 +14,12 @@ namespace Rendario.XT.Instrument.gen
 
 		public int m_dwCookie;
 
-		public void OnChanged(int a, int b)
+		public void OnChanged(int nEventID, int nData)
 		{
 			// A missing handler makes the notification a no-op.
 			if (m_OnChangedDelegate != null)
 			{
-				m_OnChangedDelegate(a, b);
+				m_OnChangedDelegate(nEventID, nData);
 			}
 		}
 

@@ -38,9 +38,9 @@ namespace Rendario.XT.Instrument.gen {
         /// The state int is forwarded unchanged. The event is ignored when this helper was created
         /// for another event.
         /// </summary>
-        public void OnStateChanged(int a) {
+        public void OnStateChanged(int State) {
             if (this.m_OnStateChangedDelegate != null) {
-                this.m_OnStateChangedDelegate(a);
+                this.m_OnStateChangedDelegate(State);
             }
         }
 
@@ -53,9 +53,9 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         /// The error int is forwarded unchanged. It is dropped when no error delegate is set.
         /// </summary>
-        public void OnErrorChanged(int a) {
+        public void OnErrorChanged(int Error) {
             if (this.m_OnErrorChangedDelegate != null) {
-                this.m_OnErrorChangedDelegate(a);
+                this.m_OnErrorChangedDelegate(Error);
             }
         }
     }

@@ -59,11 +59,11 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the OnValueChanged event to the application sink.</para>
         /// </summary>
-        public void OnValueChanged(enFibGunControlState a) {
+        public void OnValueChanged(enFibGunControlState State) {
             // If no handler is stored, the event is dropped silently. A helper is given a single
             // handler, so only its matching method forwards anything.
             if (this.m_OnValueChangedDelegate != null) {
-                this.m_OnValueChangedDelegate(a);
+                this.m_OnValueChangedDelegate(State);
                 return;
             }
         }
@@ -71,11 +71,11 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the OnTargetValueChanged event to the application sink.</para>
         /// </summary>
-        public void OnTargetValueChanged(enFibGunControlState a) {
+        public void OnTargetValueChanged(enFibGunControlState State) {
             // Same pattern: the target value is forwarded only when this helper holds the matching
             // handler.
             if (this.m_OnTargetValueChangedDelegate != null) {
-                this.m_OnTargetValueChangedDelegate(a);
+                this.m_OnTargetValueChangedDelegate(State);
                 return;
             }
         }
@@ -94,9 +94,9 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the OnControllableChanged event to the application sink.</para>
         /// </summary>
-        public void OnControllableChanged(bool a) {
+        public void OnControllableChanged(bool Value) {
             if (this.m_OnControllableChangedDelegate != null) {
-                this.m_OnControllableChangedDelegate(a);
+                this.m_OnControllableChangedDelegate(Value);
                 return;
             }
         }
@@ -104,9 +104,9 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the OnAbortableChanged event to the application sink.</para>
         /// </summary>
-        public void OnAbortableChanged(bool a) {
+        public void OnAbortableChanged(bool Value) {
             if (this.m_OnAbortableChangedDelegate != null) {
-                this.m_OnAbortableChangedDelegate(a);
+                this.m_OnAbortableChangedDelegate(Value);
                 return;
             }
         }
@@ -114,9 +114,9 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the OnStateAllowedChanged event to the application sink.</para>
         /// </summary>
-        public void OnStateAllowedChanged(enFibGunControlState a) {
+        public void OnStateAllowedChanged(enFibGunControlState State) {
             if (this.m_OnStateAllowedChangedDelegate != null) {
-                this.m_OnStateAllowedChangedDelegate(a);
+                this.m_OnStateAllowedChangedDelegate(State);
                 return;
             }
         }
@@ -124,9 +124,9 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the OnStateDisallowedChanged event to the application sink.</para>
         /// </summary>
-        public void OnStateDisallowedChanged(enFibGunControlState a) {
+        public void OnStateDisallowedChanged(enFibGunControlState State) {
             if (this.m_OnStateDisallowedChangedDelegate != null) {
-                this.m_OnStateDisallowedChangedDelegate(a);
+                this.m_OnStateDisallowedChangedDelegate(State);
                 return;
             }
         }
@@ -134,10 +134,10 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the OnError event to the application sink.</para>
         /// </summary>
-        public void OnError(int a) {
+        public void OnError(int Error) {
             // The error code is forwarded unchanged. This sink does not interpret it.
             if (this.m_OnErrorDelegate != null) {
-                this.m_OnErrorDelegate(a);
+                this.m_OnErrorDelegate(Error);
                 return;
             }
         }
@@ -145,10 +145,10 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the _OnSynchronizedChanged event to the application sink.</para>
         /// </summary>
-        public void _OnSynchronizedChanged(int a) {
+        public void _OnSynchronizedChanged(int Value) {
             // The value is forwarded unchanged, or dropped when no handler is stored.
             if (this.m__OnSynchronizedChangedDelegate != null) {
-                this.m__OnSynchronizedChangedDelegate(a);
+                this.m__OnSynchronizedChangedDelegate(Value);
                 return;
             }
         }

@@ -19,11 +19,11 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Drops the notification when no handler is set on this sink.
         /// </summary>
-        public void OnHomingStateChanged(Rendario.XT.Instrument.gen.FluorescenceMicroscopeHomingState a)
+        public void OnHomingStateChanged(Rendario.XT.Instrument.gen.FluorescenceMicroscopeHomingState State)
         {
             if ((this.m_OnHomingStateChangedDelegate != null))
             {
-                this.m_OnHomingStateChangedDelegate(a);
+                this.m_OnHomingStateChangedDelegate(State);
             }
             return;
         }

@@ -9,9 +9,9 @@ namespace Rendario.XT.Instrument.gen {
 		
 		public IFullFrameSettingsEvents_OnResolutionChangedEventHandler m_OnResolutionChangedDelegate;
 		
-		public void OnResolutionChanged(int a, int b, int c) {
+		public void OnResolutionChanged(int Width, int Height, int Depth) {
 			if ((this.m_OnResolutionChangedDelegate != null)) {
-				this.m_OnResolutionChangedDelegate(a, b, c);
+				this.m_OnResolutionChangedDelegate(Width, Height, Depth);
 				return;
 			}
 		}

@@ -68,12 +68,12 @@ namespace Rendario.XT.Instrument.gen
         ///                 Dispatch this IDL event to the client.
         /// 
         ///             </summary>
-        public void OnValueChanged(enLevelingState a)
+        public void OnValueChanged(enLevelingState State)
         {
             // Each helper serves one subscription, so only one of its delegates is set and the
             // others stay null; the null check drops events meant for other helpers.
             if ((m_OnValueChangedDelegate != null)) {
-                m_OnValueChangedDelegate(a);
+                m_OnValueChangedDelegate(State);
             }
         }
         
@@ -82,10 +82,10 @@ namespace Rendario.XT.Instrument.gen
         ///                 Dispatch this IDL event to the client.
         /// 
         ///             </summary>
-        public void OnTargetValueChanged(enLevelingState a)
+        public void OnTargetValueChanged(enLevelingState State)
         {
             if ((m_OnTargetValueChangedDelegate != null)) {
-                m_OnTargetValueChangedDelegate(a);
+                m_OnTargetValueChangedDelegate(State);
             }
         }
         
@@ -107,10 +107,10 @@ namespace Rendario.XT.Instrument.gen
         ///                 Dispatch this IDL event to the client.
         /// 
         ///             </summary>
-        public void OnControllableChanged(bool a)
+        public void OnControllableChanged(bool Value)
         {
             if ((m_OnControllableChangedDelegate != null)) {
-                m_OnControllableChangedDelegate(a);
+                m_OnControllableChangedDelegate(Value);
             }
         }
         
@@ -119,10 +119,10 @@ namespace Rendario.XT.Instrument.gen
         ///                 Dispatch this IDL event to the client.
         /// 
         ///             </summary>
-        public void OnAbortableChanged(bool a)
+        public void OnAbortableChanged(bool Value)
         {
             if ((m_OnAbortableChangedDelegate != null)) {
-                m_OnAbortableChangedDelegate(a);
+                m_OnAbortableChangedDelegate(Value);
             }
         }
         
@@ -131,10 +131,10 @@ namespace Rendario.XT.Instrument.gen
         ///                 Dispatch this IDL event to the client.
         /// 
         ///             </summary>
-        public void OnStateAllowedChanged(enLevelingState a)
+        public void OnStateAllowedChanged(enLevelingState State)
         {
             if ((m_OnStateAllowedChangedDelegate != null)) {
-                m_OnStateAllowedChangedDelegate(a);
+                m_OnStateAllowedChangedDelegate(State);
             }
         }
         
@@ -143,10 +143,10 @@ namespace Rendario.XT.Instrument.gen
         ///                 Dispatch this IDL event to the client.
         /// 
         ///             </summary>
-        public void OnStateDisallowedChanged(enLevelingState a)
+        public void OnStateDisallowedChanged(enLevelingState State)
         {
             if ((m_OnStateDisallowedChangedDelegate != null)) {
-                m_OnStateDisallowedChangedDelegate(a);
+                m_OnStateDisallowedChangedDelegate(State);
             }
         }
         
@@ -155,11 +155,11 @@ namespace Rendario.XT.Instrument.gen
         ///                 Dispatch this IDL event to the client.
         /// 
         ///             </summary>
-        public void OnError(int a)
+        public void OnError(int Error)
         {
             // The error argument is passed to the handler as received, without being read here.
             if ((m_OnErrorDelegate != null)) {
-                m_OnErrorDelegate(a);
+                m_OnErrorDelegate(Error);
             }
         }
         
@@ -168,11 +168,11 @@ namespace Rendario.XT.Instrument.gen
         ///                 Dispatch this IDL event to the client.
         /// 
         ///             </summary>
-        public void _OnSynchronizedChanged(int a)
+        public void _OnSynchronizedChanged(int Value)
         {
             // The leading underscore is part of the event name and matches the delegate field.
             if ((m__OnSynchronizedChangedDelegate != null)) {
-                m__OnSynchronizedChangedDelegate(a);
+                m__OnSynchronizedChangedDelegate(Value);
             }
         }
         

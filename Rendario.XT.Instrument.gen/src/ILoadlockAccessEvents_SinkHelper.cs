@@ -14,11 +14,11 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Raised by the COM source; nothing happens when no delegate is attached.
         /// </summary>
-        public void OnClientChanged(LoadlockAccessClient a)
+        public void OnClientChanged(LoadlockAccessClient Client)
         {
             if (this.m_OnClientChangedDelegate != null)
             {
-                this.m_OnClientChangedDelegate(a);
+                this.m_OnClientChangedDelegate(Client);
             }
         }
 

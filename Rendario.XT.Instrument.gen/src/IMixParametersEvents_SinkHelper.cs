@@ -35,51 +35,51 @@ namespace Rendario.XT.Instrument.gen
         /// A callback with no delegate stored is ignored. Because of this, one sink class can serve
         /// every event kind while carrying a delegate for only one of them.
         /// </summary>
-        public void OnTypeChanged(enMixType a)
+        public void OnTypeChanged(enMixType MixType)
         {
             if ((this.m_OnTypeChangedDelegate != null))
             {
-                this.m_OnTypeChangedDelegate(a);
+                this.m_OnTypeChangedDelegate(MixType);
             }
         }
         
-        public void OnSourcesChanged(int a)
+        public void OnSourcesChanged(int Sources)
         {
             if ((this.m_OnSourcesChangedDelegate != null))
             {
-                this.m_OnSourcesChangedDelegate(a);
+                this.m_OnSourcesChangedDelegate(Sources);
             }
         }
         
-        public void OnSourceRatioChanged(int a, double b)
+        public void OnSourceRatioChanged(int Source, double Ratio)
         {
             if ((this.m_OnSourceRatioChangedDelegate != null))
             {
-                this.m_OnSourceRatioChangedDelegate(a, b);
+                this.m_OnSourceRatioChangedDelegate(Source, Ratio);
             }
         }
         
-        public void OnSourceColorBlackChanged(int a, int b)
+        public void OnSourceColorBlackChanged(int Source, int ColorBlack)
         {
             if ((this.m_OnSourceColorBlackChangedDelegate != null))
             {
-                this.m_OnSourceColorBlackChangedDelegate(a, b);
+                this.m_OnSourceColorBlackChangedDelegate(Source, ColorBlack);
             }
         }
         
-        public void OnSourceColorWhiteChanged(int a, int b)
+        public void OnSourceColorWhiteChanged(int Source, int ColorWhite)
         {
             if ((this.m_OnSourceColorWhiteChangedDelegate != null))
             {
-                this.m_OnSourceColorWhiteChangedDelegate(a, b);
+                this.m_OnSourceColorWhiteChangedDelegate(Source, ColorWhite);
             }
         }
         
-        public void OnSourceInvertedChanged(int a, int b)
+        public void OnSourceInvertedChanged(int Source, int Inverted)
         {
             if ((this.m_OnSourceInvertedChangedDelegate != null))
             {
-                this.m_OnSourceInvertedChangedDelegate(a, b);
+                this.m_OnSourceInvertedChangedDelegate(Source, Inverted);
             }
         }
         

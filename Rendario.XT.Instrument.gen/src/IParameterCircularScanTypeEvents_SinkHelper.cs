@@ -32,9 +32,9 @@ namespace Rendario.XT.Instrument.gen {
         /// The enum value from the server is passed through unchanged. The event is dropped while
         /// no delegate is assigned.
         /// </summary>
-        public void OnValueChanged(enParameterCircularScanType a) {
+        public void OnValueChanged(enParameterCircularScanType newValue) {
             if (this.m_OnValueChangedDelegate != null) {
-                this.m_OnValueChangedDelegate(a);
+                this.m_OnValueChangedDelegate(newValue);
             }
         }
     }

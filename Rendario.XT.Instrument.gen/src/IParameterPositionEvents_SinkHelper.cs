@@ -34,11 +34,11 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// The access type from the native side is passed through to the handler unchanged.
         /// </summary>
-        public void OnAccessibleChanged(Rendario.XT.Common.gen.enAccessType a)
+        public void OnAccessibleChanged(Rendario.XT.Common.gen.enAccessType AccessType)
         {
             if (this.m_OnAccessibleChangedDelegate != null)
             {
-                this.m_OnAccessibleChangedDelegate.Invoke(a);
+                this.m_OnAccessibleChangedDelegate.Invoke(AccessType);
             }
         }
 

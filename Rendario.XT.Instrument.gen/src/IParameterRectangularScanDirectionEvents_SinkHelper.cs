@@ -15,11 +15,11 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// The COM source calls this with the new direction; it is dropped when no delegate is set.
         /// </summary>
-        public void OnValueChanged(enParameterRectangularScanDirection a)
+        public void OnValueChanged(enParameterRectangularScanDirection newValue)
         {
             if (this.m_OnValueChangedDelegate != null)
             {
-                this.m_OnValueChangedDelegate(a);
+                this.m_OnValueChangedDelegate(newValue);
             }
         }
 

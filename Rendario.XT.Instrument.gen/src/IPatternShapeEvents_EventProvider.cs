@@ -14,9 +14,9 @@ namespace Rendario.XT.Instrument.gen {
 		/// <summary>
 		/// The error code is forwarded as given. With no handler stored, the call does nothing.
 		/// </summary>
-		public void OnError(int a) {
+		public void OnError(int Error) {
 			if ((this.m_OnErrorDelegate != null)) {
-				this.m_OnErrorDelegate(a);
+				this.m_OnErrorDelegate(Error);
 				return;
 			}
 		}

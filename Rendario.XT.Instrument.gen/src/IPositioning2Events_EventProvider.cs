@@ -18,16 +18,16 @@ namespace Rendario.XT.Instrument.gen {
 		/// The int state value from the native side is passed through unchanged. Nothing happens if
 		/// no handler is set on this helper.
 		/// </summary>
-		public void OnPositioning2StateChanged(int a) {
+		public void OnPositioning2StateChanged(int State) {
 			if ((this.m_OnPositioning2StateChangedDelegate != null)) {
-				this.m_OnPositioning2StateChangedDelegate(a);
+				this.m_OnPositioning2StateChangedDelegate(State);
 				return;
 			}
 		}
 		
-		public void OnNewPositioningBinaryMessage(int a) {
+		public void OnNewPositioningBinaryMessage(int State) {
 			if ((this.m_OnNewPositioningBinaryMessageDelegate != null)) {
-				this.m_OnNewPositioningBinaryMessageDelegate(a);
+				this.m_OnNewPositioningBinaryMessageDelegate(State);
 				return;
 			}
 		}

@@ -21,11 +21,11 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Called by the COM source; with no delegate attached the event is dropped silently.
         /// </summary>
-        public void OnControllableChanged(int a)
+        public void OnControllableChanged(int Controllable)
         {
             if (this.m_OnControllableChangedDelegate != null)
             {
-                this.m_OnControllableChangedDelegate(a);
+                this.m_OnControllableChangedDelegate(Controllable);
             }
         }
 
@@ -37,11 +37,11 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void OnStateChanged(SpecimenExchangeState a)
+        public void OnStateChanged(SpecimenExchangeState State)
         {
             if (this.m_OnStateChangedDelegate != null)
             {
-                this.m_OnStateChangedDelegate(a);
+                this.m_OnStateChangedDelegate(State);
             }
         }
 

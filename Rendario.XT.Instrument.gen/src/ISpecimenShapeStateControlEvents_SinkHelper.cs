@@ -77,19 +77,19 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void OnStateAllowedChanged(enSpecimenShapeType t)
+        public void OnStateAllowedChanged(enSpecimenShapeType State)
         {
             if ((m_OnStateAllowedChangedDelegate != null))
             {
-                m_OnStateAllowedChangedDelegate(t);
+                m_OnStateAllowedChangedDelegate(State);
             }
         }
 
-        public void OnStateDisallowedChanged(enSpecimenShapeType t)
+        public void OnStateDisallowedChanged(enSpecimenShapeType State)
         {
             if ((m_OnStateDisallowedChangedDelegate != null))
             {
-                m_OnStateDisallowedChangedDelegate(t);
+                m_OnStateDisallowedChangedDelegate(State);
             }
         }
 

@@ -63,12 +63,12 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the OnValueChanged event to the application sink.</para>
         /// </summary>
-        public void OnValueChanged(enVacuumAutoFloodMode a) {
+        public void OnValueChanged(enVacuumAutoFloodMode State) {
             // If no handler is stored for this event, the call from the component is dropped
             // silently. Each helper is given exactly one handler by the provider, so only one
             // forwarding method per helper ever reaches a handler.
             if (this.m_OnValueChangedDelegate != null) {
-                this.m_OnValueChangedDelegate(a);
+                this.m_OnValueChangedDelegate(State);
                 return;
             }
         }
@@ -76,11 +76,11 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the OnTargetValueChanged event to the application sink.</para>
         /// </summary>
-        public void OnTargetValueChanged(enVacuumAutoFloodMode a) {
+        public void OnTargetValueChanged(enVacuumAutoFloodMode State) {
             // A handler is called only on helpers created by add_OnTargetValueChanged. Other
             // helpers drop this event.
             if (this.m_OnTargetValueChangedDelegate != null) {
-                this.m_OnTargetValueChangedDelegate(a);
+                this.m_OnTargetValueChangedDelegate(State);
                 return;
             }
         }
@@ -99,9 +99,9 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the OnControllableChanged event to the application sink.</para>
         /// </summary>
-        public void OnControllableChanged(bool a) {
+        public void OnControllableChanged(bool Value) {
             if (this.m_OnControllableChangedDelegate != null) {
-                this.m_OnControllableChangedDelegate(a);
+                this.m_OnControllableChangedDelegate(Value);
                 return;
             }
         }
@@ -109,9 +109,9 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the OnAbortableChanged event to the application sink.</para>
         /// </summary>
-        public void OnAbortableChanged(bool a) {
+        public void OnAbortableChanged(bool Value) {
             if (this.m_OnAbortableChangedDelegate != null) {
-                this.m_OnAbortableChangedDelegate(a);
+                this.m_OnAbortableChangedDelegate(Value);
                 return;
             }
         }
@@ -119,9 +119,9 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the OnStateAllowedChanged event to the application sink.</para>
         /// </summary>
-        public void OnStateAllowedChanged(enVacuumAutoFloodMode a) {
+        public void OnStateAllowedChanged(enVacuumAutoFloodMode State) {
             if (this.m_OnStateAllowedChangedDelegate != null) {
-                this.m_OnStateAllowedChangedDelegate(a);
+                this.m_OnStateAllowedChangedDelegate(State);
                 return;
             }
         }
@@ -129,9 +129,9 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the OnStateDisallowedChanged event to the application sink.</para>
         /// </summary>
-        public void OnStateDisallowedChanged(enVacuumAutoFloodMode a) {
+        public void OnStateDisallowedChanged(enVacuumAutoFloodMode State) {
             if (this.m_OnStateDisallowedChangedDelegate != null) {
-                this.m_OnStateDisallowedChangedDelegate(a);
+                this.m_OnStateDisallowedChangedDelegate(State);
                 return;
             }
         }
@@ -139,10 +139,10 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the OnError event to the application sink.</para>
         /// </summary>
-        public void OnError(int a) {
+        public void OnError(int Error) {
             // The error code is passed through unchanged. This sink does not interpret it.
             if (this.m_OnErrorDelegate != null) {
-                this.m_OnErrorDelegate(a);
+                this.m_OnErrorDelegate(Error);
                 return;
             }
         }
@@ -150,11 +150,11 @@ namespace Rendario.XT.Instrument.gen {
         /// <summary>
         ///    <para>The methodForwards the _OnSynchronizedChanged event to the application sink.</para>
         /// </summary>
-        public void _OnSynchronizedChanged(int a) {
+        public void _OnSynchronizedChanged(int Value) {
             // Same pattern as the other events: the value is passed through unchanged, or dropped
             // when no handler is stored.
             if (this.m__OnSynchronizedChangedDelegate != null) {
-                this.m__OnSynchronizedChangedDelegate(a);
+                this.m__OnSynchronizedChangedDelegate(Value);
                 return;
             }
         }

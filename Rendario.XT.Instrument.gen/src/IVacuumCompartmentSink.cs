@@ -28,14 +28,14 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Event occurs when OnStateChanged event is fired
         /// </summary>
-        /// <param name="a"></param>
-        public void OnStateChanged(enVacuumCompartmentState a)
+        /// <param name="State"></param>
+        public void OnStateChanged(enVacuumCompartmentState State)
         {
             // Each sink carries the delegate for only the event it was created for, so every other
             // event arriving on this sink finds a null field and is ignored.
             if ((this.m_OnStateChangedDelegate != null))
             {
-                this.m_OnStateChangedDelegate(a);
+                this.m_OnStateChangedDelegate(State);
             }
         }
 

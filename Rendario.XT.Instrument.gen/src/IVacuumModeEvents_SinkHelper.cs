@@ -27,38 +27,38 @@ namespace Rendario.XT.Instrument.gen
         /// Each callback forwards only when its delegate is set; events for other delegates on this
         /// sink are ignored.
         /// </summary>
-        public void _OnSynchronizedChanged(int a)
+        public void _OnSynchronizedChanged(int Value)
         {
             if (this.m__OnSynchronizedChangedDelegate != null)
             {
-                this.m__OnSynchronizedChangedDelegate(a);
+                this.m__OnSynchronizedChangedDelegate(Value);
             }
         }
 
-        public void OnAbortableChanged(bool a)
+        public void OnAbortableChanged(bool Value)
         {
             if (this.m_OnAbortableChangedDelegate != null)
             {
-                this.m_OnAbortableChangedDelegate(a);
+                this.m_OnAbortableChangedDelegate(Value);
             }
         }
 
-        public void OnControllableChanged(bool a)
+        public void OnControllableChanged(bool Value)
         {
             if (this.m_OnControllableChangedDelegate != null)
             {
-                this.m_OnControllableChangedDelegate(a);
+                this.m_OnControllableChangedDelegate(Value);
             }
         }
 
         /// <summary>
         /// The error value is passed through unchanged as an int.
         /// </summary>
-        public void OnError(int a)
+        public void OnError(int Error)
         {
             if (this.m_OnErrorDelegate != null)
             {
-                this.m_OnErrorDelegate(a);
+                this.m_OnErrorDelegate(Error);
             }
         }
 
@@ -73,35 +73,35 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void OnStateAllowedChanged(enVacuumMode a)
+        public void OnStateAllowedChanged(enVacuumMode State)
         {
             if (this.m_OnStateAllowedChangedDelegate != null)
             {
-                this.m_OnStateAllowedChangedDelegate(a);
+                this.m_OnStateAllowedChangedDelegate(State);
             }
         }
 
-        public void OnStateDisallowedChanged(enVacuumMode a)
+        public void OnStateDisallowedChanged(enVacuumMode State)
         {
             if (this.m_OnStateDisallowedChangedDelegate != null)
             {
-                this.m_OnStateDisallowedChangedDelegate(a);
+                this.m_OnStateDisallowedChangedDelegate(State);
             }
         }
 
-        public void OnTargetValueChanged(enVacuumMode a)
+        public void OnTargetValueChanged(enVacuumMode State)
         {
             if (this.m_OnTargetValueChangedDelegate != null)
             {
-                this.m_OnTargetValueChangedDelegate(a);
+                this.m_OnTargetValueChangedDelegate(State);
             }
         }
 
-        public void OnValueChanged(enVacuumMode a)
+        public void OnValueChanged(enVacuumMode State)
         {
             if (this.m_OnValueChangedDelegate != null)
             {
-                this.m_OnValueChangedDelegate(a);
+                this.m_OnValueChangedDelegate(State);
             }
         }
 

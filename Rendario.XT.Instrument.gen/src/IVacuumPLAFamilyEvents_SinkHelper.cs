@@ -28,20 +28,20 @@ namespace Rendario.XT.Instrument.gen
         /// Each callback forwards only when its own delegate is set; the device calls every method
         /// on every advised sink.
         /// </summary>
-        public void OnValueChanged(Rendario.XT.Instrument.gen.enVacuumPLAFamily a)
+        public void OnValueChanged(Rendario.XT.Instrument.gen.enVacuumPLAFamily State)
         {
             if ((this.m_OnValueChangedDelegate != null))
             {
-                this.m_OnValueChangedDelegate(a);
+                this.m_OnValueChangedDelegate(State);
             }
             return;
         }
         
-        public void OnTargetValueChanged(Rendario.XT.Instrument.gen.enVacuumPLAFamily a)
+        public void OnTargetValueChanged(Rendario.XT.Instrument.gen.enVacuumPLAFamily State)
         {
             if ((this.m_OnTargetValueChangedDelegate != null))
             {
-                this.m_OnTargetValueChangedDelegate(a);
+                this.m_OnTargetValueChangedDelegate(State);
             }
             return;
         }
@@ -55,38 +55,38 @@ namespace Rendario.XT.Instrument.gen
             return;
         }
         
-        public void OnControllableChanged(bool a)
+        public void OnControllableChanged(bool Value)
         {
             if ((this.m_OnControllableChangedDelegate != null))
             {
-                this.m_OnControllableChangedDelegate(a);
+                this.m_OnControllableChangedDelegate(Value);
             }
             return;
         }
         
-        public void OnAbortableChanged(bool a)
+        public void OnAbortableChanged(bool Value)
         {
             if ((this.m_OnAbortableChangedDelegate != null))
             {
-                this.m_OnAbortableChangedDelegate(a);
+                this.m_OnAbortableChangedDelegate(Value);
             }
             return;
         }
         
-        public void OnStateAllowedChanged(Rendario.XT.Instrument.gen.enVacuumPLAFamily a)
+        public void OnStateAllowedChanged(Rendario.XT.Instrument.gen.enVacuumPLAFamily State)
         {
             if ((this.m_OnStateAllowedChangedDelegate != null))
             {
-                this.m_OnStateAllowedChangedDelegate(a);
+                this.m_OnStateAllowedChangedDelegate(State);
             }
             return;
         }
         
-        public void OnStateDisallowedChanged(Rendario.XT.Instrument.gen.enVacuumPLAFamily a)
+        public void OnStateDisallowedChanged(Rendario.XT.Instrument.gen.enVacuumPLAFamily State)
         {
             if ((this.m_OnStateDisallowedChangedDelegate != null))
             {
-                this.m_OnStateDisallowedChangedDelegate(a);
+                this.m_OnStateDisallowedChangedDelegate(State);
             }
             return;
         }
@@ -94,20 +94,20 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// The error code is passed through as an int without interpretation.
         /// </summary>
-        public void OnError(int a)
+        public void OnError(int Error)
         {
             if ((this.m_OnErrorDelegate != null))
             {
-                this.m_OnErrorDelegate(a);
+                this.m_OnErrorDelegate(Error);
             }
             return;
         }
         
-        public void _OnSynchronizedChanged(int a)
+        public void _OnSynchronizedChanged(int Value)
         {
             if ((this.m__OnSynchronizedChangedDelegate != null))
             {
-                this.m__OnSynchronizedChangedDelegate(a);
+                this.m__OnSynchronizedChangedDelegate(Value);
             }
             return;
         }

@@ -39,61 +39,61 @@ namespace Rendario.XT.Instrument.gen
         {
         }
 
-        public void StateChanged(CompustageState a)
+        public void StateChanged(CompustageState newState)
         {
             // The hardware source may call any method of the interface on every sink. A null check
             // lets a sink whose field was not set ignore the events it does not serve.
             if (this.m_StateChangedDelegate != null)
             {
-                this.m_StateChangedDelegate(a);
+                this.m_StateChangedDelegate(newState);
             }
         }
 
-        public void HomedAxesChanged(CoordinateMask a)
+        public void HomedAxesChanged(CoordinateMask lockedAxes)
         {
             if (this.m_HomedAxesChangedDelegate != null)
             {
-                this.m_HomedAxesChangedDelegate(a);
+                this.m_HomedAxesChangedDelegate(lockedAxes);
             }
         }
 
-        public void LockedAxesChanged(CoordinateMask a)
+        public void LockedAxesChanged(CoordinateMask lockedAxes)
         {
             if (this.m_LockedAxesChangedDelegate != null)
             {
-                this.m_LockedAxesChangedDelegate(a);
+                this.m_LockedAxesChangedDelegate(lockedAxes);
             }
         }
 
-        public void RodStateChanged(CompustageRodState a)
+        public void RodStateChanged(CompustageRodState RodState)
         {
             if (this.m_RodStateChangedDelegate != null)
             {
-                this.m_RodStateChangedDelegate(a);
+                this.m_RodStateChangedDelegate(RodState);
             }
         }
 
-        public void HomeableAxesChanged(CoordinateMask a)
+        public void HomeableAxesChanged(CoordinateMask homeableAxes)
         {
             if (this.m_HomeableAxesChangedDelegate != null)
             {
-                this.m_HomeableAxesChangedDelegate(a);
+                this.m_HomeableAxesChangedDelegate(homeableAxes);
             }
         }
 
-        public void HomingInProgressChanged(bool a)
+        public void HomingInProgressChanged(bool InProgress)
         {
             if (this.m_HomingInProgressChangedDelegate != null)
             {
-                this.m_HomingInProgressChangedDelegate(a);
+                this.m_HomingInProgressChangedDelegate(InProgress);
             }
         }
 
-        public void HomingProgressChanged(int a)
+        public void HomingProgressChanged(int progressPercent)
         {
             if (this.m_HomingProgressChangedDelegate != null)
             {
-                this.m_HomingProgressChangedDelegate(a);
+                this.m_HomingProgressChangedDelegate(progressPercent);
             }
         }
     }
@@ -666,19 +666,19 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// The argument is passed through unchanged. Its meaning comes from the hardware source.
         /// </summary>
-        public void OnPatternAdded(int a)
+        public void OnPatternAdded(int PatternID)
         {
             if (this.m_OnPatternAddedDelegate != null)
             {
-                this.m_OnPatternAddedDelegate(a);
+                this.m_OnPatternAddedDelegate(PatternID);
             }
         }
 
-        public void OnPatternRemoved(int a)
+        public void OnPatternRemoved(int PatternID)
         {
             if (this.m_OnPatternRemovedDelegate != null)
             {
-                this.m_OnPatternRemovedDelegate(a);
+                this.m_OnPatternRemovedDelegate(PatternID);
             }
         }
     }
@@ -919,11 +919,11 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// The integer is forwarded as received. This layer places no range on it.
         /// </summary>
-        public void OnEnabledChanged(int a)
+        public void OnEnabledChanged(int State)
         {
             if (this.m_OnEnabledChangedDelegate != null)
             {
-                this.m_OnEnabledChangedDelegate(a);
+                this.m_OnEnabledChangedDelegate(State);
             }
         }
 

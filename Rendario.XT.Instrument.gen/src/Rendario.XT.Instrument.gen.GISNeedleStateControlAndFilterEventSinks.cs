@@ -694,20 +694,20 @@ namespace Rendario.XT.Instrument.gen
 		/// <summary>
 		/// The frame count is relayed as received. Zero or negative values are not filtered.
 		/// </summary>
-		public void OnNumberOfFramesChanged(int v)
+		public void OnNumberOfFramesChanged(int NumberOfFrames)
 		{
 			if (m_OnNumberOfFramesChangedDelegate != null)
-				m_OnNumberOfFramesChangedDelegate(v);
+				m_OnNumberOfFramesChangedDelegate(NumberOfFrames);
 		}
 
 		/// <summary>
 		/// The controllable flag comes as an int, as the COM interface defines it, and is not
 		/// mapped to bool.
 		/// </summary>
-		public void OnControllableChanged(int v)
+		public void OnControllableChanged(int Controllable)
 		{
 			if (m_OnControllableChangedDelegate != null)
-				m_OnControllableChangedDelegate(v);
+				m_OnControllableChangedDelegate(Controllable);
 		}
 
 		/// <summary>

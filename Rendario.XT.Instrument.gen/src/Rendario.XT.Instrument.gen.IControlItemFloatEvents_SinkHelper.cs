@@ -34,47 +34,47 @@ namespace Rendario.XT.Instrument.gen
 			// has no effect.
 			if (null != m_OnFinishedDelegate) { m_OnFinishedDelegate(); return; }
 		}
-		public void OnControllableChanged(bool a)
+		public void OnControllableChanged(bool Controllable)
 		{
-			if (null != m_OnControllableChangedDelegate) { m_OnControllableChangedDelegate(a); return; }
+			if (null != m_OnControllableChangedDelegate) { m_OnControllableChangedDelegate(Controllable); return; }
 		}
-		public void OnAbortableChanged(bool a)
+		public void OnAbortableChanged(bool Abortable)
 		{
-			if (null != m_OnAbortableChangedDelegate) { m_OnAbortableChangedDelegate(a); return; }
+			if (null != m_OnAbortableChangedDelegate) { m_OnAbortableChangedDelegate(Abortable); return; }
 		}
-		public void OnValueChanged(double a)
+		public void OnValueChanged(double Value)
 		{
-			if (null != m_OnValueChangedDelegate) { m_OnValueChangedDelegate(a); return; }
+			if (null != m_OnValueChangedDelegate) { m_OnValueChangedDelegate(Value); return; }
 		}
-		public void OnTargetValueChanged(double a)
+		public void OnTargetValueChanged(double pValue)
 		{
-			if (null != m_OnTargetValueChangedDelegate) { m_OnTargetValueChangedDelegate(a); return; }
+			if (null != m_OnTargetValueChangedDelegate) { m_OnTargetValueChangedDelegate(pValue); return; }
 		}
-		public void OnMeasuredValueChanged(double a)
+		public void OnMeasuredValueChanged(double Value)
 		{
-			if (null != m_OnMeasuredValueChangedDelegate) { m_OnMeasuredValueChangedDelegate(a); return; }
+			if (null != m_OnMeasuredValueChangedDelegate) { m_OnMeasuredValueChangedDelegate(Value); return; }
 		}
-		public void OnLogicalLimitsChanged(double a, double b)
+		public void OnLogicalLimitsChanged(double Minimum, double Maximum)
 		{
 			// Both arguments are passed on in the order received.
-			if (null != m_OnLogicalLimitsChangedDelegate) { m_OnLogicalLimitsChangedDelegate(a, b); return; }
+			if (null != m_OnLogicalLimitsChangedDelegate) { m_OnLogicalLimitsChangedDelegate(Minimum, Maximum); return; }
 		}
-		public void _OnHysteresisChanged(double a)
+		public void _OnHysteresisChanged(double Value)
 		{
-			if (null != m__OnHysteresisChangedDelegate) { m__OnHysteresisChangedDelegate(a); return; }
+			if (null != m__OnHysteresisChangedDelegate) { m__OnHysteresisChangedDelegate(Value); return; }
 		}
-		public void OnError(int a)
+		public void OnError(int Error)
 		{
 			// The integer error value is forwarded unchanged.
-			if (null != m_OnErrorDelegate) { m_OnErrorDelegate(a); return; }
+			if (null != m_OnErrorDelegate) { m_OnErrorDelegate(Error); return; }
 		}
-		public void _OnSynchronizedChanged(bool a)
+		public void _OnSynchronizedChanged(bool Synchronized)
 		{
-			if (null != m__OnSynchronizedChangedDelegate) { m__OnSynchronizedChangedDelegate(a); return; }
+			if (null != m__OnSynchronizedChangedDelegate) { m__OnSynchronizedChangedDelegate(Synchronized); return; }
 		}
-		public void _OnSensitivityChanged(double a)
+		public void _OnSensitivityChanged(double Value)
 		{
-			if (null != m__OnSensitivityChangedDelegate) { m__OnSensitivityChangedDelegate(a); return; }
+			if (null != m__OnSensitivityChangedDelegate) { m__OnSensitivityChangedDelegate(Value); return; }
 		}
 
 		/// <summary>

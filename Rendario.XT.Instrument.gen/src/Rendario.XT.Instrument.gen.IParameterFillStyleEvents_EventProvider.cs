@@ -20,10 +20,10 @@ namespace Rendario.XT.Instrument.gen
 		/// </summary>
 		public int m_dwCookie;
 
-		public void OnValueChanged(enParameterFillStyle a)
+		public void OnValueChanged(enParameterFillStyle newValue)
 		{
 			// With no delegate attached the call returns without any effect.
-			if (null != m_OnValueChangedDelegate) { m_OnValueChangedDelegate(a); return; }
+			if (null != m_OnValueChangedDelegate) { m_OnValueChangedDelegate(newValue); return; }
 		}
 
 		internal IParameterFillStyleEvents_SinkHelper()

@@ -523,7 +523,7 @@ namespace Rendario.XT.Instrument.gen
 		/// </summary>
 		public int m_dwCookie;
 
-		public void OnValueChanged( enParameterPolygonScanType a)
+		public void OnValueChanged( enParameterPolygonScanType newValue)
 		{
 			// The field is copied to a local, and the call is made through that copy. A handler
 			// cleared between the null check and the call then cannot cause a
@@ -532,7 +532,7 @@ namespace Rendario.XT.Instrument.gen
 			tempDelegate = m_OnValueChangedDelegate;
 			if( null != tempDelegate )
 			{
-				tempDelegate(a);
+				tempDelegate(newValue);
 			}
 		}
 

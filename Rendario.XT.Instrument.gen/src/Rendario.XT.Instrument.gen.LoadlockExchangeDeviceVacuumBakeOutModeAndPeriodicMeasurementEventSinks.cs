@@ -22,14 +22,14 @@ public sealed class ILoadlockExchangeDeviceEvents_SinkHelper : ILoadlockExchange
 	/// </summary>
 	public int m_dwCookie;
 	
-	public void OnStateChanged(LoadlockExchangeDeviceState a) {
+	public void OnStateChanged(LoadlockExchangeDeviceState State) {
 		{
 			// Reading the field into a local means the null check and the call use the same
 			// delegate.
 			ILoadlockExchangeDeviceEvents_OnStateChangedEventHandler handler = this.m_OnStateChangedDelegate;
 			// With no handler, the device's call is accepted and ignored.
 			if (handler != null) {
-				handler(a);
+				handler(State);
 				return;
 			}
 		}
@@ -190,7 +190,7 @@ public sealed class IVacuumBakeOutModeEvents_SinkHelper : IVacuumBakeOutModeEven
 	/// </summary>
 	public int m_dwCookie;
 	
-	public void OnValueChanged(enVacuumBakeOutMode a) {
+	public void OnValueChanged(enVacuumBakeOutMode State) {
 		{
 			// Reading the field into a local means the null check and the call use the same
 			// delegate. The same holds for the other forwarding methods below.
@@ -198,17 +198,17 @@ public sealed class IVacuumBakeOutModeEvents_SinkHelper : IVacuumBakeOutModeEven
 			// With no handler, the device's call is accepted and ignored. A helper created for
 			// another event reaches this path.
 			if (handler != null) {
-				handler(a);
+				handler(State);
 				return;
 			}
 		}
 	}
 	
-	public void OnTargetValueChanged(enVacuumBakeOutMode a) {
+	public void OnTargetValueChanged(enVacuumBakeOutMode State) {
 		{
 			IVacuumBakeOutModeEvents_OnTargetValueChangedEventHandler handler = this.m_OnTargetValueChangedDelegate;
 			if (handler != null) {
-				handler(a);
+				handler(State);
 				return;
 			}
 		}
@@ -224,41 +224,41 @@ public sealed class IVacuumBakeOutModeEvents_SinkHelper : IVacuumBakeOutModeEven
 		}
 	}
 	
-	public void OnControllableChanged(bool a) {
+	public void OnControllableChanged(bool Value) {
 		{
 			IVacuumBakeOutModeEvents_OnControllableChangedEventHandler handler = this.m_OnControllableChangedDelegate;
 			if (handler != null) {
-				handler(a);
+				handler(Value);
 				return;
 			}
 		}
 	}
 	
-	public void OnAbortableChanged(bool a) {
+	public void OnAbortableChanged(bool Value) {
 		{
 			IVacuumBakeOutModeEvents_OnAbortableChangedEventHandler handler = this.m_OnAbortableChangedDelegate;
 			if (handler != null) {
-				handler(a);
+				handler(Value);
 				return;
 			}
 		}
 	}
 	
-	public void OnStateAllowedChanged(enVacuumBakeOutMode a) {
+	public void OnStateAllowedChanged(enVacuumBakeOutMode State) {
 		{
 			IVacuumBakeOutModeEvents_OnStateAllowedChangedEventHandler handler = this.m_OnStateAllowedChangedDelegate;
 			if (handler != null) {
-				handler(a);
+				handler(State);
 				return;
 			}
 		}
 	}
 	
-	public void OnStateDisallowedChanged(enVacuumBakeOutMode a) {
+	public void OnStateDisallowedChanged(enVacuumBakeOutMode State) {
 		{
 			IVacuumBakeOutModeEvents_OnStateDisallowedChangedEventHandler handler = this.m_OnStateDisallowedChangedDelegate;
 			if (handler != null) {
-				handler(a);
+				handler(State);
 				return;
 			}
 		}
@@ -267,11 +267,11 @@ public sealed class IVacuumBakeOutModeEvents_SinkHelper : IVacuumBakeOutModeEven
 	/// <summary>
 	/// The int error code is passed to handlers unchanged.
 	/// </summary>
-	public void OnError(int a) {
+	public void OnError(int Error) {
 		{
 			IVacuumBakeOutModeEvents_OnErrorEventHandler handler = this.m_OnErrorDelegate;
 			if (handler != null) {
-				handler(a);
+				handler(Error);
 				return;
 			}
 		}
@@ -280,11 +280,11 @@ public sealed class IVacuumBakeOutModeEvents_SinkHelper : IVacuumBakeOutModeEven
 	/// <summary>
 	/// This member keeps its leading underscore to match the event interface.
 	/// </summary>
-	public void _OnSynchronizedChanged(int a) {
+	public void _OnSynchronizedChanged(int Value) {
 		{
 			IVacuumBakeOutModeEvents__OnSynchronizedChangedEventHandler handler = this.m__OnSynchronizedChangedDelegate;
 			if (handler != null) {
-				handler(a);
+				handler(Value);
 				return;
 			}
 		}

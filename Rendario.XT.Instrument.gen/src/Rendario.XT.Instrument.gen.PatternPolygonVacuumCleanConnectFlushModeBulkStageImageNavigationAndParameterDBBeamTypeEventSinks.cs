@@ -193,17 +193,17 @@ namespace Rendario.XT.Instrument.gen {
         /// The server calls every callback on every advised helper. The null check makes helpers
         /// created for other events ignore this one.
         /// </summary>
-        public void OnValueChanged(enVacuumCleanConnectFlushMode a)
+        public void OnValueChanged(enVacuumCleanConnectFlushMode State)
 		{
             if (m_OnValueChangedDelegate != null) {
-                m_OnValueChangedDelegate(a);
+                m_OnValueChangedDelegate(State);
 			}
 		}
         
-        public void OnTargetValueChanged(enVacuumCleanConnectFlushMode a)
+        public void OnTargetValueChanged(enVacuumCleanConnectFlushMode State)
 		{
             if (m_OnTargetValueChangedDelegate != null) {
-                m_OnTargetValueChangedDelegate(a);
+                m_OnTargetValueChangedDelegate(State);
 			}
 		}
         
@@ -217,38 +217,38 @@ namespace Rendario.XT.Instrument.gen {
 			}
 		}
         
-        public void OnControllableChanged(bool a)
+        public void OnControllableChanged(bool Value)
 		{
             if (m_OnControllableChangedDelegate != null) {
-                m_OnControllableChangedDelegate(a);
+                m_OnControllableChangedDelegate(Value);
 			}
 		}
         
-        public void OnAbortableChanged(bool a)
+        public void OnAbortableChanged(bool Value)
 		{
             if (m_OnAbortableChangedDelegate != null) {
-                m_OnAbortableChangedDelegate(a);
+                m_OnAbortableChangedDelegate(Value);
 			}
 		}
         
-        public void OnStateAllowedChanged(enVacuumCleanConnectFlushMode a)
+        public void OnStateAllowedChanged(enVacuumCleanConnectFlushMode State)
 		{
             if (m_OnStateAllowedChangedDelegate != null) {
-                m_OnStateAllowedChangedDelegate(a);
+                m_OnStateAllowedChangedDelegate(State);
 			}
 		}
         
-        public void OnStateDisallowedChanged(enVacuumCleanConnectFlushMode a)
+        public void OnStateDisallowedChanged(enVacuumCleanConnectFlushMode State)
 		{
             if (m_OnStateDisallowedChangedDelegate != null) {
-                m_OnStateDisallowedChangedDelegate(a);
+                m_OnStateDisallowedChangedDelegate(State);
 			}
 		}
         
-        public void OnError(int a)
+        public void OnError(int Error)
 		{
             if (m_OnErrorDelegate != null) {
-                m_OnErrorDelegate(a);
+                m_OnErrorDelegate(Error);
 			}
 		}
         
@@ -256,10 +256,10 @@ namespace Rendario.XT.Instrument.gen {
         /// The leading underscore is part of the event name and is kept in the delegate and
         /// provider member names.
         /// </summary>
-        public void _OnSynchronizedChanged(int a)
+        public void _OnSynchronizedChanged(int Value)
 		{
             if (m__OnSynchronizedChangedDelegate != null) {
-                m__OnSynchronizedChangedDelegate(a);
+                m__OnSynchronizedChangedDelegate(Value);
 			}
 		}
 		
@@ -807,10 +807,10 @@ namespace Rendario.XT.Instrument.gen {
         /// Forwards the new beam type only when a handler was attached; otherwise the call is
         /// dropped.
         /// </summary>
-        public void OnValueChanged(enDBBeamType a)
+        public void OnValueChanged(enDBBeamType newValue)
 		{
             if (m_OnValueChangedDelegate != null) {
-                m_OnValueChangedDelegate(a);
+                m_OnValueChangedDelegate(newValue);
 			}
 		}
         

@@ -275,28 +275,28 @@ namespace Rendario.XT.Instrument.gen
 		/// Called by the COM source on every advised sink. The null check skips sinks that were
 		/// created for the other scanning events.
 		/// </summary>
-		public void OnScanPatternStateChanged (enBeamScanPatternState a)
+		public void OnScanPatternStateChanged (enBeamScanPatternState State)
 		{
 			//Forward the event
 			if (m_OnScanPatternStateChangedDelegate != null)
-				m_OnScanPatternStateChangedDelegate (a);
+				m_OnScanPatternStateChangedDelegate (State);
 		}
 
 		/// <summary>
 		/// The three ints are forwarded unchanged and in the same order.
 		/// </summary>
-		public void OnResolutionChanged (int a, int b, int c)
+		public void OnResolutionChanged (int Width, int Height, int Depth)
 		{
 			//Forward the event
 			if (m_OnResolutionChangedDelegate != null)
-				m_OnResolutionChangedDelegate (a, b, c);
+				m_OnResolutionChangedDelegate (Width, Height, Depth);
 		}
 
-		public void OnResolutionControllableChanged (int a)
+		public void OnResolutionControllableChanged (int ResolutionControllable)
 		{
 			//Forward the event
 			if (m_OnResolutionControllableChangedDelegate != null)
-				m_OnResolutionControllableChangedDelegate (a);
+				m_OnResolutionControllableChangedDelegate (ResolutionControllable);
 		}
 
 
@@ -426,11 +426,11 @@ namespace Rendario.XT.Instrument.gen
 		{
 		}
 
-		public void OnStateChanged (enManualLoaderState a)
+		public void OnStateChanged (enManualLoaderState State)
 		{
 			//Forward the event
 			if (m_OnStateChangedDelegate != null)
-				m_OnStateChangedDelegate (a);
+				m_OnStateChangedDelegate (State);
 		}
 
 
@@ -551,11 +551,11 @@ namespace Rendario.XT.Instrument.gen
 		/// <summary>
 		/// Forwards the state unchanged; a sink without a delegate ignores the call.
 		/// </summary>
-		public void OnChargeNeutralizerStateChanged (enChargeNeutralizerState a)
+		public void OnChargeNeutralizerStateChanged (enChargeNeutralizerState State)
 		{
 			//Forward the event
 			if (m_OnChargeNeutralizerStateChangedDelegate != null)
-				m_OnChargeNeutralizerStateChangedDelegate (a);
+				m_OnChargeNeutralizerStateChangedDelegate (State);
 		}
 
 
@@ -672,11 +672,11 @@ namespace Rendario.XT.Instrument.gen
 		{
 		}
 
-		public void OnStateChanged (enRetractableMinipixState a)
+		public void OnStateChanged (enRetractableMinipixState State)
 		{
 			//Forward the event
 			if (m_OnStateChangedDelegate != null)
-				m_OnStateChangedDelegate (a);
+				m_OnStateChangedDelegate (State);
 		}
 
 
