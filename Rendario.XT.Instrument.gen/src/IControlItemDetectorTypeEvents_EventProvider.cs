@@ -43,7 +43,7 @@ namespace Rendario.XT.Instrument.gen
 		/// Each add creates its own sink and its own Advise cookie, so adding the same handler
 		/// twice gives two separate sinks and two callbacks per event.
 		/// </summary>
-		public void add_OnValueChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnValueChangedEventHandler h)
+		public void add_OnValueChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnValueChangedEventHandler handler)
 			{
 			// All add and remove methods lock this instance, so list changes and the
 			// connection-point teardown never run at the same time.
@@ -60,15 +60,15 @@ namespace Rendario.XT.Instrument.gen
 				m_ConnectionPoint.Advise(tmp, out dwCookie);
 				// The cookie is kept on the helper so remove can Unadvise this exact sink later.
 				tmp.m_dwCookie = dwCookie;
-				tmp.m_OnValueChangedDelegate = h;
+				tmp.m_OnValueChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(tmp);
 				}
 			}
 		/// <summary>
-		/// Removes only the first helper whose delegate equals h; a handler added twice needs two
+		/// Removes only the first helper whose delegate equals handler; a handler added twice needs two
 		/// removes. A handler that was never added is ignored.
 		/// </summary>
-		public void remove_OnValueChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnValueChangedEventHandler h)
+		public void remove_OnValueChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnValueChangedEventHandler handler)
 			{
 			lock (this)
 				{
@@ -86,7 +86,7 @@ namespace Rendario.XT.Instrument.gen
 					Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper tmp = (Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper)(m_aEventSinkHelpers[i]);
 					// Helpers made by other add methods keep this delegate null and are skipped,
 					// so one list holds all nine event kinds.
-					if ((tmp.m_OnValueChangedDelegate != null) && (tmp.m_OnValueChangedDelegate.Equals(h)))
+					if ((tmp.m_OnValueChangedDelegate != null) && (tmp.m_OnValueChangedDelegate.Equals(handler)))
 						{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
@@ -106,7 +106,7 @@ namespace Rendario.XT.Instrument.gen
 					}
 				}
 			}
-		public void add_OnTargetValueChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnTargetValueChangedEventHandler h)
+		public void add_OnTargetValueChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnTargetValueChangedEventHandler handler)
 			{
 			lock (this)
 				{
@@ -118,11 +118,11 @@ namespace Rendario.XT.Instrument.gen
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(tmp, out dwCookie);
 				tmp.m_dwCookie = dwCookie;
-				tmp.m_OnTargetValueChangedDelegate = h;
+				tmp.m_OnTargetValueChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(tmp);
 				}
 			}
-		public void remove_OnTargetValueChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnTargetValueChangedEventHandler h)
+		public void remove_OnTargetValueChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnTargetValueChangedEventHandler handler)
 			{
 			lock (this)
 				{
@@ -134,7 +134,7 @@ namespace Rendario.XT.Instrument.gen
 				for (int i = 0;i < nCount;++i)
 					{
 					Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper tmp = (Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper)(m_aEventSinkHelpers[i]);
-					if ((tmp.m_OnTargetValueChangedDelegate != null) && (tmp.m_OnTargetValueChangedDelegate.Equals(h)))
+					if ((tmp.m_OnTargetValueChangedDelegate != null) && (tmp.m_OnTargetValueChangedDelegate.Equals(handler)))
 						{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
@@ -149,7 +149,7 @@ namespace Rendario.XT.Instrument.gen
 					}
 				}
 			}
-		public void add_OnFinished(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnFinishedEventHandler h)
+		public void add_OnFinished(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnFinishedEventHandler handler)
 			{
 			lock (this)
 				{
@@ -161,11 +161,11 @@ namespace Rendario.XT.Instrument.gen
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(tmp, out dwCookie);
 				tmp.m_dwCookie = dwCookie;
-				tmp.m_OnFinishedDelegate = h;
+				tmp.m_OnFinishedDelegate = handler;
 				m_aEventSinkHelpers.Add(tmp);
 				}
 			}
-		public void remove_OnFinished(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnFinishedEventHandler h)
+		public void remove_OnFinished(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnFinishedEventHandler handler)
 			{
 			lock (this)
 				{
@@ -177,7 +177,7 @@ namespace Rendario.XT.Instrument.gen
 				for (int i = 0;i < nCount;++i)
 					{
 					Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper tmp = (Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper)(m_aEventSinkHelpers[i]);
-					if ((tmp.m_OnFinishedDelegate != null) && (tmp.m_OnFinishedDelegate.Equals(h)))
+					if ((tmp.m_OnFinishedDelegate != null) && (tmp.m_OnFinishedDelegate.Equals(handler)))
 						{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
@@ -192,7 +192,7 @@ namespace Rendario.XT.Instrument.gen
 					}
 				}
 			}
-		public void add_OnControllableChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnControllableChangedEventHandler h)
+		public void add_OnControllableChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnControllableChangedEventHandler handler)
 			{
 			lock (this)
 				{
@@ -204,11 +204,11 @@ namespace Rendario.XT.Instrument.gen
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(tmp, out dwCookie);
 				tmp.m_dwCookie = dwCookie;
-				tmp.m_OnControllableChangedDelegate = h;
+				tmp.m_OnControllableChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(tmp);
 				}
 			}
-		public void remove_OnControllableChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnControllableChangedEventHandler h)
+		public void remove_OnControllableChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnControllableChangedEventHandler handler)
 			{
 			lock (this)
 				{
@@ -220,7 +220,7 @@ namespace Rendario.XT.Instrument.gen
 				for (int i = 0;i < nCount;++i)
 					{
 					Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper tmp = (Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper)(m_aEventSinkHelpers[i]);
-					if ((tmp.m_OnControllableChangedDelegate != null) && (tmp.m_OnControllableChangedDelegate.Equals(h)))
+					if ((tmp.m_OnControllableChangedDelegate != null) && (tmp.m_OnControllableChangedDelegate.Equals(handler)))
 						{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
@@ -235,7 +235,7 @@ namespace Rendario.XT.Instrument.gen
 					}
 				}
 			}
-		public void add_OnAbortableChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnAbortableChangedEventHandler h)
+		public void add_OnAbortableChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnAbortableChangedEventHandler handler)
 			{
 			lock (this)
 				{
@@ -247,11 +247,11 @@ namespace Rendario.XT.Instrument.gen
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(tmp, out dwCookie);
 				tmp.m_dwCookie = dwCookie;
-				tmp.m_OnAbortableChangedDelegate = h;
+				tmp.m_OnAbortableChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(tmp);
 				}
 			}
-		public void remove_OnAbortableChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnAbortableChangedEventHandler h)
+		public void remove_OnAbortableChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnAbortableChangedEventHandler handler)
 			{
 			lock (this)
 				{
@@ -263,7 +263,7 @@ namespace Rendario.XT.Instrument.gen
 				for (int i = 0;i < nCount;++i)
 					{
 					Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper tmp = (Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper)(m_aEventSinkHelpers[i]);
-					if ((tmp.m_OnAbortableChangedDelegate != null) && (tmp.m_OnAbortableChangedDelegate.Equals(h)))
+					if ((tmp.m_OnAbortableChangedDelegate != null) && (tmp.m_OnAbortableChangedDelegate.Equals(handler)))
 						{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
@@ -278,7 +278,7 @@ namespace Rendario.XT.Instrument.gen
 					}
 				}
 			}
-		public void add_OnStateAllowedChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnStateAllowedChangedEventHandler h)
+		public void add_OnStateAllowedChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnStateAllowedChangedEventHandler handler)
 			{
 			lock (this)
 				{
@@ -290,11 +290,11 @@ namespace Rendario.XT.Instrument.gen
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(tmp, out dwCookie);
 				tmp.m_dwCookie = dwCookie;
-				tmp.m_OnStateAllowedChangedDelegate = h;
+				tmp.m_OnStateAllowedChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(tmp);
 				}
 			}
-		public void remove_OnStateAllowedChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnStateAllowedChangedEventHandler h)
+		public void remove_OnStateAllowedChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnStateAllowedChangedEventHandler handler)
 			{
 			lock (this)
 				{
@@ -306,7 +306,7 @@ namespace Rendario.XT.Instrument.gen
 				for (int i = 0;i < nCount;++i)
 					{
 					Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper tmp = (Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper)(m_aEventSinkHelpers[i]);
-					if ((tmp.m_OnStateAllowedChangedDelegate != null) && (tmp.m_OnStateAllowedChangedDelegate.Equals(h)))
+					if ((tmp.m_OnStateAllowedChangedDelegate != null) && (tmp.m_OnStateAllowedChangedDelegate.Equals(handler)))
 						{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
@@ -321,7 +321,7 @@ namespace Rendario.XT.Instrument.gen
 					}
 				}
 			}
-		public void add_OnStateDisallowedChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnStateDisallowedChangedEventHandler h)
+		public void add_OnStateDisallowedChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnStateDisallowedChangedEventHandler handler)
 			{
 			lock (this)
 				{
@@ -333,11 +333,11 @@ namespace Rendario.XT.Instrument.gen
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(tmp, out dwCookie);
 				tmp.m_dwCookie = dwCookie;
-				tmp.m_OnStateDisallowedChangedDelegate = h;
+				tmp.m_OnStateDisallowedChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(tmp);
 				}
 			}
-		public void remove_OnStateDisallowedChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnStateDisallowedChangedEventHandler h)
+		public void remove_OnStateDisallowedChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnStateDisallowedChangedEventHandler handler)
 			{
 			lock (this)
 				{
@@ -349,7 +349,7 @@ namespace Rendario.XT.Instrument.gen
 				for (int i = 0;i < nCount;++i)
 					{
 					Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper tmp = (Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper)(m_aEventSinkHelpers[i]);
-					if ((tmp.m_OnStateDisallowedChangedDelegate != null) && (tmp.m_OnStateDisallowedChangedDelegate.Equals(h)))
+					if ((tmp.m_OnStateDisallowedChangedDelegate != null) && (tmp.m_OnStateDisallowedChangedDelegate.Equals(handler)))
 						{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
@@ -364,7 +364,7 @@ namespace Rendario.XT.Instrument.gen
 					}
 				}
 			}
-		public void add_OnError(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnErrorEventHandler h)
+		public void add_OnError(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnErrorEventHandler handler)
 			{
 			lock (this)
 				{
@@ -376,11 +376,11 @@ namespace Rendario.XT.Instrument.gen
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(tmp, out dwCookie);
 				tmp.m_dwCookie = dwCookie;
-				tmp.m_OnErrorDelegate = h;
+				tmp.m_OnErrorDelegate = handler;
 				m_aEventSinkHelpers.Add(tmp);
 				}
 			}
-		public void remove_OnError(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnErrorEventHandler h)
+		public void remove_OnError(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_OnErrorEventHandler handler)
 			{
 			lock (this)
 				{
@@ -392,7 +392,7 @@ namespace Rendario.XT.Instrument.gen
 				for (int i = 0;i < nCount;++i)
 					{
 					Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper tmp = (Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper)(m_aEventSinkHelpers[i]);
-					if ((tmp.m_OnErrorDelegate != null) && (tmp.m_OnErrorDelegate.Equals(h)))
+					if ((tmp.m_OnErrorDelegate != null) && (tmp.m_OnErrorDelegate.Equals(handler)))
 						{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
@@ -407,7 +407,7 @@ namespace Rendario.XT.Instrument.gen
 					}
 				}
 			}
-		public void add__OnSynchronizedChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents__OnSynchronizedChangedEventHandler h)
+		public void add__OnSynchronizedChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents__OnSynchronizedChangedEventHandler handler)
 			{
 			lock (this)
 				{
@@ -419,11 +419,11 @@ namespace Rendario.XT.Instrument.gen
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(tmp, out dwCookie);
 				tmp.m_dwCookie = dwCookie;
-				tmp.m__OnSynchronizedChangedDelegate = h;
+				tmp.m__OnSynchronizedChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(tmp);
 				}
 			}
-		public void remove__OnSynchronizedChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents__OnSynchronizedChangedEventHandler h)
+		public void remove__OnSynchronizedChanged(Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents__OnSynchronizedChangedEventHandler handler)
 			{
 			lock (this)
 				{
@@ -435,7 +435,7 @@ namespace Rendario.XT.Instrument.gen
 				for (int i = 0;i < nCount;++i)
 					{
 					Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper tmp = (Rendario.XT.Instrument.gen.IControlItemDetectorTypeEvents_SinkHelper)(m_aEventSinkHelpers[i]);
-					if ((tmp.m__OnSynchronizedChangedDelegate != null) && (tmp.m__OnSynchronizedChangedDelegate.Equals(h)))
+					if ((tmp.m__OnSynchronizedChangedDelegate != null) && (tmp.m__OnSynchronizedChangedDelegate.Equals(handler)))
 						{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(tmp.m_dwCookie);

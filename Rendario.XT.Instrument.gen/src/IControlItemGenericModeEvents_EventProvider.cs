@@ -51,7 +51,7 @@ namespace Rendario.XT.Instrument.gen
         /// Subscribing makes a separate COM connection even when the same delegate is already
         /// registered. Adding a handler twice gives two sinks, and it then needs two removes.
         /// </summary>
-        public void add_OnValueChanged(IControlItemGenericModeEvents_OnValueChangedEventHandler a)
+        public void add_OnValueChanged(IControlItemGenericModeEvents_OnValueChangedEventHandler handler)
         {
             // This locks on the provider instance itself, so outside code that locks the same
             // object can block subscription.
@@ -70,7 +70,7 @@ namespace Rendario.XT.Instrument.gen
                 wrapperobj.m_dwCookie = dwCookie;
                 // The delegate is set after Advise. An event raised in between reaches a sink
                 // whose delegate is still null, and the helper's null check makes it a no-op.
-                wrapperobj.m_OnValueChangedDelegate = a;
+                wrapperobj.m_OnValueChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(wrapperobj);
             }
             finally
@@ -84,7 +84,7 @@ namespace Rendario.XT.Instrument.gen
         /// uses Delegate.Equals, so it compares target and method, not reference identity. Removing
         /// a handler that was never added does nothing.
         /// </summary>
-        public void remove_OnValueChanged(IControlItemGenericModeEvents_OnValueChangedEventHandler a)
+        public void remove_OnValueChanged(IControlItemGenericModeEvents_OnValueChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -107,7 +107,7 @@ namespace Rendario.XT.Instrument.gen
                             if (((sink.m_OnValueChangedDelegate == null) 
                                         == false))
                             {
-                                if (sink.m_OnValueChangedDelegate.Equals(a))
+                                if (sink.m_OnValueChangedDelegate.Equals(handler))
                                 {
                                     // The sink is dropped from the list before Unadvise. If
                                     // Unadvise throws, the sink is already gone and its cookie is
@@ -140,7 +140,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void add_OnTargetValueChanged(IControlItemGenericModeEvents_OnTargetValueChangedEventHandler a)
+        public void add_OnTargetValueChanged(IControlItemGenericModeEvents_OnTargetValueChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -153,7 +153,7 @@ namespace Rendario.XT.Instrument.gen
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(wrapperobj, out dwCookie);
                 wrapperobj.m_dwCookie = dwCookie;
-                wrapperobj.m_OnTargetValueChangedDelegate = a;
+                wrapperobj.m_OnTargetValueChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(wrapperobj);
             }
             finally
@@ -165,7 +165,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same removal rules as remove_OnValueChanged, applied to the target-value delegate.
         /// </summary>
-        public void remove_OnTargetValueChanged(IControlItemGenericModeEvents_OnTargetValueChangedEventHandler a)
+        public void remove_OnTargetValueChanged(IControlItemGenericModeEvents_OnTargetValueChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -182,7 +182,7 @@ namespace Rendario.XT.Instrument.gen
                             if (((sink.m_OnTargetValueChangedDelegate == null) 
                                         == false))
                             {
-                                if (sink.m_OnTargetValueChangedDelegate.Equals(a))
+                                if (sink.m_OnTargetValueChangedDelegate.Equals(handler))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -207,7 +207,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void add_OnFinished(IControlItemGenericModeEvents_OnFinishedEventHandler a)
+        public void add_OnFinished(IControlItemGenericModeEvents_OnFinishedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -220,7 +220,7 @@ namespace Rendario.XT.Instrument.gen
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(wrapperobj, out dwCookie);
                 wrapperobj.m_dwCookie = dwCookie;
-                wrapperobj.m_OnFinishedDelegate = a;
+                wrapperobj.m_OnFinishedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(wrapperobj);
             }
             finally
@@ -232,7 +232,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same removal rules as remove_OnValueChanged, applied to the finished delegate.
         /// </summary>
-        public void remove_OnFinished(IControlItemGenericModeEvents_OnFinishedEventHandler a)
+        public void remove_OnFinished(IControlItemGenericModeEvents_OnFinishedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -249,7 +249,7 @@ namespace Rendario.XT.Instrument.gen
                             if (((sink.m_OnFinishedDelegate == null) 
                                         == false))
                             {
-                                if (sink.m_OnFinishedDelegate.Equals(a))
+                                if (sink.m_OnFinishedDelegate.Equals(handler))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -274,7 +274,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void add_OnControllableChanged(IControlItemGenericModeEvents_OnControllableChangedEventHandler a)
+        public void add_OnControllableChanged(IControlItemGenericModeEvents_OnControllableChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -287,7 +287,7 @@ namespace Rendario.XT.Instrument.gen
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(wrapperobj, out dwCookie);
                 wrapperobj.m_dwCookie = dwCookie;
-                wrapperobj.m_OnControllableChangedDelegate = a;
+                wrapperobj.m_OnControllableChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(wrapperobj);
             }
             finally
@@ -300,7 +300,7 @@ namespace Rendario.XT.Instrument.gen
         /// Same removal rules as remove_OnValueChanged, applied to the controllable-changed
         /// delegate.
         /// </summary>
-        public void remove_OnControllableChanged(IControlItemGenericModeEvents_OnControllableChangedEventHandler a)
+        public void remove_OnControllableChanged(IControlItemGenericModeEvents_OnControllableChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -317,7 +317,7 @@ namespace Rendario.XT.Instrument.gen
                             if (((sink.m_OnControllableChangedDelegate == null) 
                                         == false))
                             {
-                                if (sink.m_OnControllableChangedDelegate.Equals(a))
+                                if (sink.m_OnControllableChangedDelegate.Equals(handler))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -342,7 +342,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void add_OnAbortableChanged(IControlItemGenericModeEvents_OnAbortableChangedEventHandler a)
+        public void add_OnAbortableChanged(IControlItemGenericModeEvents_OnAbortableChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -355,7 +355,7 @@ namespace Rendario.XT.Instrument.gen
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(wrapperobj, out dwCookie);
                 wrapperobj.m_dwCookie = dwCookie;
-                wrapperobj.m_OnAbortableChangedDelegate = a;
+                wrapperobj.m_OnAbortableChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(wrapperobj);
             }
             finally
@@ -367,7 +367,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same removal rules as remove_OnValueChanged, applied to the abortable-changed delegate.
         /// </summary>
-        public void remove_OnAbortableChanged(IControlItemGenericModeEvents_OnAbortableChangedEventHandler a)
+        public void remove_OnAbortableChanged(IControlItemGenericModeEvents_OnAbortableChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -384,7 +384,7 @@ namespace Rendario.XT.Instrument.gen
                             if (((sink.m_OnAbortableChangedDelegate == null) 
                                         == false))
                             {
-                                if (sink.m_OnAbortableChangedDelegate.Equals(a))
+                                if (sink.m_OnAbortableChangedDelegate.Equals(handler))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -409,7 +409,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void add_OnStateAllowedChanged(IControlItemGenericModeEvents_OnStateAllowedChangedEventHandler a)
+        public void add_OnStateAllowedChanged(IControlItemGenericModeEvents_OnStateAllowedChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -422,7 +422,7 @@ namespace Rendario.XT.Instrument.gen
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(wrapperobj, out dwCookie);
                 wrapperobj.m_dwCookie = dwCookie;
-                wrapperobj.m_OnStateAllowedChangedDelegate = a;
+                wrapperobj.m_OnStateAllowedChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(wrapperobj);
             }
             finally
@@ -434,7 +434,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same removal rules as remove_OnValueChanged, applied to the state-allowed delegate.
         /// </summary>
-        public void remove_OnStateAllowedChanged(IControlItemGenericModeEvents_OnStateAllowedChangedEventHandler a)
+        public void remove_OnStateAllowedChanged(IControlItemGenericModeEvents_OnStateAllowedChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -451,7 +451,7 @@ namespace Rendario.XT.Instrument.gen
                             if (((sink.m_OnStateAllowedChangedDelegate == null) 
                                         == false))
                             {
-                                if (sink.m_OnStateAllowedChangedDelegate.Equals(a))
+                                if (sink.m_OnStateAllowedChangedDelegate.Equals(handler))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -476,7 +476,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void add_OnStateDisallowedChanged(IControlItemGenericModeEvents_OnStateDisallowedChangedEventHandler a)
+        public void add_OnStateDisallowedChanged(IControlItemGenericModeEvents_OnStateDisallowedChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -489,7 +489,7 @@ namespace Rendario.XT.Instrument.gen
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(wrapperobj, out dwCookie);
                 wrapperobj.m_dwCookie = dwCookie;
-                wrapperobj.m_OnStateDisallowedChangedDelegate = a;
+                wrapperobj.m_OnStateDisallowedChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(wrapperobj);
             }
             finally
@@ -501,7 +501,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same removal rules as remove_OnValueChanged, applied to the state-disallowed delegate.
         /// </summary>
-        public void remove_OnStateDisallowedChanged(IControlItemGenericModeEvents_OnStateDisallowedChangedEventHandler a)
+        public void remove_OnStateDisallowedChanged(IControlItemGenericModeEvents_OnStateDisallowedChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -518,7 +518,7 @@ namespace Rendario.XT.Instrument.gen
                             if (((sink.m_OnStateDisallowedChangedDelegate == null) 
                                         == false))
                             {
-                                if (sink.m_OnStateDisallowedChangedDelegate.Equals(a))
+                                if (sink.m_OnStateDisallowedChangedDelegate.Equals(handler))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -543,7 +543,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void add_OnError(IControlItemGenericModeEvents_OnErrorEventHandler a)
+        public void add_OnError(IControlItemGenericModeEvents_OnErrorEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -556,7 +556,7 @@ namespace Rendario.XT.Instrument.gen
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(wrapperobj, out dwCookie);
                 wrapperobj.m_dwCookie = dwCookie;
-                wrapperobj.m_OnErrorDelegate = a;
+                wrapperobj.m_OnErrorDelegate = handler;
                 this.m_aEventSinkHelpers.Add(wrapperobj);
             }
             finally
@@ -568,7 +568,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same removal rules as remove_OnValueChanged, applied to the error delegate.
         /// </summary>
-        public void remove_OnError(IControlItemGenericModeEvents_OnErrorEventHandler a)
+        public void remove_OnError(IControlItemGenericModeEvents_OnErrorEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -585,7 +585,7 @@ namespace Rendario.XT.Instrument.gen
                             if (((sink.m_OnErrorDelegate == null) 
                                         == false))
                             {
-                                if (sink.m_OnErrorDelegate.Equals(a))
+                                if (sink.m_OnErrorDelegate.Equals(handler))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
@@ -614,7 +614,7 @@ namespace Rendario.XT.Instrument.gen
         /// The double underscore belongs to the event's own name, _OnSynchronizedChanged. The add_
         /// prefix is put in front of that name as it stands.
         /// </summary>
-        public void add__OnSynchronizedChanged(IControlItemGenericModeEvents__OnSynchronizedChangedEventHandler a)
+        public void add__OnSynchronizedChanged(IControlItemGenericModeEvents__OnSynchronizedChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -627,7 +627,7 @@ namespace Rendario.XT.Instrument.gen
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(wrapperobj, out dwCookie);
                 wrapperobj.m_dwCookie = dwCookie;
-                wrapperobj.m__OnSynchronizedChangedDelegate = a;
+                wrapperobj.m__OnSynchronizedChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(wrapperobj);
             }
             finally
@@ -640,7 +640,7 @@ namespace Rendario.XT.Instrument.gen
         /// Same removal rules as remove_OnValueChanged, applied to the synchronized-changed
         /// delegate.
         /// </summary>
-        public void remove__OnSynchronizedChanged(IControlItemGenericModeEvents__OnSynchronizedChangedEventHandler a)
+        public void remove__OnSynchronizedChanged(IControlItemGenericModeEvents__OnSynchronizedChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -657,7 +657,7 @@ namespace Rendario.XT.Instrument.gen
                             if (((sink.m__OnSynchronizedChangedDelegate == null) 
                                         == false))
                             {
-                                if (sink.m__OnSynchronizedChangedDelegate.Equals(a))
+                                if (sink.m__OnSynchronizedChangedDelegate.Equals(handler))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);

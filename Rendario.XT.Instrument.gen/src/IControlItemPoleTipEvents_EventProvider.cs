@@ -195,7 +195,7 @@ namespace Rendario.XT.Instrument.gen
         /// Subscribing the same delegate twice advises two sinks; each remove_ call then detaches
         /// only one of them.
         /// </summary>
-        public void add_OnValueChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnValueChangedEventHandler a)
+        public void add_OnValueChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnValueChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -212,7 +212,7 @@ namespace Rendario.XT.Instrument.gen
                 // to the list and the device holds no reference to it.
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnValueChangedDelegate = a;
+                sinkHelper.m_OnValueChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -225,7 +225,7 @@ namespace Rendario.XT.Instrument.gen
         /// Removes the first sink whose delegate for this event equals the argument; an unknown,
         /// null or already removed handler leaves everything unchanged.
         /// </summary>
-        public void remove_OnValueChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnValueChangedEventHandler a)
+        public void remove_OnValueChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnValueChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -245,7 +245,7 @@ namespace Rendario.XT.Instrument.gen
                             Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             // Delegate equality compares target and method, so a newly created
                             // delegate for the same method on the same object also matches.
-                            if (((sinkHelper.m_OnValueChangedDelegate != null) && (sinkHelper.m_OnValueChangedDelegate.Equals(a))))
+                            if (((sinkHelper.m_OnValueChangedDelegate != null) && (sinkHelper.m_OnValueChangedDelegate.Equals(handler))))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 // The sink is taken out of the list before Unadvise; if Unadvise
@@ -276,7 +276,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void add_OnTargetValueChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnTargetValueChangedEventHandler a)
+        public void add_OnTargetValueChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnTargetValueChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -289,7 +289,7 @@ namespace Rendario.XT.Instrument.gen
                 int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnTargetValueChangedDelegate = a;
+                sinkHelper.m_OnTargetValueChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -301,7 +301,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same removal rule as for value changes, matching on the target value delegate.
         /// </summary>
-        public void remove_OnTargetValueChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnTargetValueChangedEventHandler a)
+        public void remove_OnTargetValueChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnTargetValueChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -315,7 +315,7 @@ namespace Rendario.XT.Instrument.gen
                         do
                         {
                             Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((sinkHelper.m_OnTargetValueChangedDelegate != null) && (sinkHelper.m_OnTargetValueChangedDelegate.Equals(a))))
+                            if (((sinkHelper.m_OnTargetValueChangedDelegate != null) && (sinkHelper.m_OnTargetValueChangedDelegate.Equals(handler))))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -340,7 +340,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void add_OnFinished(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnFinishedEventHandler a)
+        public void add_OnFinished(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnFinishedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -353,7 +353,7 @@ namespace Rendario.XT.Instrument.gen
                 int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnFinishedDelegate = a;
+                sinkHelper.m_OnFinishedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -366,7 +366,7 @@ namespace Rendario.XT.Instrument.gen
         /// Sinks subscribed for other events of this interface can share the list but never match
         /// here because their delegate for this event is null.
         /// </summary>
-        public void remove_OnFinished(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnFinishedEventHandler a)
+        public void remove_OnFinished(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnFinishedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -380,7 +380,7 @@ namespace Rendario.XT.Instrument.gen
                         do
                         {
                             Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((sinkHelper.m_OnFinishedDelegate != null) && (sinkHelper.m_OnFinishedDelegate.Equals(a))))
+                            if (((sinkHelper.m_OnFinishedDelegate != null) && (sinkHelper.m_OnFinishedDelegate.Equals(handler))))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -405,7 +405,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void add_OnControllableChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnControllableChangedEventHandler a)
+        public void add_OnControllableChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnControllableChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -418,7 +418,7 @@ namespace Rendario.XT.Instrument.gen
                 int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnControllableChangedDelegate = a;
+                sinkHelper.m_OnControllableChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -427,7 +427,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void remove_OnControllableChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnControllableChangedEventHandler a)
+        public void remove_OnControllableChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnControllableChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -441,7 +441,7 @@ namespace Rendario.XT.Instrument.gen
                         do
                         {
                             Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((sinkHelper.m_OnControllableChangedDelegate != null) && (sinkHelper.m_OnControllableChangedDelegate.Equals(a))))
+                            if (((sinkHelper.m_OnControllableChangedDelegate != null) && (sinkHelper.m_OnControllableChangedDelegate.Equals(handler))))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -466,7 +466,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void add_OnAbortableChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnAbortableChangedEventHandler a)
+        public void add_OnAbortableChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnAbortableChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -479,7 +479,7 @@ namespace Rendario.XT.Instrument.gen
                 int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnAbortableChangedDelegate = a;
+                sinkHelper.m_OnAbortableChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -488,7 +488,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void remove_OnAbortableChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnAbortableChangedEventHandler a)
+        public void remove_OnAbortableChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnAbortableChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -502,7 +502,7 @@ namespace Rendario.XT.Instrument.gen
                         do
                         {
                             Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((sinkHelper.m_OnAbortableChangedDelegate != null) && (sinkHelper.m_OnAbortableChangedDelegate.Equals(a))))
+                            if (((sinkHelper.m_OnAbortableChangedDelegate != null) && (sinkHelper.m_OnAbortableChangedDelegate.Equals(handler))))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -527,7 +527,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void add_OnStateAllowedChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnStateAllowedChangedEventHandler a)
+        public void add_OnStateAllowedChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnStateAllowedChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -540,7 +540,7 @@ namespace Rendario.XT.Instrument.gen
                 int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnStateAllowedChangedDelegate = a;
+                sinkHelper.m_OnStateAllowedChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -549,7 +549,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void remove_OnStateAllowedChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnStateAllowedChangedEventHandler a)
+        public void remove_OnStateAllowedChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnStateAllowedChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -563,7 +563,7 @@ namespace Rendario.XT.Instrument.gen
                         do
                         {
                             Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((sinkHelper.m_OnStateAllowedChangedDelegate != null) && (sinkHelper.m_OnStateAllowedChangedDelegate.Equals(a))))
+                            if (((sinkHelper.m_OnStateAllowedChangedDelegate != null) && (sinkHelper.m_OnStateAllowedChangedDelegate.Equals(handler))))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -588,7 +588,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void add_OnStateDisallowedChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnStateDisallowedChangedEventHandler a)
+        public void add_OnStateDisallowedChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnStateDisallowedChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -601,7 +601,7 @@ namespace Rendario.XT.Instrument.gen
                 int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnStateDisallowedChangedDelegate = a;
+                sinkHelper.m_OnStateDisallowedChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -610,7 +610,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void remove_OnStateDisallowedChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnStateDisallowedChangedEventHandler a)
+        public void remove_OnStateDisallowedChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnStateDisallowedChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -624,7 +624,7 @@ namespace Rendario.XT.Instrument.gen
                         do
                         {
                             Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((sinkHelper.m_OnStateDisallowedChangedDelegate != null) && (sinkHelper.m_OnStateDisallowedChangedDelegate.Equals(a))))
+                            if (((sinkHelper.m_OnStateDisallowedChangedDelegate != null) && (sinkHelper.m_OnStateDisallowedChangedDelegate.Equals(handler))))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -649,7 +649,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void add_OnError(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnErrorEventHandler a)
+        public void add_OnError(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnErrorEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -662,7 +662,7 @@ namespace Rendario.XT.Instrument.gen
                 int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnErrorDelegate = a;
+                sinkHelper.m_OnErrorDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -671,7 +671,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void remove_OnError(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnErrorEventHandler a)
+        public void remove_OnError(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_OnErrorEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -685,7 +685,7 @@ namespace Rendario.XT.Instrument.gen
                         do
                         {
                             Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((sinkHelper.m_OnErrorDelegate != null) && (sinkHelper.m_OnErrorDelegate.Equals(a))))
+                            if (((sinkHelper.m_OnErrorDelegate != null) && (sinkHelper.m_OnErrorDelegate.Equals(handler))))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -710,7 +710,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void add__OnSynchronizedChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents__OnSynchronizedChangedEventHandler a)
+        public void add__OnSynchronizedChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents__OnSynchronizedChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -723,7 +723,7 @@ namespace Rendario.XT.Instrument.gen
                 int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m__OnSynchronizedChangedDelegate = a;
+                sinkHelper.m__OnSynchronizedChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -732,7 +732,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
         
-        public void remove__OnSynchronizedChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents__OnSynchronizedChangedEventHandler a)
+        public void remove__OnSynchronizedChanged(Rendario.XT.Instrument.gen.IControlItemPoleTipEvents__OnSynchronizedChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -746,7 +746,7 @@ namespace Rendario.XT.Instrument.gen
                         do
                         {
                             Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IControlItemPoleTipEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((sinkHelper.m__OnSynchronizedChangedDelegate != null) && (sinkHelper.m__OnSynchronizedChangedDelegate.Equals(a))))
+                            if (((sinkHelper.m__OnSynchronizedChangedDelegate != null) && (sinkHelper.m__OnSynchronizedChangedDelegate.Equals(handler))))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);

@@ -80,7 +80,7 @@ namespace Rendario.XT.Instrument.gen
         /// Each call advises one new sink, so adding the same handler twice leads to two deliveries
         /// of each notification.
         /// </summary>
-        public void add_OnHomingStateChanged(Rendario.XT.Instrument.gen.IFluorescenceMicroscopeEvents_OnHomingStateChangedEventHandler a)
+        public void add_OnHomingStateChanged(Rendario.XT.Instrument.gen.IFluorescenceMicroscopeEvents_OnHomingStateChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -93,7 +93,7 @@ namespace Rendario.XT.Instrument.gen
                 int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_OnHomingStateChangedDelegate = a;
+                sinkHelper.m_OnHomingStateChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -106,7 +106,7 @@ namespace Rendario.XT.Instrument.gen
         /// Unadvises the first matching sink; once the list becomes empty the connection point is
         /// released and the next add_ starts from Init.
         /// </summary>
-        public void remove_OnHomingStateChanged(Rendario.XT.Instrument.gen.IFluorescenceMicroscopeEvents_OnHomingStateChangedEventHandler a)
+        public void remove_OnHomingStateChanged(Rendario.XT.Instrument.gen.IFluorescenceMicroscopeEvents_OnHomingStateChangedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -120,7 +120,7 @@ namespace Rendario.XT.Instrument.gen
                         do
                         {
                             Rendario.XT.Instrument.gen.IFluorescenceMicroscopeEvents_SinkHelper sinkHelper = ((Rendario.XT.Instrument.gen.IFluorescenceMicroscopeEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                            if (((sinkHelper.m_OnHomingStateChangedDelegate != null) && (sinkHelper.m_OnHomingStateChangedDelegate.Equals(a))))
+                            if (((sinkHelper.m_OnHomingStateChangedDelegate != null) && (sinkHelper.m_OnHomingStateChangedDelegate.Equals(handler))))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);

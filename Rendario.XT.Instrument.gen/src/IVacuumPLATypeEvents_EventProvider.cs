@@ -52,7 +52,7 @@ namespace Rendario.XT.Instrument.gen
         /// once per advised sink. Adding the same delegate twice gives two sinks and two calls per
         /// event.
         /// </summary>
-        public void add_OnValueChanged(IVacuumPLATypeEvents_OnValueChangedEventHandler h)
+        public void add_OnValueChanged(IVacuumPLATypeEvents_OnValueChangedEventHandler handler)
         {
             // All add and remove methods lock this same object, so they cannot interleave while
             // the connection point and helper list are being set or cleared.
@@ -68,7 +68,7 @@ namespace Rendario.XT.Instrument.gen
                 // advising finds the delegate null and is ignored rather than failing.
                 this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
-                vacuumPlaTypeEventsSinkHelper.m_OnValueChangedDelegate = h;
+                vacuumPlaTypeEventsSinkHelper.m_OnValueChangedDelegate = handler;
                 // The sink is listed only after Advise succeeds; if Advise throws, nothing is
                 // recorded and there is no cookie to unadvise later.
                 this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
@@ -80,10 +80,10 @@ namespace Rendario.XT.Instrument.gen
         }
 
         /// <summary>
-        /// Removes only the first sink whose value-changed delegate equals h, so a handler added
+        /// Removes only the first sink whose value-changed delegate equals handler, so a handler added
         /// twice needs two removals. Returns quietly when nothing is advised or nothing matches.
         /// </summary>
-        public void remove_OnValueChanged(IVacuumPLATypeEvents_OnValueChangedEventHandler h)
+        public void remove_OnValueChanged(IVacuumPLATypeEvents_OnValueChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -106,7 +106,7 @@ namespace Rendario.XT.Instrument.gen
                     // the same method on the same object matches. Sinks added for other events
                     // have this field null and are skipped.
                     if (sinkHelper.m_OnValueChangedDelegate != null &&
-                        sinkHelper.m_OnValueChangedDelegate.Equals(h))
+                        sinkHelper.m_OnValueChangedDelegate.Equals(handler))
                     {
                         // The helper is dropped from the list before Unadvise; if Unadvise throws,
                         // the sink is already gone from the list while the device may still hold
@@ -143,7 +143,7 @@ namespace Rendario.XT.Instrument.gen
         /// Same advise-per-handler pattern as add_OnValueChanged, storing the handler in the
         /// target-value slot.
         /// </summary>
-        public void add_OnTargetValueChanged(IVacuumPLATypeEvents_OnTargetValueChangedEventHandler h)
+        public void add_OnTargetValueChanged(IVacuumPLATypeEvents_OnTargetValueChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -155,7 +155,7 @@ namespace Rendario.XT.Instrument.gen
                 int pdwCookie = 0;
                 this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
-                vacuumPlaTypeEventsSinkHelper.m_OnTargetValueChangedDelegate = h;
+                vacuumPlaTypeEventsSinkHelper.m_OnTargetValueChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
@@ -168,7 +168,7 @@ namespace Rendario.XT.Instrument.gen
         /// Same as remove_OnValueChanged but matches the target-value delegate; the shared list is
         /// released only when it becomes empty across all events.
         /// </summary>
-        public void remove_OnTargetValueChanged(IVacuumPLATypeEvents_OnTargetValueChangedEventHandler h)
+        public void remove_OnTargetValueChanged(IVacuumPLATypeEvents_OnTargetValueChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -184,7 +184,7 @@ namespace Rendario.XT.Instrument.gen
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                     if (sinkHelper.m_OnTargetValueChangedDelegate != null &&
-                        sinkHelper.m_OnTargetValueChangedDelegate.Equals(h))
+                        sinkHelper.m_OnTargetValueChangedDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -212,7 +212,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same advise-per-handler pattern; OnFinished takes no arguments.
         /// </summary>
-        public void add_OnFinished(IVacuumPLATypeEvents_OnFinishedEventHandler h)
+        public void add_OnFinished(IVacuumPLATypeEvents_OnFinishedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -224,7 +224,7 @@ namespace Rendario.XT.Instrument.gen
                 int pdwCookie = 0;
                 this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
-                vacuumPlaTypeEventsSinkHelper.m_OnFinishedDelegate = h;
+                vacuumPlaTypeEventsSinkHelper.m_OnFinishedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
@@ -236,7 +236,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same as remove_OnValueChanged but matches the finished delegate.
         /// </summary>
-        public void remove_OnFinished(IVacuumPLATypeEvents_OnFinishedEventHandler h)
+        public void remove_OnFinished(IVacuumPLATypeEvents_OnFinishedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -251,7 +251,7 @@ namespace Rendario.XT.Instrument.gen
                 {
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                    if (sinkHelper.m_OnFinishedDelegate != null && sinkHelper.m_OnFinishedDelegate.Equals(h))
+                    if (sinkHelper.m_OnFinishedDelegate != null && sinkHelper.m_OnFinishedDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -279,7 +279,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same advise-per-handler pattern, storing the handler in the controllable slot.
         /// </summary>
-        public void add_OnControllableChanged(IVacuumPLATypeEvents_OnControllableChangedEventHandler h)
+        public void add_OnControllableChanged(IVacuumPLATypeEvents_OnControllableChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -291,7 +291,7 @@ namespace Rendario.XT.Instrument.gen
                 int pdwCookie = 0;
                 this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
-                vacuumPlaTypeEventsSinkHelper.m_OnControllableChangedDelegate = h;
+                vacuumPlaTypeEventsSinkHelper.m_OnControllableChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
@@ -303,7 +303,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same as remove_OnValueChanged but matches the controllable delegate.
         /// </summary>
-        public void remove_OnControllableChanged(IVacuumPLATypeEvents_OnControllableChangedEventHandler h)
+        public void remove_OnControllableChanged(IVacuumPLATypeEvents_OnControllableChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -319,7 +319,7 @@ namespace Rendario.XT.Instrument.gen
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                     if (sinkHelper.m_OnControllableChangedDelegate != null &&
-                        sinkHelper.m_OnControllableChangedDelegate.Equals(h))
+                        sinkHelper.m_OnControllableChangedDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -347,7 +347,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same advise-per-handler pattern, storing the handler in the abortable slot.
         /// </summary>
-        public void add_OnAbortableChanged(IVacuumPLATypeEvents_OnAbortableChangedEventHandler h)
+        public void add_OnAbortableChanged(IVacuumPLATypeEvents_OnAbortableChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -359,7 +359,7 @@ namespace Rendario.XT.Instrument.gen
                 int pdwCookie = 0;
                 this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
-                vacuumPlaTypeEventsSinkHelper.m_OnAbortableChangedDelegate = h;
+                vacuumPlaTypeEventsSinkHelper.m_OnAbortableChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
@@ -371,7 +371,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same as remove_OnValueChanged but matches the abortable delegate.
         /// </summary>
-        public void remove_OnAbortableChanged(IVacuumPLATypeEvents_OnAbortableChangedEventHandler h)
+        public void remove_OnAbortableChanged(IVacuumPLATypeEvents_OnAbortableChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -387,7 +387,7 @@ namespace Rendario.XT.Instrument.gen
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                     if (sinkHelper.m_OnAbortableChangedDelegate != null &&
-                        sinkHelper.m_OnAbortableChangedDelegate.Equals(h))
+                        sinkHelper.m_OnAbortableChangedDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -415,7 +415,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same advise-per-handler pattern, storing the handler in the state-allowed slot.
         /// </summary>
-        public void add_OnStateAllowedChanged(IVacuumPLATypeEvents_OnStateAllowedChangedEventHandler h)
+        public void add_OnStateAllowedChanged(IVacuumPLATypeEvents_OnStateAllowedChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -427,7 +427,7 @@ namespace Rendario.XT.Instrument.gen
                 int pdwCookie = 0;
                 this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
-                vacuumPlaTypeEventsSinkHelper.m_OnStateAllowedChangedDelegate = h;
+                vacuumPlaTypeEventsSinkHelper.m_OnStateAllowedChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
@@ -439,7 +439,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same as remove_OnValueChanged but matches the state-allowed delegate.
         /// </summary>
-        public void remove_OnStateAllowedChanged(IVacuumPLATypeEvents_OnStateAllowedChangedEventHandler h)
+        public void remove_OnStateAllowedChanged(IVacuumPLATypeEvents_OnStateAllowedChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -455,7 +455,7 @@ namespace Rendario.XT.Instrument.gen
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                     if (sinkHelper.m_OnStateAllowedChangedDelegate != null &&
-                        sinkHelper.m_OnStateAllowedChangedDelegate.Equals(h))
+                        sinkHelper.m_OnStateAllowedChangedDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -483,7 +483,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same advise-per-handler pattern, storing the handler in the state-disallowed slot.
         /// </summary>
-        public void add_OnStateDisallowedChanged(IVacuumPLATypeEvents_OnStateDisallowedChangedEventHandler h)
+        public void add_OnStateDisallowedChanged(IVacuumPLATypeEvents_OnStateDisallowedChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -495,7 +495,7 @@ namespace Rendario.XT.Instrument.gen
                 int pdwCookie = 0;
                 this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
-                vacuumPlaTypeEventsSinkHelper.m_OnStateDisallowedChangedDelegate = h;
+                vacuumPlaTypeEventsSinkHelper.m_OnStateDisallowedChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
@@ -507,7 +507,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same as remove_OnValueChanged but matches the state-disallowed delegate.
         /// </summary>
-        public void remove_OnStateDisallowedChanged(IVacuumPLATypeEvents_OnStateDisallowedChangedEventHandler h)
+        public void remove_OnStateDisallowedChanged(IVacuumPLATypeEvents_OnStateDisallowedChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -523,7 +523,7 @@ namespace Rendario.XT.Instrument.gen
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                     if (sinkHelper.m_OnStateDisallowedChangedDelegate != null &&
-                        sinkHelper.m_OnStateDisallowedChangedDelegate.Equals(h))
+                        sinkHelper.m_OnStateDisallowedChangedDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -551,7 +551,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same advise-per-handler pattern, storing the handler in the error slot.
         /// </summary>
-        public void add_OnError(IVacuumPLATypeEvents_OnErrorEventHandler h)
+        public void add_OnError(IVacuumPLATypeEvents_OnErrorEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -563,7 +563,7 @@ namespace Rendario.XT.Instrument.gen
                 int pdwCookie = 0;
                 this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
-                vacuumPlaTypeEventsSinkHelper.m_OnErrorDelegate = h;
+                vacuumPlaTypeEventsSinkHelper.m_OnErrorDelegate = handler;
                 this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
@@ -575,7 +575,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same as remove_OnValueChanged but matches the error delegate.
         /// </summary>
-        public void remove_OnError(IVacuumPLATypeEvents_OnErrorEventHandler h)
+        public void remove_OnError(IVacuumPLATypeEvents_OnErrorEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -590,7 +590,7 @@ namespace Rendario.XT.Instrument.gen
                 {
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                    if (sinkHelper.m_OnErrorDelegate != null && sinkHelper.m_OnErrorDelegate.Equals(h))
+                    if (sinkHelper.m_OnErrorDelegate != null && sinkHelper.m_OnErrorDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -619,7 +619,7 @@ namespace Rendario.XT.Instrument.gen
         /// Same advise-per-handler pattern; the event name keeps its leading underscore as declared
         /// on the interface.
         /// </summary>
-        public void add__OnSynchronizedChanged(IVacuumPLATypeEvents__OnSynchronizedChangedEventHandler h)
+        public void add__OnSynchronizedChanged(IVacuumPLATypeEvents__OnSynchronizedChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -631,7 +631,7 @@ namespace Rendario.XT.Instrument.gen
                 int pdwCookie = 0;
                 this.m_ConnectionPoint.Advise(vacuumPlaTypeEventsSinkHelper, out pdwCookie);
                 vacuumPlaTypeEventsSinkHelper.m_dwCookie = pdwCookie;
-                vacuumPlaTypeEventsSinkHelper.m__OnSynchronizedChangedDelegate = h;
+                vacuumPlaTypeEventsSinkHelper.m__OnSynchronizedChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(vacuumPlaTypeEventsSinkHelper);
             }
             finally
@@ -643,7 +643,7 @@ namespace Rendario.XT.Instrument.gen
         /// <summary>
         /// Same as remove_OnValueChanged but matches the synchronized-changed delegate.
         /// </summary>
-        public void remove__OnSynchronizedChanged(IVacuumPLATypeEvents__OnSynchronizedChangedEventHandler h)
+        public void remove__OnSynchronizedChanged(IVacuumPLATypeEvents__OnSynchronizedChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -659,7 +659,7 @@ namespace Rendario.XT.Instrument.gen
                     IVacuumPLATypeEvents_SinkHelper
                         sinkHelper = (IVacuumPLATypeEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                     if (sinkHelper.m__OnSynchronizedChangedDelegate != null &&
-                        sinkHelper.m__OnSynchronizedChangedDelegate.Equals(h))
+                        sinkHelper.m__OnSynchronizedChangedDelegate.Equals(handler))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);

@@ -117,7 +117,7 @@ namespace Rendario.XT.Instrument.gen
         private IConnectionPoint m_ConnectionPoint = null;
         private IConnectionPointContainer m_ConnectionPointContainer = null;
 
-        public void add_StateChanged(ICompustageDeviceEvents_StateChangedEventHandler a)
+        public void add_StateChanged(ICompustageDeviceEvents_StateChangedEventHandler handler)
         {
             // Locking on this instance serialises lazy Init, Advise and list changes across
             // threads. Without the lock, two first subscribers could both run Init, and the list
@@ -143,7 +143,7 @@ namespace Rendario.XT.Instrument.gen
                 helper.m_dwCookie = cookie;
                 // Combining with a null field simply yields the handler, so the sink ends up
                 // holding exactly that one delegate.
-                helper.m_StateChangedDelegate = (ICompustageDeviceEvents_StateChangedEventHandler) Delegate.Combine(helper.m_StateChangedDelegate, a);
+                helper.m_StateChangedDelegate = (ICompustageDeviceEvents_StateChangedEventHandler) Delegate.Combine(helper.m_StateChangedDelegate, handler);
                 // The sink is added to the list only after Advise has succeeded, so every listed
                 // sink has a valid cookie for removal.
                 this.m_aEventSinkHelpers.Add(helper);
@@ -154,7 +154,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void add_HomedAxesChanged(ICompustageDeviceEvents_HomedAxesChangedEventHandler a)
+        public void add_HomedAxesChanged(ICompustageDeviceEvents_HomedAxesChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -169,7 +169,7 @@ namespace Rendario.XT.Instrument.gen
                 cookie = 0;
                 this.m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                helper.m_HomedAxesChangedDelegate = (ICompustageDeviceEvents_HomedAxesChangedEventHandler) Delegate.Combine(helper.m_HomedAxesChangedDelegate, a);
+                helper.m_HomedAxesChangedDelegate = (ICompustageDeviceEvents_HomedAxesChangedEventHandler) Delegate.Combine(helper.m_HomedAxesChangedDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -178,7 +178,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void add_LockedAxesChanged(ICompustageDeviceEvents_LockedAxesChangedEventHandler a)
+        public void add_LockedAxesChanged(ICompustageDeviceEvents_LockedAxesChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -193,7 +193,7 @@ namespace Rendario.XT.Instrument.gen
                 cookie = 0;
                 this.m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                helper.m_LockedAxesChangedDelegate = (ICompustageDeviceEvents_LockedAxesChangedEventHandler) Delegate.Combine(helper.m_LockedAxesChangedDelegate, a);
+                helper.m_LockedAxesChangedDelegate = (ICompustageDeviceEvents_LockedAxesChangedEventHandler) Delegate.Combine(helper.m_LockedAxesChangedDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -202,7 +202,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void add_RodStateChanged(ICompustageDeviceEvents_RodStateChangedEventHandler a)
+        public void add_RodStateChanged(ICompustageDeviceEvents_RodStateChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -217,7 +217,7 @@ namespace Rendario.XT.Instrument.gen
                 cookie = 0;
                 this.m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                helper.m_RodStateChangedDelegate = (ICompustageDeviceEvents_RodStateChangedEventHandler) Delegate.Combine(helper.m_RodStateChangedDelegate, a);
+                helper.m_RodStateChangedDelegate = (ICompustageDeviceEvents_RodStateChangedEventHandler) Delegate.Combine(helper.m_RodStateChangedDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -226,7 +226,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void add_HomeableAxesChanged(ICompustageDeviceEvents_HomeableAxesChangedEventHandler a)
+        public void add_HomeableAxesChanged(ICompustageDeviceEvents_HomeableAxesChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -241,7 +241,7 @@ namespace Rendario.XT.Instrument.gen
                 cookie = 0;
                 this.m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                helper.m_HomeableAxesChangedDelegate = (ICompustageDeviceEvents_HomeableAxesChangedEventHandler) Delegate.Combine(helper.m_HomeableAxesChangedDelegate, a);
+                helper.m_HomeableAxesChangedDelegate = (ICompustageDeviceEvents_HomeableAxesChangedEventHandler) Delegate.Combine(helper.m_HomeableAxesChangedDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -250,7 +250,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void add_HomingInProgressChanged(ICompustageDeviceEvents_HomingInProgressChangedEventHandler a)
+        public void add_HomingInProgressChanged(ICompustageDeviceEvents_HomingInProgressChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -265,7 +265,7 @@ namespace Rendario.XT.Instrument.gen
                 cookie = 0;
                 this.m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                helper.m_HomingInProgressChangedDelegate = (ICompustageDeviceEvents_HomingInProgressChangedEventHandler) Delegate.Combine(helper.m_HomingInProgressChangedDelegate, a);
+                helper.m_HomingInProgressChangedDelegate = (ICompustageDeviceEvents_HomingInProgressChangedEventHandler) Delegate.Combine(helper.m_HomingInProgressChangedDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -274,7 +274,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void add_HomingProgressChanged(ICompustageDeviceEvents_HomingProgressChangedEventHandler a)
+        public void add_HomingProgressChanged(ICompustageDeviceEvents_HomingProgressChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -289,7 +289,7 @@ namespace Rendario.XT.Instrument.gen
                 cookie = 0;
                 this.m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                helper.m_HomingProgressChangedDelegate = (ICompustageDeviceEvents_HomingProgressChangedEventHandler) Delegate.Combine(helper.m_HomingProgressChangedDelegate, a);
+                helper.m_HomingProgressChangedDelegate = (ICompustageDeviceEvents_HomingProgressChangedEventHandler) Delegate.Combine(helper.m_HomingProgressChangedDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -360,7 +360,7 @@ namespace Rendario.XT.Instrument.gen
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void remove_StateChanged(ICompustageDeviceEvents_StateChangedEventHandler a)
+        public void remove_StateChanged(ICompustageDeviceEvents_StateChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -384,7 +384,7 @@ namespace Rendario.XT.Instrument.gen
                         // and only the first matching sink is removed. A handler subscribed twice
                         // therefore needs two remove calls. A handler that was never added leaves
                         // everything unchanged.
-                        if ((helper.m_StateChangedDelegate != null) && helper.m_StateChangedDelegate.Equals(a))
+                        if ((helper.m_StateChangedDelegate != null) && helper.m_StateChangedDelegate.Equals(handler))
                         {
                             // The sink is taken out of the list before Unadvise. If Unadvise
                             // throws, the list no longer refers to the sink, and the lock is still
@@ -413,7 +413,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void remove_HomedAxesChanged(ICompustageDeviceEvents_HomedAxesChangedEventHandler a)
+        public void remove_HomedAxesChanged(ICompustageDeviceEvents_HomedAxesChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -429,7 +429,7 @@ namespace Rendario.XT.Instrument.gen
                     do
                     {
                         ICompustageDeviceEvents_SinkHelper helper = (ICompustageDeviceEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                        if ((helper.m_HomedAxesChangedDelegate != null) && helper.m_HomedAxesChangedDelegate.Equals(a))
+                        if ((helper.m_HomedAxesChangedDelegate != null) && helper.m_HomedAxesChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -452,7 +452,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void remove_LockedAxesChanged(ICompustageDeviceEvents_LockedAxesChangedEventHandler a)
+        public void remove_LockedAxesChanged(ICompustageDeviceEvents_LockedAxesChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -468,7 +468,7 @@ namespace Rendario.XT.Instrument.gen
                     do
                     {
                         ICompustageDeviceEvents_SinkHelper helper = (ICompustageDeviceEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                        if ((helper.m_LockedAxesChangedDelegate != null) && helper.m_LockedAxesChangedDelegate.Equals(a))
+                        if ((helper.m_LockedAxesChangedDelegate != null) && helper.m_LockedAxesChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -491,7 +491,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void remove_RodStateChanged(ICompustageDeviceEvents_RodStateChangedEventHandler a)
+        public void remove_RodStateChanged(ICompustageDeviceEvents_RodStateChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -507,7 +507,7 @@ namespace Rendario.XT.Instrument.gen
                     do
                     {
                         ICompustageDeviceEvents_SinkHelper helper = (ICompustageDeviceEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                        if ((helper.m_RodStateChangedDelegate != null) && helper.m_RodStateChangedDelegate.Equals(a))
+                        if ((helper.m_RodStateChangedDelegate != null) && helper.m_RodStateChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -530,7 +530,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void remove_HomeableAxesChanged(ICompustageDeviceEvents_HomeableAxesChangedEventHandler a)
+        public void remove_HomeableAxesChanged(ICompustageDeviceEvents_HomeableAxesChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -546,7 +546,7 @@ namespace Rendario.XT.Instrument.gen
                     do
                     {
                         ICompustageDeviceEvents_SinkHelper helper = (ICompustageDeviceEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                        if ((helper.m_HomeableAxesChangedDelegate != null) && helper.m_HomeableAxesChangedDelegate.Equals(a))
+                        if ((helper.m_HomeableAxesChangedDelegate != null) && helper.m_HomeableAxesChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -569,7 +569,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void remove_HomingInProgressChanged(ICompustageDeviceEvents_HomingInProgressChangedEventHandler a)
+        public void remove_HomingInProgressChanged(ICompustageDeviceEvents_HomingInProgressChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -585,7 +585,7 @@ namespace Rendario.XT.Instrument.gen
                     do
                     {
                         ICompustageDeviceEvents_SinkHelper helper = (ICompustageDeviceEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                        if ((helper.m_HomingInProgressChangedDelegate != null) && helper.m_HomingInProgressChangedDelegate.Equals(a))
+                        if ((helper.m_HomingInProgressChangedDelegate != null) && helper.m_HomingInProgressChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -608,7 +608,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void remove_HomingProgressChanged(ICompustageDeviceEvents_HomingProgressChangedEventHandler a)
+        public void remove_HomingProgressChanged(ICompustageDeviceEvents_HomingProgressChangedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -624,7 +624,7 @@ namespace Rendario.XT.Instrument.gen
                     do
                     {
                         ICompustageDeviceEvents_SinkHelper helper = (ICompustageDeviceEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                        if ((helper.m_HomingProgressChangedDelegate != null) && helper.m_HomingProgressChangedDelegate.Equals(a))
+                        if ((helper.m_HomingProgressChangedDelegate != null) && helper.m_HomingProgressChangedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -698,7 +698,7 @@ namespace Rendario.XT.Instrument.gen
         /// Each call advises a new sink with its own cookie, even when the same handler is already
         /// subscribed.
         /// </summary>
-        public void add_OnPatternAdded(IPatternListEvents_OnPatternAddedEventHandler a)
+        public void add_OnPatternAdded(IPatternListEvents_OnPatternAddedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -713,7 +713,7 @@ namespace Rendario.XT.Instrument.gen
                 cookie = 0;
                 this.m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                helper.m_OnPatternAddedDelegate = (IPatternListEvents_OnPatternAddedEventHandler) Delegate.Combine(helper.m_OnPatternAddedDelegate, a);
+                helper.m_OnPatternAddedDelegate = (IPatternListEvents_OnPatternAddedEventHandler) Delegate.Combine(helper.m_OnPatternAddedDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -722,7 +722,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void add_OnPatternRemoved(IPatternListEvents_OnPatternRemovedEventHandler a)
+        public void add_OnPatternRemoved(IPatternListEvents_OnPatternRemovedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -737,7 +737,7 @@ namespace Rendario.XT.Instrument.gen
                 cookie = 0;
                 this.m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
-                helper.m_OnPatternRemovedDelegate = (IPatternListEvents_OnPatternRemovedEventHandler) Delegate.Combine(helper.m_OnPatternRemovedDelegate, a);
+                helper.m_OnPatternRemovedDelegate = (IPatternListEvents_OnPatternRemovedEventHandler) Delegate.Combine(helper.m_OnPatternRemovedDelegate, handler);
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -802,7 +802,7 @@ namespace Rendario.XT.Instrument.gen
         /// Matching uses only the OnPatternAdded field, so a sink created for OnPatternRemoved is
         /// never detached by this method, even if it wraps an equal delegate.
         /// </summary>
-        public void remove_OnPatternAdded(IPatternListEvents_OnPatternAddedEventHandler a)
+        public void remove_OnPatternAdded(IPatternListEvents_OnPatternAddedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -818,7 +818,7 @@ namespace Rendario.XT.Instrument.gen
                     do
                     {
                         IPatternListEvents_SinkHelper helper = (IPatternListEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                        if ((helper.m_OnPatternAddedDelegate != null) && helper.m_OnPatternAddedDelegate.Equals(a))
+                        if ((helper.m_OnPatternAddedDelegate != null) && helper.m_OnPatternAddedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -843,7 +843,7 @@ namespace Rendario.XT.Instrument.gen
             }
         }
 
-        public void remove_OnPatternRemoved(IPatternListEvents_OnPatternRemovedEventHandler a)
+        public void remove_OnPatternRemoved(IPatternListEvents_OnPatternRemovedEventHandler handler)
         {
             Monitor.Enter(this);
             try
@@ -859,7 +859,7 @@ namespace Rendario.XT.Instrument.gen
                     do
                     {
                         IPatternListEvents_SinkHelper helper = (IPatternListEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                        if ((helper.m_OnPatternRemovedDelegate != null) && helper.m_OnPatternRemovedDelegate.Equals(a))
+                        if ((helper.m_OnPatternRemovedDelegate != null) && helper.m_OnPatternRemovedDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);

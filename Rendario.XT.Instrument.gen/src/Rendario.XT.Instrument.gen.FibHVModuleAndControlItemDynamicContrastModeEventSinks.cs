@@ -42,7 +42,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
     /// Each handler gets its own sink helper and its own Advise call, so attaching the same handler
     /// twice yields two cookies and two callbacks per notification.
     /// </summary>
-    public void add_OnVSenseChanged(IFibHVModuleEvents_OnVSenseChangedEventHandler h)
+    public void add_OnVSenseChanged(IFibHVModuleEvents_OnVSenseChangedEventHandler handler)
     {
         lock(this)
         {
@@ -61,7 +61,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
                 tmp_SinkHelper.m_dwCookie = tmp_cookie;
                 // Only this one delegate field is set; the helper's other fields stay null, so it
                 // forwards only voltage-sense notifications.
-                tmp_SinkHelper.m_OnVSenseChangedDelegate = h;
+                tmp_SinkHelper.m_OnVSenseChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_SinkHelper);
             }
             finally
@@ -72,7 +72,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
     /// Detaches one registration of the handler; a handler attached twice needs two removes.
     /// Removing a handler that was never attached does nothing.
     /// </summary>
-    public void remove_OnVSenseChanged(IFibHVModuleEvents_OnVSenseChangedEventHandler h)
+    public void remove_OnVSenseChanged(IFibHVModuleEvents_OnVSenseChangedEventHandler handler)
     {
         lock(this)
         {
@@ -92,7 +92,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
                     // The list also holds helpers for the other three events; their field for this
                     // event is null and is skipped. Delegate equality compares target and method,
                     // so a new delegate over the same method still matches.
-                    if (( helper.m_OnVSenseChangedDelegate != null) && ( helper.m_OnVSenseChangedDelegate.Equals( h)))
+                    if (( helper.m_OnVSenseChangedDelegate != null) && ( helper.m_OnVSenseChangedDelegate.Equals( handler)))
                     {
                         // Removed from the list first, then unadvised with the cookie the helper
                         // kept from its own Advise.
@@ -121,7 +121,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
     /// Same pattern as the voltage-sense handler, with one helper and one advise per attached
     /// current-sense handler.
     /// </summary>
-    public void add_OnISenseChanged(IFibHVModuleEvents_OnISenseChangedEventHandler h)
+    public void add_OnISenseChanged(IFibHVModuleEvents_OnISenseChangedEventHandler handler)
     {
         lock(this)
         {
@@ -135,7 +135,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
                 m_ConnectionPoint.Advise(tmp_SinkHelper, out tmp_cookie);
                 tmp_SinkHelper.m_dwCookie = tmp_cookie;
                 // Only the current-sense field is set on this helper.
-                tmp_SinkHelper.m_OnISenseChangedDelegate = h;
+                tmp_SinkHelper.m_OnISenseChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_SinkHelper);
             }
             finally
@@ -146,7 +146,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
     /// Removes one matching current-sense registration; the connection is dropped once no helper of
     /// any kind remains.
     /// </summary>
-    public void remove_OnISenseChanged(IFibHVModuleEvents_OnISenseChangedEventHandler h)
+    public void remove_OnISenseChanged(IFibHVModuleEvents_OnISenseChangedEventHandler handler)
     {
         lock(this)
         {
@@ -161,7 +161,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
                 {
                          IFibHVModuleEvents_SinkHelper helper = (IFibHVModuleEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Skips helpers created for the other events of this module.
-                    if (( helper.m_OnISenseChangedDelegate != null) && ( helper.m_OnISenseChangedDelegate.Equals( h)))
+                    if (( helper.m_OnISenseChangedDelegate != null) && ( helper.m_OnISenseChangedDelegate.Equals( handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise( helper.m_dwCookie);
@@ -183,7 +183,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
     /// <summary>
     /// One helper and one advise per attached enabled-state handler.
     /// </summary>
-    public void add_OnEnabledChanged(IFibHVModuleEvents_OnEnabledChangedEventHandler h)
+    public void add_OnEnabledChanged(IFibHVModuleEvents_OnEnabledChangedEventHandler handler)
     {
         lock(this)
         {
@@ -196,7 +196,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
                 Int32 tmp_cookie;
                 m_ConnectionPoint.Advise(tmp_SinkHelper, out tmp_cookie);
                 tmp_SinkHelper.m_dwCookie = tmp_cookie;
-                tmp_SinkHelper.m_OnEnabledChangedDelegate = h;
+                tmp_SinkHelper.m_OnEnabledChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_SinkHelper);
             }
             finally
@@ -207,7 +207,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
     /// Removes one matching enabled-state registration; the connection is dropped once no helper
     /// remains.
     /// </summary>
-    public void remove_OnEnabledChanged(IFibHVModuleEvents_OnEnabledChangedEventHandler h)
+    public void remove_OnEnabledChanged(IFibHVModuleEvents_OnEnabledChangedEventHandler handler)
     {
         lock(this)
         {
@@ -222,7 +222,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
                 {
                          IFibHVModuleEvents_SinkHelper helper = (IFibHVModuleEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Skips helpers created for the other events of this module.
-                    if (( helper.m_OnEnabledChangedDelegate != null) && ( helper.m_OnEnabledChangedDelegate.Equals( h)))
+                    if (( helper.m_OnEnabledChangedDelegate != null) && ( helper.m_OnEnabledChangedDelegate.Equals( handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise( helper.m_dwCookie);
@@ -244,7 +244,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
     /// <summary>
     /// One helper and one advise per attached point handler.
     /// </summary>
-    public void add_OnPointChanged(IFibHVModuleEvents_OnPointChangedEventHandler h)
+    public void add_OnPointChanged(IFibHVModuleEvents_OnPointChangedEventHandler handler)
     {
         lock(this)
         {
@@ -257,7 +257,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
                 Int32 tmp_cookie;
                 m_ConnectionPoint.Advise(tmp_SinkHelper, out tmp_cookie);
                 tmp_SinkHelper.m_dwCookie = tmp_cookie;
-                tmp_SinkHelper.m_OnPointChangedDelegate = h;
+                tmp_SinkHelper.m_OnPointChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_SinkHelper);
             }
             finally
@@ -267,7 +267,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
     /// <summary>
     /// Removes one matching point registration; the connection is dropped once no helper remains.
     /// </summary>
-    public void remove_OnPointChanged(IFibHVModuleEvents_OnPointChangedEventHandler h)
+    public void remove_OnPointChanged(IFibHVModuleEvents_OnPointChangedEventHandler handler)
     {
         lock(this)
         {
@@ -282,7 +282,7 @@ internal sealed partial class IFibHVModuleEvents_EventProvider : IFibHVModuleEve
                 {
                          IFibHVModuleEvents_SinkHelper helper = (IFibHVModuleEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Skips helpers created for the other events of this module.
-                    if (( helper.m_OnPointChangedDelegate != null) && ( helper.m_OnPointChangedDelegate.Equals( h)))
+                    if (( helper.m_OnPointChangedDelegate != null) && ( helper.m_OnPointChangedDelegate.Equals( handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise( helper.m_dwCookie);
@@ -454,7 +454,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// Each handler gets its own helper and Advise call; attaching the same handler twice yields
     /// two callbacks per notification.
     /// </summary>
-    public void add_OnValueChanged(IControlItemDynamicContrastModeEvents_OnValueChangedEventHandler h)
+    public void add_OnValueChanged(IControlItemDynamicContrastModeEvents_OnValueChangedEventHandler handler)
     {
         lock(this)
         {
@@ -471,7 +471,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 // unchanged.
                 m_ConnectionPoint.Advise(tmp_SinkHelper, out tmp_cookie);
                 tmp_SinkHelper.m_dwCookie = tmp_cookie;
-                tmp_SinkHelper.m_OnValueChangedDelegate = h;
+                tmp_SinkHelper.m_OnValueChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_SinkHelper);
             }
             finally
@@ -482,7 +482,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// Detaches one registration of the handler; extra registrations of the same handler need extra
     /// removes.
     /// </summary>
-    public void remove_OnValueChanged(IControlItemDynamicContrastModeEvents_OnValueChangedEventHandler h)
+    public void remove_OnValueChanged(IControlItemDynamicContrastModeEvents_OnValueChangedEventHandler handler)
     {
         lock(this)
         {
@@ -498,7 +498,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 {
                          IControlItemDynamicContrastModeEvents_SinkHelper helper = (IControlItemDynamicContrastModeEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Helpers for the other eight events have this field null and are skipped.
-                    if (( helper.m_OnValueChangedDelegate != null) && ( helper.m_OnValueChangedDelegate.Equals( h)))
+                    if (( helper.m_OnValueChangedDelegate != null) && ( helper.m_OnValueChangedDelegate.Equals( handler)))
                     {
                         // Removed from the list, then unadvised with the helper's own cookie.
                         m_aEventSinkHelpers.RemoveAt(i);
@@ -524,7 +524,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// <summary>
     /// Same pattern: one helper and one advise per attached target-value handler.
     /// </summary>
-    public void add_OnTargetValueChanged(IControlItemDynamicContrastModeEvents_OnTargetValueChangedEventHandler h)
+    public void add_OnTargetValueChanged(IControlItemDynamicContrastModeEvents_OnTargetValueChangedEventHandler handler)
     {
         lock(this)
         {
@@ -537,7 +537,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 Int32 tmp_cookie;
                 m_ConnectionPoint.Advise(tmp_SinkHelper, out tmp_cookie);
                 tmp_SinkHelper.m_dwCookie = tmp_cookie;
-                tmp_SinkHelper.m_OnTargetValueChangedDelegate = h;
+                tmp_SinkHelper.m_OnTargetValueChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_SinkHelper);
             }
             finally
@@ -548,7 +548,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// Removes one matching target-value registration; the connection is dropped once no helper
     /// remains.
     /// </summary>
-    public void remove_OnTargetValueChanged(IControlItemDynamicContrastModeEvents_OnTargetValueChangedEventHandler h)
+    public void remove_OnTargetValueChanged(IControlItemDynamicContrastModeEvents_OnTargetValueChangedEventHandler handler)
     {
         lock(this)
         {
@@ -562,7 +562,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 for (i = 0; i < tmp_count; i++)
                 {
                          IControlItemDynamicContrastModeEvents_SinkHelper helper = (IControlItemDynamicContrastModeEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (( helper.m_OnTargetValueChangedDelegate != null) && ( helper.m_OnTargetValueChangedDelegate.Equals( h)))
+                    if (( helper.m_OnTargetValueChangedDelegate != null) && ( helper.m_OnTargetValueChangedDelegate.Equals( handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise( helper.m_dwCookie);
@@ -584,7 +584,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// <summary>
     /// One helper and one advise per attached finished handler.
     /// </summary>
-    public void add_OnFinished(IControlItemDynamicContrastModeEvents_OnFinishedEventHandler h)
+    public void add_OnFinished(IControlItemDynamicContrastModeEvents_OnFinishedEventHandler handler)
     {
         lock(this)
         {
@@ -597,7 +597,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 Int32 tmp_cookie;
                 m_ConnectionPoint.Advise(tmp_SinkHelper, out tmp_cookie);
                 tmp_SinkHelper.m_dwCookie = tmp_cookie;
-                tmp_SinkHelper.m_OnFinishedDelegate = h;
+                tmp_SinkHelper.m_OnFinishedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_SinkHelper);
             }
             finally
@@ -608,7 +608,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// Removes one matching finished registration; the connection is dropped once no helper
     /// remains.
     /// </summary>
-    public void remove_OnFinished(IControlItemDynamicContrastModeEvents_OnFinishedEventHandler h)
+    public void remove_OnFinished(IControlItemDynamicContrastModeEvents_OnFinishedEventHandler handler)
     {
         lock(this)
         {
@@ -622,7 +622,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 for (i = 0; i < tmp_count; i++)
                 {
                          IControlItemDynamicContrastModeEvents_SinkHelper helper = (IControlItemDynamicContrastModeEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (( helper.m_OnFinishedDelegate != null) && ( helper.m_OnFinishedDelegate.Equals( h)))
+                    if (( helper.m_OnFinishedDelegate != null) && ( helper.m_OnFinishedDelegate.Equals( handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise( helper.m_dwCookie);
@@ -644,7 +644,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// <summary>
     /// One helper and one advise per attached controllable handler.
     /// </summary>
-    public void add_OnControllableChanged(IControlItemDynamicContrastModeEvents_OnControllableChangedEventHandler h)
+    public void add_OnControllableChanged(IControlItemDynamicContrastModeEvents_OnControllableChangedEventHandler handler)
     {
         lock(this)
         {
@@ -657,7 +657,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 Int32 tmp_cookie;
                 m_ConnectionPoint.Advise(tmp_SinkHelper, out tmp_cookie);
                 tmp_SinkHelper.m_dwCookie = tmp_cookie;
-                tmp_SinkHelper.m_OnControllableChangedDelegate = h;
+                tmp_SinkHelper.m_OnControllableChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_SinkHelper);
             }
             finally
@@ -668,7 +668,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// Removes one matching controllable registration; the connection is dropped once no helper
     /// remains.
     /// </summary>
-    public void remove_OnControllableChanged(IControlItemDynamicContrastModeEvents_OnControllableChangedEventHandler h)
+    public void remove_OnControllableChanged(IControlItemDynamicContrastModeEvents_OnControllableChangedEventHandler handler)
     {
         lock(this)
         {
@@ -682,7 +682,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 for (i = 0; i < tmp_count; i++)
                 {
                          IControlItemDynamicContrastModeEvents_SinkHelper helper = (IControlItemDynamicContrastModeEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (( helper.m_OnControllableChangedDelegate != null) && ( helper.m_OnControllableChangedDelegate.Equals( h)))
+                    if (( helper.m_OnControllableChangedDelegate != null) && ( helper.m_OnControllableChangedDelegate.Equals( handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise( helper.m_dwCookie);
@@ -704,7 +704,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// <summary>
     /// One helper and one advise per attached abortable handler.
     /// </summary>
-    public void add_OnAbortableChanged(IControlItemDynamicContrastModeEvents_OnAbortableChangedEventHandler h)
+    public void add_OnAbortableChanged(IControlItemDynamicContrastModeEvents_OnAbortableChangedEventHandler handler)
     {
         lock(this)
         {
@@ -717,7 +717,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 Int32 tmp_cookie;
                 m_ConnectionPoint.Advise(tmp_SinkHelper, out tmp_cookie);
                 tmp_SinkHelper.m_dwCookie = tmp_cookie;
-                tmp_SinkHelper.m_OnAbortableChangedDelegate = h;
+                tmp_SinkHelper.m_OnAbortableChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_SinkHelper);
             }
             finally
@@ -728,7 +728,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// Removes one matching abortable registration; the connection is dropped once no helper
     /// remains.
     /// </summary>
-    public void remove_OnAbortableChanged(IControlItemDynamicContrastModeEvents_OnAbortableChangedEventHandler h)
+    public void remove_OnAbortableChanged(IControlItemDynamicContrastModeEvents_OnAbortableChangedEventHandler handler)
     {
         lock(this)
         {
@@ -742,7 +742,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 for (i = 0; i < tmp_count; i++)
                 {
                          IControlItemDynamicContrastModeEvents_SinkHelper helper = (IControlItemDynamicContrastModeEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (( helper.m_OnAbortableChangedDelegate != null) && ( helper.m_OnAbortableChangedDelegate.Equals( h)))
+                    if (( helper.m_OnAbortableChangedDelegate != null) && ( helper.m_OnAbortableChangedDelegate.Equals( handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise( helper.m_dwCookie);
@@ -764,7 +764,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// <summary>
     /// One helper and one advise per attached state-allowed handler.
     /// </summary>
-    public void add_OnStateAllowedChanged(IControlItemDynamicContrastModeEvents_OnStateAllowedChangedEventHandler h)
+    public void add_OnStateAllowedChanged(IControlItemDynamicContrastModeEvents_OnStateAllowedChangedEventHandler handler)
     {
         lock(this)
         {
@@ -777,7 +777,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 Int32 tmp_cookie;
                 m_ConnectionPoint.Advise(tmp_SinkHelper, out tmp_cookie);
                 tmp_SinkHelper.m_dwCookie = tmp_cookie;
-                tmp_SinkHelper.m_OnStateAllowedChangedDelegate = h;
+                tmp_SinkHelper.m_OnStateAllowedChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_SinkHelper);
             }
             finally
@@ -788,7 +788,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// Removes one matching state-allowed registration; the connection is dropped once no helper
     /// remains.
     /// </summary>
-    public void remove_OnStateAllowedChanged(IControlItemDynamicContrastModeEvents_OnStateAllowedChangedEventHandler h)
+    public void remove_OnStateAllowedChanged(IControlItemDynamicContrastModeEvents_OnStateAllowedChangedEventHandler handler)
     {
         lock(this)
         {
@@ -802,7 +802,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 for (i = 0; i < tmp_count; i++)
                 {
                          IControlItemDynamicContrastModeEvents_SinkHelper helper = (IControlItemDynamicContrastModeEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (( helper.m_OnStateAllowedChangedDelegate != null) && ( helper.m_OnStateAllowedChangedDelegate.Equals( h)))
+                    if (( helper.m_OnStateAllowedChangedDelegate != null) && ( helper.m_OnStateAllowedChangedDelegate.Equals( handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise( helper.m_dwCookie);
@@ -824,7 +824,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// <summary>
     /// One helper and one advise per attached state-disallowed handler.
     /// </summary>
-    public void add_OnStateDisallowedChanged(IControlItemDynamicContrastModeEvents_OnStateDisallowedChangedEventHandler h)
+    public void add_OnStateDisallowedChanged(IControlItemDynamicContrastModeEvents_OnStateDisallowedChangedEventHandler handler)
     {
         lock(this)
         {
@@ -837,7 +837,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 Int32 tmp_cookie;
                 m_ConnectionPoint.Advise(tmp_SinkHelper, out tmp_cookie);
                 tmp_SinkHelper.m_dwCookie = tmp_cookie;
-                tmp_SinkHelper.m_OnStateDisallowedChangedDelegate = h;
+                tmp_SinkHelper.m_OnStateDisallowedChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_SinkHelper);
             }
             finally
@@ -848,7 +848,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// Removes one matching state-disallowed registration; the connection is dropped once no helper
     /// remains.
     /// </summary>
-    public void remove_OnStateDisallowedChanged(IControlItemDynamicContrastModeEvents_OnStateDisallowedChangedEventHandler h)
+    public void remove_OnStateDisallowedChanged(IControlItemDynamicContrastModeEvents_OnStateDisallowedChangedEventHandler handler)
     {
         lock(this)
         {
@@ -862,7 +862,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 for (i = 0; i < tmp_count; i++)
                 {
                          IControlItemDynamicContrastModeEvents_SinkHelper helper = (IControlItemDynamicContrastModeEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (( helper.m_OnStateDisallowedChangedDelegate != null) && ( helper.m_OnStateDisallowedChangedDelegate.Equals( h)))
+                    if (( helper.m_OnStateDisallowedChangedDelegate != null) && ( helper.m_OnStateDisallowedChangedDelegate.Equals( handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise( helper.m_dwCookie);
@@ -884,7 +884,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// <summary>
     /// One helper and one advise per attached error handler.
     /// </summary>
-    public void add_OnError(IControlItemDynamicContrastModeEvents_OnErrorEventHandler h)
+    public void add_OnError(IControlItemDynamicContrastModeEvents_OnErrorEventHandler handler)
     {
         lock(this)
         {
@@ -897,7 +897,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 Int32 tmp_cookie;
                 m_ConnectionPoint.Advise(tmp_SinkHelper, out tmp_cookie);
                 tmp_SinkHelper.m_dwCookie = tmp_cookie;
-                tmp_SinkHelper.m_OnErrorDelegate = h;
+                tmp_SinkHelper.m_OnErrorDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_SinkHelper);
             }
             finally
@@ -907,7 +907,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// <summary>
     /// Removes one matching error registration; the connection is dropped once no helper remains.
     /// </summary>
-    public void remove_OnError(IControlItemDynamicContrastModeEvents_OnErrorEventHandler h)
+    public void remove_OnError(IControlItemDynamicContrastModeEvents_OnErrorEventHandler handler)
     {
         lock(this)
         {
@@ -921,7 +921,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 for (i = 0; i < tmp_count; i++)
                 {
                          IControlItemDynamicContrastModeEvents_SinkHelper helper = (IControlItemDynamicContrastModeEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (( helper.m_OnErrorDelegate != null) && ( helper.m_OnErrorDelegate.Equals( h)))
+                    if (( helper.m_OnErrorDelegate != null) && ( helper.m_OnErrorDelegate.Equals( handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise( helper.m_dwCookie);
@@ -943,7 +943,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// <summary>
     /// One helper and one advise per attached synchronized handler.
     /// </summary>
-    public void add__OnSynchronizedChanged(IControlItemDynamicContrastModeEvents__OnSynchronizedChangedEventHandler h)
+    public void add__OnSynchronizedChanged(IControlItemDynamicContrastModeEvents__OnSynchronizedChangedEventHandler handler)
     {
         lock(this)
         {
@@ -956,7 +956,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 Int32 tmp_cookie;
                 m_ConnectionPoint.Advise(tmp_SinkHelper, out tmp_cookie);
                 tmp_SinkHelper.m_dwCookie = tmp_cookie;
-                tmp_SinkHelper.m__OnSynchronizedChangedDelegate = h;
+                tmp_SinkHelper.m__OnSynchronizedChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tmp_SinkHelper);
             }
             finally
@@ -967,7 +967,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
     /// Removes one matching synchronized registration; the connection is dropped once no helper
     /// remains.
     /// </summary>
-    public void remove__OnSynchronizedChanged(IControlItemDynamicContrastModeEvents__OnSynchronizedChangedEventHandler h)
+    public void remove__OnSynchronizedChanged(IControlItemDynamicContrastModeEvents__OnSynchronizedChangedEventHandler handler)
     {
         lock(this)
         {
@@ -981,7 +981,7 @@ internal sealed partial class IControlItemDynamicContrastModeEvents_EventProvide
                 for (i = 0; i < tmp_count; i++)
                 {
                          IControlItemDynamicContrastModeEvents_SinkHelper helper = (IControlItemDynamicContrastModeEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (( helper.m__OnSynchronizedChangedDelegate != null) && ( helper.m__OnSynchronizedChangedDelegate.Equals( h)))
+                    if (( helper.m__OnSynchronizedChangedDelegate != null) && ( helper.m__OnSynchronizedChangedDelegate.Equals( handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise( helper.m_dwCookie);
