@@ -775,9 +775,9 @@ namespace Rendario.XT.Instrument.gen
         /// The object must implement IConnectionPointContainer, otherwise the cast throws here; no
         /// connection point is looked up until the first subscription.
         /// </summary>
-        public IControlItemPoleTipEvents_EventProvider(object a)
+        public IControlItemPoleTipEvents_EventProvider(object container)
         {
-            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(a));
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
             return;
         }
         

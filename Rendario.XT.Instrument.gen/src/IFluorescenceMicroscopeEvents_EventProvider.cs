@@ -151,9 +151,9 @@ namespace Rendario.XT.Instrument.gen
         /// The argument is cast to IConnectionPointContainer; a source that does not implement it
         /// throws here.
         /// </summary>
-        public IFluorescenceMicroscopeEvents_EventProvider(object a)
+        public IFluorescenceMicroscopeEvents_EventProvider(object container)
         {
-            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(a));
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
             return;
         }
         

@@ -58,18 +58,18 @@ namespace Rendario.XT.Instrument.gen {
                 }
                 // This helper carries only the OnValueChanged delegate. Its other delegate fields
                 // stay null, so it ignores the other event kinds the source raises to it.
-                IVacuumPurgeGasTypeEvents_SinkHelper h = new IVacuumPurgeGasTypeEvents_SinkHelper();
+                IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = new IVacuumPurgeGasTypeEvents_SinkHelper();
                 int cookie = 0;
                 // Advise runs before the helper is stored. If Advise throws, the finally block
                 // releases the lock and nothing is added to the list.
-                this.m_ConnectionPoint.Advise(h, out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 // The cookie is the only handle Unadvise accepts later, so it must be kept with
                 // the helper.
-                h.m_dwCookie = cookie;
-                h.m_OnValueChangedDelegate = value;
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnValueChangedDelegate = value;
                 // The helper is listed only after Advise succeeds. Every helper in the list
                 // therefore holds a valid cookie.
-                this.m_aEventSinkHelpers.Add(h);
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -90,15 +90,15 @@ namespace Rendario.XT.Instrument.gen {
                     // only this helper and is now empty.
                     int cnt = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; (i < cnt); i = (i + 1)) {
-                        IVacuumPurgeGasTypeEvents_SinkHelper h = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         // Delegate equality compares target and method. A new delegate built from
                         // the same method on the same object therefore matches.
-                        if (((h.m_OnValueChangedDelegate != null) 
-                                    && ((bool)(h.m_OnValueChangedDelegate.Equals(value)) == true))) {
+                        if (((sinkHelper.m_OnValueChangedDelegate != null) 
+                                    && ((bool)(sinkHelper.m_OnValueChangedDelegate.Equals(value)) == true))) {
                             // The helper is taken out of the list before Unadvise. If Unadvise
                             // throws, the helper stays out of the list anyway.
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(h.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // The last subscription is gone, so the connection point is released
                             // and both fields are reset. The next add_ then runs Init again.
                             if ((cnt <= 1)) {
@@ -128,12 +128,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                IVacuumPurgeGasTypeEvents_SinkHelper h = new IVacuumPurgeGasTypeEvents_SinkHelper();
+                IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = new IVacuumPurgeGasTypeEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(h, out cookie);
-                h.m_dwCookie = cookie;
-                h.m_OnTargetValueChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(h);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnTargetValueChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -150,11 +150,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int cnt = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; (i < cnt); i = (i + 1)) {
-                        IVacuumPurgeGasTypeEvents_SinkHelper h = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                        if (((h.m_OnTargetValueChangedDelegate != null) 
-                                    && ((bool)(h.m_OnTargetValueChangedDelegate.Equals(value)) == true))) {
+                        IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        if (((sinkHelper.m_OnTargetValueChangedDelegate != null) 
+                                    && ((bool)(sinkHelper.m_OnTargetValueChangedDelegate.Equals(value)) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(h.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if ((cnt <= 1)) {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -179,12 +179,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                IVacuumPurgeGasTypeEvents_SinkHelper h = new IVacuumPurgeGasTypeEvents_SinkHelper();
+                IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = new IVacuumPurgeGasTypeEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(h, out cookie);
-                h.m_dwCookie = cookie;
-                h.m_OnFinishedDelegate = value;
-                this.m_aEventSinkHelpers.Add(h);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnFinishedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -201,11 +201,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int cnt = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; (i < cnt); i = (i + 1)) {
-                        IVacuumPurgeGasTypeEvents_SinkHelper h = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                        if (((h.m_OnFinishedDelegate != null) 
-                                    && ((bool)(h.m_OnFinishedDelegate.Equals(value)) == true))) {
+                        IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        if (((sinkHelper.m_OnFinishedDelegate != null) 
+                                    && ((bool)(sinkHelper.m_OnFinishedDelegate.Equals(value)) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(h.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if ((cnt <= 1)) {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -230,12 +230,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                IVacuumPurgeGasTypeEvents_SinkHelper h = new IVacuumPurgeGasTypeEvents_SinkHelper();
+                IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = new IVacuumPurgeGasTypeEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(h, out cookie);
-                h.m_dwCookie = cookie;
-                h.m_OnControllableChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(h);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnControllableChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -251,11 +251,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int cnt = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; (i < cnt); i = (i + 1)) {
-                        IVacuumPurgeGasTypeEvents_SinkHelper h = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                        if (((h.m_OnControllableChangedDelegate != null) 
-                                    && ((bool)(h.m_OnControllableChangedDelegate.Equals(value)) == true))) {
+                        IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        if (((sinkHelper.m_OnControllableChangedDelegate != null) 
+                                    && ((bool)(sinkHelper.m_OnControllableChangedDelegate.Equals(value)) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(h.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if ((cnt <= 1)) {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -280,12 +280,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                IVacuumPurgeGasTypeEvents_SinkHelper h = new IVacuumPurgeGasTypeEvents_SinkHelper();
+                IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = new IVacuumPurgeGasTypeEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(h, out cookie);
-                h.m_dwCookie = cookie;
-                h.m_OnAbortableChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(h);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnAbortableChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -301,11 +301,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int cnt = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; (i < cnt); i = (i + 1)) {
-                        IVacuumPurgeGasTypeEvents_SinkHelper h = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                        if (((h.m_OnAbortableChangedDelegate != null) 
-                                    && ((bool)(h.m_OnAbortableChangedDelegate.Equals(value)) == true))) {
+                        IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        if (((sinkHelper.m_OnAbortableChangedDelegate != null) 
+                                    && ((bool)(sinkHelper.m_OnAbortableChangedDelegate.Equals(value)) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(h.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if ((cnt <= 1)) {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -330,12 +330,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                IVacuumPurgeGasTypeEvents_SinkHelper h = new IVacuumPurgeGasTypeEvents_SinkHelper();
+                IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = new IVacuumPurgeGasTypeEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(h, out cookie);
-                h.m_dwCookie = cookie;
-                h.m_OnStateAllowedChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(h);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnStateAllowedChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -351,11 +351,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int cnt = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; (i < cnt); i = (i + 1)) {
-                        IVacuumPurgeGasTypeEvents_SinkHelper h = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                        if (((h.m_OnStateAllowedChangedDelegate != null) 
-                                    && ((bool)(h.m_OnStateAllowedChangedDelegate.Equals(value)) == true))) {
+                        IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        if (((sinkHelper.m_OnStateAllowedChangedDelegate != null) 
+                                    && ((bool)(sinkHelper.m_OnStateAllowedChangedDelegate.Equals(value)) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(h.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if ((cnt <= 1)) {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -380,12 +380,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                IVacuumPurgeGasTypeEvents_SinkHelper h = new IVacuumPurgeGasTypeEvents_SinkHelper();
+                IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = new IVacuumPurgeGasTypeEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(h, out cookie);
-                h.m_dwCookie = cookie;
-                h.m_OnStateDisallowedChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(h);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnStateDisallowedChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -402,11 +402,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int cnt = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; (i < cnt); i = (i + 1)) {
-                        IVacuumPurgeGasTypeEvents_SinkHelper h = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                        if (((h.m_OnStateDisallowedChangedDelegate != null) 
-                                    && ((bool)(h.m_OnStateDisallowedChangedDelegate.Equals(value)) == true))) {
+                        IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        if (((sinkHelper.m_OnStateDisallowedChangedDelegate != null) 
+                                    && ((bool)(sinkHelper.m_OnStateDisallowedChangedDelegate.Equals(value)) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(h.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if ((cnt <= 1)) {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -431,12 +431,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                IVacuumPurgeGasTypeEvents_SinkHelper h = new IVacuumPurgeGasTypeEvents_SinkHelper();
+                IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = new IVacuumPurgeGasTypeEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(h, out cookie);
-                h.m_dwCookie = cookie;
-                h.m_OnErrorDelegate = value;
-                this.m_aEventSinkHelpers.Add(h);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnErrorDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -452,11 +452,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int cnt = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; (i < cnt); i = (i + 1)) {
-                        IVacuumPurgeGasTypeEvents_SinkHelper h = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                        if (((h.m_OnErrorDelegate != null) 
-                                    && ((bool)(h.m_OnErrorDelegate.Equals(value)) == true))) {
+                        IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        if (((sinkHelper.m_OnErrorDelegate != null) 
+                                    && ((bool)(sinkHelper.m_OnErrorDelegate.Equals(value)) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(h.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if ((cnt <= 1)) {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -481,12 +481,12 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                IVacuumPurgeGasTypeEvents_SinkHelper h = new IVacuumPurgeGasTypeEvents_SinkHelper();
+                IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = new IVacuumPurgeGasTypeEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(h, out cookie);
-                h.m_dwCookie = cookie;
-                h.m__OnSynchronizedChangedDelegate = value;
-                this.m_aEventSinkHelpers.Add(h);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m__OnSynchronizedChangedDelegate = value;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -502,11 +502,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int cnt = this.m_aEventSinkHelpers.Count;
                     for (int i = 0; (i < cnt); i = (i + 1)) {
-                        IVacuumPurgeGasTypeEvents_SinkHelper h = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                        if (((h.m__OnSynchronizedChangedDelegate != null) 
-                                    && ((bool)(h.m__OnSynchronizedChangedDelegate.Equals(value)) == true))) {
+                        IVacuumPurgeGasTypeEvents_SinkHelper sinkHelper = ((IVacuumPurgeGasTypeEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        if (((sinkHelper.m__OnSynchronizedChangedDelegate != null) 
+                                    && ((bool)(sinkHelper.m__OnSynchronizedChangedDelegate.Equals(value)) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(h.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if ((cnt <= 1)) {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;

@@ -318,9 +318,9 @@ namespace Rendario.XT.Instrument.gen
         /// The argument must implement IConnectionPointContainer. If it does not, the cast throws
         /// InvalidCastException here rather than on first subscription.
         /// </summary>
-        public ICompustageDeviceEvents_EventProvider(object a)
+        public ICompustageDeviceEvents_EventProvider(object container)
         {
-            this.m_ConnectionPointContainer = (IConnectionPointContainer) a;
+            this.m_ConnectionPointContainer = (IConnectionPointContainer) container;
         }
 
         /// <summary>
@@ -762,9 +762,9 @@ namespace Rendario.XT.Instrument.gen
             GC.SuppressFinalize(this);
         }
 
-        public IPatternListEvents_EventProvider(object a)
+        public IPatternListEvents_EventProvider(object container)
         {
-            this.m_ConnectionPointContainer = (IConnectionPointContainer) a;
+            this.m_ConnectionPointContainer = (IConnectionPointContainer) container;
         }
 
         /// <summary>

@@ -129,12 +129,12 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint v_IConnectionPoint = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
             // Identifies the charge neutralizer event interface on the instrument's side; it must
             // match the interface the sink implements, or callbacks will not reach it.
-            System.Guid v_CorGuid = new System.Guid("{C8B07E3D-341F-4670-9B1B-101F0B57A153}");
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref v_CorGuid, out v_IConnectionPoint);
-            this.m_ConnectionPoint = v_IConnectionPoint;
+            System.Guid guid = new System.Guid("{C8B07E3D-341F-4670-9B1B-101F0B57A153}");
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -151,16 +151,16 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
                 // Each handler gets its own sink and its own Advise, so the instrument calls every
                 // subscribed sink separately. Adding the same handler twice creates two sinks and
                 // results in two calls per event.
-                IEBeamChargeNeutralizerEvents_SinkHelper v_SinkHelper = new IEBeamChargeNeutralizerEvents_SinkHelper();
-                int v_dwCookie = 0;
+                IEBeamChargeNeutralizerEvents_SinkHelper sinkHelper = new IEBeamChargeNeutralizerEvents_SinkHelper();
+                int cookie = 0;
                 // Advise comes before the sink is added to the list, so if it throws, the list
                 // never holds a sink without a valid cookie.
-                this.m_ConnectionPoint.Advise(v_SinkHelper, out v_dwCookie);
-                v_SinkHelper.m_dwCookie = v_dwCookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
                 // The delegate is set only after Advise returns, so a callback arriving in between
                 // finds null and is ignored.
-                v_SinkHelper.m_OnNeedleStateChangedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(v_SinkHelper);
+                sinkHelper.m_OnNeedleStateChangedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             return;
         }
@@ -178,26 +178,26 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
                 {
                     // Holds the count taken before removal. The break right after a match keeps
                     // the loop from running past the shortened list.
-                    int v_Count = m_aEventSinkHelpers.Count;
-                    int v_Index = 0;
-                    if (0 < v_Count)
+                    int count = m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    if (0 < count)
                     {
                         do
                         {
-                            IEBeamChargeNeutralizerEvents_SinkHelper v_SinkHelper = (IEBeamChargeNeutralizerEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
+                            IEBeamChargeNeutralizerEvents_SinkHelper sinkHelper = (IEBeamChargeNeutralizerEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                             // Sinks created for other notifications have a null delegate for this
                             // one and are skipped.
-                            if (((v_SinkHelper.m_OnNeedleStateChangedDelegate != null) 
-                                        && v_SinkHelper.m_OnNeedleStateChangedDelegate.Equals(handler)))
+                            if (((sinkHelper.m_OnNeedleStateChangedDelegate != null) 
+                                        && sinkHelper.m_OnNeedleStateChangedDelegate.Equals(handler)))
                             {
                                 // The sink is taken out of the list before Unadvise, so the list
                                 // never tracks a sink that is already detached.
-                                this.m_aEventSinkHelpers.RemoveAt(v_Index);
-                                this.m_ConnectionPoint.Unadvise(v_SinkHelper.m_dwCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Compares the count before removal: 2 or more means other sinks
                                 // are still advised on this connection point, so it has to stay
                                 // alive.
-                                if (1 < v_Count)
+                                if (1 < count)
                                 { break; }
                                 // The count before removal was 1, so nothing is subscribed any
                                 // more. The connection point is released and both fields are
@@ -207,9 +207,9 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            v_Index = (v_Index + 1);
+                            index = (index + 1);
                         }
-                        while ((v_Index < v_Count));
+                        while ((index < count));
                     }
                 }
             }
@@ -222,12 +222,12 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
             {
                 if (m_ConnectionPoint == null)
                 { Init(); }
-                IEBeamChargeNeutralizerEvents_SinkHelper v_SinkHelper = new IEBeamChargeNeutralizerEvents_SinkHelper();
-                int v_dwCookie = 0;
-                this.m_ConnectionPoint.Advise(v_SinkHelper, out v_dwCookie);
-                v_SinkHelper.m_dwCookie = v_dwCookie;
-                v_SinkHelper.m_OnValveStateChangedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(v_SinkHelper);
+                IEBeamChargeNeutralizerEvents_SinkHelper sinkHelper = new IEBeamChargeNeutralizerEvents_SinkHelper();
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnValveStateChangedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             return;
         }
@@ -238,28 +238,28 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int v_Count = m_aEventSinkHelpers.Count;
-                    int v_Index = 0;
-                    if (0 < v_Count)
+                    int count = m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    if (0 < count)
                     {
                         do
                         {
-                            IEBeamChargeNeutralizerEvents_SinkHelper v_SinkHelper = (IEBeamChargeNeutralizerEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
-                            if (((v_SinkHelper.m_OnValveStateChangedDelegate != null) 
-                                        && v_SinkHelper.m_OnValveStateChangedDelegate.Equals(handler)))
+                            IEBeamChargeNeutralizerEvents_SinkHelper sinkHelper = (IEBeamChargeNeutralizerEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if (((sinkHelper.m_OnValveStateChangedDelegate != null) 
+                                        && sinkHelper.m_OnValveStateChangedDelegate.Equals(handler)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(v_Index);
-                                this.m_ConnectionPoint.Unadvise(v_SinkHelper.m_dwCookie);
-                                if (1 < v_Count)
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (1 < count)
                                 { break; }
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            v_Index = (v_Index + 1);
+                            index = (index + 1);
                         }
-                        while ((v_Index < v_Count));
+                        while ((index < count));
                     }
                 }
             }
@@ -272,12 +272,12 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
             {
                 if (m_ConnectionPoint == null)
                 { Init(); }
-                IEBeamChargeNeutralizerEvents_SinkHelper v_SinkHelper = new IEBeamChargeNeutralizerEvents_SinkHelper();
-                int v_dwCookie = 0;
-                this.m_ConnectionPoint.Advise(v_SinkHelper, out v_dwCookie);
-                v_SinkHelper.m_dwCookie = v_dwCookie;
-                v_SinkHelper.m_OnInsertNeedleAllowedChangedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(v_SinkHelper);
+                IEBeamChargeNeutralizerEvents_SinkHelper sinkHelper = new IEBeamChargeNeutralizerEvents_SinkHelper();
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnInsertNeedleAllowedChangedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             return;
         }
@@ -288,28 +288,28 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int v_Count = m_aEventSinkHelpers.Count;
-                    int v_Index = 0;
-                    if (0 < v_Count)
+                    int count = m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    if (0 < count)
                     {
                         do
                         {
-                            IEBeamChargeNeutralizerEvents_SinkHelper v_SinkHelper = (IEBeamChargeNeutralizerEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
-                            if (((v_SinkHelper.m_OnInsertNeedleAllowedChangedDelegate != null) 
-                                        && v_SinkHelper.m_OnInsertNeedleAllowedChangedDelegate.Equals(handler)))
+                            IEBeamChargeNeutralizerEvents_SinkHelper sinkHelper = (IEBeamChargeNeutralizerEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if (((sinkHelper.m_OnInsertNeedleAllowedChangedDelegate != null) 
+                                        && sinkHelper.m_OnInsertNeedleAllowedChangedDelegate.Equals(handler)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(v_Index);
-                                this.m_ConnectionPoint.Unadvise(v_SinkHelper.m_dwCookie);
-                                if (1 < v_Count)
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (1 < count)
                                 { break; }
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            v_Index = (v_Index + 1);
+                            index = (index + 1);
                         }
-                        while ((v_Index < v_Count));
+                        while ((index < count));
                     }
                 }
             }
@@ -322,12 +322,12 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
             {
                 if (m_ConnectionPoint == null)
                 { Init(); }
-                IEBeamChargeNeutralizerEvents_SinkHelper v_SinkHelper = new IEBeamChargeNeutralizerEvents_SinkHelper();
-                int v_dwCookie = 0;
-                this.m_ConnectionPoint.Advise(v_SinkHelper, out v_dwCookie);
-                v_SinkHelper.m_dwCookie = v_dwCookie;
-                v_SinkHelper.m_OnRetractNeedleAllowedChangedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(v_SinkHelper);
+                IEBeamChargeNeutralizerEvents_SinkHelper sinkHelper = new IEBeamChargeNeutralizerEvents_SinkHelper();
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnRetractNeedleAllowedChangedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             return;
         }
@@ -338,28 +338,28 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int v_Count = m_aEventSinkHelpers.Count;
-                    int v_Index = 0;
-                    if (0 < v_Count)
+                    int count = m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    if (0 < count)
                     {
                         do
                         {
-                            IEBeamChargeNeutralizerEvents_SinkHelper v_SinkHelper = (IEBeamChargeNeutralizerEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
-                            if (((v_SinkHelper.m_OnRetractNeedleAllowedChangedDelegate != null) 
-                                        && v_SinkHelper.m_OnRetractNeedleAllowedChangedDelegate.Equals(handler)))
+                            IEBeamChargeNeutralizerEvents_SinkHelper sinkHelper = (IEBeamChargeNeutralizerEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if (((sinkHelper.m_OnRetractNeedleAllowedChangedDelegate != null) 
+                                        && sinkHelper.m_OnRetractNeedleAllowedChangedDelegate.Equals(handler)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(v_Index);
-                                this.m_ConnectionPoint.Unadvise(v_SinkHelper.m_dwCookie);
-                                if (1 < v_Count)
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (1 < count)
                                 { break; }
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            v_Index = (v_Index + 1);
+                            index = (index + 1);
                         }
-                        while ((v_Index < v_Count));
+                        while ((index < count));
                     }
                 }
             }
@@ -372,12 +372,12 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
             {
                 if (m_ConnectionPoint == null)
                 { Init(); }
-                IEBeamChargeNeutralizerEvents_SinkHelper v_SinkHelper = new IEBeamChargeNeutralizerEvents_SinkHelper();
-                int v_dwCookie = 0;
-                this.m_ConnectionPoint.Advise(v_SinkHelper, out v_dwCookie);
-                v_SinkHelper.m_dwCookie = v_dwCookie;
-                v_SinkHelper.m_OnOpenValveAllowedChangedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(v_SinkHelper);
+                IEBeamChargeNeutralizerEvents_SinkHelper sinkHelper = new IEBeamChargeNeutralizerEvents_SinkHelper();
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnOpenValveAllowedChangedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             return;
         }
@@ -388,28 +388,28 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int v_Count = m_aEventSinkHelpers.Count;
-                    int v_Index = 0;
-                    if (0 < v_Count)
+                    int count = m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    if (0 < count)
                     {
                         do
                         {
-                            IEBeamChargeNeutralizerEvents_SinkHelper v_SinkHelper = (IEBeamChargeNeutralizerEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
-                            if (((v_SinkHelper.m_OnOpenValveAllowedChangedDelegate != null) 
-                                        && v_SinkHelper.m_OnOpenValveAllowedChangedDelegate.Equals(handler)))
+                            IEBeamChargeNeutralizerEvents_SinkHelper sinkHelper = (IEBeamChargeNeutralizerEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if (((sinkHelper.m_OnOpenValveAllowedChangedDelegate != null) 
+                                        && sinkHelper.m_OnOpenValveAllowedChangedDelegate.Equals(handler)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(v_Index);
-                                this.m_ConnectionPoint.Unadvise(v_SinkHelper.m_dwCookie);
-                                if (1 < v_Count)
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (1 < count)
                                 { break; }
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            v_Index = (v_Index + 1);
+                            index = (index + 1);
                         }
-                        while ((v_Index < v_Count));
+                        while ((index < count));
                     }
                 }
             }
@@ -422,12 +422,12 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
             {
                 if (m_ConnectionPoint == null)
                 { Init(); }
-                IEBeamChargeNeutralizerEvents_SinkHelper v_SinkHelper = new IEBeamChargeNeutralizerEvents_SinkHelper();
-                int v_dwCookie = 0;
-                this.m_ConnectionPoint.Advise(v_SinkHelper, out v_dwCookie);
-                v_SinkHelper.m_dwCookie = v_dwCookie;
-                v_SinkHelper.m_OnCloseValveAllowedChangedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(v_SinkHelper);
+                IEBeamChargeNeutralizerEvents_SinkHelper sinkHelper = new IEBeamChargeNeutralizerEvents_SinkHelper();
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnCloseValveAllowedChangedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             return;
         }
@@ -438,28 +438,28 @@ public sealed class IEBeamChargeNeutralizerEvents_SinkHelper : IEBeamChargeNeutr
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int v_Count = m_aEventSinkHelpers.Count;
-                    int v_Index = 0;
-                    if (0 < v_Count)
+                    int count = m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    if (0 < count)
                     {
                         do
                         {
-                            IEBeamChargeNeutralizerEvents_SinkHelper v_SinkHelper = (IEBeamChargeNeutralizerEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
-                            if (((v_SinkHelper.m_OnCloseValveAllowedChangedDelegate != null) 
-                                        && v_SinkHelper.m_OnCloseValveAllowedChangedDelegate.Equals(handler)))
+                            IEBeamChargeNeutralizerEvents_SinkHelper sinkHelper = (IEBeamChargeNeutralizerEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if (((sinkHelper.m_OnCloseValveAllowedChangedDelegate != null) 
+                                        && sinkHelper.m_OnCloseValveAllowedChangedDelegate.Equals(handler)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(v_Index);
-                                this.m_ConnectionPoint.Unadvise(v_SinkHelper.m_dwCookie);
-                                if (1 < v_Count)
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (1 < count)
                                 { break; }
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            v_Index = (v_Index + 1);
+                            index = (index + 1);
                         }
-                        while ((v_Index < v_Count));
+                        while ((index < count));
                     }
                 }
             }
@@ -532,12 +532,12 @@ public sealed class IPatternEnginesEvents_SinkHelper : IPatternEnginesEvents
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint v_IConnectionPoint = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
             // Identifies the patterning engine event interface; it must match what the sink
             // implements.
-            System.Guid v_CorGuid = new System.Guid("{30CDD268-0EA7-4C4C-AA21-B928AE8DAE24}");
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref v_CorGuid, out v_IConnectionPoint);
-            this.m_ConnectionPoint = v_IConnectionPoint;
+            System.Guid guid = new System.Guid("{30CDD268-0EA7-4C4C-AA21-B928AE8DAE24}");
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -551,12 +551,12 @@ public sealed class IPatternEnginesEvents_SinkHelper : IPatternEnginesEvents
             {
                 if (m_ConnectionPoint == null)
                 { Init(); }
-                IPatternEnginesEvents_SinkHelper v_SinkHelper = new IPatternEnginesEvents_SinkHelper();
-                int v_dwCookie = 0;
-                this.m_ConnectionPoint.Advise(v_SinkHelper, out v_dwCookie);
-                v_SinkHelper.m_dwCookie = v_dwCookie;
-                v_SinkHelper.m_OnStateChangedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(v_SinkHelper);
+                IPatternEnginesEvents_SinkHelper sinkHelper = new IPatternEnginesEvents_SinkHelper();
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnStateChangedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             return;
         }
@@ -571,30 +571,30 @@ public sealed class IPatternEnginesEvents_SinkHelper : IPatternEnginesEvents
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int v_Count = m_aEventSinkHelpers.Count;
-                    int v_Index = 0;
-                    if (0 < v_Count)
+                    int count = m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    if (0 < count)
                     {
                         do
                         {
-                            IPatternEnginesEvents_SinkHelper v_SinkHelper = (IPatternEnginesEvents_SinkHelper)this.m_aEventSinkHelpers[v_Index];
-                            if (((v_SinkHelper.m_OnStateChangedDelegate != null) 
-                                        && v_SinkHelper.m_OnStateChangedDelegate.Equals(handler)))
+                            IPatternEnginesEvents_SinkHelper sinkHelper = (IPatternEnginesEvents_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if (((sinkHelper.m_OnStateChangedDelegate != null) 
+                                        && sinkHelper.m_OnStateChangedDelegate.Equals(handler)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(v_Index);
-                                this.m_ConnectionPoint.Unadvise(v_SinkHelper.m_dwCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // The count here is taken before removal; 1 means the list is now
                                 // empty.
-                                if (1 < v_Count)
+                                if (1 < count)
                                 { break; }
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            v_Index = (v_Index + 1);
+                            index = (index + 1);
                         }
-                        while ((v_Index < v_Count));
+                        while ((index < count));
                     }
                 }
             }

@@ -29,12 +29,12 @@ namespace Rendario.XT.Instrument.gen
 		{
 			global::System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
 			// Interface ID of the event source interface that the sink helpers implement.
-			Guid rriid = new Guid(new byte[] { 
+			Guid riid = new Guid(new byte[] { 
 		205, 45, 231, 210, 126, 211, 116, 68, 172, 240, 150, 85, 182, 152, 130, 133
 	 });
 			// If the server has no such connection point, this throws a COMException. In that case
 			// both fields stay null and the next add retries.
-			m_ConnectionPointContainer.FindConnectionPoint(ref rriid, out connectionPoint);
+			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
 			m_ConnectionPoint = connectionPoint;
 			// The list is created only after the lookup succeeds, which keeps both fields null or
 			// both non-null.
@@ -623,9 +623,9 @@ namespace Rendario.XT.Instrument.gen
 		/// implement IConnectionPointContainer throws InvalidCastException here, not on the first
 		/// add.
 		/// </summary>
-		public IGISNeedleStateControlEvents_EventProvider(object RCWp1)
+		public IGISNeedleStateControlEvents_EventProvider(object container)
 		{
-			m_ConnectionPointContainer = (global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)RCWp1;
+			m_ConnectionPointContainer = (global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
 		}
 		/// <summary>
 		/// Unadvises every sink still advised, releases the connection point and suppresses
@@ -1130,11 +1130,11 @@ namespace Rendario.XT.Instrument.gen
 		}
 
 		// Constructor
-		public IFilterEvents_EventProvider(object RCWp1)
+		public IFilterEvents_EventProvider(object container)
 		{
 			// Cast fails with InvalidCastException if the object is not a connection point
 			// container.
-			m_ConnectionPointContainer = (global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)RCWp1;
+			m_ConnectionPointContainer = (global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
 		}
 		// IDisposable
 		public void Dispose()

@@ -62,18 +62,18 @@ namespace Rendario.XT.Instrument.gen {
                     if ((this.m_ConnectionPoint == null)) {
                         this.Init();
                     }
-                    IPatternStreamFileEvents_SinkHelper h = new IPatternStreamFileEvents_SinkHelper();
+                    IPatternStreamFileEvents_SinkHelper sinkHelper = new IPatternStreamFileEvents_SinkHelper();
                     int cookie = 0;
                     // Advise must succeed before the sink is recorded. If it throws, nothing is
                     // added to the list and the cookie stays unused.
-                    this.m_ConnectionPoint.Advise(h, out cookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     // The cookie is stored on the sink so that remove can pass it to Unadvise
                     // later.
-                    h.m_dwCookie = cookie;
+                    sinkHelper.m_dwCookie = cookie;
                     // The delegate is set after Advise. A callback arriving in between finds it
                     // null, and the sink's null check makes that callback a no-op.
-                    h.m_OnErrorDelegate = value;
-                    this.m_aEventSinkHelpers.Add(h);
+                    sinkHelper.m_OnErrorDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
             }
             remove {
@@ -138,12 +138,12 @@ namespace Rendario.XT.Instrument.gen {
                     if ((this.m_ConnectionPoint == null)) {
                         this.Init();
                     }
-                    IPatternStreamFileEvents_SinkHelper h = new IPatternStreamFileEvents_SinkHelper();
+                    IPatternStreamFileEvents_SinkHelper sinkHelper = new IPatternStreamFileEvents_SinkHelper();
                     int cookie = 0;
-                    this.m_ConnectionPoint.Advise(h, out cookie);
-                    h.m_dwCookie = cookie;
-                    h.m_OnStateChangedDelegate = value;
-                    this.m_aEventSinkHelpers.Add(h);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_OnStateChangedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
             }
             remove {
@@ -379,14 +379,14 @@ namespace Rendario.XT.Instrument.gen {
                     if ((this.m_ConnectionPoint == null)) {
                         this.Init();
                     }
-                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper h = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
+                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper sinkHelper = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
                     int cookie = 0;
                     // The sink is advised before it is stored. A failed Advise leaves the list
                     // unchanged.
-                    this.m_ConnectionPoint.Advise(h, out cookie);
-                    h.m_dwCookie = cookie;
-                    h.m_OnValueChangedDelegate = value;
-                    this.m_aEventSinkHelpers.Add(h);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_OnValueChangedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
             }
             remove {
@@ -436,12 +436,12 @@ namespace Rendario.XT.Instrument.gen {
                     if ((this.m_ConnectionPoint == null)) {
                         this.Init();
                     }
-                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper h = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
+                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper sinkHelper = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
                     int cookie = 0;
-                    this.m_ConnectionPoint.Advise(h, out cookie);
-                    h.m_dwCookie = cookie;
-                    h.m_OnTargetValueChangedDelegate = value;
-                    this.m_aEventSinkHelpers.Add(h);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_OnTargetValueChangedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
             }
             remove {
@@ -484,12 +484,12 @@ namespace Rendario.XT.Instrument.gen {
                     if ((this.m_ConnectionPoint == null)) {
                         this.Init();
                     }
-                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper h = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
+                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper sinkHelper = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
                     int cookie = 0;
-                    this.m_ConnectionPoint.Advise(h, out cookie);
-                    h.m_dwCookie = cookie;
-                    h.m_OnFinishedDelegate = value;
-                    this.m_aEventSinkHelpers.Add(h);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_OnFinishedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
             }
             remove {
@@ -532,12 +532,12 @@ namespace Rendario.XT.Instrument.gen {
                     if ((this.m_ConnectionPoint == null)) {
                         this.Init();
                     }
-                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper h = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
+                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper sinkHelper = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
                     int cookie = 0;
-                    this.m_ConnectionPoint.Advise(h, out cookie);
-                    h.m_dwCookie = cookie;
-                    h.m_OnControllableChangedDelegate = value;
-                    this.m_aEventSinkHelpers.Add(h);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_OnControllableChangedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
             }
             remove {
@@ -580,12 +580,12 @@ namespace Rendario.XT.Instrument.gen {
                     if ((this.m_ConnectionPoint == null)) {
                         this.Init();
                     }
-                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper h = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
+                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper sinkHelper = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
                     int cookie = 0;
-                    this.m_ConnectionPoint.Advise(h, out cookie);
-                    h.m_dwCookie = cookie;
-                    h.m_OnAbortableChangedDelegate = value;
-                    this.m_aEventSinkHelpers.Add(h);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_OnAbortableChangedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
             }
             remove {
@@ -628,12 +628,12 @@ namespace Rendario.XT.Instrument.gen {
                     if ((this.m_ConnectionPoint == null)) {
                         this.Init();
                     }
-                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper h = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
+                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper sinkHelper = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
                     int cookie = 0;
-                    this.m_ConnectionPoint.Advise(h, out cookie);
-                    h.m_dwCookie = cookie;
-                    h.m_OnStateAllowedChangedDelegate = value;
-                    this.m_aEventSinkHelpers.Add(h);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_OnStateAllowedChangedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
             }
             remove {
@@ -676,12 +676,12 @@ namespace Rendario.XT.Instrument.gen {
                     if ((this.m_ConnectionPoint == null)) {
                         this.Init();
                     }
-                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper h = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
+                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper sinkHelper = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
                     int cookie = 0;
-                    this.m_ConnectionPoint.Advise(h, out cookie);
-                    h.m_dwCookie = cookie;
-                    h.m_OnStateDisallowedChangedDelegate = value;
-                    this.m_aEventSinkHelpers.Add(h);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_OnStateDisallowedChangedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
             }
             remove {
@@ -724,12 +724,12 @@ namespace Rendario.XT.Instrument.gen {
                     if ((this.m_ConnectionPoint == null)) {
                         this.Init();
                     }
-                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper h = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
+                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper sinkHelper = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
                     int cookie = 0;
-                    this.m_ConnectionPoint.Advise(h, out cookie);
-                    h.m_dwCookie = cookie;
-                    h.m_OnErrorDelegate = value;
-                    this.m_aEventSinkHelpers.Add(h);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_OnErrorDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
             }
             remove {
@@ -773,12 +773,12 @@ namespace Rendario.XT.Instrument.gen {
                     if ((this.m_ConnectionPoint == null)) {
                         this.Init();
                     }
-                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper h = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
+                    ITemperatureStageHeatShieldCodeControlEvents_SinkHelper sinkHelper = new ITemperatureStageHeatShieldCodeControlEvents_SinkHelper();
                     int cookie = 0;
-                    this.m_ConnectionPoint.Advise(h, out cookie);
-                    h.m_dwCookie = cookie;
-                    h.m__OnSynchronizedChangedDelegate = value;
-                    this.m_aEventSinkHelpers.Add(h);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m__OnSynchronizedChangedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
             }
             remove {

@@ -214,16 +214,16 @@ namespace Rendario.XT.Instrument.gen {
                     // RemoveAt, because the indices shift and the count is stale after a removal.
                     int tmpCount = this.m_aEventSinkHelpers.Count;
                     for (int tmpIndex = 0; (tmpIndex < tmpCount); tmpIndex = (tmpIndex + 1)) {
-                        ISlicerStateControlEvents_SinkHelper tmpAdvises = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
+                        ISlicerStateControlEvents_SinkHelper tmpSinkHelper = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
                         // Only sinks created for this event have this delegate set. Sinks for the
                         // other events hold null here and are skipped.
-                        if (((tmpAdvises.m_OnValueChangedDelegate != null) 
-                                    && (tmpAdvises.m_OnValueChangedDelegate.Equals(handler) == true))) {
+                        if (((tmpSinkHelper.m_OnValueChangedDelegate != null) 
+                                    && (tmpSinkHelper.m_OnValueChangedDelegate.Equals(handler) == true))) {
                             // The sink leaves the list before Unadvise. If Unadvise throws, the
                             // sink is no longer tracked, and a later remove of the same handler
                             // will not find it.
                             this.m_aEventSinkHelpers.RemoveAt(tmpIndex);
-                            this.m_ConnectionPoint.Unadvise(tmpAdvises.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
                             // A count of 1, read before the removal, means the list is now empty.
                             // The connection point is then released and both fields are nulled, so
                             // the next add runs Init again. For example, with two sinks, the first
@@ -277,11 +277,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tmpCount = this.m_aEventSinkHelpers.Count;
                     for (int tmpIndex = 0; (tmpIndex < tmpCount); tmpIndex = (tmpIndex + 1)) {
-                        ISlicerStateControlEvents_SinkHelper tmpAdvises = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
-                        if (((tmpAdvises.m_OnTargetValueChangedDelegate != null) 
-                                    && (tmpAdvises.m_OnTargetValueChangedDelegate.Equals(handler) == true))) {
+                        ISlicerStateControlEvents_SinkHelper tmpSinkHelper = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
+                        if (((tmpSinkHelper.m_OnTargetValueChangedDelegate != null) 
+                                    && (tmpSinkHelper.m_OnTargetValueChangedDelegate.Equals(handler) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(tmpIndex);
-                            this.m_ConnectionPoint.Unadvise(tmpAdvises.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
                             if ((tmpCount == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -321,11 +321,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tmpCount = this.m_aEventSinkHelpers.Count;
                     for (int tmpIndex = 0; (tmpIndex < tmpCount); tmpIndex = (tmpIndex + 1)) {
-                        ISlicerStateControlEvents_SinkHelper tmpAdvises = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
-                        if (((tmpAdvises.m_OnFinishedDelegate != null) 
-                                    && (tmpAdvises.m_OnFinishedDelegate.Equals(handler) == true))) {
+                        ISlicerStateControlEvents_SinkHelper tmpSinkHelper = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
+                        if (((tmpSinkHelper.m_OnFinishedDelegate != null) 
+                                    && (tmpSinkHelper.m_OnFinishedDelegate.Equals(handler) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(tmpIndex);
-                            this.m_ConnectionPoint.Unadvise(tmpAdvises.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
                             if ((tmpCount == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -365,11 +365,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tmpCount = this.m_aEventSinkHelpers.Count;
                     for (int tmpIndex = 0; (tmpIndex < tmpCount); tmpIndex = (tmpIndex + 1)) {
-                        ISlicerStateControlEvents_SinkHelper tmpAdvises = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
-                        if (((tmpAdvises.m_OnControllableChangedDelegate != null) 
-                                    && (tmpAdvises.m_OnControllableChangedDelegate.Equals(handler) == true))) {
+                        ISlicerStateControlEvents_SinkHelper tmpSinkHelper = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
+                        if (((tmpSinkHelper.m_OnControllableChangedDelegate != null) 
+                                    && (tmpSinkHelper.m_OnControllableChangedDelegate.Equals(handler) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(tmpIndex);
-                            this.m_ConnectionPoint.Unadvise(tmpAdvises.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
                             if ((tmpCount == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -409,11 +409,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tmpCount = this.m_aEventSinkHelpers.Count;
                     for (int tmpIndex = 0; (tmpIndex < tmpCount); tmpIndex = (tmpIndex + 1)) {
-                        ISlicerStateControlEvents_SinkHelper tmpAdvises = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
-                        if (((tmpAdvises.m_OnAbortableChangedDelegate != null) 
-                                    && (tmpAdvises.m_OnAbortableChangedDelegate.Equals(handler) == true))) {
+                        ISlicerStateControlEvents_SinkHelper tmpSinkHelper = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
+                        if (((tmpSinkHelper.m_OnAbortableChangedDelegate != null) 
+                                    && (tmpSinkHelper.m_OnAbortableChangedDelegate.Equals(handler) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(tmpIndex);
-                            this.m_ConnectionPoint.Unadvise(tmpAdvises.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
                             if ((tmpCount == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -453,11 +453,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tmpCount = this.m_aEventSinkHelpers.Count;
                     for (int tmpIndex = 0; (tmpIndex < tmpCount); tmpIndex = (tmpIndex + 1)) {
-                        ISlicerStateControlEvents_SinkHelper tmpAdvises = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
-                        if (((tmpAdvises.m_OnStateAllowedChangedDelegate != null) 
-                                    && (tmpAdvises.m_OnStateAllowedChangedDelegate.Equals(handler) == true))) {
+                        ISlicerStateControlEvents_SinkHelper tmpSinkHelper = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
+                        if (((tmpSinkHelper.m_OnStateAllowedChangedDelegate != null) 
+                                    && (tmpSinkHelper.m_OnStateAllowedChangedDelegate.Equals(handler) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(tmpIndex);
-                            this.m_ConnectionPoint.Unadvise(tmpAdvises.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
                             if ((tmpCount == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -497,11 +497,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tmpCount = this.m_aEventSinkHelpers.Count;
                     for (int tmpIndex = 0; (tmpIndex < tmpCount); tmpIndex = (tmpIndex + 1)) {
-                        ISlicerStateControlEvents_SinkHelper tmpAdvises = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
-                        if (((tmpAdvises.m_OnStateDisallowedChangedDelegate != null) 
-                                    && (tmpAdvises.m_OnStateDisallowedChangedDelegate.Equals(handler) == true))) {
+                        ISlicerStateControlEvents_SinkHelper tmpSinkHelper = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
+                        if (((tmpSinkHelper.m_OnStateDisallowedChangedDelegate != null) 
+                                    && (tmpSinkHelper.m_OnStateDisallowedChangedDelegate.Equals(handler) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(tmpIndex);
-                            this.m_ConnectionPoint.Unadvise(tmpAdvises.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
                             if ((tmpCount == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -541,11 +541,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tmpCount = this.m_aEventSinkHelpers.Count;
                     for (int tmpIndex = 0; (tmpIndex < tmpCount); tmpIndex = (tmpIndex + 1)) {
-                        ISlicerStateControlEvents_SinkHelper tmpAdvises = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
-                        if (((tmpAdvises.m_OnErrorDelegate != null) 
-                                    && (tmpAdvises.m_OnErrorDelegate.Equals(handler) == true))) {
+                        ISlicerStateControlEvents_SinkHelper tmpSinkHelper = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
+                        if (((tmpSinkHelper.m_OnErrorDelegate != null) 
+                                    && (tmpSinkHelper.m_OnErrorDelegate.Equals(handler) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(tmpIndex);
-                            this.m_ConnectionPoint.Unadvise(tmpAdvises.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
                             if ((tmpCount == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -585,11 +585,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tmpCount = this.m_aEventSinkHelpers.Count;
                     for (int tmpIndex = 0; (tmpIndex < tmpCount); tmpIndex = (tmpIndex + 1)) {
-                        ISlicerStateControlEvents_SinkHelper tmpAdvises = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
-                        if (((tmpAdvises.m__OnSynchronizedChangedDelegate != null) 
-                                    && (tmpAdvises.m__OnSynchronizedChangedDelegate.Equals(handler) == true))) {
+                        ISlicerStateControlEvents_SinkHelper tmpSinkHelper = ((ISlicerStateControlEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
+                        if (((tmpSinkHelper.m__OnSynchronizedChangedDelegate != null) 
+                                    && (tmpSinkHelper.m__OnSynchronizedChangedDelegate.Equals(handler) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(tmpIndex);
-                            this.m_ConnectionPoint.Unadvise(tmpAdvises.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
                             if ((tmpCount == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -723,11 +723,11 @@ namespace Rendario.XT.Instrument.gen {
                 if ((this.m_aEventSinkHelpers != null)) {
                     int tmpCount = this.m_aEventSinkHelpers.Count;
                     for (int tmpIndex = 0; (tmpIndex < tmpCount); tmpIndex = (tmpIndex + 1)) {
-                        IParameterScanDirectionEvents_SinkHelper tmpAdvises = ((IParameterScanDirectionEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
-                        if (((tmpAdvises.m_OnValueChangedDelegate != null) 
-                                    && (tmpAdvises.m_OnValueChangedDelegate.Equals(handler) == true))) {
+                        IParameterScanDirectionEvents_SinkHelper tmpSinkHelper = ((IParameterScanDirectionEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
+                        if (((tmpSinkHelper.m_OnValueChangedDelegate != null) 
+                                    && (tmpSinkHelper.m_OnValueChangedDelegate.Equals(handler) == true))) {
                             this.m_aEventSinkHelpers.RemoveAt(tmpIndex);
-                            this.m_ConnectionPoint.Unadvise(tmpAdvises.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
                             if ((tmpCount == 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
