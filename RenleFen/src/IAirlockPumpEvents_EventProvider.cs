@@ -13,12 +13,12 @@ using System.Threading;
 [System.Runtime.InteropServices.TypeLibType(TypeLibTypeFlags.FHidden)]
 public sealed class IAirlockPumpEvents_SinkHelper : IAirlockPumpEvents
 {
-    public void StateChanged(enAirlockTMPState dataType)
+    public void StateChanged(enAirlockTMPState state)
     {
         bool hasDelegate = this.m_StateChangedDelegate != null;
         if (hasDelegate)
         {
-            this.m_StateChangedDelegate(dataType);
+            this.m_StateChangedDelegate(state);
         }
     }
 

@@ -44,7 +44,7 @@ private void Init()
 #region IBufferCycleEvents Members methods
 
 
-public void add_StateChanged(IBufferCycleEvents_StateChangedEventHandler newVal)
+public void add_StateChanged(IBufferCycleEvents_StateChangedEventHandler handler)
 {
 	lock(this)
 	{
@@ -54,12 +54,12 @@ public void add_StateChanged(IBufferCycleEvents_StateChangedEventHandler newVal)
 		// Advise comes before the sink is stored. If it throws, nothing is added to the list.
 		m_ConnectionPoint.Advise(tmpEventSinkHelper, out tmpiCookie); 
 		tmpEventSinkHelper.m_dwCookie = tmpiCookie;
-		tmpEventSinkHelper.m_StateChangedDelegate = newVal;
+		tmpEventSinkHelper.m_StateChangedDelegate = handler;
 		m_aEventSinkHelpers.Add(tmpEventSinkHelper);
 	}
 }
 
-public void remove_StateChanged(IBufferCycleEvents_StateChangedEventHandler newVal)
+public void remove_StateChanged(IBufferCycleEvents_StateChangedEventHandler handler)
 {
 	lock(this)
 	{
@@ -67,13 +67,13 @@ public void remove_StateChanged(IBufferCycleEvents_StateChangedEventHandler newV
 		if (m_aEventSinkHelpers == null) return;
 		int iCount = m_aEventSinkHelpers.Count;
 		
-		// Only the first sink whose delegate equals newVal is removed. Subscribing the same
+		// Only the first sink whose delegate equals handler is removed. Subscribing the same
 		// delegate twice needs two removals.
 		for (int i = 0; i < iCount; i++)
 		{
 			IBufferCycleEvents_SinkHelper tmpEventSinkHelper = ((IBufferCycleEvents_SinkHelper)m_aEventSinkHelpers[i]);
 			if (tmpEventSinkHelper.m_StateChangedDelegate != null &&
-				tmpEventSinkHelper.m_StateChangedDelegate.Equals(newVal)
+				tmpEventSinkHelper.m_StateChangedDelegate.Equals(handler)
 			   )
 			{
 				m_aEventSinkHelpers.RemoveAt(i);

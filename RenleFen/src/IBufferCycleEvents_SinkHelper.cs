@@ -9,12 +9,12 @@ using System.Runtime.InteropServices;
 [System.Runtime.InteropServices.ClassInterface(ClassInterfaceType.None)]
 public sealed class IBufferCycleEvents_SinkHelper : IBufferCycleEvents
 {
-    public void StateChanged(enBufferCycleState dataType)
+    public void StateChanged(enBufferCycleState state)
     {
         bool hasDelegate = this.m_StateChangedDelegate != null;
         if (hasDelegate)
         {
-            this.m_StateChangedDelegate(dataType);
+            this.m_StateChangedDelegate(state);
         }
     }
 

@@ -28,12 +28,12 @@ public sealed class ICryoCycleEvents_SinkHelper : ICryoCycleEvents
         }
     }
 
-    public void CryoCycleStateChanged(enCryoCycleState dataType)
+    public void CryoCycleStateChanged(enCryoCycleState state)
     {
         bool hasDelegate = this.m_CryoCycleStateChangedDelegate != null;
         if (hasDelegate)
         {
-            this.m_CryoCycleStateChangedDelegate(dataType);
+            this.m_CryoCycleStateChangedDelegate(state);
         }
     }
 
@@ -46,12 +46,12 @@ public sealed class ICryoCycleEvents_SinkHelper : ICryoCycleEvents
         }
     }
 
-    public void AutonomousCryoCycleStateChanged(enAutoCryoCycleState dataType)
+    public void AutonomousCryoCycleStateChanged(enAutoCryoCycleState state)
     {
         bool hasDelegate = this.m_AutonomousCryoCycleStateChangedDelegate != null;
         if (hasDelegate)
         {
-            this.m_AutonomousCryoCycleStateChangedDelegate(dataType);
+            this.m_AutonomousCryoCycleStateChangedDelegate(state);
         }
     }
 

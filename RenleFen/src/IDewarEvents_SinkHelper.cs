@@ -18,22 +18,22 @@ namespace RenleFen
         /// The COM source calls this on every advised sink. A sink created for the status event
         /// ignores it, because this delegate remains null.
         /// </summary>
-        public void OnRefrigerantLevelChanged(double a)
+        public void OnRefrigerantLevelChanged(double val)
         {
             if (m_OnRefrigerantLevelChangedDelegate != null)
             {
-                m_OnRefrigerantLevelChangedDelegate(a);
+                m_OnRefrigerantLevelChangedDelegate(val);
             }
             return;
         }
         /// <summary>
         /// Delivered to every sink. Only a sink whose status delegate was assigned passes it on.
         /// </summary>
-        public void OnRefrigerantLevelStatusChanged(enDewarLevelStatus a)
+        public void OnRefrigerantLevelStatusChanged(enDewarLevelStatus val)
         {
             if (m_OnRefrigerantLevelStatusChangedDelegate != null)
             {
-                m_OnRefrigerantLevelStatusChangedDelegate(a);
+                m_OnRefrigerantLevelStatusChangedDelegate(val);
             }
             return;
         }
@@ -62,7 +62,7 @@ namespace RenleFen
     {
         // Create a new ConnectionPoint
         // Add a new SinkHelper
-        public void add_OnRefrigerantLevelChanged(IDewarEvents_OnRefrigerantLevelChangedEventHandler a)
+        public void add_OnRefrigerantLevelChanged(IDewarEvents_OnRefrigerantLevelChangedEventHandler handler)
         {
             // The lock covers the lazy Init, Advise and the list insert, so a concurrent remove
             // never sees a half-registered sink.
@@ -81,13 +81,13 @@ namespace RenleFen
                 // null check.
                 this.m_ConnectionPoint.Advise(aSinkHelper, out aCookie);
                 aSinkHelper.m_dwCookie = aCookie;
-                aSinkHelper.m_OnRefrigerantLevelChangedDelegate = a;
+                aSinkHelper.m_OnRefrigerantLevelChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
         // Remove a SinkHelper
-        public void remove_OnRefrigerantLevelChanged(IDewarEvents_OnRefrigerantLevelChangedEventHandler a)
+        public void remove_OnRefrigerantLevelChanged(IDewarEvents_OnRefrigerantLevelChangedEventHandler handler)
         {
             lock (this)
             {
@@ -104,7 +104,7 @@ namespace RenleFen
                     IDewarEvents_SinkHelper tempHelper = (IDewarEvents_SinkHelper)this.m_aEventSinkHelpers[aCalls];
                     // Only the first sink holding an equal delegate is removed, because the loop
                     // breaks. Each duplicate needs its own removal.
-                    if ((tempHelper.m_OnRefrigerantLevelChangedDelegate != null) && (a.Equals(tempHelper.m_OnRefrigerantLevelChangedDelegate)))
+                    if ((tempHelper.m_OnRefrigerantLevelChangedDelegate != null) && (handler.Equals(tempHelper.m_OnRefrigerantLevelChangedDelegate)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(aCalls);
                         this.m_ConnectionPoint.Unadvise(tempHelper.m_dwCookie);
@@ -124,7 +124,7 @@ namespace RenleFen
         }
         // Create a new ConnectionPoint
         // Add a new SinkHelper
-        public void add_OnRefrigerantLevelStatusChanged(IDewarEvents_OnRefrigerantLevelStatusChangedEventHandler a)
+        public void add_OnRefrigerantLevelStatusChanged(IDewarEvents_OnRefrigerantLevelStatusChangedEventHandler handler)
         {
             lock (this)
             {
@@ -136,13 +136,13 @@ namespace RenleFen
                 int aCookie = 0;
                 this.m_ConnectionPoint.Advise(aSinkHelper, out aCookie);
                 aSinkHelper.m_dwCookie = aCookie;
-                aSinkHelper.m_OnRefrigerantLevelStatusChangedDelegate = a;
+                aSinkHelper.m_OnRefrigerantLevelStatusChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
         // Remove a SinkHelper
-        public void remove_OnRefrigerantLevelStatusChanged(IDewarEvents_OnRefrigerantLevelStatusChangedEventHandler a)
+        public void remove_OnRefrigerantLevelStatusChanged(IDewarEvents_OnRefrigerantLevelStatusChangedEventHandler handler)
         {
             lock (this)
             {
@@ -156,7 +156,7 @@ namespace RenleFen
                 while (aCalls < aSinkHelpersCount)
                 {
                     IDewarEvents_SinkHelper tempHelper = (IDewarEvents_SinkHelper)this.m_aEventSinkHelpers[aCalls];
-                    if ((tempHelper.m_OnRefrigerantLevelStatusChangedDelegate != null) && (a.Equals(tempHelper.m_OnRefrigerantLevelStatusChangedDelegate)))
+                    if ((tempHelper.m_OnRefrigerantLevelStatusChangedDelegate != null) && (handler.Equals(tempHelper.m_OnRefrigerantLevelStatusChangedDelegate)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(aCalls);
                         this.m_ConnectionPoint.Unadvise(tempHelper.m_dwCookie);
@@ -205,12 +205,12 @@ namespace RenleFen
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
-        public IDewarEvents_EventProvider(object a)
+        public IDewarEvents_EventProvider(object container)
         {
             // A weak reference leaves the COM object's lifetime to other holders. Passing an
             // object that is not a connection point container throws InvalidCastException at this
             // cast.
-            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)a, false);
+            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
         }
 
         public void Dispose()

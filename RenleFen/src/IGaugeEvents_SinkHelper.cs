@@ -18,19 +18,19 @@ namespace RenleFen
         /// The COM source calls this on every advised sink. A sink made for PressureChanged gets
         /// this call too and drops it, because its state delegate stays null.
         /// </summary>
-        public void StateChanged(enGaugeState a)
+        public void StateChanged(enGaugeState val)
         {
             if (m_StateChangedDelegate != null)
             {
-                m_StateChangedDelegate(a);
+                m_StateChangedDelegate(val);
             }
             return;
         }
-        public void PressureChanged(double a)
+        public void PressureChanged(double val)
         {
             if (m_PressureChangedDelegate != null)
             {
-                m_PressureChangedDelegate(a);
+                m_PressureChangedDelegate(val);
             }
             return;
         }
@@ -59,7 +59,7 @@ namespace RenleFen
     {
         // Create a new ConnectionPoint
         // Add a new SinkHelper
-        public void add_StateChanged(IGaugeEvents_StateChangedEventHandler a)
+        public void add_StateChanged(IGaugeEvents_StateChangedEventHandler handler)
         {
             // Add and remove both lock on this object, so the lazy Init, the Advise cookie and the
             // helper list are never updated by two callers at once.
@@ -78,13 +78,13 @@ namespace RenleFen
                 // the sink's null check.
                 this.m_ConnectionPoint.Advise(aSinkHelper, out aCookie);
                 aSinkHelper.m_dwCookie = aCookie;
-                aSinkHelper.m_StateChangedDelegate = a;
+                aSinkHelper.m_StateChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
         // Remove a SinkHelper
-        public void remove_StateChanged(IGaugeEvents_StateChangedEventHandler a)
+        public void remove_StateChanged(IGaugeEvents_StateChangedEventHandler handler)
         {
             lock (this)
             {
@@ -102,7 +102,7 @@ namespace RenleFen
                     IGaugeEvents_SinkHelper tempHelper = (IGaugeEvents_SinkHelper)this.m_aEventSinkHelpers[aCalls];
                     // Only the first matching sink is removed, because of the break. A handler
                     // added twice needs two removals.
-                    if ((tempHelper.m_StateChangedDelegate != null) && (a.Equals(tempHelper.m_StateChangedDelegate)))
+                    if ((tempHelper.m_StateChangedDelegate != null) && (handler.Equals(tempHelper.m_StateChangedDelegate)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(aCalls);
                         this.m_ConnectionPoint.Unadvise(tempHelper.m_dwCookie);
@@ -122,7 +122,7 @@ namespace RenleFen
         }
         // Create a new ConnectionPoint
         // Add a new SinkHelper
-        public void add_PressureChanged(IGaugeEvents_PressureChangedEventHandler a)
+        public void add_PressureChanged(IGaugeEvents_PressureChangedEventHandler handler)
         {
             lock (this)
             {
@@ -134,13 +134,13 @@ namespace RenleFen
                 int aCookie = 0;
                 this.m_ConnectionPoint.Advise(aSinkHelper, out aCookie);
                 aSinkHelper.m_dwCookie = aCookie;
-                aSinkHelper.m_PressureChangedDelegate = a;
+                aSinkHelper.m_PressureChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
         // Remove a SinkHelper
-        public void remove_PressureChanged(IGaugeEvents_PressureChangedEventHandler a)
+        public void remove_PressureChanged(IGaugeEvents_PressureChangedEventHandler handler)
         {
             lock (this)
             {
@@ -154,7 +154,7 @@ namespace RenleFen
                 while (aCalls < aSinkHelpersCount)
                 {
                     IGaugeEvents_SinkHelper tempHelper = (IGaugeEvents_SinkHelper)this.m_aEventSinkHelpers[aCalls];
-                    if ((tempHelper.m_PressureChangedDelegate != null) && (a.Equals(tempHelper.m_PressureChangedDelegate)))
+                    if ((tempHelper.m_PressureChangedDelegate != null) && (handler.Equals(tempHelper.m_PressureChangedDelegate)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(aCalls);
                         this.m_ConnectionPoint.Unadvise(tempHelper.m_dwCookie);
@@ -204,12 +204,12 @@ namespace RenleFen
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
-        public IGaugeEvents_EventProvider(object a)
+        public IGaugeEvents_EventProvider(object container)
         {
             // The container is held weakly, so this provider does not keep the COM object alive.
             // The cast throws InvalidCastException if the object is not a connection point
             // container.
-            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)a, false);
+            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
         }
 
         public void Dispose()

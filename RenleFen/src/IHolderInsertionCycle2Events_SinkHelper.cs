@@ -19,30 +19,30 @@ namespace RenleFen
         /// Only a delegate assigned after construction is called. If the delegate is unset, the
         /// call does nothing on this sink.
         /// </summary>
-        public void StateChanged(enHolderInsertionState a)
+        public void StateChanged(enHolderInsertionState State)
         {
             if (m_StateChangedDelegate != null)
             {
-                m_StateChangedDelegate(a);
+                m_StateChangedDelegate(State);
             }
             return;
         }
         /// <summary>
         /// The remaining pump time arrives as an unsigned value, so it is never negative.
         /// </summary>
-        public void RemainingPumpTimeChanged(uint a)
+        public void RemainingPumpTimeChanged(uint timeInSeconds)
         {
             if (m_RemainingPumpTimeChangedDelegate != null)
             {
-                m_RemainingPumpTimeChangedDelegate(a);
+                m_RemainingPumpTimeChangedDelegate(timeInSeconds);
             }
             return;
         }
-        public void InsertionTypeChanged(enHolderInsertionType a)
+        public void InsertionTypeChanged(enHolderInsertionType type)
         {
             if (m_InsertionTypeChangedDelegate != null)
             {
-                m_InsertionTypeChangedDelegate(a);
+                m_InsertionTypeChangedDelegate(type);
             }
             return;
         }

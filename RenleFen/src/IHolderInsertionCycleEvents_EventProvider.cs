@@ -14,12 +14,12 @@ using System.Threading;
 [System.Runtime.InteropServices.ClassInterface(ClassInterfaceType.None)]
 public sealed class IHolderInsertionCycleEvents_SinkHelper : IHolderInsertionCycleEvents
 {
-    public void StateChanged(enHolderInsertionState dataType)
+    public void StateChanged(enHolderInsertionState State)
     {
         bool hasDelegate = this.m_StateChangedDelegate != null;
         if (hasDelegate)
         {
-            this.m_StateChangedDelegate(dataType);
+            this.m_StateChangedDelegate(State);
         }
     }
 
@@ -32,12 +32,12 @@ public sealed class IHolderInsertionCycleEvents_SinkHelper : IHolderInsertionCyc
         }
     }
 
-    public void InsertionTypeChanged(enHolderInsertionType dataType)
+    public void InsertionTypeChanged(enHolderInsertionType type)
     {
         bool hasDelegate = this.m_InsertionTypeChangedDelegate != null;
         if (hasDelegate)
         {
-            this.m_InsertionTypeChangedDelegate(dataType);
+            this.m_InsertionTypeChangedDelegate(type);
         }
     }
 

@@ -43,7 +43,7 @@ private void Init()
 #region IVacuum2Events Members methods
 
 
-public void add_StateChanged(IVacuum2Events_StateChangedEventHandler newVal)
+public void add_StateChanged(IVacuum2Events_StateChangedEventHandler handler)
 {
 	lock(this)
 	{
@@ -53,12 +53,12 @@ public void add_StateChanged(IVacuum2Events_StateChangedEventHandler newVal)
 		int tmpiCookie = 0;
 		m_ConnectionPoint.Advise(tmpEventSinkHelper, out tmpiCookie); 
 		tmpEventSinkHelper.m_dwCookie = tmpiCookie;
-		tmpEventSinkHelper.m_StateChangedDelegate = newVal;
+		tmpEventSinkHelper.m_StateChangedDelegate = handler;
 		m_aEventSinkHelpers.Add(tmpEventSinkHelper);
 	}
 }
 
-public void remove_StateChanged(IVacuum2Events_StateChangedEventHandler newVal)
+public void remove_StateChanged(IVacuum2Events_StateChangedEventHandler handler)
 {
 	lock(this)
 	{
@@ -66,13 +66,13 @@ public void remove_StateChanged(IVacuum2Events_StateChangedEventHandler newVal)
 		if (m_aEventSinkHelpers == null) return;
 		int iCount = m_aEventSinkHelpers.Count;
 		
-		// Only the first sink whose delegate equals newVal is removed. The same delegate added
+		// Only the first sink whose delegate equals handler is removed. The same delegate added
 		// twice needs two removals.
 		for (int i = 0; i < iCount; i++)
 		{
 			IVacuum2Events_SinkHelper tmpEventSinkHelper = ((IVacuum2Events_SinkHelper)m_aEventSinkHelpers[i]);
 			if (tmpEventSinkHelper.m_StateChangedDelegate != null &&
-				tmpEventSinkHelper.m_StateChangedDelegate.Equals(newVal)
+				tmpEventSinkHelper.m_StateChangedDelegate.Equals(handler)
 			   )
 			{
 				m_aEventSinkHelpers.RemoveAt(i);
@@ -94,7 +94,7 @@ public void remove_StateChanged(IVacuum2Events_StateChangedEventHandler newVal)
 }
 
 
-public void add_ColumnValvesStateChanged(IVacuum2Events_ColumnValvesStateChangedEventHandler newVal)
+public void add_ColumnValvesStateChanged(IVacuum2Events_ColumnValvesStateChangedEventHandler handler)
 {
 	lock(this)
 	{
@@ -103,12 +103,12 @@ public void add_ColumnValvesStateChanged(IVacuum2Events_ColumnValvesStateChanged
 		int tmpiCookie = 0;
 		m_ConnectionPoint.Advise(tmpEventSinkHelper, out tmpiCookie); 
 		tmpEventSinkHelper.m_dwCookie = tmpiCookie;
-		tmpEventSinkHelper.m_ColumnValvesStateChangedDelegate = newVal;
+		tmpEventSinkHelper.m_ColumnValvesStateChangedDelegate = handler;
 		m_aEventSinkHelpers.Add(tmpEventSinkHelper);
 	}
 }
 
-public void remove_ColumnValvesStateChanged(IVacuum2Events_ColumnValvesStateChangedEventHandler newVal)
+public void remove_ColumnValvesStateChanged(IVacuum2Events_ColumnValvesStateChangedEventHandler handler)
 {
 	lock(this)
 	{
@@ -119,7 +119,7 @@ public void remove_ColumnValvesStateChanged(IVacuum2Events_ColumnValvesStateChan
 		{
 			IVacuum2Events_SinkHelper tmpEventSinkHelper = ((IVacuum2Events_SinkHelper)m_aEventSinkHelpers[i]);
 			if (tmpEventSinkHelper.m_ColumnValvesStateChangedDelegate != null &&
-				tmpEventSinkHelper.m_ColumnValvesStateChangedDelegate.Equals(newVal)
+				tmpEventSinkHelper.m_ColumnValvesStateChangedDelegate.Equals(handler)
 			   )
 			{
 				m_aEventSinkHelpers.RemoveAt(i);
@@ -137,7 +137,7 @@ public void remove_ColumnValvesStateChanged(IVacuum2Events_ColumnValvesStateChan
 }
 
 
-public void add_VacuumErrorOccurred(IVacuum2Events_VacuumErrorOccurredEventHandler newVal)
+public void add_VacuumErrorOccurred(IVacuum2Events_VacuumErrorOccurredEventHandler handler)
 {
 	lock(this)
 	{
@@ -146,12 +146,12 @@ public void add_VacuumErrorOccurred(IVacuum2Events_VacuumErrorOccurredEventHandl
 		int tmpiCookie = 0;
 		m_ConnectionPoint.Advise(tmpEventSinkHelper, out tmpiCookie); 
 		tmpEventSinkHelper.m_dwCookie = tmpiCookie;
-		tmpEventSinkHelper.m_VacuumErrorOccurredDelegate = newVal;
+		tmpEventSinkHelper.m_VacuumErrorOccurredDelegate = handler;
 		m_aEventSinkHelpers.Add(tmpEventSinkHelper);
 	}
 }
 
-public void remove_VacuumErrorOccurred(IVacuum2Events_VacuumErrorOccurredEventHandler newVal)
+public void remove_VacuumErrorOccurred(IVacuum2Events_VacuumErrorOccurredEventHandler handler)
 {
 	lock(this)
 	{
@@ -162,7 +162,7 @@ public void remove_VacuumErrorOccurred(IVacuum2Events_VacuumErrorOccurredEventHa
 		{
 			IVacuum2Events_SinkHelper tmpEventSinkHelper = ((IVacuum2Events_SinkHelper)m_aEventSinkHelpers[i]);
 			if (tmpEventSinkHelper.m_VacuumErrorOccurredDelegate != null &&
-				tmpEventSinkHelper.m_VacuumErrorOccurredDelegate.Equals(newVal)
+				tmpEventSinkHelper.m_VacuumErrorOccurredDelegate.Equals(handler)
 			   )
 			{
 				m_aEventSinkHelpers.RemoveAt(i);

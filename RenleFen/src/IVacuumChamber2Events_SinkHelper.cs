@@ -18,22 +18,22 @@ namespace RenleFen
         /// The COM source calls this on all advised sinks. Sinks created for PressureChanged drop
         /// it, because their state delegate is null.
         /// </summary>
-        public void StateChanged(enVacuumChamberState a)
+        public void StateChanged(enVacuumChamberState val)
         {
             if (m_StateChangedDelegate != null)
             {
-                m_StateChangedDelegate(a);
+                m_StateChangedDelegate(val);
             }
             return;
         }
         /// <summary>
         /// The pressure arrives as an untyped object and is forwarded unchanged, with no cast.
         /// </summary>
-        public void PressureChanged(object a)
+        public void PressureChanged(object val)
         {
             if (m_PressureChangedDelegate != null)
             {
-                m_PressureChangedDelegate(a);
+                m_PressureChangedDelegate(val);
             }
             return;
         }
@@ -62,7 +62,7 @@ namespace RenleFen
     {
         // Create a new ConnectionPoint
         // Add a new SinkHelper
-        public void add_StateChanged(IVacuumChamber2Events_StateChangedEventHandler a)
+        public void add_StateChanged(IVacuumChamber2Events_StateChangedEventHandler handler)
         {
             // Add and remove lock on this object, so initialization, the cookie and the helper
             // list are changed by one caller at a time.
@@ -81,13 +81,13 @@ namespace RenleFen
                 // discarded.
                 this.m_ConnectionPoint.Advise(aSinkHelper, out aCookie);
                 aSinkHelper.m_dwCookie = aCookie;
-                aSinkHelper.m_StateChangedDelegate = a;
+                aSinkHelper.m_StateChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
         // Remove a SinkHelper
-        public void remove_StateChanged(IVacuumChamber2Events_StateChangedEventHandler a)
+        public void remove_StateChanged(IVacuumChamber2Events_StateChangedEventHandler handler)
         {
             lock (this)
             {
@@ -104,7 +104,7 @@ namespace RenleFen
                     IVacuumChamber2Events_SinkHelper tempHelper = (IVacuumChamber2Events_SinkHelper)this.m_aEventSinkHelpers[aCalls];
                     // The break limits each call to the first matching sink, so duplicates need
                     // one removal each.
-                    if ((tempHelper.m_StateChangedDelegate != null) && (a.Equals(tempHelper.m_StateChangedDelegate)))
+                    if ((tempHelper.m_StateChangedDelegate != null) && (handler.Equals(tempHelper.m_StateChangedDelegate)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(aCalls);
                         this.m_ConnectionPoint.Unadvise(tempHelper.m_dwCookie);
@@ -124,7 +124,7 @@ namespace RenleFen
         }
         // Create a new ConnectionPoint
         // Add a new SinkHelper
-        public void add_PressureChanged(IVacuumChamber2Events_PressureChangedEventHandler a)
+        public void add_PressureChanged(IVacuumChamber2Events_PressureChangedEventHandler handler)
         {
             lock (this)
             {
@@ -136,13 +136,13 @@ namespace RenleFen
                 int aCookie = 0;
                 this.m_ConnectionPoint.Advise(aSinkHelper, out aCookie);
                 aSinkHelper.m_dwCookie = aCookie;
-                aSinkHelper.m_PressureChangedDelegate = a;
+                aSinkHelper.m_PressureChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
         // Remove a SinkHelper
-        public void remove_PressureChanged(IVacuumChamber2Events_PressureChangedEventHandler a)
+        public void remove_PressureChanged(IVacuumChamber2Events_PressureChangedEventHandler handler)
         {
             lock (this)
             {
@@ -156,7 +156,7 @@ namespace RenleFen
                 while (aCalls < aSinkHelpersCount)
                 {
                     IVacuumChamber2Events_SinkHelper tempHelper = (IVacuumChamber2Events_SinkHelper)this.m_aEventSinkHelpers[aCalls];
-                    if ((tempHelper.m_PressureChangedDelegate != null) && (a.Equals(tempHelper.m_PressureChangedDelegate)))
+                    if ((tempHelper.m_PressureChangedDelegate != null) && (handler.Equals(tempHelper.m_PressureChangedDelegate)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(aCalls);
                         this.m_ConnectionPoint.Unadvise(tempHelper.m_dwCookie);
@@ -205,11 +205,11 @@ namespace RenleFen
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
-        public IVacuumChamber2Events_EventProvider(object a)
+        public IVacuumChamber2Events_EventProvider(object container)
         {
             // The container is referenced weakly so the provider does not keep it alive. The cast
             // throws InvalidCastException if the argument is not a connection point container.
-            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)a, false);
+            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
         }
 
         public void Dispose()

@@ -18,22 +18,22 @@ namespace RenleFen
         /// Every advised sink receives this call from the COM source. A sink created for
         /// PressureChanged ignores it, because its state delegate is still null.
         /// </summary>
-        public void StateChanged(enVacuumChamberState a)
+        public void StateChanged(enVacuumChamberState val)
         {
             if (m_StateChangedDelegate != null)
             {
-                m_StateChangedDelegate(a);
+                m_StateChangedDelegate(val);
             }
             return;
         }
         /// <summary>
         /// The pressure result is passed to the handler exactly as received from the COM source.
         /// </summary>
-        public void PressureChanged(PressureMeasurementResult a)
+        public void PressureChanged(PressureMeasurementResult val)
         {
             if (m_PressureChangedDelegate != null)
             {
-                m_PressureChangedDelegate(a);
+                m_PressureChangedDelegate(val);
             }
             return;
         }
@@ -62,7 +62,7 @@ namespace RenleFen
     {
         // Create a new ConnectionPoint
         // Add a new SinkHelper
-        public void add_StateChanged(IVacuumChamberEvents_StateChangedEventHandler a)
+        public void add_StateChanged(IVacuumChamberEvents_StateChangedEventHandler handler)
         {
             // Taking the lock here keeps the lazy Init, the cookie assignment and the list insert
             // from interleaving with a concurrent remove.
@@ -80,13 +80,13 @@ namespace RenleFen
                 // that arrive before the delegate is set are swallowed by the null check.
                 this.m_ConnectionPoint.Advise(aSinkHelper, out aCookie);
                 aSinkHelper.m_dwCookie = aCookie;
-                aSinkHelper.m_StateChangedDelegate = a;
+                aSinkHelper.m_StateChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
         // Remove a SinkHelper
-        public void remove_StateChanged(IVacuumChamberEvents_StateChangedEventHandler a)
+        public void remove_StateChanged(IVacuumChamberEvents_StateChangedEventHandler handler)
         {
             lock (this)
             {
@@ -103,7 +103,7 @@ namespace RenleFen
                     IVacuumChamberEvents_SinkHelper tempHelper = (IVacuumChamberEvents_SinkHelper)this.m_aEventSinkHelpers[aCalls];
                     // The loop breaks after the first match. Duplicate registrations are removed
                     // one per call.
-                    if ((tempHelper.m_StateChangedDelegate != null) && (a.Equals(tempHelper.m_StateChangedDelegate)))
+                    if ((tempHelper.m_StateChangedDelegate != null) && (handler.Equals(tempHelper.m_StateChangedDelegate)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(aCalls);
                         this.m_ConnectionPoint.Unadvise(tempHelper.m_dwCookie);
@@ -123,7 +123,7 @@ namespace RenleFen
         }
         // Create a new ConnectionPoint
         // Add a new SinkHelper
-        public void add_PressureChanged(IVacuumChamberEvents_PressureChangedEventHandler a)
+        public void add_PressureChanged(IVacuumChamberEvents_PressureChangedEventHandler handler)
         {
             lock (this)
             {
@@ -135,13 +135,13 @@ namespace RenleFen
                 int aCookie = 0;
                 this.m_ConnectionPoint.Advise(aSinkHelper, out aCookie);
                 aSinkHelper.m_dwCookie = aCookie;
-                aSinkHelper.m_PressureChangedDelegate = a;
+                aSinkHelper.m_PressureChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(aSinkHelper);
             }
         }
 
         // Remove a SinkHelper
-        public void remove_PressureChanged(IVacuumChamberEvents_PressureChangedEventHandler a)
+        public void remove_PressureChanged(IVacuumChamberEvents_PressureChangedEventHandler handler)
         {
             lock (this)
             {
@@ -155,7 +155,7 @@ namespace RenleFen
                 while (aCalls < aSinkHelpersCount)
                 {
                     IVacuumChamberEvents_SinkHelper tempHelper = (IVacuumChamberEvents_SinkHelper)this.m_aEventSinkHelpers[aCalls];
-                    if ((tempHelper.m_PressureChangedDelegate != null) && (a.Equals(tempHelper.m_PressureChangedDelegate)))
+                    if ((tempHelper.m_PressureChangedDelegate != null) && (handler.Equals(tempHelper.m_PressureChangedDelegate)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(aCalls);
                         this.m_ConnectionPoint.Unadvise(tempHelper.m_dwCookie);
@@ -205,11 +205,11 @@ namespace RenleFen
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
-        public IVacuumChamberEvents_EventProvider(object a)
+        public IVacuumChamberEvents_EventProvider(object container)
         {
             // A weak reference does not keep the COM object alive. A non-container argument makes
             // the cast throw InvalidCastException.
-            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)a, false);
+            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
         }
 
         public void Dispose()
