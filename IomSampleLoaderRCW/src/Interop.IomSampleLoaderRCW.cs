@@ -30,30 +30,30 @@ namespace IomSampleLoaderRCW
 		public IControlActionBaseEvents_CurrentProgressDescriptionChangedEventHandler m_CurrentProgressDescriptionChangedDelegate;
 		public IControlActionBaseEvents_EstimatedRemainingTimeReestimatedEventHandler m_EstimatedRemainingTimeReestimatedDelegate;
 
-		public void ActionCompleted (ActionResultInfo a)
+		public void ActionCompleted (ActionResultInfo result)
 		{
 			// The component calls every advised sink for every event, so sinks without a handler
 			// for this event must ignore it.
 			if (m_ActionCompletedDelegate != null)
-				m_ActionCompletedDelegate (a);
+				m_ActionCompletedDelegate (result);
 		}
 
-		public void ActionPhaseChanged (CurrentPhaseInfo a)
+		public void ActionPhaseChanged (CurrentPhaseInfo phaseInfo)
 		{
 			if (m_ActionPhaseChangedDelegate != null)
-				m_ActionPhaseChangedDelegate (a);
+				m_ActionPhaseChangedDelegate (phaseInfo);
 		}
 
-		public void CurrentProgressDescriptionChanged (string a)
+		public void CurrentProgressDescriptionChanged (string desc)
 		{
 			if (m_CurrentProgressDescriptionChangedDelegate != null)
-				m_CurrentProgressDescriptionChangedDelegate (a);
+				m_CurrentProgressDescriptionChangedDelegate (desc);
 		}
 
-		public void EstimatedRemainingTimeReestimated (int a)
+		public void EstimatedRemainingTimeReestimated (int seconds)
 		{
 			if (m_EstimatedRemainingTimeReestimatedDelegate != null)
-				m_EstimatedRemainingTimeReestimatedDelegate (a);
+				m_EstimatedRemainingTimeReestimatedDelegate (seconds);
 		}
 
 		internal IControlActionBaseEvents_SinkHelper ()
@@ -314,11 +314,11 @@ namespace IomSampleLoaderRCW
 
 
 		#region Construction and Destruction
-		public IControlActionBaseEvents_EventProvider(object pContainer)
+		public IControlActionBaseEvents_EventProvider(object container)
 		{
 			// Only a weak reference to the container is kept, so the provider does not keep the
 			// component alive. It is read again through Target only in Init.
-			m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer) pContainer, false);
+			m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer) container, false);
 		}
 
 
@@ -369,34 +369,34 @@ namespace IomSampleLoaderRCW
 		/// </summary>
 		public IControlActionEvents_AvailabilityChangedEventHandler   m_AvailabilityChangedDelegate;
 
-		public void ActionCompleted (ActionResultInfo a)
+		public void ActionCompleted (ActionResultInfo result)
 		{
 			if (m_ActionCompletedDelegate != null)
-				m_ActionCompletedDelegate (a);
+				m_ActionCompletedDelegate (result);
 		}
 
-		public void ActionPhaseChanged (CurrentPhaseInfo a)
+		public void ActionPhaseChanged (CurrentPhaseInfo phaseInfo)
 		{
 			if (m_ActionPhaseChangedDelegate != null)
-				m_ActionPhaseChangedDelegate (a);
+				m_ActionPhaseChangedDelegate (phaseInfo);
 		}
 
-		public void CurrentProgressDescriptionChanged (string a)
+		public void CurrentProgressDescriptionChanged (string desc)
 		{
 			if (m_CurrentProgressDescriptionChangedDelegate != null)
-				m_CurrentProgressDescriptionChangedDelegate (a);
+				m_CurrentProgressDescriptionChangedDelegate (desc);
 		}
 
-		public void EstimatedRemainingTimeReestimated (int a)
+		public void EstimatedRemainingTimeReestimated (int seconds)
 		{
 			if (m_EstimatedRemainingTimeReestimatedDelegate != null)
-				m_EstimatedRemainingTimeReestimatedDelegate (a);
+				m_EstimatedRemainingTimeReestimatedDelegate (seconds);
 		}
 
-		public void AvailabilityChanged (AvailabilityStatusInfo a)
+		public void AvailabilityChanged (AvailabilityStatusInfo available)
 		{
 			if (m_AvailabilityChangedDelegate != null)
-				m_AvailabilityChangedDelegate (a);
+				m_AvailabilityChangedDelegate (available);
 		}
 
 		internal IControlActionEvents_SinkHelper ()
@@ -692,9 +692,9 @@ namespace IomSampleLoaderRCW
 		/// <summary>
 		/// The container is held weakly, as in the base provider.
 		/// </summary>
-		public IControlActionEvents_EventProvider(object pContainer)
+		public IControlActionEvents_EventProvider(object container)
 		{
-			m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer) pContainer, false);
+			m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer) container, false);
 		}
 
 
@@ -738,10 +738,10 @@ namespace IomSampleLoaderRCW
 		public int                                                    m_dwCookie;
 		public ITransferActionEvents_AvailabilityChangedEventHandler  m_AvailabilityChangedDelegate;
 
-		public void AvailabilityChanged (AvailabilityStatusInfo a)
+		public void AvailabilityChanged (AvailabilityStatusInfo available)
 		{
 			if (m_AvailabilityChangedDelegate != null)
-				m_AvailabilityChangedDelegate (a);
+				m_AvailabilityChangedDelegate (available);
 		}
 
 		internal ITransferActionEvents_SinkHelper ()
@@ -825,9 +825,9 @@ namespace IomSampleLoaderRCW
 
 
 		#region Construction and Destruction
-		public ITransferActionEvents_EventProvider(object pContainer)
+		public ITransferActionEvents_EventProvider(object container)
 		{
-			m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer) pContainer, false);
+			m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer) container, false);
 		}
 
 
@@ -879,10 +879,10 @@ namespace IomSampleLoaderRCW
 		/// The flag from the component is passed to the handler as is. Without a handler it is
 		/// ignored.
 		/// </summary>
-		public void IsRecoveryNeededChanged (bool a)
+		public void IsRecoveryNeededChanged (bool needed)
 		{
 			if (m_IsRecoveryNeededChangedDelegate != null)
-				m_IsRecoveryNeededChangedDelegate (a);
+				m_IsRecoveryNeededChangedDelegate (needed);
 		}
 
 		internal IRecoveryEvents_SinkHelper ()
