@@ -103,8 +103,8 @@ namespace IomTemperatureCompartmentRCW {
       }
     }
 
-    public ICompartmentInfoEvents_EventProvider(Object aContainer) {
-      m_wkConnectionPointContainer = new WeakReference((COMTypes.IConnectionPointContainer)aContainer, false);
+    public ICompartmentInfoEvents_EventProvider(Object container) {
+      m_wkConnectionPointContainer = new WeakReference((COMTypes.IConnectionPointContainer)container, false);
     }
 
     public void Dispose() {

@@ -63,8 +63,8 @@ namespace IomTemperatureCompartmentRCW {
       }
     }
 
-    public ICompartmentRecoveryEvents_EventProvider(Object aContainer) {
-      m_wkConnectionPointContainer = new WeakReference((COMTypes.IConnectionPointContainer)aContainer, false);
+    public ICompartmentRecoveryEvents_EventProvider(Object container) {
+      m_wkConnectionPointContainer = new WeakReference((COMTypes.IConnectionPointContainer)container, false);
     }
 
     public void Dispose() {

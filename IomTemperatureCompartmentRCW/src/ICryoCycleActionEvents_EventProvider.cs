@@ -221,8 +221,8 @@ namespace IomTemperatureCompartmentRCW {
     /// The cast here means a container without IConnectionPointContainer fails at construction
     /// rather than at the first add.
     /// </summary>
-    public ICryoCycleActionEvents_EventProvider(Object aContainer) {
-      m_wkConnectionPointContainer = new WeakReference((COMTypes.IConnectionPointContainer)aContainer, false);
+    public ICryoCycleActionEvents_EventProvider(Object container) {
+      m_wkConnectionPointContainer = new WeakReference((COMTypes.IConnectionPointContainer)container, false);
     }
 
     public void Dispose() {

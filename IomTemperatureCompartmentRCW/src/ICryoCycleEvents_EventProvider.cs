@@ -66,8 +66,8 @@ namespace IomTemperatureCompartmentRCW {
     /// <summary>
     /// Casting here rejects a non-container object at construction.
     /// </summary>
-    public ICryoCycleEvents_EventProvider(Object aContainer) {
-      m_wkConnectionPointContainer = new WeakReference((COMTypes.IConnectionPointContainer)aContainer, false);
+    public ICryoCycleEvents_EventProvider(Object container) {
+      m_wkConnectionPointContainer = new WeakReference((COMTypes.IConnectionPointContainer)container, false);
     }
 
     public void Dispose() {

@@ -28,7 +28,7 @@ namespace IomTemperatureCompartmentRCW
         /// </summary>
         public int m_dwCookie;
 
-        public void ActionCompleted(ActionResultInfo a)
+        public void ActionCompleted(ActionResultInfo result)
         {
             // The field is copied to a local so that a concurrent write between the check and the
             // call cannot raise NullReferenceException. Null means this helper serves a different
@@ -36,25 +36,25 @@ namespace IomTemperatureCompartmentRCW
             IControlActionBaseEvents_ActionCompletedEventHandler actionCompletedDelegate = this.m_ActionCompletedDelegate;
             if (actionCompletedDelegate != null)
             {
-                actionCompletedDelegate(a);
+                actionCompletedDelegate(result);
             }
         }
 
-        public void ActionPhaseChanged(CurrentPhaseInfo a)
+        public void ActionPhaseChanged(CurrentPhaseInfo phaseInfo)
         {
             IControlActionBaseEvents_ActionPhaseChangedEventHandler actionPhaseChangedDelegate = this.m_ActionPhaseChangedDelegate;
             if (actionPhaseChangedDelegate != null)
             {
-                actionPhaseChangedDelegate(a);
+                actionPhaseChangedDelegate(phaseInfo);
             }
         }
 
-        public void CurrentProgressDescriptionChanged(string a)
+        public void CurrentProgressDescriptionChanged(string desc)
         {
             IControlActionBaseEvents_CurrentProgressDescriptionChangedEventHandler currentProgressDescriptionChangedDelegate = this.m_CurrentProgressDescriptionChangedDelegate;
             if (currentProgressDescriptionChangedDelegate != null)
             {
-                currentProgressDescriptionChangedDelegate(a);
+                currentProgressDescriptionChangedDelegate(desc);
             }
         }
 
@@ -62,12 +62,12 @@ namespace IomTemperatureCompartmentRCW
         /// Forwards the source's new remaining-time value unchanged. No units or range are applied
         /// here.
         /// </summary>
-        public void EstimatedRemainingTimeReestimated(int a)
+        public void EstimatedRemainingTimeReestimated(int seconds)
         {
             IControlActionBaseEvents_EstimatedRemainingTimeReestimatedEventHandler estimatedRemainingTimeReestimatedDelegate = this.m_EstimatedRemainingTimeReestimatedDelegate;
             if (estimatedRemainingTimeReestimatedDelegate != null)
             {
-                estimatedRemainingTimeReestimatedDelegate(a);
+                estimatedRemainingTimeReestimatedDelegate(seconds);
             }
         }
 
@@ -320,11 +320,11 @@ namespace IomTemperatureCompartmentRCW
             }
         }
 
-        public IControlActionBaseEvents_EventProvider(object pContainer)
+        public IControlActionBaseEvents_EventProvider(object container)
         {
             // The weak reference keeps this provider from extending the container's lifetime. The
-            // cast fails at construction if pContainer does not expose IConnectionPointContainer.
-            m_wkConnectionPointContainer = new WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)pContainer, false);
+            // cast fails at construction if container does not expose IConnectionPointContainer.
+            m_wkConnectionPointContainer = new WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
         }
 
         public void Dispose()
@@ -372,50 +372,50 @@ namespace IomTemperatureCompartmentRCW
         /// </summary>
         public int m_dwCookie;
 
-        public void ActionCompleted(ActionResultInfo a)
+        public void ActionCompleted(ActionResultInfo result)
         {
             // The local copy guards against the field being cleared between the null check and the
             // call.
             IControlActionEvents_ActionCompletedEventHandler actionCompletedDelegate = this.m_ActionCompletedDelegate;
             if (actionCompletedDelegate != null)
             {
-                actionCompletedDelegate(a);
+                actionCompletedDelegate(result);
             }
         }
 
-        public void ActionPhaseChanged(CurrentPhaseInfo a)
+        public void ActionPhaseChanged(CurrentPhaseInfo phaseInfo)
         {
             IControlActionEvents_ActionPhaseChangedEventHandler actionPhaseChangedDelegate = this.m_ActionPhaseChangedDelegate;
             if (actionPhaseChangedDelegate != null)
             {
-                actionPhaseChangedDelegate(a);
+                actionPhaseChangedDelegate(phaseInfo);
             }
         }
 
-        public void CurrentProgressDescriptionChanged(string a)
+        public void CurrentProgressDescriptionChanged(string desc)
         {
             IControlActionEvents_CurrentProgressDescriptionChangedEventHandler currentProgressDescriptionChangedDelegate = this.m_CurrentProgressDescriptionChangedDelegate;
             if (currentProgressDescriptionChangedDelegate != null)
             {
-                currentProgressDescriptionChangedDelegate(a);
+                currentProgressDescriptionChangedDelegate(desc);
             }
         }
 
-        public void EstimatedRemainingTimeReestimated(int a)
+        public void EstimatedRemainingTimeReestimated(int seconds)
         {
             IControlActionEvents_EstimatedRemainingTimeReestimatedEventHandler estimatedRemainingTimeReestimatedDelegate = this.m_EstimatedRemainingTimeReestimatedDelegate;
             if (estimatedRemainingTimeReestimatedDelegate != null)
             {
-                estimatedRemainingTimeReestimatedDelegate(a);
+                estimatedRemainingTimeReestimatedDelegate(seconds);
             }
         }
 
-        public void AvailabilityChanged(AvailabilityStatusInfo a)
+        public void AvailabilityChanged(AvailabilityStatusInfo available)
         {
             IControlActionEvents_AvailabilityChangedEventHandler availabilityChangedDelegate = this.m_AvailabilityChangedDelegate;
             if (availabilityChangedDelegate != null)
             {
-                availabilityChangedDelegate(a);
+                availabilityChangedDelegate(available);
             }
         }
 
@@ -704,11 +704,11 @@ namespace IomTemperatureCompartmentRCW
             }
         }
 
-        public IControlActionEvents_EventProvider(object pContainer)
+        public IControlActionEvents_EventProvider(object container)
         {
             // The weak reference does not keep the container alive, and a container without
             // IConnectionPointContainer fails here.
-            m_wkConnectionPointContainer = new WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)pContainer, false);
+            m_wkConnectionPointContainer = new WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
         }
 
         public void Dispose()
@@ -751,12 +751,12 @@ namespace IomTemperatureCompartmentRCW
         /// Reports a change in the current state. The local copy keeps a concurrent unsubscribe
         /// from causing NullReferenceException between the check and the call.
         /// </summary>
-        public void StateChanged(enSampleTemperatureState a)
+        public void StateChanged(enSampleTemperatureState State)
         {
             ICompartmentInfoEvents_StateChangedEventHandler stateChangedDelegate = this.m_StateChangedDelegate;
             if (stateChangedDelegate != null)
             {
-                stateChangedDelegate(a);
+                stateChangedDelegate(State);
             }
         }
 
@@ -764,12 +764,12 @@ namespace IomTemperatureCompartmentRCW
         /// Reports a change in the target state, which can differ from the current state while the
         /// compartment is still moving toward it.
         /// </summary>
-        public void TargetStateChanged(enSampleTemperatureState a)
+        public void TargetStateChanged(enSampleTemperatureState State)
         {
             ICompartmentInfoEvents_TargetStateChangedEventHandler targetStateChangedDelegate = this.m_TargetStateChangedDelegate;
             if (targetStateChangedDelegate != null)
             {
-                targetStateChangedDelegate(a);
+                targetStateChangedDelegate(State);
             }
         }
 
