@@ -264,11 +264,11 @@ namespace CalGetterRCW
         /// <summary>
         /// Passes the flag from the component through to the handler unchanged.
         /// </summary>
-        public void OnToolMatchForm(bool a)
+        public void OnToolMatchForm(bool Visible)
         {
             if ((this.m_OnToolMatchFormDelegate != null))
             {
-                this.m_OnToolMatchFormDelegate(a);
+                this.m_OnToolMatchFormDelegate(Visible);
             }
             else
             {
@@ -502,11 +502,11 @@ namespace CalGetterRCW
             }
         }
         
-        public ICalibrationsEvents_EventProvider(object pContainer)
+        public ICalibrationsEvents_EventProvider(object container)
         {
             // The container is cast once here and then only a weak reference is kept. Init reads
             // its Target later.
-            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(pContainer)), false);
+            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container)), false);
         }
         
         public void Dispose()
