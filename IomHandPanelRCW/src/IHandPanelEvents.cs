@@ -140,10 +140,10 @@ namespace IomHandPanelRCW
             }
         }
 
-        public IHandPanelEvents_EventProvider(object pCPC)
+        public IHandPanelEvents_EventProvider(object container)
         {
             // A weak reference, so this provider does not keep the COM object alive by itself.
-            m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)pCPC), false);
+            m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container), false);
         }
 
         public void Dispose()
