@@ -283,9 +283,9 @@ namespace IomBeamMaskRCW
 		/// The cast throws InvalidCastException when the object does not implement
 		/// IConnectionPointContainer.
 		/// </summary>
-		public IBeamMaskEvents_EventProvider(Object objConnectionPointContainer)
+		public IBeamMaskEvents_EventProvider(Object container)
 		{
-			m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)objConnectionPointContainer, false);
+			m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
 		}
 
 		public void Dispose() {
