@@ -256,9 +256,9 @@ namespace IomAcquisitionCoreRCW
 			}
 		}
 
-		public IDetector2Events_EventProvider(object ConnectionPointContainer_in)
+		public IDetector2Events_EventProvider(object container)
 		{
-			m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)ConnectionPointContainer_in);
+			m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container);
 		}
 
 		public void Dispose()

@@ -118,9 +118,9 @@ namespace IomAcquisitionCoreRCW
 			}
 		}
 
-		public IOperationalStatusEvents_EventProvider(object ConnectionPointContainer_in)
+		public IOperationalStatusEvents_EventProvider(object container)
 		{
-			m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)ConnectionPointContainer_in);
+			m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container);
 		}
 
 		public void Dispose()
