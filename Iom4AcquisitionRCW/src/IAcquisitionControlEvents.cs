@@ -58,7 +58,7 @@ internal sealed partial class IAcquisitionControlEvents_EventProvider :
         m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
-    public void add_AcquisitionStateChanged(IAcquisitionControlEvents_AcquisitionStateChangedEventHandler h)
+    public void add_AcquisitionStateChanged(IAcquisitionControlEvents_AcquisitionStateChangedEventHandler handler)
     {
         // Serializes subscription changes; Init must not run twice.
         Monitor.Enter(this);
@@ -73,7 +73,7 @@ internal sealed partial class IAcquisitionControlEvents_EventProvider :
             // Advise first: a failure leaves the list unchanged.
             m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
             sinkHelper.m_dwCookie = pdwCookie;
-            sinkHelper.m_AcquisitionStateChangedDelegate = h;
+            sinkHelper.m_AcquisitionStateChangedDelegate = handler;
             m_aEventSinkHelpers.Add(sinkHelper);
         }
         finally
@@ -82,7 +82,7 @@ internal sealed partial class IAcquisitionControlEvents_EventProvider :
         }
     }
 
-    public void remove_AcquisitionStateChanged(IAcquisitionControlEvents_AcquisitionStateChangedEventHandler h)
+    public void remove_AcquisitionStateChanged(IAcquisitionControlEvents_AcquisitionStateChangedEventHandler handler)
     {
         Monitor.Enter(this);
         try
@@ -95,10 +95,10 @@ internal sealed partial class IAcquisitionControlEvents_EventProvider :
                 for (int i = 0; i < count; i++)
                 {
                     IAcquisitionControlEvents_SinkHelper sinkHelper = (IAcquisitionControlEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    // Only the first helper whose delegate equals h goes; an unknown handler is
+                    // Only the first helper whose delegate equals handler goes; an unknown handler is
                     // ignored.
                     if (sinkHelper.m_AcquisitionStateChangedDelegate != null &&
-                        sinkHelper.m_AcquisitionStateChangedDelegate.Equals(h))
+                        sinkHelper.m_AcquisitionStateChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -123,10 +123,10 @@ internal sealed partial class IAcquisitionControlEvents_EventProvider :
         }
     }
 
-    public IAcquisitionControlEvents_EventProvider(object o)
+    public IAcquisitionControlEvents_EventProvider(object container)
     {
         // Weak so that the provider does not extend the source object's lifetime.
-        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
+        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container, trackResurrection: false);
     }
 
     public void Dispose()

@@ -59,7 +59,7 @@ internal sealed partial class IContinuousAcquisitionWithMovieRecordingEvents_Eve
         m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
-    public void add_RecordingStateChanged(IContinuousAcquisitionWithMovieRecordingEvents_RecordingStateChangedEventHandler h)
+    public void add_RecordingStateChanged(IContinuousAcquisitionWithMovieRecordingEvents_RecordingStateChangedEventHandler handler)
     {
         // One lock per provider guards the helper list and the connection point for both add and
         // remove.
@@ -77,7 +77,7 @@ internal sealed partial class IContinuousAcquisitionWithMovieRecordingEvents_Eve
             // unadvise.
             m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
             sinkHelper.m_dwCookie = pdwCookie;
-            sinkHelper.m_RecordingStateChangedDelegate = h;
+            sinkHelper.m_RecordingStateChangedDelegate = handler;
             m_aEventSinkHelpers.Add(sinkHelper);
         }
         finally
@@ -86,7 +86,7 @@ internal sealed partial class IContinuousAcquisitionWithMovieRecordingEvents_Eve
         }
     }
 
-    public void remove_RecordingStateChanged(IContinuousAcquisitionWithMovieRecordingEvents_RecordingStateChangedEventHandler h)
+    public void remove_RecordingStateChanged(IContinuousAcquisitionWithMovieRecordingEvents_RecordingStateChangedEventHandler handler)
     {
         Monitor.Enter(this);
         try
@@ -100,7 +100,7 @@ internal sealed partial class IContinuousAcquisitionWithMovieRecordingEvents_Eve
                     // Delegate equality decides the match; a handler added twice needs two
                     // removes.
                     if (sinkHelper.m_RecordingStateChangedDelegate != null &&
-                        sinkHelper.m_RecordingStateChangedDelegate.Equals(h))
+                        sinkHelper.m_RecordingStateChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -125,10 +125,10 @@ internal sealed partial class IContinuousAcquisitionWithMovieRecordingEvents_Eve
         }
     }
 
-    public IContinuousAcquisitionWithMovieRecordingEvents_EventProvider(object o)
+    public IContinuousAcquisitionWithMovieRecordingEvents_EventProvider(object container)
     {
         // Weak reference, so the provider does not keep the source alive.
-        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
+        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container, trackResurrection: false);
     }
 
     public void Dispose()

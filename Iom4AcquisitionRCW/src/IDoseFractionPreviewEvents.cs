@@ -57,7 +57,7 @@ internal sealed partial class IDoseFractionPreviewEvents_EventProvider :
         m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
-    public void add_PreviewStateChanged(IDoseFractionPreviewEvents_PreviewStateChangedEventHandler h)
+    public void add_PreviewStateChanged(IDoseFractionPreviewEvents_PreviewStateChangedEventHandler handler)
     {
         // The lock makes add and remove mutually exclusive on this provider.
         Monitor.Enter(this);
@@ -72,7 +72,7 @@ internal sealed partial class IDoseFractionPreviewEvents_EventProvider :
             // Advise runs before the helper is recorded; if it throws, the list stays unchanged.
             m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
             sinkHelper.m_dwCookie = pdwCookie;
-            sinkHelper.m_PreviewStateChangedDelegate = h;
+            sinkHelper.m_PreviewStateChangedDelegate = handler;
             m_aEventSinkHelpers.Add(sinkHelper);
         }
         finally
@@ -81,7 +81,7 @@ internal sealed partial class IDoseFractionPreviewEvents_EventProvider :
         }
     }
 
-    public void remove_PreviewStateChanged(IDoseFractionPreviewEvents_PreviewStateChangedEventHandler h)
+    public void remove_PreviewStateChanged(IDoseFractionPreviewEvents_PreviewStateChangedEventHandler handler)
     {
         Monitor.Enter(this);
         try
@@ -92,10 +92,10 @@ internal sealed partial class IDoseFractionPreviewEvents_EventProvider :
                 for (int i = 0; i < count; i++)
                 {
                     IDoseFractionPreviewEvents_SinkHelper sinkHelper = (IDoseFractionPreviewEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    // Only the first helper whose delegate equals h is detached; unknown handlers
+                    // Only the first helper whose delegate equals handler is detached; unknown handlers
                     // change nothing.
                     if (sinkHelper.m_PreviewStateChangedDelegate != null &&
-                        sinkHelper.m_PreviewStateChangedDelegate.Equals(h))
+                        sinkHelper.m_PreviewStateChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -120,10 +120,10 @@ internal sealed partial class IDoseFractionPreviewEvents_EventProvider :
         }
     }
 
-    public IDoseFractionPreviewEvents_EventProvider(object o)
+    public IDoseFractionPreviewEvents_EventProvider(object container)
     {
         // Held weakly; Init later casts Target, so the source must be alive for the first add.
-        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
+        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container, trackResurrection: false);
     }
 
     public void Dispose()

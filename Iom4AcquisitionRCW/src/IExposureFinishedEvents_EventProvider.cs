@@ -57,7 +57,7 @@ internal sealed partial class IExposureFinishedEvents_EventProvider :
         m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
-    public void add_ExposureFinished(IExposureFinishedEvents_ExposureFinishedEventHandler h)
+    public void add_ExposureFinished(IExposureFinishedEvents_ExposureFinishedEventHandler handler)
     {
         // Add and remove share this lock, so Init runs once and the list is never changed
         // concurrently.
@@ -73,7 +73,7 @@ internal sealed partial class IExposureFinishedEvents_EventProvider :
             // If Advise throws, the helper is never added, so nothing needs undoing.
             m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
             sinkHelper.m_dwCookie = pdwCookie;
-            sinkHelper.m_ExposureFinishedDelegate = h;
+            sinkHelper.m_ExposureFinishedDelegate = handler;
             m_aEventSinkHelpers.Add(sinkHelper);
         }
         finally
@@ -82,7 +82,7 @@ internal sealed partial class IExposureFinishedEvents_EventProvider :
         }
     }
 
-    public void remove_ExposureFinished(IExposureFinishedEvents_ExposureFinishedEventHandler h)
+    public void remove_ExposureFinished(IExposureFinishedEvents_ExposureFinishedEventHandler handler)
     {
         Monitor.Enter(this);
         try
@@ -96,7 +96,7 @@ internal sealed partial class IExposureFinishedEvents_EventProvider :
                     // Matches by delegate equality and stops at the first match; a handler added
                     // twice needs two removes.
                     if (sinkHelper.m_ExposureFinishedDelegate != null &&
-                        sinkHelper.m_ExposureFinishedDelegate.Equals(h))
+                        sinkHelper.m_ExposureFinishedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -121,10 +121,10 @@ internal sealed partial class IExposureFinishedEvents_EventProvider :
         }
     }
 
-    public IExposureFinishedEvents_EventProvider(object o)
+    public IExposureFinishedEvents_EventProvider(object container)
     {
         // Weak, so the provider does not keep the source object alive.
-        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
+        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container, trackResurrection: false);
     }
 
     public void Dispose()

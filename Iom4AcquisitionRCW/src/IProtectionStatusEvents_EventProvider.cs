@@ -58,7 +58,7 @@ internal sealed partial class IProtectionStatusEvents_EventProvider :
         m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
-    public void add_ProtectionChanged(IProtectionStatusEvents_ProtectionChangedEventHandler h)
+    public void add_ProtectionChanged(IProtectionStatusEvents_ProtectionChangedEventHandler handler)
     {
         Monitor.Enter(this);
         try
@@ -72,7 +72,7 @@ internal sealed partial class IProtectionStatusEvents_EventProvider :
             int pdwCookie = 0;
             m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
             sinkHelper.m_dwCookie = pdwCookie;
-            sinkHelper.m_ProtectionChangedDelegate = h;
+            sinkHelper.m_ProtectionChangedDelegate = handler;
             m_aEventSinkHelpers.Add(sinkHelper);
         }
         finally
@@ -81,7 +81,7 @@ internal sealed partial class IProtectionStatusEvents_EventProvider :
         }
     }
 
-    public void remove_ProtectionChanged(IProtectionStatusEvents_ProtectionChangedEventHandler h)
+    public void remove_ProtectionChanged(IProtectionStatusEvents_ProtectionChangedEventHandler handler)
     {
         Monitor.Enter(this);
         try
@@ -95,7 +95,7 @@ internal sealed partial class IProtectionStatusEvents_EventProvider :
                     // Handlers match by delegate equality, and only the first match is removed per
                     // call; removing a handler never added changes nothing.
                     if (sinkHelper.m_ProtectionChangedDelegate != null &&
-                        sinkHelper.m_ProtectionChangedDelegate.Equals(h))
+                        sinkHelper.m_ProtectionChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -119,10 +119,10 @@ internal sealed partial class IProtectionStatusEvents_EventProvider :
         }
     }
 
-    public IProtectionStatusEvents_EventProvider(object o)
+    public IProtectionStatusEvents_EventProvider(object container)
     {
         // Held weakly so the provider does not keep the source object alive.
-        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
+        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container, trackResurrection: false);
     }
 
     public void Dispose()

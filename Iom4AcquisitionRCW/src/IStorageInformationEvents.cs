@@ -60,7 +60,7 @@ internal sealed partial class IStorageInformationEvents_EventProvider :
         m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
-    public void add_RootStoragePathChanged(IStorageInformationEvents_RootStoragePathChangedEventHandler h)
+    public void add_RootStoragePathChanged(IStorageInformationEvents_RootStoragePathChangedEventHandler handler)
     {
         // Locking on this serializes add and remove, so Init runs once and the list is never
         // changed concurrently.
@@ -77,7 +77,7 @@ internal sealed partial class IStorageInformationEvents_EventProvider :
             // nothing needs undoing.
             m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
             sinkHelper.m_dwCookie = pdwCookie;
-            sinkHelper.m_RootStoragePathChangedDelegate = h;
+            sinkHelper.m_RootStoragePathChangedDelegate = handler;
             m_aEventSinkHelpers.Add(sinkHelper);
         }
         finally
@@ -86,7 +86,7 @@ internal sealed partial class IStorageInformationEvents_EventProvider :
         }
     }
 
-    public void remove_RootStoragePathChanged(IStorageInformationEvents_RootStoragePathChangedEventHandler h)
+    public void remove_RootStoragePathChanged(IStorageInformationEvents_RootStoragePathChangedEventHandler handler)
     {
         Monitor.Enter(this);
         try
@@ -98,7 +98,7 @@ internal sealed partial class IStorageInformationEvents_EventProvider :
                 {
                     IStorageInformationEvents_SinkHelper sinkHelper = (IStorageInformationEvents_SinkHelper)m_aEventSinkHelpers[i];
                     if (sinkHelper.m_RootStoragePathChangedDelegate != null &&
-                        sinkHelper.m_RootStoragePathChangedDelegate.Equals(h))
+                        sinkHelper.m_RootStoragePathChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -122,9 +122,9 @@ internal sealed partial class IStorageInformationEvents_EventProvider :
         }
     }
 
-    public IStorageInformationEvents_EventProvider(object o)
+    public IStorageInformationEvents_EventProvider(object container)
     {
-        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
+        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container, trackResurrection: false);
     }
 
     public void Dispose()

@@ -58,7 +58,7 @@ internal sealed partial class ISwitchExternalControlEvents_EventProvider :
         m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
 
-    public void add_ExternalControlStateChanged(ISwitchExternalControlEvents_ExternalControlStateChangedEventHandler h)
+    public void add_ExternalControlStateChanged(ISwitchExternalControlEvents_ExternalControlStateChangedEventHandler handler)
     {
         // The same lock covers add and remove, keeping the helper list and the connection point
         // consistent.
@@ -75,7 +75,7 @@ internal sealed partial class ISwitchExternalControlEvents_EventProvider :
             // stays found.
             m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
             sinkHelper.m_dwCookie = pdwCookie;
-            sinkHelper.m_ExternalControlStateChangedDelegate = h;
+            sinkHelper.m_ExternalControlStateChangedDelegate = handler;
             m_aEventSinkHelpers.Add(sinkHelper);
         }
         finally
@@ -84,7 +84,7 @@ internal sealed partial class ISwitchExternalControlEvents_EventProvider :
         }
     }
 
-    public void remove_ExternalControlStateChanged(ISwitchExternalControlEvents_ExternalControlStateChangedEventHandler h)
+    public void remove_ExternalControlStateChanged(ISwitchExternalControlEvents_ExternalControlStateChangedEventHandler handler)
     {
         Monitor.Enter(this);
         try
@@ -98,7 +98,7 @@ internal sealed partial class ISwitchExternalControlEvents_EventProvider :
                     // Null delegates are skipped; a handler subscribed twice has two helpers and
                     // needs two removes.
                     if (sinkHelper.m_ExternalControlStateChangedDelegate != null &&
-                        sinkHelper.m_ExternalControlStateChangedDelegate.Equals(h))
+                        sinkHelper.m_ExternalControlStateChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -123,9 +123,9 @@ internal sealed partial class ISwitchExternalControlEvents_EventProvider :
         }
     }
 
-    public ISwitchExternalControlEvents_EventProvider(object o)
+    public ISwitchExternalControlEvents_EventProvider(object container)
     {
-        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)o, trackResurrection: false);
+        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container, trackResurrection: false);
     }
 
     public void Dispose()
