@@ -46,7 +46,7 @@ namespace IomGunRCW {
         /// Adds event handlers for the VoltageSettled event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void add_VoltageSettled(IFieldEmissionGunExtractionEvents_VoltageSettledEventHandler h) {
+        public void add_VoltageSettled(IFieldEmissionGunExtractionEvents_VoltageSettledEventHandler handler) {
             IFieldEmissionGunExtractionEvents_SinkHelper aEventSinkHelper;
             int dwCookie;
             // lockTaken tells the finally block whether Enter really acquired the lock, so Exit is
@@ -75,7 +75,7 @@ namespace IomGunRCW {
                 // owns this connection.
                 aEventSinkHelper.m_dwCookie = dwCookie;
                 // Associate the delegate with this sinkHelper.
-                aEventSinkHelper.m_VoltageSettledDelegate = h;
+                aEventSinkHelper.m_VoltageSettledDelegate = handler;
                 // The sink is added last, so a failed Advise leaves the list unchanged. Each add
                 // makes its own sink and its own connection, so three handlers mean three Advise
                 // calls and three list entries.
@@ -91,7 +91,7 @@ namespace IomGunRCW {
         /// Removes event handlers for the VoltageSettled event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void remove_VoltageSettled(IFieldEmissionGunExtractionEvents_VoltageSettledEventHandler h) {
+        public void remove_VoltageSettled(IFieldEmissionGunExtractionEvents_VoltageSettledEventHandler handler) {
             // Find the cookie associated with the delegate.
             int nEventSinkHelpers = 0;
             int i = 0;
@@ -113,7 +113,7 @@ namespace IomGunRCW {
                         // method, so a new delegate built from the same method and instance still
                         // matches.
                         if (((aEventSinkHelper.m_VoltageSettledDelegate != null) 
-                                    && Equals(((System.Delegate)(aEventSinkHelper.m_VoltageSettledDelegate)), ((System.Delegate)(h))))) {
+                                    && Equals(((System.Delegate)(aEventSinkHelper.m_VoltageSettledDelegate)), ((System.Delegate)(handler))))) {
                             // Remove the sink.
                             m_aEventSinkHelpers.RemoveAt(i);
                             // The sink leaves the list before Unadvise, so if Unadvise throws, the
@@ -147,7 +147,7 @@ namespace IomGunRCW {
         /// Adds event handlers for the RangeChanged event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void add_RangeChanged(IFieldEmissionGunExtractionEvents_RangeChangedEventHandler h) {
+        public void add_RangeChanged(IFieldEmissionGunExtractionEvents_RangeChangedEventHandler handler) {
             IFieldEmissionGunExtractionEvents_SinkHelper aEventSinkHelper;
             int dwCookie;
             bool lockTaken = false;
@@ -165,7 +165,7 @@ namespace IomGunRCW {
                 m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
                 aEventSinkHelper.m_dwCookie = dwCookie;
                 // Associate the delegate with this sinkHelper.
-                aEventSinkHelper.m_RangeChangedDelegate = h;
+                aEventSinkHelper.m_RangeChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(aEventSinkHelper);
             }
             finally {
@@ -178,7 +178,7 @@ namespace IomGunRCW {
         /// Removes event handlers for the RangeChanged event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void remove_RangeChanged(IFieldEmissionGunExtractionEvents_RangeChangedEventHandler h) {
+        public void remove_RangeChanged(IFieldEmissionGunExtractionEvents_RangeChangedEventHandler handler) {
             // Find the cookie associated with the delegate.
             int nEventSinkHelpers = 0;
             int i = 0;
@@ -193,7 +193,7 @@ namespace IomGunRCW {
                         // Sinks made for VoltageSettled or TargetVoltageChanged leave this field
                         // null, so they never match here.
                         if (((aEventSinkHelper.m_RangeChangedDelegate != null) 
-                                    && Equals(((System.Delegate)(aEventSinkHelper.m_RangeChangedDelegate)), ((System.Delegate)(h))))) {
+                                    && Equals(((System.Delegate)(aEventSinkHelper.m_RangeChangedDelegate)), ((System.Delegate)(handler))))) {
                             // Remove the sink.
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -220,7 +220,7 @@ namespace IomGunRCW {
         /// Adds event handlers for the TargetVoltageChanged event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void add_TargetVoltageChanged(IFieldEmissionGunExtractionEvents_TargetVoltageChangedEventHandler h) {
+        public void add_TargetVoltageChanged(IFieldEmissionGunExtractionEvents_TargetVoltageChangedEventHandler handler) {
             IFieldEmissionGunExtractionEvents_SinkHelper aEventSinkHelper;
             int dwCookie;
             bool lockTaken = false;
@@ -238,7 +238,7 @@ namespace IomGunRCW {
                 m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
                 aEventSinkHelper.m_dwCookie = dwCookie;
                 // Associate the delegate with this sinkHelper.
-                aEventSinkHelper.m_TargetVoltageChangedDelegate = h;
+                aEventSinkHelper.m_TargetVoltageChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(aEventSinkHelper);
             }
             finally {
@@ -251,7 +251,7 @@ namespace IomGunRCW {
         /// Removes event handlers for the TargetVoltageChanged event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void remove_TargetVoltageChanged(IFieldEmissionGunExtractionEvents_TargetVoltageChangedEventHandler h) {
+        public void remove_TargetVoltageChanged(IFieldEmissionGunExtractionEvents_TargetVoltageChangedEventHandler handler) {
             // Find the cookie associated with the delegate.
             int nEventSinkHelpers = 0;
             int i = 0;
@@ -267,7 +267,7 @@ namespace IomGunRCW {
                         // TargetVoltageChanged field is compared, so that other registration
                         // stays.
                         if (((aEventSinkHelper.m_TargetVoltageChangedDelegate != null) 
-                                    && Equals(((System.Delegate)(aEventSinkHelper.m_TargetVoltageChangedDelegate)), ((System.Delegate)(h))))) {
+                                    && Equals(((System.Delegate)(aEventSinkHelper.m_TargetVoltageChangedDelegate)), ((System.Delegate)(handler))))) {
                             // Remove the sink.
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -402,7 +402,7 @@ namespace IomGunRCW {
         /// Adds event handlers for the FocusIndexChanged event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void add_FocusIndexChanged(IFieldEmissionGunFocusIndexEvents_FocusIndexChangedEventHandler h) {
+        public void add_FocusIndexChanged(IFieldEmissionGunFocusIndexEvents_FocusIndexChangedEventHandler handler) {
             IFieldEmissionGunFocusIndexEvents_SinkHelper aEventSinkHelper;
             int dwCookie;
             bool lockTaken = false;
@@ -420,7 +420,7 @@ namespace IomGunRCW {
                 m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
                 aEventSinkHelper.m_dwCookie = dwCookie;
                 // Associate the delegate with this sinkHelper.
-                aEventSinkHelper.m_FocusIndexChangedDelegate = h;
+                aEventSinkHelper.m_FocusIndexChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(aEventSinkHelper);
             }
             finally {
@@ -433,7 +433,7 @@ namespace IomGunRCW {
         /// Removes event handlers for the FocusIndexChanged event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void remove_FocusIndexChanged(IFieldEmissionGunFocusIndexEvents_FocusIndexChangedEventHandler h) {
+        public void remove_FocusIndexChanged(IFieldEmissionGunFocusIndexEvents_FocusIndexChangedEventHandler handler) {
             // Find the cookie associated with the delegate.
             int nEventSinkHelpers = 0;
             int i = 0;
@@ -447,7 +447,7 @@ namespace IomGunRCW {
                         aEventSinkHelper = ((IFieldEmissionGunFocusIndexEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         // Sinks created by add_Focused leave this field null and are skipped.
                         if (((aEventSinkHelper.m_FocusIndexChangedDelegate != null) 
-                                    && Equals(((System.Delegate)(aEventSinkHelper.m_FocusIndexChangedDelegate)), ((System.Delegate)(h))))) {
+                                    && Equals(((System.Delegate)(aEventSinkHelper.m_FocusIndexChangedDelegate)), ((System.Delegate)(handler))))) {
                             // Remove the sink.
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -474,7 +474,7 @@ namespace IomGunRCW {
         /// Adds event handlers for the Focused event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void add_Focused(IFieldEmissionGunFocusIndexEvents_FocusedEventHandler h) {
+        public void add_Focused(IFieldEmissionGunFocusIndexEvents_FocusedEventHandler handler) {
             IFieldEmissionGunFocusIndexEvents_SinkHelper aEventSinkHelper;
             int dwCookie;
             bool lockTaken = false;
@@ -490,7 +490,7 @@ namespace IomGunRCW {
                 m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
                 aEventSinkHelper.m_dwCookie = dwCookie;
                 // Associate the delegate with this sinkHelper.
-                aEventSinkHelper.m_FocusedDelegate = h;
+                aEventSinkHelper.m_FocusedDelegate = handler;
                 m_aEventSinkHelpers.Add(aEventSinkHelper);
             }
             finally {
@@ -503,7 +503,7 @@ namespace IomGunRCW {
         /// Removes event handlers for the Focused event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void remove_Focused(IFieldEmissionGunFocusIndexEvents_FocusedEventHandler h) {
+        public void remove_Focused(IFieldEmissionGunFocusIndexEvents_FocusedEventHandler handler) {
             // Find the cookie associated with the delegate.
             int nEventSinkHelpers = 0;
             int i = 0;
@@ -518,7 +518,7 @@ namespace IomGunRCW {
                         // Sinks created by add_FocusIndexChanged leave this field null and are
                         // skipped.
                         if (((aEventSinkHelper.m_FocusedDelegate != null) 
-                                    && Equals(((System.Delegate)(aEventSinkHelper.m_FocusedDelegate)), ((System.Delegate)(h))))) {
+                                    && Equals(((System.Delegate)(aEventSinkHelper.m_FocusedDelegate)), ((System.Delegate)(handler))))) {
                             // Remove the sink.
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -631,7 +631,7 @@ namespace IomGunRCW {
         /// Adds event handlers for the StatusChanged event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void add_StatusChanged(IFieldEmissionGunStatusEvents_StatusChangedEventHandler h) {
+        public void add_StatusChanged(IFieldEmissionGunStatusEvents_StatusChangedEventHandler handler) {
             IFieldEmissionGunStatusEvents_SinkHelper aEventSinkHelper;
             int dwCookie;
             bool lockTaken = false;
@@ -647,7 +647,7 @@ namespace IomGunRCW {
                 m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
                 aEventSinkHelper.m_dwCookie = dwCookie;
                 // Associate the delegate with this sinkHelper.
-                aEventSinkHelper.m_StatusChangedDelegate = h;
+                aEventSinkHelper.m_StatusChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(aEventSinkHelper);
             }
             finally {
@@ -660,7 +660,7 @@ namespace IomGunRCW {
         /// Removes event handlers for the StatusChanged event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void remove_StatusChanged(IFieldEmissionGunStatusEvents_StatusChangedEventHandler h) {
+        public void remove_StatusChanged(IFieldEmissionGunStatusEvents_StatusChangedEventHandler handler) {
             // Find the cookie associated with the delegate.
             int nEventSinkHelpers = 0;
             int i = 0;
@@ -673,7 +673,7 @@ namespace IomGunRCW {
                     for (i = 0; (i < nEventSinkHelpers); i = (i + 1)) {
                         aEventSinkHelper = ((IFieldEmissionGunStatusEvents_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((aEventSinkHelper.m_StatusChangedDelegate != null) 
-                                    && Equals(((System.Delegate)(aEventSinkHelper.m_StatusChangedDelegate)), ((System.Delegate)(h))))) {
+                                    && Equals(((System.Delegate)(aEventSinkHelper.m_StatusChangedDelegate)), ((System.Delegate)(handler))))) {
                             // Remove the sink.
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -797,7 +797,7 @@ namespace IomGunRCW {
         /// Adds event handlers for the VoltageChanged event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void add_VoltageChanged(IHighTensionEvents_VoltageChangedEventHandler h) {
+        public void add_VoltageChanged(IHighTensionEvents_VoltageChangedEventHandler handler) {
             IHighTensionEvents_SinkHelper aEventSinkHelper;
             int dwCookie;
             bool lockTaken = false;
@@ -813,7 +813,7 @@ namespace IomGunRCW {
                 m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
                 aEventSinkHelper.m_dwCookie = dwCookie;
                 // Associate the delegate with this sinkHelper.
-                aEventSinkHelper.m_VoltageChangedDelegate = h;
+                aEventSinkHelper.m_VoltageChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(aEventSinkHelper);
             }
             finally {
@@ -826,7 +826,7 @@ namespace IomGunRCW {
         /// Removes event handlers for the VoltageChanged event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void remove_VoltageChanged(IHighTensionEvents_VoltageChangedEventHandler h) {
+        public void remove_VoltageChanged(IHighTensionEvents_VoltageChangedEventHandler handler) {
             // Find the cookie associated with the delegate.
             int nEventSinkHelpers = 0;
             int i = 0;
@@ -841,7 +841,7 @@ namespace IomGunRCW {
                         // Sinks added for StatusChanged keep this field null, so they are skipped
                         // here.
                         if (((aEventSinkHelper.m_VoltageChangedDelegate != null) 
-                                    && Equals(((System.Delegate)(aEventSinkHelper.m_VoltageChangedDelegate)), ((System.Delegate)(h))))) {
+                                    && Equals(((System.Delegate)(aEventSinkHelper.m_VoltageChangedDelegate)), ((System.Delegate)(handler))))) {
                             // Remove the sink.
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -866,7 +866,7 @@ namespace IomGunRCW {
         /// Adds event handlers for the StatusChanged event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void add_StatusChanged(IHighTensionEvents_StatusChangedEventHandler h) {
+        public void add_StatusChanged(IHighTensionEvents_StatusChangedEventHandler handler) {
             IHighTensionEvents_SinkHelper aEventSinkHelper;
             int dwCookie;
             bool lockTaken = false;
@@ -882,7 +882,7 @@ namespace IomGunRCW {
                 m_ConnectionPoint.Advise(aEventSinkHelper, out dwCookie);
                 aEventSinkHelper.m_dwCookie = dwCookie;
                 // Associate the delegate with this sinkHelper.
-                aEventSinkHelper.m_StatusChangedDelegate = h;
+                aEventSinkHelper.m_StatusChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(aEventSinkHelper);
             }
             finally {
@@ -895,7 +895,7 @@ namespace IomGunRCW {
         /// Removes event handlers for the StatusChanged event.
         // The implementation automatically manages multicast.
          /// </summary>
-        public void remove_StatusChanged(IHighTensionEvents_StatusChangedEventHandler h) {
+        public void remove_StatusChanged(IHighTensionEvents_StatusChangedEventHandler handler) {
             // Find the cookie associated with the delegate.
             int nEventSinkHelpers = 0;
             int i = 0;
@@ -910,7 +910,7 @@ namespace IomGunRCW {
                         // This StatusChanged belongs to the high-tension interface and uses a
                         // different list from the field-emission-gun status provider.
                         if (((aEventSinkHelper.m_StatusChangedDelegate != null) 
-                                    && Equals(((System.Delegate)(aEventSinkHelper.m_StatusChangedDelegate)), ((System.Delegate)(h))))) {
+                                    && Equals(((System.Delegate)(aEventSinkHelper.m_StatusChangedDelegate)), ((System.Delegate)(handler))))) {
                             // Remove the sink.
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);

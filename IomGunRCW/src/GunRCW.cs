@@ -48,8 +48,8 @@ namespace IomGunRCW
         /// <summary>
         /// Adds a handler for the HighVoltageOffsetSetpointChanged event.
         /// </summary>
-        /// <param name="HighVoltageOffsetSetpointChangedDelegate_0">The handler.</param>
-        public void add_HighVoltageOffsetSetpointChanged(IHighVoltageOffsetEvents_HighVoltageOffsetSetpointChangedEventHandler HighVoltageOffsetSetpointChangedDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void add_HighVoltageOffsetSetpointChanged(IHighVoltageOffsetEvents_HighVoltageOffsetSetpointChangedEventHandler handler)
         {
             // Add and remove for every event of this provider lock the same object, so the list
             // and connection point change under one lock. Each handler gets its own sink helper
@@ -71,7 +71,7 @@ namespace IomGunRCW
                 helper.m_dwCookie = dwCookie;
                 // Only this delegate field is set, so this helper forwards
                 // HighVoltageOffsetSetpointChanged and nothing else.
-                helper.m_HighVoltageOffsetSetpointChangedDelegate = HighVoltageOffsetSetpointChangedDelegate_0;
+                helper.m_HighVoltageOffsetSetpointChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
         }
@@ -79,8 +79,8 @@ namespace IomGunRCW
         /// <summary>
         /// Removes a handler for the HighVoltageOffsetSetpointChanged event.
         /// </summary>
-        /// <param name="HighVoltageOffsetSetpointChangedDelegate_0">The handler.</param>
-        public void remove_HighVoltageOffsetSetpointChanged(IHighVoltageOffsetEvents_HighVoltageOffsetSetpointChangedEventHandler HighVoltageOffsetSetpointChangedDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void remove_HighVoltageOffsetSetpointChanged(IHighVoltageOffsetEvents_HighVoltageOffsetSetpointChangedEventHandler handler)
         {
             lock (this)
             {
@@ -98,7 +98,7 @@ namespace IomGunRCW
                     // Helpers registered for the other event have this field null and are skipped.
                     // Delegate equality compares method and target, so a separately built delegate
                     // for the same method and object matches.
-                    if ((helper.m_HighVoltageOffsetSetpointChangedDelegate != null) && helper.m_HighVoltageOffsetSetpointChangedDelegate.Equals(HighVoltageOffsetSetpointChangedDelegate_0))
+                    if ((helper.m_HighVoltageOffsetSetpointChangedDelegate != null) && helper.m_HighVoltageOffsetSetpointChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         // The cookie stored at add time names exactly this helper's advise
@@ -128,8 +128,8 @@ namespace IomGunRCW
         /// <summary>
         /// Adds a handler for the HighVoltageOffsetSettled event.
         /// </summary>
-        /// <param name="HighVoltageOffsetSettledDelegate_0">The handler.</param>
-        public void add_HighVoltageOffsetSettled(IHighVoltageOffsetEvents_HighVoltageOffsetSettledEventHandler HighVoltageOffsetSettledDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void add_HighVoltageOffsetSettled(IHighVoltageOffsetEvents_HighVoltageOffsetSettledEventHandler handler)
         {
             lock (this)
             {
@@ -144,7 +144,7 @@ namespace IomGunRCW
                 helper.m_dwCookie = dwCookie;
                 // Only this delegate field is set, so this helper forwards
                 // HighVoltageOffsetSettled and nothing else.
-                helper.m_HighVoltageOffsetSettledDelegate = HighVoltageOffsetSettledDelegate_0;
+                helper.m_HighVoltageOffsetSettledDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
         }
@@ -152,8 +152,8 @@ namespace IomGunRCW
         /// <summary>
         /// Removes a handler for the HighVoltageOffsetSettled event.
         /// </summary>
-        /// <param name="HighVoltageOffsetSettledDelegate_0">The handler.</param>
-        public void remove_HighVoltageOffsetSettled(IHighVoltageOffsetEvents_HighVoltageOffsetSettledEventHandler HighVoltageOffsetSettledDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void remove_HighVoltageOffsetSettled(IHighVoltageOffsetEvents_HighVoltageOffsetSettledEventHandler handler)
         {
             lock (this)
             {
@@ -166,7 +166,7 @@ namespace IomGunRCW
                 for (Int32 i = 0; i < cnt; i++)
                 {
                     IHighVoltageOffsetEvents_SinkHelper helper = (IHighVoltageOffsetEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if ((helper.m_HighVoltageOffsetSettledDelegate != null) && helper.m_HighVoltageOffsetSettledDelegate.Equals(HighVoltageOffsetSettledDelegate_0))
+                    if ((helper.m_HighVoltageOffsetSettledDelegate != null) && helper.m_HighVoltageOffsetSettledDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -188,14 +188,14 @@ namespace IomGunRCW
         /// <summary>
         /// Initializes a new instance of the IHighVoltageOffsetEvents_EventProvider class.
         /// </summary>
-        /// <param name="Object_0">The connection point container.</param>
+        /// <param name="container">The connection point container.</param>
         [SuppressMessage("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1126:PrefixCallsCorrectly", Justification = "This is a generated file, supplied by AutoCorrect.")]
-        public IHighVoltageOffsetEvents_EventProvider(object Object_0)
+        public IHighVoltageOffsetEvents_EventProvider(object container)
         {
             // The cast throws InvalidCastException if the object does not implement
             // IConnectionPointContainer. The weak reference does not track resurrection and does
             // not keep the container alive.
-            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)Object_0, false);
+            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container, false);
         }
 
         [SuppressMessage("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1126:PrefixCallsCorrectly", Justification = "This is a generated file, supplied by AutoCorrect.")]
@@ -255,39 +255,39 @@ namespace IomGunRCW
         /// <summary>
         /// Raises the HighVoltageStateChanged event.
         /// </summary>
-        /// <param name="HighVoltageState_0">The new high voltage state.</param>
-        public void HighVoltageStateChanged(enHighVoltageState HighVoltageState_0)
+        /// <param name="val">The new high voltage state.</param>
+        public void HighVoltageStateChanged(enHighVoltageState val)
         {
             // The event provider sets at most one delegate field per helper, so the other
             // callbacks on this helper do nothing. The null check also drops a notification that
             // arrives before the provider assigns the delegate.
             if (m_HighVoltageStateChangedDelegate != null)
             {
-                this.m_HighVoltageStateChangedDelegate(HighVoltageState_0);
+                this.m_HighVoltageStateChangedDelegate(val);
             }
         }
 
         /// <summary>
         /// Raises the HighVoltageChanged event.
         /// </summary>
-        /// <param name="HighVoltageChanged_0">The new high voltage.</param>
-        public void HighVoltageChanged(double HighVoltageChanged_0)
+        /// <param name="val">The new high voltage.</param>
+        public void HighVoltageChanged(double val)
         {
             if (m_HighVoltageChangedDelegate != null)
             {
-                this.m_HighVoltageChangedDelegate(HighVoltageChanged_0);
+                this.m_HighVoltageChangedDelegate(val);
             }
         }
 
         /// <summary>
         /// Raises the RecoveringFromFlashoverChanged event.
         /// </summary>
-        /// <param name="RecoveringFromFlashoverChanged_0">Whether the source is recovering from a flashover.</param>
-        public void RecoveringFromFlashoverChanged(bool RecoveringFromFlashoverChanged_0)
+        /// <param name="val">Whether the source is recovering from a flashover.</param>
+        public void RecoveringFromFlashoverChanged(bool val)
         {
             if (m_RecoveringFromFlashoverChangedDelegate != null)
             {
-                this.m_RecoveringFromFlashoverChangedDelegate(RecoveringFromFlashoverChanged_0);
+                this.m_RecoveringFromFlashoverChangedDelegate(val);
             }
         }
 
@@ -345,8 +345,8 @@ namespace IomGunRCW
         /// <summary>
         /// Adds a handler for the HighVoltageStateChanged event.
         /// </summary>
-        /// <param name="HighVoltageStateChangedDelegate_0">The handler.</param>
-        public void add_HighVoltageStateChanged(IThermionicSourceEvents_HighVoltageStateChangedEventHandler HighVoltageStateChangedDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void add_HighVoltageStateChanged(IThermionicSourceEvents_HighVoltageStateChangedEventHandler handler)
         {
             // Each handler gets its own sink helper and cookie. Add and remove for all three
             // events share this lock and this list.
@@ -364,7 +364,7 @@ namespace IomGunRCW
                 helper.m_dwCookie = dwCookie;
                 // Until this assignment the helper's delegate is null, so its callback forwards
                 // nothing.
-                helper.m_HighVoltageStateChangedDelegate = HighVoltageStateChangedDelegate_0;
+                helper.m_HighVoltageStateChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
         }
@@ -372,8 +372,8 @@ namespace IomGunRCW
         /// <summary>
         /// Removes a handler for the HighVoltageStateChanged event.
         /// </summary>
-        /// <param name="HighVoltageStateChangedDelegate_0">The handler.</param>
-        public void remove_HighVoltageStateChanged(IThermionicSourceEvents_HighVoltageStateChangedEventHandler HighVoltageStateChangedDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void remove_HighVoltageStateChanged(IThermionicSourceEvents_HighVoltageStateChangedEventHandler handler)
         {
             lock (this)
             {
@@ -388,7 +388,7 @@ namespace IomGunRCW
                 {
                     IThermionicSourceEvents_SinkHelper helper = (IThermionicSourceEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Helpers for the other two events have this field null and are skipped.
-                    if ((helper.m_HighVoltageStateChangedDelegate != null) && helper.m_HighVoltageStateChangedDelegate.Equals(HighVoltageStateChangedDelegate_0))
+                    if ((helper.m_HighVoltageStateChangedDelegate != null) && helper.m_HighVoltageStateChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -412,8 +412,8 @@ namespace IomGunRCW
         /// <summary>
         /// Adds a handler for the HighVoltageChanged event.
         /// </summary>
-        /// <param name="HighVoltageChangedDelegate_0">The handler.</param>
-        public void add_HighVoltageChanged(IThermionicSourceEvents_HighVoltageChangedEventHandler HighVoltageChangedDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void add_HighVoltageChanged(IThermionicSourceEvents_HighVoltageChangedEventHandler handler)
         {
             lock (this)
             {
@@ -426,7 +426,7 @@ namespace IomGunRCW
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(helper, out dwCookie);
                 helper.m_dwCookie = dwCookie;
-                helper.m_HighVoltageChangedDelegate = HighVoltageChangedDelegate_0;
+                helper.m_HighVoltageChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
         }
@@ -434,8 +434,8 @@ namespace IomGunRCW
         /// <summary>
         /// Removes a handler for the HighVoltageChanged event.
         /// </summary>
-        /// <param name="HighVoltageChangedDelegate_0">The handler.</param>
-        public void remove_HighVoltageChanged(IThermionicSourceEvents_HighVoltageChangedEventHandler HighVoltageChangedDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void remove_HighVoltageChanged(IThermionicSourceEvents_HighVoltageChangedEventHandler handler)
         {
             lock (this)
             {
@@ -449,7 +449,7 @@ namespace IomGunRCW
                 {
                     IThermionicSourceEvents_SinkHelper helper = (IThermionicSourceEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Matches only helpers created by add_HighVoltageChanged.
-                    if ((helper.m_HighVoltageChangedDelegate != null) && helper.m_HighVoltageChangedDelegate.Equals(HighVoltageChangedDelegate_0))
+                    if ((helper.m_HighVoltageChangedDelegate != null) && helper.m_HighVoltageChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -470,8 +470,8 @@ namespace IomGunRCW
         /// <summary>
         /// Adds a handler for the RecoveringFromFlashoverChanged event.
         /// </summary>
-        /// <param name="RecoveringFromFlashoverChangedDelegate_0">The handler.</param>
-        public void add_RecoveringFromFlashoverChanged(IThermionicSourceEvents_RecoveringFromFlashoverChangedEventHandler RecoveringFromFlashoverChangedDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void add_RecoveringFromFlashoverChanged(IThermionicSourceEvents_RecoveringFromFlashoverChangedEventHandler handler)
         {
             lock (this)
             {
@@ -484,7 +484,7 @@ namespace IomGunRCW
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(helper, out dwCookie);
                 helper.m_dwCookie = dwCookie;
-                helper.m_RecoveringFromFlashoverChangedDelegate = RecoveringFromFlashoverChangedDelegate_0;
+                helper.m_RecoveringFromFlashoverChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
         }
@@ -492,8 +492,8 @@ namespace IomGunRCW
         /// <summary>
         /// Removes a handler for the RecoveringFromFlashoverChanged event.
         /// </summary>
-        /// <param name="RecoveringFromFlashoverChangedDelegate_0">The handler.</param>
-        public void remove_RecoveringFromFlashoverChanged(IThermionicSourceEvents_RecoveringFromFlashoverChangedEventHandler RecoveringFromFlashoverChangedDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void remove_RecoveringFromFlashoverChanged(IThermionicSourceEvents_RecoveringFromFlashoverChangedEventHandler handler)
         {
             lock (this)
             {
@@ -507,7 +507,7 @@ namespace IomGunRCW
                 {
                     IThermionicSourceEvents_SinkHelper helper = (IThermionicSourceEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Matches only helpers created by add_RecoveringFromFlashoverChanged.
-                    if ((helper.m_RecoveringFromFlashoverChangedDelegate != null) && helper.m_RecoveringFromFlashoverChangedDelegate.Equals(RecoveringFromFlashoverChangedDelegate_0))
+                    if ((helper.m_RecoveringFromFlashoverChangedDelegate != null) && helper.m_RecoveringFromFlashoverChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -528,13 +528,13 @@ namespace IomGunRCW
         /// <summary>
         /// Initializes a new instance of the IThermionicSourceEvents_EventProvider class.
         /// </summary>
-        /// <param name="Object_0">The connection point container.</param>
+        /// <param name="container">The connection point container.</param>
         [SuppressMessage("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1126:PrefixCallsCorrectly", Justification = "This is a generated file, supplied by AutoCorrect.")]
-        public IThermionicSourceEvents_EventProvider(object Object_0)
+        public IThermionicSourceEvents_EventProvider(object container)
         {
             // Throws InvalidCastException if the object is not an IConnectionPointContainer. The
             // provider does not keep the container alive.
-            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)Object_0, false);
+            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container, false);
         }
 
         [SuppressMessage("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1126:PrefixCallsCorrectly", Justification = "This is a generated file, supplied by AutoCorrect.")]
@@ -594,38 +594,38 @@ namespace IomGunRCW
         /// <summary>
         /// Raises the StateChanged event.
         /// </summary>
-        /// <param name="SourceWobblerState_0">The new wobbler state.</param>
-        public void StateChanged(enSourceWobblerState SourceWobblerState_0)
+        /// <param name="state">The new wobbler state.</param>
+        public void StateChanged(enSourceWobblerState state)
         {
             // The event provider sets one delegate field per helper, so the other callbacks on
             // this helper are no-ops.
             if (m_StateChangedDelegate != null)
             {
-                this.m_StateChangedDelegate(SourceWobblerState_0);
+                this.m_StateChangedDelegate(state);
             }
         }
 
         /// <summary>
         /// Raises the AmplitudeChanged event.
         /// </summary>
-        /// <param name="AmplitudeChanged_0">The new amplitude.</param>
-        public void AmplitudeChanged(double AmplitudeChanged_0)
+        /// <param name="amplitude">The new amplitude.</param>
+        public void AmplitudeChanged(double amplitude)
         {
             if (m_AmplitudeChangedDelegate != null)
             {
-                this.m_AmplitudeChangedDelegate(AmplitudeChanged_0);
+                this.m_AmplitudeChangedDelegate(amplitude);
             }
         }
 
         /// <summary>
         /// Raises the FrequencyChanged event.
         /// </summary>
-        /// <param name="FrequencyChanged_0">The new frequency.</param>
-        public void FrequencyChanged(double FrequencyChanged_0)
+        /// <param name="frequency">The new frequency.</param>
+        public void FrequencyChanged(double frequency)
         {
             if (m_FrequencyChangedDelegate != null)
             {
-                this.m_FrequencyChangedDelegate(FrequencyChanged_0);
+                this.m_FrequencyChangedDelegate(frequency);
             }
         }
 
@@ -683,8 +683,8 @@ namespace IomGunRCW
         /// <summary>
         /// Adds a handler for the StateChanged event.
         /// </summary>
-        /// <param name="StateChangedDelegate_0">The handler.</param>
-        public void add_StateChanged(ISourceWobblerEvents_StateChangedEventHandler StateChangedDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void add_StateChanged(ISourceWobblerEvents_StateChangedEventHandler handler)
         {
             // Each handler gets its own sink helper and cookie. StateChanged, AmplitudeChanged and
             // FrequencyChanged share this lock and list.
@@ -701,7 +701,7 @@ namespace IomGunRCW
                 m_ConnectionPoint.Advise(helper, out dwCookie);
                 helper.m_dwCookie = dwCookie;
                 // Only this field is set, so the helper forwards StateChanged alone.
-                helper.m_StateChangedDelegate = StateChangedDelegate_0;
+                helper.m_StateChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
         }
@@ -709,8 +709,8 @@ namespace IomGunRCW
         /// <summary>
         /// Removes a handler for the StateChanged event.
         /// </summary>
-        /// <param name="StateChangedDelegate_0">The handler.</param>
-        public void remove_StateChanged(ISourceWobblerEvents_StateChangedEventHandler StateChangedDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void remove_StateChanged(ISourceWobblerEvents_StateChangedEventHandler handler)
         {
             lock (this)
             {
@@ -724,7 +724,7 @@ namespace IomGunRCW
                 for (Int32 i = 0; i < cnt; i++)
                 {
                     ISourceWobblerEvents_SinkHelper helper = (ISourceWobblerEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if ((helper.m_StateChangedDelegate != null) && helper.m_StateChangedDelegate.Equals(StateChangedDelegate_0))
+                    if ((helper.m_StateChangedDelegate != null) && helper.m_StateChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -746,8 +746,8 @@ namespace IomGunRCW
         /// <summary>
         /// Adds a handler for the AmplitudeChanged event.
         /// </summary>
-        /// <param name="AmplitudeChangedDelegate_0">The handler.</param>
-        public void add_AmplitudeChanged(ISourceWobblerEvents_AmplitudeChangedEventHandler AmplitudeChangedDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void add_AmplitudeChanged(ISourceWobblerEvents_AmplitudeChangedEventHandler handler)
         {
             lock (this)
             {
@@ -760,7 +760,7 @@ namespace IomGunRCW
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(helper, out dwCookie);
                 helper.m_dwCookie = dwCookie;
-                helper.m_AmplitudeChangedDelegate = AmplitudeChangedDelegate_0;
+                helper.m_AmplitudeChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
         }
@@ -768,8 +768,8 @@ namespace IomGunRCW
         /// <summary>
         /// Removes a handler for the AmplitudeChanged event.
         /// </summary>
-        /// <param name="AmplitudeChangedDelegate_0">The handler.</param>
-        public void remove_AmplitudeChanged(ISourceWobblerEvents_AmplitudeChangedEventHandler AmplitudeChangedDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void remove_AmplitudeChanged(ISourceWobblerEvents_AmplitudeChangedEventHandler handler)
         {
             lock (this)
             {
@@ -783,7 +783,7 @@ namespace IomGunRCW
                 {
                     ISourceWobblerEvents_SinkHelper helper = (ISourceWobblerEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Matches only helpers created by add_AmplitudeChanged.
-                    if ((helper.m_AmplitudeChangedDelegate != null) && helper.m_AmplitudeChangedDelegate.Equals(AmplitudeChangedDelegate_0))
+                    if ((helper.m_AmplitudeChangedDelegate != null) && helper.m_AmplitudeChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -804,8 +804,8 @@ namespace IomGunRCW
         /// <summary>
         /// Adds a handler for the FrequencyChanged event.
         /// </summary>
-        /// <param name="FrequencyChangedDelegate_0">The handler.</param>
-        public void add_FrequencyChanged(ISourceWobblerEvents_FrequencyChangedEventHandler FrequencyChangedDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void add_FrequencyChanged(ISourceWobblerEvents_FrequencyChangedEventHandler handler)
         {
             lock (this)
             {
@@ -818,7 +818,7 @@ namespace IomGunRCW
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(helper, out dwCookie);
                 helper.m_dwCookie = dwCookie;
-                helper.m_FrequencyChangedDelegate = FrequencyChangedDelegate_0;
+                helper.m_FrequencyChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
             }
         }
@@ -826,8 +826,8 @@ namespace IomGunRCW
         /// <summary>
         /// Removes a handler for the FrequencyChanged event.
         /// </summary>
-        /// <param name="FrequencyChangedDelegate_0">The handler.</param>
-        public void remove_FrequencyChanged(ISourceWobblerEvents_FrequencyChangedEventHandler FrequencyChangedDelegate_0)
+        /// <param name="handler">The handler.</param>
+        public void remove_FrequencyChanged(ISourceWobblerEvents_FrequencyChangedEventHandler handler)
         {
             lock (this)
             {
@@ -841,7 +841,7 @@ namespace IomGunRCW
                 {
                     ISourceWobblerEvents_SinkHelper helper = (ISourceWobblerEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Matches only helpers created by add_FrequencyChanged.
-                    if ((helper.m_FrequencyChangedDelegate != null) && helper.m_FrequencyChangedDelegate.Equals(FrequencyChangedDelegate_0))
+                    if ((helper.m_FrequencyChangedDelegate != null) && helper.m_FrequencyChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -862,13 +862,13 @@ namespace IomGunRCW
         /// <summary>
         /// Initializes a new instance of the ISourceWobblerEvents_EventProvider class.
         /// </summary>
-        /// <param name="Object_0">The connection point container.</param>
+        /// <param name="container">The connection point container.</param>
         [SuppressMessage("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1126:PrefixCallsCorrectly", Justification = "This is a generated file, supplied by AutoCorrect.")]
-        public ISourceWobblerEvents_EventProvider(object Object_0)
+        public ISourceWobblerEvents_EventProvider(object container)
         {
             // Throws InvalidCastException if the object is not an IConnectionPointContainer. The
             // container is held weakly.
-            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)Object_0, false);
+            m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container, false);
         }
 
         [SuppressMessage("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1126:PrefixCallsCorrectly", Justification = "This is a generated file, supplied by AutoCorrect.")]
@@ -938,62 +938,62 @@ namespace IomGunRCW
         /// <summary>
         /// Raises the HighVoltageStateChanged event.
         /// </summary>
-        /// <param name="HighVoltageState_0">The new high voltage state.</param>
-        public void HighVoltageStateChanged(enHighVoltageState HighVoltageState_0)
+        /// <param name="val">The new high voltage state.</param>
+        public void HighVoltageStateChanged(enHighVoltageState val)
         {
             // Each callback forwards only when its matching delegate is set, and does nothing
             // otherwise.
             if (m_HighVoltageStateChangedDelegate != null)
             {
-                this.m_HighVoltageStateChangedDelegate(HighVoltageState_0);
+                this.m_HighVoltageStateChangedDelegate(val);
             }
         }
 
         /// <summary>
         /// Raises the HighVoltageChanged event.
         /// </summary>
-        /// <param name="HighVoltageChanged_0">The new high voltage.</param>
-        public void HighVoltageChanged(double HighVoltageChanged_0)
+        /// <param name="val">The new high voltage.</param>
+        public void HighVoltageChanged(double val)
         {
             if (m_HighVoltageChangedDelegate != null)
             {
-                this.m_HighVoltageChangedDelegate(HighVoltageChanged_0);
+                this.m_HighVoltageChangedDelegate(val);
             }
         }
 
         /// <summary>
         /// Raises the StateChanged event.
         /// </summary>
-        /// <param name="FieldEmissionSourceState_0">The new source state.</param>
-        public void StateChanged(enFieldEmissionSourceState FieldEmissionSourceState_0)
+        /// <param name="val">The new source state.</param>
+        public void StateChanged(enFieldEmissionSourceState val)
         {
             if (m_StateChangedDelegate != null)
             {
-                this.m_StateChangedDelegate(FieldEmissionSourceState_0);
+                this.m_StateChangedDelegate(val);
             }
         }
 
         /// <summary>
         /// Raises the ExtractorVoltageChanged event.
         /// </summary>
-        /// <param name="ExtractorVoltageChanged_0">The new extractor voltage.</param>
-        public void ExtractorVoltageChanged(double ExtractorVoltageChanged_0)
+        /// <param name="val">The new extractor voltage.</param>
+        public void ExtractorVoltageChanged(double val)
         {
             if (m_ExtractorVoltageChangedDelegate != null)
             {
-                this.m_ExtractorVoltageChangedDelegate(ExtractorVoltageChanged_0);
+                this.m_ExtractorVoltageChangedDelegate(val);
             }
         }
 
         /// <summary>
         /// Raises the GunlensSettingChanged event.
         /// </summary>
-        /// <param name="GunlensSettingChanged_0">The new gun lens setting.</param>
-        public void GunlensSettingChanged(double GunlensSettingChanged_0)
+        /// <param name="val">The new gun lens setting.</param>
+        public void GunlensSettingChanged(double val)
         {
             if (m_GunlensSettingChangedDelegate != null)
             {
-                this.m_GunlensSettingChangedDelegate(GunlensSettingChanged_0);
+                this.m_GunlensSettingChangedDelegate(val);
             }
         }
 

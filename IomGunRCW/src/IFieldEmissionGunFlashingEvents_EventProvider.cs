@@ -244,9 +244,9 @@ internal sealed partial class IFieldEmissionGunFlashingEvents_EventProvider : IF
         }
     }
 
-    public IFieldEmissionGunFlashingEvents_EventProvider(object RCW)
+    public IFieldEmissionGunFlashingEvents_EventProvider(object container)
     {
-        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)RCW, trackResurrection: false);
+        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container, trackResurrection: false);
     }
 
     public void Dispose()

@@ -245,9 +245,9 @@ internal sealed partial class IFieldEmissionGunReadoutsEvents_EventProvider : IF
         }
     }
 
-    public IFieldEmissionGunReadoutsEvents_EventProvider(object RCW)
+    public IFieldEmissionGunReadoutsEvents_EventProvider(object container)
     {
-        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)RCW, trackResurrection: false);
+        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container, trackResurrection: false);
     }
 
     public void Dispose()

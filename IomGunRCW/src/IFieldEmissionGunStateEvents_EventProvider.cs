@@ -174,9 +174,9 @@ internal sealed partial class IFieldEmissionGunStateEvents_EventProvider : IFiel
         }
     }
 
-    public IFieldEmissionGunStateEvents_EventProvider(object RCW)
+    public IFieldEmissionGunStateEvents_EventProvider(object container)
     {
-        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)RCW, trackResurrection: false);
+        m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container, trackResurrection: false);
     }
 
     public void Dispose()

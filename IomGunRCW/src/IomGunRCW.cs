@@ -337,10 +337,10 @@ namespace IomGunRCW {
     /// <summary>
     /// The Object implementing the connectionpoints IID specified when creating this Object
     /// </summary>
-    /// <param name="value"></param>
-    public IFieldEmissionGunFlashingEvents2_EventProvider(System.Object value) {
+    /// <param name="container"></param>
+    public IFieldEmissionGunFlashingEvents2_EventProvider(System.Object container) {
       // Set the connectionpoint container
-      m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)value);
+      m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container);
     }
 
     /// <summary>
@@ -765,10 +765,10 @@ namespace IomGunRCW {
     /// <summary>
     /// The Object implementing the connectionpoints IID specified when creating this Object
     /// </summary>
-    /// <param name="value"></param>
-    public IFieldEmissionGunExtractionEvents2_EventProvider(System.Object value) {
+    /// <param name="container"></param>
+    public IFieldEmissionGunExtractionEvents2_EventProvider(System.Object container) {
       // Set the connectionpoint container
-      m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)value);
+      m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container);
     }
 
     /// <summary>
@@ -1032,10 +1032,10 @@ namespace IomGunRCW {
     /// <summary>
     /// The Object implementing the connectionpoints IID specified when creating this Object
     /// </summary>
-    /// <param name="value"></param>
-    public ISourceStateControlEvents_EventProvider(System.Object value) {
+    /// <param name="container"></param>
+    public ISourceStateControlEvents_EventProvider(System.Object container) {
       // Set the connectionpoint container
-      m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)value);
+      m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container);
     }
 
     /// <summary>
