@@ -227,7 +227,7 @@ namespace Emgu.CV
 
         public bool IsEmpty => Inner.Empty();
 
-        public int ElementSize => (int)Inner.ElemSize();
+        public int ElementSize => Inner.ElemSize();
 
         public IntPtr DataPointer => Inner.Data;
 
