@@ -1,6 +1,9 @@
 using System;
 using System.Data.SQLite;
 using System.Linq;
+using FluentMigrator.Runner;
+using Microsoft.Extensions.DependencyInjection;
+using Rendario.Applications.SelveLix.Database.Fluent3.MigrationBehaviour;
 using Rendario.Applications.SelveLix.Database;
 using Welteren.Utils.Common.Databases;
 using Xunit;
@@ -59,6 +62,29 @@ namespace Database.Tests
                 temp.FactoryFactory.CreateFactoryForExistingMeasurementFilename(file).MigrateToLatest();
 
                 Assert.Equal(0L, Scalar(file, "SELECT sp.ValueBoolean FROM SpectrumProperty sp JOIN PropertyDescriptor pd ON pd.Id = sp.PropertyDescriptor_Id WHERE pd.Name = 'Certification' AND sp.Spectrum_Id = @p0", spectrum));
+            }
+        }
+
+        [Fact]
+        public void OnlyTileSetsWithACalibrationModelAreMarkedAsCalibrationRuns()
+        {
+            using (var temp = new TempDatabaseFolder())
+            {
+                var file = temp.CreateDbUpTo(202108111232);
+                using (var scope = ConfigurationService.CreateScopedServices(DBUtils.GetSQLiteConnectionString(file)))
+                    scope.ServiceProvider.GetRequiredService<IMigrationRunner>().MigrateUp(202409301200);
+                Guid calibrated = Guid.NewGuid(), plain = Guid.NewGuid();
+                foreach (var tileSet in new[] { calibrated, plain })
+                    Execute(file, "INSERT INTO TileSets (Id, SemType, BeamVoltageKeV, PixelSizeMicrons) VALUES (@p0, 'Quattro', 15, 1)", tileSet);
+                Execute(file, "INSERT INTO EdsCalibrationModel (Id, TileSet_Id, CoefficientStore, ModelType, CalibrationType) VALUES (@p0, @p1, '1', 'PolynomialCurveFit', 'PeakPosition')", Guid.NewGuid(), calibrated);
+
+                var factory = temp.FactoryFactory.CreateFactoryForExistingMeasurementFilename(file);
+                factory.MigrateToLatest();
+                using (var context = factory.Connect(DbConnectMode.ReadOnly))
+                {
+                    Assert.True(context.TileSets.Single(t => t.Id == calibrated).IsEdsCalibrationRun);
+                    Assert.False(context.TileSets.Single(t => t.Id == plain).IsEdsCalibrationRun);
+                }
             }
         }
 

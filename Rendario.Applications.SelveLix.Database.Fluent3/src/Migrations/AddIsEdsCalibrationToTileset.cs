@@ -21,7 +21,7 @@ public sealed class AddIsEdsCalibrationToTileset : Migration
                     """
                     UPDATE TileSets
                     SET IsEdsCalibrationRun = 1
-                    WHERE EXISTS (SELECT 1 FROM EdsCalibrationModel)
+                    WHERE EXISTS (SELECT 1 FROM EdsCalibrationModel WHERE EdsCalibrationModel.TileSet_Id = TileSets.Id)
                     """;
                 setCalibration.ExecuteNonQuery();
             }
