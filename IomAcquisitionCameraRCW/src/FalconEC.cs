@@ -8,7 +8,7 @@ namespace IomAcquisitionCameraRCW
     /// turns into creating a FalconECClass.
     /// </summary>
     [ComImport]
-	[Guid("5F2C54CB-BF5F-4944-9EFC-A4C09E3393C6")]
+	[Guid("987042D3-B3B4-441F-90B3-879F0D9E7DB7")]
 	[CoClass(typeof(FalconECClass))]
 	public interface FalconEC: IFalconEC, ICameraDetector2Events_Event
 	{

@@ -6,7 +6,8 @@ using IomAcquisitionCoreRCW;
 namespace IomAcquisitionCameraRCW
 {
     /// <summary>
-    /// The Guid matches the FalconEC interface declaration, which names this class as its coclass.
+    /// The Guid is the class ID; the FalconEC interface, which names this class as its coclass,
+    /// carries the IID of its default interface IFalconEC.
     /// </summary>
     [ComImport]
     [Guid("5F2C54CB-BF5F-4944-9EFC-A4C09E3393C6")]
