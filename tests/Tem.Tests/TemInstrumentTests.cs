@@ -192,6 +192,29 @@ namespace Tem.Tests
         }
 
         [Fact]
+        public void A_camera_task_forwards_the_servers_exposure_finished_while_in_use_and_detaches_on_dispose()
+        {
+            IomAcquisitionCameraRCW.ICameraTaskEvents3_OnExposureFinishedEventHandler serverHandlers = null;
+            var serverTask = PartialStandIn<IomAcquisitionCameraRCW.ICameraTask2>.Create(new System.Collections.Generic.Dictionary<string, Func<object[], object>>
+            {
+                ["add_OnExposureFinished"] = a => { serverHandlers += (IomAcquisitionCameraRCW.ICameraTaskEvents3_OnExposureFinishedEventHandler)a[0]; return null; },
+                ["remove_OnExposureFinished"] = a => { serverHandlers -= (IomAcquisitionCameraRCW.ICameraTaskEvents3_OnExposureFinishedEventHandler)a[0]; return null; },
+            }, typeof(IomAcquisitionCameraRCW.ICameraTaskEvents3_Event));
+            using (var disposeStack = new TemApp.Core.Utilities.Dispose.DisposeStack())
+            using (var finished = new System.Threading.ManualResetEventSlim())
+            {
+                var task = new TemApp.OneOmp.IOM4.Camera.CameraTask2(new TemApp.OneOmp.Generic.PlatformAccess(disposeStack), serverTask);
+                ((Rendario.Applications.Common.Omp.Interface.Interface.ICameraTask)task).ExposureFinished += finished.Set;
+
+                serverHandlers?.Invoke();
+
+                Assert.True(finished.Wait(TimeSpan.FromSeconds(5)));
+                task.Dispose();
+                Assert.Null(serverHandlers);
+            }
+        }
+
+        [Fact]
         public void A_server_older_than_7_17_is_refused()
         {
             server.ServerVersion = "7.16";

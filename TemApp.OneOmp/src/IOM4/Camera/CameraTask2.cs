@@ -47,8 +47,8 @@ namespace TemApp.OneOmp.IOM4.Camera
             {
                 // The subscription is pushed onto the dispose stack so the handler is detached
                 // when the task is disposed.
-                DisposeStack.Push(eventSource.Associate((method) => method.OnExposureFinished -= OnExposureFinished,
-                    method => method.OnExposureFinished += OnExposureFinished));
+                DisposeStack.Push(eventSource.Associate((method) => method.OnExposureFinished += OnExposureFinished,
+                    method => method.OnExposureFinished -= OnExposureFinished));
             }
             else
             {
