@@ -214,6 +214,24 @@ namespace Tem.Tests
             }
         }
 
+        [Theory]
+        [InlineData(IomFluscreenRCW.enFluScreenInsertionState.enFluScreenDown, SmallScreenPosition.Down)]
+        [InlineData(IomFluscreenRCW.enFluScreenInsertionState.enFluScreenUp, SmallScreenPosition.Up)]
+        public void The_small_screen_reports_the_position_the_server_reports(IomFluscreenRCW.enFluScreenInsertionState serverState, SmallScreenPosition expected)
+        {
+            var instrument = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false);
+            var serverScreen = PartialStandIn<IomFluscreenRCW.IFluScreen2>.Create(new System.Collections.Generic.Dictionary<string, Func<object[], object>>
+            {
+                ["GetSmallScreenInsertionState"] = _ => serverState,
+            });
+            using (var disposeStack = new TemApp.Core.Utilities.Dispose.DisposeStack())
+            {
+                IScreen screen = new TemApp.OneOmp.IOM4.Screen(disposeStack, new TemApp.OneOmp.Generic.PlatformAccess(disposeStack), instrument, serverScreen);
+
+                Assert.Equal(expected, screen.SmallScreenPosition);
+            }
+        }
+
         [Fact]
         public void A_server_older_than_7_17_is_refused()
         {

@@ -87,9 +87,9 @@ namespace TemApp.OneOmp.IOM4.Extensions
             switch (screenInsertionState)
             {
                 case enFluScreenInsertionState.enFluScreenDown:
-                    return SmallScreenPosition.Up;
-                case enFluScreenInsertionState.enFluScreenUp:
                     return SmallScreenPosition.Down;
+                case enFluScreenInsertionState.enFluScreenUp:
+                    return SmallScreenPosition.Up;
                 case enFluScreenInsertionState.enFluScreenUnknown:
                 case enFluScreenInsertionState.enFluScreenMoving:
                 case enFluScreenInsertionState.enFluScreenInvalid:
