@@ -232,6 +232,24 @@ namespace Tem.Tests
             }
         }
 
+        [Theory]
+        [InlineData(IomApertureMechanismRCW.enApertureMechanismState.enApertureMechanismStateUnknown, ApertureMechanismState.Unknown)]
+        [InlineData(IomApertureMechanismRCW.enApertureMechanismState.enApertureMechanismStateSetApertureBusy, ApertureMechanismState.Busy)]
+        public void An_aperture_mechanism_reports_the_state_the_server_reports(IomApertureMechanismRCW.enApertureMechanismState serverState, ApertureMechanismState expected)
+        {
+            var instrument = OneOmpFactory.CreateOneOMP(Configuration(), setInstrumentInOmpFactory: false);
+            var serverMechanism = PartialStandIn<IomApertureMechanismRCW.IApertureMechanism>.Create(new System.Collections.Generic.Dictionary<string, Func<object[], object>>
+            {
+                ["get_State"] = _ => serverState,
+            }, typeof(IomApertureMechanismRCW.IApertureMechanismEvents_Event));
+            using (var disposeStack = new TemApp.Core.Utilities.Dispose.DisposeStack())
+            {
+                IApertureMechanism mechanism = new TemApp.OneOmp.IOM4.Pillar.ApertureMechanism(disposeStack, new TemApp.OneOmp.Generic.PlatformAccess(disposeStack), instrument, serverMechanism);
+
+                Assert.Equal(expected, mechanism.State);
+            }
+        }
+
         [Fact]
         public void A_server_older_than_7_17_is_refused()
         {

@@ -83,7 +83,7 @@ namespace TemApp.OneOmp.IOM4.Extensions
             switch (apertureMechanismState)
             {
                 case enApertureMechanismState.enApertureMechanismStateUnknown:
-                    return ApertureMechanismState.Busy;
+                    return ApertureMechanismState.Unknown;
                 case enApertureMechanismState.enApertureMechanismStateAlignmentPosition:
                     return ApertureMechanismState.Parked;
                 case enApertureMechanismState.enApertureMechanismStateFocusingPosition:
@@ -97,7 +97,7 @@ namespace TemApp.OneOmp.IOM4.Extensions
                 case enApertureMechanismState.enApertureMechanismStatePSANoApertureInserted:
                     return ApertureMechanismState.NotInstalled;
                 case enApertureMechanismState.enApertureMechanismStateSetApertureBusy:
-                    return ApertureMechanismState.Disconnected;
+                    return ApertureMechanismState.Busy;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(apertureMechanismState), apertureMechanismState, null);
             }
