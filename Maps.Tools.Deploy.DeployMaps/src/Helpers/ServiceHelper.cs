@@ -36,7 +36,7 @@ namespace Maps.Tools.Deploy.DeployMaps.Helpers
                 try
                 {
                     test.Start();
-                    test.WaitForStatus(ServiceControllerStatus.Running);
+                    test.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
                     DeployLog.Info(typeof (ServiceHelper),
                         $"{serviceName} service status is now set to {test.Status}.", "Start");
                     return ServiceStatus.Started;
