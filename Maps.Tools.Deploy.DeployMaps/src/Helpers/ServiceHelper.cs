@@ -77,7 +77,7 @@ namespace Maps.Tools.Deploy.DeployMaps.Helpers
                 try
                 {
                     test.Stop();
-                    test.WaitForStatus(ServiceControllerStatus.Stopped);
+                    test.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
                     DeployLog.Info(typeof(ServiceHelper),
                         $"{serviceName} service status is now set to {test.Status}.", "Stop");
                     return ServiceStatus.Stopped;
