@@ -25,7 +25,7 @@ namespace MapsPlugin.XPS.ViewModels
         public ApplySettingsResult Apply()
         {
             // restart is needed only if the enabled flag is changed
-            var res = xpsSettings.Enabled != XpsIsEnabled ? ApplySettingsResult.RestartNeeded : ApplySettingsResult.Restarted;
+            var res = xpsSettings.Enabled != XpsIsEnabled ? ApplySettingsResult.RestartNeeded : ApplySettingsResult.Success;
             xpsSettings.Enabled = XpsIsEnabled;
             // The view shows the inverse of the stored setting: theme colours on means original
             // colours off.

@@ -10,6 +10,7 @@ using Maps.Plugins.Interfaces.Services;
 using Maps.Plugins.Interfaces.Services.ZenvetoDataReaderService;
 using MapsPlugin.XPS.Manager;
 using MapsPlugin.XPS.Plugin;
+using MapsPlugin.XPS.ViewModels;
 using Moq;
 using Xunit;
 
@@ -72,6 +73,24 @@ namespace Xps.Tests
             Assert.Empty(plugin.GetWorkflows());
             locator.Of<IFeatureFlagsService>().Verify(f => f.SetFeature(It.IsAny<FeatureFlag>()), Times.Never);
             locator.Of<IConfigurationProvider>().Verify(c => c.StoreSettings(PluginGuidHolder.Guid, stored));
+        }
+
+        [Fact]
+        public void TheSettingsTabAsksForARestartOnlyWhenTheFeatureIsSwitched()
+        {
+            var stored = new XpsSettings { Enabled = false, UseOriginalChartColors = true };
+            var viewModel = new XpsSettingsViewModel(stored);
+            viewModel.ImportSettings();
+
+            viewModel.UseThemeChartColors = true;
+            Assert.Equal(ApplySettingsResult.Success, viewModel.Apply());
+            Assert.False(stored.UseOriginalChartColors);
+
+            viewModel.XpsIsEnabled = true;
+            Assert.Equal(ApplySettingsResult.RestartNeeded, viewModel.Apply());
+            Assert.True(stored.Enabled);
+
+            Assert.Equal(ApplySettingsResult.Success, viewModel.Apply());
         }
     }
 }
