@@ -101,6 +101,26 @@ namespace Tomography.Tests
         }
 
         [Fact]
+        public void ImportPresetsKeepsTheTemplatesToOverwriteWhenTheirReplacementsCannotBeAdded()
+        {
+            var existing = host.Template("TEM", new AcquisitionParametersTemEftem { CameraName = TemMicroscope.CameraName, Magnification = 2250 }, PresetType.Imaging);
+            existing.DisplayName = "My imaging";
+            host.Templates.Add(existing);
+            WritePresets("MicroscopeSettings.sxml", new Dictionary<string, MicroscopeSettings>
+            {
+                { "Imaging", new MicroscopeSettings { DisplayName = "Imaging", CameraName = TemMicroscope.CameraName, MagnificationMode = "SA", Magnification = 2250 } }
+            });
+            host.Of<ITileSetTemplatesService>().Setup(t => t.AddTemplate(It.IsAny<ITileSetTemplate>())).Throws(new IOException("The disk is full."));
+
+            importService.ImportPresets();
+
+            // The user agreed to overwrite, but the replacement could not be added.
+            Assert.Contains(Properties("TomographyPresetImporterDialogs_ErrorDuringImport"), host.Dialogs);
+            Assert.Contains(Properties("TomographyPresetImporter_ImportNotSuccessful"), host.Dialogs);
+            Assert.Same(existing, Assert.Single(host.Templates));
+        }
+
+        [Fact]
         public void AMalformedPresetFileCountsAsNoPresets()
         {
             Directory.CreateDirectory(ParametersFolder);

@@ -190,11 +190,6 @@ namespace Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Imports
 
             if (presetValidatorResult.TemplatesToOverwrite.Count > 0 && tomographyPresetImporterDialogs.OverwriteExistingTemplatesDialog(presetValidatorResult))
             {
-                // Overwriting means delete-then-add: the old templates are removed before the
-                // replacements are built, so an exception in AddPresetTemplates leaves them
-                // removed with no replacement.
-                RemovePresetTemplates(presetValidatorResult.TemplatesToOverwrite.Select(x => x.Item1).ToList());
-
                 overwriteYes = true;
             }
 
@@ -207,8 +202,11 @@ namespace Rendario.Applications.Perseus.Plugin.Tomography.Plugin.Imports
                 if (overwriteYes)
                 {
                     // Existing presets are re-added only after the user agreed to overwrite;
-                    // otherwise the matches are left out and only new presets are added.
+                    // otherwise the matches are left out and only new presets are added. The old
+                    // templates are removed only once their replacements are in, so a failure
+                    // keeps them.
                     AddPresetTemplates(presetValidatorResult.ExistingPresets);
+                    RemovePresetTemplates(presetValidatorResult.TemplatesToOverwrite.Select(x => x.Item1).ToList());
                 }
 
                 AddPresetTemplates(presetValidatorResult.NewPresets);
