@@ -73,10 +73,9 @@ namespace Maps.Mineralogy.Plugin.Common
                 {
                     storedSpectraSize = bytes.Length;
                 }
-            }
 
-            // The count is incremented outside the lock.
-            return this.Count++;
+                return this.Count++;
+            }
         }
 
         public ISpectrum RetrievePreviousSpectrum(int index)
