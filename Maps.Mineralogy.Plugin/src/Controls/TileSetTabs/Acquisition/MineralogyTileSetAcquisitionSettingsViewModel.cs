@@ -150,11 +150,6 @@ namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition
             this.mineralogyTileSetParameterValidation = mineralogyTileSetParameterValidation;
             this.mineralogyPluginSettingsService = mineralogyPluginSettingsService;
 
-            // Runs before the child view models below are assigned, so this call relies on the
-            // selection holding no tile layer at construction; with a tile layer selected it would
-            // reach the child view models while they are still null.
-            UpdateParameters();
-
             this.selectionService.CurrentLayerChanged += SelectionService_CurrentLayerChanged;
             this.acquisitionJobDirector.StateChanged += AcquisitionJobDirector_StateChanged;
 
@@ -181,6 +176,9 @@ namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.Acquisition
             this.EdsDwellTimeViewModel.PrimaryPropertyChanged += PrimaryPropertyChanged;
             this.PerformEdsAcquisitionViewModel.PropertyChanged += PerformEdsAcquisitionViewModel_PropertyChanged;
             this.TerminateFilterParticlesViewModel.PrimaryPropertyChanged += PrimaryPropertyChanged;
+
+            // Last, so that a tile layer selected before construction reaches the child view models.
+            UpdateParameters();
         }
         #endregion
 
