@@ -81,5 +81,27 @@ namespace Mineralogy.Tests
             Assert.True(parameters.ProcessingParameters.BSESearchParameters.UseBSESearchRanges);
             Assert.True(tab.UseBseRangeOrCentroidModeSelected);
         }
+
+        [Fact]
+        public void SwitchingBetweenTileSetsDoesNotMultiplyTheMiningTagsWork()
+        {
+            var suggestions = new MiningTagSuggestionService(new Mock<IApplicationService>().Object,
+                new MiningTagSuggestionsFileHandler(folder, new FileWrap(), new DataContractSerializerWrapperFactory(), TestKit.Logging()));
+            var tab = new MineralogyTileSetMiningTagsViewModel(true, selection.Object, layerData, new MineralogyMiningTagValidation(), suggestions,
+                new MiningTagSuggestionsFileHandler(folder, new FileWrap(), new DataContractSerializerWrapperFactory(), TestKit.Logging()),
+                new Mock<IDialogService>().Object, jobs.Object, new Mock<IMicroscopeManager>().Object);
+            var surveyNameChanges = 0;
+            tab.PropertyChanged += (s, e) => surveyNameChanges += e.PropertyName == nameof(tab.SurveyName) ? 1 : 0;
+            var perSwitch = new List<int>();
+
+            for (var n = 0; n < 5; n++)
+            {
+                surveyNameChanges = 0;
+                Select(new MineralogyTileSetParameters { PerformEDSAcquisition = true });
+                perSwitch.Add(surveyNameChanges);
+            }
+
+            Assert.Equal(perSwitch[1], perSwitch[4]);
+        }
     }
 }

@@ -175,7 +175,14 @@ namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.MiningTags {
             latestTileSetParameters.PropertyChanged += LatestTileSetParameters_PropertyChanged;
             
             // New tag view models are made on every switch, and each one subscribes itself to the
-            // selection and suggestion services.
+            // selection and suggestion services, so the previous ones are released first.
+            MineralogyProjectNameTagVM?.Dispose();
+            SurveyNameTagVM?.Dispose();
+            SampleNameTagVM?.Dispose();
+            SampleWeightTagVM?.Dispose();
+            SizeFractionTagVM?.Dispose();
+            SizeFractionWeightPercentTagVM?.Dispose();
+            ReplicateTagVM?.Dispose();
             MineralogyProjectNameTagVM = new MineralogyProjectNameTagVM(
                 selectionService, 
                 mineralogyLayerDataService,

@@ -120,5 +120,14 @@ namespace Maps.Mineralogy.Plugin.Controls.TileSetTabs.MiningTags.TagViewModels {
         private void MiningTagSuggestionService_SuggestionsInitialized(object sender, EventArgs e) {
             UpdateSuggestions();
         }
+
+        protected override void OnDispose(bool disposing) {
+            if (disposing) {
+                MiningTagSuggestionService.SuggestionsInitialized -= MiningTagSuggestionService_SuggestionsInitialized;
+                selectionService.CurrentLayerChanged -= SelectionService_CurrentLayerChanged;
+            }
+
+            base.OnDispose(disposing);
+        }
     }
 }
