@@ -59,6 +59,61 @@ namespace Mineralogy.Tests
             }
         }
 
+        /// <summary>
+        /// A reference database update that arrives while a tile set's snapshot is taken waits for it,
+        /// and the acquisition stays on the snapshot.
+        /// </summary>
+        [Fact]
+        public void AnUpdateDuringTheSnapshotLeavesTheAcquisitionOnTheSnapshot()
+        {
+            var root = TestKit.NewFolder("snapshot");
+            Directory.CreateDirectory(Path.Combine(root, "Resources"));
+            var workingFolder = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(root);
+            try
+            {
+                var migrator = TestKit.Migrator();
+                var liveTime = new MineralLiveTimeLogicMigration(new MineralService(new NearbyMineralFinderServiceAsNullOnly()));
+                var reference = new MineralReferenceDbContextFactory(migrator, liveTime);
+                reference.MigrateToLatest();
+                var loaderFactory = new MineralReferenceDataLoaderFactory(new ElementSpectraService(), new MineralCalculationService(), new NearbyMineralFinderServiceAsNullOnly(), null);
+                var snapShot = new MeltetraDatabaseAccessorFactory(loaderFactory, new MineralReferenceDbContextFactory(migrator, liveTime, Path.Combine(root, "Resources", MeltetraDatabaseService.MeltetraSnapShotDBName)));
+                var sync = new Mock<IMeltetraDatabaseSyncService>();
+                Thread update = null;
+                var snapShotWhileUpdated = new Mock<IMeltetraDatabaseAccessorFactory>();
+                snapShotWhileUpdated.Setup(f => f.Create()).Returns(() =>
+                {
+                    update = new Thread(() => sync.Raise(s => s.DbChanged += null, EventArgs.Empty));
+                    update.Start();
+                    while (!update.ThreadState.HasFlag(ThreadState.WaitSleepJoin))
+                    {
+                        Thread.Sleep(1);
+                    }
+                    return snapShot.Create();
+                });
+                var meltetra = new MeltetraDatabaseService(true, TestKit.Logging(), new MeltetraDatabaseAccessorFactory(loaderFactory, reference), snapShotWhileUpdated.Object, sync.Object);
+
+                meltetra.TakeMELTETRASnapShot();
+                update.Join();
+                int spectraAtSnapShot;
+                using (var db = reference.Connect(DbConnectMode.Normal))
+                {
+                    spectraAtSnapShot = db.ElementReferenceSpectra.Count();
+                    db.ElementReferenceSpectra.Add(new ElementReferenceSpectrum(new SystemConfiguration("Apreo 2", "XFlash 6 Series", 20.0), 0.01, 96, Peaks((6.4, 1)).ToList(), 26));
+                    db.SaveChanges();
+                }
+
+                using (var db = meltetra.GetMeltetraDatabaseContext())
+                {
+                    Assert.Equal(spectraAtSnapShot, db.ElementReferenceSpectra.Count());
+                }
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(workingFolder);
+            }
+        }
+
         private static void Acquire(string root)
         {
             var logging = TestKit.Logging();

@@ -97,9 +97,9 @@ namespace Maps.Mineralogy.Plugin.Services
 
             // While on the snapshot, sync changes are ignored so a running job keeps the data it
             // started with, but the updated event still fires.
-            if (!usingSnapShot)
+            lock (MineralReferenceStandardDbFileLock)
             {
-                lock (MineralReferenceStandardDbFileLock)
+                if (!usingSnapShot)
                 {
                     this.currentDatabaseAccessor = this.meltetraDatabaseAccessorFactory.Create();
                 }
