@@ -39,6 +39,21 @@ namespace Mineralogy.Tests
         }
 
         [Fact]
+        public void ATemplateOfAnotherImplementationIsStoredAndReplacedLikeAnyOther()
+        {
+            var id = Guid.NewGuid();
+            var template = new Mock<IMineralogyTileSetTemplate>();
+            template.SetupGet(t => t.SemTileSetTemplateId).Returns(id);
+            template.SetupProperty(t => t.TileSetParameters, new MineralogyTileSetParameters { PerformEDSAcquisition = true });
+            var service = NewTemplateService();
+
+            service.SaveNewTemplate(template.Object);
+            service.SaveNewTemplate(template.Object);
+
+            Assert.True(NewTemplateService().GetMineralogyTemplate(id).TileSetParameters.PerformEDSAcquisition);
+        }
+
+        [Fact]
         public void MiningTagSuggestionsAreSavedAndRead()
         {
             var handler = new MiningTagSuggestionsFileHandler(folder, new FileWrap(), new DataContractSerializerWrapperFactory(), TestKit.Logging());

@@ -65,9 +65,8 @@ namespace Maps.Mineralogy.Plugin.Services
             // Saving replaces any template with the same id, so at most one stored template exists
             // for each id.
             templates.RemoveAll(x => x.SemTileSetTemplateId == newTemplate.SemTileSetTemplateId);
-            // The cast gives null for any other implementation, and that null is then stored in
-            // the list.
-            templates.Add(newTemplate as MineralogyTileSetTemplate);
+            // Any other implementation is stored as a copy in the class the templates file holds.
+            templates.Add(newTemplate as MineralogyTileSetTemplate ?? new MineralogyTileSetTemplate { SemTileSetTemplateId = newTemplate.SemTileSetTemplateId, TileSetParameters = newTemplate.TileSetParameters });
             SaveTemplates();
         }
 
