@@ -94,4 +94,24 @@ namespace Cryo.Tests
             Assert.Throws<FaultException<SiteImageNotFoundFault>>(() => bridge.GetSiteImageData(site.Guid));
         }
     }
+
+    /// <summary>
+    /// The host's viewer answers a plug-in's viewer interaction through ViewerInteractionHandler;
+    /// here it cancels a stage point selection while the request is still being raised.
+    /// </summary>
+    public class ViewerInteractionTests
+    {
+        [Fact]
+        public void AStagePointRequestCancelledWhileBeingRaisedCompletesAsCancelled()
+        {
+            ViewerInteractionHandler<ViewerStagePositionEventArgs, StagePointGraphic> handler = null;
+            handler = new ViewerInteractionHandler<ViewerStagePositionEventArgs, StagePointGraphic>(
+                graphic => handler.NotifyCoreActionCancelled(), () => ViewerStagePositionEventArgs.CanceledResults);
+
+            var request = handler.CoreRequest();
+
+            Assert.True(request.Wait(TimeSpan.FromSeconds(10)), "the request never completed");
+            Assert.True(request.Result.Canceled);
+        }
+    }
 }

@@ -798,14 +798,11 @@ namespace Maps.Plugins.Interfaces.Services
 					// The event is reset before the request is raised, so a Set left over from an
 					// earlier request cannot release this wait early.
 					this.waitHandle.Reset();
-					// The completion handler is attached before the request is raised, so a
-					// response delivered synchronously from inside the request is still caught.
+					// Both handlers are attached before the request is raised, so a response or a
+					// cancel delivered from inside the request is still caught.
 					this.coreActionComplete += h;
-					this.coreActionRequest(input);
-					// The cancel handler is attached only after the request returns; a cancel
-					// notified while the request is still running is not seen and the wait
-					// continues.
 					this.coreActionCancelled += r;
+					this.coreActionRequest(input);
 
 					this.WaitingOnCoreRequestToComplete?.Invoke(this, EventArgs.Empty);
 
