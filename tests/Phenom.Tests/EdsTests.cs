@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Media;
 using Maps.Common.PerseusBase;
 using Maps.Plugin.Phenom.Manager;
+using Maps.Plugin.Phenom.Manager.Eds;
 using Maps.Plugin.Phenom.Manager.Job_engines;
 using Maps.Plugin.Phenom.Manager.Jobs;
 using Moq;
@@ -49,6 +51,18 @@ namespace Phenom.Tests
                 Assert.Equal(new[] { "Fe", "O", "Si" }, channels);
                 Assert.Contains(layer.Object.ChannelDefinitions, c => c.DisplayName == "Si");
             }
+        }
+
+        [Fact]
+        public void TheNanominColoursChosenAsActiveAreUsedAfterARestart()
+        {
+            var world = new TestWorld();
+            // The user picks the built-in Nanomin list; the plug-in starts again on those settings.
+            world.Settings.ActiveElementColorList = world.ElementColors.NanominGuid;
+
+            var restarted = new ElementColorsService(world.Settings);
+
+            Assert.Equal((Color)ColorConverter.ConvertFromString("#FF00FF00"), restarted.GetColorForElement(Element.Fe));
         }
     }
 }

@@ -60,11 +60,12 @@ namespace Maps.Plugin.Phenom.Manager.Eds
 				|| list.Guid == NanominGuid);
 
 			phenomSettings.ElementColors.Add(new ElementColorList("Phenom Defaults", PhenomGuid));
+			// Both lists are back before either is filled, so the cache refresh inside finds the
+			// active list whichever built-in list it is.
+			phenomSettings.ElementColors.Add(new ElementColorList("Nanomin Defaults", NanominGuid));
 			// Each list is filled out to cover every Element value, so later lookups by atomic
 			// number find an entry.
 			EnsureDefaultColorsExist(phenomSettings.ElementColors.Find(list => list.Guid == PhenomGuid));
-
-			phenomSettings.ElementColors.Add(new ElementColorList("Nanomin Defaults", NanominGuid));
 			EnsureDefaultColorsExist(phenomSettings.ElementColors.Find(list => list.Guid == NanominGuid));
 		}
 
