@@ -30,6 +30,14 @@ namespace Foundation.Tests
             Assert.ThrowsAny<Exception>(() => parser.ParseChemicalFormula("Fe2(O3", failOnError: true));
         }
 
+        [Fact]
+        public void ElementEnergies_VanadiumHasItsOwnLLines()
+        {
+            var vanadium = QSPeriodicTable.GetElement(23).Energy.L;
+
+            Assert.Equal((511.3, 519.2), (vanadium.A1, vanadium.B1));
+        }
+
         private static DbScanPointBse Point(double x, double y) => new DbScanPointBse(x, y, 100, (int)x, (int)y);
 
         [Fact]
