@@ -24,9 +24,6 @@ using Rendario.Applications.SelveLix.BasicTypes.Models;
 using Rendario.Applications.SelveLix.BasicTypes.Models.BseCalibration;
 using Rendario.Applications.SelveLix.BasicTypes.Models.Colour;
 using Rendario.Applications.SelveLix.Database;
-using Rendario.Applications.SelveLix.Database.MineralReferenceData;
-using SelveLixModel.LogicMigrations;
-using SelveLixModel.MineralDatabase;
 using SystemWrapper.IO;
 using Welteren.Utils.Common.Databases;
 using Xunit;
@@ -73,10 +70,10 @@ namespace Mineralogy.Tests
             try
             {
                 var migrator = TestKit.Migrator();
-                var liveTime = new MineralLiveTimeLogicMigration(new MineralService(new NearbyMineralFinderServiceAsNullOnly()));
+                var liveTime = TestKit.LiveTime();
                 var reference = new MineralReferenceDbContextFactory(migrator, liveTime);
                 reference.MigrateToLatest();
-                var loaderFactory = new MineralReferenceDataLoaderFactory(new ElementSpectraService(), new MineralCalculationService(), new NearbyMineralFinderServiceAsNullOnly(), null);
+                var loaderFactory = TestKit.ReferenceLoaders();
                 var snapShot = new MeltetraDatabaseAccessorFactory(loaderFactory, new MineralReferenceDbContextFactory(migrator, liveTime, Path.Combine(root, "Resources", MeltetraDatabaseService.MeltetraSnapShotDBName)));
                 var sync = new Mock<IMeltetraDatabaseSyncService>();
                 Thread update = null;
@@ -118,7 +115,7 @@ namespace Mineralogy.Tests
         {
             var logging = TestKit.Logging();
             var migrator = TestKit.Migrator();
-            var liveTime = new MineralLiveTimeLogicMigration(new MineralService(new NearbyMineralFinderServiceAsNullOnly()));
+            var liveTime = TestKit.LiveTime();
             var reference = new MineralReferenceDbContextFactory(migrator, liveTime);
             reference.MigrateToLatest();
             var configuration = new SystemConfiguration("Apreo 2", "XFlash 6 Series", 20.0);
@@ -139,7 +136,7 @@ namespace Mineralogy.Tests
             var location = new Mock<IMineralogyTileSetDataLocationService>();
 
             // Joined as MineralogyPlugin joins them.
-            var loaderFactory = new MineralReferenceDataLoaderFactory(new ElementSpectraService(), new MineralCalculationService(), new NearbyMineralFinderServiceAsNullOnly(), null);
+            var loaderFactory = TestKit.ReferenceLoaders();
             var snapShot = new MineralReferenceDbContextFactory(migrator, liveTime, Path.Combine(root, "Resources", "MineralReferenceStandardSnapShot.db"));
             var meltetra = new MeltetraDatabaseService(true, logging, new MeltetraDatabaseAccessorFactory(loaderFactory, reference),
                 new MeltetraDatabaseAccessorFactory(loaderFactory, snapShot), new Mock<IMeltetraDatabaseSyncService>().Object);

@@ -42,8 +42,17 @@ namespace Mineralogy.Tests
 
         /// <summary>The measurement databases' factories, with the mineral live-time logic migration the plug-in runs.</summary>
         public static Rendario.Applications.SelveLix.Database.XRayDbContextFactoryFactory XRayDbs() =>
-            new Rendario.Applications.SelveLix.Database.XRayDbContextFactoryFactory(new SelveLixModel.LogicMigrations.MineralLiveTimeLogicMigration(
-                new SelveLixModel.MineralDatabase.MineralService(new SelveLixModel.MineralDatabase.NearbyMineralFinderServiceAsNullOnly())), Migrator());
+            new Rendario.Applications.SelveLix.Database.XRayDbContextFactoryFactory(LiveTime(), Migrator());
+
+        /// <summary>The mineral live-time logic migration the plug-in runs on its databases.</summary>
+        public static SelveLixModel.LogicMigrations.MineralLiveTimeLogicMigration LiveTime() =>
+            new SelveLixModel.LogicMigrations.MineralLiveTimeLogicMigration(
+                new SelveLixModel.MineralDatabase.MineralService(new SelveLixModel.MineralDatabase.NearbyMineralFinderServiceAsNullOnly()));
+
+        /// <summary>The reference data loaders, as MineralogyPlugin joins them.</summary>
+        public static Rendario.Applications.SelveLix.Database.MineralReferenceData.MineralReferenceDataLoaderFactory ReferenceLoaders() =>
+            new Rendario.Applications.SelveLix.Database.MineralReferenceData.MineralReferenceDataLoaderFactory(new Rendario.Applications.SelveLix.Database.ElementSpectraService(),
+                new SelveLixModel.MineralDatabase.MineralCalculationService(), new SelveLixModel.MineralDatabase.NearbyMineralFinderServiceAsNullOnly(), null);
 
         public static IMineralogyLoggingService Logging() => new MineralogyLoggingService(new Mock<ILoggingService>().Object);
 

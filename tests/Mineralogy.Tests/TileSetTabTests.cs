@@ -18,9 +18,6 @@ using Maps.Plugins.Services.Layers.DataCache;
 using Maps.Plugins.ViewModels;
 using Moq;
 using Rendario.Applications.SelveLix.Database;
-using Rendario.Applications.SelveLix.Database.MineralReferenceData;
-using SelveLixModel.LogicMigrations;
-using SelveLixModel.MineralDatabase;
 using SystemWrapper.IO;
 using Xunit;
 
@@ -56,10 +53,10 @@ namespace Mineralogy.Tests
             Select(parameters);
 
             var logging = TestKit.Logging();
-            var liveTime = new MineralLiveTimeLogicMigration(new MineralService(new NearbyMineralFinderServiceAsNullOnly()));
+            var liveTime = TestKit.LiveTime();
             var reference = new MineralReferenceDbContextFactory(TestKit.Migrator(), liveTime, Path.Combine(folder, "MineralReferenceStandard.db"));
             reference.MigrateToLatest();
-            var loaders = new MineralReferenceDataLoaderFactory(new ElementSpectraService(), new MineralCalculationService(), new NearbyMineralFinderServiceAsNullOnly(), null);
+            var loaders = TestKit.ReferenceLoaders();
             var meltetra = new MeltetraDatabaseService(true, logging, new MeltetraDatabaseAccessorFactory(loaders, reference),
                 new MeltetraDatabaseAccessorFactory(loaders, reference), new Mock<IMeltetraDatabaseSyncService>().Object);
             var nanomin = new Mock<INanominAppService>();
@@ -85,10 +82,9 @@ namespace Mineralogy.Tests
         [Fact]
         public void SwitchingBetweenTileSetsDoesNotMultiplyTheMiningTagsWork()
         {
-            var suggestions = new MiningTagSuggestionService(new Mock<IApplicationService>().Object,
-                new MiningTagSuggestionsFileHandler(folder, new FileWrap(), new DataContractSerializerWrapperFactory(), TestKit.Logging()));
-            var tab = new MineralogyTileSetMiningTagsViewModel(true, selection.Object, layerData, new MineralogyMiningTagValidation(), suggestions,
-                new MiningTagSuggestionsFileHandler(folder, new FileWrap(), new DataContractSerializerWrapperFactory(), TestKit.Logging()),
+            var suggestionsFile = new MiningTagSuggestionsFileHandler(folder, new FileWrap(), new DataContractSerializerWrapperFactory(), TestKit.Logging());
+            var suggestions = new MiningTagSuggestionService(new Mock<IApplicationService>().Object, suggestionsFile);
+            var tab = new MineralogyTileSetMiningTagsViewModel(true, selection.Object, layerData, new MineralogyMiningTagValidation(), suggestions, suggestionsFile,
                 new Mock<IDialogService>().Object, jobs.Object, new Mock<IMicroscopeManager>().Object);
             var surveyNameChanges = 0;
             tab.PropertyChanged += (s, e) => surveyNameChanges += e.PropertyName == nameof(tab.SurveyName) ? 1 : 0;
