@@ -6,10 +6,12 @@ using System.Data.Entity;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Rendario.Applications.SelveLix.Compression;
 using Welteren.Utils.Common.Clustering;
 using Welteren.Utils.Common.Databases;
 using Welteren.Utils.Common.QSUtils;
+using Welteren.Utils.Common.System;
 using Xunit;
 
 namespace Foundation.Tests
@@ -94,6 +96,20 @@ namespace Foundation.Tests
 
             Assert.NotEqual(CompressionMode.Uncompressed, mode);
             Assert.Equal(data, CompressionFactory.DecompressData(compressed, mode));
+        }
+
+        [Fact]
+        public void BackgroundMessagePump_RunsTheNextActionAfterOneThrows()
+        {
+            var pump = new BackgroundMessagePump();
+            pump.Start();
+            var secondRan = false;
+
+            pump.AddWork(() => throw new InvalidOperationException("write failed"));
+            pump.AddWork(() => secondRan = true);
+
+            Assert.True(Task.Run(() => pump.BlockUntilEmpty()).Wait(5000));
+            Assert.True(secondRan);
         }
 
         [Fact]

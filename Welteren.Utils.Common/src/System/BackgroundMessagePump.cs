@@ -39,8 +39,14 @@ namespace Welteren.Utils.Common.System
             foreach (Action action in GetActions())
             {
                 _doingNothing.Reset();
-                // An exception from an action ends the loop and the worker thread.
-                action();
+                try
+                {
+                    action();
+                }
+                catch (Exception)
+                {
+                    // A failing action must not end the worker thread; the next queued action still runs.
+                }
             }
             _doingNothing.Set();
         }
