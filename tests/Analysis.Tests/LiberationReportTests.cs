@@ -103,9 +103,26 @@ namespace Analysis.Tests
                 Assert.True(quartzByArea[1.0] > 0);
                 Assert.True(quartzByArea[0.5] > 0);
                 Assert.Equal(0, liberation.Results[LiberationReportType.Area][pyrite][1.0]);
+                Assert.Equal(0, liberation.EmptyLiberationHistogram.Y.Sum());
                 var pyriteLocking = locking.Results[LiberationReportType.Area].Summary[pyrite].Liberation;
                 Assert.Equal(1, pyriteLocking[LockingLiberationCategory.BinaryLocked].Value, 6);
                 Assert.True(locking.Results[LiberationReportType.Area].Summary[quartz].Liberation[LockingLiberationCategory.Liberated].Value > 0);
+            }
+        }
+
+        [Fact]
+        public void LiberationReportOfAListWithNoGroupsIsEmpty()
+        {
+            using (var context = OpenMeasurement())
+            {
+                var emptyList = Guid.NewGuid();
+                Execute(context.DbConnection, "INSERT INTO ReportingSecondaryList VALUES (@p0, 'Empty')", emptyList);
+                var reports = new SecondaryReportFactoryFactory(context, Guid.NewGuid(), StronglyTypedGuid<SecondaryListId>.Create(emptyList));
+
+                var liberation = reports.LiberationFactory.CalculateLiberation();
+
+                Assert.Empty(liberation.Results[LiberationReportType.Area]);
+                Assert.Equal(0, liberation.EmptyLiberationHistogram.Y.Sum());
             }
         }
     }

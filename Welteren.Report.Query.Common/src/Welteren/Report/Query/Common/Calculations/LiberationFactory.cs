@@ -58,9 +58,9 @@ namespace Welteren.Report.Query.Common.Calculations
                     [LiberationReportType.Perimeter] = CreateLiberationHistograms(mineralIds, HistogramBins),
                 };
 
-            // Bin layout shared by every histogram, taken before empty entries are removed because
-            // removal could leave either dictionary empty.
-            var types = liberation.First().Value.First().Value;
+            // Bin layout shared by every histogram, with no counts, built from the bins so that a
+            // list with no reporting groups still gets one.
+            var types = new HistogramNonLinear(HistogramBins.ToArray());
 
             var processedParticles = new ConcurrentDictionary<ParticleId, bool>();
 
