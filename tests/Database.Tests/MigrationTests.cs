@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Media;
 using Rendario.Applications.SelveLix.BasicTypes.Models;
 using Rendario.Applications.SelveLix.Database;
+using Rendario.Applications.SelveLix.Database.SqliteBehaviour;
 using Rendario.Meltetra.Business;
 using Rendario.Meltetra.Business.Factory;
 using Rendario.Meltetra.Business.Services;
@@ -106,6 +107,36 @@ namespace Database.Tests
                     var filter = Assert.Single(context.ParticleFilterList.ToList());
                     Assert.Equal(9, filter.MinParticleArea);
                     Assert.Equal(18, filter.MinParticleWeight);
+                }
+            }
+        }
+
+        [Fact]
+        public void CascadeRemovalKeepsTheTextDefaultOfTheTable()
+        {
+            using (var temp = new TempDatabaseFolder())
+            {
+                var file = Path.Combine(temp.Folder, "cascade.db");
+                ExecuteOnFile(file, "CREATE TABLE \"Recipe\" (\"Id\" INTEGER PRIMARY KEY); CREATE TABLE \"RuleSet\" (\"Id\" INTEGER PRIMARY KEY, \"Recipe_Id\" INTEGER NOT NULL, " +
+                                    "\"Note\" TEXT NOT NULL DEFAULT 'operator''s', FOREIGN KEY(\"Recipe_Id\") REFERENCES \"Recipe\"(\"Id\") ON DELETE CASCADE ON UPDATE CASCADE)");
+                var update = new SQLiteTableSchemaUpdate(new HashSet<string> { "RuleSet" });
+                using (var connection = new SQLiteConnection(DBUtils.GetSQLiteConnectionString(file)))
+                {
+                    connection.Open();
+                    var statements = update.RequestSqlCreateStatementsForTablesWithCascadingDeletes(connection);
+                    Assert.True(update.RemoveCascadingStringsFromCreateStatements(statements));
+                    using (var transaction = connection.BeginTransaction())
+                    {
+                        update.OverwriteTableCreateStatements(connection, transaction, statements);
+                        transaction.Commit();
+                    }
+                }
+
+                ExecuteOnFile(file, "INSERT INTO Recipe (Id) VALUES (1); INSERT INTO RuleSet (Id, Recipe_Id) VALUES (1, 1)");
+                using (var connection = new SQLiteConnection(DBUtils.GetSQLiteConnectionString(file)))
+                {
+                    connection.Open();
+                    Assert.Equal("operator's", new SQLiteCommand("SELECT Note FROM RuleSet", connection).ExecuteScalar());
                 }
             }
         }

@@ -106,10 +106,8 @@ namespace Rendario.Applications.SelveLix.Database.SqliteBehaviour
 
                 foreach (var tableCreateStatementPair in updatedSqlCreateStatements)
                     {
+                    // The statement goes in as a parameter, so its quotes are written as they are.
                     string clearStatement = tableCreateStatementPair.Value;
-                    // Single quotes become double quotes, which SQLite reads as identifiers, so
-                    // any string literal in the statement changes meaning.
-                    clearStatement = clearStatement.Replace("'", "\"");
                     string tableName = tableCreateStatementPair.Key;
                     string overwriteCreateTableCommand = @"UPDATE sqlite_master set sql = @sql where name = @name;";
 
