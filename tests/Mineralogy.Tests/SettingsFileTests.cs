@@ -54,6 +54,17 @@ namespace Mineralogy.Tests
         }
 
         [Fact]
+        public void ATemplatesFileThatCannotBeReadIsNotWrittenOverByASave()
+        {
+            var file = Path.Combine(folder, "MineralogyTileSetTemplates.xml");
+            File.WriteAllText(file, "<ArrayOfMineralogyTileSetTemplate");
+
+            NewTemplateService().SaveNewTemplate(new MineralogyTileSetTemplate { SemTileSetTemplateId = Guid.NewGuid(), TileSetParameters = new MineralogyTileSetParameters() });
+
+            Assert.Equal("<ArrayOfMineralogyTileSetTemplate", File.ReadAllText(file));
+        }
+
+        [Fact]
         public void MiningTagSuggestionsAreSavedAndRead()
         {
             var handler = new MiningTagSuggestionsFileHandler(folder, new FileWrap(), new DataContractSerializerWrapperFactory(), TestKit.Logging());

@@ -21,6 +21,7 @@ namespace Maps.Mineralogy.Plugin.Services
         private readonly string tileSetTemplatesFile;
         private readonly List<IMineralogyTileSetTemplate> factoryTemplates;
         private List<MineralogyTileSetTemplate> templates;
+        private bool templatesFileUnreadable;
 
         public MineralogyTileSetTemplateService(IMineralogyLoggingService mineralogyLoggingService, IMineralogySystemDataService mineralogySystemDataService, IDataContractSerializerWrapperFactory dataContractSerializerWrapperFactory, IPath pathWrapper, IFile fileWrapper)
         {
@@ -84,6 +85,12 @@ namespace Maps.Mineralogy.Plugin.Services
         {
             try
             {
+                // A file that could not be read at startup is not written over, so its templates
+                // are still there for the next start.
+                if (templatesFileUnreadable)
+                {
+                    throw new InvalidOperationException("The templates file could not be read at startup.");
+                }
                 mineralogyTileSetTemplateSerializer.Save(tileSetTemplatesFile, templates);
             }
             catch (Exception ex)
@@ -107,7 +114,8 @@ namespace Maps.Mineralogy.Plugin.Services
             catch (Exception ex)
             {
                 mineralogyLoggingService.Error("Failed to load mineralogy templates from disk at : " + tileSetTemplatesFile, ex);
-                // An unreadable file gives an empty list; the next save then overwrites that file.
+                // An unreadable file gives an empty list, and saves then leave that file as it is.
+                templatesFileUnreadable = true;
                 return new List<MineralogyTileSetTemplate>();
             }
         }
