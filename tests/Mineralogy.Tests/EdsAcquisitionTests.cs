@@ -28,6 +28,7 @@ using SystemWrapper.IO;
 using Welteren.Utils.Common.Databases;
 using Xunit;
 using Element = Maps.Mineralogy.Plugin.Common.Element;
+using XRaySpectrum = BrukerService.Interface.Types.XRaySpectrum;
 
 namespace Mineralogy.Tests
 {
@@ -111,23 +112,65 @@ namespace Mineralogy.Tests
             }
         }
 
+        /// <summary>
+        /// A long-count batch that cannot be processed (the detector answers the second pass with
+        /// another channel count) fails the tile, instead of the tile being saved as complete without
+        /// those points.
+        /// </summary>
+        [Fact]
+        public void ALongCountBatchThatCannotBeProcessedFailsTheTile()
+        {
+            var root = TestKit.NewFolder("longcount");
+            Directory.CreateDirectory(Path.Combine(root, "Resources"));
+            var workingFolder = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(root);
+            try
+            {
+                var logging = TestKit.Logging();
+                var migrator = TestKit.Migrator();
+                var liveTime = TestKit.LiveTime();
+                var reference = ReferenceWithRecipe(migrator, liveTime, out var recipeName);
+                var loaderFactory = TestKit.ReferenceLoaders();
+                var meltetra = new MeltetraDatabaseService(true, logging, new MeltetraDatabaseAccessorFactory(loaderFactory, reference), null, new Mock<IMeltetraDatabaseSyncService>().Object);
+                var bse = Path.Combine(TestKit.NewFolder("bse"), "bse.tif");
+                new BSEImageSimulator(new OpenCV()).SaveSimulatorImage(new System.Drawing.Size(128, 128), bse);
+                var header = new XRaySpectrum { CalibrationLin = 0.01, ChannelOffset = 96 };
+                var segmentation = new ImageProcessing.SampleSegmentation.SampleSegmentationSettings();
+                var scanMaps = new List<IScanMap> { new CentroidScanMap(new List<Rendario.Applications.SelveLix.Database.ParticleReading.ParticleData>(), 5, segmentation.GrainSegmentationSettings, 0) };
+                var point = new List<XRayLocation> { new XRayLocation(new System.Drawing.Point(10, 10), new System.Drawing.Rectangle(8, 8, 4, 4), null) };
+                using (var processor = new XRayProcessor(logging, new AcquisitionDatabaseService(new XRayDbContextFactoryFactory(liveTime, migrator), logging), meltetra,
+                    new ElementClassifierFactory(), new MeasuredSpectrumFactoryBuilder(), new LongCountMineralJudgeFactory(loaderFactory, logging), new ImageProperties(),
+                    true, "Apreo 2", TestKit.NewFolder("tile"), header, segmentation, scanMaps, 0, 0, Guid.NewGuid(), 5, bse, 1, 4, "Apreo 2", BrukerDetectorType.XFlash6Series, 20,
+                    recipeName, new MineralogyTileSetParameters().ProcessingParameters.BackgroundThreshold, ScanningStrategy.Grid, Length.FromMeters(128e-6), _ => { }))
+                {
+                    processor.StartProcessing(CancellationToken.None);
+
+                    // Iron at a fifth of the reference counts, under the recipe's 10 000 photons: queued for a long count.
+                    processor.QueueProcessingBatch(new ProcessingBatch(new XRayAcquisitionBatch(point, 5), new List<XRaySpectrum> { new XRaySpectrum { ChannelData = Peaks((6.4, 1)).Select(c => (int)Math.Round(c * 0.2)).ToArray() } }, header));
+                    processor.AllBaseCountBatchesAreQueued = true;
+                    while (processor.IsBaseCountStillProcessing)
+                    {
+                        Thread.Sleep(10);
+                    }
+                    Assert.Single(processor.EdsLongCountManager.LongCountPointsToBeAcquired);
+                    processor.QueueLongCountProcessingBatch(new ProcessingBatch(new XRayAcquisitionBatch(point, 50), new List<XRaySpectrum> { new XRaySpectrum { ChannelData = new int[4096] } }, header));
+                    processor.AllBatchesAreQueued = true;
+
+                    Assert.NotNull(processor.WaitForProcessingEnd());
+                }
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(workingFolder);
+            }
+        }
+
         private static void Acquire(string root)
         {
             var logging = TestKit.Logging();
             var migrator = TestKit.Migrator();
             var liveTime = TestKit.LiveTime();
-            var reference = new MineralReferenceDbContextFactory(migrator, liveTime);
-            reference.MigrateToLatest();
-            var configuration = new SystemConfiguration("Apreo 2", "XFlash 6 Series", 20.0);
-            using (var db = reference.Connect(DbConnectMode.Normal))
-            {
-                foreach (var (z, keV) in new[] { (8, 0.525), (14, 1.74), (26, 6.4) })
-                {
-                    db.ElementReferenceSpectra.Add(new ElementReferenceSpectrum(configuration, 0.01, 96, Peaks((keV, 1)).ToList(), z) { LiveTime = 1000, RealTime = 1000 });
-                }
-                db.SaveChanges();
-            }
-            var recipeName = WriteRecipe(reference, configuration);
+            var reference = ReferenceWithRecipe(migrator, liveTime, out var recipeName);
 
             var settings = new Mock<IMineralogyPluginSettingsService>();
             settings.SetupGet(s => s.Settings).Returns(new MineralogyPluginSettings { UseSimulatedResults = true, SimulateBruker = true, BrukerServiceHostIPs = new List<string>() });
@@ -208,6 +251,25 @@ namespace Mineralogy.Tests
                 images.Verify(i => i.TileAcquired(It.Is<string>(f => f.Contains(" element Iron-")), tileSetId, 0, 0, 0, It.IsAny<int>(), 0, ""));
                 images.Verify(i => i.TileAcquired(It.Is<string>(f => f.Contains(" element Silicon-")), tileSetId, 0, 0, 0, It.IsAny<int>(), 0, ""));
             }
+        }
+
+        /// <summary>The reference database with O, Si and Fe element spectra for the simulator's configuration, and the recipe of <see cref="WriteRecipe"/>.</summary>
+        private static MineralReferenceDbContextFactory ReferenceWithRecipe(Rendario.Applications.SelveLix.Database.MigratorService.MigratorService migrator,
+            SelveLixModel.LogicMigrations.MineralLiveTimeLogicMigration liveTime, out string recipeName)
+        {
+            var reference = new MineralReferenceDbContextFactory(migrator, liveTime);
+            reference.MigrateToLatest();
+            var configuration = new SystemConfiguration("Apreo 2", "XFlash 6 Series", 20.0);
+            using (var db = reference.Connect(DbConnectMode.Normal))
+            {
+                foreach (var (z, keV) in new[] { (8, 0.525), (14, 1.74), (26, 6.4) })
+                {
+                    db.ElementReferenceSpectra.Add(new ElementReferenceSpectrum(configuration, 0.01, 96, Peaks((keV, 1)).ToList(), z) { LiveTime = 1000, RealTime = 1000 });
+                }
+                db.SaveChanges();
+            }
+            recipeName = WriteRecipe(reference, configuration);
+            return reference;
         }
 
         /// <summary>A spectrum of 2048 channels of 10 eV: Gaussian peaks at the given energies over a background of 5 counts.</summary>

@@ -631,9 +631,9 @@ namespace Maps.Mineralogy.Plugin.Common.Acquisition
             }
             catch (Exception e)
             {
-                // The error is swallowed. The long-count loop goes on with the next batch, and
-                // this batch's points are lost.
                 mineralogyLoggingService.Error($"{logName} Error processing long count batch of({processingBatch.Count} xrays).", e);
+                // Rethrown so the loop stops and ProcessLoop rolls back, as for a short-count batch.
+                throw;
             }
         }
 
@@ -683,8 +683,7 @@ namespace Maps.Mineralogy.Plugin.Common.Acquisition
             catch (Exception e)
             {
                 mineralogyLoggingService.Error($"{logName} Error processing batch of({processingBatch.Count} xrays).", e);
-                // Rethrown so the loop stops and ProcessLoop rolls back. A failed long-count
-                // batch, by contrast, is only logged.
+                // Rethrown so the loop stops and ProcessLoop rolls back.
                 throw e;
             }
         }
