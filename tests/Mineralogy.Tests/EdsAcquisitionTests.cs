@@ -41,76 +41,51 @@ namespace Mineralogy.Tests
     public class EdsAcquisitionTests
     {
         [Fact]
-        public void TheTilesXRayBatchIsClassifiedIntoItsDatabase()
-        {
-            var root = TestKit.NewFolder("eds");
-            Directory.CreateDirectory(Path.Combine(root, "Resources"));
-            var workingFolder = Directory.GetCurrentDirectory();
-            Directory.SetCurrentDirectory(root);
-            try
-            {
-                Acquire(root);
-            }
-            finally
-            {
-                Directory.SetCurrentDirectory(workingFolder);
-            }
-        }
+        public void TheTilesXRayBatchIsClassifiedIntoItsDatabase() => InResourcesFolder("eds", Acquire);
 
         /// <summary>
         /// A reference database update that arrives while a tile set's snapshot is taken waits for it,
         /// and the acquisition stays on the snapshot.
         /// </summary>
         [Fact]
-        public void AnUpdateDuringTheSnapshotLeavesTheAcquisitionOnTheSnapshot()
+        public void AnUpdateDuringTheSnapshotLeavesTheAcquisitionOnTheSnapshot() => InResourcesFolder("snapshot", root =>
         {
-            var root = TestKit.NewFolder("snapshot");
-            Directory.CreateDirectory(Path.Combine(root, "Resources"));
-            var workingFolder = Directory.GetCurrentDirectory();
-            Directory.SetCurrentDirectory(root);
-            try
+            var migrator = TestKit.Migrator();
+            var liveTime = TestKit.LiveTime();
+            var reference = new MineralReferenceDbContextFactory(migrator, liveTime);
+            reference.MigrateToLatest();
+            var loaderFactory = TestKit.ReferenceLoaders();
+            var snapShot = new MeltetraDatabaseAccessorFactory(loaderFactory, new MineralReferenceDbContextFactory(migrator, liveTime, Path.Combine(root, "Resources", MeltetraDatabaseService.MeltetraSnapShotDBName)));
+            var sync = new Mock<IMeltetraDatabaseSyncService>();
+            Thread update = null;
+            var snapShotWhileUpdated = new Mock<IMeltetraDatabaseAccessorFactory>();
+            snapShotWhileUpdated.Setup(f => f.Create()).Returns(() =>
             {
-                var migrator = TestKit.Migrator();
-                var liveTime = TestKit.LiveTime();
-                var reference = new MineralReferenceDbContextFactory(migrator, liveTime);
-                reference.MigrateToLatest();
-                var loaderFactory = TestKit.ReferenceLoaders();
-                var snapShot = new MeltetraDatabaseAccessorFactory(loaderFactory, new MineralReferenceDbContextFactory(migrator, liveTime, Path.Combine(root, "Resources", MeltetraDatabaseService.MeltetraSnapShotDBName)));
-                var sync = new Mock<IMeltetraDatabaseSyncService>();
-                Thread update = null;
-                var snapShotWhileUpdated = new Mock<IMeltetraDatabaseAccessorFactory>();
-                snapShotWhileUpdated.Setup(f => f.Create()).Returns(() =>
+                update = new Thread(() => sync.Raise(s => s.DbChanged += null, EventArgs.Empty));
+                update.Start();
+                while (!update.ThreadState.HasFlag(ThreadState.WaitSleepJoin))
                 {
-                    update = new Thread(() => sync.Raise(s => s.DbChanged += null, EventArgs.Empty));
-                    update.Start();
-                    while (!update.ThreadState.HasFlag(ThreadState.WaitSleepJoin))
-                    {
-                        Thread.Sleep(1);
-                    }
-                    return snapShot.Create();
-                });
-                var meltetra = new MeltetraDatabaseService(true, TestKit.Logging(), new MeltetraDatabaseAccessorFactory(loaderFactory, reference), snapShotWhileUpdated.Object, sync.Object);
-
-                meltetra.TakeMELTETRASnapShot();
-                update.Join();
-                int spectraAtSnapShot;
-                using (var db = reference.Connect(DbConnectMode.Normal))
-                {
-                    spectraAtSnapShot = db.ElementReferenceSpectra.Count();
-                    db.ElementReferenceSpectra.Add(new ElementReferenceSpectrum(new SystemConfiguration("Apreo 2", "XFlash 6 Series", 20.0), 0.01, 96, Peaks((6.4, 1)).ToList(), 26));
-                    db.SaveChanges();
+                    Thread.Sleep(1);
                 }
+                return snapShot.Create();
+            });
+            var meltetra = new MeltetraDatabaseService(true, TestKit.Logging(), new MeltetraDatabaseAccessorFactory(loaderFactory, reference), snapShotWhileUpdated.Object, sync.Object);
 
-                using (var db = meltetra.GetMeltetraDatabaseContext())
-                {
-                    Assert.Equal(spectraAtSnapShot, db.ElementReferenceSpectra.Count());
-                }
-            }
-            finally
+            meltetra.TakeMELTETRASnapShot();
+            update.Join();
+            int spectraAtSnapShot;
+            using (var db = reference.Connect(DbConnectMode.Normal))
             {
-                Directory.SetCurrentDirectory(workingFolder);
+                spectraAtSnapShot = db.ElementReferenceSpectra.Count();
+                db.ElementReferenceSpectra.Add(new ElementReferenceSpectrum(new SystemConfiguration("Apreo 2", "XFlash 6 Series", 20.0), 0.01, 96, Peaks((6.4, 1)).ToList(), 26));
+                db.SaveChanges();
             }
-        }
+
+            using (var db = meltetra.GetMeltetraDatabaseContext())
+            {
+                Assert.Equal(spectraAtSnapShot, db.ElementReferenceSpectra.Count());
+            }
+        });
 
         /// <summary>
         /// A long-count batch that cannot be processed (the detector answers the second pass with
@@ -118,46 +93,52 @@ namespace Mineralogy.Tests
         /// those points.
         /// </summary>
         [Fact]
-        public void ALongCountBatchThatCannotBeProcessedFailsTheTile()
+        public void ALongCountBatchThatCannotBeProcessedFailsTheTile() => InResourcesFolder("longcount", _ =>
         {
-            var root = TestKit.NewFolder("longcount");
+            var logging = TestKit.Logging();
+            var migrator = TestKit.Migrator();
+            var liveTime = TestKit.LiveTime();
+            var reference = ReferenceWithRecipe(migrator, liveTime, out var recipeName);
+            var loaderFactory = TestKit.ReferenceLoaders();
+            var meltetra = new MeltetraDatabaseService(true, logging, new MeltetraDatabaseAccessorFactory(loaderFactory, reference), null, new Mock<IMeltetraDatabaseSyncService>().Object);
+            var bse = Path.Combine(TestKit.NewFolder("bse"), "bse.tif");
+            new BSEImageSimulator(new OpenCV()).SaveSimulatorImage(new System.Drawing.Size(128, 128), bse);
+            var header = new XRaySpectrum { CalibrationLin = 0.01, ChannelOffset = 96 };
+            var segmentation = new ImageProcessing.SampleSegmentation.SampleSegmentationSettings();
+            var scanMaps = new List<IScanMap> { new CentroidScanMap(new List<Rendario.Applications.SelveLix.Database.ParticleReading.ParticleData>(), 5, segmentation.GrainSegmentationSettings, 0) };
+            var point = new List<XRayLocation> { new XRayLocation(new System.Drawing.Point(10, 10), new System.Drawing.Rectangle(8, 8, 4, 4), null) };
+            using (var processor = new XRayProcessor(logging, new AcquisitionDatabaseService(new XRayDbContextFactoryFactory(liveTime, migrator), logging), meltetra,
+                new ElementClassifierFactory(), new MeasuredSpectrumFactoryBuilder(), new LongCountMineralJudgeFactory(loaderFactory, logging), new ImageProperties(),
+                true, "Apreo 2", TestKit.NewFolder("tile"), header, segmentation, scanMaps, 0, 0, Guid.NewGuid(), 5, bse, 1, 4, "Apreo 2", BrukerDetectorType.XFlash6Series, 20,
+                recipeName, new MineralogyTileSetParameters().ProcessingParameters.BackgroundThreshold, ScanningStrategy.Grid, Length.FromMeters(128e-6), _ => { }))
+            {
+                processor.StartProcessing(CancellationToken.None);
+
+                // Iron at a fifth of the reference counts, under the recipe's 10 000 photons: queued for a long count.
+                processor.QueueProcessingBatch(new ProcessingBatch(new XRayAcquisitionBatch(point, 5), new List<XRaySpectrum> { new XRaySpectrum { ChannelData = Peaks((6.4, 1)).Select(c => (int)Math.Round(c * 0.2)).ToArray() } }, header));
+                processor.AllBaseCountBatchesAreQueued = true;
+                while (processor.IsBaseCountStillProcessing)
+                {
+                    Thread.Sleep(10);
+                }
+                Assert.Single(processor.EdsLongCountManager.LongCountPointsToBeAcquired);
+                processor.QueueLongCountProcessingBatch(new ProcessingBatch(new XRayAcquisitionBatch(point, 50), new List<XRaySpectrum> { new XRaySpectrum { ChannelData = new int[4096] } }, header));
+                processor.AllBatchesAreQueued = true;
+
+                Assert.NotNull(processor.WaitForProcessingEnd());
+            }
+        });
+
+        /// <summary>Runs the test in a new folder, with the Resources folder the plug-in keeps its snapshot in, as the working folder.</summary>
+        private static void InResourcesFolder(string name, Action<string> test)
+        {
+            var root = TestKit.NewFolder(name);
             Directory.CreateDirectory(Path.Combine(root, "Resources"));
             var workingFolder = Directory.GetCurrentDirectory();
             Directory.SetCurrentDirectory(root);
             try
             {
-                var logging = TestKit.Logging();
-                var migrator = TestKit.Migrator();
-                var liveTime = TestKit.LiveTime();
-                var reference = ReferenceWithRecipe(migrator, liveTime, out var recipeName);
-                var loaderFactory = TestKit.ReferenceLoaders();
-                var meltetra = new MeltetraDatabaseService(true, logging, new MeltetraDatabaseAccessorFactory(loaderFactory, reference), null, new Mock<IMeltetraDatabaseSyncService>().Object);
-                var bse = Path.Combine(TestKit.NewFolder("bse"), "bse.tif");
-                new BSEImageSimulator(new OpenCV()).SaveSimulatorImage(new System.Drawing.Size(128, 128), bse);
-                var header = new XRaySpectrum { CalibrationLin = 0.01, ChannelOffset = 96 };
-                var segmentation = new ImageProcessing.SampleSegmentation.SampleSegmentationSettings();
-                var scanMaps = new List<IScanMap> { new CentroidScanMap(new List<Rendario.Applications.SelveLix.Database.ParticleReading.ParticleData>(), 5, segmentation.GrainSegmentationSettings, 0) };
-                var point = new List<XRayLocation> { new XRayLocation(new System.Drawing.Point(10, 10), new System.Drawing.Rectangle(8, 8, 4, 4), null) };
-                using (var processor = new XRayProcessor(logging, new AcquisitionDatabaseService(new XRayDbContextFactoryFactory(liveTime, migrator), logging), meltetra,
-                    new ElementClassifierFactory(), new MeasuredSpectrumFactoryBuilder(), new LongCountMineralJudgeFactory(loaderFactory, logging), new ImageProperties(),
-                    true, "Apreo 2", TestKit.NewFolder("tile"), header, segmentation, scanMaps, 0, 0, Guid.NewGuid(), 5, bse, 1, 4, "Apreo 2", BrukerDetectorType.XFlash6Series, 20,
-                    recipeName, new MineralogyTileSetParameters().ProcessingParameters.BackgroundThreshold, ScanningStrategy.Grid, Length.FromMeters(128e-6), _ => { }))
-                {
-                    processor.StartProcessing(CancellationToken.None);
-
-                    // Iron at a fifth of the reference counts, under the recipe's 10 000 photons: queued for a long count.
-                    processor.QueueProcessingBatch(new ProcessingBatch(new XRayAcquisitionBatch(point, 5), new List<XRaySpectrum> { new XRaySpectrum { ChannelData = Peaks((6.4, 1)).Select(c => (int)Math.Round(c * 0.2)).ToArray() } }, header));
-                    processor.AllBaseCountBatchesAreQueued = true;
-                    while (processor.IsBaseCountStillProcessing)
-                    {
-                        Thread.Sleep(10);
-                    }
-                    Assert.Single(processor.EdsLongCountManager.LongCountPointsToBeAcquired);
-                    processor.QueueLongCountProcessingBatch(new ProcessingBatch(new XRayAcquisitionBatch(point, 50), new List<XRaySpectrum> { new XRaySpectrum { ChannelData = new int[4096] } }, header));
-                    processor.AllBatchesAreQueued = true;
-
-                    Assert.NotNull(processor.WaitForProcessingEnd());
-                }
+                test(root);
             }
             finally
             {
